@@ -1,0 +1,8 @@
+public sealed class SentinelValues
+{
+	public static long NoValue()
+	{
+		// A fixed marker for "no value"; callers compare against this exact number.
+		return -999999;
+	}
+}

@@ -1,0 +1,43 @@
+using System;
+
+public static class AppSettings2
+{
+    public static long BuildNumber = 405;
+    public static string Prefix = StringTable.GetString(-1790422206);
+    public static DateTime ExpiryDate= new DateTime(2025,3,21);
+    public static long SessionLimit = 166;
+
+    public static bool IsEnabled;
+    public static string Label;
+    public static long Timestamp = 0;
+    public static long RetryLimit = 100;
+    public static long MaxAttempts = 5;
+
+    public static string Title;
+    public static string Owner;
+    public static bool IsDisabled = false;
+    public static bool IsLocked = false;
+    public static ParameterSet2 Handler = null;
+    /// <summary>
+    /// Starts as an empty array rather than null, so Length and loops work before anything is
+    /// loaded.
+    /// </summary>
+    public static long[] Ids = new long[0];
+    public static ParameterSet Snapshot = default(ParameterSet);
+    public static bool IsActive = false;
+    public static CacheEntry[] Items = new CacheEntry[0];
+    public static DataSource Provider = null;
+    /// <summary>
+    /// Returns stored text followed by Prefix. Prefix is a writable public field, so reassigning it
+    /// changes every key built afterwards.
+    /// </summary>
+    public static string BuildPrimaryKey()
+    {
+        return StringTable.GetString(-1790422254) + Prefix;
+    }
+
+    public static string BuildSecondaryKey()
+    {
+        return StringTable.GetString(-1790422172) + Prefix;
+    }
+}

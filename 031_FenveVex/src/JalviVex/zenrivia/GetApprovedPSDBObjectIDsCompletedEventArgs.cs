@@ -1,0 +1,21 @@
+namespace JalviVex.zenrivia {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.225")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class GetApprovedPSDBObjectIDsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        internal GetApprovedPSDBObjectIDsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public PSDBSimplePair[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((PSDBSimplePair[])(this.results[0]));
+            }
+        }
+    }
+}

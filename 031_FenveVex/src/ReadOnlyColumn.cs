@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+public sealed class ReadOnlyColumn: DataGridViewColumn {
+    public ReadOnlyColumn () {
+      CellTemplate = new StatusIconCell ();
+      ReadOnly = true;
+    }
+}

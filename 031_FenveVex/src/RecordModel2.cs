@@ -1,0 +1,143 @@
+using System.Windows.Forms;
+
+/// <summary>
+/// Plain record model with one field per column; string fields start empty, never null, so callers
+/// need no null checks.
+/// </summary>
+internal sealed class RecordModel2
+{
+    public long Id;
+    public string Name;
+    public string Code;
+    public string Address;
+    public string Phone;
+    public string Email;
+    public string Comment;
+    public RecordModel2()
+    {
+        // Id starts at the unset sentinel, which Save replaces with the next free key.
+        Id = Sentinels.GetUnsetValue();
+        Name = string.Empty;
+        Code = string.Empty;
+        Address = string.Empty;
+        Phone = string.Empty;
+        Email = string.Empty;
+        Comment = string.Empty;
+    }
+
+
+    public RecordModel2 Load(long id)
+    {
+        var row = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399220), true);
+        // The id is cut to int here, so ids above Int32.MaxValue would not survive a load.
+        Id = (int)id;
+        FillFrom(row);
+        return this;
+    }
+
+
+    public void FillFrom(PropertyBag row)
+    {
+        Name = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
+        Code = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790366540)));
+        Address = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790366586)));
+        Phone = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790366565)));
+        Email = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790366492)));
+        Comment = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790397200)));
+    }
+
+
+    public PropertyBag ToPropertyBag()
+    {
+        var bag = new PropertyBag();
+        bag.Set(StringTable.GetString(-1790399220), (object)Id);
+        bag.Set(StringTable.GetString(-1790399734), Name);
+        bag.Set(StringTable.GetString(-1790366540), Code);
+        bag.Set(StringTable.GetString(-1790366586), Address);
+        bag.Set(StringTable.GetString(-1790366565), Phone);
+        bag.Set(StringTable.GetString(-1790366492), Email);
+        bag.Set(StringTable.GetString(-1790397200), Comment);
+        return bag;
+    }
+
+
+    public bool Save()
+    {
+        // Save assigns a key only while the id is still the sentinel, so calling it again on the
+        // same object rewrites the same row.
+        if (Id == Sentinels.GetUnsetValue()) Id = NextId();
+        var row = ToPropertyBag();
+        var saved = ExtControls.DBIO.WriteRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), row, true);
+        return saved;
+    }
+
+
+    public int Insert()
+    {
+        return InsertInternal(true);
+    }
+
+
+    public int InsertInternal(bool notify)
+    {
+        // InsertInternal returns the key produced by the insert and does not write it back into
+        // Id; its notify argument is not used.
+        var newId = (int)ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), ToPropertyBag(), StringTable.GetString(-1790399220), true);
+        return newId;
+    }
+
+
+    public bool Delete(bool confirm)
+    {
+        var deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), Id, false, confirm);
+        return deleted;
+    }
+
+
+    public static string GetCodeById(long id)
+    {
+        // GetCodeById reads the same column that FillFrom stores in Comment, not the one stored in
+        // Code.
+        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+    }
+
+
+    public static string GetNameById(long id)
+    {
+        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+    }
+
+
+    public static int GetMaxId()
+    {
+        return (int)ExtControls.DBIO.GetMaxKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+    }
+
+
+    public static int GetCount()
+    {
+        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+    }
+
+
+    /// <summary>
+    /// NextId and NextIdWhere compute the key from the table; two callers that ask before either
+    /// saves can be given the same value.
+    /// </summary>
+    public static int NextId()
+    {
+        return (int)ExtControls.DBIO.GetNextKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+    }
+
+
+    public static int NextIdDefault()
+    {
+        return NextIdWhere(string.Empty);
+    }
+
+
+    public static int NextIdWhere(string condition)
+    {
+        return (int)ExtControls.DBIO.GetNextKeyWhere(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), condition, true);
+    }
+}
