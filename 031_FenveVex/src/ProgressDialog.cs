@@ -79,7 +79,7 @@ public sealed class ProgressDialog : PersistentForm
       string lastKey = thisKey;
 
       bool errorRecord;
-      object errorDescr = PageFetcher.FetchPage(out errorRecord, ref thisKey,
+      object errorDescr = PageFetcher.SNMPSets(out errorRecord, ref thisKey,
         this.sourcePath, StringTable.GetString(-1790361807));
 
       //ищем поинтер на последнюю страницу
@@ -211,7 +211,7 @@ public sealed class ProgressDialog : PersistentForm
     this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
     this.backgroundWorker1.RunWorkerCompleted += delegate(object a, RunWorkerCompletedEventArgs b)
     {
-      PageFetcher.WriteLog(targetPath, lo);
+      PageFetcher.SaveToFile(targetPath, lo);
       this.Close();
     };
 

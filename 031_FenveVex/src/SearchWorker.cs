@@ -146,7 +146,7 @@ public sealed class SearchWorker
                 strNow = ValueConverter.ToStringOrEmpty(rec.Get(StringTable.GetString(-1790394694)));
                 try
                 {
-                    textNow = PageFetcher.pmm(connectionString, strNow, schemaName, ignoreCommonProblems);
+                    textNow = PageFetcher.SNMPGets(connectionString, strNow, schemaName, ignoreCommonProblems);
                 }
                 catch (Exception) { }
             }

@@ -46,12 +46,12 @@ public static class SnmpPoller {
       status = StringTable.GetString( -1790429407 );
       return true;
     }
-    if( !PageFetcher.pmu( host ) ) {
+    if( !PageFetcher.PingPrinter( host ) ) {
       status = StringTable.GetString( -1790121009 );
       return false;
     }
-    bool primaryOk = PageFetcher.pmi( host, primaryArg );
-    bool secondaryOk = PageFetcher.pmj( host, secondaryArg );
+    bool primaryOk = PageFetcher.SNMP( host, primaryArg );
+    bool secondaryOk = PageFetcher.Check( host, secondaryArg );
 
     if( primaryOk ) {
       if( secondaryOk ) status = StringTable.GetString( -1790429407 ); else status = StringTable.GetString( -1790120980 );
@@ -562,8 +562,8 @@ public static class SnmpPoller {
 
       // With Auto, the first fetch method is tried first. The second method runs when the version
       // is not Auto or when the first returned an empty string.
-      if( item.Status == SnmpVersion.Auto ) result = PageFetcher.pml( item.Title, item.ParentId, item.Summary, item.IsPublished );
-      if( item.Status != SnmpVersion.Auto || result == string.Empty ) result = PageFetcher.pmk( item.Title, item.Path, item.Summary, item.IsPublished, item.Owner, item.Status, item.Author );
+      if( item.Status == SnmpVersion.Auto ) result = PageFetcher.ListenForC141A4Value( item.Title, item.ParentId, item.Summary, item.IsPublished );
+      if( item.Status != SnmpVersion.Auto || result == string.Empty ) result = PageFetcher.GetA4PaperAmount( item.Title, item.Path, item.Summary, item.IsPublished, item.Owner, item.Status, item.Author );
 
       AppLog.WriteLog( string.Format( StringTable.GetString( -1789943814 ), item.Title, item.Notes, result ), threadName );
 
