@@ -580,9 +580,8 @@ public static class PageFetcher
         }
         else
         {
-            // Groups[0] is the whole match, so a capture group is only returned when the whole
-            // match is empty.
-            for (int i = 0; i < match.Groups.Count; ++i)
+            // The first non-empty capture group is returned; Groups[0] is the whole match.
+            for (int i = 1; i < match.Groups.Count; ++i)
             {
                 if (match.Groups[i].Value.Length > 0)
                 {
