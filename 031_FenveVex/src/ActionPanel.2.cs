@@ -5,6 +5,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using ExtControls;
+using FenveVex;
 
 public sealed partial class ActionPanel : UserControl, IMenuHost {
   private IContainer components = null;
