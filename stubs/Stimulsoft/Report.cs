@@ -129,8 +129,9 @@ namespace Stimulsoft.Report
                 if (conversionType == typeof(string)) return convertNulls ? "" : null;
                 return conversionType.IsValueType ? Activator.CreateInstance(conversionType) : null;
             }
-            if (conversionType.IsInstanceOfType(value)) return value;
-            return Convert.ChangeType(value, conversionType, CultureInfo.InvariantCulture);
+            Type target = Nullable.GetUnderlyingType(conversionType) ?? conversionType;
+            if (target.IsInstanceOfType(value)) return value;
+            return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
         }
     }
 
