@@ -282,7 +282,11 @@ namespace Stimulsoft.Report.Components.TextFormats
             info.NumberGroupSeparator = useGroupSeparator ? groupSeparator : "";
             info.NumberGroupSizes = new int[] { groupSize };
         }
-        public override string Format(object value) { return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString("N" + decimalDigits, info); }
+        public override string Format(object value)
+        {
+            if (value == null || value as string == "") return "";
+            return Convert.ToDecimal(value, CultureInfo.InvariantCulture).ToString("N" + decimalDigits, info);
+        }
     }
 
     public class StiCurrencyFormatService : StiNumberFormatService

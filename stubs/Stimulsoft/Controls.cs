@@ -100,9 +100,14 @@ namespace Stimulsoft.Controls.Win.DotNetBar
 
     public class ButtonItem
     {
-        public List<ButtonItem> SubItems { get; } = new List<ButtonItem>();
+        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
         public event EventHandler Click;
         public ButtonItem(string name, string text) { }
+    }
+
+    public class SubItemsCollection : List<ButtonItem>
+    {
+        public void Remove(int index) { RemoveAt(index); }
     }
 
     public class ElementStyle
