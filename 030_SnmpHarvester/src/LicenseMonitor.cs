@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using ExtCtrls;
+using ExtControls;
 
 public sealed class LicenseMonitor
 {
@@ -15,14 +16,14 @@ public sealed class LicenseMonitor
 	[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 	private static bool running;
     private System.Threading.Thread worker = null;
-	private List<SyncItem> items = new List<SyncItem>();
+	private List<PageInfo> items = new List<PageInfo>();
 	private readonly int pollInterval = 1000;
 	/// <summary>
 	/// The batch size starts at 0 and is replaced in Start when the settings file gives one.
 	/// </summary>
-	private BatchQueue<List<SyncItem>> queue = new BatchQueue<List<SyncItem>>(0, new Action<List<SyncItem>>(SyncState.ProcessBatch));
+	private BatchQueue<List<PageInfo>> queue = new BatchQueue<List<PageInfo>>(0, new Action<List<PageInfo>>(SnmpPoller.PollBatch));
 	private static bool configured = false;
-	private static DbSettings settings = new DbSettings();
+	private static ResourceLocator settings = new ResourceLocator();
 	private static string lastConnectionString = "";
 
 	public static bool IsRunning()
@@ -38,23 +39,23 @@ public sealed class LicenseMonitor
 	public void Start()
 	{
 		// Logging is turned off before Configure so only the settings file can turn it back on.
-		Logger.SetLevel(LogLevel.None);
-		Logger.Write(StringResolver.GetString(-495894158), StringResolver.GetString(-495894168));
+		AppLog.SetLogLevel(LogLevel.None);
+		AppLog.WriteLog(StringResolver.GetString(-495894158), StringResolver.GetString(-495894168));
 		Report(StringResolver.GetString(-495894178));
 		Configure();
-		if (SyncState.BatchSizeConfigured)
+		if (SnmpPoller.PoolSizeLoaded)
 		{
-			if (SyncState.BatchSize != queue.GetBatchSize())
+			if (SnmpPoller.PoolSize != queue.ThreadCount())
 			{
-				queue.SetBatchSize((int)SyncState.BatchSize);
-				Logger.Write(StringResolver.GetString(-495894199), StringResolver.GetString(-495894168));
+				queue.SetThreadCount((int)SnmpPoller.PoolSize);
+				AppLog.WriteLog(StringResolver.GetString(-495894199), StringResolver.GetString(-495894168));
 			}
 		}
 		// Start stops here when neither the settings file nor the application settings supplied a
 		// database.
 		if (configured == false)
 		{
-			Logger.Write(StringResolver.GetString(-495894044), StringResolver.GetString(-495894168));
+			AppLog.WriteLog(StringResolver.GetString(-495894044), StringResolver.GetString(-495894168));
 			throw new System.Exception(StringResolver.GetString(-495894087));
 		}
         Report(StringResolver.GetString(-495894510));
@@ -62,11 +63,11 @@ public sealed class LicenseMonitor
         Report(StringResolver.GetString(-495894325));
 		CheckLicense();
         Report(StringResolver.GetString(-495894341));
-		SyncState.LoadSchedule(ref items, out nextRun, out scheduleStamp, ref queue);
+		SnmpPoller.LoadSchedule(ref items, out nextRun, out scheduleStamp, ref queue);
         Report(StringResolver.GetString(-495894379));
 		// The pending state is cleared only after the schedule has loaded and before the worker
 		// starts.
-		SyncState.ClearPending();
+		SnmpPoller.ClearPending();
 		Report(StringResolver.GetString(-495893633));
 		worker = new Thread(delegate()
 		{
@@ -75,17 +76,17 @@ public sealed class LicenseMonitor
 			{
 				// The worker reconnects when the connection is no longer open; a failure throws on
 				// the background thread and ends the loop.
-				if (DBIO.Connection.State != System.Data.ConnectionState.Open)
+				if (DBIO.MainConnection.State != System.Data.ConnectionState.Open)
 					if (!Connect())
 					{
 						throw new System.Exception(StringResolver.GetString(-495894516));
 					}
 				// The stored stamp lets other processes force a reload: a newer stamp, or a new
 				// day, reloads the schedule; a missing stamp is written from this instance.
-				object stored = DBIO.GetConfig(ref DBIO.Connection, StringResolver.GetString(-495893759));
-				DateTime? storedStamp = ValueConverter.ToDateTime(stored);
+				object stored = DBIO.GetSettingText(ref DBIO.MainConnection, StringResolver.GetString(-495893759));
+				DateTime? storedStamp = ValueConverter.ToNullableDateTime(stored);
 				if (!storedStamp.HasValue)
-					DBIO.SetConfig(ref DBIO.Connection,
+					DBIO.UpdateSettingValue(ref DBIO.MainConnection,
 						StringResolver.GetString(-495893759),
 						scheduleStamp.ToString(StringResolver.GetString(-495893535)));
 				else
@@ -93,7 +94,7 @@ public sealed class LicenseMonitor
 					if (storedStamp.Value > scheduleStamp ||
 					    scheduleStamp.Date < DateTime.Now.Date)
 					{
-						SyncState.LoadSchedule(ref items, out nextRun, out scheduleStamp, ref queue);
+						SnmpPoller.LoadSchedule(ref items, out nextRun, out scheduleStamp, ref queue);
 					}
 				}
 				// Runs when the due time has passed, then takes the next due time; the loop checks
@@ -101,8 +102,8 @@ public sealed class LicenseMonitor
 				if (nextRun != null)
 					if (DateTime.Now >= nextRun)
 					{
-						SyncState.RunDownload(ref items, ref queue);
-						nextRun = SyncState.GetNextDownload(ref items);
+						SnmpPoller.GroupDueItems(ref items, ref queue);
+						nextRun = SnmpPoller.GetEarliestNext(ref items);
 					}
 				Thread.Sleep(pollInterval);
 			}
@@ -126,171 +127,172 @@ public sealed class LicenseMonitor
 		// The path is built from the current directory, not the executable folder, so it depends
 		// on how the process was started.
 		string configPath = System.Environment.CurrentDirectory + StringResolver.GetString(-495893609);
-		SyncState.ConfigFileExists = System.IO.File.Exists(configPath);
+		SnmpPoller.ConfigFileExists = System.IO.File.Exists(configPath);
 		string text;
-		DataRecord record;
+		PropertyBag record;
 		bool first, second;
-		if (SyncState.ConfigFileExists)
+		if (SnmpPoller.ConfigFileExists)
 		{
-			text = FileHelper.ReadTextFile(configPath);
-			record = RecordParser.Parse(text, StringResolver.GetString(-495893632));
-			if (record.HasKey(StringResolver.GetString(-495893623)))
+			text = FileHelper.ReadText(configPath);
+			record = new PropertyBag();
+			record.ParseAssignments(text);
+			if (record.ContainsKey(StringResolver.GetString(-495893623)))
 			{
-                Logger.SetTarget(ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893623))));
-				if (Logger.GetTarget() == "") Logger.SetLevel(LogLevel.None);
+                AppLog.SetLogFilePath(ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893623))));
+				if (AppLog.GetLogFilePath() == "") AppLog.SetLogLevel(LogLevel.None);
 				else
 				{
-					first = ValueConverter.ToBoolean(record.GetValue(StringResolver.GetString(-495893913)));
-					second = ValueConverter.ToBoolean(record.GetValue(StringResolver.GetString(-495893922)));
+					first = ValueConverter.ToBool(record.Get(StringResolver.GetString(-495893913)));
+					second = ValueConverter.ToBool(record.Get(StringResolver.GetString(-495893922)));
 					if (first && second)
-						Logger.SetLevel(LogLevel.All);
+						AppLog.SetLogLevel(LogLevel.All);
 					else if (!first && second)
-						Logger.SetLevel(LogLevel.Details);
+						AppLog.SetLogLevel(LogLevel.Details);
 					else if (first && !second)
-						Logger.SetLevel(LogLevel.Messages);
+						AppLog.SetLogLevel(LogLevel.Messages);
 				}
-                Logger.Write(StringResolver.GetString(-495893964), StringResolver.GetString(-495894168));
-				SyncState.LoggingConfigured = true;
+                AppLog.WriteLog(StringResolver.GetString(-495893964), StringResolver.GetString(-495894168));
+				SnmpPoller.SettingsLoaded = true;
 			}
-            if (record.HasKey(StringResolver.GetString(-495893761)))
+            if (record.ContainsKey(StringResolver.GetString(-495893761)))
 			{
-				SyncState.BatchSize =
-					ValueConverter.ToInt64(record.GetValue(StringResolver.GetString(-495893761)), 0);
+				SnmpPoller.PoolSize =
+					ValueConverter.ToInt64(record.Get(StringResolver.GetString(-495893761)), 0);
 				// A batch size of 0 or an unreadable value becomes 5.
-				if (SyncState.BatchSize == 0)
-					SyncState.BatchSize = 5;
-				SyncState.BatchSizeConfigured = true;
-                Logger.Write(StringResolver.GetString(-495893808), StringResolver.GetString(-495894168));
+				if (SnmpPoller.PoolSize == 0)
+					SnmpPoller.PoolSize = 5;
+				SnmpPoller.PoolSizeLoaded = true;
+                AppLog.WriteLog(StringResolver.GetString(-495893808), StringResolver.GetString(-495894168));
 			}
             // Only the first database setting is applied, because configured stays true
             // afterwards.
-            if (!configured && record.HasKey(StringResolver.GetString(-495893842)) &&
-				ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893842))) != "")
+            if (!configured && record.ContainsKey(StringResolver.GetString(-495893842)) &&
+				ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893842))) != "")
 			{
                 // The data-source suffix picks the kind: this ending means Access, anything else
                 // PostgreSQL.
-                if (ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893842))).EndsWith(StringResolver.GetString(-495893869))) settings.Kind = DatabaseKind.Access;
+                if (ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893842))).EndsWith(StringResolver.GetString(-495893869))) settings.Kind = DatabaseKind.Access;
                 else settings.Kind = DatabaseKind.PostgreSql;
 
-				settings.SetDataSource(ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893842))));
+				settings.ParsePath(ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893842))));
                 if (settings.Kind == DatabaseKind.Access)
 				{
-					settings.IntegratedSecurity = true;
-					settings.User = StringResolver.GetString(-495893882);
-					settings.Password = StringResolver.GetString(-495893874);
+					settings.IsReadOnly = true;
+					settings.Title = StringResolver.GetString(-495893882);
+					settings.Description = StringResolver.GetString(-495893874);
 				}
                 else if (settings.Kind == DatabaseKind.PostgreSql)
 				{
-					settings.IntegratedSecurity = ValueConverter.ToBoolean(record.GetValue(StringResolver.GetString(-495893136)));
-					settings.User = ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893138)));
-					settings.Password = ValueConverter.AsString(record.GetValue(StringResolver.GetString(-495893168)));
+					settings.IsReadOnly = ValueConverter.ToBool(record.Get(StringResolver.GetString(-495893136)));
+					settings.Title = ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893138)));
+					settings.Description = ValueConverter.ToStringOrEmpty(record.Get(StringResolver.GetString(-495893168)));
 				}
 				configured = true;
-                Logger.Write(StringResolver.GetString(-495893183), StringResolver.GetString(-495894168));
+                AppLog.WriteLog(StringResolver.GetString(-495893183), StringResolver.GetString(-495894168));
 				// A database found in the settings file skips the application settings entirely.
 				return;
 			}
 		}
-        AppSettings.Load();
-        AppSettings.SelectSection(StringResolver.GetString(-495893230), false);
+        RegistryStore.GetCurrentKey();
+        RegistryStore.OpenMachineKey(StringResolver.GetString(-495893230), false);
         string connectionString =
-			AppSettings.GetValue(StringResolver.GetString(-495893842));
+			RegistryStore.GetString(StringResolver.GetString(-495893842));
 		// The same or an empty stored string leaves the current settings unchanged, so repeated
 		// calls do no work.
 		if (lastConnectionString.Equals(connectionString) || connectionString.Length == 0) return;
 		lastConnectionString = connectionString;
-		connectionString = TextUtils.Decrypt(connectionString, StringResolver.GetString(-495892996));
+		connectionString = CryptoHelper.DecryptText(connectionString, StringResolver.GetString(-495892996));
         if (connectionString.Length == 0)
             return;
 
-		settings.LoadConnectionString(connectionString);
+		settings.Parse(connectionString);
 		configured = true;
-		Logger.Write(StringResolver.GetString(-495893025), StringResolver.GetString(-495894168));
+		AppLog.WriteLog(StringResolver.GetString(-495893025), StringResolver.GetString(-495894168));
 	}
 
 	private bool Connect()
 	{
-		if (DBIO.Connection != null)
-			if ((DBIO.Connection.State & ConnectionState.Open) == ConnectionState.Open)
-				DBIO.Connection.Close();
+		if (DBIO.MainConnection != null)
+			if ((DBIO.MainConnection.State & ConnectionState.Open) == ConnectionState.Open)
+				DBIO.MainConnection.Close();
 		// Only Access is opened; any other kind is logged and throws.
 		if (settings.Kind == DatabaseKind.Access)
 		{
-			if (!System.IO.File.Exists(settings.GetDataSource()))
+			if (!System.IO.File.Exists(settings.BuildPath()))
 			{
-                Logger.Write(StringResolver.GetString(-495893081) +
-					settings.GetDataSource() +
+                AppLog.WriteLog(StringResolver.GetString(-495893081) +
+					settings.BuildPath() +
 					StringResolver.GetString(-495893097), StringResolver.GetString(-495894168));
 				throw new System.Exception(string.Format
 					(StringResolver.GetString(-495893380),
-					settings.GetDataSource()));
+					settings.BuildPath()));
 			}
-            Logger.Write(StringResolver.GetString(-495893453) +
-				settings.GetDataSource() +
+            AppLog.WriteLog(StringResolver.GetString(-495893453) +
+				settings.BuildPath() +
 				StringResolver.GetString(-495893461), StringResolver.GetString(-495894168));
-			DBIO.ConnectionKind = DatabaseKind.Access;
-			if (!DBIO.Open(ref DBIO.Connection,
-				settings.GetDataSource(), DatabaseKind.Access,
+			DBIO.ProviderKind = DatabaseKind.Access;
+			if (!DBIO.OpenDatabase(ref DBIO.MainConnection,
+				settings.BuildPath(), DatabaseKind.Access,
                 StringResolver.GetString(-495893882), StringResolver.GetString(-495893874), true, true, false))
 			{
-                Logger.Write(StringResolver.GetString(-495893081) +
-					settings.GetDataSource() +
+                AppLog.WriteLog(StringResolver.GetString(-495893081) +
+					settings.BuildPath() +
 					StringResolver.GetString(-495893490), StringResolver.GetString(-495894168));
 				throw new System.Exception(string.Format
 					(StringResolver.GetString(-495893292),
-					settings.GetDataSource()));
+					settings.BuildPath()));
 			}
 		}
 		else
 		{
-            Logger.Write(StringResolver.GetString(-495893353) +
-				settings.GetDataSource() +
+            AppLog.WriteLog(StringResolver.GetString(-495893353) +
+				settings.BuildPath() +
 				StringResolver.GetString(-495893369), StringResolver.GetString(-495894168));
 			throw new System.Exception(string.Format
 				(StringResolver.GetString(-495892631),
-				settings.GetDataSource()));
+				settings.BuildPath()));
 		}
-		if (DBIO.Connection == null ||
-		    (DBIO.Connection.State & ConnectionState.Open) != ConnectionState.Open)
+		if (DBIO.MainConnection == null ||
+		    (DBIO.MainConnection.State & ConnectionState.Open) != ConnectionState.Open)
 		{
-			Logger.Write(StringResolver.GetString(-495893353) +
-				settings.GetDataSource() +
+			AppLog.WriteLog(StringResolver.GetString(-495893353) +
+				settings.BuildPath() +
 				StringResolver.GetString(-495893369), StringResolver.GetString(-495894168));
-			DBIO.Release(DBIO.ConnectionKind);
+			DBIO.SetProviderKind(DBIO.ProviderKind);
 			System.GC.Collect();
 			throw new System.Exception(string.Format
 				(StringResolver.GetString(-495892704),
-				settings.GetDataSource()));
+				settings.BuildPath()));
 		}
 
 		// A test query confirms the open connection works; on failure it disconnects before
 		// throwing.
-		DbCommand command = DBIO.CreateCommand(StringResolver.GetString(-495892503), ref DBIO.Connection, false);
+		DbCommand command = DBIO.CreateCommand(StringResolver.GetString(-495892503), ref DBIO.MainConnection, false);
 		try
 		{
-			DbDataReader reader = DbHelper.ExecuteReader(command);
+			DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 			reader.Close();
 		}
 		catch
 		{
-            Logger.Write(StringResolver.GetString(-495892576), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892576), StringResolver.GetString(-495894168));
 			Disconnect();
 			throw new System.Exception(StringResolver.GetString(-495892895) +
-				settings.GetDataSource() +
+				settings.BuildPath() +
 				StringResolver.GetString(-495892928));
 		}
 
-        Logger.Write(StringResolver.GetString(-495892743), StringResolver.GetString(-495894168));
+        AppLog.WriteLog(StringResolver.GetString(-495892743), StringResolver.GetString(-495894168));
 		return true;
 	}
 
 	private bool CheckLicense()
 	{
-        Logger.Write(StringResolver.GetString(-495892779), StringResolver.GetString(-495894168));
-		DBIO.ScalarResult result = DBIO.ExecuteScalar(ref DBIO.Connection, StringResolver.GetString(-495892789), "", false);
+        AppLog.WriteLog(StringResolver.GetString(-495892779), StringResolver.GetString(-495894168));
+		DBIO.ScalarResult result = DBIO.GetScalarResultWhere(ref DBIO.MainConnection, StringResolver.GetString(-495892789), "", false);
 		if (result.IsError || result.Value == null)
 		{
-            Logger.Write(StringResolver.GetString(-495892829), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892829), StringResolver.GetString(-495894168));
 			throw new System.Exception(StringResolver.GetString(-495892839));
 		}
 		// The direct cast needs the scalar to be boxed as long; any other numeric type throws
@@ -299,7 +301,7 @@ public sealed class LicenseMonitor
 		// Up to 5 seats need no licence file.
 		if (count <= 5)
 		{
-			Logger.Write(StringResolver.GetString(-495892136) + count.ToString() +
+			AppLog.WriteLog(StringResolver.GetString(-495892136) + count.ToString() +
 				StringResolver.GetString(-495892167), StringResolver.GetString(-495894168));
 			return true;
 		}
@@ -312,34 +314,34 @@ public sealed class LicenseMonitor
 		bool valid = LicenseVerifier.Verify(licensePath, out info, out found, LicenseVerifier.ComputeHash(licensePath));
 		if (!found)
 		{
-            Logger.Write(StringResolver.GetString(-495892215), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892215), StringResolver.GetString(-495894168));
 			throw new System.Exception(StringResolver.GetString(-495892008));
 		}
 		if (!valid)
 		{
-            Logger.Write(StringResolver.GetString(-495892379), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892379), StringResolver.GetString(-495894168));
 			throw new System.Exception(StringResolver.GetString(-495892430));
 		}
 		if (info.Kind == StringResolver.GetString(-495892261) && info.ExpiryDate < DateTime.Today)
 		{
-            Logger.Write(StringResolver.GetString(-495892274), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892274), StringResolver.GetString(-495894168));
 			throw new System.Exception(StringResolver.GetString(-495892336));
 		}
 		// With a valid licence the limit is 10 plus the extra seats, e.g. 3 extra allows 13.
 		if (count <= 10 + info.ExtraSeats)
 		{
-            Logger.Write(StringResolver.GetString(-495892136) + count.ToString() + StringResolver.GetString(-495891617), StringResolver.GetString(-495894168));
+            AppLog.WriteLog(StringResolver.GetString(-495892136) + count.ToString() + StringResolver.GetString(-495891617), StringResolver.GetString(-495894168));
 			return true;
 		}
-        Logger.Write(StringResolver.GetString(-495892136) + count.ToString() + StringResolver.GetString(-495891637), StringResolver.GetString(-495894168));
+        AppLog.WriteLog(StringResolver.GetString(-495892136) + count.ToString() + StringResolver.GetString(-495891637), StringResolver.GetString(-495894168));
 		throw new System.Exception(StringResolver.GetString(-495891681));
 	}
 
     public void Disconnect()
     {
-        if (DBIO.Connection == null) return;
-        DBIO.Close(ref DBIO.Connection);
-        DBIO.Release(DBIO.ConnectionKind);
+        if (DBIO.MainConnection == null) return;
+        DBIO.CloseConnection(ref DBIO.MainConnection);
+        DBIO.SetProviderKind(DBIO.ProviderKind);
         System.GC.Collect();
     }
 

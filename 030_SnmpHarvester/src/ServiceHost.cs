@@ -16,6 +16,23 @@ public sealed class ServiceHost : ServiceBase
 
     public static string ServiceIdentifier = "HARVESTER_SERVICE";
 
+    /// <summary>
+    /// Under the Windows service manager the service runs as such; started any other way (Mono
+    /// reports no UserInteractive) the same start runs through StartService and the process stays
+    /// until it is stopped.
+    /// </summary>
+    static void Main(string[] args)
+    {
+        ServiceHost host = new ServiceHost();
+        if (System.Environment.OSVersion.Platform == System.PlatformID.Win32NT && !System.Environment.UserInteractive)
+        {
+            ServiceBase.Run(host);
+            return;
+        }
+        host.StartService(args);
+        System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+    }
+
     internal void StartService(string[] p_Parms)
     {
         OnStart(p_Parms);
