@@ -193,7 +193,6 @@ public sealed class LicenseMonitor
 				return;
 			}
 		}
-        RegistryStore.GetCurrentKey();
         RegistryStore.OpenMachineKey(StringResolver.GetString(-495893230), false);
         string connectionString =
 			RegistryStore.GetString(StringResolver.GetString(-495893842));
