@@ -26,7 +26,7 @@ public static class AppSettings2
     public static ParameterSet Snapshot = default(ParameterSet);
     public static bool IsActive = false;
     public static CacheEntry[] Items = new CacheEntry[0];
-    public static DataSource Provider = null;
+    public static DataSource2 Provider = null;
     /// <summary>
     /// Returns stored text followed by Prefix. Prefix is a writable public field, so reassigning it
     /// changes every key built afterwards.

@@ -7,6 +7,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 using ExtControls;
+using SnmpHarvester;
 
 /// <summary>
 /// Loads catalog tables into structs and arrays over a single DbConnection. It also exports
@@ -62,7 +63,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return this.ReadStringField(id, StringTable.GetString(-1790399686));
 	}
 
-	public override string __nd18bcb4aad77db15eddb1e57(long id)
+	public override string GetNameById(long id)
 	{
 		return this.ReadStringField(id, StringTable.GetString(-1790399734));
 	}
@@ -312,7 +313,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return DBIO.urq(ref this.Connection, StringTable.GetString(-1790396884), StringTable.GetString(-1790399734), true) ?? new string[0];
 	}
 
-	public override DeviceInfo __n2d22fad90efb9ceac878f4d1(long id)
+	public override DeviceInfo GetDeviceById(long id)
 	{
 		DeviceInfo result = default(DeviceInfo);
 		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396914) + id.ToString(), ref this.Connection, true);
@@ -358,7 +359,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return result;
 	}
 
-	public override NamedReference __n77f487da0ffae2f4e470f6f8(long id)
+	public override NamedReference GetNamedReference(long id)
 	{
 		NamedReference result = default(NamedReference);
 		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790398107) + id.ToString(), ref this.Connection, true);
@@ -389,7 +390,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return new AbvItem[0];
 	}
 
-	public override ItemDetails[] __n7ddba659e3e3538396f39598(long key = 0L)
+	public override ItemDetails[] GetItemDetails(long key = 0L)
 	{
 		// Always an empty array.
 		return new ItemDetails[0];
@@ -574,7 +575,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override NamedReference[] __n795097adac020893002a1465()
+	public override NamedReference[] GetNamedReferences()
 	{
 		NamedReference[] array = new NamedReference[0];
 		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397783), ref this.Connection, true);
@@ -622,7 +623,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override CjItem[] __n74f20be0b79e5a433211dbce(long key = 0L)
+	public override CjItem[] GetCjByKey(long key = 0L)
 	{
 		CjItem[] array = new CjItem[0];
 		// A key of 0 omits the key clause, and the closing part is always appended.
@@ -664,7 +665,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override CompositeKey3[] __ndae6417eac3b29f47bda4af6()
+	public override CompositeKey3[] GetCompositeKey3List()
 	{
 		CompositeKey3[] array = new CompositeKey3[0];
 		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397935), ref this.Connection, true);
@@ -698,7 +699,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override DatedEntry[] __n31a55410ae0483fcea0ac752()
+	public override DatedEntry[] GetDatedEntries()
 	{
 		DatedEntry[] array = new DatedEntry[0];
 		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394969), ref this.Connection, true);
@@ -1118,7 +1119,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override TextOptions[] __nadab5a19f342fc076623395a(string name)
+	public override TextOptions[] GetTextOptions(string name)
 	{
 		TextOptions[] array = new TextOptions[0];
 		// name is escaped before it is placed in the literal.
@@ -1141,7 +1142,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		return array;
 	}
 
-	public override TextOptions[] __nba6dec4fc2c811e9c3f82650(string name, string section)
+	public override TextOptions[] GetTextOptions(string name, string section)
 	{
 		TextOptions[] array = new TextOptions[0];
 		// Both name and section are escaped separately.
@@ -1273,7 +1274,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		DBIO.uqg(ref this.Connection);
 	}
 
-	public override string[] __n49cbfe856d36e218a02d72f8()
+	public override string[] GetKeyNames()
 	{
 		return DBIO.urq(ref this.Connection, StringTable.GetString(-1790408755), StringTable.GetString(-1790408903), true);
 	}

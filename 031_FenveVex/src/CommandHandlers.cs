@@ -313,18 +313,18 @@ public static class CommandHandlers
         // OleDb connections read the table list through their own loader. Other providers read it
         // through the command's transaction so the schema query runs in the same transaction.
         if (DatabaseHelper.GetProvider(ref db_conn) == DatabaseKind.OleDb)
-            tables = PSDBTable.LoadOleDbTables((OleDbConnection)db_conn);
+            tables = DBIO.LoadTableSchema((OleDbConnection)db_conn);
         else
-            tables = PSDBTable.LoadTables(ref db_conn, _conn.Transaction);
+            tables = DBIO.CreateEmptyTableList(ref db_conn);
 
         foreach (PSDBTable psdbTable in tables)
         {
             // Only the two named tables are altered. The name comparison ignores case, because
             // names read from the schema may differ in case from the stored names.
-            if (string.Compare(psdbTable.Name, StringTable.GetString(-1790323374), true) != 0 &&
-                string.Compare(psdbTable.Name, StringTable.GetString(-1790408609), true) != 0)
+            if (string.Compare(psdbTable.TableName, StringTable.GetString(-1790323374), true) != 0 &&
+                string.Compare(psdbTable.TableName, StringTable.GetString(-1790408609), true) != 0)
                 continue;
-            DatabaseHelper.ExecuteCommandResult(ref _conn, StringTable.GetString(-1790323533) + psdbTable.Name +
+            DatabaseHelper.ExecuteCommandResult(ref _conn, StringTable.GetString(-1790323533) + psdbTable.TableName +
                 StringTable.GetString(-1790323577) + psdbTable.KeyColumn + StringTable.GetString(-1790329728), null);
         }
         return true;

@@ -152,7 +152,7 @@ public struct OperationResult
 public struct StatusReport
 {
     public bool IsSuccess;
-    public gm Severity;
+    public ConnectStatus Severity;
     public string Text;
 }
 public struct ServerConfig2

@@ -131,7 +131,7 @@ public static class DatabaseHelper
     {
       result.Code = 0;
       result.Succeeded = true;
-      result.ErrorMessage = ex.Message;
+      result.Message = ex.Message;
       result.Error = ex;
       return result;
     }
@@ -140,7 +140,7 @@ public static class DatabaseHelper
   public static int ExecuteNonQuery(DbCommand command)
   {
     LogQuery(StringTable.GetString(-1790037631) + command.CommandText);
-    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Text;
+    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Output;
     int count;
     try
     {
@@ -680,7 +680,7 @@ public static class DatabaseHelper
   public static DbDataReader ExecuteReader(DbCommand command)
   {
     LogQuery(StringTable.GetString(-1790037968) + command.CommandText);
-    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Text;
+    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Output;
     DbDataReader reader;
     try
     {
@@ -1149,7 +1149,7 @@ public static class DatabaseHelper
   public static object ExecuteScalarValue(DbCommand command)
   {
     LogQuery(StringTable.GetString(-1790037162) + command.CommandText);
-    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Text;
+    command.CommandText = QueryTranslator.Translate(command.CommandText, DetectProvider(command.Connection)).Output;
     object result;
     try
     {
@@ -1231,7 +1231,7 @@ public static class DatabaseHelper
     if (connection.State != ConnectionState.Open)
       connection.Open();
     DbCommand command = connection.CreateCommand();
-    command.CommandText = QueryTranslator.Translate(text, GetProvider(ref connection)).Text;
+    command.CommandText = QueryTranslator.Translate(text, GetProvider(ref connection)).Output;
     return command;
   }
 

@@ -7,23 +7,24 @@ using System.Security.Cryptography;
 using System.Xml;
 using System.Xml.Serialization;
 using ExtControls;
+using SnmpHarvester;
 
 /// <summary>
-/// Serves the structure description and reference tables held in dbFile, which LoadDbFile fills
+/// Serves the structure description and reference tables held in dbFile, which IsConnected fills
 /// from the encrypted file.
 /// </summary>
 public sealed class DbMetadataStore : ItemCatalog
 {
     IDBFile dbFile;
     /// <summary>
-    /// Used with CipherIv by LoadDbFile as the Rijndael key. The length must stay valid for
+    /// Used with CipherIv by IsConnected as the Rijndael key. The length must stay valid for
     /// Rijndael or CreateDecryptor throws and loading returns false.
     /// </summary>
     public byte[] CipherKey = Convert.FromBase64String("PlaceholderCipherKeyValue000000000000000000=");
     public byte[] CipherIv = Convert.FromBase64String("PlaceholderCipherIv000==");
 
     /// <summary>
-    /// dbFile starts empty, so getters can run before LoadDbFile. The ones that check for a null
+    /// dbFile starts empty, so getters can run before IsConnected. The ones that check for a null
     /// table then return empty results.
     /// </summary>
     public DbMetadataStore()
@@ -31,7 +32,7 @@ public sealed class DbMetadataStore : ItemCatalog
         dbFile = new IDBFile();
     }
 
-    public override PropertyBag[] GetTopicNodes()
+    public override PropertyBag[] GetAllRows()
     {
         if (dbFile.topics == null)
             return new PropertyBag[0];
@@ -60,7 +61,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// Collects the IDs of every topic bound to tableName. The result is sorted by ID, not by
     /// Priority. The comparison is exact and case-sensitive.
     /// </summary>
-    public override long[] GetTopicIdsByTable(string tableName)
+    public override long[] GetIdsByName(string tableName)
     {
         if (dbFile.topics == null)
             return new long[0];
@@ -78,7 +79,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Only children that have a filter field are listed, ordered by Priority.
     /// </summary>
-    public override PropertyBag[] GetChildTopicNodes(long parentId)
+    public override PropertyBag[] GetRowsById(long parentId)
     {
         if (dbFile.topics == null)
             return new PropertyBag[0];
@@ -123,7 +124,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return topic.PrioritySupport;
     }
 
-    public override string GetTopicName(long id)
+    public override string GetNameById(long id)
     {
         TopicsXML topic = FindTopic(id);
         return topic.Name;
@@ -133,7 +134,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// Excel selects the Jet text and MSSQLServer the SQL text. Every other provider kind falls
     /// through to the PostgreSQL text.
     /// </summary>
-    public override string GetTopicQuery(long id)
+    public override string GetCodeById(long id)
     {
         if (DBIO.ProviderKind == DatabaseKind.Excel)
             return FindTopic(id).JetQuery;
@@ -143,7 +144,7 @@ public sealed class DbMetadataStore : ItemCatalog
             return FindTopic(id).PGQuery;
     }
 
-    public override string GetTopicTableName(long id)
+    public override string GetDescriptionById(long id)
     {
         TopicsXML topic = FindTopic(id);
         return topic.TableName;
@@ -152,7 +153,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Topics with ID -1 are left out.
     /// </summary>
-    public override long[] GetAllTopicIds()
+    public override long[] GetAllIds()
     {
         if (dbFile.topics == null)
             return new long[0];
@@ -182,7 +183,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// exists. The break stops at the first report with that ID, so duplicate report IDs add one
     /// link, not several. Topics come in the current order of dbFile.topics.
     /// </summary>
-    public override JobSettings[] GetTopicInfos()
+    public override JobSettings[] GetAekList()
     {
         JobSettings[] result = new JobSettings[0];
         foreach (TopicsXML topic in dbFile.topics)
@@ -236,7 +237,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override RangeLabel[] GetTopicGroups()
+    public override RangeLabel[] GetKwList()
     {
         RangeLabel[] result = new RangeLabel[0];
         foreach (TopicGroupsXML group in dbFile.topic_groups)
@@ -250,7 +251,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ItemLink[] GetModuleItems()
+    public override ItemLink[] GetHkList()
     {
         ItemLink[] result = new ItemLink[0];
         foreach (ModulesItemsXML item in dbFile.modules_items)
@@ -271,7 +272,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// item lists it under a module not in moduleIds, even when another module in moduleIds also
     /// lists it. moduleIds is only read when a type-1 item exists, and must then be non-null.
     /// </summary>
-    public override long[] GetTopicChildIds(long parentId, long[] moduleIds, bool withFilter)
+    public override long[] FilterIds(long parentId, long[] moduleIds, bool withFilter)
     {
         if (dbFile.topics == null)
             return new long[0];
@@ -291,7 +292,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Rows are ordered by Priority, and the sort also reorders dbFile.filter_items in place.
     /// </summary>
-    public override TableRow[] GetFilterItems()
+    public override TableRow[] GetAbeList()
     {
         if (dbFile.filter_items == null)
             return new TableRow[0];
@@ -330,7 +331,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// Returns "" for an unknown id, unlike the FindTopic-based getters, which read a field of an
     /// empty topic.
     /// </summary>
-    public override string GetGlobalSearchFields(long id)
+    public override string GetTextById(long id)
     {
         if (dbFile.topics != null)
         {
@@ -341,7 +342,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return "";
     }
 
-    public override string[] GetTempTableNames()
+    public override string[] GetStringList()
     {
         string[] result = new string[0];
         if (dbFile.temp_tables == null)
@@ -351,7 +352,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override PropertyBag[] GetTopicLinks(long topicId)
+    public override PropertyBag[] GetRowsByParent(long topicId)
     {
         PropertyBag[] result = new PropertyBag[0];
         foreach (LinksByTopicsXML link in dbFile.links_by_topics)
@@ -370,7 +371,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// The report icon bytes are handed out as null when missing or empty. The inner loop has no
     /// break, so repeated report IDs yield one bag each.
     /// </summary>
-    public override PropertyBag[] GetTopicReports(long topicId)
+    public override PropertyBag[] GetRowsByGroup(long topicId)
     {
         PropertyBag[] result = new PropertyBag[0];
         foreach (ReportsByTopicsXML reportByTopic in dbFile.reports_by_topics)
@@ -390,7 +391,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override long[] GetReportIds()
+    public override long[] GetAllKeys()
     {
         long[] result = new long[0];
         foreach (ReportsXML report in dbFile.reports)
@@ -398,7 +399,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override long[] GetReportGroupIds()
+    public override long[] GetPendingIds()
     {
         long[] result = new long[0];
         foreach (ReportGroupsXML group in dbFile.report_groups)
@@ -411,7 +412,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// object IDs in Ids. A report that is not found yields a fresh DeviceInfo. Only a found report
     /// carries the Codes and Ids arrays set up here.
     /// </summary>
-    public override DeviceInfo GetReportInfo(long id)
+    public override DeviceInfo GetDeviceById(long id)
     {
         if (dbFile.reports == null)
             return new DeviceInfo();
@@ -449,7 +450,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return new DeviceInfo();
     }
 
-    public override NamedReference GetReportGroup(long id)
+    public override NamedReference GetNamedReference(long id)
     {
         if (dbFile.report_groups == null)
             return new NamedReference();
@@ -467,7 +468,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Report IDs of one group in Priority order. The sort also reorders dbFile.reports in place.
     /// </summary>
-    public override long[] GetReportIdsByGroup(long groupId)
+    public override long[] GetChildIds(long groupId)
     {
         long[] result = new long[0];
         if (dbFile.reports == null)
@@ -482,12 +483,12 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// This store has no data for the request and always returns 0.
     /// </summary>
-    public override long GetUnusedId(long id)
+    public override long GetCountFor(long id)
     {
         return 0;
     }
 
-    public override AbvItem[] GetSupplements(long id = 0)
+    public override AbvItem[] GetAbvByKey(long id = 0)
     {
         return new AbvItem[0];
     }
@@ -497,16 +498,16 @@ public sealed class DbMetadataStore : ItemCatalog
         return new ItemDetails[0];
     }
 
-    public override ProductEntry[] GetExtraInfos(long id = 0)
+    public override ProductEntry[] GetTgByKey(long id = 0)
     {
         return new ProductEntry[0];
     }
 
     /// <summary>
     /// Builds a DeviceInfo for every report with its topic bindings. Ids is not filled here; rights
-    /// come from GetReportInfo or GetReportRights.
+    /// come from GetDeviceById or GetCompositeKey3List.
     /// </summary>
-    public override DeviceInfo[] GetReportInfos()
+    public override DeviceInfo[] GetLlList()
     {
         if (dbFile.reports == null)
             return new DeviceInfo[0];
@@ -542,7 +543,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// A reportId of 0 returns the queries of all reports. Any other value keeps only that report's
     /// queries.
     /// </summary>
-    public override AbkItem[] GetReportQueries(long reportId = 0)
+    public override AbkItem[] GetAbkByKey(long reportId = 0)
     {
         if (dbFile.report_queries == null)
             return new AbkItem[0];
@@ -567,7 +568,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ActItem[] GetReportLinks()
+    public override ActItem[] GetActList()
     {
         if (dbFile.report_links == null)
             return new ActItem[0];
@@ -587,10 +588,10 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Items are ordered by Priority. As with GetFilterItems, an empty default of a type-2 item
+    /// Items are ordered by Priority. As with GetAbeList, an empty default of a type-2 item
     /// becomes "0", while a null default stays null.
     /// </summary>
-    public override CjItem[] GetReportFilterItems()
+    public override CjItem[] GetCjList()
     {
         if (dbFile.report_filter_items == null)
             return new CjItem[0];
@@ -623,7 +624,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override CompositeKey3[] GetReportRights()
+    public override CompositeKey3[] GetCompositeKey3List()
     {
         if (dbFile.reports_rights == null)
             return new CompositeKey3[0];
@@ -637,7 +638,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override NamedReference[] GetReportGroups()
+    public override NamedReference[] GetNamedReferences()
     {
         if (dbFile.report_groups == null)
             return new NamedReference[0];
@@ -656,7 +657,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// A null or empty id list gives an empty result without touching report_links.
     /// </summary>
-    public override ActItem[] GetReportLinksByQueries(long[] queryIds)
+    public override ActItem[] GetActByIds(long[] queryIds)
     {
         if (queryIds == null)
             return new ActItem[0];
@@ -679,10 +680,10 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Same mapping as GetReportFilterItems, limited to one report. It still sorts the whole
+    /// Same mapping as GetCjList, limited to one report. It still sorts the whole
     /// report_filter_items array in place.
     /// </summary>
-    public override CjItem[] GetReportFilterItemsByReport(long reportId)
+    public override CjItem[] GetCjByKey(long reportId)
     {
         if (dbFile.report_filter_items == null)
             return new CjItem[0];
@@ -716,7 +717,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override DatedEntry[] GetCartridgeColors()
+    public override DatedEntry[] GetDatedEntries()
     {
         if (dbFile.cartrige_colors == null)
             return new DatedEntry[0];
@@ -734,7 +735,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ExtendedRecord[] GetCartridges()
+    public override ExtendedRecord[] GetQlList()
     {
         if (dbFile.cartriges == null)
             return new ExtendedRecord[0];
@@ -772,7 +773,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override DiscountRow[] GetCartridgeTypes()
+    public override DiscountRow[] GetAeaList()
     {
         if (dbFile.cartrige_types == null)
             return new DiscountRow[0];
@@ -788,7 +789,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override RecordKey[] GetCounters()
+    public override RecordKey[] GetAmList()
     {
         if (dbFile.counters == null)
             return new RecordKey[0];
@@ -803,7 +804,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override CompositeKey2[] GetAccessObjects()
+    public override CompositeKey2[] GetNwList()
     {
         if (dbFile.access_objects == null)
             return new CompositeKey2[0];
@@ -819,7 +820,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override CompositeKey[] GetReportQueryTypes()
+    public override CompositeKey[] GetGdList()
     {
         if (dbFile.report_query_types == null)
             return new CompositeKey[0];
@@ -833,7 +834,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override AccountRow[] GetFormats()
+    public override AccountRow[] GetAczList()
     {
         if (dbFile.formats == null)
             return new AccountRow[0];
@@ -853,7 +854,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Models with ID 0 are skipped.
     /// </summary>
-    public override ExtendedEntry[] GetModels()
+    public override ExtendedEntry[] GetWwList()
     {
         if (dbFile.models == null)
             return new ExtendedEntry[0];
@@ -888,7 +889,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ContactRow[] GetCompatibles()
+    public override ContactRow[] GetJuList()
     {
         if (dbFile.compatibles == null)
             return new ContactRow[0];
@@ -903,7 +904,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override SessionInfo[] GetModelTypes()
+    public override SessionInfo[] GetZxList()
     {
         if (dbFile.model_types == null)
             return new SessionInfo[0];
@@ -922,7 +923,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override TimedRecord[] GetMonitoringProfiles()
+    public override TimedRecord[] GetAlList()
     {
         if (dbFile.monitoring_profiles == null)
             return new TimedRecord[0];
@@ -939,7 +940,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ServerConfig2[] GetMonitoringProfileSensors()
+    public override ServerConfig2[] GetXoList()
     {
         if (dbFile.monitoring_profile_sensors == null)
             return new ServerConfig2[0];
@@ -957,7 +958,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override FullItem[] GetMonitoringSensors()
+    public override FullItem[] GetFpList()
     {
         if (dbFile.monitoring_sensors == null)
             return new FullItem[0];
@@ -979,7 +980,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override ClassRow[] GetPrintTypes()
+    public override ClassRow[] GetLdList()
     {
         if (dbFile.print_types == null)
             return new ClassRow[0];
@@ -996,7 +997,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override DocumentRow[] GetSlots()
+    public override DocumentRow[] GetJfList()
     {
         if (dbFile.slots == null)
             return new DocumentRow[0];
@@ -1019,7 +1020,7 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Scans every compatibility row for each slot, so GetSlots costs slots × rows. Start carries
+    /// Scans every compatibility row for each slot, so GetJfList costs slots × rows. Start carries
     /// TypeID and End carries ObjectID.
     /// </summary>
     RangePair[] GetSlotCompatibility(long slotId)
@@ -1035,7 +1036,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override JobRecord[] GetStickerFormats()
+    public override JobRecord[] GetLcList()
     {
         if (dbFile.sticker_formats == null)
             return new JobRecord[0];
@@ -1060,7 +1061,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override VersionedRecord[] GetVendors()
+    public override VersionedRecord[] GetFjList()
     {
         if (dbFile.vendors == null)
             return new VersionedRecord[0];
@@ -1076,7 +1077,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override CodeItem[] GetMenuAccessRights()
+    public override CodeItem[] GetCoList()
     {
         CodeItem[] result = new CodeItem[0];
         if (dbFile.menu_access_rights == null)
@@ -1097,7 +1098,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override EventRecord[] GetTables()
+    public override EventRecord[] GetHuList()
     {
         EventRecord[] result = new EventRecord[0];
         if (dbFile.tables == null)
@@ -1117,7 +1118,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Matches rule.Table exactly and case-sensitively; string == in C# is ordinal.
     /// </summary>
-    public override TextOptions[] GetDeleteRules(string table)
+    public override TextOptions[] GetTextOptions(string table)
     {
         if (dbFile.delete_rules == null)
             return new TextOptions[0];
@@ -1138,7 +1139,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Both the uplink table and the uplink field must match exactly for a rule to be returned.
     /// </summary>
-    public override TextOptions[] GetDeleteRulesByUplink(string uplinkTable, string uplinkField)
+    public override TextOptions[] GetTextOptions(string uplinkTable, string uplinkField)
     {
         if (dbFile.delete_rules == null)
             return new TextOptions[0];
@@ -1159,7 +1160,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Uses the first table with this exact name. An unknown name or an unloaded file gives false.
     /// </summary>
-    public override bool IsTableDescending(string tableName)
+    public override bool HasName(string tableName)
     {
         if (dbFile.tables == null)
             return false;
@@ -1170,9 +1171,9 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Same lookup as IsTableDescending, reading IsSync.
+    /// Same lookup as HasName, reading IsSync.
     /// </summary>
-    public override bool IsTableSync(string tableName)
+    public override bool IsNameUsed(string tableName)
     {
         if (dbFile.tables == null)
             return false;
@@ -1206,7 +1207,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// columns are skipped even when listed, and ids must not be null, because Array.IndexOf throws
     /// on a null array.
     /// </summary>
-    public override void FillTopicColumns(ref CodeEntry[] entries, ref long[] ids, string separator, ref string columnNames)
+    public override void FillLookup(ref CodeEntry[] entries, ref long[] ids, string separator, ref string columnNames)
     {
         Array.Sort(dbFile.topic_columns, new TopicColumnComparer());
         foreach (TopicColumnsXML column in dbFile.topic_columns)
@@ -1229,7 +1230,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// Returns null, not an empty array, when the topic has no visible column, since Append is
     /// never reached.
     /// </summary>
-    public override long[] GetVisibleColumnIds(long topicId)
+    public override long[] GetLinkedIds(long topicId)
     {
         Array.Sort(dbFile.topic_columns, new TopicColumnComparer());
         long[] result = null;
@@ -1244,7 +1245,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// a database other than the current one. Only fixes of exactly this version are returned, in
     /// Priority order.
     /// </summary>
-    public override DataSource2.LookupRow[] GetStructureFixes(long version, DatabaseKind kind)
+    public override DataSource2.LookupRow[] GetLookupRows(long version, DatabaseKind kind)
     {
         if (dbFile.structure_fixes == null)
             return new DataSource2.LookupRow[0];
@@ -1266,7 +1267,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// and structure 8, versions 6, 7 and 8 are counted, and each fix row counts once, so two fixes
     /// for version 7 add 2.
     /// </summary>
-    public override long CountStructureFixes(long current, long structure)
+    public override long GetRangeTotal(long current, long structure)
     {
         if (dbFile.structure_fixes == null)
             return 0;
@@ -1284,7 +1285,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// cases dbFile keeps whatever it held before, because it is only replaced after a successful
     /// Deserialize.
     /// </summary>
-    public override bool LoadDbFile()
+    public override bool IsConnected()
     {
         bool result = true;
         XmlSerializer serializer = new XmlSerializer(dbFile.GetType());
@@ -1325,16 +1326,16 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// There is nothing to clear: all data stays in dbFile from LoadDbFile until the next load.
+    /// There is nothing to clear: all data stays in dbFile from IsConnected until the next load.
     /// </summary>
-    public override void ClearCache()
+    public override void Refresh()
     {
     }
 
     /// <summary>
     /// The result stays null when there are no entries, because Append is never called.
     /// </summary>
-    public override string[] GetCompatibleTopics()
+    public override string[] GetKeyNames()
     {
         string[] result = null;
         foreach (CompatibleTopicsXML compatible in dbFile.compatible_topics)
@@ -1347,7 +1348,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// ';'. For example, ";3;12;" matches 12 and 3 but not 2. The bare string "12" matches nothing.
     /// The first matching entry is returned.
     /// </summary>
-    public override string GetCompatibleTopicList(long id)
+    public override string GetLabelById(long id)
     {
         foreach (CompatibleTopicsXML compatible in dbFile.compatible_topics)
             if (compatible.TopicIDs.Contains(";" + id.ToString() + ";"))
@@ -1356,10 +1357,10 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Uses the same ";id;" match as GetCompatibleTopicList and returns 0 when no entry contains
+    /// Uses the same ";id;" match as GetLabelById and returns 0 when no entry contains
     /// the id.
     /// </summary>
-    public override long GetCompatibleAccessObject(long id)
+    public override long GetValueById(long id)
     {
         foreach (CompatibleTopicsXML compatible in dbFile.compatible_topics)
             if (compatible.TopicIDs.Contains(";" + id.ToString() + ";"))
@@ -1378,16 +1379,16 @@ public sealed class DbMetadataStore : ItemCatalog
         return null;
     }
 
-    public override object GetTopicColumnName(long id)
+    public override object GetRawValue(long id)
     {
         return FindTopicColumn(id).Name;
     }
 
     /// <summary>
     /// DisplayPriority is given the same value as Priority. Columns come in the current order of
-    /// topic_columns, which FillTopicColumns and GetVisibleColumnIds leave sorted by Priority.
+    /// topic_columns, which FillLookup and GetLinkedIds leave sorted by Priority.
     /// </summary>
-    public override CodeEntry[] GetTopicColumnInfos()
+    public override CodeEntry[] GetFaList()
     {
         CodeEntry[] result = new CodeEntry[0];
         foreach (TopicColumnsXML column in dbFile.topic_columns)
@@ -1411,7 +1412,7 @@ public sealed class DbMetadataStore : ItemCatalog
         return result;
     }
 
-    public override PropertyBag GetTopicColumnAttributes(long id)
+    public override PropertyBag GetRowById(long id)
     {
         TopicColumnsXML column = FindTopicColumn(id);
         PropertyBag bag = new PropertyBag();
@@ -1434,7 +1435,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Counts filter items bound to the topic; 0 when none match.
     /// </summary>
-    public override long CountFilterItemsByTopic(long topicId)
+    public override long GetLastId(long topicId)
     {
         long count = 0;
         foreach (FilterItemsXML item in dbFile.filter_items)
@@ -1446,7 +1447,7 @@ public sealed class DbMetadataStore : ItemCatalog
     /// <summary>
     /// Returns null, not an empty array, when the topic has no filter item.
     /// </summary>
-    public override long[] GetFilterItemIdsByTopic(long topicId)
+    public override long[] GetIdsForKey(long topicId)
     {
         long[] result = null;
         foreach (FilterItemsXML item in dbFile.filter_items)
@@ -1623,8 +1624,8 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Priority comparer for topic_columns. It decides the column order in FillTopicColumns and
-    /// GetVisibleColumnIds.
+    /// Priority comparer for topic_columns. It decides the column order in FillLookup and
+    /// GetLinkedIds.
     /// </summary>
     public sealed class TopicColumnComparer : IComparer
     {

@@ -411,7 +411,7 @@ public sealed class DatabaseUpgradeStep : UpgradeStepBase
     /// OleDb connection; any other connection type throws InvalidCastException.
     /// </summary>
     protected override bool LoadTables()
-    {   nez = PSDBTable.uwa((OleDbConnection)DBIO.upi);
+    {   nez = DBIO.LoadTableSchema((OleDbConnection)DBIO.MainConnection);
         return true;
     }   //LoadTables
 

@@ -33,6 +33,15 @@ public static partial class QueryTranslator
         public QueryTranslator.IssueCode[] Issues;
     }
 
+    public enum IssueCode
+    {
+        UnsupportedKeyword,
+        UnsupportedFunction,
+        NestedClause,
+        DatePartChanged,
+        FormatIgnored
+    }
+
     private struct Dialect
     {
         public string[] Keys;

@@ -379,7 +379,7 @@ public static class TableLister
 				continue;
 			}
 
-			tables.Add(new PSDBTable { uvp = row[2].ToString() });
+			tables.Add(new PSDBTable { TableName = row[2].ToString() });
 		}
 
 		return tables;
@@ -403,7 +403,7 @@ public static class TableLister
 				continue;
 			}
 
-			tables.Add(new PSDBTable { uvp = dt.TableName.ToString() });
+			tables.Add(new PSDBTable { TableName = dt.TableName.ToString() });
 		}
 
 		return tables;

@@ -120,7 +120,7 @@ public static class RecordDialogs
 		AppSettings2.qay.ewm = DBIO.upk.__na12ca320beb7edfcc71654ff(0);
 		AppSettings2.qay.ewn = DBIO.upk.__n75ef6e29302f5499e346b9a4();
 		AppSettings2.qay.ewo = DBIO.upk.__nc2b633af9f76f141e8a4eac5();
-		AppSettings2.qay.ewp = DBIO.upk.__n795097adac020893002a1465();
+		AppSettings2.qay.ewp = DBIO.Hooks.GetNamedReferences();
 		AppSettings2.qay.ewq = DBIO.upk.__n46679c378ef2c5e3b2146f96();
 		// Set only after every settings list has been filled, so a failed version check leaves the
 		// flag false and loading is retried next time.

@@ -547,7 +547,7 @@ public sealed class ReportBuilder
         // On MySQL the filter values are translated to its syntax before use.
         if (DBIO.ReadRDBMS(ref Connection) == DatabaseKind.MySql)
             for (int i = 0; i < Aktion.Length; i++)
-                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).sqlValue;
+                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).Output;
 
         // The panel and the date range turn user choices into Aktion entries.
         filter.FillOutputFields(ref Aktion, CrtReportSettings.iSelectAll, CrtReportSettings.selTag);

@@ -23,7 +23,7 @@ public sealed class TableExporter {
     }
 
     private bool init_tables (OleDbConnection in_connection) {
-      tables = PSDBTable.uwa (in_connection);
+      tables = DBIO.LoadTableSchema (in_connection);
       return true;
     }
 
@@ -144,10 +144,10 @@ public sealed class TableExporter {
       }
       foreach (PSDBTable table in tables) {
         PropertyBag columns = new PropertyBag ();
-        foreach (HostOptions column in table .uvq)
+        foreach (HostOptions column in table .lstColumns)
         columns .Set (column .Label, (object) column .Protocol);
         try {
-          sw .Write (do_inserts (table .uvp, in_connection, columns));
+          sw .Write (do_inserts (table .TableName, in_connection, columns));
         } 
         catch (Exception ex) {
           MessageService.ShowError (StringTable.GetString (-1790049667) + table .uvp

@@ -102,15 +102,15 @@ public abstract class SchemaInstallerBase
 		{
 			// A caller callback replaces the built-in logging; the name is passed lowercased in
 			// both cases.
-			if(ev != null)ev(t.uvp.ToLower(), LogBox);
-			else LogStatus(t.uvp.ToLower(), LogBox);
+			if(ev != null)ev(t.TableName.ToLower(), LogBox);
+			else LogStatus(t.TableName.ToLower(), LogBox);
 
 			DbCommand dc=DBIO.upu(
-				" select * from _createTable('"+t.uvp+"' "
+				" select * from _createTable('"+t.TableName+"' "
 				+","+t.uwb()+","+t.uwb()
 				+StringTable.GetString(-1790045224)+DBIO.upi.DataSource
 				+StringTable.GetString(-1790045411)+DBIO.uph
-				+StringTable.GetString(-1790045357)+t.uvp
+				+StringTable.GetString(-1790045357)+t.TableName
 				+" add primary key (Id);"
 			,ref connection, true);
 

@@ -1,15 +1,15 @@
 using ExtControls;
 
 /// <summary>
-/// Shortcut that builds a ValueHolder around a value.
+/// Shortcut that builds an Outcome around a value.
 /// </summary>
 public static class ValueWrapper
 {
 	/// <summary>
-	/// Wraps value in a new DBIO.ValueHolder&lt;T&gt;.
+	/// Wraps value in a new DBIO.Outcome&lt;T&gt;.
 	/// </summary>
-	public static DBIO.ValueHolder<T> Wrap<T>(T value)
+	public static DBIO.Outcome<T> Wrap<T>(T value)
 	{
-		return new DBIO.ValueHolder<T>() { Value = value };
+		return new DBIO.Outcome<T>() { Value = value };
 	}
 }

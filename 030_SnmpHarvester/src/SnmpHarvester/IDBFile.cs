@@ -1,5 +1,6 @@
 using System.Data.Common;
 using System.Reflection;
+using ExtControls;
 
 namespace SnmpHarvester {
     /// <summary>
@@ -68,6 +69,10 @@ namespace SnmpHarvester {
         public ModelTypesXML[] model_types;
         [System.Xml.Serialization.XmlElement(ElementName = "MonitoringSensors")]
         public MonitoringSensorsXML[] monitoring_sensors;
+        [System.Xml.Serialization.XmlElement(ElementName = "MonitoringProfiles")]
+        public MonitoringProfilesXML[] monitoring_profiles;
+        [System.Xml.Serialization.XmlElement(ElementName = "MonitoringProfileSensors")]
+        public MonitoringProfileSensorsXML[] monitoring_profile_sensors;
         [System.Xml.Serialization.XmlElement(ElementName = "PrintTypes")]
         public PrintTypesXML[] print_types;
         [System.Xml.Serialization.XmlElement(ElementName = "Slots")]

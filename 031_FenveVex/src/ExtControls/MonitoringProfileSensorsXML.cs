@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Xml;
+using SnmpHarvester;
 namespace ExtControls
 { 
     public class MonitoringProfileSensorsXML

@@ -213,7 +213,7 @@ namespace ExtControls
             HandleError(ex, feedback, StringTable.GetString(-1790020064));
             return new StatusReport() { IsSuccess = false, Severity = ConnectStatus.Failed, Text = ex.Message };
         }
-        DiagnosticLog.WriteLine(StringTable.GetString(-1790019991) + con.DataSource, false);
+        AppLogger.WriteLog(StringTable.GetString(-1790019991) + con.DataSource, false);
         return new StatusReport() { IsSuccess = true, Severity = ConnectStatus.Connected, Text = string.Empty };
     }
 
@@ -221,7 +221,7 @@ namespace ExtControls
     {
         if (con == null)
             return;
-        DiagnosticLog.WriteLine(StringTable.GetString(-1790020026) + con.DataSource, false);
+        AppLogger.WriteLog(StringTable.GetString(-1790020026) + con.DataSource, false);
         con.Close();
     }
 
@@ -1542,7 +1542,7 @@ namespace ExtControls
         MessageService.ShowError(extraInfo + StringTable.GetString(-1790398904) + e.Message);
       if (e is OleDbException)
       {
-         DiagnosticLog.WriteToLogFiles(e, (uint)(e as System.Data.Common.DbException).ErrorCode);
+         AppLogger.LogExceptionWithCode(e, (uint)(e as System.Data.Common.DbException).ErrorCode);
       }
     }
 

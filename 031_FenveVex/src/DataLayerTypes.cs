@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// How a read value is converted, and what an empty read gives (DatabaseHelper.DefaultForKind).
+/// </summary>
+public enum ReadMode
+{
+    Text,
+    Date,
+    Boolean,
+    Int64,
+    Double,
+    Time,
+    DateTime,
+    Currency,
+    Integer = Int64
+}
+
+/// <summary>
+/// The kind of statement a text starts with (TemplateText.GetLinkKind).
+/// </summary>
+public enum LinkKind
+{
+    Select,
+    Insert,
+    Update,
+    Delete,
+    Create,
+    Alter,
+    Drop,
+    Procedure,
+    Execute,
+    Declare,
+    Other
+}
+
+public enum RefreshMode
+{
+    None,
+    Deleted
+}
+
+public enum ColumnType
+{
+    INT,
+    FLOAT,
+    REAL,
+    DATE,
+    TIME,
+    OLEOBJECT
+}
+
+public enum RunMode
+{
+    Standard,
+    Import,
+    Migration
+}
+
+public enum StepState
+{
+    Wait,
+    Progress,
+    Completed,
+    Skip,
+    Failed
+}
+
+public enum ConnectStatus
+{
+    Failed,
+    Connected
+}
+
+/// <summary>
+/// A database table: its name and its columns (DBIO.LoadTableSchema).
+/// </summary>
+public sealed class PSDBTable
+{
+    public string TableName = string.Empty;
+    public List<HostOptions> lstColumns = new List<HostOptions>();
+}
+
+public interface IDatabaseStore
+{
+}
+
+public interface gl
+{
+    long __n096d1a42efcc4022e315f691();
+}
+
+/// <summary>
+/// One step of a database upgrade: whether a provider is set, and the table list it works on.
+/// </summary>
+public abstract class UpgradeStepBase
+{
+    protected List<PSDBTable> nez = new List<PSDBTable>();
+
+    protected abstract bool IsProviderUnset();
+
+    protected abstract bool LoadTables();
+
+    protected abstract bool __nc5f06df9b73bacea6ef2a5ef();
+}
