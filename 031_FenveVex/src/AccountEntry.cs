@@ -39,7 +39,7 @@ public sealed class AccountEntry
     public AccountEntry Load(long entryId)
     {
         // The entry is looked up by a filter built from a fixed prefix plus the entry id.
-        PropertyBag table = DBIO.SelectWhere(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
+        PropertyBag table = DBIO.SelectWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
 
         this.LoadFromRecord(table);
         return this;
@@ -103,7 +103,7 @@ public sealed class AccountEntry
     /// </summary>
     public bool Save()
     {
-        bool succ = DBIO.Insert(ref DBIO.Connection, StringTable.GetString(TableKey), ToRecord(), true);
+        bool succ = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), true);
         // The audit entry is written only after a successful insert.
         if (succ) new DatabaseRecord(DatabaseRecord.RecordKind.AccountEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790377019) + BuildChangeSummary(true));
         return succ;
@@ -116,7 +116,7 @@ public sealed class AccountEntry
     {
         // The neighbour is the first entry id read for the same Period and LedgerId, using the
         // filter and ordering strings from the string table.
-        long neighbour = DBIO.ReadFirstLong(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383790) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383964));
+        long neighbour = DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383790) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383964));
         bool moved = false;
         // A neighbour of 0 is taken to mean none was found, so nothing is swapped and false is
         // returned.
@@ -130,7 +130,7 @@ public sealed class AccountEntry
             other.Set(StringTable.GetString(LedgerFieldKey), LedgerId);
             // Only the entry and ledger columns go into the swap records, so the swap is between
             // these two entries of the same ledger.
-            moved = DBIO.SwapRecords(ref DBIO.Connection, StringTable.GetString(TableKey), current, other, true);
+            moved = DBIO.SwapRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
         }
         return moved;
     } //End method
@@ -142,7 +142,7 @@ public sealed class AccountEntry
     {
         // The filter here mirrors MoveUp, with its own filter and ordering strings for the other
         // direction.
-        long neighbour = DBIO.ReadFirstLong(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383944) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383990));
+        long neighbour = DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383944) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383990));
         bool moved = false;
         // As in MoveUp, a result of 0 leaves the order unchanged and returns false.
         if (neighbour <= GetFirstSequence() && neighbour != 0)
@@ -153,7 +153,7 @@ public sealed class AccountEntry
             PropertyBag other = new PropertyBag();
             other.Set(StringTable.GetString(EntryFieldKey), neighbour);
             other.Set(StringTable.GetString(LedgerFieldKey), LedgerId);
-            moved = DBIO.SwapRecords(ref DBIO.Connection, StringTable.GetString(TableKey), current, other, true);
+            moved = DBIO.SwapRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
         }
         return moved;
     } //End method
@@ -164,7 +164,7 @@ public sealed class AccountEntry
     public int GetFirstSequence()
     {
         // The minimum and maximum are cast to int, so entry ids above int.MaxValue would not fit.
-        return (int)DBIO.ReadMin(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
+        return (int)DBIO.ReadMin(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
     } //End method
 
     /// <summary>
@@ -172,7 +172,7 @@ public sealed class AccountEntry
     /// </summary>
     public int GetLastSequence()
     {
-        return (int)DBIO.ReadMax(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
+        return (int)DBIO.ReadMax(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
     } //End method
 
     /// <summary>
@@ -180,7 +180,7 @@ public sealed class AccountEntry
     /// </summary>
     public static long GetLedgerIdByEntry(long entryId)
     {
-        return DBIO.ReadLong(ref DBIO.Connection, StringTable.GetString(TableKey), entryId, StringTable.GetString(LedgerFieldKey), StringTable.GetString(EntryFieldKey));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(TableKey), entryId, StringTable.GetString(LedgerFieldKey), StringTable.GetString(EntryFieldKey));
     } //End method
 
     /// <summary>
@@ -191,9 +191,9 @@ public sealed class AccountEntry
         // The ledger id is read before the delete, because once the row is gone it can no longer
         // be looked up.
         long ledgerId = GetLedgerIdByEntry(entryId);
-        long deleted = DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
+        long deleted = DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
         // When this was the ledger's last entry, the ledger item is cleared and deleted as well.
-        if (DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), true) == 0)
+        if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), true) == 0)
         {
             Item item = new Item();
             item.Load(ledgerId);
@@ -221,7 +221,7 @@ public sealed class AccountEntry
     /// </summary>
     public static int CountMatching(string filter)
     {
-        return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(TableKey), filter, true);
+        return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), filter, true);
     } //End method
 
     /// <summary>
@@ -231,6 +231,6 @@ public sealed class AccountEntry
     {
         // The entry filter is the ledger filter, and the first value is read in order of the
         // period column.
-        return DBIO.ReadFirstLong(ref DBIO.Connection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), StringTable.GetString(PeriodFieldKey));
+        return DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), StringTable.GetString(PeriodFieldKey));
     } //End method
 } //End class

@@ -21,7 +21,7 @@ public static class AccountLinks
         queries[1] = StringTable.GetString(-1790367654) + tableName;
         queries[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         queries[3] = StringTable.GetString(-1790366749);
-        DBIO.uun(ref DBIO.upi, queries, true);
+        DBIO.ExecuteScript(ref DBIO.MainConnection, queries, true);
     }
     public static void Purge(long accountId)
     {
@@ -32,7 +32,7 @@ public static class AccountLinks
         queries[1] = StringTable.GetString(-1790367654) + tableName + StringTable.GetString(-1790366724) + accountId.ToString();
         queries[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         queries[3] = StringTable.GetString(-1790366749);
-        DBIO.uun(ref DBIO.upi, queries, true);
+        DBIO.ExecuteScript(ref DBIO.MainConnection, queries, true);
     }
 
     public static PropertyBag[] GetByAccount(long accountId)
@@ -45,13 +45,13 @@ public static class AccountLinks
         // addFilter is placed into the query as a named parameter; an empty filter leaves that
         // placeholder set to an empty string.
         query = TemplateText.SetNamedParameter(query, addFilter, string.Empty);
-        return DBIO.urv(ref DBIO.upi, query, true, true);
+        return DBIO.ReadRecords(ref DBIO.MainConnection, query, true, true);
     }
 
     public static long CountByAccount(long accountId)
     {
         // Counts rows rather than loading them.
-        return DBIO.ura(ref DBIO.upi, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
+        return DBIO.CountRecords(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
     }
 
     public static PropertyBag[] GetByItem(long itemId)
@@ -62,7 +62,7 @@ public static class AccountLinks
     {
         string query = StringTable.GetString(-1790367051) + itemId.ToString() + StringTable.GetString(-1790367140);
         query = TemplateText.SetNamedParameter(query, addFilter, string.Empty);
-        return DBIO.urv(ref DBIO.upi, query, true, true);
+        return DBIO.ReadRecords(ref DBIO.MainConnection, query, true, true);
     }
     /// <summary>
     /// Adds a row without checking first whether the account and item are already linked;
@@ -74,21 +74,21 @@ public static class AccountLinks
         tempPars.Set(StringTable.GetString(-1790398552), (object)accountId);
         tempPars.Set(StringTable.GetString(-1790319386), (object)itemId);
         tempPars.Set(StringTable.GetString(-1790426014), (object)linkId);
-        DBIO.uqk(ref DBIO.upi, tableName, tempPars, true);
+        DBIO.UpdateTable(ref DBIO.MainConnection, tableName, tempPars, true);
     }
 
     public static void Remove(long accountId, long itemId)
     {
-        DBIO.uqu(ref DBIO.upi, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true);
+        DBIO.CountRecordsWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true);
     }
     public static void RemoveByAccount(long accountId)
     {
-        DBIO.uqu(ref DBIO.upi, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
+        DBIO.CountRecordsWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
     }
 
     public static bool HasDuplicates(long accountId, long itemId)
     {
         // Greater than one: a single matching row is the normal case, not a duplicate.
-        return DBIO.ura(ref DBIO.upi, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true) > 1;
+        return DBIO.CountRecords(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true) > 1;
     }
 }

@@ -84,7 +84,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     stockOperation2.TryCreate();
     // The ledger entry is written for the destination object after the new operation has been
     // created, so it can include it.
-    MovementReports.CreateLedgerEntry(ref DBIO.upi, stockOperation.ToObjectId);
+    MovementReports.CreateLedgerEntry(ref DBIO.MainConnection, stockOperation.ToObjectId);
     // Example: a source holding 3 pieces is saved with 2. A source holding 1 drops to 0 and goes
     // through Store instead of Save.
     stockOperation.Pieces -= 1L;
@@ -92,15 +92,15 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     // An emptied source is passed to Store with both flags false rather than updated in place with
     // a zero count.
     if (stockOperation.Pieces == 0L) {
-      stockOperation.Store(ref DBIO.upi, false, false);
+      stockOperation.Store(ref DBIO.MainConnection, false, false);
     } else {
       stockOperation.Save();
     }
 
     // Display names and the repair snapshot are refreshed only after both operations are
     // persisted, so they read the final counts.
-    MovementReports.UpdateDisplayNames(ref DBIO.upi, StockOperation.CountAll());
-    MovementReports.RefreshRepairSnapshot(ref DBIO.upi, entryDialog2.rif);
+    MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, StockOperation.CountAll());
+    MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, entryDialog2.rif);
     return entryDialog2.rif;
   }
   void OnNewRecordClick(object e, EventArgs f) {
@@ -566,7 +566,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     if (entryEditDialog4.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
       // The source data is synced only after an OK result and after the table refresh.
-      DataSyncHelper.SyncSourceData(ref DBIO.upi);
+      DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
     }
 
     entryEditDialog4.Dispose();
@@ -928,7 +928,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     stockMovementForm.settings.iwh(StringTable.GetString(-1790398552), this.GetTable().uzt());
     // The second value is the result of a DBIO.uss lookup built from a fixed string plus the
     // selected row's uzt value.
-    stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790379937) + this.GetTable().uzt().ToString(), StringTable.GetString(-1790399220)));
+    stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790379937) + this.GetTable().uzt().ToString(), StringTable.GetString(-1790399220)));
 
     if (stockMovementForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();

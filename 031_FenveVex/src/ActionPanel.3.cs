@@ -246,7 +246,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSetStatus126Click(object sender, EventArgs e)
     {
-        GetTable().vav(126, DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790386122), GetTable().uzt(),
+        GetTable().vav(126, DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), GetTable().uzt(),
             StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
     }
 

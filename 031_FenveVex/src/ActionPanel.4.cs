@@ -178,7 +178,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
 
     private void OnExportData(object sender, EventArgs e)
     {
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790390787) + GetTable().uzt().ToString(), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790390787) + GetTable().uzt().ToString(), true, null);
         GetTable().vci();
     }
 

@@ -29,7 +29,7 @@ public sealed class AllocationForm : PersistentForm
     public AllocationForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
     private void LoadSettings()
     {
@@ -273,7 +273,7 @@ public sealed class AllocationForm : PersistentForm
                 // formatted by TemplateText.
                 if (LedgerEntry.CountWhere("hvtsd_id = " + ownerId.ToString() +
                     " and hvtsi_id = " + ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399220)].Value, 0L).ToString() +
-                    " and hvtsd_pdt = " + TemplateText.FormatDateTime(date, ExtControls.DBIO.upj)
+                    " and hvtsd_pdt = " + TemplateText.FormatDateTime(date, ExtControls.DBIO.ProviderKind)
                     ) > 0) entryId = Sentinels.GetUnsetValue();
                 // entryId decides per row between adding a new entry and the other branch, and the
                 // check above can change it for every row after.
@@ -596,7 +596,7 @@ public sealed class RecordModel
     {
         // Casting to Int32 cuts off ids beyond the int range before they are stored.
         recordId = (Int32)id;
-        PropertyBag values = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399220), true);
+        PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399220), true);
         name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
         startDate = ValueConverter.ToNullableDateTime(values.Get(StringTable.GetString(-1790400100)));
         endDate = ValueConverter.ToNullableDateTime(values.Get(StringTable.GetString(-1790399170)));
@@ -636,7 +636,7 @@ public sealed class RecordModel
         // A new record gets its id from NextId on first save.
         if (recordId == Sentinels.GetUnsetValue()) recordId = NextId();
         PropertyBag values = ToPropertyBag();
-        bool saved = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), values, update);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), values, update);
         if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790269111) + Describe(true));
         return saved;
     }
@@ -646,10 +646,10 @@ public sealed class RecordModel
         // The description is taken before the write, so the log compares against the values stored
         // before the change.
         if (log) description = Describe(false);
-        int count = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), ToPropertyBag(), StringTable.GetString(-1790399220), update);
+        int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), ToPropertyBag(), StringTable.GetString(-1790399220), update);
         if (count > 0)
         {
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.upi, Invoice.FindDiscountIds(recordId));
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindDiscountIds(recordId));
             if (log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790269210) + description);
         }
         return count;
@@ -658,29 +658,29 @@ public sealed class RecordModel
     {
         // The description is captured before deletion, while the stored row can still be read.
         string description = Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, StringTable.GetString(-1790401425), recordId, false, log);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), recordId, false, log);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790269433) + description);
         return deleted;
     }
     public static string GetName(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.usi(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     public static string GetNameById(long id)
     {
-        return GetName(ref ExtControls.DBIO.upi, id);
+        return GetName(ref ExtControls.DBIO.MainConnection, id);
     }
     public static int CountOrdered()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountFiltered()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAll()
     {
@@ -688,6 +688,6 @@ public sealed class RecordModel
     }
     public static int CountMatching(string filter)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790401425), filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), filter, true);
     }
 }

@@ -42,7 +42,7 @@ public sealed class Article
     {
         Id=d;
 
-        PropertyBag yu=ExtControls.DBIO.utd(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),Id,StringTable.GetString(-1790399220),true);
+        PropertyBag yu=ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,StringTable.GetString(-1790399220),true);
         Name=ValueConverter.ToStringOrEmpty(yu.Get(StringTable.GetString(-1790399734)));
         Description=ValueConverter.ToStringOrEmpty(yu.Get(StringTable.GetString(-1790394903)));
         Position=ValueConverter.ToInt64(yu.Get(StringTable.GetString(-1790399861)),0L);
@@ -79,7 +79,7 @@ public sealed class Article
         if (Id==Sentinels.GetUnsetValue()) Id=NewId();
 
         PropertyBag yu=getClone(false);
-        bool isSukses=ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),yu,_dtl);
+        bool isSukses=ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),yu,_dtl);
         // The non-short-circuit & still evaluates isSukses and tunggal and only logs when both are
         // true; single saves are logged, batch saves are not.
         if (isSukses & tunggal)
@@ -94,7 +94,7 @@ public sealed class Article
         // The before/after description costs an extra database read, so it is only built for
         // single edits, before the row is overwritten.
         if (tunggal) tetap=this.DescribeChange(false);
-        int rowAffected=(int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),this.getClone(userSkip),StringTable.GetString(-1790399220),_dtl);
+        int rowAffected=(int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),this.getClone(userSkip),StringTable.GetString(-1790399220),_dtl);
         if (rowAffected>0 & tunggal)
             new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790361069)+tetap);
         return rowAffected;
@@ -104,7 +104,7 @@ public sealed class Article
     public bool SetArchived(bool _dtl)
     {
         string debug=this.DescribeChange(false);
-        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi,StringTable.GetString(-1790400680),Id,false,_dtl);
+        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,false,_dtl);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790358102)+debug);
         return isSukses;
@@ -113,13 +113,13 @@ public sealed class Article
     // Ganti kode
     public bool MoveUp()
     {
-        long getMaxID=ExtControls.DBIO.ust(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),StringTable.GetString(-1790383790)+Position.ToString(),StringTable.GetString(-1790383964));
+        long getMaxID=ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),StringTable.GetString(-1790383790)+Position.ToString(),StringTable.GetString(-1790383964));
 
         bool isSukses=false;
         // The move runs only if the neighbour id is not below the smallest id; otherwise false is
         // returned and nothing is logged.
         if (getMaxID>=MinPosition())
-            isSukses=ExtControls.DBIO.uto(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),getMaxID,Id,StringTable.GetString(-1790399861),true);
+            isSukses=ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),getMaxID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376174));
         return isSukses;
@@ -128,13 +128,13 @@ public sealed class Article
     // Ganti kode
     public bool MoveDown()
     {
-        long getMinID=ExtControls.DBIO.ust(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),StringTable.GetString(-1790345423)+Position.ToString(),StringTable.GetString(-1790383990));
+        long getMinID=ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),StringTable.GetString(-1790345423)+Position.ToString(),StringTable.GetString(-1790383990));
 
         bool isSukses=false;
         // The move runs only if the neighbour id does not exceed the largest id; otherwise nothing
         // is swapped or logged.
         if (getMinID<=MaxPosition())
-            isSukses=ExtControls.DBIO.uto(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),getMinID,Id,StringTable.GetString(-1790399861),true);
+            isSukses=ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),getMinID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376127));
         return isSukses;
@@ -143,68 +143,68 @@ public sealed class Article
     // Helper tanggal dibuat
     public static System.Nullable<System.DateTime> GetCreated(long d)
     {
-        return ExtControls.DBIO.use(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790400100),StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790400100),StringTable.GetString(-1790399220));
     }
 
     // Helper posisi
     public static long GetPosition(long d)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399861),StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399861),StringTable.GetString(-1790399220));
     }
 
     // Helper nama
     public static string GetNameFrom(ref System.Data.Common.DbConnection dsa,long d)
     {
-        return ExtControls.DBIO.usi(ref dsa,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref dsa,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
     }
 
     // Helper nama
     public static string GetName(long d)
     {
         // Uses the shared connection; GetNameFrom accepts any other open connection.
-        return GetNameFrom(ref ExtControls.DBIO.upi,d);
+        return GetNameFrom(ref ExtControls.DBIO.MainConnection,d);
     }
 
     // Helper deskripsi
     public static string GetDescription(long d)
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790394903),StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790394903),StringTable.GetString(-1790399220));
     }
 
     // Helper tanggal diubah
     public static System.Nullable<System.DateTime> GetModified(long d)
     {
-        return ExtControls.DBIO.use(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399170),StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),d,StringTable.GetString(-1790399170),StringTable.GetString(-1790399220));
     }
 
     // Helper kode id terbesar
     public static int MaxPosition()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
     }
 
     // Helper kode id terkecil
     public static int MinPosition()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
     }
 
     // Helper kode id
     public static int NewId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399220),string.Empty);
     }
 
     // Helper posisi terbesar
     public static int MaxRank()
     {
-        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi terkecil
     public static int MaxSequence()
     {
-        return (int)ExtControls.DBIO.utl(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.utl(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi auto increment
@@ -220,6 +220,6 @@ public sealed class Article
 
     public static int IdForName(string fstr)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi,StringTable.GetString(-1790400680),fstr,true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),fstr,true);
     }
 }

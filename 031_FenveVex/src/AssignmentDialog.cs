@@ -58,7 +58,7 @@ public sealed class AssignmentDialog : PersistentForm {
 
 	public AssignmentDialog() {
 		InitializeComponent();
-		AttachState(ref global::ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref global::ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void InitializeControls() {
@@ -66,8 +66,8 @@ public sealed class AssignmentDialog : PersistentForm {
 		stockItemId = ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790397433)), 0L);
 		NameTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 25L);
 		HeaderLabel.Text = PersonRecord.LookupSignature(stockItemId);
-		selectionComboBox.Bind(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790307102), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		keyList.SetConnection(global::ExtControls.DBIO.upi);
+		selectionComboBox.Bind(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790307102), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		keyList.SetConnection(global::ExtControls.DBIO.MainConnection);
 		keyList.Configure(StringTable.GetString(-1790307126), StringTable.GetString(-1790399861), false, false, StringTable.GetString(-1790399734));
 		keyList.LoadItemsByName(string.Empty, false);
 		// The OK and add buttons stay disabled unless the report check for -7 passes; OnOk repeats
@@ -148,7 +148,7 @@ public sealed class AssignmentDialog : PersistentForm {
 			return;
 		}
 
-		if (!global::ExtControls.DBIO.uum(NameTextBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790373619), stockItemId, StringTable.GetString(-1790307244), string.Empty, false, ValidationMode.Unique)) {
+		if (!global::ExtControls.DBIO.ValidateTextInputWithPrompt(NameTextBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790373619), stockItemId, StringTable.GetString(-1790307244), string.Empty, false, ValidationMode.Unique)) {
 			return;
 		}
 

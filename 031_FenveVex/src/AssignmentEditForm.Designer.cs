@@ -54,7 +54,7 @@ public sealed class AssignmentEditForm : PersistentForm {
     // ============================================================================================
     // ============================================================================================
     public AssignmentEditForm() {
-        InitializeComponent(); AttachState(ref DBIO.Connection, AppSettings2.AppContext.SessionId);
+        InitializeComponent(); AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.SessionId);
     }
 
 
@@ -68,9 +68,9 @@ public sealed class AssignmentEditForm : PersistentForm {
         maxEndDate = (RecordSource.Get(StringTable.GetString(-1790071266))==null ? (DateTime?)DateTime.MaxValue : ValueConverter.ToNullableDateTime(RecordSource.Get(StringTable.GetString(-1790071266)))).Value;
         this.Text = (recordId!=0 && !copyMode ? StringTable.GetString(-1790053061) : StringTable.GetString(-1790052996));
 
-        equipmentBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790053245), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-        counterpartyBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        employeeBox.Bind(ref DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        equipmentBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790053245), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+        counterpartyBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        employeeBox.Bind(ref DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         notesBox.Configure(ValidatedTextBox2.InputKind.Text, false, 2000L);
 
         if (!MovementReports.IsOpen(19L))
@@ -88,7 +88,7 @@ public sealed class AssignmentEditForm : PersistentForm {
         if (recordId==0) {
           equipmentId = ValueConverter.ToInt64(RecordSource.Get(StringTable.GetString(-1790386162)), 0L);
           if (equipmentId!=0) {
-            long count = Invoice.CountWhere(StringTable.GetString(-1790407800) + equipmentId.ToString() + StringTable.GetString(-1790053161) + TemplateText.FormatDateOnly(DateTime.Now, DBIO.SqlDialect));
+            long count = Invoice.CountWhere(StringTable.GetString(-1790407800) + equipmentId.ToString() + StringTable.GetString(-1790053161) + TemplateText.FormatDateOnly(DateTime.Now, DBIO.ProviderKind));
             includeHistoryCheck.Checked = count > 0;
           }
           equipmentBox.SetCurrentKey(equipmentId);
@@ -202,7 +202,7 @@ public sealed class AssignmentEditForm : PersistentForm {
 
             int res;
 
-            res = InvoiceRecord.FindAdjacentWithOffset(ref DBIO.Connection, equipmentBox.GetSelectedKey(), startDatePicker.Value, out before, out after, (int)recordId);
+            res = InvoiceRecord.FindAdjacentWithOffset(ref DBIO.MainConnection, equipmentBox.GetSelectedKey(), startDatePicker.Value, out before, out after, (int)recordId);
             if (res==1) {
                 MessageService.ShowInformation(StringTable.GetString(-1790053377) + before.ToString(StringTable.GetString(-1790341502)));
                 return;
@@ -212,7 +212,7 @@ public sealed class AssignmentEditForm : PersistentForm {
             }
 
             if (hasEndDateCheck.Checked) {
-                res = InvoiceRecord.FindAdjacentWithOffset(ref DBIO.Connection, equipmentBox.GetSelectedKey(), endDatePicker.Value, out before, out after, (int)recordId);
+                res = InvoiceRecord.FindAdjacentWithOffset(ref DBIO.MainConnection, equipmentBox.GetSelectedKey(), endDatePicker.Value, out before, out after, (int)recordId);
                 if (res==1) {
                    MessageService.ShowInformation(StringTable.GetString(-1790053720) + before.ToString(StringTable.GetString(-1790341502)));
                    return;
@@ -239,7 +239,7 @@ public sealed class AssignmentEditForm : PersistentForm {
                     record.InsertDefault();
                 }
 
-                MovementReports.DeleteLedgerEntry(ref DBIO.Connection, equipmentBox.GetSelectedKey());
+                MovementReports.DeleteLedgerEntry(ref DBIO.MainConnection, equipmentBox.GetSelectedKey());
 
                 DialogResult = DialogResult.OK;
                 this.Close();
@@ -515,7 +515,7 @@ public sealed class AssignmentEditForm : PersistentForm {
         equipmentBox.Size = new Size(510, 22);
         equipmentBox.TabIndex = 4;
         equipmentBox.SelectedIndexChanged += (sender, e) => {
-            includeHistoryCheck.Checked = Invoice.CountWhere(StringTable.GetString(-1790407800) + equipmentBox.GetSelectedKey().ToString() + StringTable.GetString(-1790053161) + TemplateText.FormatDateOnly(DateTime.Now, DBIO.SqlDialect)) > 0;
+            includeHistoryCheck.Checked = Invoice.CountWhere(StringTable.GetString(-1790407800) + equipmentBox.GetSelectedKey().ToString() + StringTable.GetString(-1790053161) + TemplateText.FormatDateOnly(DateTime.Now, DBIO.ProviderKind)) > 0;
         };
         //
         // searchLabel
@@ -646,7 +646,7 @@ public sealed class AssignmentEditForm : PersistentForm {
         startDatePicker.Size = new Size(103, 21);
         startDatePicker.TabIndex = 89;
         startDatePicker.ValueChanged += (sender, e) => {
-            employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startDatePicker.Value, DBIO.SqlDialect) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startDatePicker.Value, DBIO.SqlDialect) + StringTable.GetString(-1790397752));
+            employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startDatePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startDatePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790397752));
         };
         //
         // saveButton

@@ -9,7 +9,7 @@ public sealed class AssignmentForm : PersistentForm
 	public AssignmentForm()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		this.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void OnFormLoad(object e, EventArgs f)
@@ -43,9 +43,9 @@ public sealed class AssignmentForm : PersistentForm
 		}
 		string text = StringTable.GetString(-1790065375);
 		text = FilterBuilder.ApplyFilter(text, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-		this.BranchCombo.Bind(ref ExtControls.DBIO.upi, text, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		this.BranchCombo.Bind(ref ExtControls.DBIO.MainConnection, text, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		this.TitleBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
-		this.EmployeeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106437), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		this.EmployeeCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106437), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		this.PeriodCombo.AddItem(StringTable.GetString(-1790106376), 1L);
 		this.PeriodCombo.AddItem(StringTable.GetString(-1790106417), 2L);
 		this.PeriodCombo.AddItem(StringTable.GetString(-1790106592), 3L);
@@ -74,7 +74,7 @@ public sealed class AssignmentForm : PersistentForm
 			this.BranchCombo.SetCurrentKey(0L);
 			// A branch passed in Parameters wins. With none (0), a default branch is looked up
 			// from the database.
-			this.BranchCombo.SelectKey((ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L) ? ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L));
+			this.BranchCombo.SelectKey((ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L) ? ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L));
 			this.TitleBox.ltg(string.Empty);
 			this.EmployeeCombo.SetCurrentKey(1L);
 			this.NotesBox.ltg(string.Empty);
@@ -85,7 +85,7 @@ public sealed class AssignmentForm : PersistentForm
 			// If the stored branch matches the query, unchecking the box fires CheckedChanged,
 			// which reloads the branch list. Otherwise the list is reloaded directly, so it is
 			// filled exactly once either way.
-			bool flag2 = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790407800) + this.record.Revision.ToString() + StringTable.GetString(-1790256566), true) == 1L;
+			bool flag2 = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379530), StringTable.GetString(-1790407800) + this.record.Revision.ToString() + StringTable.GetString(-1790256566), true) == 1L;
 			if (flag2)
 			{
 				this.ActiveOnlyCheck.Checked = false;
@@ -98,7 +98,7 @@ public sealed class AssignmentForm : PersistentForm
 			this.TitleBox.ltg(this.record.Title);
 			this.EmployeeCombo.SetCurrentKey(this.record.UpdatedAt);
 			this.NotesBox.ltg(this.record.Notes);
-			PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106565) + this.recordId.ToString() + StringTable.GetString(-1790257769), true, true);
+			PropertyBag[] array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106565) + this.recordId.ToString() + StringTable.GetString(-1790257769), true, true);
 			// The grid is emptied before the loop. The loop appends to loadedItems, and AddItem
 			// appends to currentItems, so both hold the same entries afterwards.
 			this.SelectedGrid.RowCount = 0;
@@ -207,7 +207,7 @@ public sealed class AssignmentForm : PersistentForm
 						bool flag5 = num == 4L;
 						if (flag5)
 						{
-							sql = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790247456), StringTable.GetString(-1790247710), StringTable.GetString(-1790246957));
+							sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790247456), StringTable.GetString(-1790247710), StringTable.GetString(-1790246957));
 						}
 						else
 						{
@@ -247,13 +247,13 @@ public sealed class AssignmentForm : PersistentForm
 					}
 				}
 			}
-			PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, sql, true, true);
+			PropertyBag[] array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, sql, true, true);
 			for (int i = 0; i < array.Length; i++)
 			{
 				long num2 = ValueConverter.ToInt64(array[i].Get(StringTable.GetString(-1790399220)), 0L);
 				// Each candidate row is checked against the stored links. It is hidden when the
 				// hide box is checked, and tinted otherwise.
-				bool flag11 = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106537), StringTable.GetString(-1790105681) + this.recordId.ToString() + StringTable.GetString(-1790105727) + num.ToString() + StringTable.GetString(-1790105702) + num2.ToString(), false) > 0L;
+				bool flag11 = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105681) + this.recordId.ToString() + StringTable.GetString(-1790105727) + num.ToString() + StringTable.GetString(-1790105702) + num2.ToString(), false) > 0L;
 				bool flag12 = this.hideAssignedCheck.Checked & flag11;
 				if (!flag12)
 				{
@@ -324,7 +324,7 @@ public sealed class AssignmentForm : PersistentForm
 			{
 				// The title must be unique within the chosen branch. The current record id is
 				// passed so that an edited record does not clash with itself.
-				bool flag3 = !ExtControls.DBIO.uum(this.TitleBox, StringTable.GetString(-1790379554), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790105613), StringTable.GetString(-1790426678) + this.BranchCombo.GetSelectedKey().ToString(), false, ValidationMode.Unique);
+				bool flag3 = !ExtControls.DBIO.ValidateTextInputWithPrompt(this.TitleBox, StringTable.GetString(-1790379554), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790105613), StringTable.GetString(-1790426678) + this.BranchCombo.GetSelectedKey().ToString(), false, ValidationMode.Unique);
 				if (!flag3)
 				{
 					this.record.Revision = this.BranchCombo.GetSelectedKey();
@@ -357,7 +357,7 @@ public sealed class AssignmentForm : PersistentForm
 					bool flag5 = !ArrayUtils.SameElements<SortableRecord>(this.loadedItems, this.currentItems);
 					if (flag5)
 					{
-						ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.pdf.ToString(), false);
+						ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.pdf.ToString(), false);
 						PropertyBag values = new PropertyBag();
 						values.Set(StringTable.GetString(-1790379638), this.record.pdf);
 						foreach (object obj in this.SelectedGrid.Rows)
@@ -372,8 +372,8 @@ public sealed class AssignmentForm : PersistentForm
 								values.Set(StringTable.GetString(-1790397433), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790120536)].Value, 0L));
 								// Each row's kind and id pair is deleted before it is inserted, so
 								// re-adding an existing pair leaves one row, not two.
-								ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106537), StringTable.GetString(-1790105744) + values.Get(StringTable.GetString(-1790397390))?.ToString() + StringTable.GetString(-1790105702) + values.Get(StringTable.GetString(-1790397433))?.ToString(), false);
-								ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106537), values, false);
+								ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105744) + values.Get(StringTable.GetString(-1790397390))?.ToString() + StringTable.GetString(-1790105702) + values.Get(StringTable.GetString(-1790397433))?.ToString(), false);
+								ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), values, false);
 							}
 						}
 					}
@@ -403,7 +403,7 @@ public sealed class AssignmentForm : PersistentForm
 			bool flag2 = this.ActiveOnlyCheck.Checked;
 			if (flag2)
 			{
-				sql_DOLJN = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+				sql_DOLJN = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 			}
 			this.BranchCombo.DroppedDown = false;
 			this.BranchCombo.LoadItems(sql_DOLJN, false, StringTable.GetString(-1790399734));
@@ -505,7 +505,7 @@ public sealed class AssignmentForm : PersistentForm
 			});
 			// An existing link for this record, kind and id tints the row. That tint is what
 			// UpdateAssignedNotice looks for.
-			bool flag6 = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106537), StringTable.GetString(-1790105681) + this.recordId.ToString() + StringTable.GetString(-1790105727) + e.Timestamp.ToString() + StringTable.GetString(-1790105702) + e.Id.ToString(), false) > 0L;
+			bool flag6 = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105681) + this.recordId.ToString() + StringTable.GetString(-1790105727) + e.Timestamp.ToString() + StringTable.GetString(-1790105702) + e.Id.ToString(), false) > 0L;
 			if (flag6)
 			{
 				this.SelectedGrid.Rows[this.SelectedGrid.Rows.Count - 1].DefaultCellStyle.BackColor = Palette.ErrorTint;

@@ -50,7 +50,7 @@ public sealed class AssignmentForm2:PersistentForm {
 
     public AssignmentForm2() {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection,AppSettings2.AppContext.SessionId);
+        AttachState(ref ExtControls.DBIO.MainConnection,AppSettings2.AppContext.SessionId);
     }
 
     /// <summary>
@@ -69,15 +69,15 @@ public sealed class AssignmentForm2:PersistentForm {
         string query1 = StringTable.GetString(-1790246899);
         string query2 = StringTable.GetString(-1790243780);
         string query3 = StringTable.GetString(-1790243907);
-        string query = TemplateText.SelectByFormat(ExtControls.DBIO.DatabaseKind,query1,query2,query3);
-        cartridgeSourceCombo.Bind(ref ExtControls.DBIO.Connection,query,true,false,true,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
+        string query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind,query1,query2,query3);
+        cartridgeSourceCombo.Bind(ref ExtControls.DBIO.MainConnection,query,true,false,true,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
 
 
         query1 = StringTable.GetString(-1790246899);
         query2 = StringTable.GetString(-1790243780);
         query3 = StringTable.GetString(-1790243907);
-        query = TemplateText.SelectByFormat(ExtControls.DBIO.DatabaseKind,query1,query2,query3);
-        equipmentSourceCombo.Bind(ref ExtControls.DBIO.Connection,query,true,false,true,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
+        query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind,query1,query2,query3);
+        equipmentSourceCombo.Bind(ref ExtControls.DBIO.MainConnection,query,true,false,true,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
 
 
         // A combo with no items stays disabled so no target can be picked from an empty list.
@@ -110,7 +110,7 @@ public sealed class AssignmentForm2:PersistentForm {
     /// </summary>
     private void LoadCartridges() {
         cartridgeGrid.Rows.Clear();
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790240818) + ParentId.ToString() + StringTable.GetString(-1790241140),ref ExtControls.DBIO.Connection,true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790240818) + ParentId.ToString() + StringTable.GetString(-1790241140),ref ExtControls.DBIO.MainConnection,true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         while (reader.Read())
             cartridgeGrid.Rows.Add(new object[] {ValueConverter.ToInt64(reader[StringTable.GetString(-1790399220)],0L),ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790395236)]),StringTable.GetString(-1790384343),ValueConverter.ToInt64(reader[StringTable.GetString(-1790426014)],0L),StringTable.GetString(-1790232586),0,0,StringTable.GetString(-1790241040),0 });
@@ -121,8 +121,8 @@ public sealed class AssignmentForm2:PersistentForm {
         string query1 = StringTable.GetString(-1790241077) + ParentId.ToString() + StringTable.GetString(-1790242561);
         string query2 = StringTable.GetString(-1790242699) + ParentId.ToString() + StringTable.GetString(-1790239341);
         string query3 = string.Format(StringTable.GetString(-1790239258),ParentId);
-        string query = TemplateText.SelectByFormat(ExtControls.DBIO.DatabaseKind,query1,query2,query3);
-        DbCommand command = ExtControls.DBIO.CreateCommand(query,ref ExtControls.DBIO.Connection,true);
+        string query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind,query1,query2,query3);
+        DbCommand command = ExtControls.DBIO.CreateCommand(query,ref ExtControls.DBIO.MainConnection,true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         while (reader.Read())
             equipmentGrid.Rows.Add(new object[] {ValueConverter.ToInt64(reader[StringTable.GetString(-1790399220)],0L),ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790399734)]),StringTable.GetString(-1790384343),ValueConverter.ToInt64(reader[StringTable.GetString(-1790426014)],0L),StringTable.GetString(-1790232586),0,0,StringTable.GetString(-1790241040),0 });
@@ -190,7 +190,7 @@ public sealed class AssignmentForm2:PersistentForm {
 
         // LookupId returns 0 when no record exists for this kind, target and item; a new record is
         // then created.
-        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.Connection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
+        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
 
 
         ItemRecord record = new ItemRecord();
@@ -226,7 +226,7 @@ public sealed class AssignmentForm2:PersistentForm {
     /// </summary>
     private bool TryGetPrice( long sourceKey,long itemId,ItemKind kind,out double price ) {
 
-        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.Connection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
+        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
         price = 0;
         if( recordId == 0)
             return false;
@@ -559,9 +559,9 @@ public sealed class AssignmentForm2:PersistentForm {
         string query1 = StringTable.GetString(-1790239941);
         string query2 = StringTable.GetString(-1790220506);
         string query3 = StringTable.GetString(-1790221653);
-        string query = TemplateText.SelectByFormat(ExtControls.DBIO.DatabaseKind,query1,query2,query3);
+        string query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind,query1,query2,query3);
 
-        PropertyBag[] rows = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection,query,false,true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection,query,false,true);
         if( rows.Length == 0)
             return;
         // The first item is a disabled caption, not a choice.

@@ -57,7 +57,7 @@ public sealed class AssignmentForm3 : PersistentForm
     public AssignmentForm3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     #region ProgramEvents
@@ -78,15 +78,15 @@ public sealed class AssignmentForm3 : PersistentForm
     private void InitializeControls()
     {
         RoomCombo.TableName(FilterBuilder.ApplyFilter(RoomCombo.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        RoomCombo.Reload(ref ExtControls.DBIO.Connection);
-        DepartmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        EmployeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
+        RoomCombo.Reload(ref ExtControls.DBIO.MainConnection);
+        DepartmentCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        EmployeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
         FirstValueBox.Configure(ValidatedTextBox2.InputKind.Text, false, 80L);
         SecondValueBox.Configure(ValidatedTextBox2.InputKind.Text, false, 15L);
 
         // --+
-        keyEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380667));
-        ownerEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380557));
+        keyEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        ownerEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
         RecordsGrid.Columns[StringTable.GetString(-1790072714)].Visible = ownerEnabled;
         RecordsGrid.Columns[StringTable.GetString(-1790072759)].Visible = keyEnabled;
 
@@ -160,7 +160,7 @@ public sealed class AssignmentForm3 : PersistentForm
         DepartmentCombo.SetCurrentKey(departmentId);
         // If the employee's own department differs from the preselected one, the department scope
         // is dropped so the employee stays in the list.
-        if (ExtControls.DBIO.QueryInt64(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) != departmentId) EmployeeScopeCheck.Checked = false;
+        if (ExtControls.DBIO.QueryInt64(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) != departmentId) EmployeeScopeCheck.Checked = false;
         EmployeeCombo.SetCurrentKey(employeeId);
 
         // --+
@@ -189,15 +189,15 @@ public sealed class AssignmentForm3 : PersistentForm
     {
         // Clears the rows left from an earlier load before rows is rebuilt.
         RecordsGrid.RowCount = 0;
-        string dateField = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
+        string dateField = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
         string query;
         if (groupId != 0)
         {
-            query = StringTable.GetString(-1790074670) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790073957) + groupId.ToString() + StringTable.GetString(-1790074101);
+            query = StringTable.GetString(-1790074670) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790073957) + groupId.ToString() + StringTable.GetString(-1790074101);
         }
         else if (currentRecordId != 0)
         {
-            query = StringTable.GetString(-1790074670) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790074009) + currentRecordId.ToString();
+            query = StringTable.GetString(-1790074670) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790074009) + currentRecordId.ToString();
         }
         else
         {
@@ -206,7 +206,7 @@ public sealed class AssignmentForm3 : PersistentForm
         }
 
         // --+
-        System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.Connection, true);
+        System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.MainConnection, true);
         System.Data.Common.DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 
         // --+
@@ -232,7 +232,7 @@ public sealed class AssignmentForm3 : PersistentForm
         {
             // The current owner and key shown for each row come from its first balance record on
             // the chosen date. Zero means none.
-            long balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.Connection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
+            long balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.MainConnection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
 
             // --+
             rows[index].FirstOriginalValue = ownerEnabled && balanceId != 0 ? RecordEntry4.GetOwner(balanceId) : string.Empty;
@@ -310,12 +310,12 @@ public sealed class AssignmentForm3 : PersistentForm
             {
                 // Single quotes are doubled because the value goes into a SQL literal. An empty
                 // key is not checked for duplicates.
-                if (keyEnabled && rows[index].SecondValue != string.Empty && ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, Invoice.TableName, StringTable.GetString(-1790071811) + rows[index].RecordId.ToString() + StringTable.GetString(-1790072029) + rows[index].SecondValue.Replace("'", "''") + StringTable.GetString(-1790401964), true) > 0L)
+                if (keyEnabled && rows[index].SecondValue != string.Empty && ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, Invoice.TableName, StringTable.GetString(-1790071811) + rows[index].RecordId.ToString() + StringTable.GetString(-1790072029) + rows[index].SecondValue.Replace("'", "''") + StringTable.GetString(-1790401964), true) > 0L)
                 {
                     ShowRowError(RecordsGrid.Rows[index], StringTable.GetString(-1790072011));
                     return;
                 }
-                else if (ownerEnabled && rows[index].FirstValue != string.Empty && ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, Invoice.TableName, StringTable.GetString(-1790071811) + rows[index].RecordId.ToString() + StringTable.GetString(-1790071958) + rows[index].FirstValue.Replace("'", "''") + StringTable.GetString(-1790401964), true) > 0L)
+                else if (ownerEnabled && rows[index].FirstValue != string.Empty && ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, Invoice.TableName, StringTable.GetString(-1790071811) + rows[index].RecordId.ToString() + StringTable.GetString(-1790071958) + rows[index].FirstValue.Replace("'", "''") + StringTable.GetString(-1790401964), true) > 0L)
                 {
                     ShowRowError(RecordsGrid.Rows[index], StringTable.GetString(-1790071997));
                     return;
@@ -329,7 +329,7 @@ public sealed class AssignmentForm3 : PersistentForm
                     {
                         // A record already existing for this row on this exact date blocks the
                         // save.
-                        if (ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + rows[index].RecordId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), string.Empty) != 0L)
+                        if (ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + rows[index].RecordId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) != 0L)
                         {
                             ShowRowError(RecordsGrid.Rows[index], StringTable.GetString(-1790072303));
                             return;
@@ -351,19 +351,19 @@ public sealed class AssignmentForm3 : PersistentForm
                         // 1 means a record exists on one side of the chosen date and 2 means on
                         // both sides. The user must confirm each case, and the first and second
                         // dates fill the message.
-                        num = InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.Connection, rows[index].RecordId, DatePicker.GetCurrentValue().Value, out dateTime3, out dateTime4);
+                        num = InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.MainConnection, rows[index].RecordId, DatePicker.GetCurrentValue().Value, out dateTime3, out dateTime4);
                         if (num == 1 && !AskRowConfirmation(RecordsGrid.Rows[index], StringTable.GetString(-1790069491) + dateTime3.ToString(StringTable.GetString(-1790341502)) + StringTable.GetString(-1790069616)))
                             return;
                         if (num == 2 && !AskRowConfirmation(RecordsGrid.Rows[index], StringTable.GetString(-1790069549) + dateTime3.ToString(StringTable.GetString(-1790341502)) + StringTable.GetString(-1790069670) + dateTime4.ToString(StringTable.GetString(-1790341502)) + StringTable.GetString(-1790069616)))
                             return;
-                        balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.Connection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
+                        balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.MainConnection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
                         // Asks before saving when the first balance on the date already has the
                         // chosen targets, meaning nothing would change. The latest balance on the
                         // date is checked the same way next.
                         if (MatchesBalance(DepartmentCombo.GetSelectedKey(), EmployeeCombo.GetSelectedKey(), RoomCombo.GetSelectedId(), rows[index].SecondValue, rows[index].FirstValue, balanceId))
                             if (!AskRowConfirmation(RecordsGrid.Rows[index], StringTable.GetString(-1790068857)))
                                 return;
-                        balanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.Connection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
+                        balanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.MainConnection, rows[index].RecordId, DatePicker.GetCurrentValue().Value);
                         if (MatchesBalance(DepartmentCombo.GetSelectedKey(), EmployeeCombo.GetSelectedKey(), RoomCombo.GetSelectedId(), rows[index].SecondValue, rows[index].FirstValue, balanceId))
                             if (!AskRowConfirmation(RecordsGrid.Rows[index], StringTable.GetString(-1790068884)))
                                 return;
@@ -420,7 +420,7 @@ public sealed class AssignmentForm3 : PersistentForm
                 entry.Date = targetDate;
                 entry.Number = rows[index].RecordId;
                 entry.Note = targetNote;
-                long balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.Connection, rows[index].RecordId, targetDate);
+                long balanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.MainConnection, rows[index].RecordId, targetDate);
                 if (balanceId != 0)
                 {
                     // The previous holding gives the "from" side of the new record: department,
@@ -445,18 +445,18 @@ public sealed class AssignmentForm3 : PersistentForm
                     // fixed order: sync the balance, reload, create the ledger entry, delete the
                     // ledger entry, then sync the record.
                     e.ReportProgress((processed * 100 + 10) / selectedCount);
-                    MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.Connection, entry.Id, true);
+                    MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.MainConnection, entry.Id, true);
                     e.ReportProgress((processed * 100 + 20) / selectedCount);
 
-                    MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.Connection, rows[index].RecordId);
+                    MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.MainConnection, rows[index].RecordId);
                     e.ReportProgress((processed * 100 + 30) / selectedCount);
-                    MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.Connection, rows[index].RecordId);
+                    MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, rows[index].RecordId);
                     e.ReportProgress((processed * 100 + 40) / selectedCount);
-                    MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.Connection, rows[index].RecordId);
+                    MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.MainConnection, rows[index].RecordId);
                     e.ReportProgress((processed * 100 + 60) / selectedCount);
 
                     // --+
-                    DataSyncHelper.SyncRecord(ref ExtControls.DBIO.Connection, rows[index].RecordId);
+                    DataSyncHelper.SyncRecord(ref ExtControls.DBIO.MainConnection, rows[index].RecordId);
                     e.ReportProgress((processed * 100 + 80) / selectedCount);
 
                     // --+
@@ -659,12 +659,12 @@ public sealed class AssignmentForm3 : PersistentForm
         }
         else
         {
-            string dateField = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
+            string dateField = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
             AllocationForm allocation = new AllocationForm();
             allocation.settings.Set(StringTable.GetString(-1790386162), rows[RecordsGrid.CurrentCell.RowIndex].RecordId);
             allocation.settings.Set(StringTable.GetString(-1790366459), DatePicker.GetCurrentValue());
             allocation.ShowDialog();
-            bool flag = ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + rows[RecordsGrid.CurrentCell.RowIndex].RecordId.ToString() + StringTable.GetString(-1790397364) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), true) > 0L;
+            bool flag = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + rows[RecordsGrid.CurrentCell.RowIndex].RecordId.ToString() + StringTable.GetString(-1790397364) + dateField + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), true) > 0L;
             rows[RecordsGrid.CurrentCell.RowIndex].Exists = flag;
             RecordsGrid.Rows[RecordsGrid.CurrentCell.RowIndex].Cells[StringTable.GetString(-1790071183)].Value = flag;
         }
@@ -681,7 +681,7 @@ public sealed class AssignmentForm3 : PersistentForm
         bag.Set(StringTable.GetString(-1790379745), DepartmentCombo.GetSelectedKey());
         bool flag = EntityEditor.EditEntityAndLog(EntityEditor.EntityKind.Сотрудник, ref EmployeeCombo, ref bag, StringTable.GetString(-1790379745));
         if (i != RecordEntry5.CountAll())
-            RoomCombo.ReloadWithOrder(ref ExtControls.DBIO.Connection, string.Empty);
+            RoomCombo.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, string.Empty);
         if (j != Document.Count())
             DepartmentCombo.Reload(string.Empty);
         // Cancelled, so the department is not synced.
@@ -718,7 +718,7 @@ public sealed class AssignmentForm3 : PersistentForm
     {
         // Filters employees by the chosen date, the search text, and, when the department target
         // and scope are both on, the selected department.
-        string text = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752);
+        string text = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752);
         text = StringUtils.JoinWithSeparator(text, TemplateText.BuildLinkGrid(EmployeeFilterBox.Text, StringTable.GetString(-1790122324), StringTable.GetString(-1790397364), 0L), StringTable.GetString(-1790397364));
         bool @checked = DepartmentTargetCheck.Checked;
         if (@checked && EmployeeScopeCheck.Checked && DepartmentCombo.GetSelectedKey() != 0L)
@@ -746,7 +746,7 @@ public sealed class AssignmentForm3 : PersistentForm
         if (DepartmentFilterBox.Text.Length > 0) text2 = TemplateText.BuildLinkGrid(DepartmentFilterBox.Text, StringTable.GetString(-1790413080), StringTable.GetString(-1790397364), 0L);
         if (DepartmentFilterCheck.Checked)
         {
-            string text3 = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+            string text3 = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
             text2 = StringUtils.JoinWithSeparator(text2, text3, StringTable.GetString(-1790397364));
         }
         // Closes the list before the items are replaced, then reopens it while a search is typed.
@@ -764,10 +764,10 @@ public sealed class AssignmentForm3 : PersistentForm
         if (RoomFilterBox.Text.Length > 0) text = TemplateText.BuildLinkGrid(RoomFilterBox.Text, StringTable.GetString(-1790122394), StringTable.GetString(-1790397364), 0L);
         if (RoomFilterCheck.Checked)
         {
-            string text2 = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+            string text2 = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
             text = StringUtils.JoinWithSeparator(text, text2, StringTable.GetString(-1790397364));
         }
-        RoomCombo.ReloadWithOrder(ref ExtControls.DBIO.Connection, text);
+        RoomCombo.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, text);
     }
 
     // НАСТРОЙКА ПАНЕЛИ
@@ -940,7 +940,7 @@ public sealed class AssignmentForm3 : PersistentForm
 
             suppressEmployeeDropDown = true;
             ReloadEmployees();
-            if (ExtControls.DBIO.GetInt64Value(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790407873), EmployeeCombo.GetSelectedKey(), StringTable.GetString(-1790379745), StringTable.GetString(-1790399220)) != departmentId) EmployeeScopeCheck.Checked = false;
+            if (ExtControls.DBIO.GetInt64Value(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), EmployeeCombo.GetSelectedKey(), StringTable.GetString(-1790379745), StringTable.GetString(-1790399220)) != departmentId) EmployeeScopeCheck.Checked = false;
             EmployeeCombo.SetCurrentKey(EmployeeCombo.GetSelectedKey());
         }
         else if (sender == EmployeeTargetCheck)

@@ -45,14 +45,14 @@ internal sealed class AttributeRecord {
         string report = BuildReport(true);
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
         // Non-short-circuit &: both sides are plain bools, so the result equals &&.
         if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790365153) + report);
         return saved;
     }
     public int Insert(bool log) {
         string report = BuildReport(false);
-        int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
+        int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
         // Logged only when at least one row changed and logging was requested.
         if (affected > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790362180) + report);
         return affected;
@@ -84,6 +84,6 @@ internal sealed class AttributeRecord {
         return CountWhere(string.Empty);
     }
     public static int CountWhere(string condition) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), condition, true);
     }
 }

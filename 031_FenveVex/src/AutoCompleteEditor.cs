@@ -239,7 +239,7 @@ public sealed class AutoCompleteEditor : UserControl
 
 	public void AddEntry(string e, bool f, bool v, string formattedString, bool n, string s)
 	{
-		this.list.Initialize(ref DBIO.Connection, e, f, v, formattedString, n, s);
+		this.list.Initialize(ref DBIO.MainConnection, e, f, v, formattedString, n, s);
 	}
 
 	public void AddEntryWithDefaults(string e, bool f, bool v, string formattedString, bool s)
@@ -267,13 +267,13 @@ public sealed class AutoCompleteEditor : UserControl
 	/// </summary>
 	public void AddEntryWithKeys(string e, long[] f, bool v, bool formatted, string s, bool n, string id)
 	{
-		this.list.Initialize(ref DBIO.Connection, e, v, formatted, s, n, id);
+		this.list.Initialize(ref DBIO.MainConnection, e, v, formatted, s, n, id);
 	}
 
 	public void ApplyEntry(string e, bool f, string v)
 	{
 		// The label copies the reloaded text, so it must run after Reload.
-		list.Reload(ref DBIO.Connection, e, v);
+		list.Reload(ref DBIO.MainConnection, e, v);
 
 		this.displayLabel.Text = list.Text;
 
@@ -288,7 +288,7 @@ public sealed class AutoCompleteEditor : UserControl
 
 	public void ApplyEntryCode(string e)
 	{
-		list.Reload(ref DBIO.Connection, e);
+		list.Reload(ref DBIO.MainConnection, e);
 
 		displayLabel.Text = list.Text;
 

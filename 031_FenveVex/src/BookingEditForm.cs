@@ -43,7 +43,7 @@ public sealed class BookingEditForm : PersistentForm
 	public BookingEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.FormStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.FormStateId);
 	}
 	/// <summary>
 	/// Order matters: values can only be loaded after the combos are bound, and the width is
@@ -66,8 +66,8 @@ public sealed class BookingEditForm : PersistentForm
 			repairId = ValueConverter.ToInt64(bookingStore.Get(StringTable.GetString(-1790383160)), 0L);
 		else
 			repairId = StockOperation.GetRepairId(operationId);
-		secondaryEquipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		primaryEquipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		secondaryEquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		primaryEquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 		quantityPanel.Configure(0, 100, 10);
 		if (operationId == 0L)
 			this.Text = StringTable.GetString(-1790307802);
@@ -136,7 +136,7 @@ public sealed class BookingEditForm : PersistentForm
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
 		// The item list always carries the date condition from the picker, so changing the date
 		// reloads both lists even when the search box is empty.
-		primaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		primaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		// The list drops down only when the user typed in the box; reloads triggered by a date
 		// change pass the form as sender and leave it closed.
 		primaryEquipmentCombo.ShowDropDown(e == (object)primaryEquipmentSearch);
@@ -153,7 +153,7 @@ public sealed class BookingEditForm : PersistentForm
 		secondaryEquipmentCombo.DroppedDown = false;
 		if (!string.IsNullOrEmpty(filter))
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
-		secondaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		secondaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		secondaryEquipmentCombo.ShowDropDown(e == (object)secondaryEquipmentSearch);
 		if (secondaryEquipmentCombo.Items.Count > 0 && e is ValidatedTextBox2)
 			((ValidatedTextBox2)e).Cursor = Cursors.Default;
@@ -185,14 +185,14 @@ public sealed class BookingEditForm : PersistentForm
 		{
 			// Period and code check for this repair and date. Passing operationId lets an edited
 			// operation be validated against its own existing record.
-			if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, datePicker.Value, 22L, operationId, true))
+			if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, datePicker.Value, 22L, operationId, true))
 				return;
 			operation.RepairId = repairId;
 			operation.FromObjectId = primaryEquipmentCombo.GetSelectedKey();
 			operation.ToObjectId = secondaryEquipmentCombo.GetSelectedKey();
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Date = datePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.ToObjectId, operation.Date);
+			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
 			operation.Comment = notesBox.Text;
 			operation.Cost = quantityPanel.GetValue();
 			// operationId is zero both for a new booking and for a copy (LoadValues clears it in
@@ -213,17 +213,17 @@ public sealed class BookingEditForm : PersistentForm
 			// These refreshes run after the record is written so they read the saved values.
 			// Contract recalculation uses operation.EmployeeId, which must be set above before
 			// this point.
-			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-			DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-			ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-			StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.Connection, 0L, repairId);
-			Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+			DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+			ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+			StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, repairId);
+			Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
 			// Both the receiving and the giving unit are recalculated, since a transfer changes
 			// the movements of each.
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, secondaryEquipmentCombo.GetSelectedKey());
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, primaryEquipmentCombo.GetSelectedKey());
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, secondaryEquipmentCombo.GetSelectedKey());
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, primaryEquipmentCombo.GetSelectedKey());
 			DialogResult = DialogResult.OK;
 			Close();
 		}

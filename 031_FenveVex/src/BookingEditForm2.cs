@@ -65,7 +65,7 @@ public sealed class BookingEditForm2 : PersistentForm
         { // Конструктор...
         InitializeComponent();
         // Установка текущего соединения
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.SessionId);
         } // Конструктор End...
 
     private void InitializeForm()
@@ -80,18 +80,18 @@ public sealed class BookingEditForm2 : PersistentForm
         this.Text = !(recordId != 0L && !isCopy) ? StringTable.GetString(-1790067620) : StringTable.GetString(-1790058389);
 
         // Проинициализировать переменные
-        equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790057586), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220)); // Оборудование
+        equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790057586), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220)); // Оборудование
         roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        roomPicker.Reload(ref ExtControls.DBIO.Connection);
-        departmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Отдел
-        employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220)); // Сотрудник
+        roomPicker.Reload(ref ExtControls.DBIO.MainConnection);
+        departmentCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Отдел
+        employeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220)); // Сотрудник
         noteBox.SetInputMode(ValidatedTextBox2.InputKind.Text, false, 80L);
         serialNumberBox.SetInputMode(ValidatedTextBox2.InputKind.Text, false, 15L); // Инвентарный номер
 
         // The serial number and the note are supported only when both of their columns exist in
         // the database. The group box is shown if either field is supported.
-        serialNumberEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380667));
-        noteEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380557));
+        serialNumberEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        noteEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 
         noteBox.Visible = noteEnabled;
         noteLabel.Visible = noteEnabled;
@@ -154,7 +154,7 @@ public sealed class BookingEditForm2 : PersistentForm
             departmentCombo.SetCurrentKey(departmentId);
             // Filtering by department is turned off when the employee does not belong to the
             // chosen department; otherwise the current employee would be filtered out of the list.
-            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) == departmentId)) filterByDepartmentCheck.Checked = false;
+            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) == departmentId)) filterByDepartmentCheck.Checked = false;
             employeeCombo.SetCurrentKey(Invoice.LoadTerm(equipmentId));
             commentBox.SetText(Invoice.LoadCode(recordId));
 
@@ -169,13 +169,13 @@ public sealed class BookingEditForm2 : PersistentForm
 
             // With exactly one matching department row, child departments are turned off.
             // Otherwise the department list is reloaded.
-            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Writes.ToString() + StringTable.GetString(-1790256566), true) == 1L) includeChildDepartments.Checked = false;
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Writes.ToString() + StringTable.GetString(-1790256566), true) == 1L) includeChildDepartments.Checked = false;
             else DepartmentFilterChanged(this, new System.EventArgs());
 
             if (RecordEntry5.Exists(record.Total) || Setting.LoadActive(RecordEntry5.GetAmount(record.Total))) includeChildRooms.Checked = false;  // Помещение
             else RoomFilterChanged(this, new System.EventArgs());
 
-            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790072747) + record.MaxSize.ToString(), StringTable.GetString(-1790379745)) == record.Writes)) filterByDepartmentCheck.Checked = false;
+            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + record.MaxSize.ToString(), StringTable.GetString(-1790379745)) == record.Writes)) filterByDepartmentCheck.Checked = false;
             equipmentId = record.Number;                                               // Оборудование
             if (equipmentId == 0L) equipmentId = -1L;
 
@@ -190,7 +190,7 @@ public sealed class BookingEditForm2 : PersistentForm
             } // Редактирование записи...
 
         // Учитывая ограничения демонстрационной версии, проверить количество записей
-        if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.Connection, Invoice.TableName, string.Empty, false) > 101L) Close();
+        if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, Invoice.TableName, string.Empty, false) > 101L) Close();
 
         // Событие при изменении отдела вызывается набором данных в основной таблице
         dataLoaded = true;
@@ -216,8 +216,8 @@ public sealed class BookingEditForm2 : PersistentForm
         if (!ControlHelpers.AllValid(this.Controls)) return;
         if (!roomPicker.Validate()) return;
         // ...расширенные и дополнительные поля
-        if (noteEnabled && !ExtControls.DBIO.CheckUnique(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.ShowMessage)) return;
-        if (serialNumberEnabled && !ExtControls.DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.ShowMessage)) return;
+        if (noteEnabled && !ExtControls.DBIO.ValidateTextInputWithPrompt(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.ShowMessage)) return;
+        if (serialNumberEnabled && !ExtControls.DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.ShowMessage)) return;
 
         // Проверить поверку
         if (Invoice.LoadIssuedOn(equipmentCombo.GetSelectedKey()) is System.DateTime issuedOn && datePicker.GetCurrentValue() is System.DateTime selectedDate && selectedDate < issuedOn)
@@ -230,7 +230,7 @@ public sealed class BookingEditForm2 : PersistentForm
 
         // Any other record for this equipment on the same date means the device is busy. The
         // record's own id and 0 do not count, so editing a record does not conflict with itself.
-        if (ExtControls.DBIO.FindId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), string.Empty) is long busyId && busyId != recordId && busyId != 0L)
+        if (ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) is long busyId && busyId != recordId && busyId != 0L)
             { // Отступление...
             // Это устройство занято
             MessageService.ShowInformation(StringTable.GetString(-1790072303));
@@ -248,7 +248,7 @@ public sealed class BookingEditForm2 : PersistentForm
             } // Отступление...
 
         // Проверить периоды
-        if (InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.Connection, equipmentCombo.GetSelectedKey(), datePicker.GetCurrentValue().Value, out System.DateTime previousPeriod, out System.DateTime nextPeriod) is int periodState && periodState > 0)
+        if (InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey(), datePicker.GetCurrentValue().Value, out System.DateTime previousPeriod, out System.DateTime nextPeriod) is int periodState && periodState > 0)
             { // Отступление...
             if (periodState == 1 && MessageService.AskYesNo(StringTable.GetString(-1790069491) + previousPeriod.ToString(StringTable.GetString(-1790341502)) + StringTable.GetString(-1790069616)) == System.Windows.Forms.DialogResult.No) return;
 
@@ -260,13 +260,13 @@ public sealed class BookingEditForm2 : PersistentForm
         long oid = !(recordId != 0L && !isCopy) ? RecordEntry4.NextId() : recordId;
 
         currentBalanceId = 0L;
-        if (oid != 0L) currentBalanceId = MovementReports.GetLatestBalanceId(ref ExtControls.DBIO.Connection, oid);
+        if (oid != 0L) currentBalanceId = MovementReports.GetLatestBalanceId(ref ExtControls.DBIO.MainConnection, oid);
 
         // nextBalanceId can come back as this record's own id when the record is being edited. In
         // that case the lookup is repeated at the record's stored date so it is not compared with
         // itself.
-        nextBalanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.Connection, equipmentId, datePicker.GetCurrentValue().Value);
-        if (nextBalanceId == oid) nextBalanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.Connection, equipmentId, RecordEntry4.GetDate(oid).Value);
+        nextBalanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.MainConnection, equipmentId, datePicker.GetCurrentValue().Value);
+        if (nextBalanceId == oid) nextBalanceId = MovementReports.GetFirstBalanceIdAt(ref ExtControls.DBIO.MainConnection, equipmentId, RecordEntry4.GetDate(oid).Value);
 
         // The move is rejected when it changes nothing compared with the neighbouring balance. The
         // previous-balance check below works the same way.
@@ -277,10 +277,10 @@ public sealed class BookingEditForm2 : PersistentForm
             return;
             } // Отступление...
 
-        previousBalanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.Connection, equipmentId, datePicker.GetCurrentValue().Value);
+        previousBalanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.MainConnection, equipmentId, datePicker.GetCurrentValue().Value);
         // The same self-match guard as for nextBalanceId, using the latest balance at the stored
         // date.
-        if (previousBalanceId == oid) previousBalanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.Connection, equipmentId, RecordEntry4.GetDate(oid).Value);
+        if (previousBalanceId == oid) previousBalanceId = MovementReports.GetLatestBalanceIdAt(ref ExtControls.DBIO.MainConnection, equipmentId, RecordEntry4.GetDate(oid).Value);
 
         if (MatchesBalance(departmentCombo.GetSelectedKey(), employeeCombo.GetSelectedKey(), roomPicker.GetSelectedId(), serialNumberBox.Text, noteBox.Text, previousBalanceId))
             { // Отступление...
@@ -320,7 +320,7 @@ public sealed class BookingEditForm2 : PersistentForm
     public void SaveInBackground(System.ComponentModel.BackgroundWorker e)
         {
         // Учитывая ограничения демонстрационной версии, проверить количество записей
-        if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.Connection, Invoice.TableName, string.Empty, false) > 150L) Close();
+        if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, Invoice.TableName, string.Empty, false) > 150L) Close();
 
         // Данные текущего н.д.
         if (nextBalanceId != 0L)
@@ -343,31 +343,31 @@ public sealed class BookingEditForm2 : PersistentForm
         e.ReportProgress(10);
 
         // Данные предыдущего н.д.
-        MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.Connection, currentBalanceId, false);
+        MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.MainConnection, currentBalanceId, false);
         e.ReportProgress(20);
 
         // Данные следующего н.д.
         if (previousBalanceId != currentBalanceId)
             { // Отступление...
             // Skipped when both ids are equal so the same balance record is not synced twice.
-            MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.Connection, previousBalanceId, false);
+            MovementReports.SyncBalanceRecord(ref ExtControls.DBIO.MainConnection, previousBalanceId, false);
             e.ReportProgress(30);
             } // Отступление...
 
         // Повторить все совпадения из устройств
-        MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.Connection, equipmentId);
+        MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.MainConnection, equipmentId);
         e.ReportProgress(40);
 
         // Рекомпилировать данные оборудования оборудования из предыдущих внесений
-        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.Connection, equipmentId);
+        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentId);
         e.ReportProgress(50);
 
         // Рекомпилировать данные оборудования оборудования из последующих внесений
-        MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.Connection, equipmentId);
+        MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentId);
         e.ReportProgress(60);
 
         // Определить номера
-        DataSyncHelper.SyncRecord(ref ExtControls.DBIO.Connection, equipmentId);
+        DataSyncHelper.SyncRecord(ref ExtControls.DBIO.MainConnection, equipmentId);
         e.ReportProgress(80);
 
         // Сохранить внесения в дополнительные ( плавающие ) поля
@@ -413,7 +413,7 @@ public sealed class BookingEditForm2 : PersistentForm
     private void SerialNumberTextChanged(object e, System.EventArgs f)
         {
         // Проверить уникальность значения инвентарного номера
-        ExtControls.DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.Silent);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.Silent);
         }
 
     private void UpdateExtraFieldsVisibility()
@@ -466,7 +466,7 @@ public sealed class BookingEditForm2 : PersistentForm
         bool edited = EntityEditor.EditEntityAndLog(EntityEditor.EntityKind.Сотрудник, ref employeeCombo, ref values, StringTable.GetString(-1790379745));
 
         if (roomCount != RecordEntry5.CountAll())
-            roomPicker.ReloadWithOrder(ref ExtControls.DBIO.Connection, string.Empty);
+            roomPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, string.Empty);
         if (departmentCount != Document.Count())
             departmentCombo.Reload(string.Empty);
 
@@ -497,7 +497,7 @@ public sealed class BookingEditForm2 : PersistentForm
         { // ReloadEmployees...
         // Employees are restricted by the chosen date, the surname filter and, optionally, the
         // selected department. Department 0 is never used as a filter.
-        string filter = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752);
+        string filter = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752);
         filter = StringUtils.JoinWithSeparator(filter, TemplateText.BuildLinkGrid(employeeFilterBox.Text, StringTable.GetString(-1790122324), StringTable.GetString(-1790397364), 0L), StringTable.GetString(-1790397364)); // Фамилия
 
         if (filterByDepartmentCheck.Checked && departmentCombo.GetSelectedKey() != 0L)
@@ -529,7 +529,7 @@ public sealed class BookingEditForm2 : PersistentForm
 
         if (includeChildDepartments.Checked)
             { // includeChildDepartments.Checked...
-            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
             filter = StringUtils.JoinWithSeparator(filter, condition, StringTable.GetString(-1790397364));
             } // includeChildDepartments.Checked...
 
@@ -551,11 +551,11 @@ public sealed class BookingEditForm2 : PersistentForm
         if (roomFilterBox.Text.Length > 0) filter = TemplateText.BuildLinkGrid(roomFilterBox.Text, StringTable.GetString(-1790122394), StringTable.GetString(-1790397364), 0L);   // Имя помещения
         if (includeChildRooms.Checked)
             { // includeChildRooms.Checked...
-            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
             filter = StringUtils.JoinWithSeparator(filter, condition, StringTable.GetString(-1790397364));
             } // includeChildRooms.Checked...
 
-        roomPicker.ReloadWithOrder(ref ExtControls.DBIO.Connection, filter);
+        roomPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, filter);
         } // RoomFilterChanged End...
 
     private void EquipmentSearchClick(object e, System.EventArgs f)
@@ -649,7 +649,7 @@ public sealed class BookingEditForm2 : PersistentForm
 
     private void NoteBoxTextChanged(object e, System.EventArgs f)
         {
-        ExtControls.DBIO.CheckUnique(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.Silent);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.Silent);
         }
 
     private void FormLoad(object e, System.EventArgs f)

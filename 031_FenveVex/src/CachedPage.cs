@@ -93,7 +93,7 @@ internal sealed class CachedPage {
         // Only an unset id is replaced; a preset id is inserted as given.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
         // The creation log entry is written only after the insert succeeds.
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790360286) + BuildDiff(true));
         return saved;
@@ -108,7 +108,7 @@ internal sealed class CachedPage {
         long previousRevision;
         // The report and the stored revision are captured before the update overwrites the row.
         string report = BuildDiffReport(false, out previousRevision);
-        int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+        int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
         if (affected > 0) {
             // Rates are recalculated only when the revision actually changed, and only after at
             // least one row was updated.
@@ -151,7 +151,7 @@ internal sealed class CachedPage {
         // well as a failed update.
         if (IsActive) return false; else {
             IsActive = true;
-            int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+            int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
             if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375182));
             return affected > 0;
         }
@@ -160,7 +160,7 @@ internal sealed class CachedPage {
         // Already inactive returns false without writing or logging.
         if (!IsActive) return false; else {
             IsActive = false;
-            int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+            int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
             if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375223));
             return affected > 0;
         }
@@ -169,22 +169,22 @@ internal sealed class CachedPage {
         return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
     public static string GetTitle(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     public static string GetLocation(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
     }
     public static long GetRevision(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
     }
     public static long GetUpdatedAt(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
     }
     public static long GetSequence(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
     public static long FindIdByTitle(string condition) {
         return ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), condition, string.Empty);
@@ -209,7 +209,7 @@ internal sealed class CachedPage {
         return CountWhere(string.Empty);
     }
     public static int CountWhere(string condition) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), condition, true);
     }
     /// <summary>
     /// One past the current index of the revision, e.g. a stored index of 4 gives 5.
@@ -218,10 +218,10 @@ internal sealed class CachedPage {
         return ReadIndex(revision) + 1L;
     }
     public static long ReadIndex(long revision) {
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
     }
     public static long ReadIndexTail(long revision) {
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
     }
     /// <summary>
     /// Same as ReadIndex but takes a page id and looks its revision up first, costing an extra
@@ -229,11 +229,11 @@ internal sealed class CachedPage {
     /// </summary>
     public static long ReadIndexOfRevision(long id) {
         long revision = GetRevision(id);
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
     }
     public static long ReadIndexOfRevisionTail(long id) {
         long revision = GetRevision(id);
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
     }
     public static void VacuumConnection(ref System.Data.Common.DbConnection connection) {
         VacuumWithBounds(ref connection, 0L, 0L);
@@ -253,7 +253,7 @@ internal sealed class CachedPage {
             string secondVariant = StringTable.GetString(-1790359835);
             string thirdVariant = StringTable.GetString(-1790359955);
             // With the option set, the statement is picked per server type from three variants.
-            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ServerType, firstVariant, secondVariant, thirdVariant);
+            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, firstVariant, secondVariant, thirdVariant);
         }
         if (fromId != 0L) filter = StringTable.GetString(-1790361097) + fromId.ToString();
         if (toId != 0L) filter = StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790361138) + toId.ToString(), StringTable.GetString(-1790397364));

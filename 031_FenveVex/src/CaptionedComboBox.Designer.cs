@@ -196,11 +196,11 @@ public sealed class CaptionedComboBox : System.Windows.Forms.UserControl
 	#region init
 	public void LoadFromDatabase(string uiKey, bool groupForeColor, bool removewithZeroRefs, bool allowAdd_Modify, string adds_PostToAudit, string adds_QueryWindow)
 	{
-		cboSelection.Bind(ref ExtControls.DBIO.cnAudit, uiKey, groupForeColor, removewithZeroRefs, allowAdd_Modify, adds_PostToAudit, adds_QueryWindow);
+		cboSelection.Bind(ref ExtControls.DBIO.MainConnection, uiKey, groupForeColor, removewithZeroRefs, allowAdd_Modify, adds_PostToAudit, adds_QueryWindow);
 	}
 	public void LoadFromDatabaseWithFilter(string uiKey, long[] lstIntegers, bool groupForeColor, bool removewithZeroRefs, bool allowAdd_Modify, string adds_PostToAudit, string adds_QueryWindow)
 	{
-		cboSelection.Bind(ref ExtControls.DBIO.cnAudit, uiKey, groupForeColor, removewithZeroRefs, allowAdd_Modify, adds_PostToAudit, adds_QueryWindow);
+		cboSelection.Bind(ref ExtControls.DBIO.MainConnection, uiKey, groupForeColor, removewithZeroRefs, allowAdd_Modify, adds_PostToAudit, adds_QueryWindow);
 	}
 
 	public void SetItemsAndResize(string tag, bool replace, string instructionText)

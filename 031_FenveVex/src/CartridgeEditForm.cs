@@ -41,7 +41,7 @@ public sealed class CartridgeEditForm : PersistentForm
     {
         InitializeComponent();
         // Form state is tied to the shared connection and the current user.
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
     #region Управление режимами формы
     /// <summary>
@@ -84,9 +84,9 @@ public sealed class CartridgeEditForm : PersistentForm
             ownerId.ToString() + StringTable.GetString(-1790147989) + (isMonoModel ? 0L.ToString() : record.Cost.ToString()) +
             StringTable.GetString(-1790143551);
         string маскаUIDControl = TemplateText.SelectByFormat
-            (ExtControls.DBIO.Provider, сПервойСтроки, сВтороейСтроки, сТретей);
+            (ExtControls.DBIO.ProviderKind, сПервойСтроки, сВтороейСтроки, сТретей);
         cartridgeCombo.Bind(
-                ref ExtControls.DBIO.Connection,
+                ref ExtControls.DBIO.MainConnection,
                 маскаUIDControl,
                 true,
                 true,
@@ -132,11 +132,11 @@ public sealed class CartridgeEditForm : PersistentForm
             amountBox.SetValueText(record.Rate.ToString());
             // Each filter box is cleared when exactly one row matches; unchecking fires
             // CheckedChanged, which reloads the list.
-            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.Connection,
+            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790402103),
                     StringTable.GetString(-1790407800) + record.Cost.ToString()
                     + StringTable.GetString(-1790256566), true) == 1) includeDiscontinuedCheck.Checked = false;
-            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.Connection,
+            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790402103),
                     StringTable.GetString(-1790407800) + record.Cost.ToString()
                     + StringTable.GetString(-1790140146), true) == 1) includeArchivedCheck.Checked = false;
@@ -212,7 +212,7 @@ public sealed class CartridgeEditForm : PersistentForm
         строкаКоманд = StringUtils.JoinWithSeparator(строкаКоманд, val, StringTable.GetString(-1790397364));
         if (includeDiscontinuedCheck.Checked == true)
         {
-            val = TemplateText.SelectByFormat(ExtControls.DBIO.Provider,
+            val = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind,
                 StringTable.GetString(-1790303109), StringTable.GetString(-1790303144), StringTable.GetString(-1790302317));
             строкаКоманд = StringUtils.JoinWithSeparator(строкаКоманд, val, StringTable.GetString(-1790397364));
         }

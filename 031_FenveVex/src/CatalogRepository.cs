@@ -34,23 +34,23 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override bool HasItem(long id)
 	{
-		return DBIO.usa(ref this.Connection, StringTable.GetString(-1790400024), id, StringTable.GetString(-1790400009), StringTable.GetString(-1790399220));
+		return DBIO.GetBoolField(ref this.Connection, StringTable.GetString(-1790400024), id, StringTable.GetString(-1790400009), StringTable.GetString(-1790399220));
 	}
 
 	public override PropertyBag[] GetAllRows()
 	{
-		return DBIO.urv(ref this.Connection, StringTable.GetString(-1790400051), true, true);
+		return DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790400051), true, true);
 	}
 
 	public override long[] GetIdsByName(string name)
 	{
 		// name is escaped before it is concatenated into the query.
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790400502) + EscapeLiteral(name) + StringTable.GetString(-1790400390), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790400502) + EscapeLiteral(name) + StringTable.GetString(-1790400390), StringTable.GetString(-1790399220), true);
 	}
 
 	public override PropertyBag[] GetRowsById(long id)
 	{
-		return DBIO.urv(ref this.Connection, StringTable.GetString(-1790400434) + id.ToString() + StringTable.GetString(-1790399589), true, true);
+		return DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790400434) + id.ToString() + StringTable.GetString(-1790399589), true, true);
 	}
 
 	public override string GetItemTitle(long id)
@@ -71,7 +71,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override string GetCodeById(long id)
 	{
 		// The field name is resolved from DBIO.upj on every call.
-		return this.ReadStringField(id, ResourceLocator.KindToName(DBIO.upj));
+		return this.ReadStringField(id, ResourceLocator.KindToName(DBIO.ProviderKind));
 	}
 
 	public override string GetDescriptionById(long id)
@@ -84,7 +84,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	/// </summary>
 	public string ReadStringField(long id, string field)
 	{
-		return DBIO.usi(ref this.Connection, StringTable.GetString(-1790400024), id, field, StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref this.Connection, StringTable.GetString(-1790400024), id, field, StringTable.GetString(-1790399220));
 	}
 
 	/// <summary>
@@ -92,21 +92,21 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	/// </summary>
 	public long ReadLongField(long id, string field)
 	{
-		return DBIO.usc(ref this.Connection, StringTable.GetString(-1790400024), id, field, StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref this.Connection, StringTable.GetString(-1790400024), id, field, StringTable.GetString(-1790399220));
 	}
 
 	public override long[] GetAllIds()
 	{
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790399641), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790399641), StringTable.GetString(-1790399220), true);
 	}
 
 	public override JobSettings[] GetAekList()
 	{
 		JobSettings[] array = new JobSettings[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790399664), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790399664), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		// The column name comes from DBIO.upj and is resolved once, before the loop.
-		string value = ResourceLocator.KindToName(DBIO.upj);
+		string value = ResourceLocator.KindToName(DBIO.ProviderKind);
 		while (dbDataReader.Read())
 		{
 			string text = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790399827)]);
@@ -144,7 +144,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		dbDataReader.Close();
 		// The second query runs only after the first reader is closed on the same connection, and
 		// only once the job array is complete. Otherwise child rows could not find their parent.
-		dbCommand = DBIO.upu(StringTable.GetString(-1790397047), ref this.Connection, true);
+		dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397047), ref this.Connection, true);
 		dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -183,7 +183,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override RangeLabel[] GetKwList()
 	{
 		RangeLabel[] array = new RangeLabel[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397296), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397296), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -202,7 +202,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ItemLink[] GetHkList()
 	{
 		ItemLink[] array = new ItemLink[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397246), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397246), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -229,7 +229,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		{
 			text = string.Empty;
 		}
-		long[] array = DBIO.urk(ref this.Connection, StringTable.GetString(-1790397343) + id.ToString() + StringTable.GetString(-1790397364) + text + StringTable.GetString(-1790397352), StringTable.GetString(-1790399220), true);
+		long[] array = DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790397343) + id.ToString() + StringTable.GetString(-1790397364) + text + StringTable.GetString(-1790397352), StringTable.GetString(-1790399220), true);
 		string text2;
 		// With an empty ids array no extra clause is appended, so the second query runs unfiltered
 		// and removes every listed value.
@@ -241,7 +241,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		{
 			text2 = StringTable.GetString(-1790396518) + ArrayUtils.JoinWrapped<long>(ref ids, StringTable.GetString(-1790396518), string.Empty);
 		}
-		long[] array2 = DBIO.urk(ref this.Connection, StringTable.GetString(-1790396430) + text2, StringTable.GetString(-1790397433), true);
+		long[] array2 = DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790396430) + text2, StringTable.GetString(-1790397433), true);
 		// The result is the ids from the first query minus the values from the second query, which
 		// come from the order column. Ids found only in the second query never appear.
 		return ArrayUtils.Difference(array, array2);
@@ -250,9 +250,9 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override TableRow[] GetAbeList()
 	{
 		TableRow[] array = new TableRow[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396621), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790396621), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
-		string value = ResourceLocator.KindToName(DBIO.upj);
+		string value = ResourceLocator.KindToName(DBIO.ProviderKind);
 		while (dbDataReader.Read())
 		{
 			TableRow item = default(TableRow);
@@ -293,7 +293,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override string GetTextById(long id)
 	{
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396684) + id.ToString(), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790396684) + id.ToString(), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		// Only the first row is read. With no row the result is an empty string.
 		if (dbDataReader.Read())
@@ -316,7 +316,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override DeviceInfo GetDeviceById(long id)
 	{
 		DeviceInfo result = default(DeviceInfo);
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396914) + id.ToString(), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790396914) + id.ToString(), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		if (dbDataReader.Read())
 		{
@@ -337,7 +337,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 			}
 		}
 		dbDataReader.Close();
-		dbCommand = DBIO.upu(StringTable.GetString(-1790398042), ref this.Connection, true);
+		dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398042), ref this.Connection, true);
 		dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -355,14 +355,14 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		}
 		dbDataReader.Close();
 		// Ids are read by a separate query after the readers above are closed.
-		result.Ids = DBIO.urk(ref this.Connection, StringTable.GetString(-1790398002) + id.ToString(), StringTable.GetString(-1790398194), true);
+		result.Ids = DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790398002) + id.ToString(), StringTable.GetString(-1790398194), true);
 		return result;
 	}
 
 	public override NamedReference GetNamedReference(long id)
 	{
 		NamedReference result = default(NamedReference);
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790398107) + id.ToString(), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398107) + id.ToString(), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		if (dbDataReader.Read())
 		{
@@ -375,7 +375,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override long[] GetChildIds(long id)
 	{
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790398128) + id.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790398128) + id.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399220), true);
 	}
 
 	public override long GetCountFor(long id)
@@ -409,7 +409,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override DeviceInfo[] GetLlList()
 	{
 		CodedEntry[] array = new CodedEntry[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790398042), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398042), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -423,7 +423,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		}
 		dbDataReader.Close();
 		CompositeKey3[] array2 = new CompositeKey3[0];
-		dbCommand = DBIO.upu(StringTable.GetString(-1790398311), ref this.Connection, true);
+		dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398311), ref this.Connection, true);
 		dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -435,7 +435,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		}
 		dbDataReader.Close();
 		DeviceInfo[] array3 = new DeviceInfo[0];
-		dbCommand = DBIO.upu(StringTable.GetString(-1790398255), ref this.Connection, true);
+		dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398255), ref this.Connection, true);
 		dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -490,9 +490,9 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		AbkItem[] array = new AbkItem[0];
 		// A key of 0 means no filter, so the clause is omitted and all rows load.
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790398419) + ((key == 0L) ? string.Empty : (StringTable.GetString(-1790398449) + key.ToString())), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790398419) + ((key == 0L) ? string.Empty : (StringTable.GetString(-1790398449) + key.ToString())), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
-		string value = ResourceLocator.KindToName(DBIO.upj);
+		string value = ResourceLocator.KindToName(DBIO.ProviderKind);
 		while (dbDataReader.Read())
 		{
 			AbkItem item = default(AbkItem);
@@ -516,7 +516,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ActItem[] GetActList()
 	{
 		ActItem[] array = new ActItem[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397533), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397533), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -536,9 +536,9 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override CjItem[] GetCjList()
 	{
 		CjItem[] array = new CjItem[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397474), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397474), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
-		string value = ResourceLocator.KindToName(DBIO.upj);
+		string value = ResourceLocator.KindToName(DBIO.ProviderKind);
 		while (dbDataReader.Read())
 		{
 			ArrayUtils.Append<CjItem>(ref array, new CjItem
@@ -578,7 +578,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override NamedReference[] GetNamedReferences()
 	{
 		NamedReference[] array = new NamedReference[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397783), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397783), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -606,7 +606,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		ActItem[] array = new ActItem[0];
 		// The ids are joined into the query text, so each value goes in as its decimal form.
 		string text = ArrayUtils.JoinWrapped<long>(ref ids, StringTable.GetString(-1790397816), string.Empty);
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397808) + text + StringTable.GetString(-1790397752), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397808) + text + StringTable.GetString(-1790397752), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -627,9 +627,9 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		CjItem[] array = new CjItem[0];
 		// A key of 0 omits the key clause, and the closing part is always appended.
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397744) + ((key == 0L) ? string.Empty : (StringTable.GetString(-1790397895) + key.ToString())) + StringTable.GetString(-1790398274), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397744) + ((key == 0L) ? string.Empty : (StringTable.GetString(-1790397895) + key.ToString())) + StringTable.GetString(-1790398274), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
-		string value = ResourceLocator.KindToName(DBIO.upj);
+		string value = ResourceLocator.KindToName(DBIO.ProviderKind);
 		while (dbDataReader.Read())
 		{
 			ArrayUtils.Append<CjItem>(ref array, new CjItem
@@ -668,7 +668,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override CompositeKey3[] GetCompositeKey3List()
 	{
 		CompositeKey3[] array = new CompositeKey3[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397935), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397935), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -685,7 +685,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override CompositeKey2[] GetNwList()
 	{
 		CompositeKey2[] array = new CompositeKey2[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790397883), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790397883), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -702,7 +702,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override DatedEntry[] GetDatedEntries()
 	{
 		DatedEntry[] array = new DatedEntry[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394969), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394969), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -723,7 +723,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ExtendedRecord[] GetQlList()
 	{
 		ExtendedRecord[] array = new ExtendedRecord[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394889), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394889), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -766,7 +766,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override DiscountRow[] GetAeaList()
 	{
 		DiscountRow[] array = new DiscountRow[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395392), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395392), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -785,7 +785,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override RecordKey[] GetAmList()
 	{
 		RecordKey[] array = new RecordKey[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395279), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395279), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -801,7 +801,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override CompositeKey[] GetGdList()
 	{
 		CompositeKey[] array = new CompositeKey[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395301), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395301), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -818,7 +818,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override AccountRow[] GetAczList()
 	{
 		AccountRow[] array = new AccountRow[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394483), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394483), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -836,7 +836,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ExtendedEntry[] GetWwList()
 	{
 		ExtendedEntry[] array = new ExtendedEntry[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394380), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394380), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -872,7 +872,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ContactRow[] GetJuList()
 	{
 		ContactRow[] array = new ContactRow[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394645), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394645), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -890,7 +890,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override SessionInfo[] GetZxList()
 	{
 		SessionInfo[] array = new SessionInfo[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790394872), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790394872), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -912,7 +912,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override TimedRecord[] GetAlList()
 	{
 		TimedRecord[] array = new TimedRecord[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395992), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395992), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -932,7 +932,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ServerConfig2[] GetXoList()
 	{
 		ServerConfig2[] array = new ServerConfig2[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395918), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395918), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -951,7 +951,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override FullItem[] GetFpList()
 	{
 		FullItem[] array = new FullItem[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396129), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790396129), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -976,7 +976,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ClassRow[] GetLdList()
 	{
 		ClassRow[] array = new ClassRow[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790396231), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790396231), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -994,7 +994,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override DocumentRow[] GetJfList()
 	{
 		DocumentRow[] array = new DocumentRow[0];
-		PropertyBag[] array2 = DBIO.urv(ref this.Connection, StringTable.GetString(-1790396187), true, true);
+		PropertyBag[] array2 = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790396187), true, true);
 		foreach (PropertyBag row in array2)
 		{
 			ArrayUtils.Append<DocumentRow>(ref array, new DocumentRow
@@ -1018,7 +1018,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		RangePair[] array = new RangePair[0];
 		// This runs one query per document row from GetJfList.
-		PropertyBag[] array2 = DBIO.urv(ref this.Connection, StringTable.GetString(-1790396414) + id.ToString() + StringTable.GetString(-1790396343), false, true);
+		PropertyBag[] array2 = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790396414) + id.ToString() + StringTable.GetString(-1790396343), false, true);
 		foreach (PropertyBag row in array2)
 		{
 			ArrayUtils.Append<RangePair>(ref array, new RangePair
@@ -1033,7 +1033,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override JobRecord[] GetLcList()
 	{
 		JobRecord[] array = new JobRecord[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395480), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395480), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1061,7 +1061,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override VersionedRecord[] GetFjList()
 	{
 		VersionedRecord[] array = new VersionedRecord[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395595), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395595), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1080,7 +1080,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override CodeItem[] GetCoList()
 	{
 		CodeItem[] array = new CodeItem[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395620), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395620), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1104,7 +1104,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override EventRecord[] GetHuList()
 	{
 		EventRecord[] array = new EventRecord[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395684), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395684), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1123,7 +1123,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		TextOptions[] array = new TextOptions[0];
 		// name is escaped before it is placed in the literal.
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790395800) + EscapeLiteral(name) + StringTable.GetString(-1790401964), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790395800) + EscapeLiteral(name) + StringTable.GetString(-1790401964), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1146,7 +1146,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		TextOptions[] array = new TextOptions[0];
 		// Both name and section are escaped separately.
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790409236) + EscapeLiteral(name) + StringTable.GetString(-1790409438) + EscapeLiteral(section) + StringTable.GetString(-1790401964), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790409236) + EscapeLiteral(name) + StringTable.GetString(-1790409438) + EscapeLiteral(section) + StringTable.GetString(-1790401964), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1198,7 +1198,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override void FillLookup(ref CodeEntry[] entries, ref long[] ids, string separator, ref string text)
 	{
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790409457), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790409457), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1229,7 +1229,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override long[] GetLinkedIds(long id)
 	{
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790409548) + id.ToString() + StringTable.GetString(-1790409498), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790409548) + id.ToString() + StringTable.GetString(-1790409498), StringTable.GetString(-1790399220), true);
 	}
 
 	public override DataSource2.LookupRow[] GetLookupRows(long id, DatabaseKind kind)
@@ -1237,7 +1237,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		DataSource2.LookupRow[] array = new DataSource2.LookupRow[0];
 		// The text column is chosen by kind from three alternatives.
 		string text = TemplateText.SelectByFormat(kind, StringTable.GetString(-1790398362), StringTable.GetString(-1790398345), StringTable.GetString(-1790398396));
-		PropertyBag[] array2 = DBIO.urv(ref this.Connection, StringTable.GetString(-1790409516) + text + StringTable.GetString(-1790409690) + id.ToString() + StringTable.GetString(-1790398274), true, true);
+		PropertyBag[] array2 = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790409516) + text + StringTable.GetString(-1790409690) + id.ToString() + StringTable.GetString(-1790398274), true, true);
 		foreach (PropertyBag row in array2)
 		{
 			ArrayUtils.Append<DataSource2.LookupRow>(ref array, new DataSource2.LookupRow
@@ -1253,17 +1253,17 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override long GetRangeTotal(long start, long end)
 	{
 		// The range is written into the condition as the decimal text of start and end.
-		return DBIO.ura(ref this.Connection, StringTable.GetString(-1790409605), StringTable.GetString(-1790409650) + start.ToString() + StringTable.GetString(-1790408799) + end.ToString(), true);
+		return DBIO.CountRecords(ref this.Connection, StringTable.GetString(-1790409605), StringTable.GetString(-1790409650) + start.ToString() + StringTable.GetString(-1790408799) + end.ToString(), true);
 	}
 
 	public override bool IsConnected()
 	{
 		// The connection is prepared with DatabaseKind.Access and then checked. A Closed or Broken
 		// state shows an error naming dev and returns false.
-		DBIO.uqc(ref this.Connection, this.dev, DatabaseKind.Access, StringTable.GetString(-1790408778), this.ConnectionString, false, false, true);
+		DBIO.OpenDatabase(ref this.Connection, this.SourceName, DatabaseKind.Access, StringTable.GetString(-1790408778), this.ConnectionString, false, false, true);
 		if (this.Connection.State == ConnectionState.Closed || this.Connection.State == ConnectionState.Broken)
 		{
-			MessageService.ShowError(StringTable.GetString(-1790408770) + this.dev);
+			MessageService.ShowError(StringTable.GetString(-1790408770) + this.SourceName);
 			return false;
 		}
 		return true;
@@ -1271,7 +1271,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override void Refresh()
 	{
-		DBIO.uqg(ref this.Connection);
+		DBIO.CloseConnection(ref this.Connection);
 	}
 
 	public override string[] GetKeyNames()
@@ -1281,34 +1281,34 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override string GetLabelById(long id)
 	{
-		return DBIO.utc(ref this.Connection, StringTable.GetString(-1790408954) + id.ToString() + StringTable.GetString(-1790408886), StringTable.GetString(-1790408903));
+		return DBIO.GetStringScalar(ref this.Connection, StringTable.GetString(-1790408954) + id.ToString() + StringTable.GetString(-1790408886), StringTable.GetString(-1790408903));
 	}
 
 	public override long GetValueById(long id)
 	{
-		return DBIO.uss(ref this.Connection, StringTable.GetString(-1790408876) + id.ToString() + StringTable.GetString(-1790408886), StringTable.GetString(-1790398194));
+		return DBIO.GetLongScalar(ref this.Connection, StringTable.GetString(-1790408876) + id.ToString() + StringTable.GetString(-1790408886), StringTable.GetString(-1790398194));
 	}
 
 	public override object GetRawValue(long id)
 	{
 		// Reads a single value through ReadMode.Scalar.
-		return DBIO.ury(ref this.Connection, StringTable.GetString(-1790409058), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Scalar, true);
+		return DBIO.ExecuteAggregate(ref this.Connection, StringTable.GetString(-1790409058), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Scalar, true);
 	}
 
 	public override PropertyBag GetRowById(long id)
 	{
-		return DBIO.utd(ref this.Connection, StringTable.GetString(-1790409058), id, StringTable.GetString(-1790399220), true);
+		return DBIO.ReadRecordByKey(ref this.Connection, StringTable.GetString(-1790409058), id, StringTable.GetString(-1790399220), true);
 	}
 
 	public override long GetLastId(long id)
 	{
-		return DBIO.ura(ref this.Connection, StringTable.GetString(-1790408973), StringTable.GetString(-1790409019) + id.ToString(), true);
+		return DBIO.CountRecords(ref this.Connection, StringTable.GetString(-1790408973), StringTable.GetString(-1790409019) + id.ToString(), true);
 	}
 
 	public override CodeEntry[] GetFaList()
 	{
 		CodeEntry[] array = new CodeEntry[0];
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790409006), ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790409006), ref this.Connection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		while (dbDataReader.Read())
 		{
@@ -1336,30 +1336,30 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override long[] GetIdsForKey(long key)
 	{
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790410309) + key.ToString(), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790410309) + key.ToString(), StringTable.GetString(-1790399220), true);
 	}
 
 	public override PropertyBag[] GetRowsByParent(long id)
 	{
 		// This queries through the shared DBIO.upi connection, not this.Connection.
-		return DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790410259) + id.ToString(), true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790410259) + id.ToString(), true, true);
 	}
 
 	public override PropertyBag[] GetRowsByGroup(long id)
 	{
 		// Same as GetRowsByParent: this uses the shared DBIO.upi connection.
-		return DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790410441) + id.ToString(), true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790410441) + id.ToString(), true, true);
 	}
 
 	public override long[] GetAllKeys()
 	{
 		// These calls pass false where most others pass true.
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790410598), StringTable.GetString(-1790399220), false);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790410598), StringTable.GetString(-1790399220), false);
 	}
 
 	public override long[] GetPendingIds()
 	{
-		return DBIO.urk(ref this.Connection, StringTable.GetString(-1790410503), StringTable.GetString(-1790399220), false);
+		return DBIO.ReadLongValues(ref this.Connection, StringTable.GetString(-1790410503), StringTable.GetString(-1790399220), false);
 	}
 
 	public void ExportEncryptedBackup(string path, ref byte[] key, ref byte[] iv)
@@ -1438,14 +1438,14 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	{
 		// The reader is returned open. Each FillTable call receives its own reader, and the next
 		// table is opened only after the previous call returns.
-		DbCommand dbCommand = DBIO.upu(StringTable.GetString(-1790399310) + table, ref this.Connection, true);
+		DbCommand dbCommand = DBIO.CreateCommand(StringTable.GetString(-1790399310) + table, ref this.Connection, true);
 		return DatabaseHelper.ExecuteReader(dbCommand);
 	}
 
 	public override ItemCatalog.ItemInfo[] GetAllItems()
 	{
 		ItemCatalog.ItemInfo[] array = new ItemCatalog.ItemInfo[0];
-		PropertyBag[] array2 = DBIO.urv(ref this.Connection, StringTable.GetString(-1790410030), true, true);
+		PropertyBag[] array2 = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790410030), true, true);
 		foreach (PropertyBag row in array2)
 		{
 			ArrayUtils.Append<ItemCatalog.ItemInfo>(ref array, new ItemCatalog.ItemInfo
@@ -1473,7 +1473,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override ItemCatalog.ItemInfo[] GetItemsByGroup(long groupId)
 	{
 		ItemCatalog.ItemInfo[] array = new ItemCatalog.ItemInfo[0];
-		PropertyBag[] array2 = DBIO.urv(ref this.Connection, StringTable.GetString(-1790407265) + groupId.ToString(), true, true);
+		PropertyBag[] array2 = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790407265) + groupId.ToString(), true, true);
 		foreach (PropertyBag row in array2)
 		{
 			ArrayUtils.Append<ItemCatalog.ItemInfo>(ref array, new ItemCatalog.ItemInfo
@@ -1501,7 +1501,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override Dictionary<string, ItemCatalog.ItemInfo> GetItemsByKeyMap(long groupId)
 	{
 		Dictionary<string, ItemCatalog.ItemInfo> map = new Dictionary<string, ItemCatalog.ItemInfo>();
-		PropertyBag[] array = DBIO.urv(ref this.Connection, StringTable.GetString(-1790407265) + groupId.ToString(), true, true);
+		PropertyBag[] array = DBIO.ReadRecords(ref this.Connection, StringTable.GetString(-1790407265) + groupId.ToString(), true, true);
 		foreach (PropertyBag row in array)
 		{
 			// The key is the code column. Rows sharing a code overwrite earlier ones, so the last

@@ -19,7 +19,7 @@ public sealed class Category3
         // title and position 0.
         Id=(int)d;
 
-        PropertyBag yu=ExtControls.DBIO.ute(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790407800)+d.ToString(),true);
+        PropertyBag yu=ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790407800)+d.ToString(),true);
         Title=ValueConverter.ToStringOrEmpty(yu.Get(StringTable.GetString(-1790399734)));
         Position=ValueConverter.ToInt64(yu.Get(StringTable.GetString(-1790399861)),0L);
 
@@ -65,7 +65,7 @@ public sealed class Category3
         }
 
         PropertyBag yu=ToValues();
-        bool isSukses=ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),yu,true);
+        bool isSukses=ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),yu,true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Tambah).UpdateNote(StringTable.GetString(-1790346065)+this.DescribeChange(true));
         return isSukses;
@@ -77,7 +77,7 @@ public sealed class Category3
         // The description is captured before the update runs; afterwards the database would
         // already hold the new values and show no change.
         string debug=this.DescribeChange(false);
-        int rowAffected=(int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),this.ToValues(),StringTable.GetString(-1790399220),true);
+        int rowAffected=(int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),this.ToValues(),StringTable.GetString(-1790399220),true);
         if (rowAffected>0)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790346042)+debug);
         return rowAffected;
@@ -89,7 +89,7 @@ public sealed class Category3
         string debug=this.DescribeChange(false);
         // The change description is taken first, while the row's previous values can still be
         // read.
-        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi,StringTable.GetString(-1790392382),Id,false,tanpaZugtransaktion);
+        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),Id,false,tanpaZugtransaktion);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790346143)+debug);
         return isSukses;
@@ -100,10 +100,10 @@ public sealed class Category3
     {
         // Finds the neighbouring row on one side of the current position; a result below the
         // smallest id means there is no row to swap with, and the move fails without logging.
-        long getMaxID=ExtControls.DBIO.ust(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),StringTable.GetString(-1790345292)+Position.ToString(),StringTable.GetString(-1790383964));
+        long getMaxID=ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),StringTable.GetString(-1790345292)+Position.ToString(),StringTable.GetString(-1790383964));
 
         bool isSukses=getMaxID>=MinPosition()
-         && ExtControls.DBIO.uto(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),getMaxID,Id,StringTable.GetString(-1790399861),true);
+         && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),getMaxID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376174));
         return isSukses;
@@ -114,10 +114,10 @@ public sealed class Category3
     {
         // Same as MoveUp in the other direction; it fails when the neighbour found is above the
         // largest id.
-        long getMinID=ExtControls.DBIO.ust(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),StringTable.GetString(-1790345423)+Position.ToString(),StringTable.GetString(-1790383990));
+        long getMinID=ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),StringTable.GetString(-1790345423)+Position.ToString(),StringTable.GetString(-1790383990));
 
         bool isSukses=getMinID<=MaxPosition()
-         && ExtControls.DBIO.uto(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),getMinID,Id,StringTable.GetString(-1790399861),true);
+         && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),getMinID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376127));
         return isSukses;
@@ -126,25 +126,25 @@ public sealed class Category3
     // Helper nama
     public static string GetTitle(long d)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),d,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220),ReadMode.Single,true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),d,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220),ReadMode.Single,true).ToString();
     }
 
     // Helper kode id terbesar
     public static long MaxPosition()
     {
-        return ExtControls.DBIO.uth(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
+        return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
     }
 
     // Helper kode id terkecil
     public static int MinPosition()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
     }
 
     // Helper kode id
     public static int NewId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399220),string.Empty);
     }
 
     public static int DefaultId()
@@ -154,19 +154,19 @@ public sealed class Category3
 
     public static int IdForName(string fstr)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),fstr,true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),fstr,true);
     }
 
     // Helper posisi terbesar
     public static int MaxRank()
     {
-        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi terkecil
     public static int MaxSequence()
     {
-        return (int)ExtControls.DBIO.utl(ref ExtControls.DBIO.upi,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.utl(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi auto increment

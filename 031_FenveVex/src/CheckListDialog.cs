@@ -40,7 +40,7 @@ public sealed class CheckListDialog : Form
 		long[] array = this.itemIds;
 		foreach (long value in array)
 		{
-			bool checkedFromCorrect = DBIO.ReadBoolean(ref DBIO.Connection, "uni_isCliche", value, "uni_id", "uni_table_name");
+			bool checkedFromCorrect = DBIO.ReadBoolean(ref DBIO.MainConnection, "uni_isCliche", value, "uni_id", "uni_table_name");
 			// An item starts checked when the read flag is false.
 			this.itemList.Items.Add(DBIO.JobFields.GetFieldName(value), !checkedFromCorrect);
 		}

@@ -51,7 +51,7 @@ public static class CommandHandlers
 
             // The first failed insert stops the loop and reports failure. Rows already inserted
             // for earlier IDs are not removed here.
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -69,7 +69,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -87,7 +87,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -109,7 +109,7 @@ public static class CommandHandlers
     {
         Dictionary<long, string> layouts = new Dictionary<long, string>();
         DbConnection db_conn = _conn.Connection;
-        DatabaseKind kind = DBIO.GetDatabaseKind(ref db_conn);
+        DatabaseKind kind = DBIO.GetProviderKind(ref db_conn);
 
         layouts[1] = BuildLayoutText(-1790313702, new DateTime(2006, 3, 11, 20, 52, 25), new DateTime(2006, 9, 1, 22, 33, 13), kind);
         layouts[2] = BuildLayoutText(-1790313927, new DateTime(2006, 3, 11, 20, 52, 26), new DateTime(2006, 9, 1, 22, 33, 9), kind);
@@ -217,7 +217,7 @@ public static class CommandHandlers
             // from one group to the next.
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719),
+            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719),
                 pars, true);
         }
 
@@ -229,7 +229,7 @@ public static class CommandHandlers
         {
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
         }
 
         // Two extra rows for groups -100 and -101, both under ID -1 with flag 0.
@@ -237,13 +237,13 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }
@@ -295,13 +295,13 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 1);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }
@@ -343,7 +343,7 @@ public static class CommandHandlers
             {
                 // The flag is read once per layout and sketch pair, then copied onto every key in
                 // the list.
-                long ps_id = DBIO.QueryLong(_conn, StringTable.GetString(-1790323518) + l.ToString() +
+                long ps_id = DBIO.GetLongScalarCommand(_conn, StringTable.GetString(-1790323518) + l.ToString() +
                            StringTable.GetString(-1790323712) + printsketch_id.ToString(),
                            StringTable.GetString(-1790313675));
                 foreach (long key in keys)

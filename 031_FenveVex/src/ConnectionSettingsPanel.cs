@@ -329,7 +329,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Each successful save records the current time in the application status table, including
         // when nothing new was written.
-        ExtControls.DBIO.WriteInsensitive(ref ExtControls.DBIO.AppStatusTableName, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+        ExtControls.DBIO.WriteInsensitive(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 
         return true;
     }
@@ -343,23 +343,23 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // This mirrors the live connection, not the stored one. Any kind other than file or SQL
         // Server fills the PostgreSQL fields.
-        if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.MdbFile) {
+        if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.MdbFile) {
             testdb_rb.Checked = true;
-            accdb_fn_tb.Text = ExtControls.DBIO.CurrentInfo.BuildPath();
-        } else if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.SqlServer) {
+            accdb_fn_tb.Text = ExtControls.DBIO.ConnectionSettings.BuildPath();
+        } else if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.SqlServer) {
             persdb_rb.Checked = true;
-            sqldb_srv_cb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            sqldb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            sqldb_win_rb.Checked = ExtControls.DBIO.CurrentInfo.IsReadOnly;
-            sqldb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            sqldb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
+            sqldb_srv_cb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            sqldb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            sqldb_win_rb.Checked = ExtControls.DBIO.ConnectionSettings.IsReadOnly;
+            sqldb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            sqldb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
         } else {
             PgMode.Checked = true;
-            pgdb_server_tb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            pgdb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            pgdb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            pgdb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
-            pgdb_port_tb.Text = ExtControls.DBIO.CurrentInfo.Port.ToString();
+            pgdb_server_tb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            pgdb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            pgdb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            pgdb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
+            pgdb_port_tb.Text = ExtControls.DBIO.ConnectionSettings.Port.ToString();
         }
     }
 
@@ -489,7 +489,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
             dbInfo.FileName = string.Empty;
         }
 
-        if (!ExtControls.DBIO.OpenConnection(ref conn, dbInfo, false, false).nWorkErrorCode || conn.State != ConnectionState.Open)
+        if (!ExtControls.DBIO.TryOpenConnection(ref conn, dbInfo, false, false).IsSuccess || conn.State != ConnectionState.Open)
             return false;
 
         string[] databaseList = ExtControls.DBIO.ReadDatabaseList(ref conn, selectString, StringTable.GetString(-1789990659), true);

@@ -6,7 +6,7 @@ public sealed class ContractRecalculator
 {
 	public static void RecalculateById(ref DbConnection connection, long recordId)
 	{
-		var command = DBIO.upu(string.Empty, ref connection, true);
+		var command = DBIO.CreateCommand(string.Empty, ref connection, true);
 		RecalculateWithCommand(command, recordId);
 	}
 
@@ -24,10 +24,10 @@ public sealed class ContractRecalculator
 
 		var ownerId = DBIO.usd(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		long groupId;
-		if (DBIO.upr(ref DBIO.upi) == DatabaseKind.PostgreSql)
-			groupId = DBIO.usu(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
+		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
+			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
 		else
-			groupId = DBIO.usu(command, StringTable.GetString(-1789943656) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString(), StringTable.GetString(-1790394819));
+			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789943656) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString(), StringTable.GetString(-1790394819));
 		long[] partIds;
 		// A part with no group is treated as a group of one, so the filters below work either way.
 		if (groupId == 0L)
@@ -36,7 +36,7 @@ public sealed class ContractRecalculator
 			partIds = DBIO.urm(command, StringTable.GetString(-1790425168) + ownerId.ToString() + StringTable.GetString(-1790263754) + groupId.ToString(), StringTable.GetString(-1790398552), true);
 		// The types 12, 22 and 32 correspond to the three operation types accepted above. The
 		// filter looks for later movements of any part in the group into the same target.
-		var filter = StringTable.GetString(-1789943596) + TemplateText.FormatDateOnly(operationDate, DBIO.upr(ref DBIO.upi)) + StringTable.GetString(-1789943767) + ArrayUtils.JoinWrapped<long>(ref partIds, StringTable.GetString(-1790384057), string.Empty) + StringTable.GetString(-1789943807) + targetId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
+		var filter = StringTable.GetString(-1789943596) + TemplateText.FormatDateOnly(operationDate, DBIO.GetProviderKind(ref DBIO.MainConnection)) + StringTable.GetString(-1789943767) + ArrayUtils.JoinWrapped<long>(ref partIds, StringTable.GetString(-1790384057), string.Empty) + StringTable.GetString(-1789943807) + targetId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
 		// If any qualifying movement for these parts and this target exists after the operation
 		// date, the part has already been replaced. The record then gets a rate of 0.
 		if (DBIO.urc(command, StringTable.GetString(-1789943693) + filter, true) > 0L)
@@ -48,22 +48,22 @@ public sealed class ContractRecalculator
 		var baseValue = DBIO.usd(command, StringTable.GetString(-1790402103), partId, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
 		double fullPercent = 100;
 		long counterId;
-		if (DBIO.upr(ref DBIO.upi) == DatabaseKind.PostgreSql)
-			counterId = DBIO.usu(command, StringTable.GetString(-1790355308) + targetId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
+		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
+			counterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790355308) + targetId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
 		else
-			counterId = DBIO.usu(command, StringTable.GetString(-1790355423) + targetId.ToString(), StringTable.GetString(-1790399220));
+			counterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790355423) + targetId.ToString(), StringTable.GetString(-1790399220));
 		if (counterId != 0L && groupId != 0L)
 		{
 			long linkedCounterId;
-			if (DBIO.upr(ref DBIO.upi) == DatabaseKind.PostgreSql)
-				linkedCounterId = DBIO.usu(command, StringTable.GetString(-1789942868) + groupId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
+			if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
+				linkedCounterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789942868) + groupId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
 			else
-				linkedCounterId = DBIO.usu(command, StringTable.GetString(-1789942798) + groupId.ToString(), StringTable.GetString(-1790399220));
-			var nextDateValue = DBIO.usy(ref command, StringTable.GetString(-1789942978) + TemplateText.FormatDateOnly(operationDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943117));
+				linkedCounterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789942798) + groupId.ToString(), StringTable.GetString(-1790399220));
+			var nextDateValue = DBIO.usy(ref command, StringTable.GetString(-1789942978) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943117));
 			if (nextDateValue != null)
 			{
 				var nextDate = ValueConverter.ToDateTimeOrDefault(nextDateValue, DateTime.Now);
-				var nextPercent = DBIO.usr(command, StringTable.GetString(-1789943168) + TemplateText.FormatDateTime(nextDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943092));
+				var nextPercent = DBIO.usr(command, StringTable.GetString(-1789943168) + TemplateText.FormatDateTime(nextDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943092));
 				// A reading on the same day as the operation would mean division by zero, so it
 				// falls through to the average-based calculation.
 				if ((nextDate.Date - operationDate.Date).Days != 0)
@@ -80,9 +80,9 @@ public sealed class ContractRecalculator
 		var averageRate = CalculateAverageRate(command, targetId, partId);
 		if (counterId != 0L)
 		{
-			var beforeDateValue = DBIO.usy(ref command, StringTable.GetString(-1789943073) + TemplateText.FormatDateOnly(operationDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943214));
-			var onDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940318) + TemplateText.FormatDateOnly(operationDate, DBIO.upj) + StringTable.GetString(-1790359217) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789940287));
-			var afterDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940271) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943117));
+			var beforeDateValue = DBIO.usy(ref command, StringTable.GetString(-1789943073) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943214));
+			var onDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940318) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1790359217) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789940287));
+			var afterDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940271) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943117));
 			// All three readings (before, on and after the operation date) are needed. If any is
 			// missing, the plain average is stored.
 			if (beforeDateValue != null && onDateValue != null && afterDateValue != null)
@@ -91,9 +91,9 @@ public sealed class ContractRecalculator
 				var onDate = ValueConverter.ToDateTimeOrDefault(onDateValue, DateTime.Now);
 				var afterDate = ValueConverter.ToDateTimeOrDefault(afterDateValue, DateTime.Now);
 
-				var beforeReading = DBIO.usu(command, StringTable.GetString(-1789940374) + TemplateText.FormatDateTime(beforeDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
-				var onReading = DBIO.usu(command, StringTable.GetString(-1789940374) + TemplateText.FormatDateTime(onDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
-				var afterReading = DBIO.usu(command, StringTable.GetString(-1789940557) + TemplateText.FormatDateTime(afterDate, DBIO.upj) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
+				var beforeReading = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789940374) + TemplateText.FormatDateTime(beforeDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
+				var onReading = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789940374) + TemplateText.FormatDateTime(onDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
+				var afterReading = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789940557) + TemplateText.FormatDateTime(afterDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
 
 				if ((afterDate.Date - beforeDate.Date).Days != 0)
 				{
@@ -124,7 +124,7 @@ public sealed class ContractRecalculator
 	{
 		// Filters by parent using the same three operation types. Each record reopens a command
 		// through RecalculateById.
-		var recordIds = DBIO.urk(ref connection, StringTable.GetString(-1789940484) + parentId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
+		var recordIds = DBIO.ReadLongValues(ref connection, StringTable.GetString(-1789940484) + parentId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
 		foreach (long recordId in recordIds)
 		{
 			RecalculateById(ref connection, recordId);
@@ -133,7 +133,7 @@ public sealed class ContractRecalculator
 
 	public static void RecalculateByGroup(ref DbConnection connection, long groupId)
 	{
-		var recordIds = DBIO.urk(ref connection, StringTable.GetString(-1789940690) + groupId.ToString() + StringTable.GetString(-1789939715) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
+		var recordIds = DBIO.ReadLongValues(ref connection, StringTable.GetString(-1789940690) + groupId.ToString() + StringTable.GetString(-1789939715) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
 		foreach (long recordId in recordIds)
 		{
 			RecalculateById(ref connection, recordId);
@@ -143,13 +143,13 @@ public sealed class ContractRecalculator
 	public static void RecalculateChain(ref DbConnection connection, long recordId)
 	{
 		// Resolves the chain to its group. A record with no group recalculates nothing.
-		var groupId = DBIO.usc(ref connection, StringTable.GetString(-1790386122), recordId, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
+		var groupId = DBIO.GetLongField(ref connection, StringTable.GetString(-1790386122), recordId, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
 		if (groupId != 0L) RecalculateByGroup(ref connection, groupId);
 	}
 
 	public static void RecalculateAll(ref DbConnection connection)
 	{
-		var recordIds = DBIO.urk(ref connection, StringTable.GetString(-1789939936) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
+		var recordIds = DBIO.ReadLongValues(ref connection, StringTable.GetString(-1789939936) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
 		foreach (long recordId in recordIds)
 		{
 			RecalculateById(ref connection, recordId);
@@ -184,10 +184,10 @@ public sealed class ContractRecalculator
 
 		var ownerId = DBIO.usd(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		long groupId;
-		if (DBIO.upr(ref DBIO.upi) == DatabaseKind.PostgreSql)
-			groupId = DBIO.usu(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
+		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
+			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
 		else
-			groupId = DBIO.usu(command, StringTable.GetString(-1789943656) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString(), StringTable.GetString(-1790394819));
+			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789943656) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString(), StringTable.GetString(-1790394819));
 		long[] partIds;
 		if (groupId == 0L)
 			partIds = new long[] { partId };
@@ -203,7 +203,7 @@ public sealed class ContractRecalculator
 			targetFilter = string.Empty;
 		}
 		var connection = command.Connection;
-		var readerCommand = DBIO.upu(StringTable.GetString(-1789939864) + partFilter + targetFilter + typeFilter + StringTable.GetString(-1789940193), ref connection, true);
+		var readerCommand = DBIO.CreateCommand(StringTable.GetString(-1789939864) + partFilter + targetFilter + typeFilter + StringTable.GetString(-1789940193), ref connection, true);
 		// The reader has to join the caller's transaction, otherwise it may not see uncommitted
 		// rows or may block on them.
 		readerCommand.Transaction = command.Transaction;
@@ -215,7 +215,7 @@ public sealed class ContractRecalculator
 		}
 		catch (Exception ex)
 		{
-			DBIO.uug(ex, true, StringTable.GetString(-1790424059));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
 			// A failed query is reported and treated as a zero rate instead of aborting the
 			// recalculation.
 			return 0;

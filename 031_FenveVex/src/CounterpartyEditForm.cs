@@ -43,7 +43,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     public CounterpartyEditForm()
     {
         InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
     private void RefreshCounterpartyClick(Object sender, System.EventArgs args)
     {
@@ -60,11 +60,11 @@ public sealed class CounterpartyEditForm : PersistentForm
     }
     private void PrimaryTextChanged(Object sender, System.EventArgs args)
     {
-        DBIO.uum(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181060), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181060), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Silent);
     }
     private void SecondaryTextChanged(Object sender, System.EventArgs args)
     {
-        DBIO.uum(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181041), string.Empty, false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181041), string.Empty, false, ValidationMode.Silent);
     }
     private void FormLoad(Object sender, System.EventArgs args)
     {
@@ -76,7 +76,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // A missing or unconvertible setting gives 0, which then loads and validates against id 0.
         counterpartyId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0L);
-        StatusCombo.Bind(ref DBIO.upi, StringTable.GetString(-1790181148), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        StatusCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790181148), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     private void ApplyRevisionState()
     {
@@ -98,7 +98,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     }
     private void LoadEntry()
     {
-        TitleLabel.Text = DBIO.utc(ref DBIO.upi, StringTable.GetString(-1790406977) + counterpartyId.ToString(), StringTable.GetString(-1790408242));
+        TitleLabel.Text = DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790406977) + counterpartyId.ToString(), StringTable.GetString(-1790408242));
         // A long title widens the form to fit, keeping 24 pixels of margin; 500 wide gives a form
         // width of 524.
         if (TitleLabel.Width > 476) { Width = TitleLabel.Width + 24; }
@@ -131,9 +131,9 @@ public sealed class CounterpartyEditForm : PersistentForm
         if (!MovementReports.IsOpen(-5) || !SaveButton.Enabled) return;
         // Each strict check returns false to stop the save at the first code that fails; the order
         // decides which field the user is sent to first.
-        if (!DBIO.uum(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181344), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Strict)) return;
-        if (!DBIO.uum(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181297), string.Empty, false, ValidationMode.Strict)) return;
-        if (!DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181344), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181297), string.Empty, false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Strict)) return;
         // This branch runs only when both codes are empty; equal non-empty codes fall through to
         // the save path.
         if (SecondaryBox.Text == PrimaryBox.Text && string.IsNullOrEmpty(SecondaryBox.Text))
@@ -169,7 +169,7 @@ public sealed class CounterpartyEditForm : PersistentForm
             entry.PostedDate = DueDatePicker.GetCurrentValue();
             entry.Update();
             // Runs after Update so the refreshed snapshot reflects the values just written.
-            MovementReports.RefreshRepairSnapshot(ref DBIO.upi, counterpartyId);
+            MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, counterpartyId);
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -179,13 +179,13 @@ public sealed class CounterpartyEditForm : PersistentForm
         // An empty code is allowed and skips both the format check and the uniqueness check.
         if (TaxNumberBox.Text == string.Empty) return;
         if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
-        DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxNumberTextChanged(Object sender, System.EventArgs args)
     {
         if (TaxNumberBox.Text == string.Empty) return;
         if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
-        DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxLookupClick(Object sender, System.EventArgs args)
     {
@@ -201,7 +201,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // The existing codes are loaded so the generated code does not collide with one already
         // stored.
-        string[] existing = DBIO.urq(ref DBIO.upi, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+        string[] existing = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         TaxNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232216), ref existing);
     }
     protected override void Dispose(bool disposing)
@@ -492,7 +492,7 @@ public sealed class CounterpartyEditForm : PersistentForm
         nextCodeItem.Text = StringTable.GetString(-1790126272);
         nextCodeItem.Click += new EventHandler((object sender, System.EventArgs args) =>
         {
-            string[] existing = DBIO.urq(ref DBIO.upi, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+            string[] existing = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
             TaxNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232216), ref existing);
         });
         //

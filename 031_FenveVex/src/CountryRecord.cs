@@ -24,7 +24,7 @@ public sealed class CountryRecord
             // Id is narrowed to int here, so an id above int.MaxValue is stored wrapped while the
             // full long is still passed to the lookup.
             this.Id = (int)id;
-            global::PropertyBag dataRow = DBIO.LoadRow(ref DBIO.Connection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
+            global::PropertyBag dataRow = DBIO.LoadRow(ref DBIO.MainConnection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
             this.FillFromRecord(dataRow);
             return this;
         }
@@ -76,7 +76,7 @@ public sealed class CountryRecord
             }
 
             global::PropertyBag dataRow = this.ToRecord();
-            return DBIO.SaveRow(ref DBIO.Connection, StringTable.GetString(-1790377479), dataRow, true);
+            return DBIO.SaveRow(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
         }
 
         /// <summary>
@@ -85,12 +85,12 @@ public sealed class CountryRecord
         /// </summary>
         public int Insert()
         {
-            return (int)DBIO.InsertRow(ref DBIO.Connection, StringTable.GetString(-1790377479), this.ToRecord(), StringTable.GetString(-1790399220), true);
+            return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790377479), this.ToRecord(), StringTable.GetString(-1790399220), true);
         }
 
         public bool Delete(bool confirm)
         {
-            return EntityEditor.ApplyChangeCore(DBIO.Connection, StringTable.GetString(-1790377479), this.Id, false, confirm);
+            return EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790377479), this.Id, false, confirm);
         }
 
         public static string FindNameOnConnection(ref DbConnection connection, long id)
@@ -102,22 +102,22 @@ public sealed class CountryRecord
 
         public static string FindName(long id)
         {
-            return CountryRecord.FindNameOnConnection(ref DBIO.Connection, id);
+            return CountryRecord.FindNameOnConnection(ref DBIO.MainConnection, id);
         }
 
         public static int GetMaxId()
         {
-            return (int)DBIO.GetMaxValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetMaxValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetMinId()
         {
-            return (int)DBIO.GetMinValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetMinValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetNextId()
         {
-            return (int)DBIO.GetNextValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetNextValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int CountAll()
@@ -128,7 +128,7 @@ public sealed class CountryRecord
 
         public static int CountWhere(string filter)
         {
-            return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(-1790377479), filter, true);
+            return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790377479), filter, true);
         }
 
         public long Id;

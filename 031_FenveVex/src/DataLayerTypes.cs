@@ -13,7 +13,14 @@ public enum ReadMode
     Time,
     DateTime,
     Currency,
-    Integer = Int64
+    Integer = Int64,
+    Normal = Text,
+    Value = Text,
+    Scalar = Text,
+    String = Text,
+    Single = Text,
+    Exact = Text,
+    Cached = Text
 }
 
 /// <summary>
@@ -102,4 +109,39 @@ public abstract class UpgradeStepBase
     protected abstract bool LoadTables();
 
     protected abstract bool __nc5f06df9b73bacea6ef2a5ef();
+}
+
+/// <summary>
+/// What a uniqueness check does when the value is taken (DBIO.ValidateTextInputWithPrompt): None
+/// only marks the box, Inform also shows the message, Confirm asks whether to go on.
+/// </summary>
+public enum ValidationMode
+{
+    None,
+    Inform,
+    Confirm,
+
+    Silent = None,
+    Highlight = None,
+    OnChange = None,
+    OnInput = None,
+    Interactive = None,
+    Warn = None,
+    Item1 = None,
+    RefreshCheckSelfUsage = None,
+    Message = Inform,
+    ShowMessage = Inform,
+    Notify = Inform,
+    Strict = Inform,
+    OnSave = Inform,
+    Report = Inform,
+    Block = Inform,
+    Unique = Inform,
+    Full = Inform,
+    Prompt = Inform,
+    Warning = Inform,
+    Visible = Inform,
+    Item3 = Inform,
+    CheckDupTrimAreaCode = Inform,
+    sin = Inform
 }

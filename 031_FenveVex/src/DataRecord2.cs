@@ -52,7 +52,7 @@ public sealed class DataRecord2
     public DataRecord2 Load(long id)
     {
         this.Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", id, "id", true);
+        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "id", true);
         this.Title = ValueConverter.ToStringOrEmpty(row.Get("fio"));
         this.Kind = ValueConverter.ToInt64(row.Get("role"), 0L);
         this.CreatedAt = ValueConverter.ToNullableDateTime(row.Get("create_dt"));
@@ -111,7 +111,7 @@ public sealed class DataRecord2
         PropertyBag row = ToRow();
         if (updateDate)
             UpdatedAt = DateTime.Now;
-        bool saved = ExtControls.DBIO.Insert(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", row, option);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", row, option);
         // The change log entry is written only when the insert succeeded.
         if (saved && logChanges)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Add).UpdateNote(StringTable.GetString(-1790362737) + BuildChangeSummary(true));
@@ -130,7 +130,7 @@ public sealed class DataRecord2
         // the update it would see the new values.
         if (logChanges)
             summary = BuildChangeSummary(false);
-        int count = (int)ExtControls.DBIO.Update(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", ToRow(), "id", option);
+        int count = (int)ExtControls.DBIO.Update(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", ToRow(), "id", option);
         // No log entry is written when zero rows were affected.
         if (count > 0 && logChanges)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790362840) + summary);
@@ -141,7 +141,7 @@ public sealed class DataRecord2
     {
         // Summary is taken before the delete, while the row can still be loaded.
         string summary = BuildChangeSummary(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, "[FenveVex].[s_users]", Id, false, option);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", Id, false, option);
         if (deleted)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790362811) + summary);
         return deleted;
@@ -152,32 +152,32 @@ public sealed class DataRecord2
         // Single quotes are doubled to keep the name inside the SQL literal. A null filter formats
         // as an empty string. With duplicate names, the record with the newest create_dt wins.
         string sqlText = string.Format("SELECT TOP 1 [id] FROM [FenveVex].[s_users] WHERE [fio] = '{0}' ORDER BY [create_dt] DESC;", filter == null ? null : filter.Replace("'", "''"));
-        return ExtControls.DBIO.GetItemInt64(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", "id", sqlText, string.Empty);
+        return ExtControls.DBIO.GetItemInt64(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", sqlText, string.Empty);
     }
 
     public static string GetNameById(long id)
     {
-        return ExtControls.DBIO.GetStringById(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", id, "fio", "id");
+        return ExtControls.DBIO.GetStringById(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "fio", "id");
     }
 
     public static long GetKindById(long id)
     {
-        return ExtControls.DBIO.GetInt64ById(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", id, "role", "id");
+        return ExtControls.DBIO.GetInt64ById(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "role", "id");
     }
 
     public static int CountRecords()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetFirstId()
@@ -188,14 +188,14 @@ public sealed class DataRecord2
 
     public static int GetFirstIdByName(string filter)
     {
-        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.Connection, "[FenveVex].[s_users]", filter, true);
+        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", filter, true);
     }
 
     public static bool SetOwnerForRecords(long sourceId, long ownerId)
     {
         bool result = false;
         // Each row read for sourceId is copied, not moved.
-        PropertyBag[] rows = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790362899) + sourceId.ToString(), false, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790362899) + sourceId.ToString(), false, true);
         foreach (PropertyBag row in rows)
         {
             // Every copy gets a new id and the new owner before it is inserted.
@@ -203,7 +203,7 @@ public sealed class DataRecord2
             row.Set(StringTable.GetString(-1790394710), ownerId);
             // The result is true if at least one copy was inserted, and false when there are no
             // rows.
-            if (ExtControls.DBIO.Insert(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409995), row, true))
+            if (ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), row, true))
                 result = true;
         }
         return result;

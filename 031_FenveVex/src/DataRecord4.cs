@@ -78,7 +78,7 @@ public sealed partial class DataRecord4 : ICloneable
     public void LoadFromDatabase(DbConnection connection, long id)
     {
         // The id is appended to the query text as a number, so only numeric data reaches the SQL.
-        DbCommand command = DBIO.upu(StringTable.GetString(-1790273709) + id.ToString(), ref connection, true);
+        DbCommand command = DBIO.CreateCommand(StringTable.GetString(-1790273709) + id.ToString(), ref connection, true);
         DbDataReader reader = null;
         try
         {
@@ -86,7 +86,7 @@ public sealed partial class DataRecord4 : ICloneable
         }
         catch (Exception ex)
         {
-            DBIO.uug(ex, true, StringTable.GetString(-1790273864));
+            DBIO.HandleError(ex, true, StringTable.GetString(-1790273864));
             // When the reader cannot be opened, the error is reported and the record keeps its
             // previous values. The names are not reloaded.
             return; // Если запись не загрузили - выходим
@@ -120,12 +120,12 @@ public sealed partial class DataRecord4 : ICloneable
     public void LoadNamesFromDatabase(DbConnection connection)
     {
         // Получаем по кодам - наименования
-        ParentName = DBIO.usi(ref connection, StringTable.GetString(-1790401334), ParentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        ParentName = DBIO.GetStringField(ref connection, StringTable.GetString(-1790401334), ParentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         // Codes 0 for the second and third references mean no link, so they give an empty name
         // without a query. The parent and last codes are always looked up.
-        SecondaryName = SecondaryId == 0 ? string.Empty : DBIO.usi(ref connection, StringTable.GetString(-1790401425), SecondaryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        TertiaryName = TertiaryId == 0 ? string.Empty : DBIO.usi(ref connection, StringTable.GetString(-1790400630), TertiaryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        LastName = DBIO.usi(ref connection, StringTable.GetString(-1790400714), LastId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        SecondaryName = SecondaryId == 0 ? string.Empty : DBIO.GetStringField(ref connection, StringTable.GetString(-1790401425), SecondaryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        TertiaryName = TertiaryId == 0 ? string.Empty : DBIO.GetStringField(ref connection, StringTable.GetString(-1790400630), TertiaryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        LastName = DBIO.GetStringField(ref connection, StringTable.GetString(-1790400714), LastId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     /// <summary>
     /// Сохраняем запись в базу данных (ключ - код записи)

@@ -97,10 +97,10 @@ public sealed class DataSyncHelper
 		if (ids.Length == 0)
 			return false;
 
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414495));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414495));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790414472);
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414513));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414513));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790414472);
 		return RecordSync.SyncByIds(ref connection, sourceName, targetName, SourceFieldSet(), StringTable.GetString(-1790414679), new RecordSync.RecordMapper(ConvertSourceFieldSet), Invoice.TableName, ids);
@@ -108,10 +108,10 @@ public sealed class DataSyncHelper
 
 	public static bool SyncSourceData(ref DbConnection connection)
 	{
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414495));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414495));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790414472);
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414513));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414513));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790414472);
 		return RecordSync.SyncAllByFilter(ref connection, sourceName, targetName, SourceFieldSet(), StringTable.GetString(-1790414679), new RecordSync.RecordMapper(ConvertSourceFieldSet), Invoice.TableName);
@@ -122,7 +122,7 @@ public sealed class DataSyncHelper
 	/// </summary>
 	public static bool SyncSourceLookup(ref DbConnection connection)
 	{
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414495));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414495));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790414472);
 		return RecordSync.SyncAllByKey(ref connection, sourceName, StringTable.GetString(-1790395236), SourceFieldSet(), StringTable.GetString(-1790414679), new RecordSync.RecordMapper(ConvertSourceFieldSet), Invoice.TableName);
@@ -133,7 +133,7 @@ public sealed class DataSyncHelper
 	/// </summary>
 	public static bool SyncSourceAux(ref DbConnection connection)
 	{
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790414513));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790414513));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790414472);
 		return RecordSync.SyncAllByKey(ref connection, targetName, StringTable.GetString(-1790395156), SourceFieldSet(), StringTable.GetString(-1790414679), new RecordSync.RecordMapper(ConvertSourceFieldSet), Invoice.TableName);
@@ -146,10 +146,10 @@ public sealed class DataSyncHelper
 
 	public static bool SyncDetailSource(ref DbConnection connection)
 	{
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411313));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411313));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790411481);
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411512));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411512));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790411481);
 		return RecordSync.SyncAllByFilter(ref connection, sourceName, targetName, DefaultFieldSet(), StringTable.GetString(-1790411421), new RecordSync.RecordMapper(ConvertFieldSet), StringTable.GetString(-1790402103));
@@ -163,10 +163,10 @@ public sealed class DataSyncHelper
 		if (ids.Length == 0)
 			return false;
 
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411313));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411313));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790411481);
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411512));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411512));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790411481);
 		return RecordSync.SyncByIds(ref connection, sourceName, targetName, DefaultFieldSet(), StringTable.GetString(-1790411421), new RecordSync.RecordMapper(ConvertFieldSet), StringTable.GetString(-1790402103), ids);
@@ -174,7 +174,7 @@ public sealed class DataSyncHelper
 
 	public static bool SyncDetailNames(ref DbConnection connection)
 	{
-		String sourceName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411313));
+		String sourceName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411313));
 		if (sourceName == String.Empty)
 			sourceName = StringTable.GetString(-1790411481);
 		return RecordSync.SyncAllByKey(ref connection, sourceName, StringTable.GetString(-1790395236), DefaultFieldSet(), StringTable.GetString(-1790411421), new RecordSync.RecordMapper(ConvertFieldSet), StringTable.GetString(-1790402103));
@@ -182,7 +182,7 @@ public sealed class DataSyncHelper
 
 	public static bool SyncDetailAux(ref DbConnection connection)
 	{
-		String targetName = DBIO.GetSetting(ref connection, StringTable.GetString(-1790411512));
+		String targetName = DBIO.GetSettingText(ref connection, StringTable.GetString(-1790411512));
 		if (targetName == String.Empty)
 			targetName = StringTable.GetString(-1790411481);
 		return RecordSync.SyncAllByKey(ref connection, targetName, StringTable.GetString(-1790395156), DefaultFieldSet(), StringTable.GetString(-1790411421), new RecordSync.RecordMapper(ConvertFieldSet), StringTable.GetString(-1790402103));

@@ -113,7 +113,7 @@ public sealed class DatabaseSettingsView : UserControl
 		string tag;
 		// The provider is queried separately for each tag, so a non-PostgreSql connection gets the
 		// same substring replacement applied to both strings.
-		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.Connection) == DatabaseKind.PostgreSql)
+		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
 			tag = StringTable.GetString(-1789999619);
 		}
@@ -122,7 +122,7 @@ public sealed class DatabaseSettingsView : UserControl
 			tag = StringTable.GetString(-1790411421).Replace(StringTable.GetString(-1789999357), StringTable.GetString(-1789999343));
 		}
 		string tag2;
-		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.Connection) == DatabaseKind.PostgreSql)
+		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
 			tag2 = StringTable.GetString(-1789999260);
 		}
@@ -136,10 +136,10 @@ public sealed class DatabaseSettingsView : UserControl
 		readerEditorB.Configure(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
 		readerEditorC.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
 		readerEditorD.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
-		readerEditorA.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorB.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorC.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
-		readerEditorD.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		readerEditorA.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorB.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorC.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		readerEditorD.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
 		loaded = true;
 	}
 
@@ -192,26 +192,26 @@ public sealed class DatabaseSettingsView : UserControl
 			// The change is logged with both the new text and OriginalValue before the write, then
 			// the related data is resynced after it.
 			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000162), readerEditorA.Text, readerEditorA.OriginalValue()));
-			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414495), readerEditorA.Text);
-			DataSyncHelper.SyncSourceLookup(ref ExtControls.DBIO.Connection);
+			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414495), readerEditorA.Text);
+			DataSyncHelper.SyncSourceLookup(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorB.IsValid() && readerEditorB.IsModified())
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000273), readerEditorB.Text, readerEditorB.OriginalValue()));
-			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414513), readerEditorB.Text);
-			DataSyncHelper.SyncSourceAux(ref ExtControls.DBIO.Connection);
+			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414513), readerEditorB.Text);
+			DataSyncHelper.SyncSourceAux(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorC.IsValid() && readerEditorC.IsModified())
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000454), readerEditorC.Text, readerEditorC.OriginalValue()));
-			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411313), readerEditorC.Text);
-			DataSyncHelper.SyncDetailNames(ref ExtControls.DBIO.Connection);
+			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411313), readerEditorC.Text);
+			DataSyncHelper.SyncDetailNames(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorD.IsValid() && readerEditorD.IsModified())
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000393), readerEditorD.Text, readerEditorD.OriginalValue()));
-			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411512), readerEditorD.Text);
-			DataSyncHelper.SyncDetailAux(ref ExtControls.DBIO.Connection);
+			ExtControls.DBIO.WriteValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411512), readerEditorD.Text);
+			DataSyncHelper.SyncDetailAux(ref ExtControls.DBIO.MainConnection);
 		}
 		return true;
 	}

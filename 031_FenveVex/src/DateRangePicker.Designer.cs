@@ -123,7 +123,7 @@ public sealed class DateRangePicker : UserControl
             string text = string.Empty;
             foreach (string text2 in columns.Split(new char[] { ',' }))
             {
-                text = StringUtils.JoinWithSeparator(text, text2 + StringTable.GetString(-1790049013) + TemplateText.FormatDateOnly(this.startPicker.Value, DBIO.Dialect) + StringTable.GetString(-1790397364) + TemplateText.FormatDateTime(this.endPicker.Value.AddDays(1.0).AddSeconds(-1.0), DBIO.Dialect), StringTable.GetString(-1790039521));
+                text = StringUtils.JoinWithSeparator(text, text2 + StringTable.GetString(-1790049013) + TemplateText.FormatDateOnly(this.startPicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790397364) + TemplateText.FormatDateTime(this.endPicker.Value.AddDays(1.0).AddSeconds(-1.0), DBIO.ProviderKind), StringTable.GetString(-1790039521));
             }
 
             return text;

@@ -113,13 +113,13 @@ public sealed class DateRangePicker3 : UserControl
         foreach (string column in names)
         {
             string previous = result;
-            var parts = new string[5] { column, StringTable.GetString(-1790049013), TemplateText.FormatDateOnly(fromPicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), StringTable.GetString(-1790397364), null };
+            var parts = new string[5] { column, StringTable.GetString(-1790049013), TemplateText.FormatDateOnly(fromPicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), StringTable.GetString(-1790397364), null };
             // The upper bound is the last second of the "to" day, so rows stamped any time that
             // day still match. For example, a "to" date of 5 Mar 14:20 gives 5 Mar 23:59:59.
             System.DateTime end = toPicker.GetCurrentValue().Value;
             end = end.Date;
             end = end.AddDays(1.0);
-            parts[4] = TemplateText.FormatDateTime(end.AddSeconds(-1.0), ExtControls.DBIO.Dialect);
+            parts[4] = TemplateText.FormatDateTime(end.AddSeconds(-1.0), ExtControls.DBIO.ProviderKind);
             result = StringUtils.JoinWithSeparator(previous, string.Concat(parts), StringTable.GetString(-1790039521));
         }
 
@@ -265,11 +265,11 @@ public sealed class DateRangePicker3 : UserControl
                 {
                     ref var item = ref items[i];
                     string previous = items[i].FilterClause;
-                    var parts = new string[5] { column, StringTable.GetString(-1790049013), TemplateText.FormatDateOnly(fromPicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), StringTable.GetString(-1790397364), null };
+                    var parts = new string[5] { column, StringTable.GetString(-1790049013), TemplateText.FormatDateOnly(fromPicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), StringTable.GetString(-1790397364), null };
                     System.DateTime end = toPicker.GetCurrentValue().Value;
                     end = end.Date;
                     end = end.AddDays(1.0);
-                    parts[4] = TemplateText.FormatDateTime(end.AddSeconds(-1.0), ExtControls.DBIO.Dialect);
+                    parts[4] = TemplateText.FormatDateTime(end.AddSeconds(-1.0), ExtControls.DBIO.ProviderKind);
                     item.FilterClause = StringUtils.JoinWithSeparator(previous, string.Concat(parts), StringTable.GetString(-1790039521));
                 }
 

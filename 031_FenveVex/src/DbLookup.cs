@@ -19,7 +19,7 @@ public static class DbLookup
     {
         // The connection and table arguments are ignored; the lookup always reads one fixed table
         // over the shared connection.
-        string name = ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790407873), id, StringTable.GetString(-1790373607), StringTable.GetString(-1790399220));
+        string name = ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), id, StringTable.GetString(-1790373607), StringTable.GetString(-1790399220));
         return name;
     }
 }

@@ -9,7 +9,7 @@ public static class DbMaintenance
 {
     public static bool RebuildAllTotals(ref System.Data.Common.DbConnection connection, bool showErrors)
     {
-        long[] itemIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790427095), StringTable.GetString(-1790399010), true);
+        long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790427095), StringTable.GetString(-1790399010), true);
         // The whole totals table is emptied before the rebuild, so any item that fails below ends
         // up with no total rows at all.
         ExtControls.DBIO.DeleteAllRows(ref connection, StringTable.GetString(-1790425110), true);
@@ -45,22 +45,22 @@ public static class DbMaintenance
 
     public static void RebuildTotalsFor(ref System.Data.Common.DbConnection connection, long itemId)
     {
-        long[] storeIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790427051), StringTable.GetString(-1790399220), true);
+        long[] storeIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790427051), StringTable.GetString(-1790399220), true);
         long quantity = DbRecord.GetQuantityById(ref connection, itemId);
 
         // All existing total rows for the item are deleted first, so the loop below writes the
         // complete set and stores that now total 0 drop out.
-        ExtControls.DBIO.DeleteRows(ref connection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + itemId.ToString(), true);
+        ExtControls.DBIO.CountRecordsWhere(ref connection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + itemId.ToString(), true);
 
         PropertyBag row = new PropertyBag();
 
         for (long index = 0; index <= storeIds.Length - 1; index++)
         {
-            long[] incoming = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426235) + itemId.ToString() + StringTable.GetString(-1790426164) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
+            long[] incoming = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426235) + itemId.ToString() + StringTable.GetString(-1790426164) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
             long incomingTotal = ArrayUtils.Sum(ref incoming);
-            long[] added = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426332) + itemId.ToString() + StringTable.GetString(-1790426164) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
+            long[] added = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426332) + itemId.ToString() + StringTable.GetString(-1790426164) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
             long addedTotal = ArrayUtils.Sum(ref added);
-            long[] removed = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426248) + itemId.ToString() + StringTable.GetString(-1790426480) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
+            long[] removed = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426248) + itemId.ToString() + StringTable.GetString(-1790426480) + storeIds[index].ToString(), StringTable.GetString(-1790426014), true);
             long removedTotal = ArrayUtils.Sum(ref removed);
             // Stock per store is incoming times the item quantity, plus added, minus removed. For
             // example, 3 incoming with quantity 12, 5 added and 2 removed gives 36 + 5 - 2 = 39.
@@ -77,14 +77,14 @@ public static class DbMaintenance
                 row.Put(StringTable.GetString(-1790398552), itemId);
                 row.Put(StringTable.GetString(-1790379638), storeIds[index]);
                 row.Put(StringTable.GetString(-1790426014), total);
-                ExtControls.DBIO.InsertRow(ref connection, StringTable.GetString(-1790425110), row, true);
+                ExtControls.DBIO.UpdateTable(ref connection, StringTable.GetString(-1790425110), row, true);
             }
         }
     }
 
     public static bool ArchiveAllItems(ref System.Data.Common.DbConnection connection, bool showErrors)
     {
-        long[] itemIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
+        long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
 
         return ArchiveItemsList(ref connection, itemIds, showErrors);
     }
@@ -119,14 +119,14 @@ public static class DbMaintenance
 
     public static bool ArchiveChildItems(ref System.Data.Common.DbConnection connection, long parentId)
     {
-        long[] itemIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790425168) + parentId.ToString(), StringTable.GetString(-1790398552), true);
+        long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790425168) + parentId.ToString(), StringTable.GetString(-1790398552), true);
 
         return ArchiveItemsList(ref connection, itemIds, true);
     }
 
     public static void SaveAllOwnerPairs(ref System.Data.Common.DbConnection connection)
     {
-        long[] ownerIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426522), StringTable.GetString(-1790399220), true);
+        long[] ownerIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426522), StringTable.GetString(-1790399220), true);
 
         foreach (long ownerId in ownerIds)
         {
@@ -191,7 +191,7 @@ public static class DbMaintenance
             // A missing modified date is stored as the placeholder text instead of null.
             row.Put(StringTable.GetString(-1790399170), !modified.HasValue ? StringTable.GetString(-1790423596) : (object)modified.Value);
             row.Put(StringTable.GetString(-1790399291), MovementReports.GetDeviceNotesWithDetail(ref connection, itemId));
-            ExtControls.DBIO.UpdateRow(ref connection, StringTable.GetString(-1790402103), row, StringTable.GetString(-1790399220), true);
+            ExtControls.DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790402103), row, StringTable.GetString(-1790399220), true);
 
             // Detail sync is optional, so callers that handle many items can sync once at the end
             // instead.
@@ -206,7 +206,7 @@ public static class DbMaintenance
 
     public static void PruneLinks(ref System.Data.Common.DbConnection connection, long itemId, bool syncDetail)
     {
-        long[] linkedIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790423772) + itemId.ToString(), StringTable.GetString(-1790399010), true);
+        long[] linkedIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790423772) + itemId.ToString(), StringTable.GetString(-1790399010), true);
 
         foreach (long linkedId in linkedIds)
         {
@@ -214,7 +214,7 @@ public static class DbMaintenance
             // match stay.
             if (StoredRecord4.CountMatching(StringTable.GetString(-1790407800) + linkedId.ToString()) == 0)
             {
-                ExtControls.DBIO.DeleteRows(ref connection, RelationRecord.TableName, StringTable.GetString(-1790426191) + itemId.ToString() + StringTable.GetString(-1790423778) + linkedId.ToString(), true);
+                ExtControls.DBIO.CountRecordsWhere(ref connection, RelationRecord.TableName, StringTable.GetString(-1790426191) + itemId.ToString() + StringTable.GetString(-1790423778) + linkedId.ToString(), true);
             }
         }
 
@@ -232,7 +232,7 @@ public static class DbMaintenance
     {
         // The id list is read through the shared connection, while the pruning itself uses the
         // connection passed in.
-        long[] itemIds = ExtControls.DBIO.ReadLongColumn(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
+        long[] itemIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
 
         foreach (long itemId in itemIds)
         {
@@ -255,7 +255,7 @@ public static class DbMaintenance
 
     public static bool UpdateAllUsage(ref System.Data.Common.DbConnection connection, bool showErrors)
     {
-        long[] itemIds = ExtControls.DBIO.ReadLongColumn(ref connection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
+        long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790426390), StringTable.GetString(-1790399220), true);
 
         foreach (long itemId in itemIds)
         {
@@ -341,7 +341,7 @@ public static class DbMaintenance
         row.Put(StringTable.GetString(-1790399485), lastDate == DateTime.MinValue ? StringTable.GetString(-1790423596) : (object)lastDate);
         row.Put(StringTable.GetString(-1790395041), lastQuantity);
         row.Put(StringTable.GetString(-1790395208), usageCount);
-        ExtControls.DBIO.UpdateRow(ref connection, StringTable.GetString(-1790402103), row, StringTable.GetString(-1790399220), true);
+        ExtControls.DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790402103), row, StringTable.GetString(-1790399220), true);
     }
 
     public static bool ShowBackupSaveDialog()
@@ -432,7 +432,7 @@ public static class DbMaintenance
 
             try
             {
-                string sourcePath = ExtControls.DBIO.Settings.GetDataFilePath();
+                string sourcePath = ExtControls.DBIO.ConnectionSettings.BuildPath();
 
                 // Copies the database file itself; IO errors are shown and give false, and other
                 // exception types are not caught.
@@ -449,7 +449,7 @@ public static class DbMaintenance
         {
             try
             {
-                string sourcePath = ExtControls.DBIO.Settings.GetDataFilePath();
+                string sourcePath = ExtControls.DBIO.ConnectionSettings.BuildPath();
 
                 System.IO.File.Copy(sourcePath, path, overwrite);
             }
@@ -474,7 +474,7 @@ public static class DbMaintenance
         }
 
         // Only file-based Access databases are copied; other kinds return without a backup.
-        if (ExtControls.DBIO.GetDatabaseKind(ref connection) != DatabaseKind.Access)
+        if (ExtControls.DBIO.GetProviderKind(ref connection) != DatabaseKind.Access)
         {
             return;
         }
@@ -498,24 +498,24 @@ public static class DbMaintenance
         // The connection is closed and its pool cleared before copying, so the database file is
         // not held open during the copy.
         ExtControls.DBIO.CloseConnection(ref connection);
-        ExtControls.DBIO.ClearPools(ExtControls.DBIO.GetDatabaseKind(ref connection));
+        ExtControls.DBIO.SetProviderKind(ExtControls.DBIO.GetProviderKind(ref connection));
         BackupTo(folder);
 
         // The connection is reopened from the stored settings even when the copy fails, and that
         // result is not checked.
-        ExtControls.DBIO.OpenConnection(ref connection, ExtControls.DBIO.Settings.DataSource, ExtControls.DBIO.Settings.Catalog, ExtControls.DBIO.Settings.Kind, ExtControls.DBIO.Settings.UserId, ExtControls.DBIO.Settings.Password, false, ExtControls.DBIO.Settings.Timeout, true);
+        ExtControls.DBIO.OpenDatabaseWithCredentials(ref connection, ExtControls.DBIO.ConnectionSettings.FolderPath, ExtControls.DBIO.ConnectionSettings.FileName, ExtControls.DBIO.ConnectionSettings.Kind, ExtControls.DBIO.ConnectionSettings.Title, ExtControls.DBIO.ConnectionSettings.Description, false, ExtControls.DBIO.ConnectionSettings.IsReadOnly, true);
     }
 
     private static string BuildBackupFileName()
     {
         // The name is the database file name with its extension replaced, then a timestamp, then
         // the extension again, so backups made at different times do not collide.
-        return ExtControls.DBIO.DatabaseFileName.Replace(StringTable.GetString(-1790403812), StringTable.GetString(-1790384343)) + DateTime.Now.ToString(StringTable.GetString(-1790423355)) + StringTable.GetString(-1790403812);
+        return ExtControls.DBIO.DatabasePath.Replace(StringTable.GetString(-1790403812), StringTable.GetString(-1790384343)) + DateTime.Now.ToString(StringTable.GetString(-1790423355)) + StringTable.GetString(-1790403812);
     }
 
     public static bool IsDatabaseIdentityValid(ref System.Data.Common.DbConnection connection)
     {
-        if (ExtControls.DBIO.GetDatabaseKind(ref connection) != DatabaseKind.PostgreSql)
+        if (ExtControls.DBIO.GetProviderKind(ref connection) != DatabaseKind.PostgreSql)
         {
             return true;
         }
@@ -702,7 +702,7 @@ public static class DbMaintenance
     public static bool IsDatabaseEmpty()
     {
         // Uses the shared connection, not one passed by the caller.
-        return ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790424763), false) == 0;
+        return ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790424763), false) == 0;
     }
 
     private static RecordEntry3[] BuildStockItemSyncList()
@@ -711,7 +711,7 @@ public static class DbMaintenance
         // values, plus service entries with no local row. Rows that exist only locally are not
         // reported.
         RecordEntry3[] changes = new RecordEntry3[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424738), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424738), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         CjItem[] remoteItems = ExtControls.DBIO.Service.GetStockItems();
 
@@ -805,7 +805,7 @@ public static class DbMaintenance
     private static AttributeRecord[] BuildAttributeSyncList()
     {
         AttributeRecord[] changes = new AttributeRecord[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424941), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424941), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         NamedReference[] remoteItems = ExtControls.DBIO.Service.GetReferences();
 
@@ -860,7 +860,7 @@ public static class DbMaintenance
     private static RecordEntry6[] BuildGroupItemSyncList()
     {
         ActItem[] localActions = new ActItem[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424896), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424896), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         ActItem action;
 
@@ -894,7 +894,7 @@ public static class DbMaintenance
 
         CompositeKey3[] localLinks = new CompositeKey3[0];
 
-        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424996), ref ExtControls.DBIO.Connection, true);
+        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424996), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
         while (reader.Read())
@@ -920,7 +920,7 @@ public static class DbMaintenance
         }
 
         RecordEntry6[] changes = new RecordEntry6[0];
-        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424087), ref ExtControls.DBIO.Connection, true);
+        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424087), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
         AbkItem[] remoteItems = ExtControls.DBIO.Service.GetAbkItems(0);
@@ -1060,7 +1060,7 @@ public static class DbMaintenance
     private static PersistentItem[] BuildDeviceSyncList()
     {
         CodedEntry[] localParts = new CodedEntry[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424106), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424106), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 
         while (reader.Read())
@@ -1078,7 +1078,7 @@ public static class DbMaintenance
 
         CompositeKey3[] localLinks = new CompositeKey3[0];
 
-        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424996), ref ExtControls.DBIO.Connection, true);
+        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424996), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
         while (reader.Read())
@@ -1094,7 +1094,7 @@ public static class DbMaintenance
 
         PersistentItem[] changes = new PersistentItem[0];
 
-        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424198), ref ExtControls.DBIO.Connection, true);
+        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424198), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
         DeviceInfo[] remoteDevices = ExtControls.DBIO.Service.GetDevices();
@@ -1248,7 +1248,7 @@ public static class DbMaintenance
     public static Article[] BuildServiceSyncList()
     {
         Article[] changes = new Article[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424411), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424411), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         DatedEntry[] remoteItems = ExtControls.DBIO.Service.GetDatedEntries();
 
@@ -1313,7 +1313,7 @@ public static class DbMaintenance
     public static EntityRecord[] BuildContractSyncList()
     {
         EntityRecord[] changes = new EntityRecord[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395392), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395392), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         DiscountRow[] remoteItems = ExtControls.DBIO.Service.GetDiscounts();
         long[] localIds = new long[0];
@@ -1370,7 +1370,7 @@ public static class DbMaintenance
     public static RecordEntry[] BuildTariffSyncList()
     {
         RecordEntry[] changes = new RecordEntry[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395279), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395279), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         RecordKey[] remoteItems = ExtControls.DBIO.Service.GetRecordKeys();
         long[] localIds = new long[0];
@@ -1418,7 +1418,7 @@ public static class DbMaintenance
     public static Product[] BuildRoomSyncList()
     {
         Product[] changes = new Product[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790397883), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790397883), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         CompositeKey2[] remoteItems = ExtControls.DBIO.Service.GetProductKeys();
         long[] localIds = new long[0];
@@ -1469,7 +1469,7 @@ public static class DbMaintenance
     public static NamedItem[] BuildBillSyncList()
     {
         NamedItem[] changes = new NamedItem[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395301), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395301), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         CompositeKey[] remoteItems = ExtControls.DBIO.Service.GetNamedKeys();
         long[] localIds = new long[0];
@@ -1517,7 +1517,7 @@ public static class DbMaintenance
     public static RecordModel[] BuildSeasonSyncList()
     {
         RecordModel[] changes = new RecordModel[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394483), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394483), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         AccountRow[] remoteItems = ExtControls.DBIO.Service.GetAccounts();
         long[] localIds = new long[0];
@@ -1571,7 +1571,7 @@ public static class DbMaintenance
     public static RecordEntity[] BuildReservationSyncList()
     {
         RecordEntity[] changes = new RecordEntity[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394872), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394872), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         SessionInfo[] remoteItems = ExtControls.DBIO.Service.GetSessions();
         long[] localIds = new long[0];
@@ -1634,7 +1634,7 @@ public static class DbMaintenance
     public static DataRecord2[] BuildStaySyncList()
     {
         DataRecord2[] changes = new DataRecord2[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395992), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395992), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         TimedRecord[] remoteItems = ExtControls.DBIO.Service.GetTimedRecords();
         long[] localIds = new long[0];
@@ -1691,7 +1691,7 @@ public static class DbMaintenance
     public static ChangeRecord[] BuildInvoiceSyncList()
     {
         ChangeRecord[] changes = new ChangeRecord[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395918), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395918), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         ServerConfig2[] remoteItems = ExtControls.DBIO.Service.GetServerConfigs();
         long[] localIds = new long[0];
@@ -1749,7 +1749,7 @@ public static class DbMaintenance
     public static DbRecord2[] BuildPaymentSyncList()
     {
         DbRecord2[] changes = new DbRecord2[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396129), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396129), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         FullItem[] remoteItems = ExtControls.DBIO.Service.GetFullItems();
         long[] localIds = new long[0];
@@ -1823,7 +1823,7 @@ public static class DbMaintenance
     public static EntityRecord2[] BuildReminderSyncList()
     {
         EntityRecord2[] changes = new EntityRecord2[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396231), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396231), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         ClassRow[] remoteItems = ExtControls.DBIO.Service.GetClassRows();
         long[] localIds = new long[0];
@@ -1878,7 +1878,7 @@ public static class DbMaintenance
     {
         ReportRecord[] changes = new ReportRecord[0];
         // Reads all rows into memory at once, so there is no reader to close here.
-        PropertyBag[] rows = ExtControls.DBIO.ReadRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790396187), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396187), true, true);
         DocumentRow[] remoteItems = ExtControls.DBIO.Service.GetDocuments();
 
         long[] localIds = new long[0];
@@ -1948,7 +1948,7 @@ public static class DbMaintenance
     public static Schedule[] BuildGuestSyncList()
     {
         Schedule[] changes = new Schedule[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395480), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395480), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         JobRecord[] remoteItems = ExtControls.DBIO.Service.GetJobs();
         long[] localIds = new long[0];
@@ -2028,7 +2028,7 @@ public static class DbMaintenance
     public static RecordEntry2[] BuildMembershipSyncList()
     {
         RecordEntry2[] changes = new RecordEntry2[0];
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395595), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395595), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         VersionedRecord[] remoteItems = ExtControls.DBIO.Service.GetVersionedRecords();
         long[] localIds = new long[0];
@@ -2370,12 +2370,12 @@ public static class DbMaintenance
     {
         // A negative result from either statement means the columns could not be added, and the
         // check fails.
-        if (ExtControls.DBIO.ExecuteNonQuery(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790421831), true, null) < 0)
+        if (ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790421831), true, null) < 0)
         {
             return false;
         }
 
-        if (ExtControls.DBIO.ExecuteNonQuery(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790421795), true, null) < 0)
+        if (ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790421795), true, null) < 0)
         {
             return false;
         }
@@ -2479,7 +2479,7 @@ public static class DbMaintenance
 
     public static void RefreshSettings()
     {
-        LoadSettingsFromDatabase(ref ExtControls.DBIO.Connection);
+        LoadSettingsFromDatabase(ref ExtControls.DBIO.MainConnection);
     }
 
     public static void LoadSettingsFromDatabase(ref DbConnection connection)
@@ -2527,7 +2527,7 @@ public static class DbMaintenance
 
             // Rewrites the field per row, keyed by that row's id, after joining the elements back
             // with the string-table wrapping.
-            ExtControls.DBIO.ExecuteNonQuery(ref connection, StringTable.GetString(-1790422059) + ArrayUtils.JoinWrapped<string>(ref parts, StringTable.GetString(-1790407409), string.Empty) + StringTable.GetString(-1790422210) + row.Get(StringTable.GetString(-1790399220))?.ToString(), true, null);
+            ExtControls.DBIO.ExecuteConnectionParams(ref connection, StringTable.GetString(-1790422059) + ArrayUtils.JoinWrapped<string>(ref parts, StringTable.GetString(-1790407409), string.Empty) + StringTable.GetString(-1790422210) + row.Get(StringTable.GetString(-1790399220))?.ToString(), true, null);
         }
     }
 }

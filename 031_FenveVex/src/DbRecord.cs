@@ -127,7 +127,7 @@ public sealed class DbRecord
 
 	public DbRecord LoadById(long id)
 	{
-		return LoadFromConnection(ref DBIO.Con, id);
+		return LoadFromConnection(ref DBIO.MainConnection, id);
 	}
 
 	public DbRecord LoadFromConnection(ref DbConnection connection, long id)
@@ -173,7 +173,7 @@ public sealed class DbRecord
 			CreatedAt = DateTime.Now;
 		}
 		PropertyBag values = ToPropertyBag();
-		bool saved = DBIO.InsertRow(ref DBIO.Con, StringTable.GetString(-1790402103), values, silent);
+		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, silent);
 		if (saved && writeLog)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365432) + BuildSummary(true));
 		return saved;
@@ -183,7 +183,7 @@ public sealed class DbRecord
 	{
 		// The summary is built before the change, while the stored row can still be read.
 		string summary = BuildSummary(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.Con, StringTable.GetString(-1790402103), RecordId, false, silent);
+		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790402103), RecordId, false, silent);
 		if (deleted)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790365565) + summary);
 		return deleted;
@@ -196,7 +196,7 @@ public sealed class DbRecord
 		values.Set(StringTable.GetString(-1790395346), DateTime.Now);
 		// The returned id is narrowed to int. A result of zero or less is treated as failure, and
 		// no log entry is written.
-		int id = (int)DBIO.InsertRowReturningId(ref DBIO.Con, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
+		int id = (int)DBIO.InsertRowReturningId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
 		if (id > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790365642) + summary);
 		return id;
@@ -204,87 +204,87 @@ public sealed class DbRecord
 
 	public static string GetUnitById(long id)
 	{
-		return DBIO.GetString(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetCategoryById(ref DbConnection connection, long id)
 	{
-		return DBIO.GetString(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetCategoryById(long id)
 	{
-		return DBIO.GetString(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetDurationById(ref DbConnection connection, long id)
 	{
-		return DBIO.GetLong(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395063), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395063), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetDurationById(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395063), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395063), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetEndDateById(ref DbConnection connection, long id)
 	{
-		return DBIO.GetLong(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395087), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395087), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetEndDateById(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395087), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395087), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetNotesById(long id)
 	{
-		return DBIO.GetString(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395254), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395254), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetTitleById(long id)
 	{
-		return DBIO.GetString(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395132), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395132), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetQuantityById(ref DbConnection connection, long id)
 	{
-		return DBIO.GetLong(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395017), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395017), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetQuantityById(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395017), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395017), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetCountById(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetStartDateById(ref DbConnection connection, long id)
 	{
-		return DBIO.GetLong(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetStartDateById(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
 	}
 
 	public static bool GetIsActiveById(long id)
 	{
-		return DBIO.GetBool(ref DBIO.Con, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395137), StringTable.GetString(-1790399220));
+		return DBIO.GetBool(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395137), StringTable.GetString(-1790399220));
 	}
 
 	public static int CountRecords()
 	{
-		return (int)DBIO.CountRows(ref DBIO.Con, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetMaxId()
 	{
-		return (int)DBIO.GetMaxId(ref DBIO.Con, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	/// <summary>
@@ -292,7 +292,7 @@ public sealed class DbRecord
 	/// </summary>
 	public static int NewId()
 	{
-		return (int)DBIO.GetNextId(ref DBIO.Con, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	/// <summary>
@@ -305,7 +305,7 @@ public sealed class DbRecord
 
 	public static int GetKeyByName(string filter)
 	{
-		return (int)DBIO.FindId(ref DBIO.Con, StringTable.GetString(-1790402103), filter, true);
+		return (int)DBIO.FindId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), filter, true);
 	}
 
 	public static int GetKeyByName(ref DbConnection connection, string filter)
@@ -315,6 +315,6 @@ public sealed class DbRecord
 
 	public static long[] GetChildIds(long id)
 	{
-		return DBIO.GetIdList(ref DBIO.Con, StringTable.GetString(-1790364751) + id.ToString(), StringTable.GetString(-1790399220), true);
+		return DBIO.GetIdList(ref DBIO.MainConnection, StringTable.GetString(-1790364751) + id.ToString(), StringTable.GetString(-1790399220), true);
 	}
 }

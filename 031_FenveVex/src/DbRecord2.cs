@@ -38,7 +38,7 @@ public sealed class DbRecord2
         // Convert.ToInt32 throws OverflowException for an id outside the int range, so a key above
         // int.MaxValue fails here before any read.
         Id = Convert.ToInt32(id);
-        PropertyBag tbl = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, "sss_debt_head", id, StringTable.GetString(-1790399220), true);
+        PropertyBag tbl = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "sss_debt_head", id, StringTable.GetString(-1790399220), true);
 
         // Columns that are missing or null load as 0 or an empty string, so a half-filled row
         // still loads without an exception.
@@ -124,7 +124,7 @@ public sealed class DbRecord2
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = GetNextId();
 
         PropertyBag tbl = ToValueRecord(false);
-        bool k = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, "sss_debt_head", tbl, option);
+        bool k = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "sss_debt_head", tbl, option);
 
         // The single & evaluates both operands, but both are plain bools, so the result matches
         // &&.
@@ -142,7 +142,7 @@ public sealed class DbRecord2
 
         // k is the count returned by the update; a note is logged only when at least one row
         // changed.
-        int k = Convert.ToInt32(ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, "sss_debt_head", ToValueRecord(skipRevision), StringTable.GetString(-1790399220), option));
+        int k = Convert.ToInt32(ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "sss_debt_head", ToValueRecord(skipRevision), StringTable.GetString(-1790399220), option));
 
         if ((k > 0 & writeLog)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790376913) + txt);
 
@@ -154,7 +154,7 @@ public sealed class DbRecord2
         // The description is captured while the row still exists; after the delete, Load would
         // find nothing to compare against.
         string txt = this.Describe(false);
-        bool k = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, "sss_debt_head", this.Id, false, option);
+        bool k = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "sss_debt_head", this.Id, false, option);
 
         if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376888) + txt);
 
@@ -167,9 +167,9 @@ public sealed class DbRecord2
     /// </summary>
     public bool MoveToPrevious()
     {
-        long i = ExtControls.DBIO.ust(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + this.Revision.ToString(), StringTable.GetString(-1790383964));
+        long i = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + this.Revision.ToString(), StringTable.GetString(-1790383964));
         // The && short-circuits, so no swap is attempted when the bound check fails.
-        bool k = i >= GetMinId() && ExtControls.DBIO.uto(ref ExtControls.DBIO.upi, "sss_debt_head", i, this.Id, "doc_code", true);
+        bool k = i >= GetMinId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, "sss_debt_head", i, this.Id, "doc_code", true);
 
         if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376174));
 
@@ -178,9 +178,9 @@ public sealed class DbRecord2
 
     public bool MoveToNext()
     {
-        long i = ExtControls.DBIO.ust(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + this.Revision.ToString(), StringTable.GetString(-1790383990));
+        long i = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + this.Revision.ToString(), StringTable.GetString(-1790383990));
         // Mirrors MoveToPrevious, checking against the largest id instead.
-        bool k = i <= GetMaxId() && ExtControls.DBIO.uto(ref ExtControls.DBIO.upi, "sss_debt_head", i, this.Id, "doc_code", true);
+        bool k = i <= GetMaxId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, "sss_debt_head", i, this.Id, "doc_code", true);
 
         if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376127));
 
@@ -192,27 +192,27 @@ public sealed class DbRecord2
         // code is formatted straight into the condition text, so its content becomes part of the
         // query.
         string s = string.Format(StringTable.GetString(-1790362982), code);
-        return ExtControls.DBIO.ust(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), s, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), s, string.Empty);
     }
 
     public static string GetTitle(long id)
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "sss_debt_head", id, "doc_ser", StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "sss_debt_head", id, "doc_ser", StringTable.GetString(-1790399220));
     }
 
     public static string GetDescription(long id)
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "sss_debt_head", id, "doc_num", StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "sss_debt_head", id, "doc_num", StringTable.GetString(-1790399220));
     }
 
     public static long GetAmount(long id)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi, "sss_debt_head", id, "cust_code", StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "sss_debt_head", id, "cust_code", StringTable.GetString(-1790399220));
     }
 
     public static string GetNotes(long id)
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "sss_debt_head", id, "descr", StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "sss_debt_head", id, "descr", StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -220,17 +220,17 @@ public sealed class DbRecord2
     /// </summary>
     public static int GetMaxId()
     {
-        return Convert.ToInt32(ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
+        return Convert.ToInt32(ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
     }
 
     public static int GetMinId()
     {
-        return Convert.ToInt32(ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
+        return Convert.ToInt32(ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
     }
 
     public static int GetNextId()
     {
-        return Convert.ToInt32(ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
+        return Convert.ToInt32(ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), string.Empty));
     }
 
     public static int NewId()
@@ -240,6 +240,6 @@ public sealed class DbRecord2
 
     public static int NewIdFor(string condition)
     {
-        return Convert.ToInt32(ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, "sss_debt_head", condition, true));
+        return Convert.ToInt32(ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "sss_debt_head", condition, true));
     }
 }

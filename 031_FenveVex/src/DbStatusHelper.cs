@@ -36,7 +36,7 @@ public static class DbStatusHelper
     public static Category2 QueryItemStatus(CodeItem[] arrIo, string strKey)
     {
         // Returns DBMiss when the connection is null, closed or broken, before any lookup.
-        if (!(DBIO.Connector != null && DBIO.Connector.State != ConnectionState.Closed) || DBIO.Connector.State == ConnectionState.Broken)
+        if (!(DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed) || DBIO.MainConnection.State == ConnectionState.Broken)
         {
             return Category2.DBMiss;
         }
@@ -56,7 +56,7 @@ public static class DbStatusHelper
 
     public static Category2 QueryRootStatus()
     {
-        if (!(DBIO.Connector != null && DBIO.Connector.State != ConnectionState.Closed) || DBIO.Connector.State == ConnectionState.Broken)
+        if (!(DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed) || DBIO.MainConnection.State == ConnectionState.Broken)
         {
             return Category2.DBMiss;
         }
@@ -69,7 +69,7 @@ public static class DbStatusHelper
 
     public static long CountRecordsById(long miId)
     {
-        return DBIO.GetSingle(ref DBIO.Connector, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
+        return DBIO.GetSingle(ref DBIO.MainConnection, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
     }
 
     public static bool HasAccessToId(long id)

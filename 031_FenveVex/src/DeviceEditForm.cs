@@ -105,7 +105,7 @@ public sealed class DeviceEditForm : PersistentForm
     private int formatRowCount = 0;
     private long dragItemId = 0;
     private System.ComponentModel.IContainer components = null;
-    public DeviceEditForm() { InitializeComponent(); AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv); }
+    public DeviceEditForm() { InitializeComponent(); AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv); }
     /// <summary>
     /// Controls are bound before values are loaded, because LoadValues selects keys in the combos
     /// that SetupControls binds.
@@ -117,19 +117,19 @@ public sealed class DeviceEditForm : PersistentForm
         recordId = ValueConverter.ToInt64(fieldValues.Get(StringTable.GetString(-1790397433)), 0L);
         isCopy = ValueConverter.ToBool(fieldValues.Get(StringTable.GetString(-1790379545)));
         this.Text = (recordId != 0 && !isCopy ? StringTable.GetString(-1790095765) : StringTable.GetString(-1790096964));
-        manufacturerCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790096947), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Производитель
+        manufacturerCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790096947), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Производитель
         nameTextBox.qvn(ValidatedTextBox2.InputKind.qvf, true, 50); // Наименование
         codeTextBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50); // Модель / Видимое имя
-        equipmentTypeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097092), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_оборудования
-        printTypeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097040), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_печати
-        printFormatCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Формат_печати
+        equipmentTypeCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790097092), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_оборудования
+        printTypeCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790097040), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_печати
+        printFormatCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Формат_печати
         altNameBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 13);
         descriptionBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 2500); // Примечание
         // Format rows must exist before LoadValues fills assignments into them, and before any
         // consumable rows are appended below them.
         FillFormatRows();
         FillItemsGrid();
-        snmpProfileCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097244), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Профиль_SNMP
+        snmpProfileCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790097244), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Профиль_SNMP
         modelNameBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50);
         modelCodeBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 80);
         modelRevisionBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50);
@@ -238,11 +238,11 @@ public sealed class DeviceEditForm : PersistentForm
         if (hasPrintType) if (!printTypeCombo.ValidateSelection()) { mainTabs.SelectedTab = generalTab; return; }
         // A duplicate name, model or alternate name does not block saving on its own. The user is
         // switched to the general tab and may confirm to continue.
-        if (!ExtControls.DBIO.uum(nameTextBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097184), string.Empty, false, ValidationMode.sin))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameTextBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097184), string.Empty, false, ValidationMode.sin))
         { mainTabs.SelectedTab = generalTab; if (MessageService.ShowConfirm(StringTable.GetString(-1790097351)) != DialogResult.OK) return; }
-        if (!ExtControls.DBIO.uum(codeTextBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790096468), string.Empty, false, ValidationMode.sin))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(codeTextBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790096468), string.Empty, false, ValidationMode.sin))
         { mainTabs.SelectedTab = generalTab; if (MessageService.ShowConfirm(StringTable.GetString(-1790096423)) != DialogResult.OK) return; }
-        if (!ExtControls.DBIO.uum(altNameBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.sin))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(altNameBox, StringTable.GetString(-1790400947), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.sin))
         { mainTabs.SelectedTab = generalTab; if (MessageService.ShowConfirm(StringTable.GetString(-1790096736)) != DialogResult.OK) return; }
         bool missingItems = false;
         // Only format rows, 0 to formatRowCount - 1, are scanned. A row counts as incomplete when
@@ -285,25 +285,25 @@ public sealed class DeviceEditForm : PersistentForm
             // below, as the original comment says. They drive RecalculateMovements near the end.
             record.Insert(true);
             taxIds = Invoice.FindTaxIds(deviceId); // получить до удаления связей
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.upi, taxIds);
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, taxIds);
         }
         // Consumable links are saved only when the device type uses both format and print type.
         if (hasFormat & hasPrintType) SaveItemLinks(record.Id);
         // For a copy, the previous assignments are read from the source record, so the change log
         // compares the copy against its source.
-        long[] oldItemIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790425168) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), StringTable.GetString(-1790398552), true);
-        PropertyBag[] oldRows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790426544) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), false, true);
+        long[] oldItemIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425168) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), StringTable.GetString(-1790398552), true);
+        PropertyBag[] oldRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426544) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), false, true);
         // Old assignment rows for this device are cleared before SaveTrayItems and
         // SaveUnassignedItems write the current grid state. The snapshot at 247 must be taken
         // before this call.
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790093959) + deviceId.ToString(), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790093959) + deviceId.ToString(), true, null);
         long[] savedItemIds = SaveTrayItems(deviceId);
         SaveUnassignedItems(savedItemIds, deviceId);
         // SaveTrayItems rebuilt displayModes from the grid. Writing the record again persists the
         // new "format:tray" pairs.
         record.Notes = displayModes;
         record.Insert(false);
-        PropertyBag[] newRows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790426544) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), false, true);
+        PropertyBag[] newRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426544) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), false, true);
         Dictionary<long,long> oldStates = new Dictionary<long,long>();
         // Each map goes from consumable id to the format id it is assigned to, where 0 means
         // listed but not placed in any format.
@@ -358,9 +358,9 @@ public sealed class DeviceEditForm : PersistentForm
             log.Insert(0, string.Format(StringTable.GetString(-1790093561), StoredRecord4.BuildSearchText(record.Id)));
             new DatabaseRecord(DatabaseRecord.RecordKind.Ошибка, DatabaseRecord.RecordCategory.Оборудование).UpdateNote(log.ToString());
         }
-        foreach (long taxId in taxIds) MovementReports.RecalculateMovements(ref ExtControls.DBIO.upi, taxId);
-        if (oldItemIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.upi, oldItemIds, true);
-        if (savedItemIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.upi, savedItemIds, true);
+        foreach (long taxId in taxIds) MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, taxId);
+        if (oldItemIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.MainConnection, oldItemIds, true);
+        if (savedItemIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.MainConnection, savedItemIds, true);
         long[] freedIds = new long[] { };
         // Collects item rows whose consumable was in neither the old nor the newly saved lists, so
         // that they are archived as well.
@@ -370,7 +370,7 @@ public sealed class DeviceEditForm : PersistentForm
             if (oldItemIds != null && (Array.IndexOf(oldItemIds, itemId) >= 0 || Array.IndexOf(savedItemIds, itemId) >= 0)) continue;
             ArrayUtils.Append(ref freedIds, itemId, false);
         }
-        if (freedIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.upi, freedIds, true);
+        if (freedIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.MainConnection, freedIds, true);
         DialogResult = DialogResult.OK;
         Close();
     }
@@ -545,7 +545,7 @@ public sealed class DeviceEditForm : PersistentForm
     /// </summary>
     private void FillFormatRows()
     {// The line of print
-        PropertyBag[] rows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790094900), false, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790094900), false, true);
         foreach (PropertyBag row in rows)
         {
             long formatId = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399220)), 0L);
@@ -562,13 +562,13 @@ public sealed class DeviceEditForm : PersistentForm
     /// </summary>
     private void LoadAssignedTrays()
     {// Задействованые печатью корзины
-        long[] formatIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790336656) + recordId.ToString(), StringTable.GetString(-1790394819), true);
+        long[] formatIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336656) + recordId.ToString(), StringTable.GetString(-1790394819), true);
         foreach (long formatId in formatIds)
         {
             // A format id of 0 marks consumables that are not placed in any format. Those are
             // handled by LoadAssignedItems.
             if (formatId == 0) continue;
-            PropertyBag[] rows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790095048) + recordId.ToString() + StringTable.GetString(-1790263754) + formatId.ToString(), false, true);
+            PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790095048) + recordId.ToString() + StringTable.GetString(-1790263754) + formatId.ToString(), false, true);
             string itemIds = string.Empty;
             string itemNames = string.Empty;
             foreach (PropertyBag row in rows)
@@ -592,7 +592,7 @@ public sealed class DeviceEditForm : PersistentForm
     /// </summary>
     private void LoadAssignedItems()
     {// The line of catr
-        PropertyBag[] rows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790095122) + recordId.ToString(), false, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790095122) + recordId.ToString(), false, true);
         foreach (PropertyBag row in rows) assignedGrid.Rows.Add(new object[] { false, 0, string.Empty, 0, 0, ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399220)), 0L), ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734))) });
         HideAssignedItems(); // скрыть строки
         ShowTables(!assignedOnlyCheckBox.Checked);
@@ -765,7 +765,7 @@ public sealed class DeviceEditForm : PersistentForm
     }
     private void FillAvailableGrid()
     {
-        PropertyBag[] rows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790094578), false, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790094578), false, true);
         System.Windows.Forms.DataGridViewRow[] gridRows = new System.Windows.Forms.DataGridViewRow[rows.Length];
         for (int i = 0; i < rows.Length; i++)
         {
@@ -1113,7 +1113,7 @@ public sealed class DeviceEditForm : PersistentForm
                 long itemId = ValueConverter.ToInt64(assignedGrid.Rows[rowIndex].Cells[StringTable.GetString(-1790093498)].Value, 0L);
                 if (!IsCompatible(formatId, itemId)) continue; // не добавляем несовместимые
                 System.Windows.Forms.ToolStripMenuItem item = new System.Windows.Forms.ToolStripMenuItem();
-                item.Text = ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409909), formatId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+                item.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), formatId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
                 item.Name = formatId.ToString();
                 item.Click += new System.EventHandler(AddToTrayClick);
                 menu.Items.Add(item);
@@ -1136,11 +1136,11 @@ public sealed class DeviceEditForm : PersistentForm
     }
     private long[] GetCompatibleTrays(long formatId)
     {
-        return ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790094749) + formatId.ToString(), StringTable.GetString(-1790397433), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790094749) + formatId.ToString(), StringTable.GetString(-1790397433), true);
     }
     private long[] GetCompatibleItems(long formatId)
     {
-        return ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790091857) + formatId.ToString(), StringTable.GetString(-1790397433), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790091857) + formatId.ToString(), StringTable.GetString(-1790397433), true);
     }
     /// <summary>
     /// A format restricts compatibility in two independent ways. When its IsEnabled is false, the
@@ -1190,7 +1190,7 @@ public sealed class DeviceEditForm : PersistentForm
     private void SnmpHistoryClick(object sender, System.EventArgs e)
     {	// выпадающий список ранее введенных значений
         System.Windows.Forms.Control source = (System.Windows.Forms.Control)sender;
-        string[] values = ExtControls.DBIO.urp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790091781) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790092007), true);
+        string[] values = ExtControls.DBIO.urp(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790091781) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790092007), true);
         historyMenu.MenuItems.Clear();
         foreach (string value in values)
         {

@@ -44,7 +44,7 @@ internal sealed class Document {
 
     public Document Load(long uniqId) { // get from database by uniqId
         Id = (int)uniqId;
-        PropertyBag rw = DBIO.utd(ref DBIO.upi, StringTable.GetString(-1790379763),
+        PropertyBag rw = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379763),
               uniqId, StringTable.GetString(-1790399220), true);
         ReadFields(rw);
         return this;
@@ -62,7 +62,7 @@ internal sealed class Document {
         // is inserted as it is.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag rw = ToBag();
-        bool ret = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790379763), rw, true);
+        bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790379763), rw, true);
         // The insert is logged only when the write succeeded.
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790372958)+Describe(true));
         return ret;
@@ -72,7 +72,7 @@ internal sealed class Document {
         // The snapshot is taken before deleting, because afterwards there is no stored row to
         // compare against.
         string msg = Describe(false);
-        bool ret = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790379763), Id, false, justVisibility);
+        bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790379763), Id, false, justVisibility);
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372877)+msg);
         return ret;
     }
@@ -90,11 +90,11 @@ internal sealed class Document {
         // The stored values are captured before the update, so the log holds the old-versus-new
         // comparison.
         string msg = Describe(false);
-        int cwt = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
+        int cwt = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
         if (cwt > 0) {
             // After a successful update, the invoice lines found for this document's Id are synced
             // as well.
-            DataSyncHelper.SyncRecords(ref DBIO.upi, Invoice.FindLineIds(Id));
+            DataSyncHelper.SyncRecords(ref DBIO.MainConnection, Invoice.FindLineIds(Id));
             new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373060)+msg);
         }
         return cwt;
@@ -105,7 +105,7 @@ internal sealed class Document {
         // before the write and stays set even if no row is updated.
         if (IsPosted) return false;
         IsPosted = true;
-        int cwt = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
+        int cwt = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
         if (cwt > 0)
             new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375182));
         // True only when at least one row was updated.
@@ -116,7 +116,7 @@ internal sealed class Document {
         // Mirror of Post: if not posted, returns false without writing.
         if (!IsPosted) return false;
         IsPosted = false;
-        int cwt = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
+        int cwt = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
         if (cwt > 0)
             new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375223));
         return cwt > 0;
@@ -124,28 +124,28 @@ internal sealed class Document {
 
 
     public static bool Exists(long uniqId) {
-        return ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763),
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763),
                 uniqId, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
 
     public static string GetNote(long uniqId) {
-        return ExtControls.DBIO.ury(ref DBIO.upi, StringTable.GetString(-1790379763), uniqId, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Exact, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref DBIO.MainConnection, StringTable.GetString(-1790379763), uniqId, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Exact, true).ToString();
     }
 
     public static string GetTitle(long uniqId) {
-        return ExtControls.DBIO.ury(ref DBIO.upi, StringTable.GetString(-1790379763), uniqId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Exact, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref DBIO.MainConnection, StringTable.GetString(-1790379763), uniqId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Exact, true).ToString();
     }
 
     public static int MaxId() { // get max id
-        return (int)DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int MinId() { // get min id
-        return (int)DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NextId() { // get unused id
-        return (int)DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -159,7 +159,7 @@ internal sealed class Document {
 
     // get data count in table by criterion
     public static int CountWhere(string crit) {
-        return (int)ExtControls.DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790379763), crit, true);
+        return (int)ExtControls.DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379763), crit, true);
     }
 }
 
@@ -214,7 +214,7 @@ public sealed class Product {
         if (Id == Sentinels.GetUnsetValue())
             Id = NextId();
         PropertyBag rw = ToBag();
-        bool ret = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790369373), rw, fkCheck);
+        bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790369373), rw, fkCheck);
         // Logging happens only when the write succeeded and hasHtml is true. The non-short-circuit
         // & gives the same result for two bools.
         if (ret & hasHtml)
@@ -228,7 +228,7 @@ public sealed class Product {
         // otherwise.
         if (hasHtml)
             bkp = Describe(false);
-        int cwt = (int)DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790369373), ToBag(), StringTable.GetString(-1790399220), fkCheck);
+        int cwt = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790369373), ToBag(), StringTable.GetString(-1790399220), fkCheck);
         if (cwt > 0 & hasHtml)
             new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790369322)+bkp);
         return cwt;
@@ -236,18 +236,18 @@ public sealed class Product {
 
     public bool Delete(bool proceedAsIs) {
         string msg = Describe(false);
-        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, StringTable.GetString(-1790369373), Id, false, proceedAsIs);
+        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), Id, false, proceedAsIs);
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790369415)+msg);
         return ret;
     }
 
 
     public static string GetName(long uniqId) { // get name
-        return ExtControls.DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790369373), uniqId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790369373), uniqId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static long GetAmount(long uniqId) {
-        return ExtControls.DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790369373), uniqId, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790369373), uniqId, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -255,12 +255,12 @@ public sealed class Product {
     /// Product is built per row.
     /// </summary>
     public static Product[] LoadAll() {
-        System.Data.Common.DbCommand cmd = DBIO.upu(StringTable.GetString(-1790369644), ref DBIO.upi, true);
+        System.Data.Common.DbCommand cmd = DBIO.CreateCommand(StringTable.GetString(-1790369644), ref DBIO.MainConnection, true);
         System.Data.Common.DbDataReader reader;
         try {
             reader = DatabaseHelper.ExecuteReader(cmd);
         } catch (Exception err)
-                {DBIO.uug(err, true, StringTable.GetString(-1790369598)); return new Product[]{};}
+                {DBIO.HandleError(err, true, StringTable.GetString(-1790369598)); return new Product[]{};}
         // Starts empty, so a query with no rows returns a zero-length array, never null.
         Product[] ret = {};
         Product rw = new Product();
@@ -277,15 +277,15 @@ public sealed class Product {
     }
 
     public static long MaxId() { // get max id
-        return DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
+        return DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int MinId() { // get min id
-        return (int)DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NextId() { // get unused id
-        return (int)DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -296,7 +296,7 @@ public sealed class Product {
 
     // get data count in table by criterion
     public static int CountWhere(string crit) {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790369373), crit, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), crit, true);
     }
 }
 

@@ -49,7 +49,7 @@ public sealed class DocumentEditForm : PersistentForm
 	public DocumentEditForm()
 	{
 		this.InitializeComponent();
-		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+		base.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
 	}
 
         private void InitializeForm()
@@ -76,9 +76,9 @@ public sealed class DocumentEditForm : PersistentForm
                 // one passed in Settings.
                 this.repairId = StockOperation.GetRepairId(this.documentId);
             }
-            this.CounterpartyBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+            this.CounterpartyBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
             this.WarehouseBox.TableName = FilterBuilder.ApplyFilter(this.WarehouseBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-            this.WarehouseBox.Reload(ref ExtControls.DBIO.Connection);
+            this.WarehouseBox.Reload(ref ExtControls.DBIO.MainConnection);
             // Save stays disabled unless MovementReports.IsOpen(-5) is true. SaveButton_Click
             // checks this again because the keyboard shortcut calls it directly.
             bool flag3 = !MovementReports.IsOpen(-5L);
@@ -96,7 +96,7 @@ public sealed class DocumentEditForm : PersistentForm
             {
                 this.DatePicker.Value = DateTime.Today;
                 this.CounterpartyBox.SelectKey(ValueConverter.ToInt64(this.Settings.Get(StringTable.GetString(-1790393342)), 0L));
-                this.WarehouseBox.LoadSelection(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790385636), 0L);
+                this.WarehouseBox.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
                 string text = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.AppContext, string.Empty);
                 // The warehouse is preselected only when exactly one row matches the filter. With
                 // zero or several matches the user has to choose.
@@ -117,7 +117,7 @@ public sealed class DocumentEditForm : PersistentForm
                 this.operation.LoadById(this.documentId);
                 this.DatePicker.Value = this.operation.Date;
                 this.CounterpartyBox.SetCurrentKey(this.operation.FromObjectId);
-                this.WarehouseBox.LoadSelection(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790385636), this.documentId);
+                this.WarehouseBox.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), this.documentId);
                 this.CommentBox.SetValue(this.operation.Comment);
                 // In copy mode the fields are loaded from the source first, then the id is
                 // cleared. Saving then goes down the create branch and the source stays untouched.
@@ -158,7 +158,7 @@ public sealed class DocumentEditForm : PersistentForm
                     {
                         // This check runs against the repair, the chosen date and documentId, so
                         // an edit is checked with its own id.
-                        bool flag4 = !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, this.repairId, this.DatePicker.Value, 31L, this.documentId, true);
+                        bool flag4 = !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, this.repairId, this.DatePicker.Value, 31L, this.documentId, true);
                         if (!flag4)
                         {
                             this.operation.RepairId = this.repairId;
@@ -168,7 +168,7 @@ public sealed class DocumentEditForm : PersistentForm
                             this.operation.Date = this.DatePicker.Value;
                             // Reference points to this repair's operation on the day before the
                             // chosen date.
-                            this.operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.Connection, this.repairId, this.operation.Date.AddDays(-1.0));
+                            this.operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, this.repairId, this.operation.Date.AddDays(-1.0));
                             this.operation.Comment = this.CommentBox.Text;
                             this.operation.Cost = 100.0;
                             // documentId is 0 both for new documents and for copies.
@@ -192,10 +192,10 @@ public sealed class DocumentEditForm : PersistentForm
                             SequenceCounter.UpsertCounter(this.operation.EmployeeId, this.WarehouseBox.GetSelectedId(), 1L);
                             // These follow-up updates take operation.Id, so they must run after
                             // the create or save branch has set it.
-                            MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, this.operation.Id);
-                            MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, this.operation.Id);
-                            MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, this.repairId);
-                            Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, this.repairId);
+                            MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+                            MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+                            MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, this.repairId);
+                            Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, this.repairId);
                             // OK is returned only after every write above has been called, so
                             // callers can refresh their lists on OK.
                             base.DialogResult = DialogResult.OK;

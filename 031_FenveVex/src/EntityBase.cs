@@ -68,8 +68,8 @@ public abstract class EntityBase
     public bool Save()
     {
         return
-            ExtControls.DBIO.uqk(
-                ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.UpdateTable(
+                ref ExtControls.DBIO.MainConnection,
                 TableName,
                 ToRow(),
                 true);
@@ -79,8 +79,8 @@ public abstract class EntityBase
     public int Remove()
     {
         return
-            (int)ExtControls.DBIO.uqp(
-                ref ExtControls.DBIO.upi,
+            (int)ExtControls.DBIO.UpdateRecordByKey(
+                ref ExtControls.DBIO.MainConnection,
                 TableName,
                 ToRow(),
                 "IndexID",
@@ -90,31 +90,31 @@ public abstract class EntityBase
 
     public System.Nullable<System.DateTime> ReadValidFrom(long id)
     {
-        return ExtControls.DBIO.use(ref ExtControls.DBIO.upi, TableName, id, "LastModified", "IndexID");
+        return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, TableName, id, "LastModified", "IndexID");
     } // ReadValidFrom
 
 
     public System.Nullable<System.DateTime> ReadValidTo(long id)
     {
-        return ExtControls.DBIO.use(ref ExtControls.DBIO.upi, TableName, id, "FechaAccion", "IndexID");
+        return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, TableName, id, "FechaAccion", "IndexID");
     } // ReadValidTo
 
 
     public int CountAll()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, TableName, "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, TableName, "IndexID", string.Empty);
     } // CountAll
 
 
     public int CountActive()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, TableName, "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, TableName, "IndexID", string.Empty);
     } // CountActive
 
 
     public int NextId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, TableName, "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, TableName, "IndexID", string.Empty);
     } // NextId
 
 
@@ -126,6 +126,6 @@ public abstract class EntityBase
 
     public int CountWhere(string where)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, TableName, where, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, TableName, where, true);
     } // CountWhere
 } // EntityBase

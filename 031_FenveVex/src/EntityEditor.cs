@@ -20,9 +20,9 @@ public static class EntityEditor
     {
         // When the check on the logo table passes, the ids linked to the table are filtered. If
         // none remain after filtering, deletion is refused.
-        if(DBIO.utv(ref DBIO.upi,"таблица_логотипы компаний"))
+        if(DBIO.TableExists(ref DBIO.MainConnection,"таблица_логотипы компаний"))
         {
-            long[] linkedIds  = DBIO.upk.__nc61c7e2d7305c61df29f4b39(tableName);
+            long[] linkedIds  = DBIO.Hooks.__nc61c7e2d7305c61df29f4b39(tableName);
             ItemIdLookup.FilterIds(ref linkedIds,0);
             if(linkedIds.Length==0)
             {
@@ -68,7 +68,7 @@ public static class EntityEditor
             JobStore.RemoveJobGroup(recordId);
             RecordStore2.DeleteByParent(recordId);
         }
-        if(tableName=="слоты")DBIO.uqu(ref connection,"слоты_основные",@"ид_слота="+recordId.ToString(),true);
+        if(tableName=="слоты")DBIO.CountRecordsWhere(ref connection,"слоты_основные",@"ид_слота="+recordId.ToString(),true);
         if(tableName=="сотрудники_контрагентов")
         {
             if(askConfirmation&&RecordStore2.LoadChildKeys(recordId).Length!=0)if(MessageService.AskYesNoWithCaption("контрагент используется в таблице "+"сотрудники"+"!","внимание!")==DialogResult.No)return false;
@@ -76,43 +76,43 @@ public static class EntityEditor
         }
         // The cost account must be captured before the row is deleted. The cleanup after the
         // delete uses it to rebuild totals and the ledger.
-        if(tableName==StringTable.GetString(-1790393323))costAccountId = DBIO.usc(ref connection,tableName,recordId,"счет_затрат","Ид");
-        if(tableName=="производитель")DBIO.uqu(ref connection,StringTable.GetString(-1790393263),"ид_производителя="+recordId.ToString(),true);
-        if(tableName==StringTable.GetString(-1790394094))DBIO.uqu(ref connection,"формат_печати_значения","ид_формата_печати="+recordId.ToString(),true);
-        if(tableName==StringTable.GetString(-1790379731))DBIO.uqu(ref connection,StringTable.GetString(-1790379731),"ид_типа_печати="+recordId.ToString(),true);
-        if(tableName=="таблица_с_шаблонами")DBIO.uqu(ref connection,"тип_фильтра_значения","ид_типа_фильтра="+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790393323))costAccountId = DBIO.GetLongField(ref connection,tableName,recordId,"счет_затрат","Ид");
+        if(tableName=="производитель")DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790393263),"ид_производителя="+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790394094))DBIO.CountRecordsWhere(ref connection,"формат_печати_значения","ид_формата_печати="+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790379731))DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790379731),"ид_типа_печати="+recordId.ToString(),true);
+        if(tableName=="таблица_с_шаблонами")DBIO.CountRecordsWhere(ref connection,"тип_фильтра_значения","ид_типа_фильтра="+recordId.ToString(),true);
         if(tableName=="касса")
         {
             // For a cash desk, the user is warned only if turnover rows exist. Income and turnover
             // rows for it are removed in either case.
-            if(askConfirmation&&DBIO.ura(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
-            DBIO.uqu(ref connection,"касса_доходы","ид_кассы="+recordId.ToString(),true);
-            DBIO.uqu(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true);
+            if(askConfirmation&&DBIO.CountRecords(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
+            DBIO.CountRecordsWhere(ref connection,"касса_доходы","ид_кассы="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true);
         }
         if(tableName=="переводы")
         {
             // Transfers touch only cash rows with связь=1 that point at this document.
-            if(askConfirmation&&DBIO.ura(ref connection,"касса_оборотка","связь=1"+" and "+"ид_документа="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
-            DBIO.uqu(ref connection,"касса_доходы","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
-            DBIO.uqu(ref connection,"касса_оборотка","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
+            if(askConfirmation&&DBIO.CountRecords(ref connection,"касса_оборотка","связь=1"+" and "+"ид_документа="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
+            DBIO.CountRecordsWhere(ref connection,"касса_доходы","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"касса_оборотка","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
         }
         if(tableName=="приход_материалов")
         {
             // Reading .Value throws if the receipt has no date, so a receipt row is expected to
             // always carry one.
-            receiptDate =  DBIO.use(ref connection,tableName,recordId,"дата","Ид").Value;
-            recipientId = DBIO.usc(ref connection,tableName,recordId,"фирма_получатель","Ид");
+            receiptDate =  DBIO.GetDateField(ref connection,tableName,recordId,"дата","Ид").Value;
+            recipientId = DBIO.GetLongField(ref connection,tableName,recordId,"фирма_получатель","Ид");
             // This deletes every receipt for the same recipient dated on or before this one,
             // including the receipt itself.
-            DBIO.uqu(ref connection,tableName,@"дата<="+TemplateText.FormatDateOnly(receiptDate,DBIO.upj)+" and "+@"фирма_получатель="+recipientId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,tableName,@"дата<="+TemplateText.FormatDateOnly(receiptDate,DBIO.ProviderKind)+" and "+@"фирма_получатель="+recipientId.ToString(),true);
         }
-        if(tableName==Invoice.TableName)costAccountId = DBIO.ust(ref connection,tableName,"счет_затрат",filter,string.Empty);
+        if(tableName==Invoice.TableName)costAccountId = DBIO.GetLongScalarFiltered(ref connection,tableName,"счет_затрат",filter,string.Empty);
 
         if(tableName=="расход_материалов")
         {
             baseDocumentId = StockOperation.GetRepairId(recordId);
             operationType = (int)StockOperation.GetOperationType(recordId);
-            costAccountId = DBIO.ust(ref connection,tableName,"счет_затрат",filter,string.Empty);
+            costAccountId = DBIO.GetLongScalarFiltered(ref connection,tableName,"счет_затрат",filter,string.Empty);
             // The batch is read here, before the main delete removes the row. Linked calls skip it
             // so that deleting a batch does not chain on into further batches.
             if(!isLinkedRecord)batchId = StockOperation.GetBatch(recordId);
@@ -122,9 +122,9 @@ public static class EntityEditor
             // then -500 to код_руководителя.
             if(operationType>=11 & operationType<=14)
             {
-                baseDocumentId = DBIO.ust(ref connection,tableName,"накладная_основание",filter,string.Empty);
-                amount = DBIO.ust(ref connection,tableName,"сумма",filter,string.Empty);
-                objectId = DBIO.ust(ref connection,tableName,"ид_склада",filter,string.Empty);
+                baseDocumentId = DBIO.GetLongScalarFiltered(ref connection,tableName,"накладная_основание",filter,string.Empty);
+                amount = DBIO.GetLongScalarFiltered(ref connection,tableName,"сумма",filter,string.Empty);
+                objectId = DBIO.GetLongScalarFiltered(ref connection,tableName,"ид_склада",filter,string.Empty);
                 SequenceCounter.UpsertCounter(costAccountId,objectId,amount);
             }
 
@@ -132,9 +132,9 @@ public static class EntityEditor
             // codes debit the amount from the object in код_руководителя.
             if(operationType%10==1 & operationType!=1)
             {
-                baseDocumentId = DBIO.ust(ref connection,tableName,"накладная_основание",filter,string.Empty);
-                amount = DBIO.ust(ref connection,tableName,"сумма",filter,string.Empty);
-                objectId = DBIO.ust(ref connection,tableName,"код_руководителя",filter,string.Empty);
+                baseDocumentId = DBIO.GetLongScalarFiltered(ref connection,tableName,"накладная_основание",filter,string.Empty);
+                amount = DBIO.GetLongScalarFiltered(ref connection,tableName,"сумма",filter,string.Empty);
+                objectId = DBIO.GetLongScalarFiltered(ref connection,tableName,"код_руководителя",filter,string.Empty);
                 SequenceCounter.UpsertCounter(costAccountId,objectId,-amount);
             }
             // Code 1 scales the debit by the cost account's quantity. For example, an amount of 20
@@ -142,8 +142,8 @@ public static class EntityEditor
             if(operationType==1)
             {
                 long quantity = DbRecord.GetQuantityById(ref connection,costAccountId);
-                amount = DBIO.ust(ref connection,tableName,"сумма",filter,string.Empty);
-                objectId = DBIO.ust(ref connection,tableName,"код_руководителя",filter,string.Empty);
+                amount = DBIO.GetLongScalarFiltered(ref connection,tableName,"сумма",filter,string.Empty);
+                objectId = DBIO.GetLongScalarFiltered(ref connection,tableName,"код_руководителя",filter,string.Empty);
                 SequenceCounter.UpsertCounter(costAccountId,objectId,-amount*quantity);
             }
 
@@ -154,23 +154,23 @@ public static class EntityEditor
 
             // This rereads the base document from the row, which replaces the repair id taken
             // above. The value feeds the repair snapshot refresh after the delete.
-            baseDocumentId = DBIO.ust(ref connection,tableName,"накладная_основание",filter,string.Empty);
+            baseDocumentId = DBIO.GetLongScalarFiltered(ref connection,tableName,"накладная_основание",filter,string.Empty);
             // A row pointing at this one through ид_документа is kept, and only its
             // номер_накладной is reset to 0.
-            long linkedRecordId = DBIO.ust(ref connection,tableName,"Ид",@"ид_документа="+recordId.ToString(),string.Empty);
+            long linkedRecordId = DBIO.GetLongScalarFiltered(ref connection,tableName,"Ид",@"ид_документа="+recordId.ToString(),string.Empty);
             if(linkedRecordId>0)
             {
                 PropertyBag values = new PropertyBag();
                 values.Put("Ид",linkedRecordId);
                 values.Put("номер_накладной",0);
-                DBIO.uqp(ref connection,tableName,values,"Ид",true);
+                DBIO.UpdateRecordByKey(ref connection,tableName,values,"Ид",true);
             }
         }
         if(tableName=="модель_оборудования")
         {
             // The replacement ids are collected before the relation rows are removed, because the
             // archive step needs them afterwards.
-            long[] replacedIds = DBIO.urk(ref connection,@"замена_номер_ремонта="+recordId.ToString(),"замена_номер_расхода",true);
+            long[] replacedIds = DBIO.ReadLongValues(ref connection,@"замена_номер_ремонта="+recordId.ToString(),"замена_номер_расхода",true);
             RelationRecord.DeleteByItem(recordId);
 
             DbMaintenance.ArchiveItemsList(ref connection,replacedIds,true);
@@ -178,13 +178,13 @@ public static class EntityEditor
         if(tableName=="модель_картриджа")
         {
             RelationRecord.DeleteByOwner(recordId);
-            DBIO.uqu(ref connection,"счета_затрат_группы",@"ид_группы="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"счета_затрат_группы",@"ид_группы="+recordId.ToString(),true);
         }
         if(tableName=="роли_доступа")
         {
             // Confirmation is asked only when employees reference this role. Those employees are
             // kept, and their ид_модели is reset to 0 instead.
-            if(DBIO.ura(ref connection,"сотрудники","ид_модели="+recordId.ToString(),true)>0)if(askConfirmation&&MessageService.AskYesNoWithCaption(StringTable.GetString(-1790425323),"внимание!")==DialogResult.No)return false;
+            if(DBIO.CountRecords(ref connection,"сотрудники","ид_модели="+recordId.ToString(),true)>0)if(askConfirmation&&MessageService.AskYesNoWithCaption(StringTable.GetString(-1790425323),"внимание!")==DialogResult.No)return false;
 
             PropertyBag resetValues = new PropertyBag();
             resetValues.Put("ид_модели",0);
@@ -193,7 +193,7 @@ public static class EntityEditor
             matchValues.Put("ид_модели",recordId);
 
             DBIO.uqn(ref connection,"сотрудники",matchValues,resetValues,true);  
-            DBIO.uqu(ref connection,LinkRecord.TableName,@"ид_модели="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,LinkRecord.TableName,@"ид_модели="+recordId.ToString(),true);
         }
         long balanceId =0;
         long itemNumber =0;
@@ -206,13 +206,13 @@ public static class EntityEditor
         }      
         if(tableName==StringTable.GetString(-1790409788))
         { 
-            DBIO.uqu(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
         }
         if(tableName==StringTable.GetString(-1790409805))
         {
-            DBIO.uqu(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
         }
-        if(tableName==StringTable.GetString(-1790425366))DBIO.uqu(ref connection,StringTable.GetString(-1790425351),StringTable.GetString(-1790425403)+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790425366))DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790425351),StringTable.GetString(-1790425403)+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790425351))
         {
             DBIO.uqt(ref connection,StringTable.GetString(-1790425388),StringTable.GetString(-1790425563),recordId,false);
@@ -230,8 +230,8 @@ public static class EntityEditor
         {
             StockOperation.DeleteRecord(recordId);
             DbMaintenance.RebuildTotalsFor(ref connection,costAccountId);
-            DbMaintenance.UpdateUsageStats(ref DBIO.upi,costAccountId);
-            ContractRecalculator.RecalculateByParent(ref DBIO.upi,costAccountId);
+            DbMaintenance.UpdateUsageStats(ref DBIO.MainConnection,costAccountId);
+            ContractRecalculator.RecalculateByParent(ref DBIO.MainConnection,costAccountId);
             Ledger.ProcessAll(ref connection,costAccountId);
         }
         if(tableName=="расход_материалов")
@@ -242,12 +242,12 @@ public static class EntityEditor
             if(batchId>0)ApplyChangeCore(connection,tableName,batchId,true,false);
             // Only code 1 rebuilds the totals, matching the quantity-based debit taken above.
             if(operationType==1)DbMaintenance.RebuildTotalsFor(ref connection,costAccountId);
-            MovementReports.RefreshRepairSnapshot(ref DBIO.upi,baseDocumentId);
+            MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection,baseDocumentId);
 
             if(operationType%10==2)
             {
-                DbMaintenance.UpdateUsageStats(ref DBIO.upi,costAccountId);
-                ContractRecalculator.RecalculateByParent(ref DBIO.upi,costAccountId);
+                DbMaintenance.UpdateUsageStats(ref DBIO.MainConnection,costAccountId);
+                ContractRecalculator.RecalculateByParent(ref DBIO.MainConnection,costAccountId);
             }
             Ledger.ProcessAll(ref connection,costAccountId);
         }
@@ -262,22 +262,22 @@ public static class EntityEditor
             DataSyncHelper.SyncRecord(ref connection,itemNumber);
         }
         if(tableName==Invoice.TableName)DbMaintenance.ArchiveChildItems(ref connection,costAccountId);
-        if(tableName==Invoice.TableName)DBIO.uqi(ref connection,@"ид_хранения="+recordId.ToString(),true,null);
-        if(tableName=="склад")DBIO.uqu(ref connection,"счета_затрат_группы","общие_настройки"+recordId.ToString(),true);
+        if(tableName==Invoice.TableName)DBIO.ExecuteConnectionParams(ref connection,@"ид_хранения="+recordId.ToString(),true,null);
+        if(tableName=="склад")DBIO.CountRecordsWhere(ref connection,"счета_затрат_группы","общие_настройки"+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790392535))
         {
-            DBIO.uqu(ref connection,"роли_доступа_к_панелям","ид_роли="+recordId.ToString(),true);
-            DBIO.uqu(ref connection,"пользователям_присвоены_роли","ид_роли="+recordId.ToString(),true);
-            DBIO.uqu(ref connection,"роль_доступа_по_подразделениям","ид_роли="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"роли_доступа_к_панелям","ид_роли="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"пользователям_присвоены_роли","ид_роли="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,"роль_доступа_по_подразделениям","ид_роли="+recordId.ToString(),true);
             LogEntry.Delete(recordId);
         }
         if(tableName=="филиалы")
         {
-            DBIO.uqu(ref connection,StringTable.GetString(-1790426631),"логотип_компании="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426631),"логотип_компании="+recordId.ToString(),true);
             // This counts branches after the delete. When exactly one is left, the user is told to
             // restart, related rows are cleared, the database is compacted and the app exits
             // without saving recent changes.
-            long rowCount = DBIO.ura(ref connection,"филиалы",string.Empty,true);
+            long rowCount = DBIO.CountRecords(ref connection,"филиалы",string.Empty,true);
             if(rowCount==1)
             {
                 DBIO.utr(ref connection,"Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.","Программа была перезапущена!");
@@ -289,16 +289,16 @@ public static class EntityEditor
 
         if(tableName==StringTable.GetString(-1790409788))
         {
-            DBIO.uqu(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
         }
         if(tableName==StringTable.GetString(-1790409805))
         {
-            DBIO.uqu(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
         }
         if(tableName==StringTable.GetString(-1790427004))
         {
-            DBIO.uqu(ref connection,StringTable.GetString(-1790426987),StringTable.GetString(-1790426903)+recordId.ToString(),true);
-            DBIO.uqu(ref connection,StringTable.GetString(-1790426885),StringTable.GetString(-1790426903)+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426987),StringTable.GetString(-1790426903)+recordId.ToString(),true);
+            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426885),StringTable.GetString(-1790426903)+recordId.ToString(),true);
         }
         return true;
     }
@@ -726,15 +726,15 @@ public static class EntityEditor
         
         // A new entry is detected only by a change in row count. If the dialog adds one row and
         // removes another, no refresh happens.
-        long countBefore = DBIO.ura(ref DBIO.upi,tableName,string.Empty,true);
+        long countBefore = DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true);
 
         EntityEditor.ShowEntityDialog(kind,ref values);
 
-        if(!(countBefore==DBIO.ura(ref DBIO.upi,tableName,string.Empty,true)))
+        if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true)))
         {
             list.LoadItems(list.currentFilter,list.ShowEmptyItem,list.displayColumn);
             // Which of the two lookups picks the new id depends on a per-table flag.
-            list.SelectById(DBIO.upk.__n0f3f05bf715ae163a175142a(tableName)?DBIO.uti(ref DBIO.upi,tableName, "Ид", string.Empty):DBIO.uth(ref DBIO.upi,tableName, "Ид", string.Empty));
+            list.SelectById(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     public static void EditEntityForGrid(EntityKind kind, ref SelectionComboBox combo)
@@ -745,15 +745,15 @@ public static class EntityEditor
         values.Put("ид",0);
         values.Put("изменение",false);
 
-        long countBefore = DBIO.ura(ref DBIO.upi,tableName,string.Empty,true);
+        long countBefore = DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true);
 
         EntityEditor.ShowEntityDialog(kind,ref values);
 
-        if(!(countBefore==DBIO.ura(ref DBIO.upi,tableName,string.Empty,true)))
+        if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true)))
         {
             // The combo is reloaded unfiltered, so any filter it had before is dropped.
             combo.LoadItems(string.Empty,combo.HasPlaceholderItem,combo.DisplayColumn);
-            combo.SelectKey(DBIO.upk.__n0f3f05bf715ae163a175142a(tableName)?DBIO.uti(ref DBIO.upi,tableName, "Ид", string.Empty):DBIO.uth(ref DBIO.upi,tableName, "Ид", string.Empty));
+            combo.SelectKey(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     public static void EditEntityWithItems(EntityKind kind, ref SelectionComboBox combo, ref AssignmentItem[] items)
@@ -764,14 +764,14 @@ public static class EntityEditor
         values.Put("ид",0);
         values.Put("изменение",false);
 
-        long countBefore = DBIO.ura(ref DBIO.upi,tableName,string.Empty,true);
+        long countBefore = DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true);
 
         EntityEditor.ShowEntityDialogWithItems(kind,ref values,ref items);
 
-        if(!(countBefore==DBIO.ura(ref DBIO.upi,tableName,string.Empty,true)))
+        if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true)))
         {
             combo.LoadItems(string.Empty,combo.HasPlaceholderItem,combo.DisplayColumn);
-            combo.SelectKey(DBIO.upk.__n0f3f05bf715ae163a175142a(tableName)?DBIO.uti(ref DBIO.upi,tableName, "Ид", string.Empty):DBIO.uth(ref DBIO.upi,tableName, "Ид", string.Empty));
+            combo.SelectKey(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     /// <summary>
@@ -786,16 +786,16 @@ public static class EntityEditor
         values.Put("ид", 0);
         values.Put("изменение", false);
         
-        long countBefore = DBIO.ura(ref DBIO.upi, tableName, string.Empty, true);
+        long countBefore = DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true);
 
         bool result =  EntityEditor.ShowEntityDialog(kind,ref values);
 
-        if(!(countBefore==DBIO.ura(ref DBIO.upi, tableName, string.Empty, true)))
+        if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true)))
         {
-            long newId =  DBIO.upk.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.uti(ref DBIO.upi, tableName, "Ид", string.Empty):DBIO.uth(ref DBIO.upi, tableName, "Ид", string.Empty);
+            long newId =  DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty);
             // The filter value is taken from the newly added row, so the reloaded list shows its
             // siblings.
-            combo.LoadItems(filterColumn + "="+DBIO.usc(ref DBIO.upi,tableName,newId, filterColumn, "Ид").ToString(),combo.HasPlaceholderItem,combo.DisplayColumn);
+            combo.LoadItems(filterColumn + "="+DBIO.GetLongField(ref DBIO.MainConnection,tableName,newId, filterColumn, "Ид").ToString(),combo.HasPlaceholderItem,combo.DisplayColumn);
             combo.SelectKey(newId);
         }
         return result;
@@ -811,14 +811,14 @@ public static class EntityEditor
         values.Put("ид", 0);
         values.Put("изменение", false);
 
-        long countBefore = DBIO.ura(ref DBIO.upi, tableName, string.Empty, true);
+        long countBefore = DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true);
 
         EntityEditor.ShowEntityDialog(kind,ref values);
 
-        if(!(countBefore==DBIO.ura(ref DBIO.upi, tableName, string.Empty, true)))
+        if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true)))
         {
-            combo.ReloadWithOrder(ref DBIO.upi,string.Empty);
-            combo.SelectById(DBIO.upk.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.uti(ref DBIO.upi, tableName, "Ид", string.Empty):DBIO.uth(ref DBIO.upi, tableName, "Ид", string.Empty));
+            combo.ReloadWithOrder(ref DBIO.MainConnection,string.Empty);
+            combo.SelectById(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty));
             return true;
         }
         else

@@ -19,7 +19,7 @@ public sealed class EntityRecord
     public EntityRecord Load(long num)
     {
         Id = num;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.dbConn, "rpt_added_master", num, "pk_added_master", true);
+        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, "rpt_added_master", num, "pk_added_master", true);
 
         Name = ValueConverter.ToStringOrEmpty(row.Get("data_name"));
         ValidFrom = ValueConverter.ToNullableDateTime(row.Get("inserttime"));
@@ -64,7 +64,7 @@ public sealed class EntityRecord
         // record can be saved without a separate insert.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag col = SetParams();
-        bool ret = ExtControls.DBIO.UpdateData(ref ExtControls.DBIO.dbConn, "rpt_added_master", col, isTrans);
+        bool ret = ExtControls.DBIO.UpdateData(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
         // The note is written only when the update succeeds and logging is requested, and it uses
         // the insert-style summary without the old name.
         if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).UpdateNote("기초정보 저장>" + BuildSummary(true));
@@ -77,12 +77,12 @@ public sealed class EntityRecord
         // The summary is built before the insert because it reads the stored row, which changes
         // afterwards.
         if (isLog == true) lText = BuildSummary(false);
-        int ret = (int)ExtControls.DBIO.InsertData(ref ExtControls.DBIO.dbConn, "rpt_added_master", SetParams(), "pk_added_master", isTrans);
+        int ret = (int)ExtControls.DBIO.InsertData(ref ExtControls.DBIO.MainConnection, "rpt_added_master", SetParams(), "pk_added_master", isTrans);
         // Child details are synced and the note written only when the insert reports at least one
         // affected row.
         if (ret > 0)
         {
-            DataSyncHelper.SyncDetails(ref ExtControls.DBIO.dbConn, DbRecord.GetChildIds(Id));
+            DataSyncHelper.SyncDetails(ref ExtControls.DBIO.MainConnection, DbRecord.GetChildIds(Id));
 
             if (isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.INSERT).UpdateNote("기초정보 저장>" + lText);
         }
@@ -94,7 +94,7 @@ public sealed class EntityRecord
         // Taken before the delete, while the row can still be read for the old name.
         string lText = BuildSummary(false);
 
-        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.dbConn, "rpt_added_master", this.Id, false, isTrans);
+        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "rpt_added_master", this.Id, false, isTrans);
         if (ret == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.DELETE).UpdateNote("기초정보 저장>" + lText);
         return ret;
     }
@@ -106,7 +106,7 @@ public sealed class EntityRecord
 
     public static string LookupNameById(long DbIndex)
     {
-        return LookupName(ref ExtControls.DBIO.dbConn, DbIndex);
+        return LookupName(ref ExtControls.DBIO.MainConnection, DbIndex);
     }
 
     /// <summary>
@@ -114,17 +114,17 @@ public sealed class EntityRecord
     /// </summary>
     public static int MaxIdValue()
     {
-        return (int)ExtControls.DBIO.GetLast(ref ExtControls.DBIO.dbConn, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.GetLast(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int MinIdValue()
     {
-        return (int)ExtControls.DBIO.GetFirst(ref ExtControls.DBIO.dbConn, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.GetFirst(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.NewVal(ref ExtControls.DBIO.dbConn, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.NewVal(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int CountAll()
@@ -134,6 +134,6 @@ public sealed class EntityRecord
 
     public static int CountWhere(string whereCause)
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.dbConn, "rpt_added_master", whereCause, true);
+        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, "rpt_added_master", whereCause, true);
     }
 }

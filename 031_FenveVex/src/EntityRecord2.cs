@@ -24,7 +24,7 @@ public sealed class EntityRecord2
 	public EntityRecord2 Load(long id)
 	{
 		Id = id;
-		PropertyBag record = DBIO.ReadRecord(ref DBIO.Connection, StringTable.GetString(-1790400630), id, StringTable.GetString(-1790399220), true);
+		PropertyBag record = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790400630), id, StringTable.GetString(-1790399220), true);
 		ApplyRecord(record);
 		return this;
 	}
@@ -71,7 +71,7 @@ public sealed class EntityRecord2
 		// sentinel.
 		if (Id == Sentinels.GetUnsetValue()) Id = NextId();
 		PropertyBag record = ToPropertyBag();
-		bool saved = DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790400630), record, afterupl);
+		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790400630), record, afterupl);
 
 		// The insert note is written only when the row was stored and logging was asked for.
 		if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266633) + BuildSummary(true));
@@ -84,7 +84,7 @@ public sealed class EntityRecord2
 		// The summary is built before the update so the old label is read from the database while
 		// it still holds the previous value.
 		if (log) sLog = BuildSummary(false);
-		int r = (int)DBIO.Update(ref DBIO.Connection, StringTable.GetString(-1790400630), ToPropertyBag(), StringTable.GetString(-1790399220), afterupl);
+		int r = (int)DBIO.Update(ref DBIO.MainConnection, StringTable.GetString(-1790400630), ToPropertyBag(), StringTable.GetString(-1790399220), afterupl);
 
 		// The non-short-circuit & still tests r first in effect, since both operands are plain
 		// values; no note is written when no row changed.
@@ -97,7 +97,7 @@ public sealed class EntityRecord2
 		// The summary must be taken before deletion, because it reloads the stored row to compare
 		// labels.
 		string S = BuildSummary(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.Connection, StringTable.GetString(-1790400630), Id, false, log);
+		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790400630), Id, false, log);
 		// The delete note is written whenever deletion succeeds, regardless of the log flag passed
 		// in.
 		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790263895) + S);
@@ -112,20 +112,20 @@ public sealed class EntityRecord2
 	}
 	public static string ReadLabelFor(long id)
 	{
-		return ReadLabel(ref DBIO.Connection, id);
+		return ReadLabel(ref DBIO.MainConnection, id);
 	}
 	public static int CountAll()
 	{
-		return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int CountActive()
 	{
-		return (int)DBIO.CountActiveRows(ref DBIO.Connection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.CountActiveRows(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int NextId()
 	{
 		// The returned id is cast to int, so values beyond the int range would not fit.
-		return (int)DBIO.NextId(ref DBIO.Connection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.NextId(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int CountDefault()
 	{
@@ -133,7 +133,7 @@ public sealed class EntityRecord2
 	}
 	public static int CountMatching(string filter)
 	{
-		return (int)DBIO.CountWhere(ref DBIO.Connection, StringTable.GetString(-1790400630), filter, true);
+		return (int)DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400630), filter, true);
 	}
 	#endregion
 }

@@ -72,7 +72,7 @@ public sealed class EntryEditDialog3 : PersistentForm
     public EntryEditDialog3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void LoadSettings()
@@ -86,14 +86,14 @@ public sealed class EntryEditDialog3 : PersistentForm
         string fields = StringTable.GetString(-1790131409);
         string table = StringTable.GetString(-1790131509);
         string order = StringTable.GetString(-1790128650);
-        string query = TemplateText.SelectByFormat(ExtControls.DBIO.upj, fields, table, order);
-        categoryCombo.Bind(ref ExtControls.DBIO.upi, query, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        string query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, fields, table, order);
+        categoryCombo.Bind(ref ExtControls.DBIO.MainConnection, query, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         codeBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
         quantityBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Integer, false, 5L);
         unitBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 50L);
         totalBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 50L);
         notesBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 1000L);
-        sourceCombo.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(
+        sourceCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(
             StringTable.GetString(-1790128921),
             StringTable.GetString(-1790256520),
             StringTable.GetString(-1790301210),
@@ -134,7 +134,7 @@ public sealed class EntryEditDialog3 : PersistentForm
             // Root-only is preselected when the linked record has no paid-on date; otherwise the
             // checkbox keeps its current state.
             if (!Invoice.LoadPaidOn(Data.Weight).HasValue) rootOnlyCheckBox.Checked = true;
-            sourceCombo.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(
+            sourceCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(
                 StringTable.GetString(-1790128412) + Data.Weight.ToString() + StringTable.GetString(-1790129888),
                 StringTable.GetString(-1790256520),
                 StringTable.GetString(-1790301210),
@@ -217,12 +217,12 @@ public sealed class EntryEditDialog3 : PersistentForm
     private void CodeBox_TextChanged(object sender, EventArgs e)
     {
         applyNameButton.Enabled = (codeBox.Text.Length > 0);
-        ExtControls.DBIO.uum(codeBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), FID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Warn);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(codeBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), FID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Warn);
     }
 
     private void UnitBox_TextChanged(object sender, EventArgs e)
     {
-        ExtControls.DBIO.uum(unitBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), FID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Warn);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(unitBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), FID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Warn);
     }
 
     private void BrowsePathButton_Click(object sender, EventArgs e)
@@ -260,7 +260,7 @@ public sealed class EntryEditDialog3 : PersistentForm
         }
         // A Strict duplicate check runs here, while typing only raises a Warn-level check; a
         // failure aborts before any field is copied into Data.
-        if (!ExtControls.DBIO.uum(codeBox, StringTable.GetString(-1790386122), StringTable.GetString(-1790322779), FID, StringTable.GetString(-1790129393), string.Empty, false, ValidationMode.Strict)) return;
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(codeBox, StringTable.GetString(-1790386122), StringTable.GetString(-1790322779), FID, StringTable.GetString(-1790129393), string.Empty, false, ValidationMode.Strict)) return;
 
         Data.Points = categoryCombo.GetSelectedKey();
         Data.FirstName = codeBox.Text;
@@ -285,12 +285,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         // CurrentKey and the one just stored in Weight. Zero keys are skipped.
         if (sourceCombo.HasSelectionChanged())
         {
-            if (sourceCombo.CurrentKey != 0L) ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.upi, sourceCombo.CurrentKey);
-            if (Data.Weight != 0L) ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.upi, Data.Weight);
+            if (sourceCombo.CurrentKey != 0L) ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.MainConnection, sourceCombo.CurrentKey);
+            if (Data.Weight != 0L) ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.MainConnection, Data.Weight);
         }
         // Stamps the current local time, formatted from the string table, after the data is
         // written. This step always runs on a successful save.
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
         base.DialogResult = DialogResult.OK;
         Close();
     }

@@ -19,7 +19,7 @@ public sealed class EntryEditDialog4 : PersistentForm
     public EntryEditDialog4()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
     }
 
 
@@ -86,7 +86,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         {
             record.SaveAndCount(true, true);
             // Sync runs only after updating an existing record, not after an insert.
-            DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.Connection);
+            DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
         }
 
         DialogResult = DialogResult.OK;

@@ -7,7 +7,7 @@ public sealed class EntryEditDialog6 : PersistentForm
 	{
 		
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 		
 	}
 	
@@ -42,7 +42,7 @@ public sealed class EntryEditDialog6 : PersistentForm
 		// disabled button.
 		if (!MovementReports.IsOpen(10) || !okButton.Enabled) return;
 		if (!nameBox.lti()) return;
-		if (!ExtControls.DBIO.uum(nameBox, "RT", "LastName", recordId, "Name", string.Empty, false, ValidationMode.OnSave)) return;
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, "RT", "LastName", recordId, "Name", string.Empty, false, ValidationMode.OnSave)) return;
 		record.Label = nameBox.Text;
 		if (recordId == 0)
 		{
@@ -62,7 +62,7 @@ public sealed class EntryEditDialog6 : PersistentForm
 
 	private void NameBox_TextChanged(object e, EventArgs f)
 	{
-		ExtControls.DBIO.uum(nameBox, "RT", "LastName", recordId, "Name", string.Empty, false, ValidationMode.OnChange);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, "RT", "LastName", recordId, "Name", string.Empty, false, ValidationMode.OnChange);
 	}
 	
 	protected override void Dispose(bool e)

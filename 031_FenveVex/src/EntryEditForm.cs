@@ -33,7 +33,7 @@ public sealed class EntryEditForm : PersistentForm
     public EntryEditForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     //フォームロード時
@@ -56,7 +56,7 @@ public sealed class EntryEditForm : PersistentForm
         editId = ValueConverter.ToInt64(Preferences.TryGet(StringTable.GetString(-1790394107)), 0L);
         copyMode = ValueConverter.ToBool(Preferences.Get(StringTable.GetString(-1790379545)));
 
-        categoryBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790127663), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        categoryBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790127663), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         // The title takes the second string only when editing an existing record. New entries and
         // copies get the first string.
@@ -156,7 +156,7 @@ public sealed class EntryEditForm : PersistentForm
         // already reset editId to 0.
         if (editId == 0L)
         {
-            if (ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409995), StringTable.GetString(-1790412142) + record.Amount.ToString() + StringTable.GetString(-1790127890) + categoryBox.GetSelectedKey().ToString(), false) > 0L) //存在チェック
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790412142) + record.Amount.ToString() + StringTable.GetString(-1790127890) + categoryBox.GetSelectedKey().ToString(), false) > 0L) //存在チェック
             {
                 MessageService.ShowError(StringTable.GetString(-1790127929));
                 return;
@@ -182,7 +182,7 @@ public sealed class EntryEditForm : PersistentForm
             record.SaveRecordAndCount(true, true);
 
         // The update timestamp is written only after a successful save.
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
+        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
 
         DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();

@@ -84,7 +84,7 @@ public sealed class EntryEditorDialog : PersistentForm
         /* *
          * готовим параметры
          * */
-        AttachState(ref ExtControls.DBIO.shDB, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     private void form_Load(object sender, EventArgs e)
@@ -102,7 +102,7 @@ public sealed class EntryEditorDialog : PersistentForm
     private void fill_labels()
     {
         this.Text = StringTable.GetString(-1790231351);
-        AccountBox.Bind(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790231466), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        AccountBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790231466), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         QuantityTotalBox.SetLsFormat(StringTable.GetString(-1790396692));
         TotalBox.SetLsFormat(StringTable.GetString(-1790396692));
         AmountTotalBox.SetLsFormat(StringTable.GetString(-1790396692));
@@ -129,12 +129,12 @@ public sealed class EntryEditorDialog : PersistentForm
         {
             AccountBox.SetCurrentKey(DocumentId);
             EntryDatePicker.ResetValue(EntryDate);
-            if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.shDB) == DatabaseKind.SqlServer) // при использовании SQL Server.
-                txt = StringTable.GetString(-1790230649) + TemplateText.FormatDateOnly(EntryDate.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790269070) + DocumentId.ToString();
+            if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.SqlServer) // при использовании SQL Server.
+                txt = StringTable.GetString(-1790230649) + TemplateText.FormatDateOnly(EntryDate.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790269070) + DocumentId.ToString();
             else
-                txt = StringTable.GetString(-1790230855) + TemplateText.FormatDateOnly(EntryDate.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790269070) + DocumentId.ToString();
+                txt = StringTable.GetString(-1790230855) + TemplateText.FormatDateOnly(EntryDate.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790269070) + DocumentId.ToString();
 
-            DbCommand cmd = ExtControls.DBIO.GetCommand(txt, ref ExtControls.DBIO.shDB, true);
+            DbCommand cmd = ExtControls.DBIO.GetCommand(txt, ref ExtControls.DBIO.MainConnection, true);
             DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
             // Clears the grid down to the single new row before the document's rows are added.
             EntryGrid.RowCount = 1;
@@ -198,14 +198,14 @@ public sealed class EntryEditorDialog : PersistentForm
         // loaded and stay empty.
         if (!rbMatchCI.Checked)
         {
-            s_BarCodes_In = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
-            s_BarCodes_Out = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+            s_BarCodes_In = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+            s_BarCodes_Out = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         }
 
-        bool b_col6_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790380622));
-        bool b_col3_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790380667));
-        bool b_col7_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790380647));
-        bool b_col4_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790380557));
+        bool b_col6_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
+        bool b_col3_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        bool b_col7_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
+        bool b_col4_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 
         foreach (DataGridViewRow dr in EntryGrid.Rows)
         {
@@ -653,7 +653,7 @@ public sealed class EntryEditorDialog : PersistentForm
             else
                 s_sql = StringTable.GetString(-1790232035) + l_productID.ToString() + StringTable.GetString(-1790231984) + l_contr_client.ToString() + StringTable.GetString(-1790238435);
 
-            DbCommand cmd = ExtControls.DBIO.GetCommand(s_sql, ref ExtControls.DBIO.shDB, true);
+            DbCommand cmd = ExtControls.DBIO.GetCommand(s_sql, ref ExtControls.DBIO.MainConnection, true);
             DbDataReader rd;
             rd = DatabaseHelper.ExecuteReader(cmd);
             if (rd.Read())
@@ -685,12 +685,12 @@ public sealed class EntryEditorDialog : PersistentForm
         result = new ItemLookupResult();
         string str;
         string s_name = EscapeSqlText(Fname);
-        if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.shDB) == DatabaseKind.SqlServer) // при использовании SQL Server.
+        if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.SqlServer) // при использовании SQL Server.
             str = StringTable.GetString(-1790245443) + s_name + StringTable.GetString(-1790401964);
         else
             str = StringTable.GetString(-1790245607) + s_name + StringTable.GetString(-1790401964);
 
-        DbCommand cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.shDB, true);
+        DbCommand cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
         // The first query looks in items. When nothing matches, a second query looks among entries
         // that carry a pack size.
@@ -706,7 +706,7 @@ public sealed class EntryEditorDialog : PersistentForm
         }
         rd.Close();
         str = StringTable.GetString(-1790245645) + s_name + StringTable.GetString(-1790401964);
-        cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.shDB, true);
+        cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.MainConnection, true);
         rd = DatabaseHelper.ExecuteReader(cmd);
         if (rd.Read())
         {

@@ -19,7 +19,7 @@ public sealed class EntryEditorForm : PersistentForm
     public EntryEditorForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.defaultLoginUser);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.defaultLoginUser);
 	}
 
     private void ReadSettings()
@@ -114,7 +114,7 @@ public sealed class EntryEditorForm : PersistentForm
                 newId = 1;
             sm.recordId = newId;
             sm.Insert();
-            long[] col = DBIO.GetSequentialIDs(ref DBIO.cnnInet, "DMap_Sheet", "MS_TSheetID", true);
+            long[] col = DBIO.GetSequentialIDs(ref DBIO.MainConnection, "DMap_Sheet", "MS_TSheetID", true);
             Category2 mode = Category2.Strict;
             foreach (long i in col)
             {

@@ -41,7 +41,7 @@ public sealed class EntryEditorForm2 : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref ExtControls.DBIO.dbMain, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>
@@ -65,10 +65,10 @@ public sealed class EntryEditorForm2 : PersistentForm
         onNew = ValueConverter.ToBool(Records.Get(StringTable.GetString(-1790379545)));
         Text = recKey == 0 || onNew ? StringTable.GetString(-1790261530) : StringTable.GetString(-1790261569);
 
-        typeComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261727), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        typeComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790261727), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         detailTextBox.Configure(ValidatedTextBox2.InputKind.Any, false, 255L);
-        groupComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261735), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        placeComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261677), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        groupComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790261735), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        placeComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790261677), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         amountUpDown.ConfigureRange(true, decimal.Zero, new decimal(9999));
         codeTextBox.Configure(ValidatedTextBox2.InputKind.Code, true, 255L);
@@ -111,7 +111,7 @@ public sealed class EntryEditorForm2 : PersistentForm
             placeComboBox.SetCurrentKey(record.Value5);
             // A copy starts with the default amount, not the source record's amount.
             amountUpDown.SetDefault(onNew ? StoredRecord5.GetIdByCode(StringTable.GetString(-1790399861)) : record.Value1);
-            codeTextBox.SetValue(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
+            codeTextBox.SetValue(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
 
             useTemplateCheckBox.Checked = record.Enabled;
             templateTextBox.SetValue(record.Title);
@@ -192,7 +192,7 @@ public sealed class EntryEditorForm2 : PersistentForm
             return;
         }
 
-        string[] arr = ExtControls.DBIO.FillStrFromView(ref ExtControls.DBIO.dbMain,
+        string[] arr = ExtControls.DBIO.FillStrFromView(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790263028) + placeComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790262954), StringTable.GetString(-1790396099), true);
 
         // The menu is rebuilt on every click, so it never keeps suggestions from a previously

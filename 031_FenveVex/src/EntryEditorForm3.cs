@@ -47,7 +47,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 	public EntryEditorForm3()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 	private void ReadArguments()
 	{
@@ -55,7 +55,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		UserEdit = ValueConverter.ToBool(recordStore.Get(StringTable.GetString(-1790379545)));
 		// Copy mode gets the same title as creating a new entry.
 		this.Text = UserID == 0L || UserEdit == true ? StringTable.GetString(-1790125013) : StringTable.GetString(-1790124826);
-		typeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790124948), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		typeCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790124948), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		valueBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Default, true, 2L);
 		UI = true;
 	}
@@ -181,7 +181,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 	}
 	private bool LoadNotifications(string key)
 	{
-		long mode = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), key, true);
+		long mode = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key, true);
 		// A mode of 0 means nothing is stored under this key. Callers decide the final checkbox
 		// state.
 		ChkSchedDisableNotifs.Checked = (mode != 0L);
@@ -241,7 +241,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		PropertyBag values = new PropertyBag();
 		foreach (long id in ids)
 		{
-			values = ExtControls.DBIO.ute(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
+			values = ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
 			// Rows whose stored id is 0 or missing are skipped, so a mode can load fewer rows than
 			// its id list.
 			if (ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790130971)), 0L) > 0L)
@@ -258,8 +258,8 @@ public sealed class EntryEditorForm3 : PersistentForm
 		if (typeCombo.GetSelectedKey() == 3L) if (!valueBox.lti()) return;
 		// Duplicate checks pass UserID so that the entry being edited is not counted against
 		// itself.
-		if (!ExtControls.DBIO.uum(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Notify)) return;
-		if (!ExtControls.DBIO.uum(valueBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), UserID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Notify)) return;
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Notify)) return;
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), UserID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Notify)) return;
 		// Fields are copied from the controls only for new entries. For an existing entry
 		// GBoxEquipments is disabled (see LoadEntry), so Update writes back the values that Load
 		// read.
@@ -288,7 +288,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		}
 		// All stored notification rows for this entry are deleted first. If notifications are
 		// turned off, nothing is re-inserted, which leaves the entry with none.
-		ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), StringTable.GetString(-1790124111) + entry.Id.ToString(), true);
+		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790124111) + entry.Id.ToString(), true);
 		if (!ChkSchedDisableNotifs.Checked)
 		{
 			PropertyBag rowValues = new PropertyBag();
@@ -302,11 +302,11 @@ public sealed class EntryEditorForm3 : PersistentForm
 				rowValues.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(rw.Cells[StringTable.GetString(-1790131005)].Value)));
 				rowValues.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(rw.Cells[StringTable.GetString(-1790357967)].Value, 0L));
 				// Each grid row is inserted as its own record tied to entry.Id.
-				ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), rowValues, true);
+				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), rowValues, true);
 			}
 		}
 		// A timestamp is written after every save.
-		ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+		ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
 		DialogResult = DialogResult.OK;
 		Close();
 	}
@@ -315,12 +315,12 @@ public sealed class EntryEditorForm3 : PersistentForm
 		if (typeCombo.GetSelectedKey() == 3L)
 		{
 			unitLabel.Text = StringTable.GetString(-1790124042);
-			unitCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790124067), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			unitCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790124067), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		}
 		else
 		{
 			unitLabel.Text = StringTable.GetString(-1790124274);
-			unitCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790124203), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			unitCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790124203), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		}
 	}
 	protected override void Dispose(bool disposing)
@@ -414,7 +414,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		this.nameBox.lso(string.Empty);
 		this.nameBox.Size = new System.Drawing.Size(287, 21);
 		this.nameBox.TabIndex = 1;
-		this.nameBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.uum(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Silent); } );
+		this.nameBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Silent); } );
 		// 
 		// noteBox
 		// 
@@ -474,7 +474,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		this.valueBox.lso(string.Empty);
 		this.valueBox.Size = new System.Drawing.Size(125, 21);
 		this.valueBox.TabIndex = 3;
-		this.valueBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.uum(valueBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), UserID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Silent); } );
+		this.valueBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), UserID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Silent); } );
 		// 
 		// valueLabel
 		// 

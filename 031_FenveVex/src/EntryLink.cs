@@ -44,7 +44,7 @@ public sealed class EntryLink {
 					continue;
 				}
 
-				object[] dates = global::ExtControls.DBIO.urr(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790355803) + taxIds[num] + StringTable.GetString(-1790355736), StringTable.GetString(-1790366459), true);
+				object[] dates = global::ExtControls.DBIO.urr(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355803) + taxIds[num] + StringTable.GetString(-1790355736), StringTable.GetString(-1790366459), true);
 				if (dates == null) {
 					continue;
 				}
@@ -62,7 +62,7 @@ public sealed class EntryLink {
 			}
 		}
 
-		return global::ExtControls.DBIO.uqk(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790355770), parameters, true);
+		return global::ExtControls.DBIO.UpdateTable(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), parameters, true);
 	}
 
 	private PropertyBag BuildParameters() {
@@ -87,11 +87,11 @@ public sealed class EntryLink {
 		long[] taxIds = Invoice.FindTaxIds(SourceId);
 		if (taxIds != null) {
 			for (long num = 0L; num < taxIds.LongLength; num++) {
-				global::ExtControls.DBIO.uqu(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + taxIds[num] + StringTable.GetString(-1790359269) + TargetId, true);
+				global::ExtControls.DBIO.CountRecordsWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + taxIds[num] + StringTable.GetString(-1790359269) + TargetId, true);
 			}
 		}
 
-		long deleted = global::ExtControls.DBIO.uqu(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + SourceId + StringTable.GetString(-1790359269) + TargetId, true);
+		long deleted = global::ExtControls.DBIO.CountRecordsWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + SourceId + StringTable.GetString(-1790359269) + TargetId, true);
 		if (deleted > 0) {
 			new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790355942) + BuildSummary(true));
 		}
@@ -101,7 +101,7 @@ public sealed class EntryLink {
 
 	public int CountLinks() => ExecuteCount(StringTable.GetString(-1790422913) + SourceId);
 
-	public static long[] GetLinkedIds(long sliGoodsID) => global::ExtControls.DBIO.urk(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790357063) + sliGoodsID + StringTable.GetString(-1790355676), StringTable.GetString(-1790359468), true);
+	public static long[] GetLinkedIds(long sliGoodsID) => global::ExtControls.DBIO.ReadLongValues(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790357063) + sliGoodsID + StringTable.GetString(-1790355676), StringTable.GetString(-1790359468), true);
 
 	public static int CountLinksFor(long lGoodsID) => ExecuteCount(StringTable.GetString(-1790422913) + lGoodsID);
 
@@ -109,12 +109,12 @@ public sealed class EntryLink {
 	/// A reader failure is reported and yields an empty array, never null.
 	/// </summary>
 	public static RecordEntry[] LoadItems(long lGoodsID) {
-		DbCommand command = global::ExtControls.DBIO.upu(StringTable.GetString(-1790357241) + lGoodsID + StringTable.GetString(-1790355676), ref global::ExtControls.DBIO.upi, true);
+		DbCommand command = global::ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790357241) + lGoodsID + StringTable.GetString(-1790355676), ref global::ExtControls.DBIO.MainConnection, true);
 		DbDataReader dbDataReader;
 		try {
 			dbDataReader = DatabaseHelper.ExecuteReader(command);
 		} catch (Exception ex) {
-			global::ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790369598));
+			global::ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790369598));
 			return new RecordEntry[0];
 		}
 
@@ -133,5 +133,5 @@ public sealed class EntryLink {
 	/// <summary>
 	/// The count returned by ura is cast to int.
 	/// </summary>
-	public static int ExecuteCount(string sDbFilter) => (int)global::ExtControls.DBIO.ura(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790355770), sDbFilter, true);
+	public static int ExecuteCount(string sDbFilter) => (int)global::ExtControls.DBIO.CountRecords(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), sDbFilter, true);
 }

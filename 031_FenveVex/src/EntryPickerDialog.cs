@@ -30,7 +30,7 @@ public sealed class EntryPickerDialog : PersistentForm
     public EntryPickerDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.StateId);
     }
 
     private void EntryPickerDialog_Load(object sender, EventArgs e)
@@ -51,13 +51,13 @@ public sealed class EntryPickerDialog : PersistentForm
 
     private void LoadEntry()
     {
-        titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409862), entryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), entryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         FillGrid();
     }
 
     private void FillGrid()
     {
-        DbCommand command = ExtControls.DBIO.CreateCommand(currentQuery, ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(currentQuery, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader;
         try
         {
@@ -89,7 +89,7 @@ public sealed class EntryPickerDialog : PersistentForm
     {
         // Both updates reassign references from entryId to targetId; a failure in the first is
         // reported but does not stop the second.
-        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790015913) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.Connection, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790015913) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(command);
@@ -98,7 +98,7 @@ public sealed class EntryPickerDialog : PersistentForm
         {
             ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
         }
-        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790017122) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.Connection, true);
+        command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790017122) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(command);
@@ -111,14 +111,14 @@ public sealed class EntryPickerDialog : PersistentForm
 
     private bool CanMerge(long targetId)
     {
-        long[] ids = ExtControls.DBIO.GetIdList(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790017076) + entryId.ToString(), StringTable.GetString(-1790399010), true);
+        long[] ids = ExtControls.DBIO.GetIdList(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790017076) + entryId.ToString(), StringTable.GetString(-1790399010), true);
         // A null id list means there is nothing that could clash, so the merge is allowed.
         if (ids == null) return true;
         foreach (long id in ids)
         {
             // Any existing row pairing one of the source's ids with the target blocks the merge,
             // because moving it would create a duplicate.
-            if (ExtControls.DBIO.Count(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + id.ToString() + StringTable.GetString(-1790359269) + targetId.ToString(), true) > 0L) return false;
+            if (ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + id.ToString() + StringTable.GetString(-1790359269) + targetId.ToString(), true) > 0L) return false;
         }
         return true;
     }
@@ -143,7 +143,7 @@ public sealed class EntryPickerDialog : PersistentForm
                 MoveReferences(targetId);
                 // The source entry is deleted only after its references are moved, so no records
                 // point at a missing entry.
-                ExtControls.DBIO.DeleteRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
+                ExtControls.DBIO.DeleteRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
                 DialogResult = DialogResult.OK;
                 Close();
             }

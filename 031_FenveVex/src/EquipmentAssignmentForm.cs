@@ -35,7 +35,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 	public EquipmentAssignmentForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void LoadDocument()
@@ -44,7 +44,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 		docId = ValueConverter.ToInt64(sessionStore.Get(StringTable.GetString(-1790397433)), 0L);
 		f_Tag.Load(docId);
 		lookupBox.TableName = FilterBuilder.ApplyFilter(lookupBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-		lookupBox.Reload(ref ExtControls.DBIO.upi);
+		lookupBox.Reload(ref ExtControls.DBIO.MainConnection);
 		lookupBox.RefreshEnabledState();
 
 		UpdateModeState();
@@ -83,7 +83,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 						// Every goods row starts with the first known location. When the location
 						// list is null, the cell is left empty.
 						row.Cells[StringTable.GetString(-1790303807)].Value = (locations is null ? string.Empty : locations[0]);
-						row.Cells[StringTable.GetString(-1790408242)].Value = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, StringTable.GetString(-1790228330) + item.Cost.ToString(), StringTable.GetString(-1790411313));
+						row.Cells[StringTable.GetString(-1790408242)].Value = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790228330) + item.Cost.ToString(), StringTable.GetString(-1790411313));
 
 						break;
 					}
@@ -108,10 +108,10 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 								string sql = StringTable.GetString(-1790227611);
 								string cnd = StringTable.GetString(-1790224925);
 								string trm = StringTable.GetString(-1790224510);
-								string source = TemplateText.SelectByFormat(ExtControls.DBIO.upj, sql, cnd, trm);
+								string source = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sql, cnd, trm);
 								string sql2 = source + item.Cost.ToString();
 								string fldName = StringTable.GetString(-1790399734);
-								nameCell.Value = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, sql2, fldName);
+								nameCell.Value = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, sql2, fldName);
 							}
 
 							row.Cells[StringTable.GetString(-1790226006)].Value = 0;
@@ -194,7 +194,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 			// A row counts as already posted when an existing stock operation matches this
 			// document's Amount, the row's item id and the chosen date. The row's display name is
 			// collected for the error message.
-			if (StockOperation.CountWhere(StringTable.GetString(-1790222947) + current.Amount.ToString() + StringTable.GetString(-1790222864) + ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790398552)].Value, 0L).ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(documentDatePicker.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790322017)) > 0)
+			if (StockOperation.CountWhere(StringTable.GetString(-1790222947) + current.Amount.ToString() + StringTable.GetString(-1790222864) + ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790398552)].Value, 0L).ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(documentDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790322017)) > 0)
 				ArrayUtils.Append(ref duplicates, row.Cells[StringTable.GetString(-1790408242)].Value.ToString(), false);
 		}
 
@@ -317,8 +317,8 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 						entry.Save();
 						// The ledger entry for this invoice is deleted first, then the record is
 						// synced. Both run only after the placement entry is saved.
-						MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.upi, invoice.Id);
-						DataSyncHelper.SyncRecord(ref ExtControls.DBIO.upi, invoice.Id);
+						MovementReports.DeleteLedgerEntry(ref ExtControls.DBIO.MainConnection, invoice.Id);
+						DataSyncHelper.SyncRecord(ref ExtControls.DBIO.MainConnection, invoice.Id);
 					}
 				}
 			}

@@ -32,7 +32,7 @@ public sealed class EquipmentEditDialog : PersistentForm
     public EquipmentEditDialog()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connection,
+        AttachState(ref DBIO.MainConnection,
                     AppSettings2.AppContext.SessionId);
     }
 
@@ -51,12 +51,12 @@ public sealed class EquipmentEditDialog : PersistentForm
         // record.
         if (quantity == 0L) quantity = record.Quantity;
 
-        if (DBIO.GetDatabaseKind(ref DBIO.Connection) == DatabaseKind.PostgreSql)
-            modelCombo.Bind(ref DBIO.Connection, StringTable.GetString(-1790133527),
+        if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
+            modelCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790133527),
                      true, true, true,
                      StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         else
-            modelCombo.Bind(ref DBIO.Connection, StringTable.GetString(-1790147301),
+            modelCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790147301),
                      true, true, true,
                      StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 

@@ -124,17 +124,17 @@ public sealed class EquipmentRecordForm : PersistentForm
 		var text = StringTable.GetString(-1790081844);
 		string text2 = StringTable.GetString(-1790081335);
 		string text3 = StringTable.GetString(-1790082961);
-		string query = TemplateText.SelectByFormat(DBIO.DatabaseKind, text, text2, text3);
-		modelCombo.Bind(ref DBIO.Connection, query, true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string query = TemplateText.SelectByFormat(DBIO.ProviderKind, text, text2, text3);
+		modelCombo.Bind(ref DBIO.MainConnection, query, true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		text = StringTable.GetString(-1790079509) + equipmentId + StringTable.GetString(-1790242561);
 		text2 = StringTable.GetString(-1790079011) + equipmentId + StringTable.GetString(-1790080753);
 		text3 = string.Format(StringTable.GetString(-1790080891), equipmentId);
-		query = TemplateText.SelectByFormat(DBIO.DatabaseKind, text, text2, text3);
-		historyCombo.Bind(ref DBIO.Connection, query, false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		query = TemplateText.SelectByFormat(DBIO.ProviderKind, text, text2, text3);
+		historyCombo.Bind(ref DBIO.MainConnection, query, false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		serviceNameBox.Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
 		inventoryNumberBox.Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
 		serialNumberBox.Configure(ValidatedTextBox2.InputKind.Text, false, 13L);
-		contractorCombo.Bind(ref DBIO.Connection, StringTable.GetString(-1790080389), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		contractorCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790080389), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		startDatePicker.SetFormatOptions(false, false);
 		endDatePicker.SetFormatOptions(false, false);
 		quantityBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 12L);
@@ -156,8 +156,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 				Close();
 			}
 		}
-		useSecondaryCode = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380622));
-		usePrimaryCode = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380647));
+		useSecondaryCode = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380622));
+		usePrimaryCode = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380647));
 		primaryCodeBox.Visible = usePrimaryCode;
 		primaryCodeLabel.Visible = usePrimaryCode;
 		secondaryCodeBox.Visible = useSecondaryCode;
@@ -180,8 +180,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 			notesLabel.Top = codesGroup.Top;
 			notesBox.Top = codesGroup.Top + notesLabel.Height + 1;
 		}
-		secondaryCodeLocked = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380667));
-		primaryCodeLocked = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380557));
+		secondaryCodeLocked = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380667));
+		primaryCodeLocked = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380557));
 		// A locked code stays visible but cannot be edited; it changes only through EditCodes.
 		primaryCodeBox.Enabled = usePrimaryCode && !primaryCodeLocked;
 		primaryCodeLabel.Enabled = usePrimaryCode && !primaryCodeLocked;
@@ -279,7 +279,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			serialNumberBox.SetInitialText(equipmentRecord.Address);
 			notesBox.SetInitialText(equipmentRecord.Code);
 			contractorCombo.SetCurrentKey(equipmentRecord.Status);
-			historyCombo.SetCurrentKey(DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
+			historyCombo.SetCurrentKey(DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
 			if (usePrimaryCode && !isCopy)
 			{
 				primaryCodeBox.SetInitialText(equipmentRecord.Variant);
@@ -301,10 +301,10 @@ public sealed class EquipmentRecordForm : PersistentForm
 				// code fields are left blank above so they are not duplicated.
 				equipmentId = 0L;
 			}
-			DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
 		}
 		if (equipmentId == 0L)
 		{
@@ -325,7 +325,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			return code;
 		}
 		string text = code;
-		string text2 = DBIO.GetSetting(ref DBIO.Connection, StringTable.GetString(-1790123032));
+		string text2 = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790123032));
 		if (text2 == StringTable.GetString(-1790077877) || text2 == StringTable.GetString(-1790270070) || text2 == StringTable.GetString(-1790269973) || text2 == StringTable.GetString(-1790270007))
 		{
 			// Every known separator is stripped first, so reformatting an already formatted code
@@ -360,7 +360,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			}
 		}
 		// Case conversion is a separate setting, applied whether or not separators were changed.
-		string text4 = DBIO.GetSetting(ref DBIO.Connection, StringTable.GetString(-1790123011));
+		string text4 = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790123011));
 		if (text4 == StringTable.GetString(-1790270169))
 		{
 			text = text.ToUpper();
@@ -374,7 +374,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void FormatCodeBox(object sender, EventArgs e)
 	{
 		codeBox.Text = FormatCode(codeBox.Text);
-		DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
+		DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
 	}
 	private void SaveClick(object sender, EventArgs e)
 	{
@@ -392,27 +392,27 @@ public sealed class EquipmentRecordForm : PersistentForm
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790181344), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790181344), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790181297), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790181297), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180416), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180416), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (usePrimaryCode && !DBIO.CheckUnique(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (usePrimaryCode && !DBIO.ValidateTextInputWithPrompt(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (useSecondaryCode && !DBIO.CheckUnique(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (useSecondaryCode && !DBIO.ValidateTextInputWithPrompt(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077086), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077086), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
@@ -496,7 +496,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			DateTime value2 = default(DateTime);
 			// A query result that is empty skips this check. A non-empty result must parse as a
 			// date or DateTime.Parse throws.
-			string text = DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
+			string text = DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
 			if (!string.IsNullOrEmpty(text))
 			{
 				value2 = DateTime.Parse(text);
@@ -562,13 +562,13 @@ public sealed class EquipmentRecordForm : PersistentForm
 		// Recalculation runs only for an existing record whose history link changed.
 		if (historyCombo.HasSelectionChanged() && equipmentId != 0L)
 		{
-			ContractRecalculator.RecalculateByGroup(ref DBIO.Connection, equipmentId);
+			ContractRecalculator.RecalculateByGroup(ref DBIO.MainConnection, equipmentId);
 		}
 		// This timestamp setting is written whenever a history entry is involved in any way,
 		// including an unchanged link.
 		if (historyCombo.CurrentKey != 0L || historyCombo.HasSelectionChanged() || historyCombo.GetSelectedKey() != 0L)
 		{
-			DBIO.SetSetting(ref DBIO.Connection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+			DBIO.SetSetting(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 		}
 		// With copy checked, a record with no history link opens a new booking dialog; a record
 		// that has one goes through the code editor instead.
@@ -748,7 +748,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		{
 			serialNumberBox.MarkInvalid();
 		}
-		DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+		DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 	}
 	private void SerialFromInventoryClick(object sender, EventArgs e)
 	{
@@ -767,7 +767,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void NextSerialClick(object sender, EventArgs e)
 	{
 		// Existing serial values are passed in so the generated code avoids them.
-		string[] items = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+		string[] items = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 		serialNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232290), ref items);
 	}
 	private void AddOneMonthClick(object sender, EventArgs e)
@@ -797,10 +797,10 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void LoadHistoryValues()
 	{
 		long num = historyCombo.GetSelectedKey();
-		historySecondaryCodeBox.SetInitialText(DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
-		historyServiceNameBox.SetInitialText(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
-		historyCodeBox.SetInitialText(FormatCode(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
-		historyPrimaryCodeBox.SetInitialText(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
+		historySecondaryCodeBox.SetInitialText(DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
+		historyServiceNameBox.SetInitialText(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
+		historyCodeBox.SetInitialText(FormatCode(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
+		historyPrimaryCodeBox.SetInitialText(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
 		// Pending copy items are rebuilt from scratch on each history load; the comparisons below
 		// add back only the fields that still differ.
 		pendingDiffItems.Clear();
@@ -817,7 +817,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		if (index == -1)
 		{
 			long typ = modelCombo.GetSelectedKey();
-			long num = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+			long num = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 			bool f = (typ == 0L || num == 0L || typ == num) ? true : false;
 			ShowDifference(index, f, LocalizedResources.GetBitmap82());
 			return;
@@ -908,8 +908,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryAvailability()
 	{
-		long num = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
-		bool num2 = DBIO.GetFieldBool(ref DBIO.Connection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
+		long num = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
+		bool num2 = DBIO.GetFieldBool(ref DBIO.MainConnection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
 		historyGroup.Enabled = num2;
 		historyIdentificationGroup.Enabled = num2;
 		historyCodesGroup.Enabled = num2;
@@ -1062,11 +1062,11 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryModelClick(object sender, EventArgs e)
 	{
-		string currentGroupName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string currentModelName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		long historyModelId = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
-		string historyGroupName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string historyModelName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790400947), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentGroupName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentModelName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		long historyModelId = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		string historyGroupName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string historyModelName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790400947), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		if (MessageService.AskYesNoWarningWithCaption(StringTable.GetString(-1790075276) + historySecondaryCodeBox.Text + StringTable.GetString(-1790076437) + historyGroupName + StringTable.GetString(-1790408778) + historyModelName + StringTable.GetString(-1790076426) + currentGroupName + StringTable.GetString(-1790408778) + currentModelName + StringTable.GetString(-1790076473), StringTable.GetString(-1790150627)) != DialogResult.No)
 		{
 			Contact contact = new Contact();
@@ -1422,7 +1422,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		randomSerialItem.Size = new System.Drawing.Size(356, 22);
 		randomSerialItem.Text = StringTable.GetString(-1790126397);
 		randomSerialItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			string[] items = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+			string[] items = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 			serialNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232290), ref items);
 		});
 		identificationGroup.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1467,7 +1467,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		serviceNameBox.Size = new System.Drawing.Size(211, 21);
 		serviceNameBox.TabIndex = 1;
 		serviceNameBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(serviceNameBox));
 		});
 		serialNumberBox.AcceptsReturn = true;
@@ -1490,7 +1490,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			{
 				serialNumberBox.MarkInvalid();
 			}
-			DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 		});
 		inventoryNumberBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		inventoryNumberBox.SetHintLabel(null);
@@ -1501,7 +1501,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		inventoryNumberBox.Size = new System.Drawing.Size(241, 21);
 		inventoryNumberBox.TabIndex = 7;
 		inventoryNumberBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
 		});
 		codeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		codeBox.SetHintLabel(null);
@@ -1620,7 +1620,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		primaryCodeBox.Size = new System.Drawing.Size(211, 21);
 		primaryCodeBox.TabIndex = 1;
 		primaryCodeBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(primaryCodeBox));
 		});
 		secondaryCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
@@ -1633,7 +1633,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		secondaryCodeBox.Size = new System.Drawing.Size(231, 21);
 		secondaryCodeBox.TabIndex = 4;
 		secondaryCodeBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(secondaryCodeBox));
 		});
 		notesBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1933,7 +1933,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		selectHistoryModelItem.Size = new System.Drawing.Size(445, 22);
 		selectHistoryModelItem.Text = StringTable.GetString(-1790075744);
 		selectHistoryModelItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			modelCombo.SelectKey(DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
+			modelCombo.SelectKey(DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
 			LoadHistoryValues();
 		});
 		updateHistoryModelItem.Image = LocalizedResources.GetBitmap11();

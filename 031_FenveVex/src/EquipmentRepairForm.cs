@@ -81,7 +81,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 	public EquipmentRepairForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
 	}
 
 	private void OnFormLoad(object e, System.EventArgs f)
@@ -108,9 +108,9 @@ public sealed class EquipmentRepairForm : PersistentForm
 		}
 		Text = ((operationId == 0 || isCopy) ? StringTable.GetString(-1790305835) : StringTable.GetString(-1790304676));
 		priceBox.ConfigureInput(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
-		equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		contractorCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		contractorCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		durationPanel.Configure(0, 100, 10);
 		// When the movement report period is closed, the form still opens but saving is disabled;
 		// SaveOperation repeats this check.
@@ -194,7 +194,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		{
 			text = StringTable.GetString(-1790423200) + text + StringTable.GetString(-1790397752);
 		}
-		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), isClear: false, StringTable.GetString(-1790395236));
+		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), isClear: false, StringTable.GetString(-1790395236));
 		// The list opens only when the filter box raised the event, not when the date picker
 		// triggered a reload.
 		equipmentCombo.ShowDropDown(e == filterBox);
@@ -210,7 +210,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		// Checks are ordered cheapest first and stop at the first failure; nothing is written
 		// unless all pass, including the period check on the date with operationId 0 for a new
 		// record.
-		if (!MovementReports.IsOpen(-5L) || !saveButton.Enabled || !equipmentCombo.ValidateSelection() || !contractorCombo.ValidateSelection() || !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, repairDatePicker.Value, 23L, operationId, true) || !durationPanel.IsValid())
+		if (!MovementReports.IsOpen(-5L) || !saveButton.Enabled || !equipmentCombo.ValidateSelection() || !contractorCombo.ValidateSelection() || !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, repairDatePicker.Value, 23L, operationId, true) || !durationPanel.IsValid())
 		{
 			return;
 		}
@@ -236,7 +236,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			operation.RepairId = repairId;
 			operation.Comment = notesBox.Text;
 			operation.Date = repairDatePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.FromObjectId, operation.Date);
+			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
 			operation.Quantity = double.Parse(priceBox.Text);
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Cost = durationPanel.GetValue();
@@ -256,11 +256,11 @@ public sealed class EquipmentRepairForm : PersistentForm
 			}
 			// These follow-up updates run only after the operation exists, keyed by its Id, and
 			// end with recalculating movements for the selected equipment.
-			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-			Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, equipmentCombo.GetSelectedKey());
+			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+			Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -560,7 +560,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		repairDatePicker.TabIndex = 91;
 		repairDatePicker.ValueChanged += delegate(object sender, System.EventArgs args)
 		{
-			employeeCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752));
+			employeeCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752));
 			FilterEquipment(this, args);
 		};
 		equipmentIcon.Image = LocalizedResources.GetBitmap136();

@@ -134,7 +134,7 @@ public sealed class ExpenseForm : PersistentForm
 	public ExpenseForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
 	}
 
 	#region Form events
@@ -157,8 +157,8 @@ public sealed class ExpenseForm : PersistentForm
 
 	private void ClearTables()
 	{
-		DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790385365), true);
-		DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790284994), StringTable.GetString(-1790285033), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790385365), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790284994), StringTable.GetString(-1790285033), true);
 	}
 
 	/// <summary>
@@ -262,8 +262,8 @@ public sealed class ExpenseForm : PersistentForm
 		string select = StringTable.GetString(-1790284951) + id.ToString();
 		string from = StringTable.GetString(-1790283760) + id.ToString();
 		string where = StringTable.GetString(-1790281503) + id.ToString();
-		string sql = TemplateText.SelectByFormat(DBIO.Dialect, select, from, where);
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		string sql = TemplateText.SelectByFormat(DBIO.ProviderKind, select, from, where);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 		if (reader.Read())
 		{
@@ -405,7 +405,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 
 		long scheduled = 0L;
-		if (includeReservedCheckBox.Checked) scheduled = DBIO.QueryLong(ref DBIO.Connection, StringTable.GetString(-1790295883) + id.ToString(), StringTable.GetString(-1790295967));
+		if (includeReservedCheckBox.Checked) scheduled = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790295883) + id.ToString(), StringTable.GetString(-1790295967));
 		long perUnit = DbRecord.GetQuantityById(id);
 		long total = reserved + scheduled * perUnit;
 		// Counts down so every call gets a positive unit; ConsumeUnit ignores the unit value
@@ -434,7 +434,7 @@ public sealed class ExpenseForm : PersistentForm
 		// was.
 		if (items[0].Rate == 0.0 || items[0].Rate == -1.0) return;
 		long scheduled = 0L;
-		if (includeReservedCheckBox.Checked) scheduled = DBIO.QueryLong(ref DBIO.Connection, StringTable.GetString(-1790295883) + id.ToString(), StringTable.GetString(-1790295967));
+		if (includeReservedCheckBox.Checked) scheduled = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790295883) + id.ToString(), StringTable.GetString(-1790295967));
 		// remaining starts at long.MaxValue and counts down once per unit consumed, so
 		// long.MaxValue - remaining is the number of units added; e.g. 7 loop passes leave
 		// remaining = MaxValue - 7.
@@ -478,7 +478,7 @@ public sealed class ExpenseForm : PersistentForm
 
 		string sql = StringTable.GetString(-1790295958);
 		sql = FilterBuilder.ApplyFilter(sql, StringTable.GetString(-1790295274), string.Empty, AppSettings2.AppContext);
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader = null;
 		try
 		{
@@ -486,7 +486,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return false;
 		}
 		while (reader.Read())
@@ -554,8 +554,8 @@ public sealed class ExpenseForm : PersistentForm
 		string select = StringTable.GetString(-1790295385);
 		string where = StringTable.GetString(-1790293959);
 		string group = StringTable.GetString(-1790291073);
-		string sql = TemplateText.SelectByFormat(DBIO.Dialect, select, where, group);
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		string sql = TemplateText.SelectByFormat(DBIO.ProviderKind, select, where, group);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader;
 		try
 		{
@@ -563,7 +563,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return false;
 		}
 		while (reader.Read())
@@ -627,7 +627,7 @@ public sealed class ExpenseForm : PersistentForm
 		string select = StringTable.GetString(-1790204897);
 		string where = StringTable.GetString(-1790205323);
 		string condition = StringTable.GetString(-1790200514);
-		command.CommandText = TemplateText.SelectByFormat(DBIO.Dialect, select, where, condition);
+		command.CommandText = TemplateText.SelectByFormat(DBIO.ProviderKind, select, where, condition);
 		DbDataReader reader;
 		try
 		{
@@ -635,7 +635,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return new long[0];
 		}
 
@@ -654,7 +654,7 @@ public sealed class ExpenseForm : PersistentForm
 	{
 		string sql = StringTable.GetString(-1790197942);
 		sql = FilterBuilder.ApplyFilter(sql, StringTable.GetString(-1790295274), string.Empty, AppSettings2.AppContext);
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader;
 		try
 		{
@@ -662,7 +662,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return false;
 		}
 		while (reader.Read())
@@ -702,7 +702,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return new long[0];
 		}
 		long[] result = new long[0];
@@ -721,7 +721,7 @@ public sealed class ExpenseForm : PersistentForm
 	private bool LoadHistoryItems()
 	{
 		string sql = StringTable.GetString(-1790198904);
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.Connection, sql, true, true);
+		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, sql, true, true);
 		for (int r = 0; r < rows.Length; r++)
 		{
 			ExpenseForm.LineItem item = default(ExpenseForm.LineItem);
@@ -772,7 +772,7 @@ public sealed class ExpenseForm : PersistentForm
 		long[] result = new long[0];
 
 		string sql = StringTable.GetString(-1790198904);
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.Connection, sql, true, true);
+		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, sql, true, true);
 		for (int i = 0; i < rows.Length; i++)
 		{
 			DateTime? paidOn = Invoice.LoadPaidOnWith(command, ValueConverter.ToInt64(rows[i].Get(StringTable.GetString(-1790386162)), 0L));
@@ -787,9 +787,9 @@ public sealed class ExpenseForm : PersistentForm
 		string select = StringTable.GetString(-1790212614);
 		string where = StringTable.GetString(-1790212021);
 		string group = StringTable.GetString(-1790187683);
-		string sql = TemplateText.SelectByFormat(DBIO.Dialect, select, where, group);
+		string sql = TemplateText.SelectByFormat(DBIO.ProviderKind, select, where, group);
 
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader;
 		try
 		{
@@ -797,7 +797,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return false;
 		}
 		while (reader.Read())
@@ -869,7 +869,7 @@ public sealed class ExpenseForm : PersistentForm
 		string select = StringTable.GetString(-1790182122);
 		string where = StringTable.GetString(-1790197308);
 		string condition = StringTable.GetString(-1790191930);
-		command.CommandText = TemplateText.SelectByFormat(DBIO.Dialect, select, where, condition);
+		command.CommandText = TemplateText.SelectByFormat(DBIO.ProviderKind, select, where, condition);
 		DbDataReader reader;
 		try
 		{
@@ -877,7 +877,7 @@ public sealed class ExpenseForm : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			DBIO.ReportError(ex, true, StringTable.GetString(-1790295188));
+			DBIO.HandleError(ex, true, StringTable.GetString(-1790295188));
 			return new long[0];
 		}
 		long[] result = new long[0];
@@ -893,7 +893,7 @@ public sealed class ExpenseForm : PersistentForm
 
 	private long[] LoadEntryIds()
 	{
-		return DBIO.QueryIds(ref DBIO.Connection, StringTable.GetString(-1790237101), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790237101), StringTable.GetString(-1790399220), true);
 	}
 
 	private void AddMissingItems()
@@ -914,7 +914,7 @@ public sealed class ExpenseForm : PersistentForm
 			item.IsBase = false;
 			item.Blocked = 0L;
 			item.SourceId = 0L;
-			item.Scheduled = DBIO.QueryLong(ref DBIO.Connection, StringTable.GetString(-1790238309) + id.ToString(), StringTable.GetString(-1790295967));
+			item.Scheduled = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790238309) + id.ToString(), StringTable.GetString(-1790295967));
 			// A rate of -1 marks "no usage known", so UpdateState shows these lines as empty.
 			item.Rate = -1.0;
 			lineItems.Add(id, item);
@@ -923,8 +923,8 @@ public sealed class ExpenseForm : PersistentForm
 
 	private static long FindIncomeCategory(long id)
 	{
-		long category = DBIO.QueryLong(
-			ref DBIO.Connection,
+		long category = DBIO.GetLongScalar(
+			ref DBIO.MainConnection,
 			StringTable.GetString(-1790238432) + id.ToString() +
 			StringTable.GetString(-1790302472) + ValueConverter.ToInt64(OperationType.Income, 0L).ToString() +
 			StringTable.GetString(-1790238435),
@@ -1020,7 +1020,7 @@ public sealed class ExpenseForm : PersistentForm
 	public void LoadCategories()
 	{
 		categories.Clear();
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.Connection, StringTable.GetString(-1790238389), false, true);
+		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, StringTable.GetString(-1790238389), false, true);
 
 		ExpenseForm.CategoryInfo value = default(ExpenseForm.CategoryInfo);
 		value.Id = 0L;
@@ -1051,7 +1051,7 @@ public sealed class ExpenseForm : PersistentForm
 	{
 		foreach (long id in lineStates.Keys)
 		{
-			DbCommand command = DBIO.CreateCommand(StringTable.GetString(-1790238491) + id.ToString(), ref DBIO.Connection, true);
+			DbCommand command = DBIO.CreateCommand(StringTable.GetString(-1790238491) + id.ToString(), ref DBIO.MainConnection, true);
 			DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 			if (reader.Read())
 			{
@@ -1213,7 +1213,7 @@ public sealed class ExpenseForm : PersistentForm
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790398552), values.Get(StringTable.GetString(-1790398552)));
 			keys.Put(StringTable.GetString(-1790379693), values.Get(StringTable.GetString(-1790379693)));
-			DBIO.Upsert(ref DBIO.Connection, StringTable.GetString(-1790237992), keys, values, true);
+			DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790237992), keys, values, true);
 			UpdateTotal();
 		}
 		handlingEdit = true;
@@ -1378,7 +1378,7 @@ public sealed class ExpenseForm : PersistentForm
 				mainGrid.Columns[mainGrid.ColumnCount - 1].Visible = category.Active;
 			}
 
-			DbCommand command = DBIO.CreateCommand(StringTable.GetString(-1790238155) + key.ToString() + StringTable.GetString(-1790238138), ref DBIO.Connection, true);
+			DbCommand command = DBIO.CreateCommand(StringTable.GetString(-1790238155) + key.ToString() + StringTable.GetString(-1790238138), ref DBIO.MainConnection, true);
 			DbDataReader reader = DatabaseHelper.ExecuteReader(command);
 			Dictionary<long, double> defaultPrices = new Dictionary<long, double>();
 			while (reader.Read())
@@ -1387,7 +1387,7 @@ public sealed class ExpenseForm : PersistentForm
 			}
 			reader.Close();
 
-			command = DBIO.CreateCommand(StringTable.GetString(-1790235213) + key.ToString() + StringTable.GetString(-1790365028), ref DBIO.Connection, true);
+			command = DBIO.CreateCommand(StringTable.GetString(-1790235213) + key.ToString() + StringTable.GetString(-1790365028), ref DBIO.MainConnection, true);
 			reader = DatabaseHelper.ExecuteReader(command);
 			Dictionary<long, double> prices = new Dictionary<long, double>();
 			while (reader.Read())
@@ -1534,7 +1534,7 @@ public sealed class ExpenseForm : PersistentForm
 	/// </summary>
 	private long SaveSelection()
 	{
-		long id = DBIO.GetMaxValue(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty) - 2L;
+		long id = DBIO.GetMaxValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty) - 2L;
 		foreach (DataGridViewRow row in mainGrid.Rows)
 		{
 			DataGridViewCellCollection cells = row.Cells;
@@ -1563,12 +1563,12 @@ public sealed class ExpenseForm : PersistentForm
 			record.Set(StringTable.GetString(-1790321886), ValueConverter.ToDouble(cells[StringTable.GetString(-1790238008) + categoryId.ToString()].Value, 0.0));
 			record.Set(StringTable.GetString(-1790398552), cells[StringTable.GetString(-1790398552)].Value);
 			record.Set(StringTable.GetString(-1790426014), sideCells[StringTable.GetString(-1790237869)].Value);
-			DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790284994), record, true);
+			DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790284994), record, true);
 		}
 		PropertyBag header = new PropertyBag();
 		header.Set(StringTable.GetString(-1790399220), id);
 		header.Set(StringTable.GetString(-1790379590), DateTime.Today);
-		DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790393228), header, true);
+		DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
 		return id;
 	}
 
@@ -1579,7 +1579,7 @@ public sealed class ExpenseForm : PersistentForm
 	/// </summary>
 	private void OnFillSelected(object sender, EventArgs e)
 	{
-		long firstId = DBIO.GetNextValue(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		long firstId = DBIO.GetNextValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 
 		long[] handled = new long[0];
 		long[] skipped = new long[0];
@@ -1611,8 +1611,8 @@ public sealed class ExpenseForm : PersistentForm
 			int index = Array.IndexOf<long>(handled, categoryId);
 			if (index < 0)
 			{
-				long existing = DBIO.QueryLong(ref DBIO.Connection,
-					StringTable.GetString(-1790235339) + categoryId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DateTime.Today, DBIO.Dialect),
+				long existing = DBIO.GetLongScalar(ref DBIO.MainConnection,
+					StringTable.GetString(-1790235339) + categoryId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DateTime.Today, DBIO.ProviderKind),
 					StringTable.GetString(-1790399220));
 				if (existing > 0L)
 				{
@@ -1623,8 +1623,8 @@ public sealed class ExpenseForm : PersistentForm
 					}
 					else
 					{
-						DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790235411) + existing.ToString(), true);
-						DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790393263), StringTable.GetString(-1790235402) + existing.ToString(), true);
+						DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790235411) + existing.ToString(), true);
+						DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790235402) + existing.ToString(), true);
 					}
 				}
 				ArrayUtils.Append<long>(ref handled, categoryId, false);
@@ -1639,7 +1639,7 @@ public sealed class ExpenseForm : PersistentForm
 				header.Set(StringTable.GetString(-1790379590), DateTime.Today);
 				header.Set(StringTable.GetString(-1790397200), string.Empty);
 				header.Set(StringTable.GetString(-1790379624), StringTable.GetString(-1790266328));
-				DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790393228), header, true);
+				DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
 				added++;
 			}
 			if (Array.IndexOf<long>(skipped, categoryId) >= 0)
@@ -1681,8 +1681,8 @@ public sealed class ExpenseForm : PersistentForm
 
 	private void ShowEntryCount(long id)
 	{
-		string sql = StringTable.GetString(-1790235584) + TemplateText.FormatDateOnly(DateTime.Today, DBIO.Dialect) + StringTable.GetString(-1790234841) + id.ToString();
-		long value = DBIO.QueryLong(ref DBIO.Connection, sql, StringTable.GetString(-1790234760));
+		string sql = StringTable.GetString(-1790235584) + TemplateText.FormatDateOnly(DateTime.Today, DBIO.ProviderKind) + StringTable.GetString(-1790234841) + id.ToString();
+		long value = DBIO.GetLongScalar(ref DBIO.MainConnection, sql, StringTable.GetString(-1790234760));
 		countLabel.Text = StringTable.GetString(-1790234807) + value.ToString();
 	}
 
@@ -1691,7 +1691,7 @@ public sealed class ExpenseForm : PersistentForm
 		paymentsGrid.RowCount = 0;
 
 		string sql = StringTable.GetString(-1790234912) + id.ToString();
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader;
 		try
 		{
@@ -1718,7 +1718,7 @@ public sealed class ExpenseForm : PersistentForm
 	{
 		entriesGrid.RowCount = 0;
 		string sql = StringTable.GetString(-1790236177) + id.ToString();
-		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.Connection, true);
+		DbCommand command = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
 		DbDataReader reader;
 		try
 		{
@@ -2049,7 +2049,7 @@ public sealed class ExpenseForm : PersistentForm
 				}
 			}
 		}
-		DBIO.Execute(ref DBIO.Connection,
+		DBIO.Execute(ref DBIO.MainConnection,
 			string.Concat(StringTable.GetString(-1790236115), category.Active ? StringTable.GetString(-1790236134) : StringTable.GetString(-1790236146), StringTable.GetString(-1790407894), id.ToString()),
 			true, null);
 
@@ -2070,7 +2070,7 @@ public sealed class ExpenseForm : PersistentForm
 		category.Active = false;
 		categories[id] = category;
 
-		DBIO.Execute(ref DBIO.Connection, string.Concat(StringTable.GetString(-1790236057), id.ToString()), true, null);
+		DBIO.Execute(ref DBIO.MainConnection, string.Concat(StringTable.GetString(-1790236057), id.ToString()), true, null);
 		RefreshCategoryList();
 		foreach (DataGridViewRow row in sideGrid.Rows)
 		{
@@ -2842,7 +2842,7 @@ public sealed class ExpenseForm : PersistentForm
 				lineStates.Remove(id);
 				lineItems.RemoveKey(id);
 				ArrayUtils.RemoveAt<long>(ref entryIds, Array.IndexOf<long>(entryIds, id));
-				DBIO.Execute(ref DBIO.Connection, StringTable.GetString(-1790233296) + id.ToString(), true, null);
+				DBIO.Execute(ref DBIO.MainConnection, StringTable.GetString(-1790233296) + id.ToString(), true, null);
 			}
 			rowIndexById.Clear();
 			foreach (DataGridViewRow row in mainGrid.Rows)

@@ -229,7 +229,7 @@ public sealed class StoredRecord4
 
     public StoredRecord4 LoadById(long id)
     {
-        return LoadById(ref ExtControls.DBIO.Connection, id);
+        return LoadById(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public StoredRecord4 LoadById(ref System.Data.Common.DbConnection connection, long id)
@@ -261,7 +261,7 @@ public sealed class StoredRecord4
             UpdatedAt = System.DateTime.Now;
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), values, updateOption);
+        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, updateOption);
         // The non-short-circuit & still evaluates both operands. Because both are plain bools that
         // have already been computed, this behaves the same as &&. A log entry is written only
         // when the update succeeded and the caller asked for logging.
@@ -277,7 +277,7 @@ public sealed class StoredRecord4
         // The summary has to be built before the delete runs, because DescribeChanges(false)
         // reloads the stored row and that row is gone afterwards.
         string description = DescribeChanges(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), Id, false, deleteOption);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), Id, false, deleteOption);
         if (deleted)
         {
             new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372833) + description);
@@ -298,7 +298,7 @@ public sealed class StoredRecord4
         values.Set(StringTable.GetString(-1790395346), System.DateTime.Now);
         // The inserted id is narrowed to int. Any value of zero or below counts as a failed
         // insert, and no log entry is written for it.
-        int newId = (int)ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), values, StringTable.GetString(-1790399220), true);
+        int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, StringTable.GetString(-1790399220), true);
         if (newId > 0 & writeLog)
         {
             new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790371966) + description);
@@ -308,7 +308,7 @@ public sealed class StoredRecord4
 
     public static string GetOwner(long id)
     {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -338,77 +338,77 @@ public sealed class StoredRecord4
 
     public static string BuildSearchText(long id)
     {
-        return BuildSearchText(ref ExtControls.DBIO.Connection, id);
+        return BuildSearchText(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static long GetDuration(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.ReadLong(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394404), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394404), StringTable.GetString(-1790399220));
     }
 
     public static long GetDuration(long id)
     {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394404), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394404), StringTable.GetString(-1790399220));
     }
 
     public static long GetSize(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.ReadLong(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
     }
 
     public static long GetSize(long id)
     {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
     }
 
     public static string GetSummary(long id)
     {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394525), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394525), StringTable.GetString(-1790399220));
     }
 
     public static string GetCategory(long id)
     {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395132), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395132), StringTable.GetString(-1790399220));
     }
 
     public static string GetNotes(long id)
     {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
     }
 
     public static string GetNotes(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.ReadString(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
     }
 
     public static long GetQuantity(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.ReadLong(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394579), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394579), StringTable.GetString(-1790399220));
     }
 
     public static long GetQuantity(long id)
     {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394579), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394579), StringTable.GetString(-1790399220));
     }
 
     public static long GetRevision(long id)
     {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394607), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394607), StringTable.GetString(-1790399220));
     }
 
     public static long GetRecordNumber(ref System.Data.Common.DbConnection connection, long id)
     {
-        return ExtControls.DBIO.ReadLong(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
     }
 
     public static long GetRecordNumber(long id)
     {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220));
     }
 
     public static bool CheckActive(long id)
     {
-        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394554), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394554), StringTable.GetString(-1790399220));
     }
 
     public static long FindIdByName(string name)
@@ -417,22 +417,22 @@ public sealed class StoredRecord4
         // containing an apostrophe stays one literal rather than ending it early. A null name
         // stays null and is formatted as empty.
         string condition = string.Format(StringTable.GetString(-1790362982), name == null ? null : name.Replace("'", "''"));
-        return ExtControls.DBIO.FindId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), condition, string.Empty);
+        return ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), condition, string.Empty);
     }
 
     public static int GetRecordCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinId()
     {
-        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountAll()
@@ -445,7 +445,7 @@ public sealed class StoredRecord4
     /// </summary>
     public static int CountMatching(string condition)
     {
-        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400947), condition, true);
+        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), condition, true);
     }
 
     public static int CountMatching(ref System.Data.Common.DbConnection connection, string condition)
@@ -503,7 +503,7 @@ internal sealed class TaskRecord
         // The same int cast as in StoredRecord4.LoadById applies here: Id keeps only the low 32
         // bits of the argument, but the row is read with the full long value.
         Id = (int)id;
-        PropertyBag values = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), id, StringTable.GetString(-1790399220), true);
+        PropertyBag values = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), id, StringTable.GetString(-1790399220), true);
         Status = ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790396571)), 0L);
         Title = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
         Description = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790347175)));
@@ -584,7 +584,7 @@ internal sealed class TaskRecord
             Id = GetNextId();
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), values, true);
+        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
         if (saved)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Update).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), DescribeChanges(true));
@@ -600,7 +600,7 @@ internal sealed class TaskRecord
     public int Insert(bool writeLog)
     {
         string description = DescribeChanges(false);
-        int newId = (int)ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), ToValues(), StringTable.GetString(-1790399220), true);
+        int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), ToValues(), StringTable.GetString(-1790399220), true);
         if (newId > 0 & writeLog)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Insert).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
@@ -611,7 +611,7 @@ internal sealed class TaskRecord
     public bool Delete(bool deleteOption)
     {
         string description = DescribeChanges(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), Id, false, deleteOption);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), Id, false, deleteOption);
         if (deleted)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Delete).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
@@ -642,17 +642,17 @@ internal sealed class TaskRecord
 
     public static int GetRecordCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinId()
     {
-        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountAll()
@@ -662,6 +662,6 @@ internal sealed class TaskRecord
 
     public static int CountMatching(string condition)
     {
-        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790427004), condition, true);
+        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), condition, true);
     }
 }

@@ -241,10 +241,10 @@ public static class MovementReports
 	{
 		string number;
 		// The query text depends on the database provider, but both branches read the same column.
-		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.Connection) == DatabaseKind.PostgreSql)
-		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790420165) + id.ToString(), StringTable.GetString(-1790399734));
+		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
+		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420165) + id.ToString(), StringTable.GetString(-1790399734));
 		else
-		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790420338) + id.ToString(), StringTable.GetString(-1790399734));
+		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420338) + id.ToString(), StringTable.GetString(-1790399734));
 		return StringTable.GetString(-1790420381) + number;
 	}
 	
@@ -396,7 +396,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790336565));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790336565));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -425,7 +425,7 @@ public static class MovementReports
 	public static MovementReports.ReportRow[] CollectIssues(ref System.Data.Common.DbConnection connection, long equipmentId, ref MovementReports.ReportRow[] rows)
 	{
 		long modelId = Invoice.LoadQuantity(equipmentId);
-		long[] slotIds = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
+		long[] slotIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
 		if (rows == null)
 		rows = new MovementReports.ReportRow[0];
 		// This array is created once, before the slot loop. Every slot's query appends to it, and
@@ -446,7 +446,7 @@ public static class MovementReports
 			}
 			catch (System.Exception ex)
 			{
-				ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790336278));
+				ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790336278));
 				// A read failure stops the whole method, not just this slot, so later slots of
 				// this equipment are never examined.
 				return rows;
@@ -607,7 +607,7 @@ public static class MovementReports
 	public static MovementReports.ReportRow[] CollectAllIssues(ref System.Data.Common.DbConnection connection, System.ComponentModel.BackgroundWorker worker, int fromPercent, int toPercent)
 	{
 		MovementReports.ReportRow[] rows = new MovementReports.ReportRow[0];
-		long[] equipmentIds = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
+		long[] equipmentIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
 		int done = 0;
 		foreach (long equipmentId in equipmentIds)
 		{
@@ -622,7 +622,7 @@ public static class MovementReports
 	{
 		MovementReports.ReportRow[] rows = new MovementReports.ReportRow[0];
 		string query = StringTable.GetString(-1790336395);
-		long linkId = ExtControls.DBIO.LookupLong(ref ExtControls.DBIO.Connection, Invoice.TableName, equipmentId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		long linkId = ExtControls.DBIO.LookupLong(ref ExtControls.DBIO.MainConnection, Invoice.TableName, equipmentId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand(query + linkId.ToString() + StringTable.GetString(-1790333488), ref connection, true);
 		System.Data.Common.DbDataReader reader;
 		try
@@ -631,7 +631,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		while (reader.Read())
@@ -662,7 +662,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		while (reader.Read())
@@ -693,7 +693,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -716,7 +716,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		while (reader.Read())
@@ -744,7 +744,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -767,7 +767,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790333581));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790333581));
 			return rows;
 		}
 		while (reader.Read())
@@ -795,7 +795,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790331795));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790331795));
 			return rows;
 		}
 		while (reader.Read())
@@ -825,7 +825,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790331795));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790331795));
 			return rows;
 		}
 		while (reader.Read())
@@ -850,7 +850,7 @@ public static class MovementReports
 	/// </summary>
 	public static void RecalculateMovements(ref System.Data.Common.DbConnection connection, long equipmentId)
 	{
-		ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
+		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
 		long modelId = Invoice.LoadQuantityWith(ref connection, equipmentId);
 		System.Collections.Generic.Dictionary<long, long> limits = new System.Collections.Generic.Dictionary<long, long>();
 		// The notes hold "slot:limit" pairs separated by ';'. For example, "5:100;7:200" gives
@@ -875,7 +875,7 @@ public static class MovementReports
 			// slot 0, which the slot loop never visits.
 			limits[ValueConverter.ToInt64(parts[0], 0L)] = ValueConverter.ToInt64(parts[1], 0L);
 		}
-		long[] slotIds = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
+		long[] slotIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
 		foreach (long slotId in slotIds)
 		{
 			if (slotId == 0L)
@@ -888,7 +888,7 @@ public static class MovementReports
 			{
 				continue;
 			}
-			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
+			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
 			double average = 0d;
 			System.DateTime? lastDate;
 			lastDate = default(System.DateTime?);
@@ -981,14 +981,14 @@ public static class MovementReports
 							// previousDate. Otherwise the slot aborts with code 5.
 							if (!(employeeId == lastEmployeeId))
 							{
-								matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+								matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 								if (matches > 0L)
 								continue;
 								average = -1d;
 								MovementReports.LogRecalcFailure(equipmentId, slotId, 5L, limit);
 								break;
 							}
-							matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+							matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 							// A matching same-day row for this slot means the removal is paired
 							// elsewhere. It is skipped and previousDate, the employee and the
 							// state stay where they were.
@@ -1032,7 +1032,7 @@ public static class MovementReports
 			keys.Put(StringTable.GetString(-1790394819), slotId);
 			// The row is keyed on equipment and slot, so the upsert replaces any failure row that
 			// WriteRecalcLog wrote earlier for the same key.
-			ExtControls.DBIO.Upsert(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790331253), keys, values, true);
+			ExtControls.DBIO.Upsert(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), keys, values, true);
 		}
 	}
 	
@@ -1043,7 +1043,7 @@ public static class MovementReports
 	/// </summary>
 	public static void RecalculateMovementsCommand(System.Data.Common.DbCommand command, long equipmentId)
 	{
-		ExtControls.DBIO.DeleteWhere(command, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
+		ExtControls.DBIO.CountRecordsWhereCommand(command, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
 		long modelId = Invoice.LoadQuantityCommand(command, equipmentId);
 		System.Collections.Generic.Dictionary<long, long> limits = new System.Collections.Generic.Dictionary<long, long>();
 		string notes = ExtControls.DBIO.LookupString(command, StringTable.GetString(-1790400947), modelId, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
@@ -1062,11 +1062,11 @@ public static class MovementReports
 			}
 			limits[ValueConverter.ToInt64(parts[0], 0L)] = ValueConverter.ToInt64(parts[1], 0L);
 		}
-		long[] slotIds = ExtControls.DBIO.QueryIds(command, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
+		long[] slotIds = ExtControls.DBIO.ReadLongValuesCommand(command, StringTable.GetString(-1790336656) + modelId.ToString(), StringTable.GetString(-1790394819), true);
 		System.Data.Common.DbConnection connection = command.Connection;
 		// The database kind is read once here. It only affects how dates are formatted in the
 		// count queries.
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		foreach (long slotId in slotIds)
 		{
 			if (slotId == 0L)
@@ -1078,7 +1078,7 @@ public static class MovementReports
 			{
 				continue;
 			}
-			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
+			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
 			double average = 0d;
 			System.DateTime? lastDate;
 			lastDate = default(System.DateTime?);
@@ -1203,7 +1203,7 @@ public static class MovementReports
 	/// </summary>
 	public static void LogRecalcFailure(long equipmentId, long slotId, long errorCode, long limit)
 	{
-		MovementReports.WriteRecalcLog(ExtControls.DBIO.Connection.CreateCommand(), equipmentId, slotId, errorCode, limit);
+		MovementReports.WriteRecalcLog(ExtControls.DBIO.MainConnection.CreateCommand(), equipmentId, slotId, errorCode, limit);
 	}
 	
 	/// <summary>
@@ -1238,7 +1238,7 @@ public static class MovementReports
 	/// </summary>
 	public static bool RecalculateAllOrSkip(ref System.Data.Common.DbConnection connection, bool stopOnError)
 	{
-		long[] equipmentIds = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
+		long[] equipmentIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
 		foreach (long equipmentId in equipmentIds)
 		{
 			try
@@ -1259,7 +1259,7 @@ public static class MovementReports
 	
 	public static bool RecalculateAllCommand(System.Data.Common.DbCommand command, bool stopOnError)
 	{
-		long[] equipmentIds = ExtControls.DBIO.QueryIds(command, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
+		long[] equipmentIds = ExtControls.DBIO.ReadLongValuesCommand(command, StringTable.GetString(-1790336491), StringTable.GetString(-1790399220), true);
 		foreach (long equipmentId in equipmentIds)
 		{
 			try
@@ -1280,7 +1280,7 @@ public static class MovementReports
 	
 	public static bool HasNoMovements(ref System.Data.Common.DbConnection connection, long id)
 	{
-		long[] ids = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790332199) + id.ToString() + StringTable.GetString(-1790332390), StringTable.GetString(-1790398552), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790332199) + id.ToString() + StringTable.GetString(-1790332390), StringTable.GetString(-1790398552), true);
 		return ids.Length == 0;
 	}
 	
@@ -1301,12 +1301,12 @@ public static class MovementReports
 		long repairId = operation.RepairId;
 		System.DateTime date = operation.Date;
 		System.Data.Common.DbConnection connection = command.Connection;
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		long sequence;
 		if (operation.ExternalId > 0L)
 		{
-			sequence = ExtControls.DBIO.QueryLong(command, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString(), StringTable.GetString(-1790329365));
-			return ExtControls.DBIO.QueryLong(command, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+			sequence = ExtControls.DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString(), StringTable.GetString(-1790329365));
+			return ExtControls.DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 		}
 		else
 		{
@@ -1318,8 +1318,8 @@ public static class MovementReports
 			else
 			{
 				date = System.Convert.ToDateTime(previousDate);
-				sequence = ExtControls.DBIO.QueryLong(command, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329365));
-				return ExtControls.DBIO.QueryLong(command, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+				sequence = ExtControls.DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329365));
+				return ExtControls.DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 			}
 		}
 	}
@@ -1331,17 +1331,17 @@ public static class MovementReports
 		if (!viewName.EndsWith(StringTable.GetString(-1790329728)) && !viewName.EndsWith(StringTable.GetString(-1790329728)))
 		viewName = StringTable.GetString(-1790329720) + viewName + StringTable.GetString(-1790329728);
 		string sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790329698);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 		sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790329813);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 		sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790328923);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 		sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790328868);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 		sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790329115);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 		sql = StringTable.GetString(-1790329712) + viewName + StringTable.GetString(-1790330454);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 	}
 	
 	/// <summary>
@@ -1352,7 +1352,7 @@ public static class MovementReports
 	{
 		string[] commands = new string[4];
 		commands[0] = StringTable.GetString(-1790330716) + id.ToString();
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		if (kind == DatabaseKind.Access)
 		{
 			commands[1] = StringTable.GetString(-1790330002);
@@ -1372,7 +1372,7 @@ public static class MovementReports
 	{
 		string[] commands = new string[4];
 		commands[0] = StringTable.GetString(-1790343989) + id.ToString();
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		if (kind == DatabaseKind.Access)
 		{
 			commands[1] = StringTable.GetString(-1790330002);
@@ -1406,7 +1406,7 @@ public static class MovementReports
 	private static string CollectDeviceNotes(ref System.Data.Common.DbConnection connection, long deviceId, bool onlyLinked)
 	{
 		long position = 0L;
-		long[] ids = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399220), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399220), true);
 		string[] texts = ExtControls.DBIO.QueryStrings(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399734), true);
 		long linkedCount = 0L;
 		string[] parts = new string[0];
@@ -1469,9 +1469,9 @@ public static class MovementReports
 	
 	public static long GetLatestBalanceIdAt(ref System.Data.Common.DbConnection connection, long number, System.DateTime date)
 	{
-		object found = RecordEntry4.SetDateText(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)));
+		object found = RecordEntry4.SetDateText(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
 		if (found != null)
-		return RecordEntry4.SetText(ref connection, number, TemplateText.FormatDateOnly(System.Convert.ToDateTime(found), ExtControls.DBIO.GetDatabaseKind(ref connection)));
+		return RecordEntry4.SetText(ref connection, number, TemplateText.FormatDateOnly(System.Convert.ToDateTime(found), ExtControls.DBIO.GetProviderKind(ref connection)));
 		else
 		return 0L;
 	}
@@ -1488,8 +1488,8 @@ public static class MovementReports
 	
 	public static long GetFirstBalanceIdAt(ref System.Data.Common.DbConnection connection, long number, System.DateTime date)
 	{
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
-		System.DateTime? firstDate = RecordEntry4.SetDateText2(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)));
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
+		System.DateTime? firstDate = RecordEntry4.SetDateText2(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
 		if (!firstDate.HasValue)
 		return 0L;
 		else
@@ -1564,8 +1564,8 @@ public static class MovementReports
 		}
 		else
 		{
-			bool copyProduct = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380667));
-			bool copyVariant = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380557));
+			bool copyProduct = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+			bool copyVariant = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 			RecordEntry4 balance = new RecordEntry4().Load(balanceId);
 			equipment.CustomerId = balance.Writes;
 			equipment.Term = balance.MaxSize;
@@ -1581,7 +1581,7 @@ public static class MovementReports
 	public static System.Collections.Generic.List<long> GetEquipmentIds(long id)
 	{
 		System.Collections.Generic.List<long> result = new System.Collections.Generic.List<long>();
-		long[] ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790344865) + id.ToString() + StringTable.GetString(-1790344991), StringTable.GetString(-1790399010), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790344865) + id.ToString() + StringTable.GetString(-1790344991), StringTable.GetString(-1790399010), true);
 		foreach (long item in ids)
 		result.Add(item);
 		return result;
@@ -1590,10 +1590,10 @@ public static class MovementReports
 	public static System.Collections.Generic.List<long> GetAllRelatedIds(long id)
 	{
 		System.Collections.Generic.List<long> result = new System.Collections.Generic.List<long>();
-		long[] ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790344996) + id.ToString() + StringTable.GetString(-1790344991), StringTable.GetString(-1790344266), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790344996) + id.ToString() + StringTable.GetString(-1790344991), StringTable.GetString(-1790344266), true);
 		foreach (long item in ids)
 		result.Add(item);
-		ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790344307) + id.ToString() + StringTable.GetString(-1790344343), StringTable.GetString(-1790344266), true);
+		ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790344307) + id.ToString() + StringTable.GetString(-1790344343), StringTable.GetString(-1790344266), true);
 		foreach (long item in ids)
 		result.Add(item);
 		result = MovementReports.DistinctSorted(ref result);
@@ -1628,7 +1628,7 @@ public static class MovementReports
 	public static System.Collections.Generic.List<long> GetTransferIds(long id)
 	{
 		System.Collections.Generic.List<long> result = new System.Collections.Generic.List<long>();
-		long[] ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425168) + id.ToString(), StringTable.GetString(-1790398552), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425168) + id.ToString(), StringTable.GetString(-1790398552), true);
 		foreach (long item in ids)
 		result.Add(item);
 		return result;
@@ -1637,7 +1637,7 @@ public static class MovementReports
 	public static System.Collections.Generic.List<long> GetOrderIds(long id)
 	{
 		System.Collections.Generic.List<long> result = new System.Collections.Generic.List<long>();
-		long[] ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790423772) + id.ToString(), StringTable.GetString(-1790399010), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790423772) + id.ToString(), StringTable.GetString(-1790399010), true);
 		foreach (long item in ids)
 		result.Add(item);
 		return result;
@@ -1692,7 +1692,7 @@ public static class MovementReports
 				return false;
 			}
 		}
-		object writeOffDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790341753) + repairId.ToString() + StringTable.GetString(-1790341680) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341845) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790341862));
+		object writeOffDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790341753) + repairId.ToString() + StringTable.GetString(-1790341680) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341845) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790341862));
 		if (writeOffDate != null)
 		{
 			if (allowSameDay)
@@ -1733,7 +1733,7 @@ public static class MovementReports
 	/// </summary>
 	public static bool CheckSameDayWriteOff(ref System.Data.Common.DbConnection connection, long repairId, System.DateTime date, long excludedId)
 	{
-		object found = ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)), StringTable.GetString(-1790341376));
+		object found = ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790341376));
 		if (found == null)
 		return true;
 		else
@@ -1830,8 +1830,8 @@ public static class MovementReports
 		bool fromRepair = type == OperationType.RepairToEquipment || type == OperationType.RepairToRepair || type == OperationType.RepairToStore || type == OperationType.RepairToWriteOff;
 		if (fromRepair)
 		filter = StringTable.GetString(-1790342330);
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
-		long nextId = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790342492) + movementId.ToString() + StringTable.GetString(-1790342510) + TemplateText.FormatDateOnly(operation.Date, kind) + StringTable.GetString(-1790342420) + TemplateText.FormatDateOnly(operation.Date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString() + StringTable.GetString(-1790342459) + repairId.ToString() + StringTable.GetString(-1790397364) + filter + StringTable.GetString(-1790342437), StringTable.GetString(-1790399220));
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
+		long nextId = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790342492) + movementId.ToString() + StringTable.GetString(-1790342510) + TemplateText.FormatDateOnly(operation.Date, kind) + StringTable.GetString(-1790342420) + TemplateText.FormatDateOnly(operation.Date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString() + StringTable.GetString(-1790342459) + repairId.ToString() + StringTable.GetString(-1790397364) + filter + StringTable.GetString(-1790342437), StringTable.GetString(-1790399220));
 		if (nextId == 0L)
 		return;
 		StockOperation next = new StockOperation().LoadById(nextId);
@@ -1872,7 +1872,7 @@ public static class MovementReports
 		else
 		{
 			System.DateTime date = System.Convert.ToDateTime(lastDate);
-			long lastId = ExtControls.DBIO.QueryFirstId(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426057) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString(), StringTable.GetString(-1790339667));
+			long lastId = ExtControls.DBIO.QueryFirstId(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426057) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString(), StringTable.GetString(-1790339667));
 			StockOperation operation = new StockOperation().LoadById(lastId);
 			long toId = operation.ToObjectId;
 			LedgerEntry2 entry = new LedgerEntry2().LoadFromConnection(ref connection, repairId);
@@ -1903,7 +1903,7 @@ public static class MovementReports
 	/// </summary>
 	public static long GetMovementAt(ref System.Data.Common.DbConnection connection, long repairId, System.DateTime date, ref long locationId)
 	{
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		object lastDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339704) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339627));
 		LedgerEntry2 entry = new LedgerEntry2().LoadFromConnection(ref connection, repairId);
 		if (lastDate == null)
@@ -1919,7 +1919,7 @@ public static class MovementReports
 		else
 		{
 			System.DateTime movementDate = System.Convert.ToDateTime(lastDate);
-			long lastId = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(movementDate, kind), StringTable.GetString(-1790399220));
+			long lastId = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(movementDate, kind), StringTable.GetString(-1790399220));
 			locationId = StockOperation.GetToObjectId(lastId);
 			return (long)StockOperation.GetOperationType(lastId);
 		}
@@ -1927,7 +1927,7 @@ public static class MovementReports
 	
 	public static object GetSnapshotValue(long id)
 	{
-		return ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729));
+		return ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729));
 	}
 	
 	public static void SetMovementSource(long movementId, long batchId)
@@ -1948,7 +1948,7 @@ public static class MovementReports
 	public static long[] GetMovementIdsByRange(ref System.Data.Common.DbConnection connection, System.DateTime date, long repairId, long excludedId)
 	{
 		long[] result = new long[0];
-		long[] types = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790339716) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790379954), true);
+		long[] types = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790339716) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790379954), true);
 		for (long index = 0L; !(index > types.Length - 1); index++)
 		ArrayUtils.Append<long>(ref result, types[index], false);
 		return result;
@@ -1960,7 +1960,7 @@ public static class MovementReports
 	/// </summary>
 	public static long GetLastIdBefore(ref System.Data.Common.DbConnection connection, System.DateTime date, long repairId)
 	{
-		long[] ids = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 		if (ids.Length == 0)
 		return 0L;
 		else
@@ -1969,7 +1969,7 @@ public static class MovementReports
 	
 	public static long GetLastWriteOffIdBefore(ref System.Data.Common.DbConnection connection, System.DateTime date, long repairId)
 	{
-		long[] ids = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 		if (ids.Length == 0)
 		return 0L;
 		else
@@ -1978,7 +1978,7 @@ public static class MovementReports
 	
 	public static long GetFirstIdAfter(ref System.Data.Common.DbConnection connection, System.DateTime date, long repairId)
 	{
-		long[] ids = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 		if (ids.Length == 0)
 		return 0L;
 		else
@@ -2007,7 +2007,7 @@ public static class MovementReports
 	
 	public static long CountMovements(ref System.Data.Common.DbConnection connection, long repairId, bool restricted)
 	{
-		return ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790339863) + repairId.ToString() + (restricted ? StringTable.GetString(-1790340049) : string.Empty) + StringTable.GetString(-1790340090), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790339863) + repairId.ToString() + (restricted ? StringTable.GetString(-1790340049) : string.Empty) + StringTable.GetString(-1790340090), StringTable.GetString(-1790399220));
 	}
 	
 	/// <summary>
@@ -2036,7 +2036,7 @@ public static class MovementReports
 		long lastId = MovementReports.CountMovements(ref connection, repairId, false);
 		if (lastId > 0L)
 		MovementReports.RemoveMovementChain(ref connection, lastId);
-		long[] ids = ExtControls.DBIO.QueryIds(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790340090), StringTable.GetString(-1790399220), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790340090), StringTable.GetString(-1790399220), true);
 		double rate = 100d;
 		long reference = 0L;
 		StockOperation operation = new StockOperation();
@@ -2105,8 +2105,8 @@ public static class MovementReports
 	/// </summary>
 	public static bool RecalculateAllRatesOrSkip(ref System.Data.Common.DbConnection connection, bool stopOnError)
 	{
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, StringTable.GetString(-1790339990), true, null);
-		ExtControls.DBIO.ExecuteNonQuery(ref connection, StringTable.GetString(-1790339148), true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, StringTable.GetString(-1790339990), true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref connection, StringTable.GetString(-1790339148), true, null);
 		long[] repairIds = LedgerEntry2.GetAllIds(ref connection);
 		foreach (long repairId in repairIds)
 		{
@@ -2132,10 +2132,10 @@ public static class MovementReports
 		StockOperation operation = new StockOperation().LoadById(movementId);
 		long repairId = operation.RepairId;
 		System.DateTime date = operation.Date;
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
-		long sequence = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790339278) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790339264) + operation.ExternalId.ToString(), StringTable.GetString(-1790339239));
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
+		long sequence = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790339278) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790339264) + operation.ExternalId.ToString(), StringTable.GetString(-1790339239));
 		if (sequence != 0L)
-		return ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 		else
 		{
 			object previousDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339414) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339334));
@@ -2144,8 +2144,8 @@ public static class MovementReports
 			else
 			{
 				date = System.Convert.ToDateTime(previousDate);
-				sequence = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790339278) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339239));
-				return ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+				sequence = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790339278) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339239));
+				return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 			}
 		}
 	}
@@ -2155,12 +2155,12 @@ public static class MovementReports
 		StockOperation operation = new StockOperation().LoadById(movementId);
 		long repairId = operation.RepairId;
 		System.DateTime date = operation.Date;
-		DatabaseKind kind = ExtControls.DBIO.GetDatabaseKind(ref connection);
+		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
 		long sequence;
 		if (operation.ExternalId > 0L)
 		{
-			sequence = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString(), StringTable.GetString(-1790329365));
-			return ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+			sequence = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329454) + operation.ExternalId.ToString(), StringTable.GetString(-1790329365));
+			return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 		}
 		else
 		{
@@ -2170,8 +2170,8 @@ public static class MovementReports
 			else
 			{
 				date = System.Convert.ToDateTime(nextDate);
-				sequence = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329365));
-				return ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
+				sequence = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790332348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329365));
+				return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 			}
 		}
 	}
@@ -2248,7 +2248,7 @@ public static class MovementReports
 		else
 		if (!removalDate.HasValue)
 		{
-			long movementId = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
+			long movementId = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
 			MovementReports.SetRepairRate(ref connection, repairId, StockOperation.GetCost(movementId));
 		}
 		else
@@ -2263,14 +2263,14 @@ public static class MovementReports
 			{
 				if (removalDate < installDate)
 				{
-					long movementId = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
+					long movementId = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
 					MovementReports.SetRepairRate(ref connection, repairId, StockOperation.GetCost(movementId));
 				}
 				else
 				{
-					long installId = ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790340638) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetDatabaseKind(ref connection)), StringTable.GetString(-1790399861));
-					long removalId = ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790340646) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetDatabaseKind(ref connection)), StringTable.GetString(-1790399861));
-					long movementId = ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetDatabaseKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
+					long installId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790340638) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790399861));
+					long removalId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339920) + repairId.ToString() + StringTable.GetString(-1790340646) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790399861));
+					long movementId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790340690) + TemplateText.FormatDateOnly(installDate.Value, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790399220));
 					MovementReports.SetRepairRate(ref connection, repairId, removalId > installId ? 100d : StockOperation.GetCost(movementId));
 				}
 			}
@@ -2306,7 +2306,7 @@ public static class MovementReports
 	{
 		if (!(repairId > 0L))
 		return;
-		long count = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790340846) + repairId.ToString() + StringTable.GetString(-1790340780), StringTable.GetString(-1790340935));
+		long count = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790340846) + repairId.ToString() + StringTable.GetString(-1790340780), StringTable.GetString(-1790340935));
 		MovementReports.SetRepairCount(ref connection, repairId, count);
 	}
 	
@@ -2314,7 +2314,7 @@ public static class MovementReports
 	{
 		if (!(repairId > 0L))
 		return;
-		long limit = ExtControls.DBIO.QueryLong(ref connection, StringTable.GetString(-1790340990) + repairId.ToString() + StringTable.GetString(-1790340919), StringTable.GetString(-1790341078));
+		long limit = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790340990) + repairId.ToString() + StringTable.GetString(-1790340919), StringTable.GetString(-1790341078));
 		MovementReports.SetRepairLimit(ref connection, repairId, limit);
 	}
 	
@@ -2346,7 +2346,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790340387));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790340387));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2385,7 +2385,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790337843));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790337843));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2427,7 +2427,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790338666));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790338666));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2476,7 +2476,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790338059));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790338059));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2521,7 +2521,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790319261));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790319261));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2544,7 +2544,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790318658));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790318658));
 			return rows;
 		}
 		while (reader.Read())
@@ -2585,7 +2585,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790320471));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790320471));
 			return rows;
 		}
 		MovementReports.ReportRow row;
@@ -2608,7 +2608,7 @@ public static class MovementReports
 		}
 		catch (System.Exception ex)
 		{
-			ExtControls.DBIO.LogError(ex, true, StringTable.GetString(-1790320471));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790320471));
 			return rows;
 		}
 		while (reader.Read())

@@ -23,29 +23,29 @@ public sealed class FileInfoDialog : PersistentForm
     public FileInfoDialog()
     {
         InitializeComponent();
-        AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.defaultLoginUser);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.defaultLoginUser);
     }
 
     private void FileInfoDialog_Load(object sender, EventArgs e)
     {
         string path = ValueConverter.ToStringOrEmpty(Attributes.Get(StringTable.GetString(-1790404258)));
         PathLabel.Text = StringTable.GetString(-1790100847) + path;
-        DatabaseInfoLabel.Text = StringTable.GetString(-1790100752) + DBIO.QueryValue(ref DBIO.cnnInet, StringTable.GetString(-1790424815)).ToString();
-        DatabaseGroup.Text = StringTable.GetString(-1790100953) + TemplateText.SelectByFormat(DBIO.DatabaseType, StringTable.GetString(-1790100992), StringTable.GetString(-1790100977), StringTable.GetString(-1790100893));
+        DatabaseInfoLabel.Text = StringTable.GetString(-1790100752) + DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790424815)).ToString();
+        DatabaseGroup.Text = StringTable.GetString(-1790100953) + TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790100992), StringTable.GetString(-1790100977), StringTable.GetString(-1790100893));
         long storedCount = StoredRecord4.CountMatching(StringTable.GetString(-1790385365));
         long storedKey = DbRecord.GetKeyByName(StringTable.GetString(-1790385365));
         KeyLabel.Text = StringTable.GetString(-1790100878) + ValueConverter.ToStringOrEmpty(DbRecord.GetKeyByName(StringTable.GetString(-1790158973)).ToString() + (storedKey > 0 ? StringTable.GetString(-1790162510) + storedKey.ToString() : string.Empty));
         CountLabel.Text = StringTable.GetString(-1790114427) + ValueConverter.ToStringOrEmpty(StoredRecord4.CountMatching(StringTable.GetString(-1790158973)).ToString() + (storedCount > 0 ? StringTable.GetString(-1790162510) + storedCount.ToString() : string.Empty));
         FileInfo info;
-        if (DBIO.DatabaseType == DatabaseKind.Access)
+        if (DBIO.ProviderKind == DatabaseKind.Access)
         {
             info = new FileInfo(path);
             SizeLabel.Text = StringTable.GetString(-1790114364) + Math.Round(info.Length / 1024d / 1024d, 1).ToString() + StringTable.GetString(-1790404140);
         }
-        else if (DBIO.DatabaseType == DatabaseKind.PostgreSql)
-            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseSize(ref DBIO.cnnInet, false);
-        else if (DBIO.DatabaseType == DatabaseKind.SqlServerFile)
-            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseFileSize(ref DBIO.cnnInet, path, false);
+        else if (DBIO.ProviderKind == DatabaseKind.PostgreSql)
+            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseSize(ref DBIO.MainConnection, false);
+        else if (DBIO.ProviderKind == DatabaseKind.SqlServerFile)
+            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseFileSize(ref DBIO.MainConnection, path, false);
         else
             SizeLabel.Text = StringTable.GetString(-1790114464);
         ProcessControl.StopProcess(AppSettings2.AppContext.ProcessId);

@@ -49,7 +49,7 @@ public sealed class FileListForm : PersistentForm
     {
         InitializeComponent();
         // Ties the form's saved state to the destination database under the current app state id.
-        AttachState(ref ExtControls.DBIO.m_DestinationDb, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.StateId);
     }
 
     private void FileListForm_Load(object sender, EventArgs e)
@@ -69,11 +69,11 @@ public sealed class FileListForm : PersistentForm
 
     private void FileListForm_LoadInit()
     {
-        long _countDest = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.m_DestinationDb, StringTable.GetString(-1790424815));
+        long _countDest = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
         TotalLabel.Text = StringTable.GetString(-1790161297) + Settings.TryGet(StringTable.GetString(-1790404258))?.ToString();
-        long _countStart = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.m_Start_Db, StringTable.GetString(-1790424815));
+        long _countStart = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
         CountLabel.Text = StringTable.GetString(-1790161334) + _countStart.ToString();
-        m_destinationString = m_destinationString + DbRecord.GetKeyByName(ref ExtControls.DBIO.m_Start_Db, StringTable.GetString(-1790162519)).ToString() + StringTable.GetString(-1790162510) + DbRecord.GetKeyByName(ref ExtControls.DBIO.m_Start_Db, StringTable.GetString(-1790385365)).ToString();
+        m_destinationString = m_destinationString + DbRecord.GetKeyByName(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790162519)).ToString() + StringTable.GetString(-1790162510) + DbRecord.GetKeyByName(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790385365)).ToString();
         StatusLabel.Text = m_destinationString;
 
         // If the destination and start databases report different record counts, the form shows
@@ -81,7 +81,7 @@ public sealed class FileListForm : PersistentForm
         if (_countDest != _countStart)
         {
             MessageService.ShowError(StringTable.GetString(-1790162500) + _countDest.ToString() + StringTable.GetString(-1790162657) + _countStart.ToString() + StringTable.GetString(-1790398770));
-            ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.m_Start_Db);
+            ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.BackupConnection);
             Close();
         }
 
@@ -215,7 +215,7 @@ public sealed class FileListForm : PersistentForm
     {
         // Releases the start database connection before closing, matching the mismatch path in
         // LoadInit.
-        ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.m_Start_Db);
+        ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.BackupConnection);
         Close();
     }
 

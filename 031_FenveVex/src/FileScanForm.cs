@@ -66,7 +66,7 @@ public sealed class FileScanForm : PersistentForm
     public FileScanForm()
     {
         InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     #region События
@@ -123,7 +123,7 @@ public sealed class FileScanForm : PersistentForm
         {
             fileIds = ValueConverter.ToInt64Array(settings.Get("F_ID"));
             string idList = ArrayUtils.JoinWrapped(ref fileIds, ", ", string.Empty);
-            files = DBIO.uru(ref DBIO.upi, "select w.id, w.file_name " +
+            files = DBIO.uru(ref DBIO.MainConnection, "select w.id, w.file_name " +
                 "from transient_data.wf_history w " +
                 "where w.id in (" + idList + ")", false, true);
         }
@@ -303,7 +303,7 @@ public sealed class FileScanForm : PersistentForm
             if (isSync)
             {
                 recordId = items[itemIndex].Key;
-                DBIO.uqu(ref DBIO.upi, "transient_data.wf_resp_card", "wf_id = " + recordId, true);
+                DBIO.CountRecordsWhere(ref DBIO.MainConnection, "transient_data.wf_resp_card", "wf_id = " + recordId, true);
             }
             else
             {

@@ -19,19 +19,19 @@ public sealed class FilterDeleteForm : PersistentForm
     public FilterDeleteForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeView()
     {
-        var targetVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790424815));
+        var targetVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
         infoLabel.Text = StringTable.GetString(-1790161297) +
                          parameters.TryGet(StringTable.GetString(-1790404258))?.ToString();
-        var sourceVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.upl, StringTable.GetString(-1790424815));
+        var sourceVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
         countLabel.Text = StringTable.GetString(-1790161334) + sourceVersion;
-        summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.upl, StringTable.GetString(-1790158973)).ToString() +
+        summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790158973)).ToString() +
                       StringTable.GetString(-1790162510) +
-                      StoredRecord4.CountMatching(ref ExtControls.DBIO.upl, StringTable.GetString(-1790385365)).ToString();
+                      StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790385365)).ToString();
         summaryLabel.Text = StringTable.GetString(-1790261960) + summaryText;
 
         // When the source version differs from the working version, the operator either upgrades
@@ -45,22 +45,22 @@ public sealed class FilterDeleteForm : PersistentForm
             {
                 // A failed upgrade closes the source and the form. The code after it still runs in
                 // this call, because Close does not return early.
-                if (!DbMaintenance.UpgradeDatabase(ref ExtControls.DBIO.upl, false))
+                if (!DbMaintenance.UpgradeDatabase(ref ExtControls.DBIO.BackupConnection, false))
                 {
-                    ExtControls.DBIO.uqg(ref ExtControls.DBIO.upl);
+                    ExtControls.DBIO.CloseConnection(ref ExtControls.DBIO.BackupConnection);
                     Close();
                 }
 
-                var upgradedVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.upl, StringTable.GetString(-1790424815));
+                var upgradedVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
                 countLabel.Text = StringTable.GetString(-1790161334) + upgradedVersion;
-                summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.upl, StringTable.GetString(-1790158973)).ToString() +
+                summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790158973)).ToString() +
                               StringTable.GetString(-1790162510) +
-                              StoredRecord4.CountMatching(ref ExtControls.DBIO.upl, StringTable.GetString(-1790385365)).ToString();
+                              StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790385365)).ToString();
                 summaryLabel.Text = StringTable.GetString(-1790261960) + summaryText;
             }
             else
             {
-                ExtControls.DBIO.uqg(ref ExtControls.DBIO.upl);
+                ExtControls.DBIO.CloseConnection(ref ExtControls.DBIO.BackupConnection);
                 Close();
             }
         }
@@ -214,7 +214,7 @@ public sealed class FilterDeleteForm : PersistentForm
     {
         // The source database is closed before the result is set. A form that copied nothing
         // closes with the close button's Cancel result.
-        ExtControls.DBIO.uqg(ref ExtControls.DBIO.upl);
+        ExtControls.DBIO.CloseConnection(ref ExtControls.DBIO.BackupConnection);
         if (dataChanged) DialogResult = DialogResult.OK;
         Close();
     }
@@ -226,19 +226,19 @@ public sealed class FilterDeleteForm : PersistentForm
 
     private void LoadRows() //поиск
     {
-        existingIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi,
+        existingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790160832), StringTable.GetString(-1790399220), true);
 
-        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.upi,
+        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790159998), StringTable.GetString(-1790399170), true);
 
-        SetProgressMaximum((int) ExtControls.DBIO.uqy(ref ExtControls.DBIO.upl, currentQuery, true));
+        SetProgressMaximum((int) ExtControls.DBIO.uqy(ref ExtControls.DBIO.BackupConnection, currentQuery, true));
 
         // The total count is read before the reader opens so that the progress bar has its
         // maximum. A cancel request that arrives during that count stops the method before any row
         // is loaded.
         if (processWorker.CancellationPending || !processWorker.GetWorkerThread().IsAlive) return;
-        var command = ExtControls.DBIO.upu(currentQuery, ref ExtControls.DBIO.upl, true);
+        var command = ExtControls.DBIO.CreateCommand(currentQuery, ref ExtControls.DBIO.BackupConnection, true);
         DbDataReader reader;
         try
         {
@@ -247,7 +247,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
         catch (Exception ex)
         {
-            ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790424059)
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059)
             );
             return;
         }
@@ -358,8 +358,8 @@ public sealed class FilterDeleteForm : PersistentForm
     private bool HasChangedLinks(long id)
     {
         KeyValuePair<long, long>[] sourcePairs, targetPairs;
-        sourcePairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.upl, StringTable.GetString(-1790160198) + id, false, true);
-        targetPairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.upi, StringTable.GetString(-1790160198) + id, false, true);
+        sourcePairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790160198) + id, false, true);
+        targetPairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790160198) + id, false, true);
         // A difference in count already means the links changed, so the element check after it
         // only has to look one way. A pair is compared by both its key and its value, so a link
         // that moves to another group counts as a change.
@@ -423,7 +423,7 @@ public sealed class FilterDeleteForm : PersistentForm
     private void CopyIfMissing(string table, long id)
     {
         if (id != 0)
-            if (ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, table,
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, table,
                 StringTable.GetString(-1790407800) + id, true) == 0)
                 CopyRecord(table, id);
     }
@@ -437,10 +437,10 @@ public sealed class FilterDeleteForm : PersistentForm
     {
         if (groupId == 0) return;
         if (
-            ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409909),
+            ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909),
                 StringTable.GetString(-1790407800) + groupId, true) != 0) return;
         CopyRecord(StringTable.GetString(-1790409909), groupId);
-        var members = ExtControls.DBIO.urv(ref ExtControls.DBIO.upl,
+        var members = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.BackupConnection,
             StringTable.GetString(-1790164435) + groupId, false, true);
         foreach (var member in members)
         {
@@ -448,7 +448,7 @@ public sealed class FilterDeleteForm : PersistentForm
             values.Put(StringTable.GetString(-1790394819), member.Get(StringTable.GetString(-1790394819)));
             values.Put(StringTable.GetString(-1790396571), member.Get(StringTable.GetString(-1790396571)));
             values.Put(StringTable.GetString(-1790397433), member.Get(StringTable.GetString(-1790397433)));
-            ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,
                 StringTable.GetString(-1790409897), values, true);
         }
     }
@@ -462,31 +462,31 @@ public sealed class FilterDeleteForm : PersistentForm
     {
         if (categoryId == 0) return;
         if (
-            ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410110),
+            ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410110),
                 StringTable.GetString(-1790407800) + categoryId, true) != 0) return;
         CopyRecord(StringTable.GetString(-1790410110), categoryId);
-        var linkedIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upl,
+        var linkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.BackupConnection,
             StringTable.GetString(-1790160343) + categoryId, StringTable.GetString(-1790396116), true);
         foreach (var linkedId in linkedIds)
         {
             if (
-                ExtControls.DBIO.ura(ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790410083),
                     StringTable.GetString(-1790407800) + linkedId, true) == 0)
                 CopyRecord(
                     StringTable.GetString(-1790410083), linkedId);
             if (
-                ExtControls.DBIO.ura(ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790409995),
                     StringTable.GetString(-1790412142) + categoryId + StringTable.GetString(-1790127890) + linkedId, true) ==
                 0)
             {
-                var link = ExtControls.DBIO.ute(ref ExtControls.DBIO.upl,
+                var link = ExtControls.DBIO.ute(ref ExtControls.DBIO.BackupConnection,
                     StringTable.GetString(-1790409995),
                     StringTable.GetString(-1790412142) + categoryId + StringTable.GetString(-1790127890) + linkedId,
                     true);
                 link.Set(StringTable.GetString(-1790399220), ChangeRecord.MaxId());
-                ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790409995), link, true);
             }
         }
@@ -494,8 +494,8 @@ public sealed class FilterDeleteForm : PersistentForm
 
     private bool CopyRecord(string table, long id)
     {
-        var record = ExtControls.DBIO.ute(ref ExtControls.DBIO.upl, table, StringTable.GetString(-1790407800) + id, true);
-        return ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, table, record, true);
+        var record = ExtControls.DBIO.ute(ref ExtControls.DBIO.BackupConnection, table, StringTable.GetString(-1790407800) + id, true);
+        return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, table, record, true);
     }
 
     private void ProcessSelected()
@@ -506,10 +506,10 @@ public sealed class FilterDeleteForm : PersistentForm
         long parentCount = 0, childCount = 0;
         // The existing ids are read again here, because rows may have been added since the list
         // was built. This decides whether each selected record is updated or inserted.
-        existingIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi,
+        existingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790160832), StringTable.GetString(-1790399220), true);
 
-        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.upi,
+        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790159998), StringTable.GetString(-1790399170), true);
 
         for (var i = 0; i < selectedIds.Length; i++)
@@ -521,7 +521,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
             // Referenced records are copied before the record itself, so that its references
             // already resolve when it is written.
-            var record = ExtControls.DBIO.utd(ref ExtControls.DBIO.upl,
+            var record = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.BackupConnection,
                 StringTable.GetString(-1790400947),
                 selectedIds[i], StringTable.GetString(-1790399220), true);
             CopyIfMissing(StringTable.GetString(-1790401334),
@@ -547,7 +547,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
             if (exists)
             {
-                ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790400947),
                     record,
                     StringTable.GetString(-1790399220), true);
@@ -555,8 +555,8 @@ public sealed class FilterDeleteForm : PersistentForm
 
             else
             {
-                ExtControls.DBIO.uqk(
-                    ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.UpdateTable(
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790400947), record,
                     true);
             }
@@ -565,7 +565,7 @@ public sealed class FilterDeleteForm : PersistentForm
             ArrayUtils.Append(ref parentIds, selectedIds[i], false);
             record.Clear();
             var childList =
-                ExtControls.DBIO.urk(ref ExtControls.DBIO.upl,
+                ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.BackupConnection,
                     StringTable.GetString(-1790160274) +
                     selectedIds[i], StringTable.GetString(-1790398552),
                     true);
@@ -580,7 +580,7 @@ public sealed class FilterDeleteForm : PersistentForm
                     // later.
                     var childExists = DbRecord.GetKeyByName(StringTable.GetString(-1790407800) +
                                                             childId) > 0;
-                    record = ExtControls.DBIO.utd(ref ExtControls.DBIO.upl,
+                    record = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.BackupConnection,
                         StringTable.GetString(-1790402103), childId,
                         StringTable.GetString(-1790399220), true);
                     CopyIfMissing(
@@ -598,7 +598,7 @@ public sealed class FilterDeleteForm : PersistentForm
                         isNewer = true;
                         if (Convert.ToDateTime(
                                 record.TryGet(StringTable.GetString(-1790399170))) <= Convert.ToDateTime(
-                                ExtControls.DBIO.use(ref ExtControls.DBIO.upi,
+                                ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection,
                                     StringTable.GetString(-1790402103), childId,
                                     StringTable.GetString(-1790399170),
                                     StringTable.GetString(-1790399220)))) isNewer = false;
@@ -615,8 +615,8 @@ public sealed class FilterDeleteForm : PersistentForm
                     record.Remove(StringTable.GetString(-1790395041));
                     if (!childExists)
                     {
-                        ExtControls.DBIO.uqk(
-                            ref ExtControls.DBIO.upi,
+                        ExtControls.DBIO.UpdateTable(
+                            ref ExtControls.DBIO.MainConnection,
                             StringTable.GetString(-1790402103), record,
                             true);
 
@@ -625,8 +625,8 @@ public sealed class FilterDeleteForm : PersistentForm
                     else if (isNewer)
                     {
                         ArrayUtils.Append(ref changedIds, childId, false);
-                        ExtControls.DBIO.uqp(
-                            ref ExtControls.DBIO.upi,
+                        ExtControls.DBIO.UpdateRecordByKey(
+                            ref ExtControls.DBIO.MainConnection,
                             StringTable.GetString(-1790402103), record,
                             StringTable.GetString(-1790399220), true);
 
@@ -635,7 +635,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
                     ArrayUtils.Append(ref childIds, childId, false);
                     var linkedIds =
-                        ExtControls.DBIO.urk(ref ExtControls.DBIO.upl,
+                        ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.BackupConnection,
                             StringTable.GetString(-1790423772) +
                             childId, StringTable.GetString(-1790399010),
                             true);
@@ -648,11 +648,11 @@ public sealed class FilterDeleteForm : PersistentForm
                     foreach (
                         var linkedId in linkedIds)
                     {
-                        var sourceGroup = ExtControls.DBIO.uss(ref ExtControls.DBIO.upl,
+                        var sourceGroup = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.BackupConnection,
                             StringTable.GetString(-1790365019) + childId +
                             StringTable.GetString(-1790423778) + linkedId,
                             StringTable.GetString(-1790394819));
-                        var targetGroup = ExtControls.DBIO.uss(ref ExtControls.DBIO.upi,
+                        var targetGroup = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection,
                             StringTable.GetString(-1790365019) + childId +
                             StringTable.GetString(-1790423778) + linkedId,
                             StringTable.GetString(-1790394819));
@@ -667,7 +667,7 @@ public sealed class FilterDeleteForm : PersistentForm
                         CopyGroup(sourceGroup);
                         // When the working database has no group for the pair, any old relation
                         // row is deleted first, so that Save writes a single row.
-                        if (targetGroup == 0) ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi,
+                        if (targetGroup == 0) ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection,
                             RelationRecord.TableName,
                             StringTable.GetString(-1790422913) + linkedId + StringTable.GetString(-1790364935) +
                             childId, true);
@@ -713,13 +713,13 @@ public sealed class FilterDeleteForm : PersistentForm
                         MessageService.ShowError(StringTable.GetString(-1790157379));
                     }
 
-                    DbMaintenance.SaveMemberPairs(ref ExtControls.DBIO.upi, childId);
+                    DbMaintenance.SaveMemberPairs(ref ExtControls.DBIO.MainConnection, childId);
 
                     // The row is hidden so that a later run does not take the record again. This
                     // happens for each child, which assumes the record has at least one child.
                     SetRowVisible(selectedIds[i], false);
 
-                    DbMaintenance.SaveOwnerPairs(ref ExtControls.DBIO.upi, selectedIds[i]);
+                    DbMaintenance.SaveOwnerPairs(ref ExtControls.DBIO.MainConnection, selectedIds[i]);
 
                     // A cancel here leaves the current record's children only partly copied. The
                     // rebuild steps after the loop are then skipped.
@@ -740,9 +740,9 @@ public sealed class FilterDeleteForm : PersistentForm
         // The rebuild runs in this order: stale links are pruned first, then totals are rebuilt
         // only for children that were overwritten, then movements for every tax id of each touched
         // parent, and finally a ledger pass for each child.
-        DbMaintenance.PruneLinksFor(ref ExtControls.DBIO.upi, childIds);
+        DbMaintenance.PruneLinksFor(ref ExtControls.DBIO.MainConnection, childIds);
 
-        DbMaintenance.RebuildTotalsForIds(ref ExtControls.DBIO.upi, changedIds, false);
+        DbMaintenance.RebuildTotalsForIds(ref ExtControls.DBIO.MainConnection, changedIds, false);
 
         // parentIds and childIds may hold the same id more than once, so the matching
         // recalculation can run more than once.
@@ -750,11 +750,11 @@ public sealed class FilterDeleteForm : PersistentForm
         {
             var taxIds = Invoice.FindTaxIds(parentId);
             foreach (var taxId in taxIds)
-                MovementReports.RecalculateMovements(ref ExtControls.DBIO.upi,
+                MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection,
                     taxId);
         }
 
-        foreach (var childId in childIds) Ledger.ProcessAll(ref ExtControls.DBIO.upi, childId);
+        foreach (var childId in childIds) Ledger.ProcessAll(ref ExtControls.DBIO.MainConnection, childId);
 
         SetStatusText(
             StringTable.GetString(-1790157494)

@@ -350,7 +350,7 @@ public sealed class FilterPanel : UserControl
             }
 
             // Reloads the list's contents from the substituted query on the shared connection.
-            this.checkedLists[listIndex].Reload(ref DBIO.upi, listQuery);
+            this.checkedLists[listIndex].Reload(ref DBIO.MainConnection, listQuery);
             listIndex++;
         }
     }
@@ -452,11 +452,11 @@ public sealed class FilterPanel : UserControl
     public CjItem[] QueryItems(long modelId)
     {
         CjItem[] result = new CjItem[0];
-        System.Data.Common.DbCommand command = DBIO.upu("select bq.*, gq.nameslashes as groupname from bq left outer join gq on bq.group = gq.id where bq.reportmodelid = " + modelId.ToString() + " order by bq.order", ref DBIO.upi, true);
+        System.Data.Common.DbCommand command = DBIO.CreateCommand("select bq.*, gq.nameslashes as groupname from bq left outer join gq on bq.group = gq.id where bq.reportmodelid = " + modelId.ToString() + " order by bq.order", ref DBIO.MainConnection, true);
         System.Data.Common.DbDataReader reader = command.ExecuteReader();
         // The column that becomes btn depends on the database kind. The other two columns are also
         // read separately into btk, btl and btm.
-        string queryColumn = TemplateText.SelectByFormat(DBIO.upj, "parameterlist", "requeststring", "requestquery");
+        string queryColumn = TemplateText.SelectByFormat(DBIO.ProviderKind, "parameterlist", "requeststring", "requestquery");
 
         while (reader.Read())
         {
@@ -652,7 +652,7 @@ public sealed class FilterPanel : UserControl
 
                     listQuery = this.getQuery(this.items[itemIndex]);
                     listQuery = listQuery.Replace("@G3008922312@", this.contextValue == null ? string.Empty : this.contextValue.ToString());
-                    this.checkedLists[kindIndex].Initialize(ref DBIO.upi, listQuery, false, true, "label", this.items[itemIndex].btt, this.items[itemIndex].btp);
+                    this.checkedLists[kindIndex].Initialize(ref DBIO.MainConnection, listQuery, false, true, "label", this.items[itemIndex].btt, this.items[itemIndex].btp);
                     left += this.checkedLists[kindIndex].Width + 8;
                     // Both the default and the current selection are comma-separated id lists.
                     this.checkedLists[kindIndex].SetSelectedValues(ArrayUtils.ParseLongs(this.items[itemIndex].btr.Split(new char[]
@@ -939,7 +939,7 @@ public sealed class FilterPanel : UserControl
                                 {
                                     // This database kind takes the literal "True"/"False". Others
                                     // take 1/0.
-                                    if (DBIO.upj == DatabaseKind.mge)
+                                    if (DBIO.ProviderKind == DatabaseKind.mge)
                                         condition = StringUtils.JoinWithSeparator(condition, fields[checkField] + "=" + this.checkBoxes[checkIndex].Checked.ToString(), " OR ");
                                     else
                                         condition = StringUtils.JoinWithSeparator(condition, fields[checkField] + "=" + (this.checkBoxes[checkIndex].Checked ? "1" : "0"), " OR ");
@@ -997,7 +997,7 @@ public sealed class FilterPanel : UserControl
 
                                 // The condition covers the whole chosen month, running from its
                                 // first to its last day.
-                                condition = StringUtils.JoinWithSeparator(condition, fields[monthField] + " BETWEEN " + TemplateText.FormatDateOnly(monthStart, DBIO.upj) + " AND " + TemplateText.FormatDateOnly(lastDay, DBIO.upj) + " + interval '+1 day'", " OR ");
+                                condition = StringUtils.JoinWithSeparator(condition, fields[monthField] + " BETWEEN " + TemplateText.FormatDateOnly(monthStart, DBIO.ProviderKind) + " AND " + TemplateText.FormatDateOnly(lastDay, DBIO.ProviderKind) + " + interval '+1 day'", " OR ");
                             }
                         }
 
@@ -1043,7 +1043,7 @@ public sealed class FilterPanel : UserControl
 
                                 // The since filter keeps rows before the first day of the chosen
                                 // month.
-                                condition = StringUtils.JoinWithSeparator(condition, fields[sinceField] + " < " + TemplateText.FormatDateOnly(sinceStart, DBIO.upj), " OR ");
+                                condition = StringUtils.JoinWithSeparator(condition, fields[sinceField] + " < " + TemplateText.FormatDateOnly(sinceStart, DBIO.ProviderKind), " OR ");
                             }
                         }
 
@@ -1127,15 +1127,15 @@ public sealed class FilterPanel : UserControl
                         // day, 5 means from the day on, 6 means before the day, and 7 means after
                         // the day.
                         if (dateMode == 0L || dateMode == 1L)
-                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.upj) + " AND " + fields[dateField] + " < " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.upj) + " )";
+                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.ProviderKind) + " AND " + fields[dateField] + " < " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.ProviderKind) + " )";
                         else if (dateMode == 4L)
-                            dateCondition = "( " + fields[dateField] + " < " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.upj) + " )";
+                            dateCondition = "( " + fields[dateField] + " < " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.ProviderKind) + " )";
                         else if (dateMode == 5L)
-                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.upj) + " )";
+                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.ProviderKind) + " )";
                         else if (dateMode == 6L)
-                            dateCondition = "( " + fields[dateField] + " < " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.upj) + " )";
+                            dateCondition = "( " + fields[dateField] + " < " + TemplateText.FormatDateOnly(this.datePickers[dateIndex].GetCurrentValue().Value, DBIO.ProviderKind) + " )";
                         else if (dateMode == 7L)
-                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.upj) + " )";
+                            dateCondition = "( " + fields[dateField] + " >= " + TemplateText.FormatDateTime(this.datePickers[dateIndex].GetCurrentValue().Value.AddDays(1.0), DBIO.ProviderKind) + " )";
 
                         // Multiple fields for a date are combined with AND, unlike the other
                         // kinds, which use OR.

@@ -101,7 +101,7 @@ internal sealed class RecordEntry5
     {
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790345445) + Describe(true));
         return saved;
     }
@@ -169,25 +169,25 @@ internal sealed class RecordEntry5
     // Весь путь
     public static string GetCode(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     // Путь
     public static string GetName(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     // Тип принтера
     public static string GetDisplayName(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
     }
 
     // Связанная группа принтера
     public static long GetAmount(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
     }
 
     // Код нового объекта
@@ -242,14 +242,14 @@ internal sealed class RecordEntry5
             string sqlFirst = StringTable.GetString(-1790346773);
             string sqlSecond = StringTable.GetString(-1790346910);
             string sqlThird = StringTable.GetString(-1790347034);
-            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ServerKind, sqlFirst, sqlSecond, sqlThird);
+            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sqlFirst, sqlSecond, sqlThird);
         }
 
         if (printerId != 0L) condition = StringTable.GetString(-1790347153) + printerId.ToString();
         if (groupId != 0L) condition = StringUtils.JoinWithSeparator(condition, StringTable.GetString(-1790347193) + groupId.ToString(), StringTable.GetString(-1790397364));
         if (condition != string.Empty) sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
 
-        ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 
         if (printerId != 0L) DataSyncHelper.SyncRecords(ref connection, Invoice.FindNoteIds(printerId));
         else if (groupId != 0L) DataSyncHelper.SyncRecords(ref connection, Invoice.FindPaymentIds(groupId));

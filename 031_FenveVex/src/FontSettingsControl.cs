@@ -195,7 +195,7 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 	public void ConfigurePreview()
 	{
 		this.previewTree.SetNodeData(AppSettings2.DataCache.cgu, null, null);
-		this.previewTree.Connection = ExtControls.DBIO.upi;
+		this.previewTree.Connection = ExtControls.DBIO.MainConnection;
 		this.previewTree.Reload();
 	}
 	private void FillSampleRows()

@@ -410,7 +410,7 @@ public sealed class HierarchyTreeView : UserControl
 		int jobIndex = ArrayFilters.FindIndexById(jobs, ContextNodeId);
 		if (jobIndex < 0) return;
 		// Hints are loaded for the current parameter set and copied onto rows with a matching id.
-		PropertyBag[] hints = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, "SELECT * FROM ParameterHints WHERE ParameterSetId=" + parameters.Id.ToString(), false, true);
+		PropertyBag[] hints = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, "SELECT * FROM ParameterHints WHERE ParameterSetId=" + parameters.Id.ToString(), false, true);
 		foreach (PropertyBag hint in hints)
 		{
 			long hintId = ValueConverter.ToInt64(hint.Get("psb_Id"), 0L);
@@ -418,7 +418,7 @@ public sealed class HierarchyTreeView : UserControl
 				if (rows[i].Id == hintId) rows[i].Hint = ValueConverter.ToStringOrEmpty(hint.Get("Hint"));
 		}
 		ParameterPanel2 panel = new ParameterPanel2();
-		panel.Connection = ExtControls.DBIO.Connection;
+		panel.Connection = ExtControls.DBIO.MainConnection;
 		panel.SetItems(ArrayFilters.FilterBySubject(rows, ContextNodeId));
 		CheckListDialog dialog = new CheckListDialog();
 		dialog.dataSource = jobs[jobIndex];

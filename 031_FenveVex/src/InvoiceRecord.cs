@@ -33,7 +33,7 @@ public sealed class InvoiceRecord
   public InvoiceRecord Load(long id)
   {
     this.Id = id;
-    PropertyBag bag = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, id, StringTable.GetString(-1790399220), true);
+    PropertyBag bag = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, id, StringTable.GetString(-1790399220), true);
     this.LoadFrom(bag);
     return this;
   }
@@ -56,7 +56,7 @@ public sealed class InvoiceRecord
     if (this.Id == Sentinels.GetUnsetValue())
       this.Id = InvoiceRecord.NextId();
     PropertyBag e = this.ToRow();
-    bool flag = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, e, true);
+    bool flag = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, e, true);
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Updated);
@@ -119,7 +119,7 @@ public sealed class InvoiceRecord
   public int Insert(ref DbConnection p_pConn)
   {
     string str1 = this.BuildSummary(false);
-    int num = (int) ExtControls.DBIO.InsertRecord(ref p_pConn, InvoiceRecord.TableName, this.ToRow(), StringTable.GetString(-1790399220), true);
+    int num = (int) ExtControls.DBIO.UpdateRecordByKey(ref p_pConn, InvoiceRecord.TableName, this.ToRow(), StringTable.GetString(-1790399220), true);
     if (num > 0)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Inserted);
@@ -129,12 +129,12 @@ public sealed class InvoiceRecord
     return num;
   }
 
-  public int InsertDefault() => this.Insert(ref ExtControls.DBIO.Connection);
+  public int InsertDefault() => this.Insert(ref ExtControls.DBIO.MainConnection);
 
   public bool Delete(bool p_bOnlyLog)
   {
     string str1 = this.BuildSummary(false);
-    bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, InvoiceRecord.TableName, this.Id, false, p_bOnlyLog);
+    bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, this.Id, false, p_bOnlyLog);
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Deleted);
@@ -144,47 +144,47 @@ public sealed class InvoiceRecord
     return flag;
   }
 
-  public static string GetRemarks(long p_lVendaRPS) => ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVendaRPS, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+  public static string GetRemarks(long p_lVendaRPS) => ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVendaRPS, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 
-  public static long GetAmount(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
+  public static long GetAmount(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
 
-  public static DateTime? GetFromDate(long p_lVenda) => ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790370175), StringTable.GetString(-1790399220));
+  public static DateTime? GetFromDate(long p_lVenda) => ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790370175), StringTable.GetString(-1790399220));
 
-  public static DateTime? GetToDate(long p_lVenda) => ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790370159), StringTable.GetString(-1790399220));
+  public static DateTime? GetToDate(long p_lVenda) => ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790370159), StringTable.GetString(-1790399220));
 
-  public static long GetNumber(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
+  public static long GetNumber(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
 
-  public static long GetLevel(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
+  public static long GetLevel(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
 
-  public static long GetCategory(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790320586), StringTable.GetString(-1790399220));
+  public static long GetCategory(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790320586), StringTable.GetString(-1790399220));
 
-  public static double GetRatio(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+  public static double GetRatio(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
 
-  public static int CountRows() => (int) ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int CountRows() => (int) ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
-  public static int CountActiveRows() => (int) ExtControls.DBIO.CountActiveRecords(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int CountActiveRows() => (int) ExtControls.DBIO.CountActiveRecords(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
-  public static int NextId() => (int) ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int NextId() => (int) ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
   public static int CountAll() => InvoiceRecord.CountWhere(string.Empty);
 
-  public static int CountWhere(string p_sWhere) => (int) ExtControls.DBIO.CountWhere(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, p_sWhere, true);
+  public static int CountWhere(string p_sWhere) => (int) ExtControls.DBIO.CountWhere(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_sWhere, true);
 
   public static int CountWhere(ref DbConnection p_pConn, string p_sWhere) => (int) ExtControls.DBIO.CountWhere(ref p_pConn, InvoiceRecord.TableName, p_sWhere, true);
 
-  public static long GetLabel(long p_lVenda) => ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.Connection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656), string.Empty);
+  public static long GetLabel(long p_lVenda) => ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656), string.Empty);
 
   public static bool Exists(long p_lVenda) => InvoiceRecord.CountWhere(StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656)) > 0;
 
-  public static DateTime? GetPeriodStart(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371691) + p_sBaixa, StringTable.GetString(-1790371603));
+  public static DateTime? GetPeriodStart(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371691) + p_sBaixa, StringTable.GetString(-1790371603));
 
-  public static DateTime? GetPeriodEnd(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790371623));
+  public static DateTime? GetPeriodEnd(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790371623));
 
-  public static DateTime? GetLastUpdated(long p_lRPS) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790371796) + p_lRPS.ToString(), StringTable.GetString(-1790339334)));
+  public static DateTime? GetLastUpdated(long p_lRPS) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371796) + p_lRPS.ToString(), StringTable.GetString(-1790339334)));
 
-  public static DateTime? GetLastChanged(long p_lContrato, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790371769) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790407688)));
+  public static DateTime? GetLastChanged(long p_lContrato, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371769) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790407688)));
 
-  public static DateTime? GetLastSynced(long p_lRPS, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790370930) + p_lRPS.ToString() + StringTable.GetString(-1790370857) + p_sBaixa, StringTable.GetString(-1790407688)));
+  public static DateTime? GetLastSynced(long p_lRPS, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790370930) + p_lRPS.ToString() + StringTable.GetString(-1790370857) + p_sBaixa, StringTable.GetString(-1790407688)));
 
   public static int FindAdjacent(
     ref DbConnection p_pConn,
@@ -206,7 +206,7 @@ public sealed class InvoiceRecord
   {
     p_pTeoricoInicio = new DateTime();
     p_pTeoricoFim = new DateTime();
-    DatabaseKind format = ExtControls.DBIO.GetDatabaseKind(ref p_pConn);
+    DatabaseKind format = ExtControls.DBIO.GetProviderKind(ref p_pConn);
     object obj1 = ExtControls.DBIO.GetScalar(ref p_pConn, StringTable.GetString(-1790371027) + p_lRPS.ToString() + StringTable.GetString(-1790370952) + TemplateText.FormatDateOnly(p_pTeoricoFeitoEm, format) + StringTable.GetString(-1790370989) + p_iDiaAdicional.ToString(), StringTable.GetString(-1790379590));
     if (obj1 == null)
       return 0;

@@ -38,7 +38,7 @@ public sealed class IpRangeEditDialog : PersistentForm
     public IpRangeEditDialog()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connection,
+        AttachState(ref DBIO.MainConnection,
                     AppSettings2.AppContext.SessionId);
     }
 
@@ -56,7 +56,7 @@ public sealed class IpRangeEditDialog : PersistentForm
             FilterBuilder.ApplyFilter(query, StringTable.GetString(-1790256520),
                         string.Empty,
                         AppSettings2.AppContext);
-        branchCombo.Bind(ref DBIO.Connection, query,
+        branchCombo.Bind(ref DBIO.MainConnection, query,
               false, true, true,
               StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
@@ -104,7 +104,7 @@ public sealed class IpRangeEditDialog : PersistentForm
             // Otherwise the list is reloaded directly. Either way the list is filled before the
             // key is set below.
             if (DBIO.GetScalar(
-                    ref DBIO.Connection,
+                    ref DBIO.MainConnection,
                      StringTable.GetString(-1790379530),
                      StringTable.GetString(-1790407800) +
                          record.GroupId.ToString() +
@@ -134,7 +134,7 @@ public sealed class IpRangeEditDialog : PersistentForm
         {
             //Составить список филиалов
             filter = TemplateText.SelectByFormat(
-                DBIO.CurrentKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), 
+                DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), 
                     StringTable.GetString(-1790122433));
         }
         branchCombo.DroppedDown = false;
@@ -153,7 +153,7 @@ public sealed class IpRangeEditDialog : PersistentForm
         // Uniqueness is checked with a message only when the name was edited, so an untouched name
         // on an existing record passes.
         if (nameBox.IsChanged() &&
-            !DBIO.CheckUnique(nameBox, tableName, StringTable.GetString(-1790399734),
+            !DBIO.ValidateTextInputWithPrompt(nameBox, tableName, StringTable.GetString(-1790399734),
                                recordId, StringTable.GetString(-1790065531),
                                StringTable.GetString(-1790065630), false, ValidationMode.ShowMessage)) return;
 
@@ -163,7 +163,7 @@ public sealed class IpRangeEditDialog : PersistentForm
 
         // разрешение пересечения диапазона IP адресов на глубину "всего
         // существующего"
-        PropertyBag[] rows = DBIO.SelectRows(ref DBIO.Connection,
+        PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection,
                 string.Format(
                     StringTable.GetString(-1790065610), recordId), 
                 true, true);
@@ -247,7 +247,7 @@ public sealed class IpRangeEditDialog : PersistentForm
     {
         // While the user types, the check only marks the box and shows no message. The message
         // appears on save.
-        DBIO.CheckUnique(nameBox, tableName, StringTable.GetString(-1790399734),
+        DBIO.ValidateTextInputWithPrompt(nameBox, tableName, StringTable.GetString(-1790399734),
                            recordId, StringTable.GetString(-1790065531),
                            StringTable.GetString(-1790065630), false, ValidationMode.Silent);
     }

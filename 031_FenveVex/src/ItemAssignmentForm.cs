@@ -74,7 +74,7 @@ public sealed class ItemAssignmentForm : PersistentForm
  public ItemAssignmentForm()
  {
   InitializeComponent();
-  AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+  AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
  }
  private void InitializeControls()
  {
@@ -83,9 +83,9 @@ public sealed class ItemAssignmentForm : PersistentForm
   DateTime today = DateTime.Today;
   DateFilterPicker.SetValue(new DateTime?(today));
   ItemPicker.TableName = FilterBuilder.ApplyFilter(ItemPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-  ItemPicker.Reload(ref ExtControls.DBIO.Connection);
-  DepartmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-  RoomCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
+  ItemPicker.Reload(ref ExtControls.DBIO.MainConnection);
+  DepartmentCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+  RoomCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
   AssignCheckBox.Checked = true;
   // The filter handlers return early until this flag is set, so the lists are not reloaded once
   // for every control set up above.
@@ -153,8 +153,8 @@ public sealed class ItemAssignmentForm : PersistentForm
   string firstQuery = StringTable.GetString(-1790140713) + (((filter != string.Empty)) ? string.Concat(StringTable.GetString(-1790397364), filter) : string.Empty) + StringTable.GetString(-1790142406);
   string secondQuery = StringTable.GetString(-1790142380) + (((filter != string.Empty)) ? string.Concat(StringTable.GetString(-1790397364), filter) : string.Empty) + StringTable.GetString(-1790142406);
   string thirdQuery = StringTable.GetString(-1790122532) + (((filter != string.Empty)) ? string.Concat(StringTable.GetString(-1790397364), filter) : string.Empty) + StringTable.GetString(-1790142406);
-  string query = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, firstQuery, secondQuery, thirdQuery);
-  DbCommand command = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.Connection, true);
+  string query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, firstQuery, secondQuery, thirdQuery);
+  DbCommand command = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.MainConnection, true);
   DbDataReader reader = DatabaseHelper.ExecuteReader(command);
   // Emptying the grid only after the query has run keeps the old rows in place if the command
   // throws.
@@ -267,7 +267,7 @@ public sealed class ItemAssignmentForm : PersistentForm
  {
   // Rooms are filtered by the chosen date, placed in both bounds of the condition; this needs the
   // date picker to hold a value.
-  string filter = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DateFilterPicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DateFilterPicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752);
+  string filter = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DateFilterPicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DateFilterPicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752);
   filter = StringUtils.JoinWithSeparator(filter, TemplateText.BuildLinkGrid((RoomSearchBox.Text), StringTable.GetString(-1790122324), StringTable.GetString(-1790397364), 0L), StringTable.GetString(-1790397364));
   // Rooms are narrowed to a department only when the box is ticked and a real department is
   // chosen; key 0 counts as no choice.
@@ -318,7 +318,7 @@ public sealed class ItemAssignmentForm : PersistentForm
 
   if (DepartmentSearchCheckBox.Checked)
   {
-   string condition = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+   string condition = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
    filter = StringUtils.JoinWithSeparator(filter, condition, StringTable.GetString(-1790397364));
   }
 
@@ -348,11 +348,11 @@ public sealed class ItemAssignmentForm : PersistentForm
 
   if (ItemSubtreeCheckBox.Checked)
   {
-   string condition = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+   string condition = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
    filter = StringUtils.JoinWithSeparator(filter, condition, StringTable.GetString(-1790397364));
   }
 
-  ItemPicker.ReloadWithOrder(ref ExtControls.DBIO.Connection, filter);
+  ItemPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, filter);
  }
  /// <summary>
  /// The entity kind and target combo passed here stand as written.
@@ -487,8 +487,8 @@ public sealed class ItemAssignmentForm : PersistentForm
      entry.MaxSize = RoomCombo.GetSelectedKey();
     }
 
-    bool useOwnName = ExtControls.DBIO.GetBoolSetting(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380667));
-    string allowedChars = StringTable.GetString(-1790123123), separatorMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790123032)), caseMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790123011)), separator = string.Empty;
+    bool useOwnName = ExtControls.DBIO.GetBoolSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+    string allowedChars = StringTable.GetString(-1790123123), separatorMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032)), caseMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011)), separator = string.Empty;
     if ((separatorMode == StringTable.GetString(-1790270070)))
     {
      separator = StringTable.GetString(-1790384343);
@@ -516,13 +516,13 @@ public sealed class ItemAssignmentForm : PersistentForm
       invoice.Variant = string.Empty;
      }
 
-     string supplier = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123247), StringTable.GetString(-1790123159));
+     string supplier = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123247), StringTable.GetString(-1790123159));
      if ((supplier == StringTable.GetString(-1790272436)))
      {
       supplier = string.Empty;
      }
 
-     string rawAddress = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123143), StringTable.GetString(-1790123159));
+     string rawAddress = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123143), StringTable.GetString(-1790123159));
      if ((rawAddress == StringTable.GetString(-1790272436)))
      {
       rawAddress = string.Empty;
@@ -576,7 +576,7 @@ public sealed class ItemAssignmentForm : PersistentForm
       }
 
       entry.Save();
-      MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.Connection, invoice.Id);
+      MovementReports.LoadEquipmentBalance(ref ExtControls.DBIO.MainConnection, invoice.Id);
      }
 
      changesMade = true;

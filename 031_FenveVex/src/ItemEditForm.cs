@@ -47,7 +47,7 @@ public sealed class ItemEditForm : PersistentForm
 		public ItemEditForm()
 		{
 			this.InitializeComponent();
-			base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+			base.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
 		}
 
 		private void ItemEditForm_Load(object sender, EventArgs e)
@@ -135,7 +135,7 @@ public sealed class ItemEditForm : PersistentForm
                 {
                     // The duplicate check passes itemId, so an edit is not rejected over its own
                     // stored value. New records and copies pass 0.
-                    bool flag3 = !ExtControls.DBIO.CheckUnique(this.CategoryBox, StringTable.GetString(-1790425366), StringTable.GetString(-1790366565), this.itemId, StringTable.GetString(-1790259250), string.Empty, false, ValidationMode.Strict);
+                    bool flag3 = !ExtControls.DBIO.ValidateTextInputWithPrompt(this.CategoryBox, StringTable.GetString(-1790425366), StringTable.GetString(-1790366565), this.itemId, StringTable.GetString(-1790259250), string.Empty, false, ValidationMode.Strict);
                     if (!flag3)
                     {
                         this.record.Name = this.NameBox.Text;

@@ -18,13 +18,13 @@ public sealed class ItemPickerDialog2 : PersistentForm
     public ItemPickerDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void LoadTree()
     {
         groupId = ValueConverter.ToInt64(Values.Get(StringTable.GetString(-1790397433)), 0);
-        PropertyBag[] oa = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790064777), true, true);
+        PropertyBag[] oa = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790064777), true, true);
         treeView.ConfigureFromRows(oa, false, StringTable.GetString(-1790399220), StringTable.GetString(-1790399848), StringTable.GetString(-1790399734), StringTable.GetString(-1790407374));
         treeView.CheckBoxes = true;
         clearCheckBox.Checked = false;
@@ -34,7 +34,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
     }
     private void LoadChecked()
     {
-        linkedIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790398002) + groupId, StringTable.GetString(-1790398194), true);
+        linkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790398002) + groupId, StringTable.GetString(-1790398194), true);
         treeView.SetCheckedIds(linkedIds); treeView.CheckNodesById(linkedIds);
         if (groupId <= 0) okButton.Enabled = MovementReports.IsOpen(menuId); else okButton.Enabled = false;
     }
@@ -49,7 +49,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
         // Existing links for the group are deleted before the checked entries are inserted, so
         // confirming replaces the stored set instead of adding to it. The delete is skipped when
         // nothing was linked at load.
-        if (linkedIds.Length > 0) ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + groupId.ToString(), true);
+        if (linkedIds.Length > 0) ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + groupId.ToString(), true);
         long[] oa = treeView.GetCheckedNodeIds();
         if (oa.Length > 0)
         {
@@ -60,7 +60,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
             foreach (long a in oa)
             {
                 om.Set(StringTable.GetString(-1790398194), a);
-                ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409827), om, true);
+                ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), om, true);
             }
         }
         ResultId = groupId;

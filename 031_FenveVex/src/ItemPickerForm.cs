@@ -28,7 +28,7 @@ public sealed class ItemPickerForm : PersistentForm
     {
         InitializeComponent();
         // Binds the form's persisted state to the shared connection and the current user.
-        AttachState(ref ExtControls.DBIO.dbConn, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>
@@ -45,7 +45,7 @@ public sealed class ItemPickerForm : PersistentForm
             // Only a non-empty filter adds a name condition on data_name to the query.
             qry = TemplateText.SetNamedParameter(qry, TemplateText.BuildLinkGrid(find, "data_name", StringTable.GetString(-1790397364), 0L), string.Empty);
         }
-        DbCommand cmd = ExtControls.DBIO.ExecuteQuery(qry, ref ExtControls.DBIO.dbConn, true);
+        DbCommand cmd = ExtControls.DBIO.ExecuteQuery(qry, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
 
         while (rd.Read() == true)
@@ -83,7 +83,7 @@ public sealed class ItemPickerForm : PersistentForm
             // Rows whose tick cell is null or false are skipped.
             if (ValueConverter.ToBool(row.Cells[useyn.Index].Value) == false) continue;
 
-            ExtControls.DBIO.ExecuteNonQuery(ref ExtControls.DBIO.dbConn, "DELETE FROM rpt_added_master WHERE pk_added_master = " + ValueConverter.ToInt64(row.Cells[pk_added_master.Index].Value, 0L).ToString(), true, null);
+            ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, "DELETE FROM rpt_added_master WHERE pk_added_master = " + ValueConverter.ToInt64(row.Cells[pk_added_master.Index].Value, 0L).ToString(), true, null);
         }
 
         this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -38,7 +38,7 @@ public sealed class ItemPickerForm2: PersistentForm
 	public ItemPickerForm2(): base()
 	{
 	  InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	/// <summary>Создать строку поиска</summary>
@@ -54,7 +54,7 @@ public sealed class ItemPickerForm2: PersistentForm
 	private void RefreshData()
 	{
     // The title must be read after BuildQuery, because parentId is only set there.
-    TitleLabel.Text = ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "Печ_Контрагент", parentId, "Наименование", "");
+    TitleLabel.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "Печ_Контрагент", parentId, "Наименование", "");
 	  LoadRows();
 	}
 
@@ -63,7 +63,7 @@ public sealed class ItemPickerForm2: PersistentForm
 	{
 		// If the reader cannot be opened the error is reported and the grid keeps its previous
 		// rows.
-		DbCommand dc = ExtControls.DBIO.upu(query,ref ExtControls.DBIO.upi, true);
+		DbCommand dc = ExtControls.DBIO.CreateCommand(query,ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader dr; 
 		try 
 		{
@@ -71,7 +71,7 @@ public sealed class ItemPickerForm2: PersistentForm
 		} 
 		catch(Exception ex)
 		{
-   		ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790424059));
+   		ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
 			return;
 		}
 		// Clearing RowCount first keeps rows from a previous search out of the new result.
@@ -95,23 +95,23 @@ public sealed class ItemPickerForm2: PersistentForm
 	{
 		// The first statement clears the flag and the second sets it; each failure is reported
 		// alone, so the second still runs if the first fails.
-		DbCommand dc = ExtControls.DBIO.upu("update pcard set sp = 0 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.upi, true);
+		DbCommand dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 0 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.MainConnection, true);
 	  try
 		{
 			DatabaseHelper.ExecuteNonQuery(dc);
 		}
 		catch(DbException ex)
 		{
- 		 ExtControls.DBIO.uug(ex, true, "Ошибка: (msg.001.srq4)");
+ 		 ExtControls.DBIO.HandleError(ex, true, "Ошибка: (msg.001.srq4)");
 		}
-		dc = ExtControls.DBIO.upu("update pcard set sp = 1 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.upi, true);
+		dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 1 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.MainConnection, true);
 	  try
 		{
 			DatabaseHelper.ExecuteNonQuery(dc);
 		}
 		catch(DbException ex)
 		{
- 		 ExtControls.DBIO.uug(ex, true, "Ошибка: (msg.001.srq4)");
+ 		 ExtControls.DBIO.HandleError(ex, true, "Ошибка: (msg.001.srq4)");
 		}
 	}
 
@@ -128,9 +128,9 @@ public sealed class ItemPickerForm2: PersistentForm
 		SetDefaultPrice(pcardid);
 		// After the write the counterparty record and the data sources are refreshed so other
 		// views show the new default.
-		ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, "Печ_Контрагент", "Id="+parentId.ToString(), true);
-		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.upi);
-		DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.upi);
+		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, "Печ_Контрагент", "Id="+parentId.ToString(), true);
+		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
+		DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.MainConnection);
   	DialogResult = DialogResult.OK;
   	this.Close();
 	}

@@ -100,7 +100,7 @@ public sealed class ItemRecord
 
 		var prm = BuildParameters();
 
-		var e = DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790393263), prm, true);
+		var e = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393263), prm, true);
 
 		// The create entry is logged only when the insert succeeds.
 		if (e) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Create).UpdateNote(StringTable.GetString(-1790265903) + BuildReport(true));
@@ -135,7 +135,7 @@ public sealed class ItemRecord
 
 		// Despite its name, this updates the row keyed by the id column, and the log entry is
 		// filed as a modification.
-		var e = (int)DBIO.Update(ref DBIO.Connection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
+		var e = (int)DBIO.Update(ref DBIO.MainConnection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
 
 		// The log entry is written only when at least one row was changed.
 		if (e > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Modify).UpdateNote(StringTable.GetString(-1790266002) + msg);
@@ -148,7 +148,7 @@ public sealed class ItemRecord
 		// The summary is taken before removal, while the stored row can still be read.
 		string msg = BuildReport(false);
 
-		bool e = EntityEditor.ApplyChangeCore(DBIO.Connection, StringTable.GetString(-1790393263), this.RecordId, false, force);
+		bool e = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790393263), this.RecordId, false, force);
 
 		if (e)
 			new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Remove).UpdateNote(StringTable.GetString(-1790266225) + msg);
@@ -158,42 +158,42 @@ public sealed class ItemRecord
 
 	public static long ReadCost(long _id)
 	{
-		return DBIO.GetLong(ref DBIO.Connection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790398552), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790398552), StringTable.GetString(-1790399220));
 	}
 
 	public static ItemKind ReadKind(long _id)
 	{
-		return (ItemKind)DBIO.GetLong(ref DBIO.Connection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790396571), StringTable.GetString(-1790399220));
+		return (ItemKind)DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790396571), StringTable.GetString(-1790399220));
 	}
 
 	public static double ReadRate(long _id)
 	{
-		return DBIO.GetDouble(ref DBIO.Connection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+		return DBIO.GetDouble(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadLevel(long _id)
 	{
-		return DBIO.GetLong(ref DBIO.Connection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadQuantity(long _id)
 	{
-		return DBIO.GetLong(ref DBIO.Connection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790393277), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790393277), StringTable.GetString(-1790399220));
 	}
 
 	public static int GetRecordCount()
 	{
-		return (int)DBIO.Count(ref DBIO.Connection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.Count(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetLastId()
 	{
-		return (int)DBIO.GetMaxId(ref DBIO.Connection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetNextId()
 	{
-		return (int)DBIO.GetNextId(ref DBIO.Connection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int FindDefaultId()
@@ -206,7 +206,7 @@ public sealed class ItemRecord
 	/// </summary>
 	public static int FindId(string filter)
 	{
-		return (int)DBIO.FindFirstId(ref DBIO.Connection, StringTable.GetString(-1790393263), filter, true);
+		return (int)DBIO.FindFirstId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), filter, true);
 	}
 
 }

@@ -70,12 +70,12 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 		{
 			if (this.itemGrid != null && this.itemGrid.CurrentCell != null && this.itemGrid.CurrentCell.RowIndex >= 0)
 			{
-				string text = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
+				string text = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
 				AllocationForm allocationForm = new AllocationForm();
 				allocationForm.settings.Set(StringTable.GetString(-1790386162), this.rows[this.itemGrid.CurrentCell.RowIndex].Id);
 				allocationForm.settings.Set(StringTable.GetString(-1790366459), this.dateFilter.GetCurrentValue());
 				allocationForm.ShowDialog();
-				bool flag = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + this.rows[this.itemGrid.CurrentCell.RowIndex].Id.ToString() + StringTable.GetString(-1790397364) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj), true) > 0L;
+				bool flag = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + this.rows[this.itemGrid.CurrentCell.RowIndex].Id.ToString() + StringTable.GetString(-1790397364) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), true) > 0L;
 				this.rows[this.itemGrid.CurrentCell.RowIndex].IsLinked = flag;
 				this.itemGrid.Rows[this.itemGrid.CurrentCell.RowIndex].Cells[StringTable.GetString(-1790071183)].Value = flag;
 				return;

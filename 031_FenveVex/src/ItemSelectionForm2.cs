@@ -11,7 +11,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 	public ItemSelectionForm2()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		this.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void OnFormLoad(object e, EventArgs f)
@@ -70,11 +70,11 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 	{
 		// Clears the grid so a reload does not stack rows on top of the previous ones.
 		this.itemGrid.RowCount = 0;
-		string text = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
+		string text = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
 		string cmdText;
 		if (this.itemId != 0L)
 		{
-			cmdText = StringTable.GetString(-1790074670) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790073957) + this.itemId.ToString() + StringTable.GetString(-1790074101);
+			cmdText = StringTable.GetString(-1790074670) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790073957) + this.itemId.ToString() + StringTable.GetString(-1790074101);
 		}
 		else
 		{
@@ -82,9 +82,9 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 			{
 				return;
 			}
-			cmdText = StringTable.GetString(-1790074670) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790074009) + this.selectedId.ToString();
+			cmdText = StringTable.GetString(-1790074670) + text + StringTable.GetString(-1790383915) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790074009) + this.selectedId.ToString();
 		}
-		DbCommand dbCommand = ExtControls.DBIO.upu(cmdText, ref ExtControls.DBIO.upi, true);
+		DbCommand dbCommand = ExtControls.DBIO.CreateCommand(cmdText, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		this.rows = new ItemSelectionForm2.ItemRow[0];
 		while (dbDataReader.Read())
@@ -179,19 +179,19 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 					this.ShowRowError(this.itemGrid.Rows[i], StringTable.GetString(-1790074289) + dateTime.Value.ToString(StringTable.GetString(-1790341502)));
 					return;
 				}
-				dateTime = InvoiceRecord.GetLastChanged(this.rows[i].Id, TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj));
+				dateTime = InvoiceRecord.GetLastChanged(this.rows[i].Id, TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind));
 				if (dateTime != null && dateTime > this.dateFilter.GetCurrentValue())
 				{
 					this.ShowRowError(this.itemGrid.Rows[i], StringTable.GetString(-1790071502) + dateTime.Value.ToString(StringTable.GetString(-1790341502)));
 					return;
 				}
-				dateTime = InvoiceRecord.GetLastSynced(this.rows[i].Id, TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj));
+				dateTime = InvoiceRecord.GetLastSynced(this.rows[i].Id, TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind));
 				if (dateTime != null && dateTime > this.dateFilter.GetCurrentValue())
 				{
 					this.ShowRowError(this.itemGrid.Rows[i], StringTable.GetString(-1790071649) + dateTime.Value.ToString(StringTable.GetString(-1790341502)));
 					return;
 				}
-				object obj = ExtControls.DBIO.usv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790071730) + this.rows[i].Id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790070885) + 12L.ToString() + StringTable.GetString(-1790423854) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
+				object obj = ExtControls.DBIO.usv(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790071730) + this.rows[i].Id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790070885) + 12L.ToString() + StringTable.GetString(-1790423854) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
 				if (obj != global::System.DBNull.Value)
 				{
 					DateTime dateTime2 = Convert.ToDateTime(obj);

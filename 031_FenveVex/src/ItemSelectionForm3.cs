@@ -44,7 +44,7 @@ public sealed class ItemSelectionForm3 : PersistentForm
     public ItemSelectionForm3()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connector, AppSettings2.AppContext.UserId);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     void ItemSelectionForm3_Load(object sender, EventArgs e)
@@ -132,14 +132,14 @@ public sealed class ItemSelectionForm3 : PersistentForm
             strFldId = "発行基本件数ID";
             strFldName = "発行基本件数名";
             strFldCode = "発行基本件数コード";
-            sql = TemplateText.SelectByFormat(DBIO.Dialect, strFldId, strFldName, strFldCode);
+            sql = TemplateText.SelectByFormat(DBIO.ProviderKind, strFldId, strFldName, strFldCode);
         }
         else if (Mode == 6)
         {
             strFldId = "面積区分ID";
             strFldName = "面積区分名";
             strFldCode = "面積区分コード";
-            sql = TemplateText.SelectByFormat(DBIO.Dialect, strFldId, strFldName, strFldCode);
+            sql = TemplateText.SelectByFormat(DBIO.ProviderKind, strFldId, strFldName, strFldCode);
         }
         else
         {
@@ -183,7 +183,7 @@ public sealed class ItemSelectionForm3 : PersistentForm
                 sql = TemplateText.SetNamedParameter(sql, "駐車場車種_車両車種ID = " + StringUtils.JoinElements(SelectedIds, "#,##0", 0, 0) + StringTable.GetString(-1790397752), string.Empty);
             }
         }
-        DbCommand cmdSelect = DBIO.CreateCommand(sql, ref DBIO.Connector, true);
+        DbCommand cmdSelect = DBIO.CreateCommand(sql, ref DBIO.MainConnection, true);
         DbDataReader drSelect = DatabaseHelper.ExecuteReader(cmdSelect);
 
         // Every row starts unticked; CheckSelectCount casts the Select cell straight to bool, so

@@ -22,7 +22,7 @@ public static class JobStore
 		sqls[1] = StringTable.GetString(-1790367654) + qryTableName;
 		sqls[2] = StringTable.GetString(-1790366799) + qryTableName + StringTable.GetString(-1790366846);
 		sqls[3] = StringTable.GetString(-1790366749);
-		DBIO.Execute(ref DBIO.db, sqls, true);
+		DBIO.Execute(ref DBIO.MainConnection, sqls, true);
 	}
 
 	/// <summary>
@@ -36,7 +36,7 @@ public static class JobStore
 		sqls[1] = StringTable.GetString(-1790367654) + qryTableName + StringTable.GetString(-1790356629) + id.ToString();
 		sqls[2] = StringTable.GetString(-1790366799) + qryTableName + StringTable.GetString(-1790366846);
 		sqls[3] = StringTable.GetString(-1790366749);
-		DBIO.Execute(ref DBIO.db, sqls, true);
+		DBIO.Execute(ref DBIO.MainConnection, sqls, true);
 	}
 
 	public static PropertyBag[] LoadJobs(Int64 id)
@@ -50,12 +50,12 @@ public static class JobStore
 		// SetNamedParameter fills afterwards, so an empty condition adds no extra filter.
 		String sql = StringTable.GetString(-1790347571) + qryTableName + StringTable.GetString(-1790347750) + qryTableName + StringTable.GetString(-1790349020) + qryTableName + StringTable.GetString(-1790356665) + id.ToString() + StringTable.GetString(-1790397752);
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.db, sql, true, true);
+		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	public static Int64[] LoadJobIds(Int64 id)
 	{
-		return DBIO.SelectIdAbstract(ref DBIO.db, StringTable.GetString(-1790356646) + qryTableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790399220), true);
+		return DBIO.SelectIdAbstract(ref DBIO.MainConnection, StringTable.GetString(-1790356646) + qryTableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790399220), true);
 	}
 
 	public static PropertyBag[] LoadRelatedJobs(Int64 id)
@@ -67,7 +67,7 @@ public static class JobStore
 	{
 		String sql = StringTable.GetString(-1790356863) + qryTableName + StringTable.GetString(-1790356797) + qryTableName + StringTable.GetString(-1790356960) + id.ToString();
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.db, sql, true, true);
+		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	public static PropertyBag[] LoadChildJobs(Int64 id)
@@ -81,7 +81,7 @@ public static class JobStore
 		// themselves.
 		String sql = StringTable.GetString(-1790356970) + id.ToString() + StringTable.GetString(-1790354073);
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.db, sql, true, true);
+		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	/// <summary>
@@ -101,7 +101,7 @@ public static class JobStore
 		// The note is written only when the insert reports success, so a failed insert leaves no
 		// audit entry.
 		PropertyBag values = CreateRecord(invoiceId, recordId);
-		if (DBIO.InsertRow(ref DBIO.db, qryTableName, values, true))
+		if (DBIO.UpdateTable(ref DBIO.MainConnection, qryTableName, values, true))
 			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790353475) + BuildJobDescription(invoiceId, recordId));
 	}
 
@@ -117,7 +117,7 @@ public static class JobStore
 	{
 		// The note is written only when at least one row was removed, so deleting a link that does
 		// not exist logs nothing.
-		if (DBIO.DeleteRows(ref DBIO.db, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
+		if (DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790353655) + BuildJobDescription(invoiceId, recordId));
 	}
 
@@ -126,16 +126,16 @@ public static class JobStore
 	/// </summary>
 	public static void RemoveJob(Int64 invoiceId)
 	{
-		DBIO.DeleteRows(ref DBIO.db, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString(), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString(), true);
 	}
 
 	public static void RemoveJobGroup(Int64 groupId)
 	{
-		DBIO.DeleteRows(ref DBIO.db, qryTableName, StringTable.GetString(-1790353738) + groupId.ToString(), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790353738) + groupId.ToString(), true);
 	}
 
 	public static bool JobExists(Int64 invoiceId, Int64 recordId)
 	{
-		return DBIO.SelectCount(ref DBIO.db, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0;
+		return DBIO.SelectCount(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0;
 	}
 }

@@ -28,7 +28,7 @@ internal sealed class JournalEntry
         Id = (int)qCod;
 
         PropertyBag rw;
-        rw = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", Id, "MADDOC", true);
+        rw = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", Id, "MADDOC", true);
 
         Amount = ValueConverter.ToInt64(rw.Get("RESRCOD"), 0L);
         Kind = ValueConverter.ToInt64(rw.Get("NSTATUS"), 0L);
@@ -95,7 +95,7 @@ internal sealed class JournalEntry
         // Ghi tra về kết quả
         PropertyBag rw = ToFields();
 
-        bool vNoMsg = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", rw, true);
+        bool vNoMsg = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", rw, true);
         // The audit note is written only when the write reports success.
         if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_ENDED).UpdateNote("Đăng ký biểu mẫu: " + Describe(true));
         return vNoMsg;
@@ -113,16 +113,16 @@ internal sealed class JournalEntry
         // The description must be built before the update, while the database still holds the old
         // values.
         string SqlStr = DescribeChange(false, out vXQQut);
-        int paf = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", ToFields(), "MADDOC", true);
+        int paf = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", ToFields(), "MADDOC", true);
 
         if (paf > 0)
         {
             // Khởi tạo lại các bản ghi có liên quan:
             //  1. Dữ liệu chi tiết
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.upi, Invoice.FindPaymentIds(Id));
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindPaymentIds(Id));
 
             //  2. Cập nhập lại bộ báo cáo:
-            if (vXQQut != Amount) MovementReports.RecalculateAllRates(ref ExtControls.DBIO.upi);
+            if (vXQQut != Amount) MovementReports.RecalculateAllRates(ref ExtControls.DBIO.MainConnection);
 
             // Thông điệp
             if (qbMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_UPDATTO).UpdateNote("Cập nhật biểu mẫu: " + SqlStr);
@@ -137,26 +137,26 @@ internal sealed class JournalEntry
         // change is applied.
         string SqlStr = Describe(false);
 
-        bool vNoMsg = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, "GRV_IBDOCDT", Id, false, qbMsg);
+        bool vNoMsg = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", Id, false, qbMsg);
 
         if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_DELETED).UpdateNote("Xóa biểu mẫu: " + SqlStr);
         return vNoMsg;
     }
     public static long LookupIdByNumber(long cod)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", cod, "RESRCOD", "MADDOC");
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", cod, "RESRCOD", "MADDOC");
     }
     public static int MaxId()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", "MADDOC", string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", "MADDOC", string.Empty);
     }
     public static int MinId()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", "MADDOC", string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", "MADDOC", string.Empty);
     }
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", "MADDOC", string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", "MADDOC", string.Empty);
     }
     public static int CountAll()
     {
@@ -164,6 +164,6 @@ internal sealed class JournalEntry
     }
     public static int CountMatching(string qFor)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, "GRV_IBDOCDT", qFor, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", qFor, true);
     }
 }

@@ -638,7 +638,7 @@ public sealed class LabelPrintForm : PersistentForm {
 
 	public LabelPrintForm() {
 		INITIALIZE_COMPONENT();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 	void FENTER(object sender, EventArgs e) {
 		Location = ControlHelpers.GetFormPosition(this, MousePosition);
@@ -657,7 +657,7 @@ public sealed class LabelPrintForm : PersistentForm {
 		copiesUpDown.ConfigureRange(false, decimal.Zero, new decimal(1000));
 		copiesUpDown.SetDefault(decimal.Zero);
 		
-		formatComboBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790107634), true, false, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		formatComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790107634), true, false, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 	
 		// The reload button is hidden and the open button takes its place. The path box is then
 		// narrowed to end just before that button.
@@ -757,18 +757,18 @@ public sealed class LabelPrintForm : PersistentForm {
 			string sql_first = StringTable.GetString(-1790104372) + filter_stickers + StringTable.GetString(-1790103675);
 			string sql_second = StringTable.GetString(-1790103561) + filter_stickers + StringTable.GetString(-1790103675);
 			string sql_third = StringTable.GetString(-1790103913) + filter_stickers + StringTable.GetString(-1790103675);
-			SQL = TemplateText.SelectByFormat(ExtControls.DBIO.upj, sql_first, sql_second, sql_third);
+			SQL = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sql_first, sql_second, sql_third);
 		}
 		if (FFUNCTION_VN.Checked) SQL = StringTable.GetString(-1790105157) + filter_stickers + StringTable.GetString(-1790214735);
 		if (FFUNCTION_PN.Checked) {
 			// The query text for people depends on the database provider.
-			if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.upi) == DatabaseKind.PostgreSql) SQL = StringTable.GetString(-1790105096) + filter_stickers + StringTable.GetString(-1790105249);
+			if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql) SQL = StringTable.GetString(-1790105096) + filter_stickers + StringTable.GetString(-1790105249);
 			else SQL = StringTable.GetString(-1790105444) + filter_stickers + StringTable.GetString(-1790105249);
 		}
 		
 		// The reader is closed only after the loop ends, so an exception while reading leaves it
 		// open.
-		DbCommand sCOMMAND = ExtControls.DBIO.upu(SQL, ref ExtControls.DBIO.upi, true); DbDataReader READER = DatabaseHelper.ExecuteReader(sCOMMAND);
+		DbCommand sCOMMAND = ExtControls.DBIO.CreateCommand(SQL, ref ExtControls.DBIO.MainConnection, true); DbDataReader READER = DatabaseHelper.ExecuteReader(sCOMMAND);
 		
 		// The source grid is cleared before it is reloaded, so every filter change rebuilds the
 		// list from scratch.

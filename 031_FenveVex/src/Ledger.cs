@@ -29,7 +29,7 @@ internal static class Ledger
         bool flag = true;
         // Only ids returned by this query are re-costed row by row, but every slot id is processed
         // afterwards.
-        long[] array = ExtControls.DBIO.urk(ref connection, StringTable.GetString(-1790323024), StringTable.GetString(-1790399010), true);
+        long[] array = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790323024), StringTable.GetString(-1790399010), true);
         long[] array2 = array;
         foreach (long id in array2)
         {
@@ -56,8 +56,8 @@ internal static class Ledger
         string query = StringTable.GetString(-1790322955) + id + StringTable.GetString(-1790324697);
         string query2 = StringTable.GetString(-1790324058) + id + StringTable.GetString(-1790321512);
         string query3 = StringTable.GetString(-1790320873) + id + StringTable.GetString(-1790322357);
-        string sql = TemplateText.SelectByFormat(ExtControls.DBIO.upr(ref connection), query, query2, query3);
-        PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, sql);
+        string sql = TemplateText.SelectByFormat(ExtControls.DBIO.GetProviderKind(ref connection), query, query2, query3);
+        PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.MainConnection, sql);
         for (int i = 0; i < array.Length; i++)
         {
             // Rows of any other type are ignored.
@@ -226,7 +226,7 @@ internal static class Ledger
         }
         // Row types 12/22/32 take a percentage of the share; 13/23/33 add to it and reset the
         // percentage. Other types are skipped.
-        array = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790321929) + id + StringTable.GetString(-1790368315));
+        array = ExtControls.DBIO.urv(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790321929) + id + StringTable.GetString(-1790368315));
         for (int i = 0; i < array.Length; i++)
         {
             switch (ValueConverter.ToInt64(array[i].Get(StringTable.GetString(-1790379954)), 0L))

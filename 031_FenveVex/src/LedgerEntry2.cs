@@ -69,13 +69,13 @@ internal sealed class LedgerEntry2
 
     public LedgerEntry2 LoadById( long id )
     {
-        LoadFromConnection( ref DBIO.upi, id );
+        LoadFromConnection( ref DBIO.MainConnection, id );
         return this;
     }
 
     public LedgerEntry2 LoadFromConnection( ref DbConnection dbCon, long id )
     {
-        var rows = DBIO.utd( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790399220 ), true );
+        var rows = DBIO.ReadRecordByKey( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790399220 ), true );
 
         // The id is cast to int before it is stored, so an id above int.MaxValue is stored as a
         // wrapped value, not the one passed in.
@@ -183,7 +183,7 @@ internal sealed class LedgerEntry2
 
         var row  = ToRecord();
 
-        bool ret = DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790393323 ), row, true );
+        bool ret = DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), row, true );
 
         if( ret )
             new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Insert ).UpdateNote( StringTable.GetString( -1790350546 ) + Describe( true ) );
@@ -203,7 +203,7 @@ internal sealed class LedgerEntry2
 
     public int Update( bool writeLog )
     {
-        return Update( ref DBIO.upi, writeLog );
+        return Update( ref DBIO.MainConnection, writeLog );
     }
 
     public int Update( ref DbConnection dbCon, bool writeLog )
@@ -211,7 +211,7 @@ internal sealed class LedgerEntry2
         // The change text is built before the write; built afterwards, it would compare the entry
         // with itself and show no difference.
         string changes = Describe( false );
-        int count      = (int)DBIO.uqp( ref dbCon, StringTable.GetString( -1790393323 ), ToRecord(), StringTable.GetString( -1790399220 ), true );
+        int count      = (int)DBIO.UpdateRecordByKey( ref dbCon, StringTable.GetString( -1790393323 ), ToRecord(), StringTable.GetString( -1790399220 ), true );
 
         // Nothing is logged when writeLog is false or no row was changed.
         if( count>0 && writeLog )
@@ -226,7 +226,7 @@ internal sealed class LedgerEntry2
         string changes = Describe( false );
         // The permanent flag is passed through to EntityEditor, which decides between removing the
         // row and keeping it.
-        bool ret       = EntityEditor.ApplyChangeCore( DBIO.upi, StringTable.GetString( -1790393323 ), Id, false, permanent );
+        bool ret       = EntityEditor.ApplyChangeCore( DBIO.MainConnection, StringTable.GetString( -1790393323 ), Id, false, permanent );
 
         if( ret )
             new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Delete ).UpdateNote( StringTable.GetString( -1790350624 ) + changes );
@@ -237,122 +237,122 @@ internal sealed class LedgerEntry2
     public static string GetRemarks( long id )
     {
         // ToString is called on the result without a null check.
-        return DBIO.ury( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790397200 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
+        return DBIO.ExecuteAggregate( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790397200 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
     }
 
     public static DateTime? GetModifiedDate( long id )
     {
-        return GetModifiedDate( ref DBIO.upi, id );
+        return GetModifiedDate( ref DBIO.MainConnection, id );
     }
 
     public static DateTime? GetModifiedDate( ref DbConnection dbCon, long id )
     {
-        return DBIO.use( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351113 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetDateField( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351113 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetParentId( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351160 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351160 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetGroupId( long id )
     {
-        return GetGroupId( ref DBIO.upi, id );
+        return GetGroupId( ref DBIO.MainConnection, id );
     }
 
     public static long GetGroupId( ref DbConnection dbCon, long id )
     {
-        return DBIO.usc( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790379638 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790379638 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetOwnerId( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790379624 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790379624 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static string GetTitle( long id )
     {
-        return DBIO.ury( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351144 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
+        return DBIO.ExecuteAggregate( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351144 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
     }
 
     public static string GetReference( long id )
     {
-        return DBIO.ury( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351258 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
+        return DBIO.ExecuteAggregate( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351258 ), StringTable.GetString( -1790399220 ), ReadMode.Value, true ).ToString();
     }
 
     public static string GetCode( long id )
     {
-        return DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetFlags( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351315 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351315 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetStatus( long id )
     {
-        return GetStatus( ref DBIO.upi, id );
+        return GetStatus( ref DBIO.MainConnection, id );
     }
 
     public static long GetStatus( ref DbConnection dbCon, long id )
     {
-        return DBIO.usc( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790399010 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790399010 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static double GetAmount( long id )
     {
-        return DBIO.usg( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790336507 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.usg( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790336507 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetVersion( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351298 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351298 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static DateTime? GetExpiryDate( long id )
     {
-        return DBIO.use( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351341 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetDateField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351341 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetCategory( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351236 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351236 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetRevision( long id )
     {
-        return GetRevision( ref DBIO.upi, id );
+        return GetRevision( ref DBIO.MainConnection, id );
     }
 
     public static long GetRevision( ref DbConnection dbCon, long id )
     {
-        return DBIO.usc( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351280 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790351280 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetSequence( long id )
     {
-        return DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790350431 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790350431 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static DateTime? GetPostedDate( long id )
     {
-        return GetPostedDate( ref DBIO.upi, id );
+        return GetPostedDate( ref DBIO.MainConnection, id );
     }
 
     public static DateTime? GetPostedDate( ref DbConnection dbCon, long id )
     {
-        return DBIO.use( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790350414 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetDateField( ref dbCon, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790350414 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static int CountRecords( )
     {
-        return (int)DBIO.uth( ref DBIO.upi, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
+        return (int)DBIO.GetNextOrderValue( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
     }
 
     public static int CountRecords2( )
     {
-        return (int)DBIO.uti( ref DBIO.upi, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
+        return (int)DBIO.GetPreviousOrderValue( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
     }
 
     /// <summary>
@@ -360,7 +360,7 @@ internal sealed class LedgerEntry2
     /// </summary>
     public static int NextId( )
     {
-        return (int)DBIO.utg( ref DBIO.upi, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
+        return (int)DBIO.ComputeMoveStep( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), StringTable.GetString( -1790399220 ), string.Empty );
     }
 
     public static int CountWhere( )
@@ -372,23 +372,23 @@ internal sealed class LedgerEntry2
 
     public static int CountWhere( string condition )
     {
-        return (int)DBIO.ura( ref DBIO.upi, StringTable.GetString( -1790393323 ), condition, true );
+        return (int)DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), condition, true );
     }
 
     public static long[] GetAllIds( ref DbConnection dbCon )
     {
-        return DBIO.urk( ref dbCon, StringTable.GetString( -1790350793 ), StringTable.GetString( -1790399220 ), true );
+        return DBIO.ReadLongValues( ref dbCon, StringTable.GetString( -1790350793 ), StringTable.GetString( -1790399220 ), true );
     }
 
     public static long[] GetIdsByParent( ref DbConnection dbCon, long parentId )
     {
         // The parent id is appended as plain number text to a query fragment from the string
         // table.
-        return DBIO.urk( ref dbCon, StringTable.GetString( -1790350832 ) + parentId.ToString(), StringTable.GetString( -1790399220 ), true );
+        return DBIO.ReadLongValues( ref dbCon, StringTable.GetString( -1790350832 ) + parentId.ToString(), StringTable.GetString( -1790399220 ), true );
     }
 
     public static long[] GetIdsByGroup( ref DbConnection dbCon, long groupId )
     {
-        return DBIO.urk( ref dbCon, StringTable.GetString( -1790350721 ) + groupId.ToString(), StringTable.GetString( -1790399220 ), true );
+        return DBIO.ReadLongValues( ref dbCon, StringTable.GetString( -1790350721 ) + groupId.ToString(), StringTable.GetString( -1790399220 ), true );
     }
 }

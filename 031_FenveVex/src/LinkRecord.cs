@@ -23,12 +23,12 @@ internal sealed class LinkRecord
 
 	public static string CategoryText(Category2 category)
 	{
-		return DBIO.GetString(ref DBIO.Connection, StringTable.GetString(-1790369739), (int)category, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790369739), (int)category, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public static string KeyText(long key)
 	{
-		return DBIO.GetString(ref DBIO.Connection, StringTable.GetString(-1790369373), key, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790369373), key, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public string ToKey()
@@ -63,8 +63,8 @@ internal sealed class LinkRecord
 			long category;
 			// With no matching row the category defaults to Standard, and that default is cached
 			// too.
-			if (DBIO.Count(ref DBIO.Connection, TableName, FormatKey(pair), true) == 0L) category = (long)Category2.Standard;
-			else category = DBIO.GetLongWhere(ref DBIO.Connection, TableName, StringTable.GetString(-1790313675), FormatKey(pair), string.Empty);
+			if (DBIO.Count(ref DBIO.MainConnection, TableName, FormatKey(pair), true) == 0L) category = (long)Category2.Standard;
+			else category = DBIO.GetLongWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790313675), FormatKey(pair), string.Empty);
 			ref CacheEntry[] cache = ref AppSettings2.CategoryCache;
 			CacheEntry entry;
 			entry = default(CacheEntry);
@@ -83,8 +83,8 @@ internal sealed class LinkRecord
 	{
 		// A key of -1 counts as fully linked without any query.
 		if (key == -1L) return true;
-		long[] required = DBIO.SelectIds(ref DBIO.Connection, StringTable.GetString(-1790398002) + itemId.ToString(), StringTable.GetString(-1790398194), true);
-		long[] linked = DBIO.SelectIds(ref DBIO.Connection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
+		long[] required = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790398002) + itemId.ToString(), StringTable.GetString(-1790398194), true);
+		long[] linked = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
 		// The result is true only when every required id is also linked. Duplicates in required
 		// can make the lengths differ.
 		return ArrayUtils.Intersect<long>(ref required, ref linked).Length == required.Length;
@@ -100,9 +100,9 @@ internal sealed class LinkRecord
 	{
 		LinkSet result;
 		result = default(LinkSet);
-		result.Ids = DBIO.SelectIds(ref DBIO.Connection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
+		result.Ids = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
 		// Every row is read with no filter, unlike Ids, which is limited to the given key.
-		PropertyBag[] rows = DBIO.SelectRows(ref DBIO.Connection, StringTable.GetString(-1790368885), false, true);
+		PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790368885), false, true);
 		result.Items = new CompositeKey3[rows.Length];
 		for(int i = 0; i < rows.Length; i++)
 		{
@@ -155,7 +155,7 @@ internal sealed class LinkRecord
 	public bool Insert()
 	{
 		PropertyBag values = ToPropertyBag();
-		var inserted = DBIO.Insert(ref DBIO.Connection, TableName, values, true);
+		var inserted = DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
 		if (inserted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790368969) + BuildReport(true));
 		// The cache is updated even when the insert fails. The stored key here is not passed
 		// through MapKey, unlike Resolve.
@@ -173,7 +173,7 @@ internal sealed class LinkRecord
 	public bool Remove(bool force)
 	{
 		string changes = BuildReport(false);
-		var removed = DBIO.DeleteWhere(ref DBIO.Connection, TableName, ToKey(), true) > 0L;
+		var removed = DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, ToKey(), true) > 0L;
 		if (removed) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790368942) + changes);
 		return removed;
 	}
@@ -205,7 +205,7 @@ internal sealed class LinkRecord
 		// The category is removed from the match bag so that rows are matched on key and item
 		// only, and the category is the value being written.
 		match.Remove(StringTable.GetString(-1790313675));
-		var updated = (int)DBIO.UpdateMatching(ref DBIO.Connection, TableName, match, ToPropertyBag(), true);
+		var updated = (int)DBIO.UpdateMatching(ref DBIO.MainConnection, TableName, match, ToPropertyBag(), true);
 		if (updated > 0)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790369043) + changes);

@@ -29,7 +29,7 @@ public sealed class LinkRecordDialog : PersistentForm
     public LinkRecordDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.StateId);
     }
     private void LinkRecordDialog_Load(object sender, EventArgs e)
     {
@@ -48,12 +48,12 @@ public sealed class LinkRecordDialog : PersistentForm
     }
     private void showTitle()
     {
-        TitleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        TitleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         fillResultsGrid();
     }
     private void fillResultsGrid()
     {
-        DbCommand tCommand = ExtControls.DBIO.CreateCommand(mSelectCommandText_Cash, ref ExtControls.DBIO.Connection, true);
+        DbCommand tCommand = ExtControls.DBIO.CreateCommand(mSelectCommandText_Cash, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader tDataReader;
         try
         {
@@ -86,7 +86,7 @@ public sealed class LinkRecordDialog : PersistentForm
     }
     private void linkRecord(Int64 linkedId)
     {
-        DbCommand tCommand = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790013910) + linkedId.ToString() + StringTable.GetString(-1790013928) + mReceiptNo_1.ToString(), ref ExtControls.DBIO.Connection, true);
+        DbCommand tCommand = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790013910) + linkedId.ToString() + StringTable.GetString(-1790013928) + mReceiptNo_1.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(tCommand);
@@ -113,8 +113,8 @@ public sealed class LinkRecordDialog : PersistentForm
 
         // The refresh and sync run even when the link update failed and was reported, and the
         // dialog still closes with OK.
-        ExtControls.DBIO.UpdateRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
-        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.Connection);
+        ExtControls.DBIO.UpdateRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
+        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
         DialogResult = DialogResult.OK;
         this.Close();

@@ -62,7 +62,7 @@ public sealed class LogEntry
         // The stored timestamp is always the moment of saving, not the createdAt set in the
         // constructor.
         bag.Set(StringTable.GetString(-1790393975), DateTime.Now);
-        bool saved = DBIO.InsertRecord(ref DBIO.Connection, tableName, bag, true);
+        bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, tableName, bag, true);
         // An audit note is written only when the insert succeeds.
         if (saved)
             new DatabaseRecord(DatabaseRecord.RecordKind.LogEntry, DatabaseRecord.RecordCategory.Insert)
@@ -72,6 +72,6 @@ public sealed class LogEntry
 
     public static void Delete(long id)
     {
-        DBIO.DeleteRecords(ref DBIO.Connection, StringTable.GetString(-1790348097), StringTable.GetString(-1790426703) + id.ToString(), true);
+        DBIO.DeleteRecords(ref DBIO.MainConnection, StringTable.GetString(-1790348097), StringTable.GetString(-1790426703) + id.ToString(), true);
     }
 }

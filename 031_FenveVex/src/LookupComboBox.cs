@@ -195,7 +195,7 @@ public sealed class LookupComboBox : UserControl
 
     public void LoadSelection(ref DbConnection connection, string table, long recordId)
 	{
-		selectedId = ExtControls.DBIO.usc(ref connection, table, recordId, fieldName, valueColumn);
+		selectedId = ExtControls.DBIO.GetLongField(ref connection, table, recordId, fieldName, valueColumn);
 		dropDown.SelectTag(selectedId);
 		this.OnItemSelected(this);
 	}
@@ -260,7 +260,7 @@ public sealed class LookupComboBox : UserControl
         dropDown.SetWidth(searchCombo.Width);
         items.Clear();
 
-		DbCommand command = ExtControls.DBIO.upu(TemplateText.SetNamedParameter(tableName, orderBy, string.Empty), ref connection, true);
+		DbCommand command = ExtControls.DBIO.CreateCommand(TemplateText.SetNamedParameter(tableName, orderBy, string.Empty), ref connection, true);
 		DbDataReader reader;
 
 		try
@@ -269,7 +269,7 @@ public sealed class LookupComboBox : UserControl
 		}
 		catch (Exception ex)
 		{
-			ExtControls.DBIO.uug(ex, true, "while filling combo");
+			ExtControls.DBIO.HandleError(ex, true, "while filling combo");
 			this.Enabled = false;
 			return;
 		}

@@ -62,7 +62,7 @@ public sealed class EditRecordForm :	PersistentForm {
 	internal System.Windows.Forms.Button cancelButton;
 	public EditRecordForm() {
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentStateId);
 	}
 
 	//Настроить контролы формы
@@ -104,7 +104,7 @@ public sealed class EditRecordForm :	PersistentForm {
 		if(!valueBox.IsValid()) return;
 		// Uniqueness is checked again on save, since the input-time check alone does not block
 		// saving.
-		if(!ExtControls.DBIO.CheckUnique(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
+		if(!ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
 		false, ValidationMode.OnSave)) return;
 
 		//Сохранить данные
@@ -130,7 +130,7 @@ public sealed class EditRecordForm :	PersistentForm {
 
 	//Срабатывает при вводе
 	private void ValueBox_TextChanged(object sender, System.EventArgs e) {
-		ExtControls.DBIO.CheckUnique(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
+		ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
 		false, ValidationMode.OnInput);
 	}
 
@@ -272,7 +272,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		//Конструтор формы
 		InitializeComponent();
 		//--- Код выполняется для всех форм -------
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentStateId);
 	}
 
 	//События формы
@@ -305,7 +305,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 
 	//Загрузка списка объектов, которые требуется опрашивать
 	private void LoadLookups() {
-		PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790262610), false, true);
+		PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790262610), false, true);
 		this.lookups = new ItemProgressForm.LookupEntry[rows.Length];
 
 		for(int i = 0; i < this.lookups.Length; i++)
@@ -317,7 +317,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			MatchPatterns	= ValueConverter.ToStringOrEmpty(rows[i].Get(StringTable.GetString(-1790394741)))
 		};
 
-		string[] categories = ExtControls.DBIO.QueryColumn(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
+		string[] categories = ExtControls.DBIO.QueryColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
 		string filter = ArrayUtils.JoinWrapped(ref categories, StringTable.GetString(-1790397816), StringTable.GetString(-1790401964));
 		this.categoryIds = RecordEntry7.GetIdsByFilter(filter);
 
@@ -432,7 +432,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			long categoryId = 0;
 			long match = -1;
 			string category = string.Empty;
-			PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
+			PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
 			this.items[index].ItemId.ToString(), false, true);
 
 			System.Collections.Generic.Dictionary<long, string> values = new System.Collections.Generic.Dictionary<long, string>();

@@ -13,7 +13,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 	{
 		// Controls must exist before AttachState runs, so InitializeComponent comes first.
 		this.InitializeComponent();
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void FormLoad(object ASender, EventArgs AEvent)
@@ -28,7 +28,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		// The job runs on the UI thread; pumping messages here lets the info tint and wait cursor
 		// paint before the call blocks.
 		Application.DoEvents();
-		bool succeeded = DbMaintenance.ArchiveAllItems(ref DBIO.upi, true);
+		bool succeeded = DbMaintenance.ArchiveAllItems(ref DBIO.MainConnection, true);
 		archiveItemsButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		// Set even on failure, so closing the dialog reports OK whenever any job was run.
@@ -40,10 +40,10 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		updateUsageButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		bool succeeded = DbMaintenance.UpdateAllUsage(ref DBIO.upi, true);
+		bool succeeded = DbMaintenance.UpdateAllUsage(ref DBIO.MainConnection, true);
 		// Contract totals are recalculated after usage is updated, whatever UpdateAllUsage
 		// returned.
-		ContractRecalculator.RecalculateAll(ref DBIO.upi);
+		ContractRecalculator.RecalculateAll(ref DBIO.MainConnection);
 		updateUsageButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -54,7 +54,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		syncSourceButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		DataSyncHelper.SyncSourceData(ref DBIO.upi);
+		DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
 		// No result is returned by the sync, so the button always ends up showing success.
 		syncSourceButton.BackColor = Palette.SuccessTint;
 		Cursor = Cursors.Default;
@@ -66,7 +66,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		syncDetailButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		DataSyncHelper.SyncDetailSource(ref DBIO.upi);
+		DataSyncHelper.SyncDetailSource(ref DBIO.MainConnection);
 		syncDetailButton.BackColor = Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -77,7 +77,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		deleteEntriesButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		RecordEntry5.DeleteAll(ref DBIO.upi);
+		RecordEntry5.DeleteAll(ref DBIO.MainConnection);
 		deleteEntriesButton.BackColor = Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -88,7 +88,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		vacuumButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		CachedPage.VacuumConnection(ref DBIO.upi);
+		CachedPage.VacuumConnection(ref DBIO.MainConnection);
 		vacuumButton.BackColor = Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -99,7 +99,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		recalculateMovementsButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		bool succeeded = MovementReports.RecalculateAllOrSkip(ref DBIO.upi, true);
+		bool succeeded = MovementReports.RecalculateAllOrSkip(ref DBIO.MainConnection, true);
 		recalculateMovementsButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -110,7 +110,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		Cursor = Cursors.WaitCursor;
 		processLedgerButton.BackColor = Palette.InfoTint;
 		Application.DoEvents();
-		bool succeeded = Ledger.ProcessAllPending(ref DBIO.upi);
+		bool succeeded = Ledger.ProcessAllPending(ref DBIO.MainConnection);
 		processLedgerButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 		Cursor = Cursors.Default;
 		changed = true;
@@ -129,11 +129,11 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		doneCount = 0;
 
 		if(includeManageTable == true)
-			totalCount = totalCount + DBIO.ura(ref DBIO.upi, "MManageObjects", dbiowTableName, false);
+			totalCount = totalCount + DBIO.CountRecords(ref DBIO.MainConnection, "MManageObjects", dbiowTableName, false);
 		if(includeOutputTable == true)
-			totalCount = totalCount + DBIO.ura(ref DBIO.upi, "MOutputObjects", dbiowTableName, false);
+			totalCount = totalCount + DBIO.CountRecords(ref DBIO.MainConnection, "MOutputObjects", dbiowTableName, false);
 		if(includeStatusTable == true)
-			totalCount = totalCount + DBIO.ura(ref DBIO.upi, "MStatusObjects", dbiowTableName, false);
+			totalCount = totalCount + DBIO.CountRecords(ref DBIO.MainConnection, "MStatusObjects", dbiowTableName, false);
 
 		// Each selected table adds its skipped count to resultCount, and the start handler shows
 		// that total.
@@ -154,10 +154,10 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		string[] existingCodes = new string[0];
 		
 		if(allRecords == false)
-			existingCodes = DBIO.urq(ref DBIO.upi, StringTable.GetString(-1790088909) + ATableName + StringTable.GetString(-1790088948) + ATableDetailName + StringTable.GetString(-1790088856), StringTable.GetString(-1790395179), true);
+			existingCodes = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790088909) + ATableName + StringTable.GetString(-1790088948) + ATableDetailName + StringTable.GetString(-1790088856), StringTable.GetString(-1790395179), true);
 
 		string filter = allRecords == true ? string.Empty : StringTable.GetString(-1790088887);
-		long[] oids = DBIO.urk(ref DBIO.upi, StringTable.GetString(-1790089036) + ATableName + filter + StringTable.GetString(-1790089078), StringTable.GetString(-1790399220), true);
+		long[] oids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790089036) + ATableName + filter + StringTable.GetString(-1790089078), StringTable.GetString(-1790399220), true);
 		string code = string.Empty;
 		PropertyBag values = new PropertyBag();
 		long skipped = 0;
@@ -166,7 +166,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 			// In name mode the source column is "namerus" for MManageObjects and "plain" for the
 			// other tables.
 			if(mode == ComparisonMode.FromName)
-				code = EanCodes.CreateCode(ATableDetailName, DBIO.usi(ref DBIO.upi, ATableName, oid, (ATableName == "MManageObjects" ? "namerus" : "plain"), StringTable.GetString(-1790399220)));
+				code = EanCodes.CreateCode(ATableDetailName, DBIO.GetStringField(ref DBIO.MainConnection, ATableName, oid, (ATableName == "MManageObjects" ? "namerus" : "plain"), StringTable.GetString(-1790399220)));
 			else if(mode == ComparisonMode.Sequential)
 				code = EanCodes.NextSequentialCode(ATableDetailName, ref existingCodes);
 			else if(mode == ComparisonMode.Random)
@@ -187,7 +187,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 				values.Put(StringTable.GetString(-1790399220), oid);
 				values.Put(StringTable.GetString(-1790395179), code);
 				// changed is set only when the update touched at least one row.
-				if(DBIO.uqp(ref DBIO.upi, ATableName, values, StringTable.GetString(-1790399220), true) > 0)
+				if(DBIO.UpdateRecordByKey(ref DBIO.MainConnection, ATableName, values, StringTable.GetString(-1790399220), true) > 0)
 					changed = true;
 			}
 
@@ -265,7 +265,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 			Cursor = Cursors.WaitCursor;
 			rebuildTotalsButton.BackColor = Palette.InfoTint;
 			Application.DoEvents();
-			bool succeeded = DbMaintenance.RebuildAllTotals(ref DBIO.upi, true);
+			bool succeeded = DbMaintenance.RebuildAllTotals(ref DBIO.MainConnection, true);
 			rebuildTotalsButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 			Cursor = Cursors.Default;
 			changed = true;
@@ -289,7 +289,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 			Cursor = Cursors.WaitCursor;
 			recalculateRatesButton.BackColor = Palette.InfoTint;
 			Application.DoEvents();
-			bool succeeded = MovementReports.RecalculateAllRatesOrSkip(ref DBIO.upi, true);
+			bool succeeded = MovementReports.RecalculateAllRatesOrSkip(ref DBIO.MainConnection, true);
 			recalculateRatesButton.BackColor = succeeded == false ? Palette.ErrorTint : Palette.SuccessTint;
 			Cursor = Cursors.Default;
 			changed = true;

@@ -12,7 +12,7 @@ public sealed class MergeDialog : PersistentForm {
 	public MergeDialog()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+		this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
 	}
 
 	private void MergeDialog_Load(object e, EventArgs f)
@@ -27,8 +27,8 @@ public sealed class MergeDialog : PersistentForm {
 	{
 		// Both record ids come from attributeBag, which the caller fills before showing the
 		// dialog. A missing or unconvertible value falls back to 0.
-		this.leftRecord.LoadFromDatabase(DBIO.Connection, ValueConverter.ToInt64(this.attributeBag.TryGet(StringTable.GetString(-1790084389)), 0L));
-		this.rightRecord.LoadFromDatabase(DBIO.Connection, ValueConverter.ToInt64(this.attributeBag.TryGet(StringTable.GetString(-1790084568)), 0L));
+		this.leftRecord.LoadFromDatabase(DBIO.MainConnection, ValueConverter.ToInt64(this.attributeBag.TryGet(StringTable.GetString(-1790084389)), 0L));
+		this.rightRecord.LoadFromDatabase(DBIO.MainConnection, ValueConverter.ToInt64(this.attributeBag.TryGet(StringTable.GetString(-1790084568)), 0L));
 		// Eight rows, one per compared field. Row indexes here must match those used in
 		// FillValues, SaveButton_Click and rowFlags.
 		this.comparisonGrid.RowCount = 8;
@@ -108,8 +108,8 @@ public sealed class MergeDialog : PersistentForm {
 
 	private void MergeLinks()
 	{
-		long[] targetIds = DBIO.SelectIdList(ref DBIO.Connection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
-		long[] sourceIds = DBIO.SelectIdList(ref DBIO.Connection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		long[] targetIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		long[] sourceIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
 		string[] commands = new string[4];
 		// First pass: each link id held only by the right record is added to the left record as
 		// well. Ids the left record already holds are skipped, so no duplicate link row is
@@ -129,33 +129,33 @@ public sealed class MergeDialog : PersistentForm {
 					PropertyBag bag = new PropertyBag();
 					bag.Put(StringTable.GetString(-1790359468), id);
 					bag.Put(StringTable.GetString(-1790399010), this.leftRecord.RecordId);
-					DBIO.InsertRow(ref DBIO.Connection, StringTable.GetString(-1790355770), bag, true);
+					DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790355770), bag, true);
 					commands[0] = StringTable.GetString(-1790092382);
 					// targetIds[0] is used here, so this branch relies on the left record having
 					// at least one link, which the surrounding check guarantees.
 					commands[1] = StringTable.GetString(-1790092309) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790359269) + targetIds[0].ToString();
 					commands[2] = StringTable.GetString(-1790092551) + id.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.Connection, commands, true);
+					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
 				}
 				else
 				{
 					PropertyBag newBag = new PropertyBag();
 					newBag.Put(StringTable.GetString(-1790359468), id);
 					newBag.Put(StringTable.GetString(-1790399010), this.leftRecord.RecordId);
-					DBIO.InsertRow(ref DBIO.Connection, StringTable.GetString(-1790355770), newBag, true);
+					DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790355770), newBag, true);
 					commands[0] = StringTable.GetString(-1790092382);
 					commands[1] = StringTable.GetString(-1790007881) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790008147);
 					commands[2] = StringTable.GetString(-1790008074) + id.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.Connection, commands, true);
+					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
 				}
 			}
 		}
 		// The id lists are read again because the first pass changed them. Reusing the earlier
 		// arrays would miss the rows just inserted.
-		targetIds = DBIO.SelectIdList(ref DBIO.Connection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
-		sourceIds = DBIO.SelectIdList(ref DBIO.Connection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		targetIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		sourceIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
 		// Second pass: for link ids the right record lacks, the batch works on the right record's
 		// side, using sourceIds[0] when it has any links.
 		if (targetIds != null && targetIds.Length != 0)
@@ -174,7 +174,7 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790008256) + this.rightRecord.RecordId.ToString() + StringTable.GetString(-1790359269) + sourceIds[0].ToString();
 					commands[2] = StringTable.GetString(-1790007437) + targetId.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.Connection, commands, true);
+					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
 				}
 				else
 				{
@@ -182,7 +182,7 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790007881) + this.rightRecord.RecordId.ToString() + StringTable.GetString(-1790008147);
 					commands[2] = StringTable.GetString(-1790007437) + targetId.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.Connection, commands, true);
+					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
 				}
 			}
 		}
@@ -194,7 +194,7 @@ public sealed class MergeDialog : PersistentForm {
 		updates[2] = StringTable.GetString(-1790007788) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790263584) + this.rightRecord.RecordId.ToString();
 		updates[3] = StringTable.GetString(-1790007742) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790263584) + this.rightRecord.RecordId.ToString();
 		updates[4] = StringTable.GetString(-1790097996) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790008911) + this.rightRecord.RecordId.ToString();
-		DBIO.ExecuteBatch(ref DBIO.Connection, updates, true);
+		DBIO.ExecuteBatch(ref DBIO.MainConnection, updates, true);
 	}
 
 	private void SaveButton_Click(object e, EventArgs f)
@@ -215,19 +215,19 @@ public sealed class MergeDialog : PersistentForm {
 		record.Owner = (((this.comparisonGrid.Rows[7].Cells[1].Style.BackColor == Palette.SuccessTint) && (this.comparisonGrid.Rows[7].Cells[2].Style.BackColor == Palette.SuccessTint)) ? StringUtils.JoinWithSeparator(this.leftRecord.ThirdNote, this.rightRecord.ThirdNote, StringTable.GetString(-1790408778)) : ((this.comparisonGrid.Rows[7].Cells[1].Style.BackColor == Palette.SuccessTint) ? this.leftRecord.ThirdNote : this.rightRecord.ThirdNote));
 		record.Insert(true);
 		RelationRecord.ReattachOwners(this.leftRecord.RecordId, this.rightRecord.RecordId);
-		DbMaintenance.SaveOwnerPairs(ref DBIO.Connection, this.leftRecord.RecordId);
+		DbMaintenance.SaveOwnerPairs(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		RelationRecord.RemapItemIds(this.leftRecord.RecordId, this.rightRecord.RecordId);
-		DbMaintenance.ArchiveChildItems(ref DBIO.Connection, this.leftRecord.RecordId);
+		DbMaintenance.ArchiveChildItems(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		// MergeLinks runs after the owner and item remapping and before the duplicate's link rows
 		// are deleted on the next line, so it still sees the right record's links.
 		this.MergeLinks();
-		DBIO.DeleteRows(ref DBIO.Connection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + this.rightRecord.RecordId.ToString(), true);
-		DataSyncHelper.SyncRecord(ref DBIO.Connection, this.leftRecord.RecordId);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + this.rightRecord.RecordId.ToString(), true);
+		DataSyncHelper.SyncRecord(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		// Movements are recalculated for every id linked to the kept record, because the merge may
 		// have combined stock history from both records.
-		foreach (long sku in DBIO.SelectIdList(ref DBIO.Connection, StringTable.GetString(-1790354580) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790399220), true))
+		foreach (long sku in DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790354580) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790399220), true))
 		{
-			MovementReports.RecalculateMovements(ref DBIO.Connection, sku);
+			MovementReports.RecalculateMovements(ref DBIO.MainConnection, sku);
 		}
 		// The duplicate is deleted last, after every reference to it has been moved.
 		new StoredRecord4().LoadById(this.rightRecord.RecordId).Delete(true);

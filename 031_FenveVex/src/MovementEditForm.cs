@@ -181,7 +181,7 @@ public sealed class MovementEditForm : PersistentForm
     public MovementEditForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>
@@ -210,18 +210,18 @@ public sealed class MovementEditForm : PersistentForm
         addColumn.Text = StringTable.GetString(-1790256658);
         operationId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0L);
         selectedDocumentId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790398552)), 0L);
-        hasFullAccess = ExtControls.DBIO.HasAccess(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790407873), AppSettings2.AppContext.UserId, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+        hasFullAccess = ExtControls.DBIO.HasAccess(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), AppSettings2.AppContext.UserId, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
         if (!hasFullAccess)
         {
-            allowedGroups = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790256650) + AppSettings2.AppContext.UserId.ToString() + StringTable.GetString(-1790256773),
+            allowedGroups = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790256650) + AppSettings2.AppContext.UserId.ToString() + StringTable.GetString(-1790256773),
                 StringTable.GetString(-1790399220), true);
             // With no allowed groups the condition stays empty, and AddGroupQuantities and
             // AddGroupPieces return early, so an empty string is never spliced into their queries.
             if (allowedGroups.Length != 0)
                 allowedGroupsCondition = StringTable.GetString(-1790256976) + StringUtils.JoinElements(allowedGroups, StringTable.GetString(-1790384057), 0L, 0L) + StringTable.GetString(-1790397752);
         }
-        groupNames = ExtControls.DBIO.QueryDictionary(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790257015), false, true);
-        showExtraColumns = ExtControls.DBIO.GetOption(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790404695));
+        groupNames = ExtControls.DBIO.QueryDictionary(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790257015), false, true);
+        showExtraColumns = ExtControls.DBIO.GetOption(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
         if (!showExtraColumns)
         {
             linesGrid.Columns[StringTable.GetString(-1790351144)].Visible = false;
@@ -250,9 +250,9 @@ public sealed class MovementEditForm : PersistentForm
             filterCheck.Visible = false;
             totalLabel.Text = StringTable.GetString(-1790256134);
         }
-        documentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790256169), true, false, true, StringTable.GetString(-1790408242), StringTable.GetString(-1790399220));
+        documentCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790256169), true, false, true, StringTable.GetString(-1790408242), StringTable.GetString(-1790399220));
         itemLookup.TableName = FilterBuilder.ApplyFilter(itemLookup.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-        itemLookup.Reload(ref ExtControls.DBIO.Connection);
+        itemLookup.Reload(ref ExtControls.DBIO.MainConnection);
         // When the report check for -5 fails, the form still opens for viewing, and OkButtonClick
         // checks the same condition again before saving anything.
         if (!MovementReports.IsOpen(-5L))
@@ -277,7 +277,7 @@ public sealed class MovementEditForm : PersistentForm
             // When the lookup returns 1, unchecking searchAllCheck triggers DocumentFilterChanged
             // through its CheckedChanged handler; otherwise the handler is called directly, so the
             // document list is loaded exactly once on either path.
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + selectedDocumentId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + selectedDocumentId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 searchAllCheck.Checked = false;
             else
@@ -294,19 +294,19 @@ public sealed class MovementEditForm : PersistentForm
             StockOperation operation = new StockOperation().LoadById(operationId);
             // Same pattern as for the document filter: either the CheckedChanged handler or the
             // direct call reloads the item list, never both.
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379554), StringTable.GetString(-1790407800) + operation.ToObjectId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790407800) + operation.ToObjectId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 filterCheck.Checked = false;
             else
                 ItemFilterChanged(this, new EventArgs());
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 searchAllCheck.Checked = false;
             else
                 DocumentFilterChanged(this, new EventArgs());
             selectedDocumentId = StockOperation.GetEmployeeId(operationId);
             documentCombo.SetCurrentKey(selectedDocumentId);
-            itemLookup.LoadSelection(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790385636), operationId);
+            itemLookup.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), operationId);
             datePicker.Value = StockOperation.GetDate(operationId);
             // The copy keeps the loaded document, date and selection, but with a zero id every
             // saved row is created anew instead of updating the source operation.
@@ -385,7 +385,7 @@ public sealed class MovementEditForm : PersistentForm
                     long storedPieces = StockOperation.GetPieces(rowOperationId);
                     // A count of zero goes through Store instead of Save.
                     if (pieces == 0L)
-                        operation.Store(ref ExtControls.DBIO.Connection, false, false);
+                        operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
                     else
                         operation.Save();
                     pieces -= storedPieces;
@@ -395,22 +395,22 @@ public sealed class MovementEditForm : PersistentForm
             {
                 if (rowOperationId == 0L)
                 {
-                    operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.Connection, repairId, datePicker.Value);
+                    operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, repairId, datePicker.Value);
                     // The new external id is one more than the last one before the chosen date for
                     // this repair.
-                    operation.ExternalId = MovementReports.GetLastIdBefore(ref ExtControls.DBIO.Connection, datePicker.Value, operation.RepairId) + 1L;
+                    operation.ExternalId = MovementReports.GetLastIdBefore(ref ExtControls.DBIO.MainConnection, datePicker.Value, operation.RepairId) + 1L;
                     operation.Cost = operation.CalculateRemainingPercent();
                     operation.TryCreate();
                 }
                 else
                 {
-                    operation.Store(ref ExtControls.DBIO.Connection, false, false);
+                    operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
                     // An existing repair row that is re-saved reverses one piece, so the counter
                     // call below adds 1 back to the source.
                     pieces = -1L;
-                    Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+                    Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
                 }
-                MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
+                MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
             }
             // The source counter always takes the negated delta; the target counter gets the
             // matching positive delta only for kind 11, since other kinds have no target object.
@@ -419,7 +419,7 @@ public sealed class MovementEditForm : PersistentForm
                 SequenceCounter.UpsertCounter(operation.EmployeeId, operation.ToObjectId, pieces);
             // The ledger is processed for the selected document after every saved row, not once at
             // the end.
-            Ledger.ProcessRows(ref ExtControls.DBIO.Connection, documentCombo.GetSelectedKey());
+            Ledger.ProcessRows(ref ExtControls.DBIO.MainConnection, documentCombo.GetSelectedKey());
         }
         DialogResult = DialogResult.OK;
         Close();
@@ -449,7 +449,7 @@ public sealed class MovementEditForm : PersistentForm
             long rowOperationId = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399220)].Value, 0L);
 
             // The check always uses kind 11, even when the form works with kind 14.
-            if (MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, datePicker.Value, 11L, rowOperationId, false))
+            if (MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, datePicker.Value, 11L, rowOperationId, false))
             {
                 continue;
             }
@@ -481,7 +481,7 @@ public sealed class MovementEditForm : PersistentForm
 
         if (searchAllCheck.Checked)
         {
-            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790303109), StringTable.GetString(-1790303144), StringTable.GetString(-1790302317));
+            string condition = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790303109), StringTable.GetString(-1790303144), StringTable.GetString(-1790302317));
             filter = StringUtils.JoinWithSeparator(filter, condition, StringTable.GetString(-1790397364));
         }
 
@@ -524,7 +524,7 @@ public sealed class MovementEditForm : PersistentForm
             sqls[2] = StringTable.GetString(-1790302570);
             sqls[3] = documentCombo.GetSelectedKey().ToString();
             sqls[4] = StringTable.GetString(-1790385538);
-            sqls[5] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect);
+            sqls[5] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind);
             sqls[6] = StringTable.GetString(-1790302472);
             sqls[7] = operationKind.ToString();
         }
@@ -534,12 +534,12 @@ public sealed class MovementEditForm : PersistentForm
             sqls[0] = StringTable.GetString(-1790302511);
             sqls[1] = documentCombo.GetSelectedKey().ToString();
             sqls[2] = StringTable.GetString(-1790385538);
-            sqls[3] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect);
+            sqls[3] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind);
             sqls[4] = StringTable.GetString(-1790302472);
             sqls[5] = 14.ToString();
         }
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.Connection, string.Concat(sqls), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
 
         for (int i = 0; i < rows.Length; i++)
         {
@@ -578,7 +578,7 @@ public sealed class MovementEditForm : PersistentForm
             sqls[2] = StringTable.GetString(-1790423778);
             sqls[3] = documentCombo.GetSelectedKey().ToString();
             sqls[4] = StringTable.GetString(-1790385538);
-            sqls[5] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect);
+            sqls[5] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind);
             sqls[6] = StringTable.GetString(-1790303974);
             sqls[7] = operationKind.ToString();
         }
@@ -588,12 +588,12 @@ public sealed class MovementEditForm : PersistentForm
             sqls[0] = StringTable.GetString(-1790303936);
             sqls[1] = documentCombo.GetSelectedKey().ToString();
             sqls[2] = StringTable.GetString(-1790385538);
-            sqls[3] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect);
+            sqls[3] = TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind);
             sqls[4] = StringTable.GetString(-1790303974);
             sqls[5] = 14.ToString();
         }
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.Connection, string.Concat(sqls), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
 
         for (int i = 0; i < rows.Length; i++)
         {
@@ -621,7 +621,7 @@ public sealed class MovementEditForm : PersistentForm
             return;
 
         PropertyBag[] rows = ExtControls.DBIO.QueryRows(
-            ref ExtControls.DBIO.Connection,
+            ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790304099) +
             itemLookup.GetSelectedId().ToString() +
             allowedGroupsCondition +
@@ -680,7 +680,7 @@ public sealed class MovementEditForm : PersistentForm
             return;
 
         PropertyBag[] rows = ExtControls.DBIO.QueryRows(
-            ref ExtControls.DBIO.Connection,
+            ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790304191) +
             itemLookup.GetSelectedId().ToString() +
             allowedGroupsCondition +
@@ -1048,9 +1048,9 @@ public sealed class MovementEditForm : PersistentForm
 
         // When unchecked, the item list is reloaded with an empty order.
         if (filterCheck.Checked)
-            order = TemplateText.SelectByFormat(ExtControls.DBIO.Dialect, StringTable.GetString(-1790303441), StringTable.GetString(-1790303385), StringTable.GetString(-1790303601));
+            order = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790303441), StringTable.GetString(-1790303385), StringTable.GetString(-1790303601));
 
-        itemLookup.ReloadWithOrder(ref ExtControls.DBIO.Connection, order);
+        itemLookup.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, order);
     }
 
     protected override void Dispose(bool disposing)

@@ -9,7 +9,7 @@ public sealed partial class NameEditorForm : PersistentForm {
 
   public NameEditorForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
   }
 
   private void ReadParameters() {
@@ -38,7 +38,7 @@ public sealed partial class NameEditorForm : PersistentForm {
     if (!nameBox.ValidateInput())                        return;
     // The uniqueness check excludes itemId, so a record renamed to its own name passes; a copy,
     // whose id is zero, must differ from every name.
-    if (!ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790392443), StringTable.GetString(-1790399734), itemId, StringTable.GetString(-1790062373), string.Empty, false, ValidationMode.Message))
+    if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790392443), StringTable.GetString(-1790399734), itemId, StringTable.GetString(-1790062373), string.Empty, false, ValidationMode.Message))
       return;
 
     item.Name = nameBox.Text;
@@ -58,6 +58,6 @@ public sealed partial class NameEditorForm : PersistentForm {
   /// OK handler.
   /// </summary>
   private void nameBox_TextChanged(object e, EventArgs f) {
-    ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790392443), StringTable.GetString(-1790399734), itemId, StringTable.GetString(-1790062373), string.Empty, false, ValidationMode.Highlight);
+    ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790392443), StringTable.GetString(-1790399734), itemId, StringTable.GetString(-1790062373), string.Empty, false, ValidationMode.Highlight);
   }
 }

@@ -20,7 +20,7 @@ public sealed class NameValueForm : PersistentForm {
 
   public NameValueForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
   }
 
   private void InitializeSettings() {
@@ -54,8 +54,8 @@ public sealed class NameValueForm : PersistentForm {
     if (!ValueBox.ValidateInput()) return;
     // The uniqueness check is repeated here with a message, because the TextChanged checks only
     // highlight the field and do not block saving.
-    if (!ExtControls.DBIO.CheckUnique(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.ShowMessage)) return;
-    if (!ExtControls.DBIO.CheckUnique(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.ShowMessage)) return;
+    if (!ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.ShowMessage)) return;
+    if (!ExtControls.DBIO.ValidateTextInputWithPrompt(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.ShowMessage)) return;
     article.Name = NameBox.Text;
     article.Description = ValueBox.Text;
     article.Modified = new DateTime?(DateTime.Now);
@@ -67,7 +67,7 @@ public sealed class NameValueForm : PersistentForm {
       article.Save(true, true);
     } else {
       article.Insert(true, false, true);
-      DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.Connection);
+      DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.MainConnection);
     }
     DialogResult = DialogResult.OK;
     Close();
@@ -75,11 +75,11 @@ public sealed class NameValueForm : PersistentForm {
 
   private void NameBox_TextChanged(object sender, EventArgs e) {
     // Runs on every keystroke and only highlights a duplicate short name; nothing is blocked here.
-    ExtControls.DBIO.CheckUnique(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.Highlight);
+    ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.Highlight);
   }
 
   private void ValueBox_TextChanged(object sender, EventArgs e) {
-    ExtControls.DBIO.CheckUnique(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.Highlight);
+    ExtControls.DBIO.ValidateTextInputWithPrompt(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.Highlight);
   }
 
   protected override void Dispose(bool disposing) {

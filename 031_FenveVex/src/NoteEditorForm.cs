@@ -9,7 +9,7 @@ using ExtControls;
 public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode; string tableName; ValidatedTextBox2 linksBox;
  internal Label bodyLabel; ValidatedTextBox2 nameBox; internal Button okButton; internal Button cancelButton;
  public PropertyBag settings=new PropertyBag(); public AssignmentItem[] entries=new AssignmentItem[0]; Document document=new Document(); System.ComponentModel.IContainer components=null;
- public NoteEditorForm(){InitializeComponent(); AttachState(ref DBIO.Connection,AppSettings2.AppContext.StateId);}
+ public NoteEditorForm(){InitializeComponent(); AttachState(ref DBIO.MainConnection,AppSettings2.AppContext.StateId);}
  void OnFormLoad(object e,EventArgs f){Location=ControlHelpers.GetFormPosition(this,MousePosition); ReadSettings(); FillFields();}
  void ReadSettings(){recordId=ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790397433)),0L); addMode=ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545))); tableName=StringTable.GetString(-1790379763);
   Text=recordId!=0 && !addMode ? StringTable.GetString(-1790064067) : StringTable.GetString(-1790064002);
@@ -21,7 +21,7 @@ public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode;
  /// a disabled button.
  /// </summary>
  void OnOkClick(object e,EventArgs f){if(!MovementReports.IsOpen(11) || !okButton.Enabled)return; if(!ControlHelpers.AllValid(Controls))return;
-  if(!DBIO.CheckUnique(nameBox,tableName,StringTable.GetString(-1790399734),recordId,StringTable.GetString(-1790061129),string.Empty,false,ValidationMode.OnSave))return;
+  if(!DBIO.ValidateTextInputWithPrompt(nameBox,tableName,StringTable.GetString(-1790399734),recordId,StringTable.GetString(-1790061129),string.Empty,false,ValidationMode.OnSave))return;
   document.Note=linksBox.Text; document.Title=nameBox.Text;
   if(recordId==0){document.Id=Document.NextId(); document.Create();} else document.Modify();
   // The saved record is appended to entries with type 11 so the caller can read back what was
@@ -31,7 +31,7 @@ public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode;
  /// Runs the uniqueness check on every keystroke in input mode; the OK handler repeats it in save
  /// mode before writing.
  /// </summary>
- void OnNameChanged(object e,EventArgs f){DBIO.CheckUnique(nameBox,tableName,StringTable.GetString(-1790399734),recordId,StringTable.GetString(-1790061129),string.Empty,false,ValidationMode.OnInput);}
+ void OnNameChanged(object e,EventArgs f){DBIO.ValidateTextInputWithPrompt(nameBox,tableName,StringTable.GetString(-1790399734),recordId,StringTable.GetString(-1790061129),string.Empty,false,ValidationMode.OnInput);}
  protected override void Dispose(bool e){if(e && components!=null){components.Dispose();} base.Dispose(e);}
  void InitializeComponent(){
   components=new System.ComponentModel.Container(); System.ComponentModel.ComponentResourceManager e=new System.ComponentModel.ComponentResourceManager(typeof(NoteEditorForm));

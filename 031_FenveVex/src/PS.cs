@@ -39,7 +39,7 @@ public sealed class RecordEditForm4 : PersistentForm
 
     public RecordEditForm4()
     {   InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }   //RecordEditForm4
 
     /// <summary>
@@ -82,7 +82,7 @@ public sealed class RecordEditForm4 : PersistentForm
     }   //UpdateUI
 
     private void txe_Value_TextChanged(object sender, EventArgs e)
-    {   DBIO.uum(NameBox, StringTable.GetString(-1790410110), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Silent);
+    {   DBIO.ValidateTextInputWithPrompt(NameBox, StringTable.GetString(-1790410110), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Silent);
     }   //txe_Value_TextChanged
 
     /// <summary>
@@ -94,7 +94,7 @@ public sealed class RecordEditForm4 : PersistentForm
         if (!NameBox.lti()) return;
         // The same uniqueness check as on text change, but with the Prompt mode, so a failure
         // stops the save instead of passing silently.
-        if (!DBIO.uum(NameBox, StringTable.GetString(-1790410110), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Prompt)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(NameBox, StringTable.GetString(-1790410110), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Prompt)) return;
         lvb1.Title = NameBox.Text;
         if      (rad_tekst.Checked) lvb1.Kind = 0;
         else if (rad_DataR.Checked) lvb1.Kind = 1; 
@@ -113,7 +113,7 @@ public sealed class RecordEditForm4 : PersistentForm
         {   lvb1.SaveRecords(true, true, true);
         }   //else if (recordId == 0)
         // The note is stamped with the time of day only, as "HH:mm:ss".
-        DBIO.utr(ref DBIO.upi, StringTable.GetString(-1790130290), DateTime.Now.ToString("HH:mm:ss"));
+        DBIO.utr(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString("HH:mm:ss"));
         DialogResult = DialogResult.OK; 
         Close();
     }  //btn_OK_Click
@@ -283,7 +283,7 @@ public sealed class DataRecord
     /// </summary>
     public DataRecord LoadById(long varKyID)
     {   RecordId = varKyID;  
-        var x1 = DBIO.utd(ref DBIO.upi, StringTable.GetString(-1790379731), varKyID, StringTable.GetString(-1790399220), true);
+        var x1 = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379731), varKyID, StringTable.GetString(-1790399220), true);
         Title       = ValueConverter.ToStringOrEmpty(x1.Get(StringTable.GetString(-1790399734)));
         SortOrder   = ValueConverter.ToInt64(x1.Get(StringTable.GetString(-1790399848)), 0);
         GroupId     = ValueConverter.ToInt64(x1.Get(StringTable.GetString(-1790407846)), 0);
@@ -334,7 +334,7 @@ public sealed class DataRecord
     public bool SaveRecord(bool LogOn, bool Year_iId)
     {   if (RecordId == Sentinels.GetUnsetValue()) RecordId = GetNewId();
         var q1 = BuffKy ();
-        var z1 = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790379731), q1, Year_iId);
+        var z1 = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790379731), q1, Year_iId);
         if (z1 && LogOn)
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365895) + BuildSummary(true));
         return z1;
@@ -349,7 +349,7 @@ public sealed class DataRecord
         if (LogOn) ViewStr = BuildSummary(false);
         // The count returned by the call is cast to int; a value above 0 counts as success and
         // triggers the change note.
-        int z1 = (int)DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790379731), BuffKy(), StringTable.GetString(-1790399220), Year_iId);
+        int z1 = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379731), BuffKy(), StringTable.GetString(-1790399220), Year_iId);
         if (z1 > 0 && LogOn) 
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790365886) + ViewStr);
         return z1;
@@ -357,30 +357,30 @@ public sealed class DataRecord
 
     public bool DeleteRecord (bool Year_iId)
     {   string ViewStr = BuildSummary(false);
-        bool z1 = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790379731), RecordId, false, Year_iId);
+        bool z1 = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790379731), RecordId, false, Year_iId);
         if (z1)
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790366065) + ViewStr);
         return z1;
     }   //DeleteRecord
 
     public static string FindNameById(ref DbConnection pdb, long ArtNumID_n)
-    {   return DBIO.usi(ref pdb, StringTable.GetString(-1790379731), ArtNumID_n, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+    {   return DBIO.GetStringField(ref pdb, StringTable.GetString(-1790379731), ArtNumID_n, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }   //FindNameById
 
     public static string FindName(long ArtNumID_n) 
-    {   return FindNameById(ref DBIO.upi, ArtNumID_n);
+    {   return FindNameById(ref DBIO.MainConnection, ArtNumID_n);
     }   //FindName
 
     public static int CountRecords()
-    {   return (int) DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+    {   return (int) DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
     }   //CountRecords
 
     public static int GetNextOrder()
-    {   return (int) DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+    {   return (int) DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
     }   //GetNextOrder
 
     public static int GetNewId()
-    {   return (int) DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+    {   return (int) DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
     }   //GetNewId
 
     public static int CountAllRecords()
@@ -388,7 +388,7 @@ public sealed class DataRecord
     }   //CountAllRecords
 
     public static int CountMatching(string KeyName_n)
-    {   return (int) DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790379731), KeyName_n, true);
+    {   return (int) DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379731), KeyName_n, true);
     }   //CountMatching
 
 } //class DataRecord
@@ -403,7 +403,7 @@ public sealed class DatabaseUpgradeStep : UpgradeStepBase
     }
 
     protected override bool IsProviderUnset()
-    {   return DBIO.upj == DatabaseKind.None;
+    {   return DBIO.ProviderKind == DatabaseKind.None;
     }   //IsProviderUnset
 
     /// <summary>

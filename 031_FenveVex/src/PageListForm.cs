@@ -39,15 +39,15 @@ public sealed partial class PageListForm : PersistentForm {
   private void FillGrid() {
     this.pageGrid.Rows.Clear();
     DbCommand f;
-    if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.Connection) == DatabaseKind.PostgreSql)
-      f = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790175319) + recordId.ToString(), ref ExtControls.DBIO.Connection, true);
+    if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
+      f = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790175319) + recordId.ToString(), ref ExtControls.DBIO.MainConnection, true);
     else
-      f = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790175500) + recordId.ToString(), ref ExtControls.DBIO.Connection, true);
+      f = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790175500) + recordId.ToString(), ref ExtControls.DBIO.MainConnection, true);
     DbDataReader v;
     try {
       v = DatabaseHelper.ExecuteReader(f);
     } catch (Exception ex) {
-      ExtControls.DBIO.ReportError(ex, true, StringTable.GetString(-1790424059));
+      ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
       return;
     }
     // The first query supplies the opening row; its hidden key is 0 and its last cell is a fixed
@@ -67,12 +67,12 @@ public sealed partial class PageListForm : PersistentForm {
     string id = StringTable.GetString(-1790176945) + this.recordId.ToString() + StringTable.GetString(-1790174092);
     string @if = StringTable.GetString(-1790173276) + this.recordId.ToString() + StringTable.GetString(-1790174092);
     string @in = StringTable.GetString(-1790174660) + this.recordId.ToString() + StringTable.GetString(-1790174092);
-    string @is = TemplateText.SelectByFormat(ExtControls.DBIO.Kind, id, @if, @in);
-    f = ExtControls.DBIO.CreateCommand(@is, ref ExtControls.DBIO.Connection, true);
+    string @is = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, id, @if, @in);
+    f = ExtControls.DBIO.CreateCommand(@is, ref ExtControls.DBIO.MainConnection, true);
     try {
       v = DatabaseHelper.ExecuteReader(f);
     } catch (Exception ex) {
-      ExtControls.DBIO.ReportError(ex, true, StringTable.GetString(-1790424059));
+      ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
       // On a failed second query the grid keeps the rows from the first query.
       return;
     }

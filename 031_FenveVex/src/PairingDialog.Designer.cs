@@ -67,7 +67,7 @@ public sealed class PairingDialog : PersistentForm
 	public PairingDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void frmDaftarBrngKlmp_Load(object sender, EventArgs e)
@@ -117,7 +117,7 @@ public sealed class PairingDialog : PersistentForm
 		}
 
 		string sql = StringTable.GetString(-1790119544) + (filter != string.Empty ? StringTable.GetString(-1790119474) + filter + StringTable.GetString(-1790408778) : string.Empty) + StringTable.GetString(-1790119459);
-		DbCommand cmd = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+		DbCommand cmd = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader reader = DatabaseHelper.ExecuteReader(cmd);
 
 		SourceGrid.RowCount = 0;
@@ -163,8 +163,8 @@ public sealed class PairingDialog : PersistentForm
 		string sql1 = StringTable.GetString(-1790119570) + where + StringTable.GetString(-1790142406);
 		string sql2 = StringTable.GetString(-1790119101) + where + StringTable.GetString(-1790142406);
 		string sql3 = StringTable.GetString(-1790116615) + where + StringTable.GetString(-1790142406);
-		string sql = TemplateText.SelectByFormat(ExtControls.DBIO.upj, sql1, sql2, sql3);
-		DbCommand cmd = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+		string sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sql1, sql2, sql3);
+		DbCommand cmd = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader reader = DatabaseHelper.ExecuteReader(cmd);
 
 		TargetGrid.RowCount = 0;
@@ -251,7 +251,7 @@ public sealed class PairingDialog : PersistentForm
 				contact.Load(mIdDtlArray[i]);
 				contact.Weight = mIdMasterArray[i];
 				count += contact.Insert();
-				ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.upi, mIdMasterArray[i]);
+				ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.MainConnection, mIdMasterArray[i]);
 			}
 			DialogResult = count > 0 ? DialogResult.OK : DialogResult.Cancel;
 		}

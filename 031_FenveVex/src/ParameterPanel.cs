@@ -295,7 +295,7 @@ public sealed class ParameterPanel : UserControl
                 if (result == StringTable.GetString(-1790396692)) FilterTanggal = string.Empty;
                 else FilterTanggal = FilterTanggal.Replace(StringTable.GetString(-1790035108) + s_no, result);
             }
-            UsrMCboY[p].Reload(ref ExtControls.DBIO.upi, FilterTanggal);
+            UsrMCboY[p].Reload(ref ExtControls.DBIO.MainConnection, FilterTanggal);
             p++;
         }
     }
@@ -417,7 +417,7 @@ public sealed class ParameterPanel : UserControl
                     };
                     string ambil_list2 = GetItemText(fic_itms[id]);
                     ambil_list2 = ambil_list2.Replace(StringTable.GetString(-1790035298), data_user_curr.imn == null ? string.Empty : data_user_curr.imn.ToString());
-                    UsrMCboY[x].Initialize(ref ExtControls.DBIO.upi, ambil_list2, false, true, StringTable.GetString(-1790399734), fic_itms[id].btt, fic_itms[id].btp);
+                    UsrMCboY[x].Initialize(ref ExtControls.DBIO.MainConnection, ambil_list2, false, true, StringTable.GetString(-1790399734), fic_itms[id].btt, fic_itms[id].btp);
                     dx = dx + UsrMCboY[x].Width + 8;
                     UsrMCboY[x].HighlightChanges = true;
                     UsrMCboY[x].SetSelectedValues(ArrayUtils.ParseLongs(fic_itms[id].btr.Split(',')));
@@ -599,7 +599,7 @@ public sealed class ParameterPanel : UserControl
                     {
                         string[] splitted = StringUtils.SplitQuoteAware(ItemToCompare[j].tdm, StringTable.GetString(-1790397816), false);
                         for (int k = 0; k < splitted.Length; k++)
-                            if (ExtControls.DBIO.upj == DatabaseKind.Access || ExtControls.DBIO.upj == DatabaseKind.PostgreSql)
+                            if (ExtControls.DBIO.ProviderKind == DatabaseKind.Access || ExtControls.DBIO.ProviderKind == DatabaseKind.PostgreSql)
                                 result = StringUtils.JoinWithSeparator(result, splitted[k] + StringTable.GetString(-1790427103) + UsrCekBox[i].Checked.ToString(), StringTable.GetString(-1790039521));
                             else
                                 result = StringUtils.JoinWithSeparator(result, splitted[k] + StringTable.GetString(-1790427103) + (UsrCekBox[i].Checked ? (StringTable.GetString(-1790391830)) : (StringTable.GetString(-1790396692))), StringTable.GetString(-1790039521));
@@ -631,7 +631,7 @@ public sealed class ParameterPanel : UserControl
                         DateTime vDateTo = vDateFrom.AddMonths(1);
                         DateTime vDateEnd = vDateTo.AddDays(-1);
                         result = StringUtils.JoinWithSeparator(result,
-                            splitted[k] + (StringTable.GetString(-1790035418)) + TemplateText.FormatDateOnly(vDateFrom, ExtControls.DBIO.upj) + (StringTable.GetString(-1790035402)) + TemplateText.FormatDateOnly(vDateEnd, ExtControls.DBIO.upj) + (StringTable.GetString(-1790408778)),
+                            splitted[k] + (StringTable.GetString(-1790035418)) + TemplateText.FormatDateOnly(vDateFrom, ExtControls.DBIO.ProviderKind) + (StringTable.GetString(-1790035402)) + TemplateText.FormatDateOnly(vDateEnd, ExtControls.DBIO.ProviderKind) + (StringTable.GetString(-1790408778)),
                             StringTable.GetString(-1790039521));
                     }
                 }
@@ -655,7 +655,7 @@ public sealed class ParameterPanel : UserControl
                         long dtemp = (int)UsrCboM[i].GetCurrentKey(); int Year = ((int)(dtemp / 10000)); int month = (int)(dtemp - (Year * 10000));
                         DateTime vDateFrom = new DateTime(month, Year, 1);
                         result = StringUtils.JoinWithSeparator(result,
-                            splitted[k] + (StringTable.GetString(-1790035454)) + TemplateText.FormatDateOnly(vDateFrom, ExtControls.DBIO.upj),
+                            splitted[k] + (StringTable.GetString(-1790035454)) + TemplateText.FormatDateOnly(vDateFrom, ExtControls.DBIO.ProviderKind),
                             StringTable.GetString(-1790039521));
                     }
                 }
@@ -699,20 +699,20 @@ public sealed class ParameterPanel : UserControl
                 {
                     if (FilterType == 0 || FilterType == 1)
                     {
-                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397364)) +
-                            splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397752));
+                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397364)) +
+                            splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397752));
 
                     }
                     else if (FilterType == 4)
                     {
-                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397752));
+                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397752));
                     }
 
-                    else if (FilterType == 5) result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397752));
-                    else if (FilterType == 6) result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397752));
+                    else if (FilterType == 5) result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397752));
+                    else if (FilterType == 6) result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035454)) + (TemplateText.FormatDateOnly(UsrCboD[i].GetCurrentValue().Value, ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397752));
                     else if (FilterType == 7)
                     {
-                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.upj)) + (StringTable.GetString(-1790397752));
+                        result = (StringTable.GetString(-1790423200)) + splitted[k] + (StringTable.GetString(-1790035444)) + (TemplateText.FormatDateTime(UsrCboD[i].GetCurrentValue().Value.AddDays(1), ExtControls.DBIO.ProviderKind)) + (StringTable.GetString(-1790397752));
                     }
 
 

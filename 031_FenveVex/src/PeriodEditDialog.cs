@@ -34,7 +34,7 @@ public sealed class PeriodEditDialog : PersistentForm
     public PeriodEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
     }
 
 
@@ -50,10 +50,10 @@ public sealed class PeriodEditDialog : PersistentForm
     {
         operationId = ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790397433)), 0L);
         amountBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 12L);
-        firstCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        firstCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         // The employee list is filtered by application context; changing the start date reloads it
         // for the new date.
-        secondCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        secondCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         if (!MovementReports.IsOpen(-5L)) okButton.Enabled = false;
     }
 
@@ -111,7 +111,7 @@ public sealed class PeriodEditDialog : PersistentForm
 
         // Both dates pass the period check before anything is written, so a rejected date leaves
         // both movements unchanged.
-        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, startPicker.Value, (int)StockOperation.GetOperationType(operationId), operationId, true)) return;
+        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, startPicker.Value, (int)StockOperation.GetOperationType(operationId), operationId, true)) return;
         if (linkedOperationId > 0L)
         {
             // An end date earlier than the start date is refused.
@@ -121,7 +121,7 @@ public sealed class PeriodEditDialog : PersistentForm
                 return;
             }
 
-            if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, endPicker.Value, (int)StockOperation.GetOperationType(linkedOperationId), linkedOperationId, true)) return;
+            if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, endPicker.Value, (int)StockOperation.GetOperationType(linkedOperationId), linkedOperationId, true)) return;
         }
 
         var operation = new StockOperation().LoadById(operationId);
@@ -130,7 +130,7 @@ public sealed class PeriodEditDialog : PersistentForm
         operation.Date = startPicker.Value;
         // Reference points to the movement found on the day before the new date and is recomputed
         // on every save.
-        operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.Connection, repairId, operation.Date.AddDays(-1d));
+        operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, repairId, operation.Date.AddDays(-1d));
         operation.Quantity = quantity;
         operation.Comment = commentBox.Text;
         operation.Save();
@@ -146,8 +146,8 @@ public sealed class PeriodEditDialog : PersistentForm
 
         // The repair snapshot is rebuilt and then the ledger is run, after both movements are
         // saved.
-        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-        Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+        Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
         DialogResult = DialogResult.OK;
         Close();
     }
@@ -357,7 +357,7 @@ public sealed class PeriodEditDialog : PersistentForm
         startPicker.Name = StringTable.GetString(-1790176249);
         startPicker.Size = new System.Drawing.Size(107, 21);
         startPicker.TabIndex = 80;
-        startPicker.ValueChanged += new System.EventHandler((object sender, System.EventArgs e) => { secondCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790397752)); });
+        startPicker.ValueChanged += new System.EventHandler((object sender, System.EventArgs e) => { secondCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752)); });
         AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
         AutoScaleMode = AutoScaleMode.Font;
         CancelButton = cancelButton;

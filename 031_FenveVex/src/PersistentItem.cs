@@ -67,7 +67,7 @@ internal sealed class PersistentItem {
 		// SetId runs first, so IsPersisted reflects the requested id even if the row read below
 		// returns nothing useful.
 		this.SetId(id);
-		PropertyBag row = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790399220), true);
+		PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790399220), true);
 		this.Title = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
 		this.Description = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790396861)));
 		this.Notes = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790397200)));
@@ -87,7 +87,7 @@ internal sealed class PersistentItem {
 			this.Icon = null;
 		}
 
-		PropertyBag[] partRows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790275105) + this.GetId().ToString(), true, false);
+		PropertyBag[] partRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790275105) + this.GetId().ToString(), true, false);
 		this.Parts = new PersistentItem.ItemPart[partRows.Length];
 
 		// ItemPart is a struct, so the array from line 85 already holds default elements and each
@@ -98,7 +98,7 @@ internal sealed class PersistentItem {
 			this.Parts[i].ItemValue = ValueConverter.ToStringOrEmpty(partRows[i].Get(StringTable.GetString(-1790397959)));
 		}
 
-		this.LinkedIds = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790398002) + this.GetId().ToString(), StringTable.GetString(-1790398194), true);
+		this.LinkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790398002) + this.GetId().ToString(), StringTable.GetString(-1790398194), true);
 		return this;
 	}
 
@@ -130,7 +130,7 @@ internal sealed class PersistentItem {
 		// A new item is described field by field without reading the database, because there is no
 		// stored row to compare against.
 		string description = this.DescribeChanges(true);
-		bool saved = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), this.ToRow(), true);
+		bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.ToRow(), true);
 		if(saved) {
 			if(this.Parts.Length > 0) {
 				PropertyBag partRow = new PropertyBag();
@@ -142,7 +142,7 @@ internal sealed class PersistentItem {
 					partRow.Set(StringTable.GetString(-1790397107), this.Parts[i].ItemId);
 					partRow.Set(StringTable.GetString(-1790397259), this.Parts[i].ItemName);
 					partRow.Set(StringTable.GetString(-1790397959), this.Parts[i].ItemValue);
-					ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409746), partRow, true);
+					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
 				}
 			}
 
@@ -152,7 +152,7 @@ internal sealed class PersistentItem {
 
 				foreach(long linkedId in this.LinkedIds) {
 					linkRow.Set(StringTable.GetString(-1790398194), linkedId);
-					ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409827), linkRow, true);
+					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
 				}
 			}
 
@@ -170,12 +170,12 @@ internal sealed class PersistentItem {
 		// The change text has to be built before the row is replaced. After the write, the stored
 		// copy would already equal this item and every line would show no change.
 		string description = this.DescribeChanges(false);
-		int replaced = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), this.ToRow(), StringTable.GetString(-1790399220), true);
+		int replaced = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.ToRow(), StringTable.GetString(-1790399220), true);
 		if(replaced > 0) {
 			// Existing part rows for this id are removed before the current Parts are inserted.
 			// Without this, a replace would add duplicates on top of the old parts. The removal
 			// runs even when Parts is empty, which clears all parts.
-			ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			if(this.Parts.Length > 0) {
 				PropertyBag partRow = new PropertyBag();
 				partRow.Set(StringTable.GetString(-1790397276), this.GetId());
@@ -184,20 +184,20 @@ internal sealed class PersistentItem {
 					partRow.Set(StringTable.GetString(-1790397107), this.Parts[i].ItemId);
 					partRow.Set(StringTable.GetString(-1790397259), this.Parts[i].ItemName);
 					partRow.Set(StringTable.GetString(-1790397959), this.Parts[i].ItemValue);
-					ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409746), partRow, true);
+					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
 				}
 			}
 
 			// Links are cleared and rewritten in the same way as parts, so LinkedIds fully
 			// replaces the stored set.
-			ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			if(this.LinkedIds.Length > 0) {
 				PropertyBag linkRow = new PropertyBag();
 				linkRow.Set(StringTable.GetString(-1790397276), this.GetId());
 
 				foreach(long linkedId in this.LinkedIds) {
 					linkRow.Set(StringTable.GetString(-1790398194), linkedId);
-					ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409827), linkRow, true);
+					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
 				}
 			}
 
@@ -215,9 +215,9 @@ internal sealed class PersistentItem {
 		string description = this.DescribeChanges(false);
 		// writeLog is passed on to ApplyChangeCore. The note below is written whenever the delete
 		// succeeds, whatever the value of writeLog.
-		bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
+		bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
 		if(deleted) {
-			ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)3L).UpdateNote(StringTable.GetString(-1790275372) + description);
 		}
 
@@ -225,59 +225,59 @@ internal sealed class PersistentItem {
 	}
 
 	public bool MoveUp() {
-		long targetId = ExtControls.DBIO.ust(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + this.Group.ToString() + StringTable.GetString(-1790377212) + this.Position.ToString(), StringTable.GetString(-1790383964));
+		long targetId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + this.Group.ToString() + StringTable.GetString(-1790377212) + this.Position.ToString(), StringTable.GetString(-1790383964));
 		bool moved = false;
 		// A result of 0 means no neighbour was found, so nothing moves. The target must also not
 		// be below the smallest id in the table.
 		if(targetId >= GetMinId() && targetId != 0L) {
 			// The move is done with the target id and this id, keyed on the group column.
-			moved = ExtControls.DBIO.uto(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), targetId, this.GetId(), StringTable.GetString(-1790399861), true);
+			moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), targetId, this.GetId(), StringTable.GetString(-1790399861), true);
 		}
 
 		return moved;
 	}
 
 	public bool MoveDown() {
-		long targetId = ExtControls.DBIO.ust(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + this.Group.ToString() + StringTable.GetString(-1790377212) + this.Position.ToString(), StringTable.GetString(-1790383990));
+		long targetId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + this.Group.ToString() + StringTable.GetString(-1790377212) + this.Position.ToString(), StringTable.GetString(-1790383990));
 		bool moved = false;
 		// Same as MoveUp, but the target must not be above the largest id in the table.
 		if(targetId <= GetMaxId() && targetId != 0L) {
-			moved = ExtControls.DBIO.uto(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), targetId, this.GetId(), StringTable.GetString(-1790399861), true);
+			moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), targetId, this.GetId(), StringTable.GetString(-1790399861), true);
 		}
 
 		return moved;
 	}
 
 	public static string GetTitleById(long id) {
-		return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetCodeById(long id) {
-		return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790396810), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), id, StringTable.GetString(-1790396810), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetMaxId() {
-		return ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
+		return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static long GetMinId() {
-		return ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
+		return ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static long GetIdCount() {
-		return ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
+		return ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static long GetMaxPosition() {
-		return ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
+		return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
 	}
 
 	public static long GetMinPosition() {
-		return ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
+		return ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
 	}
 
 	public static long GetPositionCount() {
-		return ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
+		return ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399767), string.Empty);
 	}
 
 	public static long GetNextNumber() {
@@ -286,11 +286,11 @@ internal sealed class PersistentItem {
 	}
 
 	public static long GetLastSlot(long group) {
-		return ExtControls.DBIO.utj(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
+		return ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
 	}
 
 	public static long GetFirstSlot(long group) {
-		return ExtControls.DBIO.utl(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
+		return ExtControls.DBIO.utl(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
 	}
 
 	public static long GetNextSlot(long group) {
@@ -300,7 +300,7 @@ internal sealed class PersistentItem {
 	}
 
 	public static long FindIdByName(string name) {
-		return ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790410672), name, true);
+		return ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), name, true);
 	}
 
 	public struct ItemPart {

@@ -54,7 +54,7 @@ sealed class PersistentRecord
     // The field set is built after the id is assigned, so the row is written with the new id.
     PropertyBag sqlWork = vsqlGetSql();
 
-    bool ret = DBIO.InsertRecord(ref DBIO.Connection,
+    bool ret = DBIO.UpdateTable(ref DBIO.MainConnection,
         "Users", sqlWork, true);
 
     // The log note is written only when the insert succeeded.
@@ -70,7 +70,7 @@ sealed class PersistentRecord
     // values.
     string s = BuildSummary(false);
 
-    bool ret = EntityEditor.ApplyChangeCore(DBIO.Connection, "Users", recordId, false, losStateOnly);
+    bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "Users", recordId, false, losStateOnly);
 
     if (ret)
       new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Removed).UpdateNote("<<Удаление>>" + s);
@@ -95,7 +95,7 @@ sealed class PersistentRecord
   {
     // The summary is built before saving so the stored name read back is the pre-save one.
     string s = BuildSummary(false);
-    int ret = (int)DBIO.SaveRecord(ref DBIO.Connection, "Users", vsqlGetSql(), "uid", true);
+    int ret = (int)DBIO.SaveRecord(ref DBIO.MainConnection, "Users", vsqlGetSql(), "uid", true);
     // Only a positive row count writes a log note; zero or a failure leaves no trail.
     if (ret > 0)
       new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Changed)
@@ -105,7 +105,7 @@ sealed class PersistentRecord
 
   public static string LookupName(long id)
   {
-    return DBIO.GetValue(ref DBIO.Connection, "Users", id, "name", "uid", ReadMode.Scalar, true).ToString();
+    return DBIO.GetValue(ref DBIO.MainConnection, "Users", id, "name", "uid", ReadMode.Scalar, true).ToString();
   }
 
   //служебка
@@ -113,19 +113,19 @@ sealed class PersistentRecord
 
   public static int CountRecords()
   {
-    return (int)DBIO.CountRecords(ref DBIO.Connection, "Users", "uid", string.Empty);
+    return (int)DBIO.CountRows(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   public static int CountOrphans()
   {
-    return (int)DBIO.CountOrphans(ref DBIO.Connection, "Users", "uid", string.Empty);
+    return (int)DBIO.CountOrphans(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   //получить следующий уник номер
   public static int NextRecordId()
   {
     // The result is used directly as the new record's id by Insert.
-    return (int)DBIO.iLastUniqueIndex(ref DBIO.Connection, "Users", "uid", string.Empty);
+    return (int)DBIO.iLastUniqueIndex(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   public static int CountDefault()
@@ -136,7 +136,7 @@ sealed class PersistentRecord
 
   public static int CountByName(string WhereSpec)
   {
-    return (int)DBIO.CountWhere(ref DBIO.Connection, "Users", WhereSpec, true);
+    return (int)DBIO.CountWhere(ref DBIO.MainConnection, "Users", WhereSpec, true);
   }
 
   //закрытый регион:  служебка

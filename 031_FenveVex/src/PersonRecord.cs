@@ -72,8 +72,8 @@ internal sealed class PersonRecord
     {
         // Carga la configuración
         PropertyBag data_ =
-            ExtControls.DBIO.utd(
-                ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.ReadRecordByKey(
+                ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 id,
                 "IndexID",
@@ -240,8 +240,8 @@ internal sealed class PersonRecord
         PropertyBag data = ToRow();
 
         bool saved =
-            ExtControls.DBIO.uqk(
-                ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.UpdateTable(
+                ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 data,
                 true);
@@ -272,8 +272,8 @@ internal sealed class PersonRecord
         string changes = BuildReport(false);
 
         int affected =
-            (int)ExtControls.DBIO.uqp(
-                ref ExtControls.DBIO.upi,
+            (int)ExtControls.DBIO.UpdateRecordByKey(
+                ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 ToRow(),
                 "IndexID",
@@ -285,7 +285,7 @@ internal sealed class PersonRecord
         {
             // Invoice.FindItemIds is called with this Id after the removal, so it looks up items
             // by the person id, not by the row.
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.upi, Invoice.FindItemIds(Id));
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindItemIds(Id));
 
             if (log)
                 new DatabaseRecord(DatabaseRecord.RecordKind.Person, DatabaseRecord.RecordCategory.Removed)
@@ -306,7 +306,7 @@ internal sealed class PersonRecord
 
         bool done =
             EntityEditor.ApplyChangeCore(
-                ExtControls.DBIO.upi,
+                ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 Id,
                 false,
@@ -328,7 +328,7 @@ internal sealed class PersonRecord
 
     public string FormatBalance()
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379664), Balance, "Descripcion", "IndexID");
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379664), Balance, "Descripcion", "IndexID");
     } // FormatBalance
 
 
@@ -338,12 +338,12 @@ internal sealed class PersonRecord
     /// </summary>
     public static void EnsureIndexes()
     {
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790278350), true, null);
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790278325), true, null);
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790278447), true, null);
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790278572), true, null);
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790277783), true, null);
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790278086), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790278350), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790278325), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790278447), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790278572), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790277783), true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790278086), true, null);
     } // EnsureIndexes
 
 
@@ -353,61 +353,61 @@ internal sealed class PersonRecord
     /// </summary>
     public static string LookupCode(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionNumero", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionNumero", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupCode
 
 
     public static string LookupAlternateCode(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, StringTable.GetString(-1790373619), "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, StringTable.GetString(-1790373619), "IndexID", ReadMode.Normal, true).ToString();
     } // LookupAlternateCode
 
 
     public static string LookupFirstName(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionPrimerApellido", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionPrimerApellido", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupFirstName
 
 
     public static string LookupLastName(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionSegundoApellido", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionSegundoApellido", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupLastName
 
 
     public static string LookupPrefix(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionNombre", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionNombre", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupPrefix
 
 
     public static string LookupSignature(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "Nombre_completo", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "Nombre_completo", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupSignature
 
 
     public static string LookupSecondaryLine(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, StringTable.GetString(-1790267451), "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, StringTable.GetString(-1790267451), "IndexID", ReadMode.Normal, true).ToString();
     } // LookupSecondaryLine
 
 
     public static string LookupAddressLine1(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionCantonID", "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionCantonID", "IndexID", ReadMode.Normal, true).ToString();
     } // LookupAddressLine1
 
 
     public static string LookupAddressNote(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, StringTable.GetString(-1790267429), "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, StringTable.GetString(-1790267429), "IndexID", ReadMode.Normal, true).ToString();
     } // LookupAddressNote
 
 
     public static string LookupAltReference(long id)
     {
-        return ExtControls.DBIO.ury(ref ExtControls.DBIO.upi, "vspl_devolucion", id, StringTable.GetString(-1790271327), "IndexID", ReadMode.Normal, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, StringTable.GetString(-1790271327), "IndexID", ReadMode.Normal, true).ToString();
     } // LookupAltReference
 
 
@@ -416,31 +416,31 @@ internal sealed class PersonRecord
     /// </summary>
     public static long GetLimit(long id)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionTelefono3", "IndexID");
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionTelefono3", "IndexID");
     } // GetLimit
 
 
     public static long GetBalance(long id)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionTelefono1", "IndexID");
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionTelefono1", "IndexID");
     } // GetBalance
 
 
     public static long GetQuota(long id)
     {
-        return ExtControls.DBIO.usc(ref ExtControls.DBIO.upi, "vspl_devolucion", id, "DevolucionTelefono2", "IndexID");
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", id, "DevolucionTelefono2", "IndexID");
     } // GetQuota
 
 
     public static int CountRecords()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, "vspl_devolucion", "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", "IndexID", string.Empty);
     } // CountRecords
 
 
     public static int CountCached()
     {
-        return (int)ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, "vspl_devolucion", "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", "IndexID", string.Empty);
     } // CountCached
 
 
@@ -449,7 +449,7 @@ internal sealed class PersonRecord
     /// </summary>
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, "vspl_devolucion", "IndexID", string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", "IndexID", string.Empty);
     } // NextId
 
 
@@ -461,7 +461,7 @@ internal sealed class PersonRecord
 
     public static int CountWhere(string where)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, "vspl_devolucion", where, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "vspl_devolucion", where, true);
     } // CountWhere
 
 
@@ -472,8 +472,8 @@ internal sealed class PersonRecord
     public static bool Exists(string prefix, string firstName, string lastName, long id)
     {
         return
-            ExtControls.DBIO.ura(
-                ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.CountRecords(
+                ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 StringTable.GetString(-1790268980) + TemplateText.EscapeSpecialCharacters(prefix) +
                 StringTable.GetString(-1790269148) + TemplateText.EscapeSpecialCharacters(firstName) +
@@ -497,10 +497,10 @@ internal sealed class PersonRecord
         if (from.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     Invoice.TableName,
                     StringTable.GetString(-1790351113),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790279421) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790279421) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790279299)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790279342), separator);
         }
@@ -508,18 +508,18 @@ internal sealed class PersonRecord
         if (to.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     Invoice.TableName,
                     StringTable.GetString(-1790351113),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790279425) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790279425) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790279623)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790279663), separator);
 
             // The pending-invoice check depends only on the id, yet it runs only when to has a
             // value.
             long pending =
-                ExtControls.DBIO.ust(
-                    ref ExtControls.DBIO.upi,
+                ExtControls.DBIO.GetLongScalarFiltered(
+                    ref ExtControls.DBIO.MainConnection,
                     Invoice.TableName,
                     "IndexID",
                     StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790278784),
@@ -545,18 +545,18 @@ internal sealed class PersonRecord
         if (from.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790278911) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790278911) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370019)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790278892), separator);
 
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790279011) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790279011) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370019)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790278930), separator);
         }
@@ -564,18 +564,18 @@ internal sealed class PersonRecord
         if (to.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790278911) + id.ToString() + StringTable.GetString(-1790279055) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790278911) + id.ToString() + StringTable.GetString(-1790279055) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790279096), separator);
 
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790279011) + id.ToString() + StringTable.GetString(-1790276153) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790279011) + id.ToString() + StringTable.GetString(-1790276153) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790276130), separator);
         }
@@ -595,13 +595,13 @@ internal sealed class PersonRecord
 
         if (from.HasValue)
         {
-            if (InvoiceRecord.GetPeriodStart(id, TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj)).HasValue)
+            if (InvoiceRecord.GetPeriodStart(id, TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790276265), separator);
         }
 
         if (to.HasValue)
         {
-            if (InvoiceRecord.GetPeriodEnd(id, TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj)).HasValue)
+            if (InvoiceRecord.GetPeriodEnd(id, TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790276562), separator);
         }
 
@@ -617,10 +617,10 @@ internal sealed class PersonRecord
         if (from.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370019)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790275657), separator);
         }
@@ -628,18 +628,18 @@ internal sealed class PersonRecord
         if (to.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790275726), separator);
 
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790370159),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790275873) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790275873) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790276084)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790275999), separator);
         }
@@ -656,10 +656,10 @@ internal sealed class PersonRecord
         if (from.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790393975),
-                    StringTable.GetString(-1790277170) + id.ToString() + StringTable.GetString(-1790277339) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790277170) + id.ToString() + StringTable.GetString(-1790277339) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790277317)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790277363), separator);
         }
@@ -667,18 +667,18 @@ internal sealed class PersonRecord
         if (to.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790393975),
-                    StringTable.GetString(-1790277170) + id.ToString() + StringTable.GetString(-1790277446) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790277170) + id.ToString() + StringTable.GetString(-1790277446) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790277488)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790277403), separator);
 
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790348650),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790277624) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790277624) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind),
                     StringTable.GetString(-1790277509)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790277553), separator);
         }
@@ -695,10 +695,10 @@ internal sealed class PersonRecord
         if (from.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790385636),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790276618),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(from.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790276618),
                     StringTable.GetString(-1790370019)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790276839), separator);
         }
@@ -706,10 +706,10 @@ internal sealed class PersonRecord
         if (to.HasValue)
         {
             if (ExtControls.DBIO.usw(
-                    ref ExtControls.DBIO.upi,
+                    ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790385636),
                     StringTable.GetString(-1790379590),
-                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790276618),
+                    StringTable.GetString(-1790363738) + id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(to.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790276618),
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790276870), separator);
         }
@@ -764,8 +764,8 @@ internal sealed class PersonRecord
         data.Set(StringTable.GetString(-1790274116), StringUtils.BuildCodeName(LookupPrefix(id), LookupFirstName(id), LookupLastName(id)));
 
         return
-            ExtControls.DBIO.uqp(
-                ref ExtControls.DBIO.upi,
+            ExtControls.DBIO.UpdateRecordByKey(
+                ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 data,
                 "IndexID",

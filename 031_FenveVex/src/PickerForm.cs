@@ -46,7 +46,7 @@ public sealed class PickerForm : PersistentForm
     public PickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void CostIdForm_Load(object sender, EventArgs e)
@@ -71,9 +71,9 @@ public sealed class PickerForm : PersistentForm
         string select = StringTable.GetString(-1790003985) + recordId.ToString();
         string from = StringTable.GetString(-1790004978) + recordId.ToString();
         string where = StringTable.GetString(-1790001917) + recordId.ToString();
-        string strsql = TemplateText.SelectByFormat(ExtControls.DBIO.upj, select, from, where);
+        string strsql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, select, from, where);
 
-        totalLabel.Text = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, strsql, StringTable.GetString(-1790408242));
+        totalLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, strsql, StringTable.GetString(-1790408242));
         查询();
     }
 
@@ -88,7 +88,7 @@ public sealed class PickerForm : PersistentForm
         strsql = TemplateText.SetNamedParameter(strsql, StringTable.GetString(-1790003068) + record.EndDate.ToString(), string.Empty);
         strsql = TemplateText.SetNamedParameter(strsql, StringTable.GetString(-1790002970) + record.Duration.ToString(), string.Empty);
 
-        DbCommand cmd = ExtControls.DBIO.upu(strsql, ref ExtControls.DBIO.upi, true);
+        DbCommand cmd = ExtControls.DBIO.CreateCommand(strsql, ref ExtControls.DBIO.MainConnection, true);
 
         DbDataReader reader;
 
@@ -98,7 +98,7 @@ public sealed class PickerForm : PersistentForm
         }
         catch (Exception e)
         {
-            ExtControls.DBIO.uug(e, true, StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(e, true, StringTable.GetString(-1790424059));
             return;
         }
 
@@ -132,9 +132,9 @@ public sealed class PickerForm : PersistentForm
     {
         List<long> ptlist = MovementReports.GetOrderIds(selectedId);
 
-        long[] a1 = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790002997) + recordId.ToString(), StringTable.GetString(-1790399220), true);
+        long[] a1 = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790002997) + recordId.ToString(), StringTable.GetString(-1790399220), true);
 
-        long[] a2 = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790002299) + recordId.ToString(), StringTable.GetString(-1790399220), true);
+        long[] a2 = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790002299) + recordId.ToString(), StringTable.GetString(-1790399220), true);
 
         List<long> teglist = new List<long>();
 

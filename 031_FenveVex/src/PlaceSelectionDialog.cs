@@ -91,7 +91,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 	public PlaceSelectionDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	private void LoadSettings()
@@ -102,11 +102,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		// always pass a date; the employee filter below depends on it.
 		recordDate = ValueConverter.ToNullableDateTime(Parameters.Get(StringTable.GetString(-1790379590))).Value;
 		roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-		roomPicker.Reload(ref ExtControls.DBIO.upi);
-		departmentBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeBox.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
-		noteEnabled = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790380647));
-		placeNameEnabled = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790380622));
+		roomPicker.Reload(ref ExtControls.DBIO.MainConnection);
+		departmentBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
+		noteEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
+		placeNameEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
 		long size = StoredRecord4.GetSize(recordId);
 		isArchived = false;
 		// A size of 0 means no stored record, so isArchived stays false and the note and place
@@ -146,7 +146,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 			string variantA = StringTable.GetString(-1790227611);
 			string variantB = StringTable.GetString(-1790224925);
 			string variantC = StringTable.GetString(-1790054857);
-			titleLabel.Text = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, TemplateText.SelectByFormat(ExtControls.DBIO.upj, variantA, variantB, variantC) + recordId.ToString(), StringTable.GetString(-1790399734));
+			titleLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, variantA, variantB, variantC) + recordId.ToString(), StringTable.GetString(-1790399734));
 		}
 		// Widens the form so the title keeps a 33 pixel margin, e.g. a 400 pixel title gives a
 		// width of 433.
@@ -221,11 +221,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		}
 		// Checked with id 0 here, while the TextChanged check passes recordId; mode Item3 stops
 		// the save on failure.
-		if (!ExtControls.DBIO.uum(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), 0L, StringTable.GetString(-1790056226), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), 0L, StringTable.GetString(-1790056226), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.uum(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), 0L, StringTable.GetString(-1790056337), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), 0L, StringTable.GetString(-1790056337), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
 		{
 			return;
 		}
@@ -245,7 +245,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 
 	private void PlaceNameBox_TextChanged(object eggsender, EventArgs eggse)
 	{
-		ExtControls.DBIO.uum(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), recordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.Item1);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), recordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.Item1);
 	}
 
 	private void PlaceLookupButton_Click(object eggsender, EventArgs eggse)
@@ -314,7 +314,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		string filter = string.Empty;
 		if (departmentFilterCheck.Checked)
 		{
-			filter = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+			filter = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 		}
 		// The drop-down is closed before the items are replaced.
 		departmentBox.DroppedDown = false;
@@ -337,9 +337,9 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		string filter = string.Empty;
 		if (roomFilterCheck.Checked)
 		{
-			filter = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+			filter = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
 		}
-		roomPicker.ReloadWithOrder(ref ExtControls.DBIO.upi, filter);
+		roomPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, filter);
 	}
 
 	protected override void Dispose(bool eggs)

@@ -31,7 +31,7 @@ public sealed class ChangeRecord
 	public ChangeRecord Load(long id)
 	{
 		Id = id;
-		PropertyBag vd = DBIO.utd(ref DBIO.upi, "sch.PriceListItem", id, "Parent", true);
+		PropertyBag vd = DBIO.ReadRecordByKey(ref DBIO.MainConnection, "sch.PriceListItem", id, "Parent", true);
 		// Returns null when no row exists; Id is already overwritten at that point.
 		if (vd.Count() == 0) return null;
 		Amount = ValueConverter.ToInt64(vd.Get("SnmpOid"),0);
@@ -83,7 +83,7 @@ public sealed class ChangeRecord
 		// A new item gets its id from MaxId before the values are written.
 		if (Id == Sentinels.GetUnsetValue()) Id = MaxId();
 		PropertyBag vd = ToValues();
-		bool ret = DBIO.uqk(ref DBIO.upi, "sch.PriceListItem", vd, force);
+		bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, "sch.PriceListItem", vd, force);
 		if (ret && ShowLog)
 			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Insert).UpdateNote("Создание записи #Новое# "+ Describe(true));
 		return ret;
@@ -96,7 +96,7 @@ public sealed class ChangeRecord
 		string msg_old = string.Empty;
 		// The old values must be captured before the update, or the log would show the new ones.
 		if (ShowLog) msg_old = Describe(false);
-		int i = (int)DBIO.uqp(ref DBIO.upi, "sch.PriceListItem", ToValues(), "Parent", force);
+		int i = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, "sch.PriceListItem", ToValues(), "Parent", force);
 		if (i > 0 & ShowLog)
 			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Update).UpdateNote("Создание записи #Было# " + msg_old);
 		return i;
@@ -108,7 +108,7 @@ public sealed class ChangeRecord
 	{
 		// The description is built before deletion, while the row still exists.
 		string msg = Describe(false);
-		bool ret = EntityEditor.ApplyChangeCore(DBIO.upi, "sch.PriceListItem", Id, false, ShowLog);
+		bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "sch.PriceListItem", Id, false, ShowLog);
 		if (ret)
 			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Delete).UpdateNote("Удаление записи #Было# " + msg);
 		return ret;
@@ -120,50 +120,50 @@ public sealed class ChangeRecord
 	{
 		// Finds the item by parent id together with its SnmpOid value.
 		string e = String.Format("Parent={0} and SnmpOid={1}", id, snmpoid);
-		return DBIO.ust(ref DBIO.upi, "sch.PriceListItem", "Parent", e, string.Empty);
+		return DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, "sch.PriceListItem", "Parent", e, string.Empty);
 	}
 
 	/// <summary>Получить значение SnmpOid по id</summary>
 	public static long GetAmount(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, "sch.PriceListItem", id, "SnmpOid", "Parent");
+		return DBIO.GetLongField(ref DBIO.MainConnection, "sch.PriceListItem", id, "SnmpOid", "Parent");
 	}
 
 	/// <summary>Получить значение SnmpValue по id</summary>
 	public static long GetLimit(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, "sch.PriceListItem", id, "SnmpValue", "Parent");
+		return DBIO.GetLongField(ref DBIO.MainConnection, "sch.PriceListItem", id, "SnmpValue", "Parent");
 	}
 
 	/// <summary>Получить значение SnmpCreate по id</summary>
 	public static string GetCode(long id)
 	{
-		return DBIO.usi(ref DBIO.upi, "sch.PriceListItem", id, "SnmpCreate", "Parent");
+		return DBIO.GetStringField(ref DBIO.MainConnection, "sch.PriceListItem", id, "SnmpCreate", "Parent");
 	}
 
 	/// <summary>Получить значение SnmpDelete по id</summary>
 	public static string GetDescription(long id)
 	{
-		return DBIO.usi(ref DBIO.upi, "sch.PriceListItem", id, "SnmpDelete", "Parent");
+		return DBIO.GetStringField(ref DBIO.MainConnection, "sch.PriceListItem", id, "SnmpDelete", "Parent");
 	}
 
 	#region UID
 	/// <summary>Получить максимальное значение</summary>
 	public static int NextSequence()
 	{
-		return (int)DBIO.uth(ref DBIO.upi, "sch.PriceListItem", "Parent", string.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, "sch.PriceListItem", "Parent", string.Empty);
 	}
 
 	/// <summary>Получить минимальное значение</summary>
 	public static int CountAll()
 	{
-		return (int)DBIO.uti(ref DBIO.upi, "sch.PriceListItem", "Parent", string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, "sch.PriceListItem", "Parent", string.Empty);
 	}
 
 	/// <summary>Получить новый уникальный id </summary>
 	public static int MaxId()
 	{
-		return (int)DBIO.utg(ref DBIO.upi, "sch.PriceListItem", "Parent", string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, "sch.PriceListItem", "Parent", string.Empty);
 	}
 	#endregion
 
@@ -178,7 +178,7 @@ public sealed class ChangeRecord
 	/// <summary>Получить новый уникальный id по коду</summary>
 	public static int GetIdByKey(string code)
 	{
-		return (int)DBIO.ura(ref DBIO.upi, "sch.PriceListItem", code, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, "sch.PriceListItem", code, true);
 	}
 	#endregion
 	#endregion

@@ -3,8 +3,8 @@ using ExtControls;
 
 public static class ProcessControl {
     public static Category2 StartProcess (long doc_id) {
-      if (! (DBIO.upi != null && DBIO.upi.State != ConnectionState.Closed)
-        || DBIO.upi.State == ConnectionState.Broken) return Category2.Error;
+      if (! (DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed)
+        || DBIO.MainConnection.State == ConnectionState.Broken) return Category2.Error;
       LinkRecord.KeyPair im;
       im = default (LinkRecord.KeyPair);
       im.ItemId = doc_id;
@@ -13,8 +13,8 @@ public static class ProcessControl {
     }
 
     public static Category2 StopProcess (long doc_id) {
-      if (! (DBIO.upi != null && DBIO.upi.State != ConnectionState.Closed)
-        || DBIO.upi.State == ConnectionState.Broken) return Category2.Error;
+      if (! (DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed)
+        || DBIO.MainConnection.State == ConnectionState.Broken) return Category2.Error;
       LinkRecord.KeyPair im;
       im = default (LinkRecord.KeyPair);
       im.ItemId = doc_id;
@@ -23,8 +23,8 @@ public static class ProcessControl {
     }
 
     public static Category2 PauseProcess (long doc_id) {
-      if (! (DBIO.upi != null && DBIO.upi.State != ConnectionState.Closed)
-        || DBIO.upi.State == ConnectionState.Broken) return Category2.Error;
+      if (! (DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed)
+        || DBIO.MainConnection.State == ConnectionState.Broken) return Category2.Error;
       LinkRecord.KeyPair im;
       im = default (LinkRecord.KeyPair);
       im.ItemId = doc_id;

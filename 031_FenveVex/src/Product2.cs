@@ -66,7 +66,7 @@ public sealed class Product2
         // that row.
         if (Id == Sentinels.GetUnsetValue()) Id = GetNextId();
         PropertyBag _Row = ToDictionary();
-        bool _Ok = ExtControls.DBIO.Replace(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), _Row, true);
+        bool _Ok = ExtControls.DBIO.Replace(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
         // The change note is written only when the replace succeeded, so a failed save leaves no
         // log entry.
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790267905) + BuildChangeLog(true));
@@ -78,7 +78,7 @@ public sealed class Product2
         // The description is built before the append, while the stored state still reflects the
         // pre-insert row.
         string _Describe = BuildChangeLog(false);
-        int _Id = (int) ExtControls.DBIO.Append(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
+        int _Id = (int) ExtControls.DBIO.Append(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
         if (_Id > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268052) + _Describe);
         return _Id;
     }
@@ -88,7 +88,7 @@ public sealed class Product2
         // Built before deleting, because afterwards the stored name can no longer be read for the
         // old-versus-new text.
         string _Describe = BuildChangeLog(false);
-        bool _Ok = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Active, StringTable.GetString(-1790392443), Id, false, NotifyEvent);
+        bool _Ok = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, false, NotifyEvent);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790268259) + _Describe);
         return _Ok;
     }
@@ -97,60 +97,60 @@ public sealed class Product2
     {
         // Finds the neighbouring row by filtering on this row's Quantity value, then swaps the
         // Quantity columns of the two rows.
-        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + Quantity.ToString(), StringTable.GetString(-1790383964));
+        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + Quantity.ToString(), StringTable.GetString(-1790383964));
         // The short-circuit skips the swap when the neighbour id falls below the table's minimum
         // id, for example when no neighbour was found.
-        bool _Ok = _NeighbourId >= GetMinPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
+        bool _Ok = _NeighbourId >= GetMinPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376174));
         return _Ok;
     }
 
     public bool MoveLater()
     {
-        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
-        bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
+        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
+        bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376127));
         return _Ok;
     }
 
     public static string GetCode(long Id)
     {
-        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
+        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
     }
 
     public static string GetName(long Id)
     {
-        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
+        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
     }
 
     public static long GetQuantity(long Id)
     {
-        return ExtControls.DBIO.GetRowInt64(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetRowInt64(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
 
     public static int GetMaxPosition()
     {
-        return (int) ExtControls.DBIO.GetMaximum(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetMaximum(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinPosition()
     {
-        return (int) ExtControls.DBIO.GetMinimum(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetMinimum(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()
     {
-        return (int) ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()
     {
-        return (int) ExtControls.DBIO.GetMaximumValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
+        return (int) ExtControls.DBIO.GetMaximumValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
     }
 
     public static int GetMinId()
     {
-        return (int) ExtControls.DBIO.GetMinimumValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
+        return (int) ExtControls.DBIO.GetMinimumValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
     }
 
     /// <summary>
@@ -168,6 +168,6 @@ public sealed class Product2
 
     public static int CountMatching(string Filter)
     {
-        return (int) ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Active, StringTable.GetString(-1790392443), Filter, true);
+        return (int) ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Filter, true);
     }
 }

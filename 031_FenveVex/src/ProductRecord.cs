@@ -96,7 +96,7 @@ public sealed class ProductRecord : ICloneable
 		}
 		catch (Exception ex)
 		{
-			ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790273656));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790273656));
 			return;
 		}
 		if (dbDataReader.Read())
@@ -201,7 +201,7 @@ public sealed class ProductRecord : ICloneable
 	public static string GetNameById(long id)
 	{
 		string text = string.Empty;
-		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.upi);
+		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.MainConnection);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(command);
 		if (dbDataReader.Read())
 		{

@@ -49,35 +49,35 @@ public sealed class ProfileRecord {
     public bool Save () {
       if (Id == Sentinels.GetUnsetValue ()) Id = FindFreeId ();
       PropertyBag pe = ToParameters ();
-      bool result = DBIO.uqk (ref DBIO.upi, StringTable.GetString (-1790379664), pe, true);
+      bool result = DBIO.UpdateTable (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pe, true);
       if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Insert) .UpdateNote (StringTable.GetString (-1790267358) + Describe (true));
       return result;
     }
 
     public int Update () {
       string new_info = Describe (false);
-      int resul = (int) DBIO.uqp (ref DBIO.upi, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
+      int resul = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
       if (resul > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790267271) + new_info);
       return resul;
     }
 
     public bool Delete (bool force_delete) {
       string old_info = Describe (false);
-      bool resul = EntityEditor.ApplyChangeCore (DBIO.upi, StringTable.GetString (-1790379664), Id, false, force_delete);
+      bool resul = EntityEditor.ApplyChangeCore (DBIO.MainConnection, StringTable.GetString (-1790379664), Id, false, force_delete);
       if (resul) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Delete) .UpdateNote (StringTable.GetString (-1790266484) + old_info);
       return resul;
     }
 
     public bool MoveUp () {
-      long old_position = DBIO.ust (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345292) + Value.ToString (), StringTable.GetString (-1790383964));
-      bool result = old_position >= MinRank () && DBIO.uto (ref DBIO.upi, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
+      long old_position = DBIO.GetLongScalarFiltered (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345292) + Value.ToString (), StringTable.GetString (-1790383964));
+      bool result = old_position >= MinRank () && DBIO.SwapOrderValues (ref DBIO.MainConnection, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
       if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376174));
       return result;
     }
 
     public bool MoveDown () {
-      long old_position = DBIO.ust (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345423) + Value.ToString (), StringTable.GetString (-1790383990));
-      bool result = old_position <= MaxRank () && DBIO.uto (ref DBIO.upi, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
+      long old_position = DBIO.GetLongScalarFiltered (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345423) + Value.ToString (), StringTable.GetString (-1790383990));
+      bool result = old_position <= MaxRank () && DBIO.SwapOrderValues (ref DBIO.MainConnection, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
       if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376127));
       return result;
     }
@@ -85,7 +85,7 @@ public sealed class ProfileRecord {
     public bool Lock () {
       if (IsLocked) return false;
       IsLocked = true;
-      int result = (int) DBIO.uqp (ref DBIO.upi, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
+      int result = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
       if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375182));
       return result > 0;
     }
@@ -93,41 +93,41 @@ public sealed class ProfileRecord {
     public bool Unlock () {
       if (!IsLocked) return false;
       IsLocked = false;
-      int result = (int) DBIO.uqp (ref DBIO.upi, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
+      int result = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
       if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375223));
       return result > 0;
     }
 
     public static string LookupName (long pi_user_id) {
-      return DBIO.ury (ref DBIO.upi, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790399734), StringTable.GetString (-1790399220), ReadMode.Text, true) .ToString ();
+      return DBIO.ExecuteAggregate (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790399734), StringTable.GetString (-1790399220), ReadMode.Text, true) .ToString ();
     }
 
     public static long LookupValue (long pi_user_id) {
-      return DBIO.usc (ref DBIO.upi, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790399861), StringTable.GetString (-1790399220));
+      return DBIO.GetLongField (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790399861), StringTable.GetString (-1790399220));
     }
 
     public static bool LookupFlag (long pi_user_id) {
-      return DBIO.usa (ref DBIO.upi, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790395357), StringTable.GetString (-1790399220));
+      return DBIO.GetBoolField (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pi_user_id, StringTable.GetString (-1790395357), StringTable.GetString (-1790399220));
     }
 
     public static int MaxRank () {
-      return (int) DBIO.uth (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
+      return (int) DBIO.GetNextOrderValue (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
     }
 
     public static int MinRank () {
-      return (int) DBIO.uti (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
+      return (int) DBIO.GetPreviousOrderValue (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
     }
 
     public static int FindFreeId () {
-      return (int) DBIO.utg (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
+      return (int) DBIO.ComputeMoveStep (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), string.Empty);
     }
 
     public static int MaxId () {
-      return (int) DBIO.utj (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
+      return (int) DBIO.utj (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
     }
 
     public static int MaxOrder () {
-      return (int) DBIO.utl (ref DBIO.upi, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
+      return (int) DBIO.utl (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
     }
 
     public static int NextId () {
@@ -139,6 +139,6 @@ public sealed class ProfileRecord {
     }
 
     public static int CountMatching (string pi_filter) {
-      return (int) DBIO.ura (ref DBIO.upi, StringTable.GetString (-1790379664), pi_filter, true);
+      return (int) DBIO.CountRecords (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pi_filter, true);
     }
 }

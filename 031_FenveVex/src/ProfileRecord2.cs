@@ -35,7 +35,7 @@ public sealed class ProfileRecord2 {
     public bool Save() {
         if (Id == Sentinels.GetUnsetValue()) Id = NextIdValue();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), record, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), record, true);
         // The creation entry is logged only after the insert succeeds.
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790270989) + BuildReport(true));
         return saved;
@@ -87,7 +87,7 @@ public sealed class ProfileRecord2 {
     /// </summary>
     public int Insert() {
         string report = BuildReport(false);
-        int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), ToRecord(), StringTable.GetString(-1790399220), true);
+        int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), ToRecord(), StringTable.GetString(-1790399220), true);
         if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Device, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790271432) + report);
         return affected;
     }
@@ -101,19 +101,19 @@ public sealed class ProfileRecord2 {
         return ExtControls.DBIO.QueryLongs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790271405) + id.ToString(), StringTable.GetString(-1790399220), true);
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
     public static string GetCategory(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271327), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271327), StringTable.GetString(-1790399220));
     }
     public static string GetDescription(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271316), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271316), StringTable.GetString(-1790399220));
     }
     public static string GetTitle(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     public static string GetOwner(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790360668), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790360668), StringTable.GetString(-1790399220));
     }
     private static bool GetEnabled(long id) {
         return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271298), StringTable.GetString(-1790399220));
@@ -135,6 +135,6 @@ public sealed class ProfileRecord2 {
         return CountWhere(string.Empty);
     }
     public static int CountWhere(string condition) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), condition, true);
     }
 }

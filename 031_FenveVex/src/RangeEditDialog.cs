@@ -26,7 +26,7 @@ public sealed class RangeEditDialog : PersistentForm
 	public RangeEditDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>
@@ -35,7 +35,7 @@ public sealed class RangeEditDialog : PersistentForm
 	private void InitFields()
 	{
 		string sStp = "102";  // Партнер
-		categoryCombo.Bind(ref ExtControls.DBIO.upi, sStp, true, false, true, "txt", "");
+		categoryCombo.Bind(ref ExtControls.DBIO.MainConnection, sStp, true, false, true, "txt", "");
 		recordId = ValueConverter.ToInt64(values.Get("jit"), 0);
 		viewMode = ValueConverter.ToBool(values.Get("nst"));
 		Text = (recordId != 0 && !viewMode) ? "Просмотр транзакции" : "Подбор партнера";
@@ -76,7 +76,7 @@ public sealed class RangeEditDialog : PersistentForm
 		long lNst = ValueConverter.IpToUInt32(fDtb.Text);
 		long lNen = ValueConverter.IpToUInt32(fDte.Text);
 		// По источнику надо проверить, что в этот период не была транзакция к тому же источнику
-		PropertyBag[] rRows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, string.Format("SELECT * FROM psr_fPrHistory WHERE rts={0}", recordId), true, true);
+		PropertyBag[] rRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, string.Format("SELECT * FROM psr_fPrHistory WHERE rts={0}", recordId), true, true);
 		long lBgn;
 		long lEnd;
 		foreach (PropertyBag rRow in rRows)
@@ -95,7 +95,7 @@ public sealed class RangeEditDialog : PersistentForm
 				return;
 			}
 		}
-		PropertyBag rRowB = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, "SELECT psrBgn, psrEnd FROM psr_Orgs WHERE rts=", categoryCombo.GetSelectedKey(), "", true);
+		PropertyBag rRowB = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "SELECT psrBgn, psrEnd FROM psr_Orgs WHERE rts=", categoryCombo.GetSelectedKey(), "", true);
 		long lPdb = ValueConverter.IpToUInt32(ValueConverter.ToStringOrEmpty(rRowB.Get("psrTdb")));
 		long lPde = ValueConverter.IpToUInt32(ValueConverter.ToStringOrEmpty(rRowB.Get("psrTde")));
 		// The new period must lie within the partner's own begin and end values.

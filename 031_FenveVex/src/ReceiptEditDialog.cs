@@ -44,7 +44,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 	public ReceiptEditDialog()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>
@@ -64,7 +64,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 		this.operationId = ValueConverter.ToInt64(this.Parameters.Get(StringTable.GetString(-1790397433)), 0L);
 		this.isCopy = ValueConverter.ToBool(this.Parameters.Get(StringTable.GetString(-1790379545)));
 		this.repairId = ValueConverter.ToInt64(this.Parameters.Get(StringTable.GetString(-1790383160)), 0L);
-		this.CounterpartyBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		this.CounterpartyBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		// A new record and a copy share the first title; only editing an existing operation gets
 		// the second.
 		if (this.operationId == 0L || this.isCopy)
@@ -138,7 +138,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 		{
 			return;
 		}
-		if (!MovementReports.ValidateDigitCode(ref DBIO.upi, this.repairId, this.DatePicker.Value, 34L, this.operationId, true))
+		if (!MovementReports.ValidateDigitCode(ref DBIO.MainConnection, this.repairId, this.DatePicker.Value, 34L, this.operationId, true))
 		{
 			return;
 		}
@@ -147,7 +147,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 		this.operation.EmployeeId = LedgerEntry2.GetStatus(this.repairId);
 		this.operation.Date = this.DatePicker.Value;
 		// Reference is looked up for the day before the chosen date.
-		this.operation.Reference = StockOperation.FindIdOnDate(ref DBIO.upi, this.repairId, this.operation.Date.AddDays(-1.0));
+		this.operation.Reference = StockOperation.FindIdOnDate(ref DBIO.MainConnection, this.repairId, this.operation.Date.AddDays(-1.0));
 		this.operation.Comment = this.CommentBox.Text;
 		this.operation.ToObjectId = 0L;
 		this.operation.Cost = this.operation.CalculateRemainingPercent();
@@ -167,10 +167,10 @@ public sealed class ReceiptEditDialog : PersistentForm
 		}
 		// These refreshes run after the save so they read the stored operation and the repair's
 		// current state.
-		MovementReports.UpdateMovementSource(ref DBIO.upi, this.operation.Id);
-		MovementReports.UpdateDisplayNames(ref DBIO.upi, this.operation.Id);
-		MovementReports.RefreshRepairSnapshot(ref DBIO.upi, this.repairId);
-		Ledger.ProcessSlot(ref DBIO.upi, this.repairId);
+		MovementReports.UpdateMovementSource(ref DBIO.MainConnection, this.operation.Id);
+		MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, this.operation.Id);
+		MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, this.repairId);
+		Ledger.ProcessSlot(ref DBIO.MainConnection, this.repairId);
 		base.DialogResult = DialogResult.OK;
 		base.Close();
 	}

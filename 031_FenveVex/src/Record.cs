@@ -22,7 +22,7 @@ internal sealed class Record
         // The id is truncated to int before being stored back as long. Ids above int range would
         // change here.
         this.Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399220), true);
         // A missing or unconvertible amount becomes 0.
         this.Amount = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399861)), 0);
         this.Note = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
@@ -61,7 +61,7 @@ internal sealed class Record
         // Only a sentinel Id gets a fresh one. Any other Id is inserted as it stands.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = GenerateId();
         PropertyBag parameters = this.BuildParameters();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), parameters, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), parameters, true);
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790363127) + this.DescribeChange(true));
         return saved;
     }
@@ -78,7 +78,7 @@ internal sealed class Record
     public int InsertRecord(bool writeLog)
     {
         string change = this.DescribeChange(false);
-        int result = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), this.BuildParameters(), StringTable.GetString(-1790399220), true);
+        int result = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.BuildParameters(), StringTable.GetString(-1790399220), true);
         if (result > 0)
         {
             if (writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790376530) + change);
@@ -91,29 +91,29 @@ internal sealed class Record
     {
         // The old values are described before deleting, since the row cannot be read afterwards.
         string change = this.DescribeChange(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), this.Id, false, confirm);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.Id, false, confirm);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376489) + change);
         return deleted;
     }
 
     public static string GetNoteById(long id)
     {
-        return ExtControls.DBIO.GetValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMax(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetMax(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int FindFirstId()
@@ -124,6 +124,6 @@ internal sealed class Record
 
     public static int FindIdByName(string condition)
     {
-        return (int)ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790363091), condition, true);
+        return (int)ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), condition, true);
     }
 }

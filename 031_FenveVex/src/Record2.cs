@@ -51,7 +51,7 @@ public sealed class Record2
 	{
 		//------------------------------------------------
 		Id = (int)ID;
-		PropertyBag HeaderRow = DBIO.ute(ref DBIO.upi, StringTable.GetString(-1790392535), StringTable.GetString(-1790407800) + ID.ToString(), true);
+		PropertyBag HeaderRow = DBIO.ute(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790407800) + ID.ToString(), true);
 		//------------------------------------------------
 		Title = ValueConverter.ToStringOrEmpty(HeaderRow.Get(StringTable.GetString(-1790397200)));
 		StartDate = ValueConverter.ToNullableDateTime(HeaderRow.Get(StringTable.GetString(-1790393975)));
@@ -98,7 +98,7 @@ public sealed class Record2
 				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790365178), Title));
 				Info.AppendLine(TextFormatter.FormatDate(StringTable.GetString(-1790348600), StartDate));
 				Info.AppendLine(TextFormatter.FormatDate(StringTable.GetString(-1790348757), EndDate));
-				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790348790), DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790348769), Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220))));
+				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790348790), DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790348769), Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220))));
 				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790348683), PersonRecord.LookupSignature(Cost)));
 				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790348720), PersonRecord.LookupSignature(Duration)));
 				Info.AppendLine(TextFormatter.FormatLine(StringTable.GetString(-1790345813), Category3.GetTitle(Quantity)));
@@ -112,7 +112,7 @@ public sealed class Record2
 				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790365178), Title, Restored.Title));
 				Info.AppendLine(TextFormatter.FormatDateChange(StringTable.GetString(-1790348600), StartDate, Restored.StartDate));
 				Info.AppendLine(TextFormatter.FormatDateChange(StringTable.GetString(-1790348757), EndDate, Restored.EndDate));
-				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790348790), DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790348769), Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)), DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790348769), Restored.Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220))));
+				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790348790), DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790348769), Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)), DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790348769), Restored.Priority, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220))));
 				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790348683), PersonRecord.LookupSignature(Cost), PersonRecord.LookupSignature(Restored.Cost)));
 				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790348720), PersonRecord.LookupSignature(Duration), PersonRecord.LookupSignature(Restored.Duration)));
 				Info.AppendLine(TextFormatter.FormatChange(StringTable.GetString(-1790345813), Category3.GetTitle(Quantity), Category3.GetTitle(Restored.Quantity)));
@@ -131,14 +131,14 @@ public sealed class Record2
 		// The log entry is written before the insert, so it is recorded even when the insert then
 		// fails.
 		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Зарегистрировать).UpdateNote(StringTable.GetString(-1790345852) + BuildDescription(true , RawData));
-		return DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790392535), HeaderRow, true);
+		return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790392535), HeaderRow, true);
 	}
 	public int Update(string RawINFO)
 	{
 		// Built before the write; afterwards the stored row would match the new values and the
 		// change text would show no difference.
 		string Info = BuildDescription(false , RawINFO);
-		int ActID = (int)DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790392535), ToRow(), StringTable.GetString(-1790399220), true);
+		int ActID = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790392535), ToRow(), StringTable.GetString(-1790399220), true);
 		// Logged only when the update returns a positive id.
 		if (ActID > 0)		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Редактирование_документа).UpdateNote(StringTable.GetString(-1790345771) + Info);
 		return ActID;
@@ -148,21 +148,21 @@ public sealed class Record2
 		string Info = BuildDescription(false, string.Empty);
 		// Logged only when the change succeeds; the description is built beforehand from the
 		// stored row.
-		bool DocStatus = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790392535), Id, false, LockAttempt);
+		bool DocStatus = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790392535), Id, false, LockAttempt);
 		if (DocStatus)	new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Блокировка).UpdateNote(StringTable.GetString(-1790345886) + Info);
 		return DocStatus;
 	}
 	public static long GetTotalCount()
 	{
-		return DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
+		return DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int GetMinId()
 	{
-		return (int)DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int GenerateId()
 	{
-		return (int)DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int GetNextId()
 	{
@@ -170,6 +170,6 @@ public sealed class Record2
 	}
 	public static int GetNextIdFor(string AddFilter)
 	{
-		return (int)DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790392535), AddFilter, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790392535), AddFilter, true);
 	}
 }

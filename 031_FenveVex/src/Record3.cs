@@ -143,7 +143,7 @@ public sealed class Record3
 		// The id is reserved before the values are built because ToPropertyBag reads Id.
 		if (Id == Sentinels.GetUnsetValue()) Id = NextIdForUpdate();
 		var values = ToPropertyBag();
-		var saved = DBIO.Insert(ref DBIO.Connection, StringTable.GetString(-1790393228), values, true);
+		var saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), values, true);
 		// The audit note is written only when the insert succeeds.
 		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266938) + BuildReport(true));
 		return saved;
@@ -154,7 +154,7 @@ public sealed class Record3
 		UpdateStatus();
 		// The report is built before the update, while the stored row still holds the old values.
 		string changes = BuildReport(false);
-		int updated = (int)DBIO.UpdateByKey(ref DBIO.Connection, StringTable.GetString(-1790393228), ToPropertyBag(), StringTable.GetString(-1790399220), true);
+		int updated = (int)DBIO.UpdateByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393228), ToPropertyBag(), StringTable.GetString(-1790399220), true);
 		if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790267113) + changes);
 		return updated;
 	}
@@ -163,66 +163,66 @@ public sealed class Record3
 	{
 		// Built before the delete, since the stored row cannot be read afterwards.
 		string changes = BuildReport(false);
-		var deleted = EntityEditor.ApplyChangeCore(DBIO.Connection, StringTable.GetString(-1790393228), Id, false, force);
+		var deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790393228), Id, false, force);
 		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790267228) + changes);
 		return deleted;
 	}
 
 	public static long LoadAmount(long id)
 	{
-		return DBIO.GetLong(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
 	}
 
 	public static string LoadDescription(long id)
 	{
-		return DBIO.GetString(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime LoadDate(long id)
 	{
 		// Value throws InvalidOperationException when the stored date is null or the row is
 		// missing.
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
 	}
 
 	public static DateTime? LoadStartDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265753), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265753), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadEndDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265730), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265730), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadReviewDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265772), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265772), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadApprovalDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266970), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266970), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadClosingDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790267007), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790267007), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadArchiveDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266981), StringTable.GetString(-1790399220));
+		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266981), StringTable.GetString(-1790399220));
 	}
 
 	public static bool LoadFlagged(long id)
 	{
-		return DBIO.GetBool(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266900), StringTable.GetString(-1790399220));
+		return DBIO.GetBool(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266900), StringTable.GetString(-1790399220));
 	}
 
 	public static string LoadStatus(long id)
 	{
-		return DBIO.GetString(ref DBIO.Connection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379624), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379624), StringTable.GetString(-1790399220));
 	}
 
 	/// <summary>
@@ -231,7 +231,7 @@ public sealed class Record3
 	/// </summary>
 	public static ItemRecord[] LoadAll(long id)
 	{
-		long[] ids = DBIO.SelectIds(ref DBIO.Connection, StringTable.GetString(-1790267151) + id.ToString(), StringTable.GetString(-1790399220), true);
+		long[] ids = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790267151) + id.ToString(), StringTable.GetString(-1790399220), true);
 		if (ids.Length == 0) return new ItemRecord[0];
 		else
 		{
@@ -251,17 +251,17 @@ public sealed class Record3
 	/// </summary>
 	public static int NextId()
 	{
-		return (int)DBIO.NextId(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.NextId(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdAlt()
 	{
-		return (int)DBIO.NextIdAlt(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.NextIdAlt(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdForUpdate()
 	{
-		return (int)DBIO.ReserveId(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ReserveId(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int CountAll()
@@ -271,6 +271,6 @@ public sealed class Record3
 
 	public static int CountMatching(string filter)
 	{
-		return (int)DBIO.Count(ref DBIO.Connection, StringTable.GetString(-1790393228), filter, true);
+		return (int)DBIO.Count(ref DBIO.MainConnection, StringTable.GetString(-1790393228), filter, true);
 	}
 }

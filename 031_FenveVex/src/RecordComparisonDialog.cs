@@ -34,7 +34,7 @@ public sealed class RecordComparisonDialog : PersistentForm
 	{
 		InitializeComponent();
 
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	void OnFormLoad(object sender, System.EventArgs e)
@@ -47,8 +47,8 @@ public sealed class RecordComparisonDialog : PersistentForm
 	private void FillCaptions()
 	{
 		// A missing or unparsable id falls back to 0L, so the snapshot is loaded for id 0.
-		FirstSnapshot.Load(DBIO.upi, ValueConverter.ToInt64(Config.TryGet(StringTable.GetString(-1790084389)), 0L));
-		SecondSnapshot.Load(DBIO.upi, ValueConverter.ToInt64(Config.TryGet(StringTable.GetString(-1790084568)), 0L));
+		FirstSnapshot.Load(DBIO.MainConnection, ValueConverter.ToInt64(Config.TryGet(StringTable.GetString(-1790084389)), 0L));
+		SecondSnapshot.Load(DBIO.MainConnection, ValueConverter.ToInt64(Config.TryGet(StringTable.GetString(-1790084568)), 0L));
 
 		// The grid has exactly nine rows. FillValues, ApplyButton_Click and RowExclusive all index
 		// rows 0 to 8, so adding a field means changing all four places.
@@ -175,9 +175,9 @@ public sealed class RecordComparisonDialog : PersistentForm
 		record.InsertRecord();
 
 		RelationRecord.ReattachItems(FirstSnapshot.Id, SecondSnapshot.Id);
-		DataSyncHelper.SyncDetail(ref DBIO.upi, FirstSnapshot.Id);
-		DbMaintenance.ArchiveItemNow(ref DBIO.upi, FirstSnapshot.Id);
-		DbMaintenance.RemapReferences(ref DBIO.upi, FirstSnapshot.Id, SecondSnapshot.Id);
+		DataSyncHelper.SyncDetail(ref DBIO.MainConnection, FirstSnapshot.Id);
+		DbMaintenance.ArchiveItemNow(ref DBIO.MainConnection, FirstSnapshot.Id);
+		DbMaintenance.RemapReferences(ref DBIO.MainConnection, FirstSnapshot.Id, SecondSnapshot.Id);
 
 		// Six statements are built from the two ids. The first five involve both ids, and the last
 		// names only the second id. They run as one batch through DBIO.uun.
@@ -188,11 +188,11 @@ public sealed class RecordComparisonDialog : PersistentForm
 		sque[3] = StringTable.GetString(-1790097996) + FirstSnapshot.Id.ToString() + StringTable.GetString(-1790097952) + SecondSnapshot.Id.ToString();
 		sque[4] = StringTable.GetString(-1790097974) + FirstSnapshot.Id.ToString() + StringTable.GetString(-1790364813) + SecondSnapshot.Id.ToString();
 		sque[5] = StringTable.GetString(-1790098121) + SecondSnapshot.Id.ToString();
-		DBIO.uun(ref DBIO.upi, sque, true);
-		DbMaintenance.UpdateUsageStats(ref DBIO.upi, FirstSnapshot.Id);
-		ContractRecalculator.RecalculateByParent(ref DBIO.upi, FirstSnapshot.Id);
-		DbMaintenance.RebuildTotalsFor(ref DBIO.upi, FirstSnapshot.Id);
-		Ledger.ProcessAll(ref DBIO.upi, FirstSnapshot.Id);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, sque, true);
+		DbMaintenance.UpdateUsageStats(ref DBIO.MainConnection, FirstSnapshot.Id);
+		ContractRecalculator.RecalculateByParent(ref DBIO.MainConnection, FirstSnapshot.Id);
+		DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, FirstSnapshot.Id);
+		Ledger.ProcessAll(ref DBIO.MainConnection, FirstSnapshot.Id);
 
 		// The duplicate is removed only after every reference has been remapped to the first id.
 		new DbRecord().LoadById(SecondSnapshot.Id).Delete(false);

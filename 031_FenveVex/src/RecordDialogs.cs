@@ -10,7 +10,7 @@ public static class RecordDialogs
 
 	private static string GetCaption(long e)
 	{
-		return DBIO.utb(ref DBIO.upi, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
+		return DBIO.utb(ref DBIO.MainConnection, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
 	}
 
 	/// <summary>
@@ -26,13 +26,13 @@ public static class RecordDialogs
 		g.Put(StringTable.GetString(-1790399220), e);
 		g.Put(StringTable.GetString(-1790407752), f);
 		g.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.oyv);
-		DBIO.uub(ref DBIO.upi, StringTable.GetString(-1790408609), v, g, true);
+		DBIO.uub(ref DBIO.MainConnection, StringTable.GetString(-1790408609), v, g, true);
 	}
 
 	private static object GetObject(CjItem e)
 	{
 		string f = FilterBuilder.ApplyFilter(e.btn, e.btj, string.Empty, AppSettings2.AppContext);
-		return DBIO.usv(ref DBIO.upi, f, StringTable.GetString(-1790407688));
+		return DBIO.usv(ref DBIO.MainConnection, f, StringTable.GetString(-1790407688));
 	}
 
 	private static string GetText(CjItem e)
@@ -51,7 +51,7 @@ public static class RecordDialogs
 
 	private static void RefreshRow(long e, bool f)
 	{
-		DBIO.uqi(ref DBIO.upi, StringTable.GetString(-1790407738) + f.ToString() + StringTable.GetString(-1790407894) + e.ToString(), true, null);
+		DBIO.ExecuteConnectionParams(ref DBIO.MainConnection, StringTable.GetString(-1790407738) + f.ToString() + StringTable.GetString(-1790407894) + e.ToString(), true, null);
 	}
 
 	public static void ShowEditor(ActionCode e, long f)
@@ -68,12 +68,12 @@ public static class RecordDialogs
 		if (!AppSettings2.qaz)
 			if (!Initialize())
 				return;
-		g.imv = DBIO.usa(ref DBIO.upi, StringTable.GetString(-1790407873), g.imu, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+		g.imv = DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790407873), g.imu, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
 		// When the flag is set no explicit list is loaded and an empty array is passed on instead.
 		if (g.imv)
 			g.imw = new long[0];
 		else
-			g.imw = DBIO.urk(ref DBIO.upi, StringTable.GetString(-1790407837) + g.imu.ToString(), StringTable.GetString(-1790407846), true);
+			g.imw = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790407837) + g.imu.ToString(), StringTable.GetString(-1790407846), true);
 		// The flags of the device matching the action code pick the group; if none matches the
 		// flags stay at their default.
 		foreach (DeviceInfo z1 in AppSettings2.qay.ewl)
@@ -97,7 +97,7 @@ public static class RecordDialogs
 		{
 			// The dialog gets its data through these callbacks, all bound to the current user and
 			// context from the settings.
-			ReportViewerForm	z = new ReportViewerForm(ref DBIO.upi, g, AppSettings2.qay, new ReportBuilder.KeyFilter(ActionPanel.TryOpenReport), h);
+			ReportViewerForm	z = new ReportViewerForm(ref DBIO.MainConnection, g, AppSettings2.qay, new ReportBuilder.KeyFilter(ActionPanel.TryOpenReport), h);
 			z.ObjectGetter = new ReportViewerForm.ObjectProvider(GetObject);
 			z.ValueHandler = new ReportViewerForm.ValueSetter(SetValue);
 			z.CaptionGetter = new ReportViewerForm.CaptionProvider(GetCaption);
@@ -116,12 +116,12 @@ public static class RecordDialogs
 			MessageService.ShowError(StringTable.GetString(-1790407988));
 			return false;
 		}
-		AppSettings2.qay.ewl = DBIO.upk.__nb1e72d39d1eb62e46e41a592();
-		AppSettings2.qay.ewm = DBIO.upk.__na12ca320beb7edfcc71654ff(0);
-		AppSettings2.qay.ewn = DBIO.upk.__n75ef6e29302f5499e346b9a4();
-		AppSettings2.qay.ewo = DBIO.upk.__nc2b633af9f76f141e8a4eac5();
+		AppSettings2.qay.ewl = DBIO.Hooks.__nb1e72d39d1eb62e46e41a592();
+		AppSettings2.qay.ewm = DBIO.Hooks.__na12ca320beb7edfcc71654ff(0);
+		AppSettings2.qay.ewn = DBIO.Hooks.__n75ef6e29302f5499e346b9a4();
+		AppSettings2.qay.ewo = DBIO.Hooks.__nc2b633af9f76f141e8a4eac5();
 		AppSettings2.qay.ewp = DBIO.Hooks.GetNamedReferences();
-		AppSettings2.qay.ewq = DBIO.upk.__n46679c378ef2c5e3b2146f96();
+		AppSettings2.qay.ewq = DBIO.Hooks.__n46679c378ef2c5e3b2146f96();
 		// Set only after every settings list has been filled, so a failed version check leaves the
 		// flag false and loading is retried next time.
 		AppSettings2.qaz = true;

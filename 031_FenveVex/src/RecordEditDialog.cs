@@ -20,7 +20,7 @@ public sealed class RecordEditDialog : PersistentForm
     public RecordEditDialog()
     {
         this.InitializeComponent();
-        this.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+        this.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     private void DialogLoad(object sender, EventArgs args)
@@ -68,7 +68,7 @@ public sealed class RecordEditDialog : PersistentForm
         if (!MovementReports.IsOpen(-2) || !this.OkButton.Enabled) return;
         if (!this.ValueBox.ValidateInput()) return;
         // The uniqueness check excludes the current id, so an entry can keep its own name.
-        if (!ExtControls.DBIO.CheckUnique(this.ValueBox, StringTable.GetString(-1790401334), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790013271),
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(this.ValueBox, StringTable.GetString(-1790401334), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790013271),
                 string.Empty, false, ValidationMode.Report)) return;
         this.entry.Name = this.ValueBox.Text;
         this.entry.ModifiedOn = System.DateTime.Now;
@@ -82,8 +82,8 @@ public sealed class RecordEditDialog : PersistentForm
         {
             this.entry.Insert(true, true);
             // After renaming, linked details and child records are resynced with the new name.
-            DataSyncHelper.SyncDetails(ref ExtControls.DBIO.Connection, RecordEntry2.GetLinkedIds(this.recordId));
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.Connection, RecordEntry2.GetChildIds(this.recordId));
+            DataSyncHelper.SyncDetails(ref ExtControls.DBIO.MainConnection, RecordEntry2.GetLinkedIds(this.recordId));
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, RecordEntry2.GetChildIds(this.recordId));
         }
 
         DialogResult = DialogResult.OK;
@@ -93,7 +93,7 @@ public sealed class RecordEditDialog : PersistentForm
     private void ValueBox_TextChanged(object sender, EventArgs args)
     {
         // Silent mode only marks the box as you type. The report is left to OK.
-        ExtControls.DBIO.CheckUnique(this.ValueBox, StringTable.GetString(-1790401334), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790013271),
+        ExtControls.DBIO.ValidateTextInputWithPrompt(this.ValueBox, StringTable.GetString(-1790401334), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790013271),
             string.Empty, false, ValidationMode.Silent);
     }
     protected override void Dispose(bool disposing)

@@ -44,7 +44,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 	public RecordEditDialog2()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
 	}
 
 	/// <summary>
@@ -69,8 +69,8 @@ public sealed class RecordEditDialog2 : PersistentForm
 		string firstQuery = StringTable.GetString(-1790137815);
 		string secondQuery = StringTable.GetString(-1790137735);
 		string thirdQuery = StringTable.GetString(-1790137735);
-		string query = TemplateText.SelectByFormat(DBIO.Dialect, firstQuery, secondQuery, thirdQuery);
-		EntryComboBox.Bind(ref DBIO.Connection, query, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string query = TemplateText.SelectByFormat(DBIO.ProviderKind, firstQuery, secondQuery, thirdQuery);
+		EntryComboBox.Bind(ref DBIO.MainConnection, query, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
 		if (recordId == 0L || copyMode)
 		{
@@ -292,7 +292,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 	/// </summary>
 	private bool ValidateNoLaterEntries()
 	{
-		long num = DBIO.SelectLong(ref DBIO.Connection, StringTable.GetString(-1790393228), StringTable.GetString(-1790350060) + recordId.ToString() + StringTable.GetString(-1790269070) + EntryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790133966) + TemplateText.FormatDateOnly(BaseDatePicker.Value, DBIO.Dialect), true);
+		long num = DBIO.SelectLong(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790350060) + recordId.ToString() + StringTable.GetString(-1790269070) + EntryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790133966) + TemplateText.FormatDateOnly(BaseDatePicker.Value, DBIO.ProviderKind), true);
 		if (num > 0L)
 		{
 			MessageService.ShowError(StringTable.GetString(-1790134005));
@@ -344,7 +344,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 	/// </summary>
 	private void Form_Write()
 	{
-		PropertyBag[] array = DBIO.SelectRows(ref DBIO.Connection, StringTable.GetString(-1790134068) + sourceId.ToString(), true, true);
+		PropertyBag[] array = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790134068) + sourceId.ToString(), true, true);
 		for (int i = 0; i < array.Length; i++)
 		{
 			ItemRecord item = new ItemRecord();
@@ -411,7 +411,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 		// After the options dialog succeeds, the list is reloaded before selecting, so a key added
 		// there can be found.
 		EntryComboBox.Reload(string.Empty);
-		EntryComboBox.SelectKey(DBIO.LookupLong(ref DBIO.Connection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty));
+		EntryComboBox.SelectKey(DBIO.LookupLong(ref DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty));
 	}
 
 	protected override void Dispose(bool disposing)

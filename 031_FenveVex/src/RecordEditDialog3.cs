@@ -13,7 +13,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
     public RecordEditDialog3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection,AppSettings2.AppContext.oyv);
     }
 
     // Muat form dengan posisi sesuai mouse
@@ -70,7 +70,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
         if (!NameBox.lti()) return;
         // Notify mode reports a duplicate name and stops the save; getKode is passed so the
         // record's own row is not counted as a duplicate.
-        if (!ExtControls.DBIO.uum(NameBox,StringTable.GetString(-1790401425),StringTable.GetString(-1790399734),getKode,StringTable.GetString(-1790095626),string.Empty,false,ValidationMode.Notify))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox,StringTable.GetString(-1790401425),StringTable.GetString(-1790399734),getKode,StringTable.GetString(-1790095626),string.Empty,false,ValidationMode.Notify))
             return;
 
         // Data
@@ -95,6 +95,6 @@ public sealed partial class RecordEditDialog3:PersistentForm
     private void StoreName_textChanged(object sender, System.EventArgs e)
     {
         // Highlight mode only marks the box while typing and never blocks input.
-        ExtControls.DBIO.uum(NameBox,StringTable.GetString(-1790401425),StringTable.GetString(-1790399734),getKode,StringTable.GetString(-1790095626),string.Empty,false,ValidationMode.Highlight);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox,StringTable.GetString(-1790401425),StringTable.GetString(-1790399734),getKode,StringTable.GetString(-1790095626),string.Empty,false,ValidationMode.Highlight);
     }
 }

@@ -14,7 +14,7 @@ public sealed class RecordEditDialog4: PersistentForm
 	public RecordEditDialog4(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	} //konstruktor
 	
 	
@@ -78,8 +78,8 @@ public sealed class RecordEditDialog4: PersistentForm
 			this.repairId = StockOperation.GetRepairId(this.recordId);
 		} //else
 		
-		this.cmbCounterparty.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		this.cmbEquipment.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + this.repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		this.cmbCounterparty.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		this.cmbEquipment.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + this.repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 		
 		// Cancel mode reuses the "new record" title, because saving it creates a new operation
 		// instead of changing the loaded one.
@@ -161,7 +161,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		if(!String.IsNullOrEmpty(filter))
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
 		
-		this.cmbEquipment.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(this.dtpDate.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		this.cmbEquipment.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(this.dtpDate.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		// The list drops open only when the user types in the filter box. The date picker calls
 		// this handler with the form as sender, so a date change reloads the list without opening
 		// it.
@@ -186,7 +186,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		if(!this.cmbEquipment.ValidateSelection())
 			return;
 		
-		if(!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.upi, this.repairId, this.dtpDate.Value, 32L, this.recordId, true))
+		if(!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, this.repairId, this.dtpDate.Value, 32L, this.recordId, true))
 			return;
 		
 		this.operation.FromObjectId = this.cmbCounterparty.GetSelectedKey();
@@ -194,7 +194,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		this.operation.RepairId = this.repairId;
 		this.operation.EmployeeId = LedgerEntry2.GetStatus(this.repairId);
 		this.operation.Date = this.dtpDate.Value;
-		this.operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.upi, this.operation.ToObjectId, this.operation.Date);
+		this.operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, this.operation.ToObjectId, this.operation.Date);
 		this.operation.Comment = this.txtNotes.Text;
 		this.operation.Cost = 100d;
 		
@@ -217,14 +217,14 @@ public sealed class RecordEditDialog4: PersistentForm
 		
 		// These refreshes depend on operation.Id and repairId, so they must run after the create
 		// or save above. The last one uses the same equipment key that was stored as ToObjectId.
-		MovementReports.UpdateMovementSource(ref ExtControls.DBIO.upi, this.operation.Id);
-		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, this.operation.Id);
-		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, this.repairId);
-		Ledger.ProcessSlot(ref ExtControls.DBIO.upi, this.repairId);
-		DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.upi, this.operation.EmployeeId);
-		ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.upi, this.operation.EmployeeId);
-		StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.upi, 0L, this.repairId);
-		MovementReports.RecalculateMovements(ref ExtControls.DBIO.upi, this.cmbEquipment.GetSelectedKey());
+		MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, this.repairId);
+		Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, this.repairId);
+		DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
+		ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
+		StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, this.repairId);
+		MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, this.cmbEquipment.GetSelectedKey());
 		
 		DialogResult = DialogResult.OK;
 		Close();
@@ -597,7 +597,7 @@ public sealed class EntryEditDialog5: PersistentForm
 	public EntryEditDialog5(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	} //konstruktor
 	
 	
@@ -685,7 +685,7 @@ public sealed class EntryEditDialog5: PersistentForm
 		
 		// The same check as in txtPrimary_TextChanged, but here it shows a message and stops the
 		// save, while typing only highlights the field.
-		if(!ExtControls.DBIO.uum(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.ShowMessage))
+		if(!ExtControls.DBIO.ValidateTextInputWithPrompt(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.ShowMessage))
 			return;
 		
 		this.setting.Name = this.txtPrimary.Text;
@@ -712,7 +712,7 @@ public sealed class EntryEditDialog5: PersistentForm
 	
 	private void txtPrimary_TextChanged(object _p1, System.EventArgs _p2)
 	{
-		ExtControls.DBIO.uum(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.Highlight);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.Highlight);
 	} //txtPrimary_TextChanged	TextChanged
 	
 	private void btnCancel_Click(object _p1, System.EventArgs _p2)

@@ -40,7 +40,7 @@ public RecordEditDialog5()
 {
     InitializeComponent();
 
-    AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 }
 private void Form_Load(object Sender, EventArgs Arg)
 {
@@ -60,7 +60,7 @@ private void ЗагрузитьИД()
     // saving a new record.
     Text = (ИД == 0 || Добавить) ? StringTable.GetString(-1790088208) : StringTable.GetString(-1790088281);
 
-    templateComboBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+    templateComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
     // Narrows the designer range of 1..1000 to 1..99 for copies and interval.
     copiesBox.ConfigureRange(true, decimal.One, new decimal(99));

@@ -26,7 +26,7 @@ public sealed class RecordEditDialog6 : PersistentForm {
 
 	public RecordEditDialog6() {
 		InitializeComponent();
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>Подготовить форму (заголовок, списки)</summary>
@@ -39,8 +39,8 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// and copies share the other title.
 		Text = !((recordId != 0) && !isCopy) ? StringTable.GetString(-1790060768) : StringTable.GetString(-1790060671);
 
-		positionComboBox.Bind(ref DBIO.upi, StringTable.GetString(-1790060679), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		contractorComboBox.Bind(ref DBIO.upi, StringTable.GetString(-1790231466), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		positionComboBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790060679), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		contractorComboBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790231466), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
 		// The shortcut handler also calls OnSaveClick, so OnSaveClick checks this condition again.
 		if (!MovementReports.IsOpen(9L))

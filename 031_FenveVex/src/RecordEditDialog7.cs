@@ -43,7 +43,7 @@ public sealed class RecordEditDialog7 : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     #endregion
@@ -104,7 +104,7 @@ public sealed class RecordEditDialog7 : PersistentForm
 
         // Rejects a name that duplicates another record. Passing recordId excludes the record
         // being edited from the check.
-        if (!DBIO.uum(NameBox, StringTable.GetString(-1790379682), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790061435), string.Empty, false, ValidationMode.CheckDupTrimAreaCode))
+        if (!DBIO.ValidateTextInputWithPrompt(NameBox, StringTable.GetString(-1790379682), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790061435), string.Empty, false, ValidationMode.CheckDupTrimAreaCode))
             return;
 
         record.Title = NameBox.Text;
@@ -137,7 +137,7 @@ public sealed class RecordEditDialog7 : PersistentForm
     /// </summary>
     void NameBox_TextChanged(object sender, EventArgs e)
     {
-        DBIO.uum(NameBox, StringTable.GetString(-1790379682), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790061435), string.Empty, false, ValidationMode.RefreshCheckSelfUsage);
+        DBIO.ValidateTextInputWithPrompt(NameBox, StringTable.GetString(-1790379682), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790061435), string.Empty, false, ValidationMode.RefreshCheckSelfUsage);
     }
 
     #endregion

@@ -113,7 +113,7 @@ public sealed class RecordEditForm : PersistentForm
 	public RecordEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
 	}
 
 	private void RecordEditForm_Load(object e, EventArgs f)
@@ -133,10 +133,10 @@ public sealed class RecordEditForm : PersistentForm
 		// The edit title is used only for an existing record that is not being copied. New records
 		// and copies share the other title.
 		base.Text = ((recordId != 0L && !copyMode) ? StringTable.GetString(-1790059432) : StringTable.GetString(-1790058525));
-		positionBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790058720), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		departmentBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790058740), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		positionBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790058720), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		departmentBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790058740), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		roomBox.TableName = FilterBuilder.ApplyFilter(roomBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-		roomBox.Reload(ref DBIO.Connection);
+		roomBox.Reload(ref DBIO.MainConnection);
 		// Saving stays disabled unless the check for type 8 passes. SaveButton_Click repeats the
 		// same check.
 		if (!MovementReports.IsOpen(8L))
@@ -157,8 +157,8 @@ public sealed class RecordEditForm : PersistentForm
 			FilterPositions(this, new EventArgs());
 			FilterDepartments(this, new EventArgs());
 			FilterRooms(this, new EventArgs());
-			ControlHelpers.ApplyParameters(base.Controls, ref DBIO.Connection, fieldValues);
-			roomBox.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790407873), recordId);
+			ControlHelpers.ApplyParameters(base.Controls, ref DBIO.MainConnection, fieldValues);
+			roomBox.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790407873), recordId);
 			roomBox.SelectById(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379565)), 0L));
 			positionBox.SetCurrentKey(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379712)), 0L));
 			departmentBox.SetCurrentKey(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379745)), 0L));
@@ -176,7 +176,7 @@ public sealed class RecordEditForm : PersistentForm
 		// When the count is exactly one, clearing the checkbox raises CheckedChanged, which
 		// reloads the list through the handler. Otherwise the handler is called directly, so the
 		// list is loaded on either branch before the stored key is selected.
-		if (DBIO.CountWhere(ref DBIO.Connection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterPositionCheck.Checked = false;
 		}
@@ -184,7 +184,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterPositions(this, new EventArgs());
 		}
-		if (DBIO.CountWhere(ref DBIO.Connection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterDepartmentCheck.Checked = false;
 		}
@@ -192,7 +192,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterDepartments(this, new EventArgs());
 		}
-		if (DBIO.CountByQuery(ref DBIO.Connection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
+		if (DBIO.CountByQuery(ref DBIO.MainConnection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
 		{
 			filterRoomCheck.Checked = false;
 		}
@@ -218,7 +218,7 @@ public sealed class RecordEditForm : PersistentForm
 		// loaded items.
 		positionBox.SetCurrentKey(record.Balance);
 		departmentBox.SetCurrentKey(record.Quota);
-		roomBox.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790407873), recordId);
+		roomBox.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790407873), recordId);
 		ControlHelpers.BindDateTimePicker(ref optionalDatePicker, record.StartedOn, true, false);
 		ControlHelpers.BindDateTimePicker(ref endDatePicker, record.ModifiedOn, true, false);
 		ControlHelpers.BindDateTimePicker(ref startDatePicker, record.ExpiresOn, true, false);
@@ -349,7 +349,7 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterPositionCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 			}
 			positionBox.DroppedDown = false;
 			positionBox.LoadItems(empty, false, StringTable.GetString(-1790399734));
@@ -369,7 +369,7 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterDepartmentCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 			}
 			departmentBox.DroppedDown = false;
 			departmentBox.LoadItems(empty, false, StringTable.GetString(-1790399734));
@@ -387,9 +387,9 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterRoomCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
 			}
-			roomBox.ReloadWithOrder(ref DBIO.Connection, empty);
+			roomBox.ReloadWithOrder(ref DBIO.MainConnection, empty);
 		}
 	}
 
@@ -438,13 +438,13 @@ public sealed class RecordEditForm : PersistentForm
 	private void NextCodeMenuItem_Click(object e, EventArgs f)
 	{
 		// All existing values of the column are read first so the generated code can avoid them.
-		string[] arr = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790060093), ref arr);
 	}
 
 	private void RandomCodeMenuItem_Click(object e, EventArgs f)
 	{
-		string[] arr = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790060093), ref arr);
 	}
 

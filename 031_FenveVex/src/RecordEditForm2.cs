@@ -39,7 +39,7 @@ public sealed class RecordEditForm2 : PersistentForm
 	{
 		InitializeComponent();
 		//----------------------------------------------
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 		//----------------------------------------------
 	}
 	/// <summary>
@@ -65,7 +65,7 @@ public sealed class RecordEditForm2 : PersistentForm
 		//--------------------------
 		string nameFieldRequestRiseUp = FilterBuilder.ApplyFilter(StringTable.GetString(-1790065375), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
 		// The combo is bound to the filtered source before FillForm selects a key in it.
-		itemCombo.Bind(ref DBIO.upi , nameFieldRequestRiseUp , true , false , true , StringTable.GetString(-1790399734) , StringTable.GetString(-1790399220));
+		itemCombo.Bind(ref DBIO.MainConnection , nameFieldRequestRiseUp , true , false , true , StringTable.GetString(-1790399734) , StringTable.GetString(-1790399220));
 		//--------------------------
 		titleBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Textual, true, 50L);
 		//--------------------------
@@ -89,7 +89,7 @@ public sealed class RecordEditForm2 : PersistentForm
 			itemCombo.SetCurrentKey(0L);
 			// The values key is parsed twice; both reads must use the same key name so the zero
 			// test and the chosen value agree.
-			itemCombo.SelectKey(ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L ? DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L));
+			itemCombo.SelectKey(ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L ? DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L));
 			titleBox.ltg(string.Empty);
 			notesBox.ltg(string.Empty);
 		}
@@ -99,7 +99,7 @@ public sealed class RecordEditForm2 : PersistentForm
 			//--------------------------
 			Note.Load(EditID);
 			//--------------------------
-			if (DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790407800) + Note.Amount.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+			if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379530), StringTable.GetString(-1790407800) + Note.Amount.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 				filterCheck.Checked = false;
 			else
 				FilterChanged(this, new EventArgs());
@@ -124,7 +124,7 @@ public sealed class RecordEditForm2 : PersistentForm
 		//======================================================================
 		if(!MovementReports.IsOpen(7L) || !okButton.Enabled)	return;
 		//========================================================
-		if (!(itemCombo.ValidateSelection() && titleBox.lti()) || !DBIO.uum(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059237), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.Block))	return;
+		if (!(itemCombo.ValidateSelection() && titleBox.lti()) || !DBIO.ValidateTextInputWithPrompt(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059237), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.Block))	return;
 		//========================================================
 		Note.Amount = itemCombo.GetSelectedKey();
 		// The fields are copied only after the validation above passes, so a failed check leaves
@@ -158,7 +158,7 @@ public sealed class RecordEditForm2 : PersistentForm
 	private void InputChanged(object sender , EventArgs args)
 	{
 		//----------------------------------------------
-		DBIO.uum(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059374), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.None);
+		DBIO.ValidateTextInputWithPrompt(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059374), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.None);
 		//----------------------------------------------
 	}
 	private void BrowseClick(object sender , EventArgs args)
@@ -179,7 +179,7 @@ public sealed class RecordEditForm2 : PersistentForm
 			string User = string.Empty;
 			// An unchecked box leaves User empty, so LoadItems runs with an empty user filter.
 			if (filterCheck.Checked)
-				User = TemplateText.SelectByFormat(DBIO.upj , StringTable.GetString(-1790122299) , StringTable.GetString(-1790122280) , StringTable.GetString(-1790122433));
+				User = TemplateText.SelectByFormat(DBIO.ProviderKind , StringTable.GetString(-1790122299) , StringTable.GetString(-1790122280) , StringTable.GetString(-1790122433));
 			// The drop-down is closed before its items are replaced.
 			itemCombo.DroppedDown = false;
 			itemCombo.LoadItems(User , false , StringTable.GetString(-1790399734));

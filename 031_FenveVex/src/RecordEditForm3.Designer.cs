@@ -181,7 +181,7 @@ public sealed partial class RecordEditForm3
 		partNumberBox.TabIndex = 14;
 		partNumberBox.TextChanged += (object sender, System.EventArgs e) =>
 		{
-			ExtControls.DBIO.CheckUnique(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790084740), string.Empty, false, ValidationMode.Highlight);
+			ExtControls.DBIO.ValidateTextInputWithPrompt(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790084740), string.Empty, false, ValidationMode.Highlight);
 		};
 		partNumberLabel.AutoSize = true;
 		partNumberLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
@@ -498,7 +498,7 @@ public sealed partial class RecordEditForm3
 		serialBox.TabIndex = 10;
 		serialBox.TextChanged += (object sender, System.EventArgs e) =>
 		{
-			ExtControls.DBIO.CheckUnique(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790084618), string.Empty, false, ValidationMode.Highlight);
+			ExtControls.DBIO.ValidateTextInputWithPrompt(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790084618), string.Empty, false, ValidationMode.Highlight);
 		};
 		typeLabelIcon.Image = LocalizedResources.GetBitmap129();
 		typeLabelIcon.Location = new System.Drawing.Point(10, 68);

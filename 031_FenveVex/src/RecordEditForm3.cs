@@ -6,7 +6,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 	public RecordEditForm3()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)
@@ -25,23 +25,23 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		// other one.
 		Text = (recordId != 0L && !copyMode) ? StringTable.GetString(-1790085608) : StringTable.GetString(-1790086741);
 
-		typeComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086712), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		manufacturerComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086856), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		typeComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086712), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		manufacturerComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086856), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
-		DatabaseKind databaseKind = ExtControls.DBIO.GetDatabaseKind(ref ExtControls.DBIO.Connection);
+		DatabaseKind databaseKind = ExtControls.DBIO.GetProviderKind(ref ExtControls.DBIO.MainConnection);
 		// PostgreSQL uses different sources for colours and both model lists; the other fields
 		// bind the same way on every database.
 		if (databaseKind == DatabaseKind.PostgreSql)
 		{
-			colorComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086814), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			modelList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790087083), false, false, StringTable.GetString(-1790259905), false);
-			selectedItemsList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790083725), false, false, StringTable.GetString(-1790259905), false);
+			colorComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086814), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			modelList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790087083), false, false, StringTable.GetString(-1790259905), false);
+			selectedItemsList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790083725), false, false, StringTable.GetString(-1790259905), false);
 		}
 		else
 		{
-			colorComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086916), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			modelList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086459), false, false, StringTable.GetString(-1790259905), false);
-			selectedItemsList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790083988), false, false, StringTable.GetString(-1790259905), false);
+			colorComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086916), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			modelList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086459), false, false, StringTable.GetString(-1790259905), false);
+			selectedItemsList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790083988), false, false, StringTable.GetString(-1790259905), false);
 		}
 		countLabel.Text = selectedItemsList.Items.Count.ToString();
 
@@ -143,15 +143,15 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790083257), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790083257), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790083358), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790083358), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
@@ -192,14 +192,14 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		// Relations, archive, totals and sync all key on savedRecordId, so they run only after the
 		// record itself has been written.
 		RelationRecord.ReplaceItems(savedRecordId, selectedItemsList.GetIds());
-		DbMaintenance.ArchiveItem(ref ExtControls.DBIO.Connection, savedRecordId, false);
-		DbMaintenance.RebuildTotalsFor(ref ExtControls.DBIO.Connection, savedRecordId);
-		DataSyncHelper.SyncDetail(ref ExtControls.DBIO.Connection, savedRecordId);
+		DbMaintenance.ArchiveItem(ref ExtControls.DBIO.MainConnection, savedRecordId, false);
+		DbMaintenance.RebuildTotalsFor(ref ExtControls.DBIO.MainConnection, savedRecordId);
+		DataSyncHelper.SyncDetail(ref ExtControls.DBIO.MainConnection, savedRecordId);
 		// Only an existing record whose quantity moved off its loaded default runs the ledger; new
 		// records and copies have recordId 0 and skip it.
 		if (quantityUpDown.HasChangedFromDefault() && recordId != 0L)
 		{
-			Ledger.ProcessAll(ref ExtControls.DBIO.Connection, recordId);
+			Ledger.ProcessAll(ref ExtControls.DBIO.MainConnection, recordId);
 		}
 		DialogResult = DialogResult.OK;
 		Close();
@@ -224,6 +224,6 @@ public sealed partial class RecordEditForm3 : PersistentForm
 
 	private void BarcodeTextChanged(object sender, EventArgs e)
 	{
-		ExtControls.DBIO.CheckUnique(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790084807), string.Empty, false, ValidationMode.Highlight);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790084807), string.Empty, false, ValidationMode.Highlight);
 	}
 }

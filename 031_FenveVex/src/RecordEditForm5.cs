@@ -29,7 +29,7 @@ public sealed class RecordEditForm5 : PersistentForm
     public RecordEditForm5()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connector, AppSettings2.AppContext.UserId);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     void RecordEditForm5_Load(object sender, EventArgs e)
@@ -97,7 +97,7 @@ public sealed class RecordEditForm5 : PersistentForm
         }
         string strWhere = StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(TitleBox.Text) + StringTable.GetString(-1790401964)
                         + (strExclude != string.Empty ? StringTable.GetString(-1790397364) + strExclude : string.Empty);
-        if (DBIO.CountRecords(ref DBIO.Connector, StringTable.GetString(-1790400714), strWhere, true) > 0)
+        if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790400714), strWhere, true) > 0)
         {
             TitleBox.MarkDuplicate();
         }
@@ -138,7 +138,7 @@ public sealed class RecordEditForm5 : PersistentForm
         {
             moAlloc.UpdatedAt = new DateTime?(DateTime.Now);
             moAlloc.Delete(true, true);
-            DataSyncHelper.SyncSourceData(ref DBIO.Connector);
+            DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
         }
         DialogResult = DialogResult.OK;
         Close();

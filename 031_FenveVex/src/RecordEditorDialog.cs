@@ -84,7 +84,7 @@ public sealed class RecordEditorDialog : PersistentForm
 	public RecordEditorDialog()
 	{
 		this.InitializeComponent();
-		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+		base.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.SessionId);
 	}
 
 	/// <summary>
@@ -142,7 +142,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			}
 			// For a new entry, the summary tab is filled with the expected items for the owner.
 			// The filter depends on ownerKind, and for any other kind no filter text is appended.
-			PropertyBag[] array = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790051214) + text, true, true);
+			PropertyBag[] array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790051214) + text, true, true);
 			PropertyBag[] array2 = array;
 			foreach (PropertyBag item in array2)
 			{
@@ -163,7 +163,7 @@ public sealed class RecordEditorDialog : PersistentForm
 		else
 		{
 			this.DatePicker.ResetValue(new System.DateTime?(this.entry.Date));
-			PropertyBag[] array = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790050549) + this.entryId.ToString() + StringTable.GetString(-1790398274), true, true);
+			PropertyBag[] array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790050549) + this.entryId.ToString() + StringTable.GetString(-1790398274), true, true);
 			PropertyBag[] array2 = array;
 			foreach (PropertyBag line in array2)
 			{
@@ -353,7 +353,7 @@ public sealed class RecordEditorDialog : PersistentForm
 	{
 		RecordEditorDialog.LookupResult result = default(RecordEditorDialog.LookupResult);
 		string cmdText = StringTable.GetString(-1790051894) + (code ?? string.Empty).Replace("'", "''") + StringTable.GetString(-1790401964);
-		System.Data.Common.DbCommand dbCommand = ExtControls.DBIO.CreateCommand(cmdText, ref ExtControls.DBIO.Connection, true);
+		System.Data.Common.DbCommand dbCommand = ExtControls.DBIO.CreateCommand(cmdText, ref ExtControls.DBIO.MainConnection, true);
 		System.Data.Common.DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(dbCommand);
 		if (dbDataReader.Read())
 		{
@@ -405,7 +405,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			// The stored lines for this entry are deleted before every current row is inserted
 			// again, so lines removed in the grid do not survive a save.
 			this.entry.Delete();
-			ExtControls.DBIO.DeleteRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411961), StringTable.GetString(-1790411942) + this.entryId.ToString(), true);
+			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790411942) + this.entryId.ToString(), true);
 		}
 		// A single counter numbers code lines first and then summary lines. For example, 3 codes
 		// and 2 unticked expected items get positions 1 to 5.
@@ -416,7 +416,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			if (!(ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050493)].Value) == string.Empty))
 			{
 				PropertyBag line = new PropertyBag();
-				line.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
+				line.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
 				line.Put(StringTable.GetString(-1790051996), this.entry.Id);
 				line.Put(StringTable.GetString(-1790399861), num += 1L);
 				line.Put(StringTable.GetString(-1790395179), ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050493)].Value));
@@ -424,7 +424,7 @@ public sealed class RecordEditorDialog : PersistentForm
 				line.Put(StringTable.GetString(-1790395156), ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050728)].Value));
 				line.Put(StringTable.GetString(-1790383160), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790051941)].Value, 0L));
 				line.Put(StringTable.GetString(-1790348569), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790050475)].Value, 0L));
-				ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411961), line, true);
+				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line, true);
 			}
 		}
 		foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in this.SummaryGrid.Rows)
@@ -434,7 +434,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			if (ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051921)].Value, 0L) != 1L)
 			{
 				PropertyBag line2 = new PropertyBag();
-				line2.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
+				line2.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
 				line2.Put(StringTable.GetString(-1790051996), this.entry.Id);
 				line2.Put(StringTable.GetString(-1790399861), num += 1L);
 				line2.Put(StringTable.GetString(-1790395179), ValueConverter.ToStringOrEmpty(dataGridViewRow2.Cells[StringTable.GetString(-1790050406)].Value));
@@ -442,7 +442,7 @@ public sealed class RecordEditorDialog : PersistentForm
 				line2.Put(StringTable.GetString(-1790395156), ValueConverter.ToStringOrEmpty(dataGridViewRow2.Cells[StringTable.GetString(-1790050512)].Value));
 				line2.Put(StringTable.GetString(-1790383160), ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051866)].Value, 0L));
 				line2.Put(StringTable.GetString(-1790348569), 5);
-				ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411961), line2, true);
+				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line2, true);
 			}
 		}
 		base.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -94,7 +94,7 @@ public sealed class RecordEditorForm : PersistentForm
 
       // This runs after InitializeComponent, so the controls exist when the form's state is
       // attached.
-      AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+      AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
    }
 
    // Событие при загрузке формы
@@ -119,15 +119,15 @@ public sealed class RecordEditorForm : PersistentForm
       tabs.TabPages[StringTable.GetString(-1790260372)].ImageKey = StringTable.GetString(-1790260443);
       tabs.TabPages[StringTable.GetString(-1790260416)].ImageKey = StringTable.GetString(-1790260428);
 
-      modeSelector.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260395), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+      modeSelector.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260395), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
       nameBox.Setup(ValidatedTextBox2.InputKind.Text, true, 50L);
       descriptionBox.Setup(ValidatedTextBox2.InputKind.Text, false, 1000L);
 
       addPositionButton.Top = removePositionButton.Top;
 
-      string firstPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260584));
-      string secondPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260493));
+      string firstPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260584));
+      string secondPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260493));
       // The checkbox caption is extended with the two stored values, and each empty one is left
       // out.
       if (secondPart == string.Empty) includeAllCheck.Text += StringTable.GetString(-1790260534);
@@ -219,7 +219,7 @@ public sealed class RecordEditorForm : PersistentForm
          if (record.ShowInList) allSourcesRadio.Checked = true;
          else selectedSourcesRadio.Checked = true;
 
-         PropertyBag[] rows = ExtControls.DBIO.GetRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260660) + recordId.ToString() + StringTable.GetString(-1790257769), true, true);
+         PropertyBag[] rows = ExtControls.DBIO.GetRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260660) + recordId.ToString() + StringTable.GetString(-1790257769), true, true);
          pagesGrid.RowCount = 0;
          // One struct is reused for every row. Since PageRecord is a value type, each Append and
          // AddPageRow call receives its own copy of the current field values.
@@ -238,7 +238,7 @@ public sealed class RecordEditorForm : PersistentForm
 
          includeAllCheck.Checked = record.NotifyOnChange;
 
-         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790257678) + recordId.ToString() + StringTable.GetString(-1790257913), ref ExtControls.DBIO.Connection, true);
+         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790257678) + recordId.ToString() + StringTable.GetString(-1790257913), ref ExtControls.DBIO.MainConnection, true);
          DbDataReader reader = DatabaseHelper.ExecuteReader(command);
          entriesGrid.RowCount = 0;
          // VersionKey is filled in place on each read, as with the page struct above.
@@ -411,7 +411,7 @@ public sealed class RecordEditorForm : PersistentForm
       {
          // All old source rows for this template are deleted and the visible grid rows are
          // reinserted, so additions and removals need no separate tracking.
-         ExtControls.DBIO.DeleteRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426987), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
+         ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
          PropertyBag del = new PropertyBag();
          del.Set(StringTable.GetString(-1790366168), record.Id);
          // Grid rows and currentPages are kept in the same order by AddPageRow and the
@@ -422,7 +422,7 @@ public sealed class RecordEditorForm : PersistentForm
             if (!drd.Visible) continue;
             del.Set(StringTable.GetString(-1790397390), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790396571)].Value, 0L));
             del.Set(StringTable.GetString(-1790397433), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790399220)].Value, 0L));
-            ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426987), del, false);
+            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), del, false);
          }
       }
 
@@ -430,7 +430,7 @@ public sealed class RecordEditorForm : PersistentForm
       // id.
       if (!ArrayUtils.SameElements<VersionKey>(originalEntries, currentEntries))
       {
-         ExtControls.DBIO.DeleteRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426885), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
+         ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
          PropertyBag col = new PropertyBag();
          col.Set(StringTable.GetString(-1790366168), record.Id);
          foreach (System.Windows.Forms.DataGridViewRow drd in entriesGrid.Rows)
@@ -439,7 +439,7 @@ public sealed class RecordEditorForm : PersistentForm
             col.Set(StringTable.GetString(-1790407702), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790407702)].Value, 0L));
             col.Set(StringTable.GetString(-1790366151), ValueConverter.ToStringOrEmpty(drd.Cells[StringTable.GetString(-1790366151)].Value));
             col.Set(StringTable.GetString(-1790366195), ValueConverter.ToStringOrEmpty(drd.Cells[StringTable.GetString(-1790366195)].Value));
-            ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426885), col, false);
+            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), col, false);
          }
       }
 

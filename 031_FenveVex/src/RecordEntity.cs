@@ -32,7 +32,7 @@ public sealed class RecordEntity
     public RecordEntity Load(Int64 id)
     {
         this.RecordId = id;
-        PropertyBag tmpTable = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790399220), true);
+        PropertyBag tmpTable = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790399220), true);
         this.Label = ValueConverter.ToStringOrEmpty(tmpTable.Get(StringTable.GetString(-1790399734)));
         this.IsEnabled = ValueConverter.ToBool(tmpTable.Get(StringTable.GetString(-1790394764)));
         this.IsDefault = ValueConverter.ToBool(tmpTable.Get(StringTable.GetString(-1790394807)));
@@ -64,15 +64,15 @@ public sealed class RecordEntity
     /// </summary>
     public static bool CheckIsEnabled(Int64 id)
     {
-        return ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394764), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394764), StringTable.GetString(-1790399220));
     }
     public static bool CheckIsDefault(Int64 id)
     {
-        return ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394807), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394807), StringTable.GetString(-1790399220));
     }
     public static bool CheckIsArchived(Int64 id)
     {
-        return ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
     }
     /// <summary>
     /// With verbose set, lists the current values only; otherwise loads the stored row by RecordId
@@ -110,7 +110,7 @@ public sealed class RecordEntity
     {
         if (RecordId == Sentinels.GetUnsetValue()) RecordId = GetNextId();
         PropertyBag data = GetLinkedTable();
-        bool result = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), data, nolog);
+        bool result = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), data, nolog);
         // The change note is written only after a successful write, and only when trace is set.
         if (result && trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790268671) + BuildChangeReport(true));
         return result;
@@ -125,12 +125,12 @@ public sealed class RecordEntity
         // this record and no change would show.
         string msg = this.BuildChangeReport(false);
 
-        int res = (int)DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790400714), this.GetLinkedTable(), StringTable.GetString(-1790399220), nolog);
+        int res = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790400714), this.GetLinkedTable(), StringTable.GetString(-1790399220), nolog);
         if (res > 0)
         {
             // Keeps records found through Invoice.FindRefundIds for this id in step once the
             // change is written.
-            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.upi, Invoice.FindRefundIds(this.RecordId));
+            DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindRefundIds(this.RecordId));
             if (trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790268764) + msg);
         }
         return res;
@@ -144,7 +144,7 @@ public sealed class RecordEntity
 
         string msg = this.BuildChangeReport(false);
 
-        bool res = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, StringTable.GetString(-1790400714), this.RecordId, false, trace);
+        bool res = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), this.RecordId, false, trace);
         // Unlike Delete, this note is written on success regardless of the trace flag.
         if (res) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790268725) + msg);
         return res;
@@ -156,20 +156,20 @@ public sealed class RecordEntity
     /// </summary>
     public static string GetTitle(ref System.Data.Common.DbConnection eocn , Int64 id)
     {
-        return ExtControls.DBIO.usi(ref eocn, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref eocn, StringTable.GetString(-1790400714), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static string GetTitleById(Int64 id)
     {
-        return GetTitle(ref ExtControls.DBIO.upi, id);
+        return GetTitle(ref ExtControls.DBIO.MainConnection, id);
     }
     public static int CountRecords()
     {
-        return (int) ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMaxId()
     {
-        return (int) ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), string.Empty);
     }
     /// <summary>
     /// GetNextId is the source of new keys for Save; GetMaxId and CountRecords use the same table
@@ -177,7 +177,7 @@ public sealed class RecordEntity
     /// </summary>
     public static int GetNextId()
     {
-        return (int) ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), String.Empty);
+        return (int) ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790399220), String.Empty);
     }
     public static int CountAllRecords()
     {
@@ -188,6 +188,6 @@ public sealed class RecordEntity
     /// </summary>
     public static int CountMatching(string where)
     {
-        return (int)(ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400714), where, true));
+        return (int)(ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), where, true));
     }
 }

@@ -53,7 +53,7 @@ public sealed class RecordEntry
         if (this.recordId == Sentinels.GetUnsetValue())
             this.recordId = RecordEntry.GenerateId();
         PropertyBag bag = this.ToPropertyBag();
-        bool flag = ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), bag, showErrors);
+        bool flag = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), bag, showErrors);
         // The non-short-circuit & still gives true only when the write succeeded and a note was
         // asked for.
         if (flag & writeNote)
@@ -67,7 +67,7 @@ public sealed class RecordEntry
         // The summary is built before the delete, while the stored name can still be read.
         if (writeNote)
             text = this.BuildSummary(false);
-        int num = (int)ExtControls.DBIO.uqp(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), this.ToPropertyBag(), StringTable.GetString(-1790399220), showErrors);
+        int num = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.ToPropertyBag(), StringTable.GetString(-1790399220), showErrors);
         if (num > 0 & writeNote)
             new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prExcluirRegistro).UpdateNote(StringTable.GetString(-1790357447) + text);
         return num;
@@ -77,7 +77,7 @@ public sealed class RecordEntry
     {
         // The summary is built before the change, for the same reason as in Delete.
         string text = this.BuildSummary(false);
-        bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.upi, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
+        bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
         if (flag)
             new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prRemoverRegistro).UpdateNote(StringTable.GetString(-1790357430) + text);
         return flag;
@@ -85,12 +85,12 @@ public sealed class RecordEntry
 
     public static string GetNameById(long id)
     {
-        return ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static RecordEntry[] LoadAll()
     {
-        var command = ExtControls.DBIO.upu(StringTable.GetString(-1790356581), ref ExtControls.DBIO.upi, true);
+        var command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790356581), ref ExtControls.DBIO.MainConnection, true);
         System.Data.Common.DbDataReader reader;
         try
         {
@@ -98,7 +98,7 @@ public sealed class RecordEntry
         }
         catch (Exception ex)
         {
-            ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790369598));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790369598));
             // When the query fails, the error is reported and an empty array comes back, never
             // null.
             return new RecordEntry[0];
@@ -119,17 +119,17 @@ public sealed class RecordEntry
 
     public static long GetMaxId()
     {
-        return ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
+        return ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountRecords()
     {
-        return (int)ExtControls.DBIO.uth(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.utg(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountAll()
@@ -139,6 +139,6 @@ public sealed class RecordEntry
 
     public static int CountMatching(string filter)
     {
-        return (int)ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409862), filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), filter, true);
     }
 }

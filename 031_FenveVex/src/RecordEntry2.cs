@@ -24,7 +24,7 @@ public sealed class RecordEntry2
     {
         Id = SheetID;
 
-        PropertyBag row = DBIO.SelectRecord(ref DBIO.cnnInet, "DB_OSheet", SheetID, "OS_ID", true);
+        PropertyBag row = DBIO.SelectRecord(ref DBIO.MainConnection, "DB_OSheet", SheetID, "OS_ID", true);
 
         Name = ValueConverter.ToStringOrEmpty(row.Get("OS_name"));
         CreatedOn = ValueConverter.ToNullableDateTime(row.Get("OS_createD"));
@@ -64,7 +64,7 @@ public sealed class RecordEntry2
         if (Id == Sentinels.GetUnsetValue())
             Id = NextId();
         PropertyBag values = ToPropertyBag();
-        bool saved = DBIO.InsertRecord(ref DBIO.cnnInet, "DB_OSheet", values, useTransaction);
+        bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, "DB_OSheet", values, useTransaction);
         if (saved & writeLog)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790274163) + BuildReport(true));
         return saved;
@@ -75,7 +75,7 @@ public sealed class RecordEntry2
         string before = string.Empty;
         if (writeLog)
             before = BuildReport(false);
-        int count = (int)DBIO.UpdateRecord(ref DBIO.cnnInet, "DB_OSheet", ToPropertyBag(), "OS_ID", useTransaction);
+        int count = (int)DBIO.UpdateRecord(ref DBIO.MainConnection, "DB_OSheet", ToPropertyBag(), "OS_ID", useTransaction);
         if (count > 0 & writeLog)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790274264) + before);
         return count;
@@ -84,7 +84,7 @@ public sealed class RecordEntry2
     public bool Delete(bool writeLog)
     {
         string before = BuildReport(false);
-        bool deleted = EntityEditor.ApplyChangeCore(DBIO.cnnInet, "DB_OSheet", Id, false, writeLog);
+        bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "DB_OSheet", Id, false, writeLog);
         if (deleted)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790274233) + before);
         return deleted;
@@ -97,32 +97,32 @@ public sealed class RecordEntry2
 
     public static string GetNameById(long OSheetID)
     {
-        return GetNameById(ref DBIO.cnnInet, OSheetID);
+        return GetNameById(ref DBIO.MainConnection, OSheetID);
     }
 
     public static long[] GetChildIds(long TSheetID)
     {
-        return DBIO.GetSequentialIDs(ref DBIO.cnnInet, StringTable.GetString(-1790274402) + TSheetID.ToString(), "OS_ID", true);
+        return DBIO.GetSequentialIDs(ref DBIO.MainConnection, StringTable.GetString(-1790274402) + TSheetID.ToString(), "OS_ID", true);
     }
 
     public static long[] GetLinkedIds(long TSheetID)
     {
-        return DBIO.GetSequentialIDs(ref DBIO.cnnInet, StringTable.GetString(-1790274356) + TSheetID.ToString(), "OS_ID", true);
+        return DBIO.GetSequentialIDs(ref DBIO.MainConnection, StringTable.GetString(-1790274356) + TSheetID.ToString(), "OS_ID", true);
     }
 
     public static int CountAll()
     {
-        return (int)DBIO.GetCountID(ref DBIO.cnnInet, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.GetCountID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int MaxId()
     {
-        return (int)DBIO.GetMaxID(ref DBIO.cnnInet, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.GetMaxID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int NextId()
     {
-        return (int)DBIO.GetNextID(ref DBIO.cnnInet, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.GetNextID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int CountDefault()
@@ -132,6 +132,6 @@ public sealed class RecordEntry2
 
     public static int CountMatching(string condition)
     {
-        return (int)DBIO.CountRecords(ref DBIO.cnnInet, "DB_OSheet", condition, true);
+        return (int)DBIO.CountRecords(ref DBIO.MainConnection, "DB_OSheet", condition, true);
     }
 }

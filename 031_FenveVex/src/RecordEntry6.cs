@@ -55,7 +55,7 @@ internal sealed class RecordEntry6
 	{
 		Id = id;
 
-		PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399220), true);
+		PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399220), true);
 
 		Name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
 		Status = ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790396571)), 0);
@@ -128,7 +128,7 @@ internal sealed class RecordEntry6
 			Id = NextId();
 
 		PropertyBag values = ToValueBag();
-		bool result = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), values, true);
+		bool result = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), values, true);
 
 		if (result && writeLog)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Added)).UpdateNote(StringTable.GetString(-1790374089) + report);
@@ -143,7 +143,7 @@ internal sealed class RecordEntry6
 	public int Insert(bool writeLog)
 	{
 		string report = BuildReport(false);
-		int count = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);
+		int count = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);
 
 		if (count > 0 & writeLog)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Changed)).UpdateNote(StringTable.GetString(-1790374058) + report);
@@ -158,7 +158,7 @@ internal sealed class RecordEntry6
 	public bool Delete(bool writeLog)
 	{
 		string report = BuildReport(false);
-		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), Id, false, writeLog);
+		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), Id, false, writeLog);
 
 		if (result)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Deleted)).UpdateNote(StringTable.GetString(-1790374151) + report);
@@ -168,17 +168,17 @@ internal sealed class RecordEntry6
 
 	public static int MinId()
 	{
-		return (int)ExtControls.DBIO.GetMinValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetMinValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int MaxId()
 	{
-		return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextId()
 	{
-		return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdDefault()
@@ -188,17 +188,17 @@ internal sealed class RecordEntry6
 
 	public static int NextIdFor(string condition)
 	{
-		return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), condition, true);
+		return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), condition, true);
 	}
 
 	public static long FindPreviousId(long id)
 	{
-		return ExtControls.DBIO.FindPreviousValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.FindPreviousValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
 	}
 
 	public long LatestRevisionId()
 	{
-		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 
 		if (ids.Length == 0)
 			return 0;
@@ -208,7 +208,7 @@ internal sealed class RecordEntry6
 
 	public long FirstRevisionId()
 	{
-		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 
 		if (ids.Length == 0)
 			return 0;
@@ -218,15 +218,15 @@ internal sealed class RecordEntry6
 
 	public bool CanMoveUp()
 	{
-		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383964));
+		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383964));
 
-		return neighbourId >= MaxId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId >= MaxId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 
 	public bool CanMoveDown()
 	{
-		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383990));
+		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383990));
 
-		return neighbourId <= MinId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId <= MinId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 }

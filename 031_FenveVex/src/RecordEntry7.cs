@@ -31,7 +31,7 @@ internal sealed class RecordEntry7
 	#region Methods
 	public RecordEntry7 LoadById(long path)
 	{
-		PropertyBag dt = DBIO.utd(ref DBIO.upi, StringTable.GetString(-1790366280), path, StringTable.GetString(-1790399220), true);
+		PropertyBag dt = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790366280), path, StringTable.GetString(-1790399220), true);
 
 		// The id is cast to int here, so ids beyond the int range are truncated.
 		this.RecordId = (int)path;
@@ -62,7 +62,7 @@ internal sealed class RecordEntry7
 			this.RecordId = GetNextId();
 
 		PropertyBag dt = ToConfig();
-		bool success = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790366280), dt, true);
+		bool success = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790366280), dt, true);
 
 		return success;
 	}
@@ -74,14 +74,14 @@ internal sealed class RecordEntry7
 
 	public int InsertWithId(bool doAll)
 	{
-		int rows = (int)DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790366280), ToConfig(), StringTable.GetString(-1790399220), true);
+		int rows = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790366280), ToConfig(), StringTable.GetString(-1790399220), true);
 
 		return rows;
 	}
 
 	public bool Delete(bool doCheckInclusion)
 	{
-		bool success = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790366280), this.RecordId, false, doCheckInclusion);
+		bool success = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790366280), this.RecordId, false, doCheckInclusion);
 		return success;
 	}
 
@@ -91,22 +91,22 @@ internal sealed class RecordEntry7
 	/// </summary>
 	public static string GetCodeById(long pid)
 	{
-		return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetTitleById(long pid)
 	{
-		return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetIdByCode(string name)
 	{
-		return DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790366331) + EscapeSqlLiteral(name) + StringTable.GetString(-1790366228), StringTable.GetString(-1790399220));
+		return DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790366331) + EscapeSqlLiteral(name) + StringTable.GetString(-1790366228), StringTable.GetString(-1790399220));
 	}
 	public static Dictionary<string, long> GetIdsByTitle()
 	{
 		Dictionary<string, long> pairs = new Dictionary<string, long>();
-		PropertyBag[] toks = DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790366220), false, true);
+		PropertyBag[] toks = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790366220), false, true);
 
 		// Dictionary.Add throws on a duplicate key, so two rows with the same text fail the whole
 		// lookup.
@@ -117,7 +117,7 @@ internal sealed class RecordEntry7
 	public static Dictionary<string, long> GetIdsByFilter(string name)
 	{
 		Dictionary<string, long> pairs = new Dictionary<string, long>();
-		PropertyBag[] toks = DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790366252) + EscapeSqlLiteral(name) + StringTable.GetString(-1790397752), false, true);
+		PropertyBag[] toks = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790366252) + EscapeSqlLiteral(name) + StringTable.GetString(-1790397752), false, true);
 
 		foreach (PropertyBag tok in toks)
 			pairs.Add(ValueConverter.ToStringOrEmpty(tok.Get(StringTable.GetString(-1790399734))), ValueConverter.ToInt64(tok.Get(StringTable.GetString(-1790399220)), 0L));
@@ -127,17 +127,17 @@ internal sealed class RecordEntry7
 
 	public static int GetMaxId()
 	{
-		return (int)DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetMinId()
 	{
-		return (int)DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetNextId()
 	{
-		return (int)DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790366280), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int CountRecords()
@@ -146,7 +146,7 @@ internal sealed class RecordEntry7
 	}
 	public static int CountRecordsWhere(string rid)
 	{
-		return (int)DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790366280), rid, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790366280), rid, true);
 	}
 
 	/// <summary>

@@ -29,7 +29,7 @@ public sealed class RecordKey2
 
         // The insert is written to the shared connection DBIO.upi, which the ref lets the DBIO
         // call replace.
-        bool ret = DBIO.uqk( ref DBIO.upi, tableName, row, true );
+        bool ret = DBIO.UpdateTable( ref DBIO.MainConnection, tableName, row, true );
 
         // An audit note is written only when the insert reports success, so a failed save leaves
         // no trace in the log.
@@ -65,7 +65,7 @@ public sealed class RecordKey2
         // The condition matches one exact pair; both ids are joined into the text as plain
         // numbers.
         var condition = StringTable.GetString( -1790363738 ) + PrimaryId.ToString() + StringTable.GetString( -1790363719 ) + SecondaryId.ToString();
-        long count    = DBIO.uqu( ref DBIO.upi, tableName, condition, true );
+        long count    = DBIO.CountRecordsWhere( ref DBIO.MainConnection, tableName, condition, true );
 
         // The delete note is logged only if at least one row was removed, and the method returns
         // false when no pair matched.
@@ -82,7 +82,7 @@ public sealed class RecordKey2
 
     public static long[] GetSecondaryIds( long primaryId )
     {
-        return DBIO.urk( ref DBIO.upi, StringTable.GetString( -1790363857 ) + tableName + StringTable.GetString( -1790363893 ) + primaryId.ToString(), StringTable.GetString( -1790407846 ), true );
+        return DBIO.ReadLongValues( ref DBIO.MainConnection, StringTable.GetString( -1790363857 ) + tableName + StringTable.GetString( -1790363893 ) + primaryId.ToString(), StringTable.GetString( -1790407846 ), true );
     }
 
     public static int CountByPrimaryId( long primaryId )
@@ -92,7 +92,7 @@ public sealed class RecordKey2
 
     public static int CountWhere( string condition )
     {
-        return (int)DBIO.ura( ref DBIO.upi, tableName, condition, true );
+        return (int)DBIO.CountRecords( ref DBIO.MainConnection, tableName, condition, true );
     }
 
     /// <summary>
@@ -101,6 +101,6 @@ public sealed class RecordKey2
     /// </summary>
     public static bool HasDuplicate( long primaryId, long secondaryId )
     {
-        return DBIO.ura( ref DBIO.upi, tableName, StringTable.GetString( -1790363738 ) + primaryId.ToString() + StringTable.GetString( -1790363719 ) + secondaryId.ToString(), true )>1;
+        return DBIO.CountRecords( ref DBIO.MainConnection, tableName, StringTable.GetString( -1790363738 ) + primaryId.ToString() + StringTable.GetString( -1790363719 ) + secondaryId.ToString(), true )>1;
     }
 }

@@ -27,7 +27,7 @@ public static class RecordLinks
 		};
 		// The four commands are passed together in one call; the order is kept as listed, with the
 		// final command run after the three table commands.
-		DBIO.uun(ref DBIO.upi, cmds, true);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, cmds, true);
 	}
 
 	public static void ClearLockFor(long id)
@@ -41,7 +41,7 @@ public static class RecordLinks
 			StringTable.GetString(-1790366799) + RecordLinks.tableName + StringTable.GetString(-1790366846),
 			StringTable.GetString(-1790366749)
 		};
-		DBIO.uun(ref DBIO.upi, cmds, true);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, cmds, true);
 	}
 
 	public static PropertyBag[] GetItemsById(long id)
@@ -56,7 +56,7 @@ public static class RecordLinks
 		// when none is wanted.
 		string cmd = StringTable.GetString(-1790347571) + RecordLinks.tableName + StringTable.GetString(-1790347750) + RecordLinks.tableName + StringTable.GetString(-1790349020) + RecordLinks.tableName + StringTable.GetString(-1790367071) + id.ToString() + StringTable.GetString(-1790397752);
 		cmd = TemplateText.SetNamedParameter(cmd, filter, string.Empty);
-		return DBIO.urv(ref DBIO.upi, cmd, true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, cmd, true, true);
 	}
 
 	public static PropertyBag[] GetDocsById(long id)
@@ -68,7 +68,7 @@ public static class RecordLinks
 	{
 		string cmd = StringTable.GetString(-1790348935) + id.ToString() + StringTable.GetString(-1790349246);
 		cmd = TemplateText.SetNamedParameter(cmd, filter, string.Empty);
-		return DBIO.urv(ref DBIO.upi, cmd, true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, cmd, true, true);
 	}
 
 	/// <summary>
@@ -80,17 +80,17 @@ public static class RecordLinks
 		PropertyBag l = new PropertyBag();
 		l.Set(StringTable.GetString(-1790386162), firstId);
 		l.Set(StringTable.GetString(-1790319386), secondId);
-		DBIO.uqk(ref DBIO.upi, RecordLinks.tableName, l, true);
+		DBIO.UpdateTable(ref DBIO.MainConnection, RecordLinks.tableName, l, true);
 	}
 
 	public static void UpdateLink(long firstId, long secondId)
 	{
-		DBIO.uqu(ref DBIO.upi, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true);
 	}
 
 	public static void DeleteLink(long id)
 	{
-		DBIO.uqu(ref DBIO.upi, RecordLinks.tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
+		DBIO.CountRecordsWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
 	}
 
 	/// <summary>
@@ -99,6 +99,6 @@ public static class RecordLinks
 	/// </summary>
 	public static bool LinkExists(long firstId, long secondId)
 	{
-		return DBIO.ura(ref DBIO.upi, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true) > 0L;
+		return DBIO.CountRecords(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true) > 0L;
 	}
 }

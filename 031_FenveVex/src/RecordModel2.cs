@@ -28,7 +28,7 @@ internal sealed class RecordModel2
 
     public RecordModel2 Load(long id)
     {
-        var row = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399220), true);
+        var row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399220), true);
         // The id is cut to int here, so ids above Int32.MaxValue would not survive a load.
         Id = (int)id;
         FillFrom(row);
@@ -67,7 +67,7 @@ internal sealed class RecordModel2
         // same object rewrites the same row.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         var row = ToPropertyBag();
-        var saved = ExtControls.DBIO.WriteRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), row, true);
+        var saved = ExtControls.DBIO.WriteRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), row, true);
         return saved;
     }
 
@@ -82,14 +82,14 @@ internal sealed class RecordModel2
     {
         // InsertInternal returns the key produced by the insert and does not write it back into
         // Id; its notify argument is not used.
-        var newId = (int)ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), ToPropertyBag(), StringTable.GetString(-1790399220), true);
+        var newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), ToPropertyBag(), StringTable.GetString(-1790399220), true);
         return newId;
     }
 
 
     public bool Delete(bool confirm)
     {
-        var deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), Id, false, confirm);
+        var deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), Id, false, confirm);
         return deleted;
     }
 
@@ -98,25 +98,25 @@ internal sealed class RecordModel2
     {
         // GetCodeById reads the same column that FillFrom stores in Comment, not the one stored in
         // Code.
-        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
 
     public static string GetNameById(long id)
     {
-        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMaxKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetMaxKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -126,7 +126,7 @@ internal sealed class RecordModel2
     /// </summary>
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.GetNextKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -138,6 +138,6 @@ internal sealed class RecordModel2
 
     public static int NextIdWhere(string condition)
     {
-        return (int)ExtControls.DBIO.GetNextKeyWhere(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790425366), condition, true);
+        return (int)ExtControls.DBIO.GetNextKeyWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), condition, true);
     }
 }

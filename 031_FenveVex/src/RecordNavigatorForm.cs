@@ -47,7 +47,7 @@ public sealed class RecordNavigatorForm : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
     #endregion
 
@@ -80,7 +80,7 @@ public sealed class RecordNavigatorForm : PersistentForm
 
         try
         {
-            cda = ExtControls.DBIO.upv(this.query, ExtControls.DBIO.upi);
+            cda = ExtControls.DBIO.upv(this.query, ExtControls.DBIO.MainConnection);
             cda.Fill(ds);
 
             if (ds.Tables.Count == 0) return;

@@ -29,9 +29,9 @@ public sealed partial class RecordPickerDialog : PersistentForm
         PrefItemID = ValueConverter.ToInt64(ConfigStore.Get(StringTable.GetString(-1790399767)), 0L);
         titleTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
         categoryPicker.TableName = FilterBuilder.ApplyFilter(categoryPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-        categoryPicker.Reload(ref ExtControls.DBIO.upi);
-        primaryComboBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        secondaryComboBox.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
+        categoryPicker.Reload(ref ExtControls.DBIO.MainConnection);
+        primaryComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        secondaryComboBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
         // Until this is set, the refresh handlers return at once, so events raised while the
         // designer builds the form do not query the database.
         _Initialized = true;
@@ -104,10 +104,10 @@ public sealed partial class RecordPickerDialog : PersistentForm
         // separator.
         if (includeKeywordCheckBox.Checked)
         {
-            string stFormat = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+            string stFormat = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
             setWhere = StringUtils.JoinWithSeparator(setWhere, stFormat, StringTable.GetString(-1790397364));
         }
-        categoryPicker.ReloadWithOrder(ref ExtControls.DBIO.upi, setWhere);
+        categoryPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, setWhere);
     }
     private void RefreshPrimaryItems(object e, EventArgs f)
     {
@@ -116,7 +116,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
         if (secondFilterTextBox.Text.Length > 0) setWhere = TemplateText.BuildLinkGrid(secondFilterTextBox.Text, StringTable.GetString(-1790413080), StringTable.GetString(-1790397364), 0L);
         if (includeFolderCheckBox.Checked)
         {
-            string stFormat = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+            string stFormat = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
             setWhere = StringUtils.JoinWithSeparator(setWhere, stFormat, StringTable.GetString(-1790397364));
         }
         // The drop-down is closed before its items are replaced.
@@ -130,7 +130,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
     {
         if (!_Initialized) return;
         // Both date bounds use today's date, so the list holds items whose range covers today.
-        string stWhere2 = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DateTime.Now, ExtControls.DBIO.upj) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DateTime.Now, ExtControls.DBIO.upj) + StringTable.GetString(-1790397752);
+        string stWhere2 = StringTable.GetString(-1790216290) + TemplateText.FormatDateOnly(DateTime.Now, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(DateTime.Now, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752);
         stWhere2 = StringUtils.JoinWithSeparator(stWhere2, TemplateText.BuildLinkGrid(thirdFilterTextBox.Text, StringTable.GetString(-1790122324), StringTable.GetString(-1790397364), 0L), StringTable.GetString(-1790397364));
         // A key of 0 means nothing is chosen, so the list is not narrowed by the primary
         // selection.
@@ -157,7 +157,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
         // Each query is rebuilt from the three current selections, and a 0 is passed through when
         // nothing is chosen.
         string sql = StringTable.GetString(-1790157927) + categoryPicker.GetSelectedId().ToString() + StringTable.GetString(-1790157960) + primaryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790407788) + secondaryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790214735);
-        DbCommand command = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         // Clearing the rows drops every tick. Rows are added unticked and the ticks are restored
         // from selectedIds below.
@@ -179,7 +179,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
     private void RefreshResults()
     {
         string sql = StringTable.GetString(-1790157995) + categoryPicker.GetSelectedId().ToString() + StringTable.GetString(-1790073442) + primaryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790073347) + secondaryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790073387);
-        DbCommand command = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+        DbCommand command = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
         resultsGrid.RowCount = 0;
         while (reader.Read())
@@ -221,7 +221,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
     }
     private void titleTextBox_TextChanged(object sender, EventArgs e)
     {
-        ExtControls.DBIO.uum(titleTextBox, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), 0L, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.None);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(titleTextBox, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), 0L, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.None);
     }
     private void AcceptSelection(object sender, EventArgs e)
     {
@@ -235,7 +235,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
         {
             if (!titleTextBox.lti())
                 return;
-            if (!ExtControls.DBIO.uum(titleTextBox, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), 0L, StringTable.GetString(-1790073793), string.Empty, false, ValidationMode.Notify))
+            if (!ExtControls.DBIO.ValidateTextInputWithPrompt(titleTextBox, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), 0L, StringTable.GetString(-1790073793), string.Empty, false, ValidationMode.Notify))
                 return;
             item.Id = Item.NextId();
             item.Name = titleTextBox.Text;
@@ -258,7 +258,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
             // When linking to an existing entry, numbering continues from the value returned here.
             // For example, if it returns 5 and three rows are ticked, the new links get 6, 7 and
             // 8. A new entry starts from 0, so its links are 1..n in grid order.
-            position = ExtControls.DBIO.utj(ref ExtControls.DBIO.upi, StringTable.GetString(-1790377051), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + item.Id.ToString(), true);
+            position = ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + item.Id.ToString(), true);
         }
 
         // One AccountEntry instance is reused for every ticked row, and each Save writes the

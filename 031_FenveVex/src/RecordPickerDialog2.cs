@@ -10,7 +10,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
     public RecordPickerDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection,AppSettings2.AppContext.oyv);
     }
 
     // Muat form dengan posisi sesuai mouse
@@ -33,7 +33,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
 
     private void SetSQLnFilter()
     {
-        this.TitleLabel.Text=ExtControls.DBIO.usi(ref ExtControls.DBIO.upi,StringTable.GetString(-1790401425),prnStorageId,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
+        this.TitleLabel.Text=ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790401425),prnStorageId,StringTable.GetString(-1790399734),StringTable.GetString(-1790399220));
 
         SetDGViews();
     }
@@ -42,7 +42,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
     private void SetDGViews()
     {
         // Any failure while opening the reader is reported and the grid keeps its previous rows.
-        System.Data.Common.DbCommand sdlc=ExtControls.DBIO.upu(sql,ref ExtControls.DBIO.upi,true);
+        System.Data.Common.DbCommand sdlc=ExtControls.DBIO.CreateCommand(sql,ref ExtControls.DBIO.MainConnection,true);
         System.Data.Common.DbDataReader rder;
         try
         {
@@ -50,7 +50,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         }
         catch (System.Exception dbe)
         {
-            ExtControls.DBIO.uug(dbe,true,StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(dbe,true,StringTable.GetString(-1790424059));
             return;
         }
 
@@ -78,7 +78,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
     {
         // Both ids are inserted into the statement text, which is sent as an update with no result
         // rows read.
-        System.Data.Common.DbCommand sdlc=ExtControls.DBIO.upu(StringTable.GetString(-1790016843)+slc_Item.ToString()+StringTable.GetString(-1790016871)+prnStorageId.ToString(),ref ExtControls.DBIO.upi,true);
+        System.Data.Common.DbCommand sdlc=ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790016843)+slc_Item.ToString()+StringTable.GetString(-1790016871)+prnStorageId.ToString(),ref ExtControls.DBIO.MainConnection,true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(sdlc);
@@ -86,7 +86,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         catch (System.Data.Common.DbException dbe)
         {
             // Only database errors are caught here; any other exception reaches the caller.
-            ExtControls.DBIO.uug(dbe,true,StringTable.GetString(-1790016305));
+            ExtControls.DBIO.HandleError(dbe,true,StringTable.GetString(-1790016305));
         }
     }
 
@@ -106,8 +106,8 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         setItemRegister(kodeStorage);
         // After assigning, the storage record is touched and the source data is synchronised
         // before the dialog closes.
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi,StringTable.GetString(-1790401425),StringTable.GetString(-1790407800)+prnStorageId.ToString(),true);
-        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.upi);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790401425),StringTable.GetString(-1790407800)+prnStorageId.ToString(),true);
+        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
         DialogResult=System.Windows.Forms.DialogResult.OK;
         Close();

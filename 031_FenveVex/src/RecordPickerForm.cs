@@ -32,7 +32,7 @@ public sealed class RecordPickerForm : PersistentForm
     public RecordPickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void INIT()
@@ -56,7 +56,7 @@ public sealed class RecordPickerForm : PersistentForm
     private void DSPL()
     {
         // Nhãn:
-        TitleLabel.Text = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, "TBLID" + Parameters.Get("LSPCODE")?.ToString(), StringTable.GetString(-1790408242));
+        TitleLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, "TBLID" + Parameters.Get("LSPCODE")?.ToString(), StringTable.GetString(-1790408242));
 
         // Danh sách kết quả truy vấn:
         DSPL_QRY(msWhr);
@@ -82,7 +82,7 @@ public sealed class RecordPickerForm : PersistentForm
         System.Data.Common.DbCommand dbC;
         // On a query failure the error is reported and the grid stays empty, so DSPL_SEL then
         // finds nothing to select.
-        dbC = ExtControls.DBIO.upu(qry, ref ExtControls.DBIO.upi, true);
+        dbC = ExtControls.DBIO.CreateCommand(qry, ref ExtControls.DBIO.MainConnection, true);
 
         // Khởi động DataReader của dbC qua đối tượng dbR
         System.Data.Common.DbDataReader dbR;
@@ -93,7 +93,7 @@ public sealed class RecordPickerForm : PersistentForm
         }
         catch (Exception ex)
         {
-            ExtControls.DBIO.uug(ex, true, "Lỗi lấy mẫu hiện hành");
+            ExtControls.DBIO.HandleError(ex, true, "Lỗi lấy mẫu hiện hành");
             return;
         }
 

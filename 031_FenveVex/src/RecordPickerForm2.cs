@@ -23,7 +23,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 	{
 		InitializeComponent();
 
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.SessionId);
 
 		return;
 	}
@@ -40,7 +40,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 	private void LoadData()
 	{
-		titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400630), ownerId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), ownerId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
 		FillGrid();
 
@@ -49,7 +49,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 	private void FillGrid()
 	{
-		DbCommand command = ExtControls.DBIO.CreateCommand(currentQuery, ref ExtControls.DBIO.Connection, true);
+		DbCommand command = ExtControls.DBIO.CreateCommand(currentQuery, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader reader;
 
 		try
@@ -58,7 +58,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 		}
 		catch (Exception ex)
 		{
-			ExtControls.DBIO.ReportError(ex, true, StringTable.GetString(-1790424059));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
 
 			return;
 		}
@@ -79,7 +79,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 	private void AssignRecord(long recordId)
 	{
-		DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790015380) + recordId.ToString() + StringTable.GetString(-1790015403) + ownerId.ToString(), ref ExtControls.DBIO.Connection, true);
+		DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790015380) + recordId.ToString() + StringTable.GetString(-1790015403) + ownerId.ToString(), ref ExtControls.DBIO.MainConnection, true);
 
 		try
 		{
@@ -87,7 +87,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 		}
 		catch (DbException ex)
 		{
-			ExtControls.DBIO.ReportError(ex, true, StringTable.GetString(-1790016305));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
 		}
 	}
 
@@ -103,8 +103,8 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 		AssignRecord(selectedId);
 
-		ExtControls.DBIO.UpdateWhere(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400630), StringTable.GetString(-1790407800) + ownerId.ToString(), true);
-		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.Connection);
+		ExtControls.DBIO.UpdateWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790407800) + ownerId.ToString(), true);
+		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
 		DialogResult = DialogResult.OK;
 		Close();

@@ -72,7 +72,7 @@ public sealed class RecordPickerForm3 : PersistentForm
 
    private void ShowHeader()
    {
-      this.summaryLabel.Text = DBIO.ReadString(ref DBIO.MainConnection, StringTable.GetString(-1790400808), recordId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+      this.summaryLabel.Text = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400808), recordId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
       this.LoadRecords();
    }
 

@@ -166,7 +166,7 @@ public static class RecordStore
         statements[1] = StringTable.GetString(-1790367654) + tableName;
         statements[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         statements[3] = StringTable.GetString(-1790366749);
-        ExtControls.DBIO.uun(ref ExtControls.DBIO.upi, statements, true);
+        ExtControls.DBIO.ExecuteScript(ref ExtControls.DBIO.MainConnection, statements, true);
     }
 
     public static void DeleteRecord(long id)
@@ -179,7 +179,7 @@ public static class RecordStore
         statements[1] = StringTable.GetString(-1790367654) + tableName + StringTable.GetString(-1790366724) + id.ToString();
         statements[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         statements[3] = StringTable.GetString(-1790366749);
-        ExtControls.DBIO.uun(ref ExtControls.DBIO.upi, statements, true);
+        ExtControls.DBIO.ExecuteScript(ref ExtControls.DBIO.MainConnection, statements, true);
     }
 
     public static PropertyBag[] GetRecords(long id)
@@ -194,12 +194,12 @@ public static class RecordStore
         // Passing an empty filter through GetRecords or GetChildren fills the named parameter with
         // empty text.
         sql = TemplateText.SetNamedParameter(sql, filter, string.Empty);
-        return (ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, sql, true, true));
+        return (ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, sql, true, true));
     }
 
     public static long CountRecords(long id)
     {
-        return ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
+        return ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
     }
 
     public static PropertyBag[] GetChildren(long id)
@@ -212,7 +212,7 @@ public static class RecordStore
         string
             sql = StringTable.GetString(-1790347358) + id.ToString() + StringTable.GetString(-1790347416);
         sql = TemplateText.SetNamedParameter(sql, filter, string.Empty);
-        return (ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, sql, true, true));
+        return (ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, sql, true, true));
     }
 
     /// <summary>
@@ -226,7 +226,7 @@ public static class RecordStore
         values.Set(StringTable.GetString(-1790399010), first);
         values.Set(StringTable.GetString(-1790319386), second);
         values.Set(StringTable.GetString(-1790426014), third);
-        ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, tableName, values, true);
+        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, tableName, values, true);
     }
 
     /// <summary>
@@ -234,18 +234,18 @@ public static class RecordStore
     /// </summary>
     public static void DeleteBetween(long first, long second)
     {
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true);
     }
 
     public static void DeleteById(long id)
     {
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
     }
 
     public static bool ExistsBetween(long first, long second)
     {
         // Counts strictly greater than one return true, so a single matching row yields false; at
         // least two rows between the pair are needed.
-        return (ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true) > 1L);
+        return (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true) > 1L);
     }
 }

@@ -25,7 +25,7 @@ public static class RecordStore2
         SQL[1] = StringTable.GetString(-1790367654) + tableName;
         SQL[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         SQL[3] = StringTable.GetString(-1790366749);
-        ExtControls.DBIO.uun(ref ExtControls.DBIO.upi, SQL, true);
+        ExtControls.DBIO.ExecuteScript(ref ExtControls.DBIO.MainConnection, SQL, true);
     }
 
     /// <summary>
@@ -39,25 +39,25 @@ public static class RecordStore2
         SQL[1] = StringTable.GetString(-1790367654) + tableName + StringTable.GetString(-1790356629) + userData.ToString();
         SQL[2] = StringTable.GetString(-1790366799) + tableName + StringTable.GetString(-1790366846);
         SQL[3] = StringTable.GetString(-1790366749);
-        ExtControls.DBIO.uun(ref ExtControls.DBIO.upi, SQL, true);
+        ExtControls.DBIO.ExecuteScript(ref ExtControls.DBIO.MainConnection, SQL, true);
     }
 
     public static long[] LoadChildKeys(long id)
     {
         // Ids are concatenated straight into the query text; they are longs, so only digits and a
         // sign can appear.
-        return ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790270527) + tableName + StringTable.GetString(-1790363893) + id.ToString(), StringTable.GetString(-1790392398), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790270527) + tableName + StringTable.GetString(-1790363893) + id.ToString(), StringTable.GetString(-1790392398), true);
     }
 
     public static long[] LoadLinkedIds(long id)
     {
-        return ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790270497) + tableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790407702), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790270497) + tableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790407702), true);
     }
 
     public static long[] LoadNestedIds(long id)
     {
         // The table name appears twice, because this query refers to the table twice.
-        return ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790270664) + tableName + StringTable.GetString(-1790270693) + tableName + StringTable.GetString(-1790270598) + id.ToString(), StringTable.GetString(-1790399220), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790270664) + tableName + StringTable.GetString(-1790270693) + tableName + StringTable.GetString(-1790270598) + id.ToString(), StringTable.GetString(-1790399220), true);
     }
 
     public static string BuildSummary(long activityId, long recordId)
@@ -81,7 +81,7 @@ public static class RecordStore2
     public static void SaveRecord(long activityId, long recordId)
     {
         PropertyBag dataList = CreateRecordData(activityId, recordId);
-        if (ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, tableName, dataList, true))
+        if (ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, tableName, dataList, true))
         {
             // The log note is written only when the insert reports success.
             new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemAdded).UpdateNote(StringTable.GetString(-1790270823) + BuildSummary(activityId, recordId));
@@ -94,7 +94,7 @@ public static class RecordStore2
         string logRec = BuildSummary(activityId, recordId);
         // The note is logged only if at least one row was removed, so deleting a pair that does
         // not exist writes no log entry.
-        if (ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790363738) + activityId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
+        if (ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
         {
             new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemDeleted).UpdateNote(StringTable.GetString(-1790270946) + logRec);
         }
@@ -105,11 +105,11 @@ public static class RecordStore2
     /// </summary>
     public static void DeleteByOwner(long activityId)
     {
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790363738) + activityId.ToString(), true);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString(), true);
     }
 
     public static void DeleteByParent(long parentId)
     {
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, tableName, StringTable.GetString(-1790353738) + parentId.ToString(), true);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790353738) + parentId.ToString(), true);
     }
 }

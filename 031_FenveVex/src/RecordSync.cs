@@ -28,7 +28,7 @@ public static class RecordSync
 		ExpressionTemplate personnelAdapter = new ExpressionTemplate(parentOrder);
 		personnelAdapter.Parse(configuration, true);
 		// A row's psb_Id becomes the target key; a missing or unreadable id becomes 0.
-		PropertyBag[] orders = ExtControls.DBIO.SelectRows(ref c, parentFilter, true, true);
+		PropertyBag[] orders = ExtControls.DBIO.ReadRecords(ref c, parentFilter, true, true);
 		// Results are combined with &=, so one failure makes the result false while the remaining
 		// rows are still written.
 		bool ret = true;
@@ -51,7 +51,7 @@ public static class RecordSync
 	{
 		ExpressionTemplate parentAdapter = new ExpressionTemplate(parentOrder);
 		parentAdapter.Parse(person, true);
-		PropertyBag[] orders = ExtControls.DBIO.SelectRows(ref c, parentFilter, true, true);
+		PropertyBag[] orders = ExtControls.DBIO.ReadRecords(ref c, parentFilter, true, true);
 		bool ret = true;
 		for (int i = 0; i < orders.Length; i++) ret &= SyncSingleKey(ref c, configuration, parentAdapter, cvtr.Invoke(orders[i]), nameId, ValueConverter.ToInt64(orders[i].Get("psb_Id"), 0L));
 		return ret;
@@ -78,7 +78,7 @@ public static class RecordSync
 			personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, " ", 0L, 0L) + "));"; else personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, " ", 0L, 0L) + "));";
 		// The filter is appended to parentFilter, so parentFilter must end where a WHERE clause
 		// may follow.
-		PropertyBag[] orders = ExtControls.DBIO.SelectRows(ref c, parentFilter + personnelAdaptivePathFilter, true, true);
+		PropertyBag[] orders = ExtControls.DBIO.ReadRecords(ref c, parentFilter + personnelAdaptivePathFilter, true, true);
 		bool ret = true;
 		for (int i = 0; i < orders.Length; i++) ret &= SyncOne(ref c, "FenveVexRadiologyUser", "FenveVexRadiologyPersonnel",
 			parentAdapter, personnelAdapter, cvtr.Invoke(orders[i]), nameId, ValueConverter.ToInt64(orders[i].Get("psb_Id"), 0L));
@@ -127,7 +127,7 @@ public static class RecordSync
 		row.Set(firstColumn, firstValue);
 		row.Set(secondColumn, secondValue);
 		// Success means exactly one affected row; 0 or more than 1 both count as failure.
-		return ExtControls.DBIO.InsertRow(ref c, tableName, row, "psb_Id", true) == 1L;
+		return ExtControls.DBIO.UpdateRecordByKey(ref c, tableName, row, "psb_Id", true) == 1L;
 	}
 	public static bool WriteRecordByKey(
 		ref DbConnection c,
@@ -140,7 +140,7 @@ public static class RecordSync
 		PropertyBag row = new PropertyBag();
 		row.Set("psb_Id", (object)userId);
 		row.Set(column, value);
-		return ExtControls.DBIO.InsertRow(ref c, tableName, row, "psb_Id", true) == 1L;
+		return ExtControls.DBIO.UpdateRecordByKey(ref c, tableName, row, "psb_Id", true) == 1L;
 	}
 	public delegate PropertyBag RecordMapper(PropertyBag row);
 }

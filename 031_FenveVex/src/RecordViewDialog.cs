@@ -29,7 +29,7 @@ public sealed class RecordViewDialog : PersistentForm
     public RecordViewDialog()
     {
         this.InitializeComponent();
-        this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        this.AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void OnFormLoad(object sender, EventArgs e)
@@ -59,7 +59,7 @@ public sealed class RecordViewDialog : PersistentForm
         // hold a value here.
         this.NameBox.ltg(this.record.Timestamp.Value.ToString("d"));
         this.NotesBox.ltg(this.record.Description);
-        this.IdBox.ltg(ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "OnOff.Name", (long) this.record.Kind, "OnOff.Code", "ID"));
+        this.IdBox.ltg(ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "OnOff.Name", (long) this.record.Kind, "OnOff.Code", "ID"));
     }
 
     private void CloseClicked(object sender, EventArgs e)

@@ -38,7 +38,7 @@ public sealed class RelationRecord
     }
     public static Int64 LookupSortOrder(RelationKey key)
     {
-        return DBIO.ust(ref DBIO.upi, TableName, StringTable.GetString(-1790394819), FormatKey(key), String.Empty);
+        return DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790394819), FormatKey(key), String.Empty);
     }
     /// <summary>
     /// Same two modes as the record report; non-verbose reloads the stored link by key to compare.
@@ -75,7 +75,7 @@ public sealed class RelationRecord
     public bool Save(bool trace, bool nolog)
     {
         // The trace flag is accepted but not used here.
-        return DBIO.uqk(ref DBIO.upi, TableName, GetLinkedTable(), nolog);
+        return DBIO.UpdateTable(ref DBIO.MainConnection, TableName, GetLinkedTable(), nolog);
     }
     private PropertyBag GetLinkedTable()
     {
@@ -87,11 +87,11 @@ public sealed class RelationRecord
     }
     public static void DeleteByOwner(Int64 ownerId)
     {
-        DBIO.uqu(ref DBIO.upi, TableName, StringTable.GetString(-1790426191) + ownerId.ToString(), true);
+        DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790426191) + ownerId.ToString(), true);
     }
     public static void DeleteByItem(Int64 itemId)
     {
-        DBIO.uqu(ref DBIO.upi, TableName, StringTable.GetString(-1790422913) + itemId.ToString(), true);
+        DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790422913) + itemId.ToString(), true);
     }
     /// <summary>
     /// Makes the owner's links equal to itemIds: unlisted links are deleted, new ones are added
@@ -105,7 +105,7 @@ public sealed class RelationRecord
             DeleteByOwner(ownerId);
             return;
         }
-        Int64[] existing = DBIO.urk(ref DBIO.upi, StringTable.GetString(-1790364906) + TableName + StringTable.GetString(-1790364813) + ownerId.ToString(), StringTable.GetString(-1790399010), true);
+        Int64[] existing = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790364906) + TableName + StringTable.GetString(-1790364813) + ownerId.ToString(), StringTable.GetString(-1790399010), true);
         Int64[] removed = new Int64[0];
         foreach (Int64 existingId in existing)
         {
@@ -123,7 +123,7 @@ public sealed class RelationRecord
         // All removed ids go in one delete statement joined into a list, and it runs only when
         // there is something to remove.
         if (removed.Length != 0)
-            DBIO.uqu(ref DBIO.upi, TableName,
+            DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName,
                 StringTable.GetString(-1790426191) + ownerId.ToString() + StringTable.GetString(-1790364852)
                 + StringUtils.JoinElements<Int64>(removed, StringTable.GetString(-1790384057), 0L, 0L)
                 + StringTable.GetString(-1790397752), true);
@@ -144,7 +144,7 @@ public sealed class RelationRecord
     /// </summary>
     public static bool ReattachItems(Int64 targetOwnerId, Int64 sourceOwnerId)
     {
-        PropertyBag[] rows = DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790423662) + sourceOwnerId.ToString() + StringTable.GetString(-1790399408), true, true);
+        PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790423662) + sourceOwnerId.ToString() + StringTable.GetString(-1790399408), true, true);
         PropertyBag values = new PropertyBag();
         PropertyBag keys = new PropertyBag();
         bool allMoved = true;
@@ -153,9 +153,9 @@ public sealed class RelationRecord
             string itemText = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399010)), 0L).ToString();
             // When the target already has this item, only a positive source order is copied, and
             // only over a target order of zero or less.
-            if (DBIO.ura(ref DBIO.upi, TableName, StringTable.GetString(-1790426191) + targetOwnerId.ToString() + StringTable.GetString(-1790423778) + itemText, true) != 0L)
+            if (DBIO.CountRecords(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790426191) + targetOwnerId.ToString() + StringTable.GetString(-1790423778) + itemText, true) != 0L)
             {
-                Int64 currentOrder = DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790365019) + targetOwnerId.ToString() + StringTable.GetString(-1790423778) + itemText + StringTable.GetString(-1790399408), StringTable.GetString(-1790394819));
+                Int64 currentOrder = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790365019) + targetOwnerId.ToString() + StringTable.GetString(-1790423778) + itemText + StringTable.GetString(-1790399408), StringTable.GetString(-1790394819));
                 if (ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790394819)), 0L) > 0L)
                 {
                     if (currentOrder > 0L)
@@ -169,7 +169,7 @@ public sealed class RelationRecord
                         keys.Put(StringTable.GetString(-1790399010), row.Get(StringTable.GetString(-1790399010)));
                         values.Clear();
                         values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                        DBIO.uqn(ref DBIO.upi, TableName, keys, values, true);
+                        DBIO.uqn(ref DBIO.MainConnection, TableName, keys, values, true);
                     }
                 }
             }
@@ -180,7 +180,7 @@ public sealed class RelationRecord
                 values.Put(StringTable.GetString(-1790398552), targetOwnerId);
                 values.Put(StringTable.GetString(-1790399010), row.Get(StringTable.GetString(-1790399010)));
                 values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                DBIO.uqk(ref DBIO.upi, TableName, values, true);
+                DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
             }
         }
         return allMoved;
@@ -191,16 +191,16 @@ public sealed class RelationRecord
     /// </summary>
     public static bool ReattachOwners(Int64 targetItemId, Int64 sourceItemId)
     {
-        PropertyBag[] rows = DBIO.urv(ref DBIO.upi, StringTable.GetString(-1790426544) + sourceItemId.ToString() + StringTable.GetString(-1790365028), true, true);
+        PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790426544) + sourceItemId.ToString() + StringTable.GetString(-1790365028), true, true);
         PropertyBag values = new PropertyBag();
         PropertyBag keys = new PropertyBag();
         bool allMoved = true;
         foreach (PropertyBag row in rows)
         {
             string ownerText = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790398552)), 0L).ToString();
-            if (DBIO.ura(ref DBIO.upi, TableName, StringTable.GetString(-1790422913) + targetItemId.ToString() + StringTable.GetString(-1790364935) + ownerText, true) != 0L)
+            if (DBIO.CountRecords(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790422913) + targetItemId.ToString() + StringTable.GetString(-1790364935) + ownerText, true) != 0L)
             {
-                Int64 currentOrder = DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790364976) + targetItemId.ToString() + StringTable.GetString(-1790364935) + ownerText + StringTable.GetString(-1790365028), StringTable.GetString(-1790394819));
+                Int64 currentOrder = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790364976) + targetItemId.ToString() + StringTable.GetString(-1790364935) + ownerText + StringTable.GetString(-1790365028), StringTable.GetString(-1790394819));
                 if (ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790394819)), 0L) > 0L)
                 {
                     if (currentOrder > 0L)
@@ -214,7 +214,7 @@ public sealed class RelationRecord
                         keys.Put(StringTable.GetString(-1790398552), row.Get(StringTable.GetString(-1790398552)));
                         values.Clear();
                         values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                        DBIO.uqn(ref DBIO.upi, TableName, keys, values, true);
+                        DBIO.uqn(ref DBIO.MainConnection, TableName, keys, values, true);
                     }
                 }
             }
@@ -224,7 +224,7 @@ public sealed class RelationRecord
                 values.Put(StringTable.GetString(-1790399010), targetItemId);
                 values.Put(StringTable.GetString(-1790398552), row.Get(StringTable.GetString(-1790398552)));
                 values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                DBIO.uqk(ref DBIO.upi, TableName, values, true);
+                DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
             }
         }
         return allMoved;
@@ -247,7 +247,7 @@ public sealed class RelationRecord
             // notes, the source entry overrides.
             map[Convert.ToInt32(parts[0])] = Convert.ToInt32(parts[1]);
         }
-        Int64[] ids = DBIO.urk(ref DBIO.upi, StringTable.GetString(-1790336656) + targetId.ToString(), StringTable.GetString(-1790394819), true);
+        Int64[] ids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790336656) + targetId.ToString(), StringTable.GetString(-1790394819), true);
         text = String.Empty;
         foreach (Int64 id in ids)
         {
@@ -261,10 +261,10 @@ public sealed class RelationRecord
         data.Put(StringTable.GetString(-1790399220), targetId);
         data.Put(StringTable.GetString(-1790394537), text);
         // The filtered pair list replaces the stored text on the target row.
-        DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790400947), data, StringTable.GetString(-1790399220), true);
+        DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790400947), data, StringTable.GetString(-1790399220), true);
     }
     public static int CountWhere(string where)
     {
-        return (int)(DBIO.ura(ref DBIO.upi, TableName, where, true));
+        return (int)(DBIO.CountRecords(ref DBIO.MainConnection, TableName, where, true));
     }
 }

@@ -545,7 +545,7 @@ public sealed class ReportBuilder
     public void PrepareReplacements()
     {
         // On MySQL the filter values are translated to its syntax before use.
-        if (DBIO.ReadRDBMS(ref Connection) == DatabaseKind.MySql)
+        if (DBIO.GetProviderKind(ref Connection) == DatabaseKind.MySql)
             for (int i = 0; i < Aktion.Length; i++)
                 if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).Output;
 

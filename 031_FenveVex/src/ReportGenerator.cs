@@ -332,14 +332,14 @@ public sealed class ReportGenerator
                 query = GetComponentValue(component);
                 if (component.IsDefault) query = TemplateText.SetNamedParameter(query, input.njd, string.Empty);
                 DbCommand command =
-                    ExtControls.DBIO.upu(ReplaceVariables(query), ref connection, true);
+                    ExtControls.DBIO.CreateCommand(ReplaceVariables(query), ref connection, true);
                 try
                 {
                     command.ExecuteNonQuery();
                 }
                 catch (Exception exception)
                 {
-                    ExtControls.DBIO.uug(exception, true, "Ошибка обработки данных при печати в событии вставки данных в зону приема.");
+                    ExtControls.DBIO.HandleError(exception, true, "Ошибка обработки данных при печати в событии вставки данных в зону приема.");
                 }
             }
             processed++;
@@ -369,7 +369,7 @@ public sealed class ReportGenerator
             }
             catch (Exception exception)
             {
-                ExtControls.DBIO.uug(exception, true, "Ошибка обработки данных при печати в методе заполнения зоны приема данных.");
+                ExtControls.DBIO.HandleError(exception, true, "Ошибка обработки данных при печати в методе заполнения зоны приема данных.");
             }
         }
     }
@@ -399,7 +399,7 @@ public sealed class ReportGenerator
         foreach (AbvItem item in reportItems)
         {
             // The PostgreSQL text is sot. Every other database uses sos.
-            DbCommand command = ExtControls.DBIO.upu(ReplaceVariables(ExtControls.DBIO.upr(ref connection) == DatabaseKind.PostgreSql
+            DbCommand command = ExtControls.DBIO.CreateCommand(ReplaceVariables(ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.PostgreSql
                 ? item.sot
                 : item.sos), ref connection, true);
             try
@@ -408,7 +408,7 @@ public sealed class ReportGenerator
             }
             catch (Exception exception)
             {
-                ExtControls.DBIO.uug(exception, true, "Ошибка обработки данных при печати в событии вызова дополнительных запросов.");
+                ExtControls.DBIO.HandleError(exception, true, "Ошибка обработки данных при печати в событии вызова дополнительных запросов.");
             }
         }
     }

@@ -63,7 +63,7 @@ public sealed class ReportRecord
 		// Id is overwritten by the value read back from the row, so it becomes 0 when the row is
 		// missing.
 		Id	            = rs;
-		PropertyBag SDR = ExtControls.DBIO.GetOneRecord(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399220), true);
+		PropertyBag SDR = ExtControls.DBIO.GetOneRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399220), true);
 
 		Id              = ValueConverter.ToInt64(SDR.Get(StringTable.GetString(-1790399220)), (long)0);
 		SortOrder       = ValueConverter.ToInt64(SDR.Get(StringTable.GetString(-1790399861)), (long)0);
@@ -86,7 +86,7 @@ public sealed class ReportRecord
 	private RangePair[] LoadRanges(long rs)
 	{
 		RangePair[] retAry          = new RangePair[0];
-		PropertyBag[] SDRs          = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790396414) + rs.ToString() + StringTable.GetString(-1790396343), false, true);
+		PropertyBag[] SDRs          = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396414) + rs.ToString() + StringTable.GetString(-1790396343), false, true);
 		foreach (PropertyBag wk_SDR in SDRs)
 		{
 			RangePair wk_Rec        = new RangePair();
@@ -155,17 +155,17 @@ public sealed class ReportRecord
 			Id = GenerateId();
 
 		PropertyBag wk_Record          = ToRecord(false);
-		bool wk_Update                 = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
+		bool wk_Update                 = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
 		// The statement keyed by Id runs before the range rows are written. The range rows are
 		// then written one per entry of Ranges, in array order.
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		foreach (RangePair wk_ct in Ranges)
 		{
 			wk_Record   = new PropertyBag();
 			wk_Record.Set(StringTable.GetString(-1790394819), (object)Id);
 			wk_Record.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			wk_Record.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409897), wk_Record, true);
+			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), wk_Record, true);
 		}
 
 		// The note is written only when the save reported success and logging was requested.
@@ -188,15 +188,15 @@ public sealed class ReportRecord
 			wk_strChangeText    =  DescribeChanges(false);
 		}
 
-		int rst                = (int)ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), ToRecord(RunModeStrs), StringTable.GetString(-1790399220), ist_Mode_establish);
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		int rst                = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), ToRecord(RunModeStrs), StringTable.GetString(-1790399220), ist_Mode_establish);
+		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		foreach (RangePair wk_ct in Ranges)
 		{
 			PropertyBag SDR      = new PropertyBag();
 			SDR.Set(StringTable.GetString(-1790394819), (object)Id);
 			SDR.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			SDR.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409897), SDR, true);
+			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), SDR, true);
 		}
 		if (rst > 0 & uChangeRireki)
 		{
@@ -213,9 +213,9 @@ public sealed class ReportRecord
 		// built even when no note is wanted.
 		string wk_strChangeText         = DescribeChanges(false);
 
-		bool rst               = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
+		bool rst               = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
 		// This statement runs whether or not the delete succeeded.
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		if (rst)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790263384) + wk_strChangeText);
@@ -227,10 +227,10 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public bool MoveUp()
 	{
-		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + SortOrder.ToString(), StringTable.GetString(-1790383964));
+		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + SortOrder.ToString(), StringTable.GetString(-1790383964));
 		// The swap exchanges the sort-order values of this record and its neighbour. It is not
 		// attempted when the neighbour's id is below the smallest id in the table.
-		bool rst            = wk_target >= GetMinSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
+		bool rst            = wk_target >= GetMinSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376174));
 		return rst;
@@ -240,10 +240,10 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public bool MoveDown()
 	{
-		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + SortOrder.ToString(), StringTable.GetString(-1790383990));
+		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + SortOrder.ToString(), StringTable.GetString(-1790383990));
 		// Mirror of MoveUp. The swap is skipped when the neighbour's id is above the largest id in
 		// the table.
-		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
+		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376127));
 		return rst;
@@ -254,21 +254,21 @@ public sealed class ReportRecord
 	public static int GetMaxSortOrder()
 	{
 		// This reads the id column, not the sort-order column, and the result is narrowed to int.
-		return (int)ExtControls.DBIO.GetMaxLong(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetMaxLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// コードの最小値を得る
 	// --------------------------------------------------------------------------------
 	public static int GetMinSortOrder()
 	{
-		return (int)ExtControls.DBIO.GetMinLong(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetMinLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// 新しいコードを得る
 	// --------------------------------------------------------------------------------
 	public static int GenerateId()
 	{
-		return (int)ExtControls.DBIO.GetNewLong(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetNewLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// 並び順の最大値を得る
@@ -277,14 +277,14 @@ public sealed class ReportRecord
 	{
 		// GetLastNumber and GetFirstNumber read the sort-order column, unlike GetMaxSortOrder and
 		// GetMinSortOrder.
-		return (int)ExtControls.DBIO.GetMaxNumber(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
+		return (int)ExtControls.DBIO.GetMaxNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 並び順の最小値を得る
 	// --------------------------------------------------------------------------------
 	public static int GetFirstNumber()
 	{
-		return (int)ExtControls.DBIO.GetMinNumber(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
+		return (int)ExtControls.DBIO.GetMinNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 次の並び順を得る
@@ -307,14 +307,14 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public static int CountWhere(string rslc)
 	{
-		return (int)ExtControls.DBIO.GetRecordCount(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), rslc, true);
+		return (int)ExtControls.DBIO.GetRecordCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rslc, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 名称をコードで得る
 	// --------------------------------------------------------------------------------
 	public static string GetNameById(long rs)
 	{
-		return ExtControls.DBIO.GetOneLong2StrValue(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetOneLong2StrValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 	// --------------------------------------------------------------------------------
 	// コードを検索する
@@ -322,13 +322,13 @@ public sealed class ReportRecord
 	public static long FindIdByCode(long rs)
 	{
 		// The query text differs by provider, so PostgreSQL uses its own variant.
-		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MyProvider) == DatabaseKind.PostgreSql)
+		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263534) + rs.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
+			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263534) + rs.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
 		}
 		else
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263477) + rs.ToString(), StringTable.GetString(-1790399220));
+			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263477) + rs.ToString(), StringTable.GetString(-1790399220));
 		}
 	}
 	// --------------------------------------------------------------------------------
@@ -336,13 +336,13 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public static long FindIdByPair(long rs, long rsf)
 	{
-		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MyProvider) == DatabaseKind.PostgreSql)
+		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263674) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
+			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263674) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
 		}
 		else
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263560) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString(), StringTable.GetString(-1790394819));
+			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263560) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString(), StringTable.GetString(-1790394819));
 		}
 	}
 	// --------------------------------------------------------------------------------
@@ -350,23 +350,23 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public static long[] GetPairIds(long rs, long rsf)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263592) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790263754) + rsf.ToString(), StringTable.GetString(-1790398552), true);
+		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263592) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790263754) + rsf.ToString(), StringTable.GetString(-1790398552), true);
 	}
 	public static long[] GetFirstInclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790263795) + rs.ToString() + StringTable.GetString(-1790264943), StringTable.GetString(-1790395087), true);
+		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263795) + rs.ToString() + StringTable.GetString(-1790264943), StringTable.GetString(-1790395087), true);
 	}
 	public static long[] GetFirstExclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790264850) + rs.ToString() + StringTable.GetString(-1790264971), StringTable.GetString(-1790395063), true);
+		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264850) + rs.ToString() + StringTable.GetString(-1790264971), StringTable.GetString(-1790395063), true);
 	}
 	public static long[] GetSecondInclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
+		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
 	}
 	public static long[] GetSecondExclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
+		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
 	}
 	// --------------------------------------------------------------------------------
 	// 配列の要素が全て含まれているか調べる
@@ -407,7 +407,7 @@ public sealed class ReportRecord
 		}
 		else
 		{
-			PropertyBag[] SDRs   = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790265301) + rsa.ToString() + StringTable.GetString(-1790265217) + rsa.ToString() + StringTable.GetString(-1790264414), true, true);
+			PropertyBag[] SDRs   = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265301) + rsa.ToString() + StringTable.GetString(-1790265217) + rsa.ToString() + StringTable.GetString(-1790264414), true, true);
 			int i = 0;
 			long wk_code;
 			string wk_strEX;
@@ -451,14 +451,14 @@ public sealed class ReportRecord
 			// The rsa rows are deleted only after every note has been rewritten. The relation rows
 			// are then pointed to rsb, and owner pairs are saved last so that they see the new
 			// links.
-			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
-			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MyProvider, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
+			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
+			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
 			PropertyBag wk_where    = new PropertyBag();
 			wk_where.Set(StringTable.GetString(-1790394819), (object)rsa);
 			PropertyBag wk_value    = new PropertyBag();
 			wk_value.Set(StringTable.GetString(-1790394819), (object)rsb);
-			ExtControls.DBIO.UpdateWhere(ref ExtControls.DBIO.MyProvider, RelationRecord.TableName, wk_where, wk_value, true);
-			DbMaintenance.SaveAllOwnerPairs(ref ExtControls.DBIO.MyProvider);
+			ExtControls.DBIO.UpdateWhere(ref ExtControls.DBIO.MainConnection, RelationRecord.TableName, wk_where, wk_value, true);
+			DbMaintenance.SaveAllOwnerPairs(ref ExtControls.DBIO.MainConnection);
 			return 0;
 		}
 	}

@@ -41,7 +41,7 @@ public sealed class Schedule
 
 	public Schedule LoadById(Int64 id)
 	{
-		PropertyBag record = DBIO.GetDataRow(ref DBIO.db, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790399220), true);
+		PropertyBag record = DBIO.GetDataRow(ref DBIO.MainConnection, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790399220), true);
 		// The id is cast to int here, so any id above Int32.MaxValue would not keep its value.
 		Id = (int)id;
 		ApplyRecord(record);
@@ -123,7 +123,7 @@ public sealed class Schedule
 		if (Id == Sentinels.GetUnsetValue())
 			Id = NextId();
 		PropertyBag record = ToRecord(false);
-		bool saved = DBIO.InsertRow(ref DBIO.db, StringTable.GetString(-1790410065), record, event_enabled);
+		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790410065), record, event_enabled);
 		if (saved && log)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790375840) + Describe(true));
 		return saved;
@@ -134,7 +134,7 @@ public sealed class Schedule
 		String description = String.Empty;
 		if (log)
 			description = Describe(false);
-		int count = (int)DBIO.UpdateRow(ref DBIO.db, StringTable.GetString(-1790410065), ToRecord(skipSuspended), StringTable.GetString(-1790399220), event_enabled);
+		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(skipSuspended), StringTable.GetString(-1790399220), event_enabled);
 		if (count > 0 && log)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375037) + description);
 		return count;
@@ -143,7 +143,7 @@ public sealed class Schedule
 	public bool Delete(bool event_enabled)
 	{
 		String description = Describe(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.db, StringTable.GetString(-1790410065), Id, false, event_enabled);
+		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790410065), Id, false, event_enabled);
 		if (deleted)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790375134) + description);
 		return deleted;
@@ -159,7 +159,7 @@ public sealed class Schedule
 			return false;
 
 		Suspended = true;
-		int count = (int)DBIO.UpdateRow(ref DBIO.db, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
+		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
 		if (count > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375182));
 		return count > 0;
@@ -171,7 +171,7 @@ public sealed class Schedule
 			return false;
 
 		Suspended = false;
-		int count = (int)DBIO.UpdateRow(ref DBIO.db, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
+		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
 		if (count > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375223));
 		return count > 0;
@@ -184,24 +184,24 @@ public sealed class Schedule
 
 	public static String GetName(Int64 id)
 	{
-		return GetNameById(ref DBIO.db, id);
+		return GetNameById(ref DBIO.MainConnection, id);
 	}
 
 	public static int CountRecords()
 	{
 		// The result comes from SelectMax on the id column, so it is the highest id and not a row
 		// count.
-		return (int)DBIO.SelectMax(ref DBIO.db, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.SelectMax(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int GetMaxId()
 	{
-		return (int)DBIO.SelectMaxId(ref DBIO.db, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.SelectMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int NextId()
 	{
-		return (int)DBIO.SelectNextId(ref DBIO.db, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.SelectNextId(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int CountAll()
@@ -211,6 +211,6 @@ public sealed class Schedule
 
 	public static int CountWhere(String condition)
 	{
-		return (int)DBIO.SelectCount(ref DBIO.db, StringTable.GetString(-1790410065), condition, true);
+		return (int)DBIO.SelectCount(ref DBIO.MainConnection, StringTable.GetString(-1790410065), condition, true);
 	}
 }

@@ -22,7 +22,7 @@ internal static class ScheduleBuilder
 	public static MovementReports.ReportRow[] LoadAllSchedules(ref DbConnection _DB)
 	{
 		MovementReports.ReportRow[] OutBuf = new MovementReports.ReportRow[0];
-		long[] IDS = DBIO.urk(ref _DB, StringTable.GetString(-1790323024), StringTable.GetString(-1790399010), true);
+		long[] IDS = DBIO.ReadLongValues(ref _DB, StringTable.GetString(-1790323024), StringTable.GetString(-1790399010), true);
 		foreach (long ID in IDS)
 			ProcessSchedule(ref _DB, ID, ref OutBuf);
 		return OutBuf;
@@ -38,7 +38,7 @@ internal static class ScheduleBuilder
 		long stFIFO = 0;
         List<ScheduleSlot> _DynQueue = new List<ScheduleSlot>();
 		//-------------------------------------------
-		PropertyBag[] doc = DBIO.urv(ref DBIO.upi, string.Concat(StringTable.GetString(-1790368410), Doc_ID , StringTable.GetString(-1790367973)), true, true);
+		PropertyBag[] doc = DBIO.ReadRecords(ref DBIO.MainConnection, string.Concat(StringTable.GetString(-1790368410), Doc_ID , StringTable.GetString(-1790367973)), true, true);
 		for(int i = 0 ; i < doc.Length ; i ++)
 		{
 			long f_Type = ValueConverter.ToInt64(doc[i].Get(StringTable.GetString(-1790379954)), 0L);

@@ -23,7 +23,7 @@ public sealed class ScheduleDialog : PersistentForm
 	public ScheduleDialog()
 	{
 		InitializeComponent();
-		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+		this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	#region Methods
@@ -79,7 +79,7 @@ public sealed class ScheduleDialog : PersistentForm
         if (!MovementReports.IsOpen(118) || !this.btnSave.Enabled) return;
         if (!this.txtName.lti()) return;
         // The record id is passed so the check can exclude the record being edited.
-        if (!DBIO.uum(txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.ShowMessage)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.ShowMessage)) return;
         item.Name = this.txtName.Text;
         item.inc = this.txtDesc.Text;
         if (this.recordId == 0)
@@ -184,7 +184,7 @@ public sealed class ScheduleDialog : PersistentForm
         this.txtName.TabIndex = 5;
         this.txtName.TextChanged += new System.EventHandler((object txtsender, EventArgs txte) =>
         {
-            DBIO.uum(this.txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.Silent);
+            DBIO.ValidateTextInputWithPrompt(this.txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.Silent);
         });
         // 
         // btnSave

@@ -128,7 +128,7 @@ public sealed class SearchWorker
     /// </summary>
     public void RunSearch()
     {
-        PropertyBag[] Data = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790167397), false, true);
+        PropertyBag[] Data = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790167397), false, true);
         string strNow = string.Empty;
         string textNow = string.Empty;
         int irec = 0;

@@ -19,7 +19,7 @@ public static class SequenceCounter
 			}
 			if (secondKey != 0) filter = filter + StringTable.GetString(-1790425527) + secondKey.ToString();
 		}
-		return DBIO.GetLongByQuery(ref DBIO.Con, StringTable.GetString(-1789941872) + filter, StringTable.GetString(-1790304148));
+		return DBIO.GetLongByQuery(ref DBIO.MainConnection, StringTable.GetString(-1789941872) + filter, StringTable.GetString(-1790304148));
 	}
 
 	public static bool UpsertCounter(long firstKey, long secondKey, long amount)
@@ -29,7 +29,7 @@ public static class SequenceCounter
 		values.Put(StringTable.GetString(-1790379638), secondKey);
 		// Updates the counter if the pair's row exists, otherwise inserts it. The read and the
 		// write are separate calls, so concurrent callers can lose an increment.
-		if (DBIO.FindId(ref DBIO.Con, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1789941809) + secondKey.ToString(), true) > 0)
+		if (DBIO.FindId(ref DBIO.MainConnection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1789941809) + secondKey.ToString(), true) > 0)
 		{
 			// The new value is the amount plus the current value from GetNextSequence. For
 			// example, a stored 5 plus an amount of 3 gives 8.
@@ -37,12 +37,12 @@ public static class SequenceCounter
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790398552), firstKey);
 			keys.Put(StringTable.GetString(-1790379638), secondKey);
-			return DBIO.UpdateRows(ref DBIO.Con, StringTable.GetString(-1790425110), keys, values, true) == 1;
+			return DBIO.UpdateRows(ref DBIO.MainConnection, StringTable.GetString(-1790425110), keys, values, true) == 1;
 		}
 		else
 		{
 			values.Put(StringTable.GetString(-1790426014), amount);
-			return DBIO.InsertRow(ref DBIO.Con, StringTable.GetString(-1790425110), values, true);
+			return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790425110), values, true);
 		}
 	}
 }

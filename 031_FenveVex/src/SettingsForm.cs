@@ -76,7 +76,7 @@ public sealed class SettingsForm : Form
 
         m_estates[0].IsSelected = mode == RunMode.Standard;
         // Backup is offered only for Access databases in Standard mode.
-        m_estates[1].IsSelected = mode == RunMode.Standard && DBIO.GetDatabaseKind(ref DBIO.Connection) == DatabaseKind.Access;
+        m_estates[1].IsSelected = mode == RunMode.Standard && DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.Access;
         m_estates[2].IsSelected = mode == RunMode.Standard;
         m_estates[3].IsSelected = mode == RunMode.Import || mode == RunMode.Migration;
         m_estates[4].IsSelected = mode == RunMode.Standard;
@@ -220,16 +220,16 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void _12_Readable(BackgroundWorker Worker)
     {
-        string UObj = DBIO.ReadSetting(ref DBIO.Connection, StringTable.GetString(-1790424815));
+        string UObj = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
         long ialDbVer = ValueConverter.ToInt64(UObj, 0L);
 
         // An empty setting also parses to 0, so the null-or-empty test is what keeps a missing
         // version from being read as version 0.
         if (string.IsNullOrEmpty(UObj) || ialDbVer > AppSettings2.DatabaseVersion)
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254793));
-        else if (DBIO.GetRecordCount(ref DBIO.Connection, StringTable.GetString(-1790386080), string.Empty, true) > 100L)
+        else if (DBIO.GetRecordCount(ref DBIO.MainConnection, StringTable.GetString(-1790386080), string.Empty, true) > 100L)
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254782));
-        else if (!DbMaintenance.IsDatabaseIdentityValid(ref DBIO.Connection))
+        else if (!DbMaintenance.IsDatabaseIdentityValid(ref DBIO.MainConnection))
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254861));
         else if (ialDbVer < AppSettings2.DatabaseVersion)
         {
@@ -264,7 +264,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void CheckDeviceSync(BackgroundWorker Worker)
     {
-        string lastSync = DBIO.ReadSetting(ref DBIO.Connection, StringTable.GetString(-1790424803));
+        string lastSync = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803));
         DateTime syncDate;
         bool required;
 
@@ -274,7 +274,7 @@ public sealed class SettingsForm : Form
             required = DbMaintenance.HasAnyPendingRecords();
             // The sync date is moved forward only when nothing is pending, so a later start skips
             // this branch.
-            if (!required) DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
+            if (!required) DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
         }
         else required = !DbMaintenance.IsDatabaseEmpty();
 
@@ -289,7 +289,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void CheckRecordSync(BackgroundWorker Worker)
     {
-        string lastSync = DBIO.ReadSetting(ref DBIO.Connection, StringTable.GetString(-1790424719));
+        string lastSync = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719));
         DateTime syncDate;
         bool required;
 
@@ -297,7 +297,7 @@ public sealed class SettingsForm : Form
         else if (syncDate < AppSettings2.DatabaseDate)
         {
             required = DbMaintenance.HasAnyPendingChanges();
-            if (!required) DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
+            if (!required) DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
         }
         else required = false;
 
@@ -309,7 +309,7 @@ public sealed class SettingsForm : Form
 
     private void RunBackup(BackgroundWorker Worker)
     {
-        DbMaintenance.CreateBackup(ref DBIO.Connection, true);
+        DbMaintenance.CreateBackup(ref DBIO.MainConnection, true);
         SetControlState(1, StepState.Completed, StringTable.GetString(-1790251350));
     }
 
@@ -338,7 +338,7 @@ public sealed class SettingsForm : Form
         if (mode == RunMode.Import || mode == RunMode.Migration) ialDbVer = -1L;
         else
         {
-            string UObj = DBIO.ReadSetting(ref DBIO.Connection, StringTable.GetString(-1790424815));
+            string UObj = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
             ialDbVer = ValueConverter.ToInt64(UObj, 0L);
         }
 
@@ -357,20 +357,20 @@ public sealed class SettingsForm : Form
                 // UpdateStructure works on DBIO.Connection, so the target connection is swapped in
                 // for the call and the host connection is put back on both the success and failure
                 // paths.
-                DbConnection hostConnection = DBIO.Connection;
-                DBIO.Connection = connection;
-                if (!DBIO.UpdateStructure(ref DBIO.Connection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, true))
+                DbConnection hostConnection = DBIO.MainConnection;
+                DBIO.MainConnection = connection;
+                if (!DBIO.UpdateStructure(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, true))
                 {
-                    DBIO.Connection = hostConnection;
+                    DBIO.MainConnection = hostConnection;
                     SetControlState(3, StepState.Failed, StringTable.GetString(-1790251506));
                     return;
                 }
-                DBIO.Connection = hostConnection;
+                DBIO.MainConnection = hostConnection;
                 // The host connection is reopened if it was closed or broken while the target was
                 // active, so later steps can use it.
-                if (DBIO.Connection.State == ConnectionState.Closed || DBIO.Connection.State == ConnectionState.Broken) DBIO.Connection.Open();
+                if (DBIO.MainConnection.State == ConnectionState.Closed || DBIO.MainConnection.State == ConnectionState.Broken) DBIO.MainConnection.Open();
             }
-            else if (!DBIO.UpdateStructure(ref DBIO.Connection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
+            else if (!DBIO.UpdateStructure(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
             {
                 if (mode == RunMode.Import) SetControlState(3, StepState.Failed, StringTable.GetString(-1790251506));
                 else if (mode == RunMode.Standard) SetControlState(2, StepState.Failed, StringTable.GetString(-1790252631));
@@ -385,60 +385,60 @@ public sealed class SettingsForm : Form
         {
             // The "==" checks fire only for databases at exactly that version; the "<" checks
             // cover every older version.
-            if (ialDbVer == 5L) DbMaintenance.ArchiveAllItems(ref DBIO.Connection, false);
+            if (ialDbVer == 5L) DbMaintenance.ArchiveAllItems(ref DBIO.MainConnection, false);
             if (ialDbVer == 6L) PersonRecord.EnsureIndexes();
-            if (ialDbVer == 8L) DbMaintenance.UpdateAllUsage(ref DBIO.Connection, false);
-            if (ialDbVer == 12L) DbMaintenance.SaveAllOwnerPairs(ref DBIO.Connection);
-            if (ialDbVer < 16L) DbMaintenance.RebuildAllTotals(ref DBIO.Connection, false);
+            if (ialDbVer == 8L) DbMaintenance.UpdateAllUsage(ref DBIO.MainConnection, false);
+            if (ialDbVer == 12L) DbMaintenance.SaveAllOwnerPairs(ref DBIO.MainConnection);
+            if (ialDbVer < 16L) DbMaintenance.RebuildAllTotals(ref DBIO.MainConnection, false);
             if (ialDbVer < 17L) PersonRecord.EnsureIndexes();
             if (ialDbVer < 21L)
             {
-                DbMaintenance.ArchiveItemNow(ref DBIO.Connection, 159L);
-                DbMaintenance.ArchiveItemNow(ref DBIO.Connection, 160L);
-                DbMaintenance.ArchiveItemNow(ref DBIO.Connection, 166L);
+                DbMaintenance.ArchiveItemNow(ref DBIO.MainConnection, 159L);
+                DbMaintenance.ArchiveItemNow(ref DBIO.MainConnection, 160L);
+                DbMaintenance.ArchiveItemNow(ref DBIO.MainConnection, 166L);
             }
-            if (ialDbVer < 28L) DbMaintenance.RebuildAllTotals(ref DBIO.Connection, false);
+            if (ialDbVer < 28L) DbMaintenance.RebuildAllTotals(ref DBIO.MainConnection, false);
             if (ialDbVer < 29L)
             {
-                CachedPage.VacuumConnection(ref DBIO.Connection);
-                RecordEntry5.DeleteAll(ref DBIO.Connection);
+                CachedPage.VacuumConnection(ref DBIO.MainConnection);
+                RecordEntry5.DeleteAll(ref DBIO.MainConnection);
             }
             if (ialDbVer < 30L)
             {
-                DbMaintenance.UpdateAllUsage(ref DBIO.Connection, false);
+                DbMaintenance.UpdateAllUsage(ref DBIO.MainConnection, false);
                 PersonRecord.EnsureIndexes();
-                MovementReports.RecalculateAllRates(ref DBIO.Connection);
+                MovementReports.RecalculateAllRates(ref DBIO.MainConnection);
             }
-            if (ialDbVer < 31L) DataSyncHelper.SyncSourceLookup(ref DBIO.Connection);
-            if (ialDbVer < 42L) MovementReports.UpdateAllRates(ref DBIO.Connection);
-            if (ialDbVer < 42L) MovementReports.UpdateAllRepairCounts(ref DBIO.Connection);
+            if (ialDbVer < 31L) DataSyncHelper.SyncSourceLookup(ref DBIO.MainConnection);
+            if (ialDbVer < 42L) MovementReports.UpdateAllRates(ref DBIO.MainConnection);
+            if (ialDbVer < 42L) MovementReports.UpdateAllRepairCounts(ref DBIO.MainConnection);
             if (ialDbVer < 42L) RegistryStore.DeleteValue2(StringTable.GetString(-1790421850));
             if (ialDbVer < 46L)
             {
-                DataSyncHelper.SyncSourceData(ref DBIO.Connection);
-                DataSyncHelper.SyncDetailSource(ref DBIO.Connection);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 776L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 786L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1034L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1313L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1317L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1326L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1327L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1337L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1342L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1343L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1346L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1347L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1192L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1258L);
-                DbMaintenance.RebuildTotalsFor(ref DBIO.Connection, 1248L);
-                DataSyncHelper.SyncDetail(ref DBIO.Connection, 501L);
+                DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
+                DataSyncHelper.SyncDetailSource(ref DBIO.MainConnection);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 776L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 786L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1034L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1313L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1317L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1326L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1327L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1337L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1342L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1343L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1346L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1347L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1192L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1258L);
+                DbMaintenance.RebuildTotalsFor(ref DBIO.MainConnection, 1248L);
+                DataSyncHelper.SyncDetail(ref DBIO.MainConnection, 501L);
             }
-            if (ialDbVer < 47L) DataSyncHelper.SyncSourceData(ref DBIO.Connection);
-            if (ialDbVer < 55L) MovementReports.RecalculateAllOrSkip(ref DBIO.Connection, true);
-            if (ialDbVer < 70L) Ledger.ProcessAllPending(ref DBIO.Connection);
+            if (ialDbVer < 47L) DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
+            if (ialDbVer < 55L) MovementReports.RecalculateAllOrSkip(ref DBIO.MainConnection, true);
+            if (ialDbVer < 70L) Ledger.ProcessAllPending(ref DBIO.MainConnection);
             if (ialDbVer < 79L) PersonRecord.EnsureIndexes();
-            if (ialDbVer < 95L) MovementReports.RecalculateAllRatesOrSkip(ref DBIO.Connection, true);
+            if (ialDbVer < 95L) MovementReports.RecalculateAllRatesOrSkip(ref DBIO.MainConnection, true);
         }
 
         if (mode == RunMode.Import || mode == RunMode.Migration)
@@ -462,10 +462,10 @@ public sealed class SettingsForm : Form
         int imCounter = 0;
 
         List<PSDBTable> TTable = new List<PSDBTable>();
-        DatabaseKind kind = DBIO.GetDatabaseKind(ref DBIO.Connection);
-        if (kind == DatabaseKind.Access) TTable = DBIO.GetAccessTables(DBIO.Connection);
-        else if (kind == DatabaseKind.PostgreSql) TTable = DBIO.GetPostgreSqlTables(ref DBIO.Connection);
-        else if (kind == DatabaseKind.SqlServer) TTable = DBIO.GetSqlServerTables(ref DBIO.Connection);
+        DatabaseKind kind = DBIO.GetProviderKind(ref DBIO.MainConnection);
+        if (kind == DatabaseKind.Access) TTable = DBIO.GetAccessTables(DBIO.MainConnection);
+        else if (kind == DatabaseKind.PostgreSql) TTable = DBIO.GetPostgreSqlTables(ref DBIO.MainConnection);
+        else if (kind == DatabaseKind.SqlServer) TTable = DBIO.GetSqlServerTables(ref DBIO.MainConnection);
 
         // An unknown database kind leaves the list empty, which fails the step.
         if (TTable.Count == 0)
@@ -483,7 +483,7 @@ public sealed class SettingsForm : Form
             if (!dbc_exists_pstable(arg.TableName)) continue;
 
             // Row counts are truncated to int; the summed total is the divisor for progress.
-            imAbso += (int)DBIO.GetRecordCount(ref DBIO.Connection, arg.TableName, string.Empty, true);
+            imAbso += (int)DBIO.GetRecordCount(ref DBIO.MainConnection, arg.TableName, string.Empty, true);
         }
 
         // Datensätze übertragen
@@ -492,7 +492,7 @@ public sealed class SettingsForm : Form
             if (arg.TableName == StringTable.GetString(-1790401943)) continue;
             if (!dbc_exists_pstable(arg.TableName)) continue;
 
-            DbCommand Command = DBIO.CreateCommand(StringTable.GetString(-1790252701) + arg.TableName + StringTable.GetString(-1790329728), ref DBIO.Connection, true);
+            DbCommand Command = DBIO.CreateCommand(StringTable.GetString(-1790252701) + arg.TableName + StringTable.GetString(-1790329728), ref DBIO.MainConnection, true);
 
             DbDataReader reader = null;
 
@@ -532,7 +532,7 @@ public sealed class SettingsForm : Form
                     else Writer.Set(reader.GetName(i), reader[i]);
                 }
 
-                if (DBIO.InsertRecord(ref connection, arg.TableName, Writer, true))
+                if (DBIO.UpdateTable(ref connection, arg.TableName, Writer, true))
                 {
                     imCounter++;
                     // For example, 250 copied rows out of 1000 reports 250, which is shown as 25%.
@@ -575,15 +575,15 @@ public sealed class SettingsForm : Form
 
         long[] deviceIds = DBIO.Source.GetDeviceIds();
         PersistentItem item = new PersistentItem();
-        long[] staleItemIds = DBIO.GetIds(ref DBIO.Connection, StringTable.GetString(-1790249285), StringTable.GetString(-1790399220), false);
+        long[] staleItemIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249285), StringTable.GetString(-1790399220), false);
         RecordEntry3 entry = new RecordEntry3();
-        long[] staleEntryIds = DBIO.GetIds(ref DBIO.Connection, StringTable.GetString(-1790249243), StringTable.GetString(-1790399220), false);
+        long[] staleEntryIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249243), StringTable.GetString(-1790399220), false);
         RecordEntry6 detail = new RecordEntry6();
-        long[] staleDetailIds = DBIO.GetIds(ref DBIO.Connection, StringTable.GetString(-1790249255), StringTable.GetString(-1790399220), false);
+        long[] staleDetailIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249255), StringTable.GetString(-1790399220), false);
         NamedItem namedItem = new NamedItem();
-        long[] staleNamedIds = DBIO.GetIds(ref DBIO.Connection, StringTable.GetString(-1790249463), StringTable.GetString(-1790399220), false);
+        long[] staleNamedIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249463), StringTable.GetString(-1790399220), false);
         AttributeRecord attribute = new AttributeRecord();
-        long[] staleAttributeIds = DBIO.GetIds(ref DBIO.Connection, StringTable.GetString(-1790249350), StringTable.GetString(-1790399220), false);
+        long[] staleAttributeIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249350), StringTable.GetString(-1790399220), false);
         ActItem[] actions = DBIO.Source.GetActItems();
 
         int total = deviceIds.Length;
@@ -670,7 +670,7 @@ public sealed class SettingsForm : Form
 
                 // The action rows of a detail are deleted and then written again from the source
                 // actions, so the latest source set always replaces the old one.
-                DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790409845), StringTable.GetString(-1790250581) + detail.Id.ToString(), false);
+                DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790250581) + detail.Id.ToString(), false);
 
                 PropertyBag values = new PropertyBag();
                 foreach (ActItem action in actions)
@@ -682,7 +682,7 @@ public sealed class SettingsForm : Form
                         values.Set(StringTable.GetString(-1790397458), action.Kind);
                         values.Set(StringTable.GetString(-1790397504), action.Value);
                         values.Set(StringTable.GetString(-1790397488), action.Flag);
-                        DBIO.AddRecord(ref DBIO.Connection, StringTable.GetString(-1790409845), values, true);
+                        DBIO.AddRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409845), values, true);
                     }
 
                 ArrayUtils.RemoveAt<long>(ref staleDetailIds, Array.IndexOf<long>(staleDetailIds, detail.Id));
@@ -723,17 +723,17 @@ public sealed class SettingsForm : Form
         // Stale items also lose their dependent rows in the action table.
         foreach (long id in staleItemIds)
         {
-            DBIO.DeleteByValue(ref DBIO.Connection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
-            DBIO.DeleteWhere(ref DBIO.Connection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
+            DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
+            DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
         }
-        foreach (long id in staleEntryIds) DBIO.DeleteByValue(ref DBIO.Connection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleDetailIds) DBIO.DeleteByValue(ref DBIO.Connection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleNamedIds) DBIO.DeleteByValue(ref DBIO.Connection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleAttributeIds) DBIO.DeleteByValue(ref DBIO.Connection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleEntryIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleDetailIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleNamedIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleAttributeIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
 
         // The sync date is written only after the whole mirror finishes, so an interrupted run is
         // detected again next start.
-        DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
+        DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
         SetControlState(6, StepState.Completed, doneText + StringTable.GetString(-1790250595));
     }
 
@@ -903,7 +903,7 @@ public sealed class SettingsForm : Form
         }
 
         // The record-sync date is updated only after every list has been written.
-        DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
+        DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
         SetControlState(7, StepState.Completed, doneText + StringTable.GetString(-1790250595));
     }
 

@@ -80,14 +80,14 @@ if (parts.Length >= 4)flag = ValueConverter.ToBool(parts[3]);
 // Restores the registry key that was current before this method opened the machine key, so later
 // registry calls elsewhere are not redirected.
 RegistryStore.SetCurrentKey(previousKey);
-var count = DBIO.ReadSettingLong(ref DBIO.Connection, StringTable.GetString(-1789988652));
+var count = DBIO.ReadSettingLong(ref DBIO.MainConnection, StringTable.GetString(-1789988652));
 // A stored count of zero is treated as unset and replaced by 5, which also lies inside the
 // control's 1 to 1000 range.
 if (count == 0)count = 5;
 countUpDown.SetDefault(count);
-pathTextBox.SetInitialValue(DBIO.ReadSettingString(ref DBIO.Connection, StringTable.GetString(-1789988813)));
-optionCheckBox.Checked = DBIO.ReadSettingBool(ref DBIO.Connection, StringTable.GetString(-1789988859));
-var flags = DBIO.ReadSettingLong(ref DBIO.Connection, StringTable.GetString(-1789988837));
+pathTextBox.SetInitialValue(DBIO.ReadSettingString(ref DBIO.MainConnection, StringTable.GetString(-1789988813)));
+optionCheckBox.Checked = DBIO.ReadSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1789988859));
+var flags = DBIO.ReadSettingLong(ref DBIO.MainConnection, StringTable.GetString(-1789988837));
 // Each flag check box holds its bit mask in Tag, and the stored long is a bitwise OR of those
 // masks; any nonzero AND result counts as checked.
 firstFlagCheckBox.Checked = Convert.ToBoolean(flags & Convert.ToInt64(firstFlagCheckBox.Tag));
@@ -123,19 +123,19 @@ else {
 // Only a changed option is logged and written; the log entry carries the new and old values.
 if (savedOptionChecked != optionCheckBox.Checked) {
 new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789988760), optionCheckBox.Checked, savedOptionChecked));
-DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1789988859), optionCheckBox.Checked.ToString());
+DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988859), optionCheckBox.Checked.ToString());
 }
 if (savedFirstFlag != firstFlagCheckBox.Checked || savedSecondFlag != secondFlagCheckBox.Checked) {
 // Rebuilds the stored flags from the Tag masks of the checked boxes; with both checked the value
 // is the OR of both masks.
 var flags = (secondFlagCheckBox.Checked ? Convert.ToInt64(secondFlagCheckBox.Tag) : 0) | (firstFlagCheckBox.Checked ? Convert.ToInt64(firstFlagCheckBox.Tag) : 0);
-DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1789988837), flags.ToString());
+DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988837), flags.ToString());
 }
 // The path and count are written on every save, changed or not, followed by a timestamp formatted
 // by the stored pattern.
-DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1789988813), pathTextBox.Text);
-DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1789988652), countUpDown.Value.ToString());
-DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988813), pathTextBox.Text);
+DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988652), countUpDown.Value.ToString());
+DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 return true;
 }
 }
@@ -439,7 +439,7 @@ Id = Sentinels.GetUnsetValue();
 
 public DataRecord3 Load(long id) {
 Id = id;
-var row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399220), true);
+var row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399220), true);
 Label = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
 Version = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399848)), 0);
 IsActive = ValueConverter.ToBool(row.Get(StringTable.GetString(-1790366480)));
@@ -483,7 +483,7 @@ public bool Save(bool writeLog, bool force ) {
 // A record still holding the unset sentinel gets the next free id before it is written.
 if (Id == Sentinels.GetUnsetValue()) Id = NextId();
 var row = ToPropertyBag();
-var saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379731), row, force);
+var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), row, force);
 // The creation log is written only when the insert succeeded and logging was asked for.
 if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790366504) + DescribeChanges(true));
 return saved;
@@ -494,7 +494,7 @@ var changes = string.Empty;
 // The change text must be built before the update, because DescribeChanges reloads the stored row
 // to compare against.
 if (writeLog) changes = DescribeChanges(false);
-var count = (int)DBIO.UpdateRow(ref DBIO.Connection, StringTable.GetString(-1790379731), ToPropertyBag(), StringTable.GetString(-1790399220), force);
+var count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379731), ToPropertyBag(), StringTable.GetString(-1790399220), force);
 if (count > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790366597) + changes);
 return count;
 }
@@ -502,7 +502,7 @@ return count;
 public bool Lock(bool value) {
 // Captured before the change is applied so the log compares against the row as it was.
 string changes = DescribeChanges(false);
-var done = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790379731), Id, false, value);
+var done = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), Id, false, value);
 if (done) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Locked).UpdateNote(StringTable.GetString(-1790365798) + changes);
 return done;
 }
@@ -512,19 +512,19 @@ return DBIO.ReadField(ref connection, StringTable.GetString(-1790379731), id, St
 }
 
 public static string ReadLabelFor(long id) {
-return ReadLabel(ref ExtControls.DBIO.Connection, id);
+return ReadLabel(ref ExtControls.DBIO.MainConnection, id);
 }
 
 public static int CountRecords() {
-return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int CountArchived() {
-return (int)DBIO.CountArchivedRows(ref DBIO.Connection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.CountArchivedRows(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int NextId() {
-return (int)DBIO.NextRowId(ref DBIO.Connection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.NextRowId(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int CountAll() {
@@ -532,6 +532,6 @@ return CountMatching(string.Empty);
 }
 
 public static int CountMatching(string filter) {
-return (int)DBIO.CountRowsWhere(ref DBIO.Connection, StringTable.GetString(-1790379731), filter, true);
+return (int)DBIO.CountRowsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379731), filter, true);
 }
 }

@@ -71,7 +71,7 @@ public static class SnmpPoller {
 
   public static long GetResourceId( long workstationId ) {
     string query = string.Format( StringTable.GetString( -1789950358 ), 6L, workstationId );
-    return DBIO.uss( ref DBIO.upi, query, StringTable.GetString( -1790396116 ) );
+    return DBIO.GetLongScalar( ref DBIO.MainConnection, query, StringTable.GetString( -1790396116 ) );
   }
 
   public static void ComputeNextWindow( PageInfo item, out System.DateTime? next, out long interval, out DateTime windowEnd ) {
@@ -79,9 +79,9 @@ public static class SnmpPoller {
     // Settings are looked up from most to least specific: first this item within its parent, then
     // any item of the parent, then a generic row chosen by owner kind. Each fallback runs only
     // when the previous lookup returned nothing.
-    PropertyBag[] rows = DBIO.urv( ref DBIO.upi, string.Format( queryFormat, item.Id, item.ParentId ), false, false );
-    if( rows.Length == 0 ) rows = DBIO.urv( ref DBIO.upi, string.Format( queryFormat, 0, item.ParentId ), false, false );
-    if( rows.Length == 0 ) rows = DBIO.urv( ref DBIO.upi, string.Format( queryFormat, item.Owner == SettingKind.Resource ? 1 : 2, 0 ), false, false );
+    PropertyBag[] rows = DBIO.ReadRecords( ref DBIO.MainConnection, string.Format( queryFormat, item.Id, item.ParentId ), false, false );
+    if( rows.Length == 0 ) rows = DBIO.ReadRecords( ref DBIO.MainConnection, string.Format( queryFormat, 0, item.ParentId ), false, false );
+    if( rows.Length == 0 ) rows = DBIO.ReadRecords( ref DBIO.MainConnection, string.Format( queryFormat, item.Owner == SettingKind.Resource ? 1 : 2, 0 ), false, false );
 
     DateTime now = DateTime.Now;
 
@@ -156,7 +156,7 @@ public static class SnmpPoller {
     StoreResults( entries );
     // The chain recalculation uses only the first entry's Id. An empty batch stores nothing and
     // recalculates nothing.
-    if( entries.Count > 0 ) ContractRecalculator.RecalculateChain( ref DBIO.upi, entries[0].Id );
+    if( entries.Count > 0 ) ContractRecalculator.RecalculateChain( ref DBIO.MainConnection, entries[0].Id );
   }
 
   static void StoreResults( List<ChannelEntry> entries ) {
@@ -203,14 +203,14 @@ public static class SnmpPoller {
 
     // The current-value table holds one row per workstation and instance pair and is inserted or
     // updated in place.
-    if( DBIO.ura( ref DBIO.upi, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false ) == 0 ) DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790412057 ), sample, false );
-    else DBIO.uqn( ref DBIO.upi, StringTable.GetString( -1790412057 ), key, sample, false );
+    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), sample, false );
+    else DBIO.uqn( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), key, sample, false );
 
     // The history table is checked for a row at the current timestamp. Only in that case is the
     // timestamp added to the update key, so history keeps one row per moment.
-    if( DBIO.ura( ref DBIO.upi, StringTable.GetString( -1790425634 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString() + StringTable.GetString( -1790067897 ) + TemplateText.FormatDateTime( DateTime.Now, DBIO.upj ), false ) == 0 ) DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790425634 ), sample, false ); else {
+    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString() + StringTable.GetString( -1790067897 ) + TemplateText.FormatDateTime( DateTime.Now, DBIO.ProviderKind ), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), sample, false ); else {
       key.Set( StringTable.GetString( -1790366459 ), sample.Get( StringTable.GetString( -1790366459 ) ) );
-      DBIO.uqn( ref DBIO.upi, StringTable.GetString( -1790425634 ), key, sample, false );
+      DBIO.uqn( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), key, sample, false );
     }
   }
 
@@ -225,7 +225,7 @@ public static class SnmpPoller {
     // Readings strictly between 5 and 90 are normal and never trigger action or mail.
     if( state > 5d && state < 90d ) return;
 
-    PropertyBag row = DBIO.ute( ref DBIO.upi, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false );
+    PropertyBag row = DBIO.ute( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false );
     // Without a real previous value there is no transition to detect.
     if( !row.ContainsKey( StringTable.GetString( -1789943092 ) ) || ValueConverter.ToInt64( row.Get( StringTable.GetString( -1789943092 ) ), 0L ) == Sentinels.GetUnsetValue() ) return;
 
@@ -254,11 +254,11 @@ public static class SnmpPoller {
     if( !( previousState > 5d && state <= 5d ) && !( previousState > 0d && state == 0d ) ) {
       if( !( previousState < 10d && state > 90d ) ) return;
 
-      deviceId = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790386162 ), StringTable.GetString( -1790399220 ) );
+      deviceId = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790386162 ), StringTable.GetString( -1790399220 ) );
       if( deviceId != 0 ) {
-        deviceName = DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) );
-        locationId = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790379565 ), StringTable.GetString( -1790399220 ) );
-        if( locationId != 0 ) locationOwner = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790379577 ), locationId, StringTable.GetString( -1790407846 ), StringTable.GetString( -1790399220 ) );
+        deviceName = DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) );
+        locationId = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790379565 ), StringTable.GetString( -1790399220 ) );
+        if( locationId != 0 ) locationOwner = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790379577 ), locationId, StringTable.GetString( -1790407846 ), StringTable.GetString( -1790399220 ) );
       } else {
         deviceName = StringTable.GetString( -1790018647 );
         error = StringTable.GetString( -1789951059 );
@@ -267,30 +267,30 @@ public static class SnmpPoller {
       // Each lookup step runs only while error is empty. The first failure is kept, and later
       // steps are skipped.
       if( error == string.Empty ) {
-        serviceId = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790399010 ), StringTable.GetString( -1790399220 ) );
+        serviceId = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790399010 ), StringTable.GetString( -1790399220 ) );
         if( serviceId == 0 ) error = StringTable.GetString( -1789951186 );
       }
 
       if( error == string.Empty ) {
-        instanceKind = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790410083 ), instanceId, StringTable.GetString( -1790394819 ), StringTable.GetString( -1790399220 ) );
+        instanceKind = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790410083 ), instanceId, StringTable.GetString( -1790394819 ), StringTable.GetString( -1790399220 ) );
         if( instanceKind == 0 ) error = StringTable.GetString( -1789951147 );
       }
 
       if( error == string.Empty ) {
         resolvedId = IdResolver.ResolveId( deviceId );
         if( resolvedId != 0 ) {
-          resolvedName = DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790345471 ), StringTable.GetString( -1790399220 ) );
-          resolvedOwner = DBIO.usc( ref DBIO.upi, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790407846 ), StringTable.GetString( -1790399220 ) );
+          resolvedName = DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790345471 ), StringTable.GetString( -1790399220 ) );
+          resolvedOwner = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790407846 ), StringTable.GetString( -1790399220 ) );
         } else error = StringTable.GetString( -1789951240 );
       }
 
       if( error == string.Empty ) {
-        candidates = DBIO.urk( ref DBIO.upi, StringTable.GetString( -1790425168 ) + serviceId.ToString() + StringTable.GetString( -1790263754 ) + instanceKind.ToString(), StringTable.GetString( -1790398552 ), true );
+        candidates = DBIO.ReadLongValues( ref DBIO.MainConnection, StringTable.GetString( -1790425168 ) + serviceId.ToString() + StringTable.GetString( -1790263754 ) + instanceKind.ToString(), StringTable.GetString( -1790398552 ), true );
         if( candidates.Length == 0 ) error = StringTable.GetString( -1789951373 );
       }
 
       if( error == string.Empty ) {
-        mapping = DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790400947 ), serviceId, StringTable.GetString( -1790394537 ), StringTable.GetString( -1790399220 ) );
+        mapping = DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790400947 ), serviceId, StringTable.GetString( -1790394537 ), StringTable.GetString( -1790399220 ) );
         // The mapping has the form "kind:id;kind:id". The first pair whose kind matches
         // instanceKind gives the preferred id. Malformed or non-numeric pairs are ignored.
         foreach( string pair in mapping.Split( new char[] { ';' } ) ) {
@@ -317,10 +317,10 @@ public static class SnmpPoller {
         for( int i = 0; i < candidates.Length; i++ ) {
           // A candidate with a zero limit is skipped. If none has room, candidates[0] is used with
           // a warning attached.
-          long limit = DBIO.uss( ref DBIO.upi, StringTable.GetString( -1789948534 ) + candidates[i].ToString() + StringTable.GetString( -1789941809 ) + resolvedId.ToString(), StringTable.GetString( -1790426014 ) );
+          long limit = DBIO.GetLongScalar( ref DBIO.MainConnection, StringTable.GetString( -1789948534 ) + candidates[i].ToString() + StringTable.GetString( -1789941809 ) + resolvedId.ToString(), StringTable.GetString( -1790426014 ) );
           if( limit == 0 ) continue;
 
-          long used = DBIO.uss( ref DBIO.upi, StringTable.GetString( -1789948476 ) + resolvedId.ToString() + StringTable.GetString( -1790423778 ) + candidates[i].ToString() + StringTable.GetString( -1789948647 ), StringTable.GetString( -1789948552 ) );
+          long used = DBIO.GetLongScalar( ref DBIO.MainConnection, StringTable.GetString( -1789948476 ) + resolvedId.ToString() + StringTable.GetString( -1790423778 ) + candidates[i].ToString() + StringTable.GetString( -1789948647 ), StringTable.GetString( -1789948552 ) );
           if( limit > used ) selectedId = candidates[i];
         }
 
@@ -331,23 +331,23 @@ public static class SnmpPoller {
       }
 
       if( error == string.Empty ) {
-        if( selectedId != 0 ) selectedName = DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790402103 ), selectedId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) ); else error = StringTable.GetString( -1789948127 );
+        if( selectedId != 0 ) selectedName = DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790402103 ), selectedId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) ); else error = StringTable.GetString( -1789948127 );
       }
 
       // The sequence is computed even on error. It is used only when a booking row is written.
-      long sequence = DBIO.ust( ref DBIO.upi, StringTable.GetString( -1790379876 ), StringTable.GetString( -1790399220 ), StringTable.GetString( -1790331233 ) + deviceId.ToString() + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.upj ), StringTable.GetString( -1790370001 ) );
+      long sequence = DBIO.GetLongScalarFiltered( ref DBIO.MainConnection, StringTable.GetString( -1790379876 ), StringTable.GetString( -1790399220 ), StringTable.GetString( -1790331233 ) + deviceId.ToString() + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.ProviderKind ), StringTable.GetString( -1790370001 ) );
 
       if( IsAlertingEnabled() && error == string.Empty ) {
-        System.DateTime? lastSample = DBIO.usv( ref DBIO.upi, string.Format( StringTable.GetString( -1789948088 ), workstationId, instanceId ), StringTable.GetString( -1790366459 ) );
+        System.DateTime? lastSample = DBIO.usv( ref DBIO.MainConnection, string.Format( StringTable.GetString( -1789948088 ), workstationId, instanceId ), StringTable.GetString( -1790366459 ) );
         // If an identical booking already exists between the last sample date and today, creating
         // a duplicate is blocked by setting error.
-        if( lastSample.HasValue && DBIO.ura( ref DBIO.upi, StringTable.GetString( -1790385636 ), StringTable.GetString( -1790422913 ) + selectedId.ToString() + StringTable.GetString( -1790341680 ) + TemplateText.FormatDateOnly( lastSample.Value, DBIO.upj ) + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.upj ) + StringTable.GetString( -1790426480 ) + resolvedId.ToString() + StringTable.GetString( -1790426164 ) + deviceId.ToString() + StringTable.GetString( -1790302472 ) + 12L.ToString(), false ) > 0 ) error = StringTable.GetString( -1789948178 );
+        if( lastSample.HasValue && DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), StringTable.GetString( -1790422913 ) + selectedId.ToString() + StringTable.GetString( -1790341680 ) + TemplateText.FormatDateOnly( lastSample.Value, DBIO.ProviderKind ) + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.ProviderKind ) + StringTable.GetString( -1790426480 ) + resolvedId.ToString() + StringTable.GetString( -1790426164 ) + deviceId.ToString() + StringTable.GetString( -1790302472 ) + 12L.ToString(), false ) > 0 ) error = StringTable.GetString( -1789948178 );
       }
 
       row = new PropertyBag();
 
       if( IsAlertingEnabled() && error == string.Empty ) {
-        row.Set( StringTable.GetString( -1790399220 ), DBIO.utg( ref DBIO.upi, StringTable.GetString( -1790385636 ), StringTable.GetString( -1790399220 ), string.Empty ) );
+        row.Set( StringTable.GetString( -1790399220 ), DBIO.ComputeMoveStep( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), StringTable.GetString( -1790399220 ), string.Empty ) );
         row.Set( StringTable.GetString( -1790399010 ), selectedId );
         row.Set( StringTable.GetString( -1790379590 ), DateTime.Today );
         row.Set( StringTable.GetString( -1790425997 ), resolvedId );
@@ -365,9 +365,9 @@ public static class SnmpPoller {
         // Only after a successful insert are the counter adjusted by -1 and the contract
         // recalculated, and only then is created set, which selects the success log entry and mail
         // text.
-        if( DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790385636 ), row, true ) ) {
+        if( DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), row, true ) ) {
           SequenceCounter.UpsertCounter( selectedId, resolvedId, -1L );
-          ContractRecalculator.RecalculateById( ref DBIO.upi, ValueConverter.ToInt64( row.Get( StringTable.GetString( -1790399220 ) ), 0L ) );
+          ContractRecalculator.RecalculateById( ref DBIO.MainConnection, ValueConverter.ToInt64( row.Get( StringTable.GetString( -1790399220 ) ), 0L ) );
           created = true;
         } else error = StringTable.GetString( -1789949450 );
       }
@@ -376,22 +376,22 @@ public static class SnmpPoller {
       // the result is the same as &&.
       if( IsLoggingEnabled() & created ) {
         row.Clear();
-        row.Set( StringTable.GetString( -1790399220 ), DBIO.utg( ref DBIO.upi, StringTable.GetString( -1790367319 ), StringTable.GetString( -1790399220 ), string.Empty ) );
+        row.Set( StringTable.GetString( -1790399220 ), DBIO.ComputeMoveStep( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), StringTable.GetString( -1790399220 ), string.Empty ) );
         row.Set( StringTable.GetString( -1790366459 ), DateTime.Now );
         row.Set( StringTable.GetString( -1790367351 ), 38 );
         row.Set( StringTable.GetString( -1790367336 ), 1 );
         row.Set( StringTable.GetString( -1790367251 ), Environment.MachineName );
         row.Set( StringTable.GetString( -1790397200 ), StringTable.GetString( -1789949639 ) + DateTime.Today.ToString( StringTable.GetString( -1790341502 ) ) + StringTable.GetString( -1789949042 ) + selectedName + StringTable.GetString( -1789948945 ) + resolvedName + StringTable.GetString( -1789948972 ) + deviceName + StringTable.GetString( -1789949177 ) );
-        DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790367319 ), row, true );
+        DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
       } else if( IsLoggingEnabled() && IsAlertingEnabled() && error != string.Empty ) {
         row.Clear();
-        row.Set( StringTable.GetString( -1790399220 ), DBIO.utg( ref DBIO.upi, StringTable.GetString( -1790367319 ), StringTable.GetString( -1790399220 ), string.Empty ) );
+        row.Set( StringTable.GetString( -1790399220 ), DBIO.ComputeMoveStep( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), StringTable.GetString( -1790399220 ), string.Empty ) );
         row.Set( StringTable.GetString( -1790366459 ), DateTime.Now );
         row.Set( StringTable.GetString( -1790367351 ), 38 );
         row.Set( StringTable.GetString( -1790367336 ), 9 );
         row.Set( StringTable.GetString( -1790367251 ), Environment.MachineName );
         row.Set( StringTable.GetString( -1790397200 ), StringTable.GetString( -1789949278 ) + error + StringTable.GetString( -1789946467 ) + DateTime.Today.ToString( StringTable.GetString( -1790341502 ) ) + StringTable.GetString( -1789949042 ) + selectedName + StringTable.GetString( -1789948945 ) + resolvedName + StringTable.GetString( -1789948972 ) + deviceName + StringTable.GetString( -1789946548 ) );
-        DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790367319 ), row, true );
+        DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
       }
     }
 
@@ -403,10 +403,10 @@ public static class SnmpPoller {
 
     values.Put( StringTable.GetString( -1789946705 ), state );
     values.Put( StringTable.GetString( -1789946750 ), previousState );
-    values.Put( StringTable.GetString( -1789946726 ), DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790322779 ), StringTable.GetString( -1790399220 ) ) );
-    values.Put( StringTable.GetString( -1789946646 ), DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790397200 ), StringTable.GetString( -1790399220 ) ) );
-    values.Put( StringTable.GetString( -1789946683 ), DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790410083 ), instanceId, StringTable.GetString( -1790399734 ), StringTable.GetString( -1790399220 ) ) );
-    if( deviceId != 0 ) values.Put( StringTable.GetString( -1789946665 ), DBIO.usi( ref DBIO.upi, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) ) ); else values.Put( StringTable.GetString( -1789946665 ), StringTable.GetString( -1789946839 ) );
+    values.Put( StringTable.GetString( -1789946726 ), DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790322779 ), StringTable.GetString( -1790399220 ) ) );
+    values.Put( StringTable.GetString( -1789946646 ), DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790386122 ), workstationId, StringTable.GetString( -1790397200 ), StringTable.GetString( -1790399220 ) ) );
+    values.Put( StringTable.GetString( -1789946683 ), DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790410083 ), instanceId, StringTable.GetString( -1790399734 ), StringTable.GetString( -1790399220 ) ) );
+    if( deviceId != 0 ) values.Put( StringTable.GetString( -1789946665 ), DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790386080 ), deviceId, StringTable.GetString( -1790395236 ), StringTable.GetString( -1790399220 ) ) ); else values.Put( StringTable.GetString( -1789946665 ), StringTable.GetString( -1789946839 ) );
 
     // Exactly 0 and values above 0 but below 5 send kind 1 mails. A value of exactly 5 sends no
     // mail, even though it can pass the transition test.
@@ -436,7 +436,7 @@ public static class SnmpPoller {
     worker.ItemId = itemId;
     worker.ItemKind = itemKind;
     worker.Session = new ServerConfig();
-    worker.Session.LoadFromConnection( ref DBIO.upi );
+    worker.Session.LoadFromConnection( ref DBIO.MainConnection );
     worker.Title = ExpandTemplate( title, values );
     // The fixed suffix is added after expansion, so placeholders in it are not replaced.
     worker.Body = ExpandTemplate( body, values ) + StringTable.GetString( -1789944702 );
@@ -448,7 +448,7 @@ public static class SnmpPoller {
   static void LogSentMail( long itemId, long itemKind, long revision, string alias, string schema, string title, string body ) {
     PropertyBag entry = new PropertyBag();
     // The new id is the current maximum plus one, read just before the insert.
-    long lastId = DBIO.uth( ref DBIO.upi, StringTable.GetString( -1790365996 ), StringTable.GetString( -1790399220 ), string.Empty );
+    long lastId = DBIO.GetNextOrderValue( ref DBIO.MainConnection, StringTable.GetString( -1790365996 ), StringTable.GetString( -1790399220 ), string.Empty );
 
     entry.Set( StringTable.GetString( -1790399220 ), lastId + 1 );
     entry.Set( StringTable.GetString( -1790366459 ), DateTime.Now );
@@ -459,7 +459,7 @@ public static class SnmpPoller {
     entry.Set( StringTable.GetString( -1790366151 ), schema );
     entry.Set( StringTable.GetString( -1790366183 ), title );
     entry.Set( StringTable.GetString( -1790366100 ), body );
-    DBIO.uqk( ref DBIO.upi, StringTable.GetString( -1790365996 ), entry, false );
+    DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790365996 ), entry, false );
   }
 
   static string ExpandTemplate( string template, PropertyBag values ) {
@@ -598,9 +598,9 @@ public static class SnmpPoller {
     items.Clear();
 
     string query;
-    if( DatabaseHelper.GetProvider( ref DBIO.upi ) == DatabaseKind.PostgreSql ) query = StringTable.GetString( -1789943986 ); else query = StringTable.GetString( -1789945648 );
+    if( DatabaseHelper.GetProvider( ref DBIO.MainConnection ) == DatabaseKind.PostgreSql ) query = StringTable.GetString( -1789943986 ); else query = StringTable.GetString( -1789945648 );
 
-    PropertyBag[] rows = DBIO.urv( ref DBIO.upi, query, true, false );
+    PropertyBag[] rows = DBIO.ReadRecords( ref DBIO.MainConnection, query, true, false );
 
     foreach( PropertyBag row in rows ) {
       items.Add( new PageInfo() {
@@ -636,12 +636,12 @@ public static class SnmpPoller {
 
     // The log level and log path are read only while SettingsLoaded is false.
     if( !SettingsLoaded ) {
-      AppLog.SetLogLevel( (LogLevel) DBIO.utu( ref DBIO.upi, StringTable.GetString( -1789988837 ) ) );
-      AppLog.SetLogFilePath( DBIO.uts( ref DBIO.upi, StringTable.GetString( -1789988813 ) ) );
+      AppLog.SetLogLevel( (LogLevel) DBIO.utu( ref DBIO.MainConnection, StringTable.GetString( -1789988837 ) ) );
+      AppLog.SetLogFilePath( DBIO.uts( ref DBIO.MainConnection, StringTable.GetString( -1789988813 ) ) );
     }
 
     if( !PoolSizeLoaded ) {
-      PoolSize = DBIO.utu( ref DBIO.upi, StringTable.GetString( -1789988652 ) );
+      PoolSize = DBIO.utu( ref DBIO.MainConnection, StringTable.GetString( -1789988652 ) );
       // A stored pool size of 0 falls back to 5 workers. The queue is resized only when the size
       // differs from the current one.
       if( PoolSize == 0 ) PoolSize = 5;
@@ -672,7 +672,7 @@ public static class SnmpPoller {
   }
 
   static bool HasSettingChanged( System.DateTime since, string name ) {
-    return DBIO.ura( ref DBIO.upi, StringTable.GetString( -1790401943 ), StringTable.GetString( -1790025159 ) + TemplateText.FormatDateTime( since, DBIO.upj ) + StringTable.GetString( -1790025208 ) + name + StringTable.GetString( -1790397752 ), true ) > 0;
+    return DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790401943 ), StringTable.GetString( -1790025159 ) + TemplateText.FormatDateTime( since, DBIO.ProviderKind ) + StringTable.GetString( -1790025208 ) + name + StringTable.GetString( -1790397752 ), true ) > 0;
   }
 
   static DateTime lastSettingsCheck = new DateTime( 2000, 1, 1 );
@@ -682,9 +682,9 @@ public static class SnmpPoller {
     // in 2000 forces a load on the first call.
     if ( !HasSettingChanged( lastSettingsCheck, StringTable.GetString( -1789926024 ) ) ) return;
 
-    SetMonitoringEnabled( DBIO.utv( ref DBIO.upi, StringTable.GetString( -1789987784 ) ) );
-    SetAlertingEnabled( DBIO.utv( ref DBIO.upi, StringTable.GetString( -1789988859 ) ) );
-    SetLoggingEnabled( DBIO.utv( ref DBIO.upi, StringTable.GetString( -1790404032 ) ) );
+    SetMonitoringEnabled( DBIO.TableExists( ref DBIO.MainConnection, StringTable.GetString( -1789987784 ) ) );
+    SetAlertingEnabled( DBIO.TableExists( ref DBIO.MainConnection, StringTable.GetString( -1789988859 ) ) );
+    SetLoggingEnabled( DBIO.TableExists( ref DBIO.MainConnection, StringTable.GetString( -1790404032 ) ) );
 
     // The check time is advanced only after a successful reload, so a change is never missed
     // between checks.

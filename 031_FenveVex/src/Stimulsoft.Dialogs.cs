@@ -9,7 +9,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 		copyMode = ValueConverter.ToBool(Settings.TryGet(StringTable.GetString(-1790379545)));
 		repairId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790383160)), 0x0);
 		ItemSelector.TableName(FilterBuilder.ApplyFilter(ItemSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-		ItemSelector.Reload(ref ExtControls.DBIO.upi);
+		ItemSelector.Reload(ref ExtControls.DBIO.MainConnection);
 		// Copy mode is titled like a new entry because LoadData clears operationId once the source
 		// is loaded.
 		if (operationId == 0x0 || copyMode) Text = StringTable.GetString(-1790285447); else Text = StringTable.GetString(-1790285640);
@@ -27,7 +27,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 		} else {
 			operation.LoadById(operationId);
 			DatePicker.Value = operation.Date;
-			ItemSelector.LoadSelection(ref ExtControls.DBIO.upi, StringTable.GetString(-1790385636), operationId);
+			ItemSelector.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), operationId);
 			NoteBox.ltg(operation.Comment);
 			// Clearing the id after loading makes saving create a new operation from the copied
 			// values.
@@ -42,7 +42,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 	void OkButton_Click(object e, EventArgs f) {
 		if (!MovementReports.IsOpen(-0x5) || !OkButton.Enabled) return;
 		if (!ItemSelector.Validate()) return;
-		if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.upi, repairId, DatePicker.Value, 0xe, operationId, true)) return;
+		if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, DatePicker.Value, 0xe, operationId, true)) return;
 		long status = LedgerEntry2.GetStatus(repairId);
 		operation.RepairId = repairId;
 		operation.FromObjectId = ItemSelector.GetSelectedId();
@@ -50,7 +50,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 		operation.EmployeeId = status;
 		operation.Date = DatePicker.Value;
 		// The reference is looked up for the day before the write-off date.
-		operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.upi, repairId, operation.Date.AddDays(-0x1));
+		operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, repairId, operation.Date.AddDays(-0x1));
 		operation.Comment = NoteBox.Text;
 		operation.Cost = operation.CalculateRemainingPercent();
 		// Zero id means insert as a new store-to-write-off of one piece; otherwise the existing
@@ -71,9 +71,9 @@ public sealed class ItemEditForm2 : PersistentForm {
 		SequenceCounter.UpsertCounter(status, ItemSelector.GetSelectedId(), -0x1);
 		// Names, snapshot and ledger are refreshed after the operation and counters are written,
 		// so they read the saved state.
-		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, operation.Id);
-		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, repairId);
-		Ledger.ProcessSlot(ref ExtControls.DBIO.upi, repairId);
+		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+		Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
 		DialogResult = DialogResult.OK;
 		Close();
 	} // void OkButton_Click(object, EventArgs)
@@ -234,7 +234,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 	}	// void InitializeComponent()
 public ItemEditForm2() : base() {
 	InitializeComponent();
-	AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+	AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 }	// ItemEditForm2()
 long operationId;
 long repairId;

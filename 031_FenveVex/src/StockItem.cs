@@ -63,7 +63,7 @@ internal sealed class StockItem
         // Load takes its field values from the returned record; LoadFromRecord then sets Id again
         // from the record's id column, so the id passed here stands only if the record carries
         // none.
-        PropertyBag record = DBIO.SelectSingle(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(IdFieldKey), true);
+        PropertyBag record = DBIO.SelectSingle(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(IdFieldKey), true);
         Id = id;
 
         this.LoadFromRecord(record);
@@ -160,7 +160,7 @@ internal sealed class StockItem
     public bool Save()
     {
         PropertyBag record = ToRecord();
-        bool success = DBIO.Insert(ref DBIO.Connection, StringTable.GetString(TableKey), record, true);
+        bool success = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(TableKey), record, true);
         // The audit entry is written only after a successful insert, so a failed insert leaves no
         // log line.
         if (success) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790368969) + BuildChangeSummary(true));
@@ -184,14 +184,14 @@ internal sealed class StockItem
         // The summary is built before the delete for the same reason: afterwards the stored row is
         // gone and the comparison would have nothing to show.
         string diff = BuildChangeSummary(false);
-        int index = (int)DBIO.Delete(ref DBIO.Connection, StringTable.GetString(TableKey), ToRecord(), StringTable.GetString(IdFieldKey), true);
+        int index = (int)DBIO.Delete(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), StringTable.GetString(IdFieldKey), true);
         // Dependent records are synced and the log entry is added only when at least one row was
         // deleted; a result of 0 changes nothing beyond the delete call itself.
         if (index > 0)
         {
             // Invoice.FindItemIds runs after the row is gone, so it finds whatever still refers to
             // this Id.
-            DataSyncHelper.SyncRecords(ref DBIO.Connection, Invoice.FindItemIds(Id));
+            DataSyncHelper.SyncRecords(ref DBIO.MainConnection, Invoice.FindItemIds(Id));
             if (addLog) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790369043) + diff);
         }
         return index;
@@ -202,7 +202,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemActive(long id)
     {
-        return DBIO.ReadBool(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(ActiveFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ActiveFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -210,7 +210,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemLocked(long id)
     {
-        return DBIO.ReadBool(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(LockedFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(LockedFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -218,7 +218,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemTaxable(long id)
     {
-        return DBIO.ReadBool(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(TaxableFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(TaxableFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -226,7 +226,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemReserved(long id)
     {
-        return DBIO.ReadBool(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(ReservedFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ReservedFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -236,7 +236,7 @@ internal sealed class StockItem
     /// <returns></returns>
     public static long GetQuantityById(long id)
     {
-        return DBIO.ReadLong(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(QuantityFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(QuantityFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -246,7 +246,7 @@ internal sealed class StockItem
     /// <returns></returns>
     public static string GetCodeById(long id)
     {
-        return DBIO.ReadString(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(CodeFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(CodeFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -255,7 +255,7 @@ internal sealed class StockItem
     /// </summary>
     public static string GetNoteById(long id)
     {
-        return DBIO.ReadString(ref DBIO.Connection, StringTable.GetString(TableKey), id, StringTable.GetString(NoteFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(NoteFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -275,6 +275,6 @@ internal sealed class StockItem
     public static int CountMatching(string filter)
     {
         // The row count is cast to int, so a count above int.MaxValue would not fit.
-        return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(TableKey), filter, true);
+        return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), filter, true);
     } //End method
 } //End class

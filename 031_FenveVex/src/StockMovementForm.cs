@@ -109,7 +109,7 @@ public sealed class StockMovementForm : PersistentForm
     public StockMovementForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
     /// <summary>
     /// Appends one line of the timing report: total elapsed ms, then ms since the previous step,
@@ -149,7 +149,7 @@ public sealed class StockMovementForm : PersistentForm
     {
         if (timingEnabled)
             LogTiming(StringTable.GetString(-1790300630));
-        canRevert = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790404695));
+        canRevert = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
         // Without this permission the three info columns and the max value column stay hidden.
         // LoadRows later sets the info columns' visibility again from their content.
         if (!canRevert)
@@ -169,10 +169,10 @@ public sealed class StockMovementForm : PersistentForm
         long location = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790398552)), 0L);
         // A storage id of 0 leaves out the location part of the equipment filter, so all equipment
         // is offered.
-        equipmentCombo.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790301950) + (location == 0L ? string.Empty : StringTable.GetString(-1790302161) + location.ToString()) + StringTable.GetString(-1790302188), StringTable.GetString(-1790301293), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+        equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790301950) + (location == 0L ? string.Empty : StringTable.GetString(-1790302161) + location.ToString()) + StringTable.GetString(-1790302188), StringTable.GetString(-1790301293), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
         if (timingEnabled)
             LogTiming(StringTable.GetString(-1790301191));
-        showPendingCheck.Checked = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790301386));
+        showPendingCheck.Checked = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790301386));
         if (timingEnabled)
             LogTiming(StringTable.GetString(-1790301421));
         // Saving stays disabled while the period is not open. SaveButton_Click checks this again,
@@ -236,7 +236,7 @@ public sealed class StockMovementForm : PersistentForm
             if (goodOutRowId == 0L)
                 continue;
             long id = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790301593)].Value, 0L);
-            if (MovementReports.ValidateDigitCode(ref ExtControls.DBIO.upi, goodOutRowId, datePicker.Value, 12L, id, false))
+            if (MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, goodOutRowId, datePicker.Value, 12L, id, false))
                 continue;
             valid = false;
             row.DefaultCellStyle.BackColor = Palette.ErrorTint;
@@ -286,7 +286,7 @@ public sealed class StockMovementForm : PersistentForm
         DateTime nextInvoice;
         // A result of 1 or 2 means an invoice sits next to the chosen date. The message is shown
         // and nothing is saved.
-        int adjacent = InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.upi, equipmentCombo.GetSelectedKey(), datePicker.Value, out previousInvoice, out nextInvoice);
+        int adjacent = InvoiceRecord.FindAdjacent(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey(), datePicker.Value, out previousInvoice, out nextInvoice);
         if (adjacent == 1)
         {
             MessageService.ShowInformation(StringTable.GetString(-1790298212) + previousInvoice.ToString(StringTable.GetString(-1790341502)));
@@ -332,13 +332,13 @@ public sealed class StockMovementForm : PersistentForm
                         {
                             operation.ToObjectId = equipmentCombo.GetSelectedKey();
                             operation.Date = datePicker.Value;
-                            operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.upi, operation.ToObjectId, operation.Date);
+                            operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
                             operation.Type = OperationType.StoreToEquipment;
                             operation.RepairId = goodOutRowId;
                             operation.EmployeeId = LedgerEntry2.GetStatus(goodOutRowId);
                             // ExternalId is one more than the last id before this date for the
                             // same row.
-                            operation.ExternalId = MovementReports.GetLastIdBefore(ref ExtControls.DBIO.upi, datePicker.Value, goodOutRowId) + 1L;
+                            operation.ExternalId = MovementReports.GetLastIdBefore(ref ExtControls.DBIO.MainConnection, datePicker.Value, goodOutRowId) + 1L;
                             operation.FromObjectId = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379638)].Value, 0L);
                             operation.Comment = ValueConverter.ToStringOrEmpty(row.Cells[StringTable.GetString(-1790397200)].Value);
                             operation.Cost = operation.CalculateRemainingPercent();
@@ -347,7 +347,7 @@ public sealed class StockMovementForm : PersistentForm
                             operation.TryCreate();
                             // Takes one piece off the counter for this employee and unit.
                             SequenceCounter.UpsertCounter(operation.EmployeeId, ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379638)].Value, 0L), -1L);
-                            MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, operation.Id);
+                            MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
                         }
                         else
                         {
@@ -355,15 +355,15 @@ public sealed class StockMovementForm : PersistentForm
                             if (batch == 0L)
                                 SequenceCounter.UpsertCounter(ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790398552)].Value, 0L), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379638)].Value, 0L), 1L);
                             StockOperation existing = new StockOperation().LoadById(recordId);
-                            existing.Store(ref ExtControls.DBIO.upi, false, false);
+                            existing.Store(ref ExtControls.DBIO.MainConnection, false, false);
                         }
                         // These refreshes run for both branches, after the operation has been
                         // written.
-                        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, goodOutRowId);
-                        Ledger.ProcessSlot(ref ExtControls.DBIO.upi, goodOutRowId);
-                        DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.upi, LedgerEntry2.GetStatus(goodOutRowId));
-                        ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.upi, LedgerEntry2.GetStatus(goodOutRowId));
-                        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.upi, equipmentCombo.GetSelectedKey());
+                        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, goodOutRowId);
+                        Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, goodOutRowId);
+                        DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, LedgerEntry2.GetStatus(goodOutRowId));
+                        ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, LedgerEntry2.GetStatus(goodOutRowId));
+                        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
                     }
                     else
                     {
@@ -379,15 +379,15 @@ public sealed class StockMovementForm : PersistentForm
                             // moves by the difference.
                             if (ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790303755)].Value, 0L) == 0L)
                             {
-                                operation.Store(ref ExtControls.DBIO.upi, false, false);
+                                operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
                                 // The counter moves by the loaded count minus the new count. For
                                 // example, 5 loaded and 2 now moves it by 3; 2 loaded and 5 now
                                 // moves it by -3.
                                 SequenceCounter.UpsertCounter(storageId, unitId, ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790299846)].Value, 0L) - ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790303755)].Value, 0L));
-                                DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.upi, storageId);
-                                ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.upi, storageId);
-                                Ledger.ProcessRows(ref ExtControls.DBIO.upi, storageId);
-                                MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.upi, equipmentCombo.GetSelectedKey());
+                                DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, storageId);
+                                ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, storageId);
+                                Ledger.ProcessRows(ref ExtControls.DBIO.MainConnection, storageId);
+                                MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
                             }
                             else
                             {
@@ -395,7 +395,7 @@ public sealed class StockMovementForm : PersistentForm
                                 updated.Id = recordId;
                                 updated.ToObjectId = equipmentCombo.GetSelectedKey();
                                 updated.Date = datePicker.Value;
-                                updated.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.upi, updated.ToObjectId, updated.Date);
+                                updated.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, updated.ToObjectId, updated.Date);
                                 updated.EmployeeId = storageId;
                                 updated.Type = OperationType.StoreToEquipment;
                                 updated.RepairId = 0L;
@@ -415,17 +415,17 @@ public sealed class StockMovementForm : PersistentForm
                                     updated.Save();
                                 }
                                 SequenceCounter.UpsertCounter(storageId, unitId, ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790299846)].Value, 0L) - ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790303755)].Value, 0L));
-                                DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.upi, storageId);
-                                ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.upi, storageId);
-                                Ledger.ProcessRows(ref ExtControls.DBIO.upi, storageId);
-                                MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.upi, equipmentCombo.GetSelectedKey());
+                                DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, storageId);
+                                ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, storageId);
+                                Ledger.ProcessRows(ref ExtControls.DBIO.MainConnection, storageId);
+                                MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
                             }
                         }
                     }
                 }
             }
             // Runs once for the equipment after all rows, including when no row changed.
-            MovementReports.RecalculateMovements(ref ExtControls.DBIO.upi, equipmentCombo.GetSelectedKey());
+            MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -448,7 +448,7 @@ public sealed class StockMovementForm : PersistentForm
         {
             // The equipment list is reloaded for the new date before the rows, because LoadRows
             // reads the selected key.
-            equipmentCombo.Reload(StringTable.GetString(-1790300001) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj));
+            equipmentCombo.Reload(StringTable.GetString(-1790300001) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind));
             LoadRows();
             previousDate = datePicker.Value;
         }
@@ -487,28 +487,28 @@ public sealed class StockMovementForm : PersistentForm
         bool hasInfo2 = false;
         bool hasInfo3 = false;
         bool anyAvailable = false;
-        bool canChangeAll = ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790407873), AppSettings2.AppContext.oyv, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+        bool canChangeAll = ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), AppSettings2.AppContext.oyv, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
         long[] blockedStorages = new long[0];
         // Users without the change-all permission get the list of storages they may change. Rows
         // outside it are skipped when empty, and their buttons are drawn as disabled.
         if (!canChangeAll)
-            blockedStorages = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790299243) + AppSettings2.AppContext.oyv.ToString(), StringTable.GetString(-1790399220), true);
+            blockedStorages = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790299243) + AppSettings2.AppContext.oyv.ToString(), StringTable.GetString(-1790399220), true);
         string condition;
         // The date condition's SQL text depends on the database kind.
-        if (ExtControls.DBIO.upj == DatabaseKind.Access)
-            condition = StringTable.GetString(-1790299367) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790296588);
-        else if (ExtControls.DBIO.upj == DatabaseKind.PostgreSql)
-            condition = StringTable.GetString(-1790296775) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790296094);
+        if (ExtControls.DBIO.ProviderKind == DatabaseKind.Access)
+            condition = StringTable.GetString(-1790299367) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790296588);
+        else if (ExtControls.DBIO.ProviderKind == DatabaseKind.PostgreSql)
+            condition = StringTable.GetString(-1790296775) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790296094);
         else
-            condition = StringTable.GetString(-1790296280) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790297713);
-        System.Data.Common.DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790297635) + condition
-            + StringTable.GetString(-1790297764) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790297260) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790311272) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790310755) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790312085) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790311479) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj)
-            + StringTable.GetString(-1790311895), ref ExtControls.DBIO.upi, true);
+            condition = StringTable.GetString(-1790296280) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790297713);
+        System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790297635) + condition
+            + StringTable.GetString(-1790297764) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790297260) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790311272) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790310755) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790312085) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790311479) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind)
+            + StringTable.GetString(-1790311895), ref ExtControls.DBIO.MainConnection, true);
         System.Data.Common.DbDataReader reader;
         try
         {
@@ -516,7 +516,7 @@ public sealed class StockMovementForm : PersistentForm
         }
         catch (Exception ex)
         {
-            ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
             return;
         }
         if (timingEnabled)
@@ -726,7 +726,7 @@ public sealed class StockMovementForm : PersistentForm
     public long RegisterMovement(long storageId, long equipmentId)
     {
         string batchPrefix = StringTable.GetString(-1790308527);
-        long duration = DbRecord.GetDurationById(ref ExtControls.DBIO.upi, storageId);
+        long duration = DbRecord.GetDurationById(ref ExtControls.DBIO.MainConnection, storageId);
         string batchFilter = batchPrefix + duration.ToString();
         long quantity = Invoice.LoadQuantity(equipmentId);
         RelationRecord.RelationKey key;
@@ -736,7 +736,7 @@ public sealed class StockMovementForm : PersistentForm
         long sortOrder = RelationRecord.LookupSortOrder(key);
         if (sortOrder != 0L)
             batchFilter = StringTable.GetString(-1790308707) + sortOrder.ToString() + StringTable.GetString(-1790423778) + quantity.ToString();
-        long movementId = ExtControls.DBIO.uss(ref ExtControls.DBIO.upi, StringTable.GetString(-1790308641) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790426164) + equipmentId.ToString() + StringTable.GetString(-1790308833) + batchFilter + StringTable.GetString(-1790310014), StringTable.GetString(-1790399220));
+        long movementId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790308641) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790426164) + equipmentId.ToString() + StringTable.GetString(-1790308833) + batchFilter + StringTable.GetString(-1790310014), StringTable.GetString(-1790399220));
         return movementId;
     }
     /// <summary>
@@ -774,15 +774,15 @@ public sealed class StockMovementForm : PersistentForm
         // The new id comes from CountOpen, so it depends on the current number of open operations.
         operation.Id = StockOperation.CountOpen();
         operation.TryCreate();
-        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.upi, equipmentId);
+        MovementReports.CreateLedgerEntry(ref ExtControls.DBIO.MainConnection, equipmentId);
         StockOperation source = new StockOperation().LoadById(movementId);
         source.Pieces = source.Pieces - 1L;
         if (source.Pieces == 0L)
-            source.Store(ref ExtControls.DBIO.upi, false, false);
+            source.Store(ref ExtControls.DBIO.MainConnection, false, false);
         else
             source.Save();
-        MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, StockOperation.CountAll());
-        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, dialog.rif);
+        MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, StockOperation.CountAll());
+        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, dialog.rif);
         return dialog.rif;
     }
     /// <summary>
@@ -1021,7 +1021,7 @@ public sealed class StockMovementForm : PersistentForm
         showPendingCheck.CheckedChanged += new System.EventHandler(delegate (System.Object s, System.EventArgs ee)
         {
             if (initialized)
-                ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790301386), showPendingCheck.Checked.ToString());
+                ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790301386), showPendingCheck.Checked.ToString());
         });
         cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
         cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -1094,7 +1094,7 @@ public sealed class StockMovementForm : PersistentForm
         batchMenu.Size = new System.Drawing.Size(268, 92);
         batchMenu.Opening += new System.ComponentModel.CancelEventHandler(delegate (System.Object ss, System.ComponentModel.CancelEventArgs ee)
         {
-            bool revertAllowed = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790404695));
+            bool revertAllowed = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
             repairMenuItem.Visible = revertAllowed;
             editMenuItem.Visible = revertAllowed;
             transferMenuItem.Visible = revertAllowed;

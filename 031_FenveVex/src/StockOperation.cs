@@ -118,7 +118,7 @@ internal sealed class StockOperation {
         if (id != 0L) {
             // The row is fetched by the key field and passed to Fill. If no row matches, Fill
             // receives an empty bag and leaves every field except Id at its previous value.
-            PropertyBag values = DBIO.utd(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399220), true);
+            PropertyBag values = DBIO.ReadRecordByKey(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399220), true);
             Fill(values);
         }
 
@@ -137,7 +137,7 @@ internal sealed class StockOperation {
     public StockOperation LoadById(long id) {
         // This always uses the shared DBIO.upi connection. Use the overload with a connection
         // argument to read on another one.
-        return Load(ref DBIO.upi, id);
+        return Load(ref DBIO.MainConnection, id);
     }
 
     private void Fill(PropertyBag values) {
@@ -187,7 +187,7 @@ internal sealed class StockOperation {
     public bool TryCreate() {
         // The full record from ToRecord is inserted, including the current Id. The log entry uses
         // the full description, because there is no stored row to compare against yet.
-        bool added = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790385636), ToRecord(), true);
+        bool added = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ToRecord(), true);
 
         if (added) {
             new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbadded).UpdateNote(StringTable.GetString(-1790371273) + BuildDescription(true));
@@ -431,7 +431,7 @@ internal sealed class StockOperation {
         // object with the row loaded from the database by Id. After the save that row would
         // already hold the new values, so every field would show as unchanged.
         string description = BuildDescription(false);
-        int updated = (int)DBIO.uqp(ref connection, StringTable.GetString(-1790385636), ToRecord(), StringTable.GetString(-1790399220), true);
+        int updated = (int)DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790385636), ToRecord(), StringTable.GetString(-1790399220), true);
 
         // The non-short-circuit & evaluates both operands. The result is the same as &&, because
         // updated has already been computed. A log entry is written only when at least one row
@@ -465,7 +465,7 @@ internal sealed class StockOperation {
     public int Save() {
         // Save with no arguments uses the shared connection and always registers the change in the
         // log.
-        return Save(ref DBIO.upi);
+        return Save(ref DBIO.MainConnection);
     }
 
     /// <summary>
@@ -478,7 +478,7 @@ internal sealed class StockOperation {
     /// Количество обновлённых записей
     /// </returns>
     public int Save(bool register) {
-        return Save(ref DBIO.upi, register);
+        return Save(ref DBIO.MainConnection, register);
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ internal sealed class StockOperation {
         // flag. The description and log entry are written only when that result is true. This path
         // always uses the shared connection, not the connection passed in.
         if (viaEditor) {
-            deleted = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790385636), Id, false, confirm);
+            deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
         }
         else {
             // The direct path does not inspect how many rows were removed. deleted is set to true
@@ -540,7 +540,7 @@ internal sealed class StockOperation {
         // As in Store, the description must be built while the stored row can still be loaded. The
         // editor call below may remove or alter it.
         string description = BuildDescription(false);
-        bool deleted = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790385636), Id, false, confirm);
+        bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
 
         if (deleted) {
             new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).UpdateNote(StringTable.GetString(-1790352704) + description);
@@ -558,13 +558,13 @@ internal sealed class StockOperation {
     public double CalculateRemainingPercent() {
         // When the count query for this repair, id and date returns zero, the result is a flat
         // 100. No percentage query runs in that case.
-        if (DBIO.uqy(ref DBIO.upi, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.upj), true) == 0L) {
+        if (DBIO.uqy(ref DBIO.MainConnection, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind), true) == 0L) {
             return 100d;
         }
-        else if (DatabaseHelper.GetProvider(ref DBIO.upi) == DatabaseKind.PostgreSql) {
-            return DBIO.usp(ref DBIO.upi, StringTable.GetString(-1790349912) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790349856), StringTable.GetString(-1790336507));
+        else if (DatabaseHelper.GetProvider(ref DBIO.MainConnection) == DatabaseKind.PostgreSql) {
+            return DBIO.usp(ref DBIO.MainConnection, StringTable.GetString(-1790349912) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790349856), StringTable.GetString(-1790336507));
         }
-        else return DBIO.usp(ref DBIO.upi, StringTable.GetString(-1790349866) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790342437), StringTable.GetString(-1790336507));
+        else return DBIO.usp(ref DBIO.MainConnection, StringTable.GetString(-1790349866) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790342437), StringTable.GetString(-1790336507));
     }
 
     /// <summary>
@@ -579,7 +579,7 @@ internal sealed class StockOperation {
         RemoveDuplicateRecords();
         // The lookup returns the id of the matching row, filtered by this Id, RepairId, Date and
         // ExternalId. A zero result means no counterpart was found, and nothing is linked.
-        long linkedId = DBIO.ust(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790350060) + Id.ToString() + StringTable.GetString(-1790341163) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790339264) + ExternalId.ToString(), StringTable.GetString(-1790399861));
+        long linkedId = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790350060) + Id.ToString() + StringTable.GetString(-1790341163) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790339264) + ExternalId.ToString(), StringTable.GetString(-1790399861));
 
         if (linkedId != 0L) {
             LinkRecords(Id, linkedId);
@@ -598,7 +598,7 @@ internal sealed class StockOperation {
         RemoveDuplicateRecords();
         // This differs from CreateCounterpart in the condition joined before ExternalId and in the
         // field that is read back. The result is linked through the same LinkRecords call.
-        long linkedId = DBIO.ust(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790350060) + Id.ToString() + StringTable.GetString(-1790341163) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790329454) + ExternalId.ToString(), StringTable.GetString(-1790383964));
+        long linkedId = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790350060) + Id.ToString() + StringTable.GetString(-1790341163) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790329454) + ExternalId.ToString(), StringTable.GetString(-1790383964));
 
         if (linkedId != 0L) {
             LinkRecords(Id, linkedId);
@@ -613,30 +613,30 @@ internal sealed class StockOperation {
     public void RemoveDuplicateRecords() {
         // The cleanup runs only when more than one row matches this repair, date and external id.
         // A single match or none leaves the table untouched.
-        if (DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790329553) + ExternalId.ToString(), true) > 1L) {
+        if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790329553) + ExternalId.ToString(), true) > 1L) {
             // The id list is read with a separate query that has its own tail condition. A null
             // result stops the cleanup without error.
-            long[] ids = DBIO.urk(ref DBIO.upi, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.upj) + StringTable.GetString(-1790349981), StringTable.GetString(-1790399220), true);
+            long[] ids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790349981), StringTable.GetString(-1790399220), true);
             if (ids == null) return;
 
             // Rows are removed only when at least two ids came back. A single id is left alone, so
             // the last remaining row is never removed here.
             if (ids.Length > 1) {
-                DBIO.utq(ref DBIO.upi, StringTable.GetString(-1790385636), ids, true);
+                DBIO.utq(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ids, true);
             }
         }
     }
 
     public static long GetEmployeeId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
     }
 
     public static long GetRepairId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790383160), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790383160), StringTable.GetString(-1790399220));
     }
 
     public static double GetCost(long id) {
-        return DBIO.usg(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
+        return DBIO.usg(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -649,7 +649,7 @@ internal sealed class StockOperation {
     /// Примечания
     /// </returns>
     public static string GetNote(long id) {
-        return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -664,35 +664,35 @@ internal sealed class StockOperation {
     public static DateTime GetDate(long id) {
         // The date is unwrapped with .Value. For a missing row or an empty date column this throws
         // InvalidOperationException.
-        return DBIO.use(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
+        return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
     }
 
     public static long GetBatch(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790425179), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790425179), StringTable.GetString(-1790399220));
     }
 
     public static long GetReference(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790320586), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790320586), StringTable.GetString(-1790399220));
     }
 
     public static long GetTargetId(long id) {
-        return GetTargetId(ref DBIO.upi, id);
+        return GetTargetId(ref DBIO.MainConnection, id);
     }
 
     public static long GetTargetId(ref DbConnection connection, long id) {
-        return DBIO.usc(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790371129), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790371129), StringTable.GetString(-1790399220));
     }
 
     public static long GetSourceId(long id) {
-        return GetSourceId(ref DBIO.upi, id);
+        return GetSourceId(ref DBIO.MainConnection, id);
     }
 
     public static long GetSourceId(ref DbConnection connection, long id) {
-        return DBIO.usc(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790371086), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref connection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790371086), StringTable.GetString(-1790399220));
     }
 
     public static long GetTargetStoreId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -707,31 +707,31 @@ internal sealed class StockOperation {
     public static OperationType GetOperationType(long id) {
         // The stored value is narrowed to int before the enum cast, as in Fill. An id with no row
         // yields whatever usc returns for a miss, cast to the enum.
-        return (OperationType)(int)DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790379954), StringTable.GetString(-1790399220));
+        return (OperationType)(int)DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790379954), StringTable.GetString(-1790399220));
     }
 
     public static long GetFromObjectId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790425997), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790425997), StringTable.GetString(-1790399220));
     }
 
     public static long GetToObjectId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426043), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426043), StringTable.GetString(-1790399220));
     }
 
     public static double GetQuantity(long id) {
-        return DBIO.usg(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+        return DBIO.usg(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
     }
 
     public static long GetExternalId(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
 
     public static long GetPieces(long id) {
-        return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
+        return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
     }
 
     public static long? GetNullablePieces(long id) {
-        object value = DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
+        object value = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
         // A null value maps to null, and any other value is converted with Convert.ToInt64.
         return value == null ? (long?)null : Convert.ToInt64(value);
     }
@@ -745,15 +745,15 @@ internal sealed class StockOperation {
     public static int CountAll() {
         // The helper result is narrowed to int. A count above int.MaxValue would wrap, or throw in
         // a checked context. The empty string passes no extra condition.
-        return (int)DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountPending() {
-        return (int)DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountOpen() {
-        return (int)DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), string.Empty);
     }
 
     /// <summary>
@@ -779,7 +779,7 @@ internal sealed class StockOperation {
     public static int CountWhere(string condition) {
         // The condition text is appended to the count query as given. An empty string counts every
         // row in the table.
-        return (int)DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790385636), condition, true);
+        return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790385636), condition, true);
     }
 
     /// <summary>
@@ -795,14 +795,14 @@ internal sealed class StockOperation {
     /// Количество документов, удовлетворяющих условиям
     /// </returns>
     public static int CountWhere(ref DbConnection connection, string condition) {
-        return (int)DBIO.ura(ref connection, StringTable.GetString(-1790385636), condition, true);
+        return (int)DBIO.CountRecords(ref connection, StringTable.GetString(-1790385636), condition, true);
     }
 
     public static long FindIdOnDate(ref DbConnection connection, long id, DateTime date) {
         // The date is formatted for the connection passed in, read through DBIO.upr. Other members
         // use the shared DBIO.upj setting instead, so this lookup stays correct on a connection
         // with a different provider.
-        return DBIO.ust(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790320586), StringTable.GetString(-1790385554) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, DBIO.upr(ref connection)), StringTable.GetString(-1790370001));
+        return DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790320586), StringTable.GetString(-1790385554) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
     }
 
     public static void InsertRecord(long id) {
@@ -813,7 +813,7 @@ internal sealed class StockOperation {
 
         // The update is keyed by the repair field, not by the document key. Every document row for
         // that repair gets the employee value taken from LedgerEntry2.GetStatus.
-        DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790383160), true);
+        DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790383160), true);
     }
 
     /// <summary>
@@ -823,17 +823,17 @@ internal sealed class StockOperation {
     /// ID
     /// </param>
     public static void DeleteRecord(long id) {
-        DBIO.uqu(ref DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + id.ToString(), true);
+        DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + id.ToString(), true);
     }
 
     public static long FindIdByNumber(ref DbConnection connection, long number) {
-        return DBIO.ust(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790371129), StringTable.GetString(-1790426027) + number.ToString(), string.Empty);
+        return DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790371129), StringTable.GetString(-1790426027) + number.ToString(), string.Empty);
     }
 
     public static void LinkRecords(long id, long linkedId) {
         // The link is stored in the external id field. CreateCounterpart matches on that field, so
         // the two methods must keep using the same field.
-        DBIO.uto(ref DBIO.upi, StringTable.GetString(-1790385636), id, linkedId, StringTable.GetString(-1790399861), true);
+        DBIO.SwapOrderValues(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, linkedId, StringTable.GetString(-1790399861), true);
     }
 
     public static void DeleteRecordsBetween(ref DbConnection connection, long firstId, long secondId) {
@@ -857,15 +857,15 @@ internal sealed class StockOperation {
         PropertyBag[] records;
         // The provider check uses the shared connection, while the query runs on the connection
         // passed in. Both must be the same kind of database for the chosen query text to be valid.
-        if (DatabaseHelper.GetProvider(ref DBIO.upi) == DatabaseKind.PostgreSql) {
-            records = DBIO.urv(ref connection, StringTable.GetString(-1790350313) + field + StringTable.GetString(-1790349531) + firstCondition + secondCondition + StringTable.GetString(-1790349517), false, true);
+        if (DatabaseHelper.GetProvider(ref DBIO.MainConnection) == DatabaseKind.PostgreSql) {
+            records = DBIO.ReadRecords(ref connection, StringTable.GetString(-1790350313) + field + StringTable.GetString(-1790349531) + firstCondition + secondCondition + StringTable.GetString(-1790349517), false, true);
         }
-        else records = DBIO.urv(ref connection, StringTable.GetString(-1790349783) + field + StringTable.GetString(-1790349531) + firstCondition + secondCondition + StringTable.GetString(-1790350859), false, true);
+        else records = DBIO.ReadRecords(ref connection, StringTable.GetString(-1790349783) + field + StringTable.GetString(-1790349531) + firstCondition + secondCondition + StringTable.GetString(-1790350859), false, true);
 
         // Each selected row is written back through the shared connection, keyed by the document
         // key field. Rows are processed one by one, with no transaction shown around the loop.
         foreach (PropertyBag record in records) {
-            DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790399220), true);
+            DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790399220), true);
         }
     }
 
@@ -877,6 +877,6 @@ internal sealed class StockOperation {
 
         // The update is keyed by id and sets only the amount field. The returned value is the
         // count of updated rows from uqp, not a new id.
-        return DBIO.uqp(ref connection, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790399220), true);
+        return DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790385636), record, StringTable.GetString(-1790399220), true);
     }
 }

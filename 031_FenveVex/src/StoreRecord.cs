@@ -70,13 +70,13 @@ public sealed class StoreRecord {
 		// The audit note is written before the save call, so it is logged even when SaveRow
 		// returns false.
 		new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Save).UpdateNote("Guardar FenveVexBusiness:" + BuildReport(true));
-		return ExtControls.DBIO.SaveRow(ref ExtControls.DBIO.Connection, "FenveVexBusiness", listOrder, true);
+		return ExtControls.DBIO.SaveRow(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", listOrder, true);
 	}
 	public int Delete() {
 		// The report is built before the row is written, so it compares against the values stored
 		// before this call.
 		string logMessage = BuildReport(false);
-		int num = (int)ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, "FenveVexBusiness", ToRecord(), "psb_Id", true);
+		int num = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", ToRecord(), "psb_Id", true);
 		if (num > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Add).UpdateNote("Agrgar FenveVexBusiness:" + logMessage);
 		return num;
@@ -85,39 +85,39 @@ public sealed class StoreRecord {
 		// The report is taken before the change is applied, while the stored row can still be
 		// read.
 		System.String text = BuildReport(false);
-		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, "FenveVexBusiness", this.Id, false, log);
+		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "FenveVexBusiness", this.Id, false, log);
 		if (result)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Remove).UpdateNote("Eliminar FenveVexBusiness:" + text);
 		return result;
 	}
 	public static long ReadNumber(long psbId) {
-		return ExtControls.DBIO.GetInt64Field(ref ExtControls.DBIO.Connection, "FenveVexBusiness", psbId, "psb_Seller", "psb_Id");
+		return ExtControls.DBIO.GetInt64Field(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Seller", "psb_Id");
 	}
 	public static double ReadAmount(long psbId) {
-		return ExtControls.DBIO.GetDoubleField(ref ExtControls.DBIO.Connection, "FenveVexBusiness", psbId, "psb_Cash", "psb_Id");
+		return ExtControls.DBIO.GetDoubleField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Cash", "psb_Id");
 	}
 	public static System.String ReadDescription(long psbId) {
-		return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.Connection, "FenveVexBusiness", psbId, "psb_Notes", "psb_Id");
+		return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Notes", "psb_Id");
 	}
 	public static System.DateTime ReadDate(long psbId) {
-		return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.Connection, "FenveVexBusiness", psbId, "psb_Date", "psb_Id").Value;
+		return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Date", "psb_Id").Value;
 	}
 	public static long GetLastId() {
-		return ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.Connection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	public static int GetRecordTotal() {
-		return (int)ExtControls.DBIO.GetRowTotal(ref ExtControls.DBIO.Connection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return (int)ExtControls.DBIO.GetRowTotal(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	/// <summary>
 	/// The next id is cast from long to int, so ids above int.MaxValue would not fit.
 	/// </summary>
 	public static int GenerateId() {
-		return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	public static int GetCount() {
 		return StoreRecord.CountMatching(System.String.Empty);
 	}
 	public static int CountMatching(System.String filter) {
-		return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, "FenveVexBusiness", filter, true);
+		return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", filter, true);
 	}
 }

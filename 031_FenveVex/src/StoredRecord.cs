@@ -106,7 +106,7 @@ internal sealed class StoredRecord
 		if(this.Id==(Sentinels.GetUnsetValue())) Id=((int)AllocateId());
 		var row = this.ToRow();
 		// The audit note is written only when the row write reports success.
-		var saved = DBIO.uqk(ref DBIO.upi,StringTable.GetString(-1790392414), row, true);
+		var saved = DBIO.UpdateTable(ref DBIO.MainConnection,StringTable.GetString(-1790392414), row, true);
 		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790358002)+DescribeChanges(true));
 		return saved;
 	}
@@ -118,7 +118,7 @@ internal sealed class StoredRecord
 		var changes = this.DescribeChanges(false);
 		// The key column is passed as the match column. A count of zero means no row matched, and
 		// then no note is written.
-		var count = (int)DBIO.uqp(ref DBIO.upi,StringTable.GetString(-1790392414), this.ToRow(), StringTable.GetString(-1790399220), true);
+		var count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection,StringTable.GetString(-1790392414), this.ToRow(), StringTable.GetString(-1790399220), true);
 		if (count > 0) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790359133) + changes);
 		return count;
 	}
@@ -127,7 +127,7 @@ internal sealed class StoredRecord
 	{
 		// This is captured before the archive flag changes, for the same reason as in Remove.
 		var changes = this.DescribeChanges(false);
-		var done = EntityEditor.ApplyChangeCore(DBIO.upi,StringTable.GetString(-1790392414),Id,false,archive);
+		var done = EntityEditor.ApplyChangeCore(DBIO.MainConnection,StringTable.GetString(-1790392414),Id,false,archive);
 		if(done) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord,DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790359052)+changes);
 		return done;
 	}
@@ -202,68 +202,68 @@ internal sealed class StoredRecord
 
 	public static string ReadCode(long id)
 	{
-		return DBIO.ury (ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Text, true).ToString () ;
+		return DBIO.ExecuteAggregate (ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Text, true).ToString () ;
 	}
 
 	public static long ReadAmount(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790392414), (long)id , StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790392414), (long)id , StringTable.GetString(-1790379693), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadKind(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790392414), id,StringTable.GetString(-1790407702) ,StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790392414), id,StringTable.GetString(-1790407702) ,StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime ReadCreatedDate(long id)
 	{
 		// A missing date falls back to today, matching the constructor and FromRow defaults.
-		return DBIO.use (ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)) ?? DateTime.Today;
+		return DBIO.GetDateField (ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)) ?? DateTime.Today;
 	}
 
 	public static string ReadLabel(long id)
 	{
-		return DBIO.ury (ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Text, true).ToString ();
+		return DBIO.ExecuteAggregate (ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Text, true).ToString ();
 	}
 
 	public static DateTime? ReadClosedDate(long id)
 	{
-		return DBIO.use (ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790370159), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField (ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790370159), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadLevel(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790357812), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790357812), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadRank(long id )
 	{
-		return DBIO.usc (ref DBIO.upi, StringTable.GetString(-1790392414), id,StringTable.GetString(-1790357967),StringTable.GetString(-1790399220));
+		return DBIO.GetLongField (ref DBIO.MainConnection, StringTable.GetString(-1790392414), id,StringTable.GetString(-1790357967),StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadPriority(long id)
 	{
-		return DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790357956), StringTable.GetString(-1790399220));
+		return DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790392414), id, StringTable.GetString(-1790357956), StringTable.GetString(-1790399220));
 	}
 
 	public static bool ReadIsActive(long id)
 	{
-		return DBIO.usa(ref DBIO.upi, StringTable.GetString(-1790392414),id,StringTable.GetString(-1790357800),StringTable.GetString(-1790399220));
+		return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790392414),id,StringTable.GetString(-1790357800),StringTable.GetString(-1790399220));
 	}
 
 	public static int CountRecords()
 	{
-		return (int)DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790392414),StringTable.GetString(-1790399220), (string.Empty));
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790392414),StringTable.GetString(-1790399220), (string.Empty));
 	}
 	
 	public static int NextRecordId()
 	{
-		return((int)DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790392414), StringTable.GetString(-1790399220), string.Empty ));
+		return((int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790392414), StringTable.GetString(-1790399220), string.Empty ));
 	}
 
 	public static int AllocateId()
 	{
-		return (int)DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790392414), StringTable.GetString(-1790399220), (string.Empty));
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790392414), StringTable.GetString(-1790399220), (string.Empty));
 	}
 
 	public static int FindFirstId()
@@ -274,7 +274,7 @@ internal sealed class StoredRecord
 
 	public static int FindIdByCode(string filter)
 	{
-		return (int)DBIO.ura(ref DBIO.upi,StringTable.GetString(-1790392414),filter , true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection,StringTable.GetString(-1790392414),filter , true);
 	}
 
 	/// <summary>

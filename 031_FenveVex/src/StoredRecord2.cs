@@ -48,7 +48,7 @@ internal sealed class StoredRecord2
 
 	public StoredRecord2 Load(long e)
 	{
-		PropertyBag f = DBIO.utd(ref DBIO.upi, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790399220), true);
+		PropertyBag f = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790399220), true);
 		// The id is narrowed to int here, so values beyond the int range do not survive a load.
 		Id = (int) e;
 		ApplyRow(f);
@@ -98,7 +98,7 @@ internal sealed class StoredRecord2
 			Id = NextId();
 
 		PropertyBag f = ToRow();
-		bool v = DBIO.uqk(ref DBIO.upi, StringTable.GetString(-1790425351), f, true);
+		bool v = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790425351), f, true);
 		return v;
 	}
 
@@ -112,7 +112,7 @@ internal sealed class StoredRecord2
 	/// </summary>
 	public int DeleteRow(bool e)
 	{
-		int f = (int) DBIO.uqp(ref DBIO.upi, StringTable.GetString(-1790425351), ToRow(), StringTable.GetString(-1790399220), true);
+		int f = (int) DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790425351), ToRow(), StringTable.GetString(-1790399220), true);
 		return f;
 	}
 
@@ -120,39 +120,39 @@ internal sealed class StoredRecord2
 	{
 		// Both bounds are joined directly into the query text, so they must be plain numbers taken
 		// from long values.
-		int v = (int) DBIO.uqi(ref DBIO.upi, StringTable.GetString(-1790366382) + e.ToString() + StringTable.GetString(-1790407894) + f.ToString(), true, null);
+		int v = (int) DBIO.ExecuteConnectionParams(ref DBIO.MainConnection, StringTable.GetString(-1790366382) + e.ToString() + StringTable.GetString(-1790407894) + f.ToString(), true, null);
 		return v;
 	}
 
 	public bool Exists(bool e)
 	{
-		bool f = EntityEditor.ApplyChangeCore(DBIO.upi, StringTable.GetString(-1790425351), Id, false, e);
+		bool f = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790425351), Id, false, e);
 		return f;
 	}
 
 	public static string FindNameById(long e)
 	{
-		return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 	}
 
 	public static string FindLabelById(long e)
 	{
-		return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public static string FindCodeById(long e)
 	{
-		return DBIO.usi(ref DBIO.upi, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790390885), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790425351), e, StringTable.GetString(-1790390885), StringTable.GetString(-1790399220));
 	}
 
 	public static int CountAll()
 	{
-		return (int) DBIO.uth(ref DBIO.upi, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
+		return (int) DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int CountItems()
 	{
-		return (int) DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
+		return (int) DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	/// <summary>
@@ -160,7 +160,7 @@ internal sealed class StoredRecord2
 	/// </summary>
 	public static int NextId()
 	{
-		return (int) DBIO.utg(ref DBIO.upi, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
+		return (int) DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790425351), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextDefaultId()
@@ -170,6 +170,6 @@ internal sealed class StoredRecord2
 
 	public static int NextIdFor(string e)
 	{
-		return (int) DBIO.ura(ref DBIO.upi, StringTable.GetString(-1790425351), e, true);
+		return (int) DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790425351), e, true);
 	}
 }

@@ -34,7 +34,7 @@ internal sealed class StoredRecord5
 
     public StoredRecord5 LoadById(long id)
     {
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790399220), true);
         // Id is set from the argument, not from the row read, so it is kept even when no row was
         // found.
         Id = (long)id;
@@ -82,7 +82,7 @@ internal sealed class StoredRecord5
         if (Id == Sentinels.GetUnsetValue())
             Id = (long)StoredRecord5.GenerateNextId();
         PropertyBag record = ToRecord();
-        var saved = ExtControls.DBIO.WriteRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), record, true);
+        var saved = ExtControls.DBIO.WriteRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), record, true);
         return saved;
     }
 
@@ -90,36 +90,36 @@ internal sealed class StoredRecord5
     {
         // The inserted key is narrowed to int without an overflow check. The record's own Id field
         // is neither sent for assignment nor updated here.
-        int id = unchecked((int)ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), ToRecord(), StringTable.GetString(-1790399220), true));
+        int id = unchecked((int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), ToRecord(), StringTable.GetString(-1790399220), true));
         return id;
     }
 
     public bool DeleteRecord(bool permanent)
     {
         // The permanent flag is passed through to choose the kind of delete.
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), Id, false, permanent);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), Id, false, permanent);
         return deleted;
     }
 
     public static string GetName(long id)
     {
-        var name = ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        var name = ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
         return name;
     }
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.MaxValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.MaxValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GenerateNextId()
     {
-        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextIdDefault()
@@ -129,13 +129,13 @@ internal sealed class StoredRecord5
 
     public static int GetNextIdFor(string filter)
     {
-        return (int)ExtControls.DBIO.NextFreeId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), filter, true);
+        return (int)ExtControls.DBIO.NextFreeId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), filter, true);
     }
 
     public static long GetIdByCode(string code)
     {
         // The result is narrowed to int before being widened back to long, so values outside the
         // int range wrap.
-        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790369162), code, string.Empty);
+        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), code, string.Empty);
     }
 }

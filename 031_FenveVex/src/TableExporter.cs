@@ -75,7 +75,7 @@ public sealed class TableExporter {
       try {
         reader = command .ExecuteReader ();
       } catch (Exception ex) {
-        DBIO.uug (ex, true, StringTable.GetString (-1790050232));
+        DBIO.HandleError (ex, true, StringTable.GetString (-1790050232));
         return "";
       }
       bool read = true;
@@ -105,7 +105,7 @@ public sealed class TableExporter {
       }
       out_path = o_path;
       database_path = o_cnn_route;
-      if (! DBIO.uqc (ref out_connection, database_path, DatabaseKind.Access,
+      if (! DBIO.OpenDatabase (ref out_connection, database_path, DatabaseKind.Access,
         "", "", false, false, true)) {
         MessageService.ShowError (StringTable.GetString (-1790049328));
         output_ready = false;
@@ -185,7 +185,7 @@ public sealed class TableExporter {
         MessageService.ShowError (StringTable.GetString (-1790046953));
         return false;
       }
-      DBIO.uqg (ref out_connection);
+      DBIO.CloseConnection (ref out_connection);
       DBIO.ups (DatabaseKind.Access);
       System.GC .Collect ();
       return true;

@@ -82,7 +82,7 @@ public sealed class TimetableSyncForm : PersistentForm
     public TimetableSyncForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
 
@@ -141,7 +141,7 @@ public sealed class TimetableSyncForm : PersistentForm
     private bool LoadSchedule(bool source, string key)
     {
         DataGridView grid = source ? SourceGrid : TargetGrid;
-        long mode = ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), key, true);
+        long mode = ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key, true);
         bool result;
         if (mode == 0L)
         {
@@ -334,7 +334,7 @@ public sealed class TimetableSyncForm : PersistentForm
         for (int i = 0; i < array.Length; i++)
         {
             long id = array[i];
-            row = ExtControls.DBIO.ute(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
+            row = ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
             if (ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790130971)), 0L) > 0L)
             {
                 grid.Rows.Add(new object[]
@@ -357,7 +357,7 @@ public sealed class TimetableSyncForm : PersistentForm
             return;
         }
 
-        ExtControls.DBIO.uqu(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), StringTable.GetString(-1790130991), true);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790130991), true);
         PropertyBag values = new PropertyBag();
         foreach (DataGridViewRow row in SourceGrid.Rows)
         {
@@ -368,7 +368,7 @@ public sealed class TimetableSyncForm : PersistentForm
             values.Set(StringTable.GetString(-1790130957), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790131099)].Value)));
             values.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790131084)].Value)));
             values.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790131131)].Value, 0L));
-            ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), values, true);
+            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
         }
 
         foreach (DataGridViewRow row in TargetGrid.Rows)
@@ -380,10 +380,10 @@ public sealed class TimetableSyncForm : PersistentForm
             values.Set(StringTable.GetString(-1790130957), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790130272)].Value)));
             values.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790130253)].Value)));
             values.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790130304)].Value, 0L));
-            ExtControls.DBIO.uqk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130852), values, true);
+            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
         }
 
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
         DialogResult = DialogResult.OK;
         Close();
     }

@@ -133,7 +133,7 @@ public sealed class TransactionsForm : PersistentForm
 	private TransactionsForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>
@@ -561,7 +561,7 @@ public sealed class TransactionsForm : PersistentForm
 		MovementReports.ReportRow[] rows = ((filterId != 0L) ? MovementReports.LoadStoreLinks(ref connection, filterId) : MovementReports.LoadAllStoreLinks(ref connection));
 		// The SQL fragment used around the store lookup depends on whether the connection is
 		// MySQL. The same query runs twice per row, once for the details and once for the title.
-		string formatSqlTable = ((ExtControls.DBIO.upr(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790107924) : StringTable.GetString(-1790232586));
+		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790107924) : StringTable.GetString(-1790232586));
 		MovementReports.ReportRow[] linkRows = rows;
 		foreach (MovementReports.ReportRow reportRow in linkRows)
 		{
@@ -570,13 +570,13 @@ public sealed class TransactionsForm : PersistentForm
 				return 0L;
 			}
 			MovementReports.StoreLink storeLink = (MovementReports.StoreLink)reportRow.Value;
-			string details = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + storeLink.StoreId, StringTable.GetString(-1790399734));
+			string details = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + storeLink.StoreId, StringTable.GetString(-1790399734));
 			details = StringTable.GetString(-1790335459) + DbRecord.GetCategoryById(storeLink.EquipmentId) + StringTable.GetString(-1790108076) + details;
 			DataGridViewRow row = new DataGridViewRow();
 			row.CreateCells(grid);
 			row.Cells[grid.Columns[StringTable.GetString(-1790107815)].Index].Value = storeLink;
 			row.Cells[grid.Columns[StringTable.GetString(-1790110702)].Index].Value = null;
-			row.Cells[grid.Columns[StringTable.GetString(-1790107987)].Index].Value = DescribeKind(reportRow.Kind) + StringTable.GetString(-1790408778) + ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + storeLink.StoreId, StringTable.GetString(-1790399734));
+			row.Cells[grid.Columns[StringTable.GetString(-1790107987)].Index].Value = DescribeKind(reportRow.Kind) + StringTable.GetString(-1790408778) + ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + storeLink.StoreId, StringTable.GetString(-1790399734));
 			row.Cells[grid.Columns[StringTable.GetString(-1790108026)].Index].Value = 2;
 			row.Cells[grid.Columns[StringTable.GetString(-1790108005)].Index].Value = details;
 			bool visible = true;
@@ -600,7 +600,7 @@ public sealed class TransactionsForm : PersistentForm
 	private long LoadEquipmentLinks(ref DbConnection connection)
 	{
 		MovementReports.ReportRow[] rows = ((filterId != 0L) ? MovementReports.LoadEquipmentLinks(ref connection, filterId) : MovementReports.LoadAllLinks(ref connection));
-		string formatSqlTable = ((ExtControls.DBIO.upr(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790109260) : StringTable.GetString(-1790232586));
+		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790109260) : StringTable.GetString(-1790232586));
 		MovementReports.ReportRow[] linkRows = rows;
 		foreach (MovementReports.ReportRow reportRow in linkRows)
 		{
@@ -609,13 +609,13 @@ public sealed class TransactionsForm : PersistentForm
 				return 0L;
 			}
 			MovementReports.LinkedPair linkedPair = (MovementReports.LinkedPair)reportRow.Value;
-			string details = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + linkedPair.FromId, StringTable.GetString(-1790399734));
+			string details = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + linkedPair.FromId, StringTable.GetString(-1790399734));
 			details = StringTable.GetString(-1790109233) + DbRecord.GetCategoryById(linkedPair.ToId) + StringTable.GetString(-1790109342) + details;
 			DataGridViewRow row = new DataGridViewRow();
 			row.CreateCells(grid);
 			row.Cells[grid.Columns[StringTable.GetString(-1790107815)].Index].Value = linkedPair;
 			row.Cells[grid.Columns[StringTable.GetString(-1790110702)].Index].Value = null;
-			row.Cells[grid.Columns[StringTable.GetString(-1790107987)].Index].Value = DescribeKind(reportRow.Kind) + StringTable.GetString(-1790408778) + ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + linkedPair.FromId, StringTable.GetString(-1790399734));
+			row.Cells[grid.Columns[StringTable.GetString(-1790107987)].Index].Value = DescribeKind(reportRow.Kind) + StringTable.GetString(-1790408778) + ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790107913) + formatSqlTable + StringTable.GetString(-1790107941) + formatSqlTable + StringTable.GetString(-1790108121) + linkedPair.FromId, StringTable.GetString(-1790399734));
 			row.Cells[grid.Columns[StringTable.GetString(-1790108026)].Index].Value = 1;
 			row.Cells[grid.Columns[StringTable.GetString(-1790108005)].Index].Value = details;
 			bool visible = true;
@@ -739,7 +739,7 @@ public sealed class TransactionsForm : PersistentForm
 		if (grid.SelectedRows.Count != 0)
 		{
 			long operationId = ValueConverter.ToInt64(grid.SelectedRows[0].Cells[StringTable.GetString(-1790107815)].Value, 0L);
-			if (ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790385636), StringTable.GetString(-1790407800) + operationId, throwExceptions: true) == 0L)
+			if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790407800) + operationId, feedback: true) == 0L)
 			{
 				MessageService.ShowErrorWithCaption(StringTable.GetString(-1790109668), StringTable.GetString(-1790109659));
 				return;
@@ -1102,7 +1102,7 @@ public sealed class TransactionsForm : PersistentForm
 			{
 				long operationId = ValueConverter.ToInt64(grid.SelectedRows[0].Cells[StringTable.GetString(-1790107815)].Value, 0L);
 				StockOperation operation = new StockOperation().LoadById(operationId);
-				if (operation.EmployeeId == 0L || ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId, throwExceptions: true) == 0L)
+				if (operation.EmployeeId == 0L || ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId, feedback: true) == 0L)
 				{
 					MessageService.ShowErrorWithCaption(StringTable.GetString(-1790109668), StringTable.GetString(-1790109659));
 				}
@@ -1149,13 +1149,13 @@ public sealed class TransactionsForm : PersistentForm
 					objectId = operation.FromObjectId;
 					break;
 				}
-				if (objectId == 0L || ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, Invoice.TableName, StringTable.GetString(-1790407800) + objectId, throwExceptions: true) == 0L)
+				if (objectId == 0L || ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, Invoice.TableName, StringTable.GetString(-1790407800) + objectId, feedback: true) == 0L)
 				{
 					MessageService.ShowErrorWithCaption(StringTable.GetString(-1790109460), StringTable.GetString(-1790109659));
 					return;
 				}
 				long quantityId = Invoice.LoadQuantity(objectId);
-				if (quantityId == 0L || ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790400947), StringTable.GetString(-1790407800) + quantityId, throwExceptions: true) == 0L)
+				if (quantityId == 0L || ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790407800) + quantityId, feedback: true) == 0L)
 				{
 					MessageService.ShowErrorWithCaption(StringTable.GetString(-1790109668), StringTable.GetString(-1790109659));
 				}
@@ -1551,7 +1551,7 @@ public sealed class TransactionsForm : PersistentForm
 		loadWorker.WorkerSupportsCancellation = true;
 		loadWorker.DoWork += delegate
 		{
-			LoadAll(ref ExtControls.DBIO.upi);
+			LoadAll(ref ExtControls.DBIO.MainConnection);
 		};
 		loadWorker.ProgressChanged += delegate(object sender, ProgressChangedEventArgs args)
 		{

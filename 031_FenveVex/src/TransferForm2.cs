@@ -37,7 +37,7 @@ public sealed class TransferForm2 : PersistentForm
     public TransferForm2()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     private void load_Deafults()
@@ -57,9 +57,9 @@ public sealed class TransferForm2 : PersistentForm
             Id_store = StockOperation.GetRepairId(Id_store_move);
 
         sourcePicker.TableName(FilterBuilder.ApplyFilter(sourcePicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        sourcePicker.Reload(ref DBIO.Connection);
+        sourcePicker.Reload(ref DBIO.MainConnection);
         targetPicker.TableName(FilterBuilder.ApplyFilter(targetPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        targetPicker.Reload(ref DBIO.Connection);
+        targetPicker.Reload(ref DBIO.MainConnection);
 
         // While the movement period is not open, OK stays disabled and the dialog can only be
         // viewed.
@@ -71,9 +71,9 @@ public sealed class TransferForm2 : PersistentForm
         if (Id_store_move == 0)
         {
             datePicker.Value = DateTime.Today;
-            sourcePicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), 0L);
+            sourcePicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
             sourcePicker.SelectById(ValueConverter.ToInt64(valueBag.Get(StringTable.GetString(-1790379908)), 0L));
-            targetPicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), 0L);
+            targetPicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
 
             string strStoreFilter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.AppContext, string.Empty);
             // With exactly one location visible under the filter, it is preselected as both source
@@ -89,8 +89,8 @@ public sealed class TransferForm2 : PersistentForm
             dsData.LoadById(Id_store_move);
             datePicker.Value = dsData.Date;
 
-            sourcePicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
-            targetPicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
+            sourcePicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), Id_store_move);
+            targetPicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), Id_store_move);
 
             notesBox.SetValue(dsData.Comment);
             // Copy mode: fields were filled from the existing move, and clearing the id makes OK
@@ -139,7 +139,7 @@ public sealed class TransferForm2 : PersistentForm
             return;
         }
 
-        if (!MovementReports.ValidateDigitCode(ref DBIO.Connection, Id_store, datePicker.Value, 11L, Id_store_move, true)) return;
+        if (!MovementReports.ValidateDigitCode(ref DBIO.MainConnection, Id_store, datePicker.Value, 11L, Id_store_move, true)) return;
 
         dsData.RepairId = Id_store;
         dsData.FromObjectId = sourcePicker.GetSelectedId();
@@ -147,7 +147,7 @@ public sealed class TransferForm2 : PersistentForm
         dsData.EmployeeId = LedgerEntry2.GetStatus(Id_store);
         dsData.Date = datePicker.Value;
         // The reference points to this item's operation on the previous day.
-        dsData.Reference = StockOperation.FindIdOnDate(ref DBIO.Connection, Id_store, dsData.Date.AddDays(-1d));
+        dsData.Reference = StockOperation.FindIdOnDate(ref DBIO.MainConnection, Id_store, dsData.Date.AddDays(-1d));
         dsData.Comment = notesBox.Text;
         dsData.Cost = dsData.CalculateRemainingPercent();
         if (Id_store_move == 0)
@@ -171,9 +171,9 @@ public sealed class TransferForm2 : PersistentForm
         SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.GetSelectedId(), -1L);
 
         // Snapshots are refreshed only after counters are written, so they see the final values.
-        MovementReports.UpdateDisplayNames(ref DBIO.Connection, dsData.Id);
-        MovementReports.RefreshRepairSnapshot(ref DBIO.Connection, Id_store);
-        Ledger.ProcessSlot(ref DBIO.Connection, Id_store);
+        MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, dsData.Id);
+        MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, Id_store);
+        Ledger.ProcessSlot(ref DBIO.MainConnection, Id_store);
 
         DialogResult = DialogResult.OK;
         Close();

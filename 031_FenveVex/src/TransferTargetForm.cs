@@ -12,7 +12,7 @@ public sealed partial class TransferTargetForm : PersistentForm
     public TransferTargetForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     private void TransferTargetForm_Load(object sender, EventArgs e)
@@ -25,10 +25,10 @@ public sealed partial class TransferTargetForm : PersistentForm
     private void PrepareQuery()
     {
         vc_RecordId = ValueConverter.ToInt64(SessionState.TryGet(StringTable.GetString(-1790397433)), 0L);
-        Int64 vl_LastOperationId = MovementReports.CountMovements(ref ExtControls.DBIO.Connection, vc_RecordId, true);
+        Int64 vl_LastOperationId = MovementReports.CountMovements(ref ExtControls.DBIO.MainConnection, vc_RecordId, true);
 
         vc_QueryText = StringTable.GetString(-1790177392) +
-            ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393323), vc_RecordId,
+            ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393323), vc_RecordId,
                 StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)).ToString() +
             StringTable.GetString(-1790177680);
 
@@ -36,7 +36,7 @@ public sealed partial class TransferTargetForm : PersistentForm
         // was found.
         if (vl_LastOperationId != 0L)
             vc_QueryText = TemplateText.SetNamedParameter(vc_QueryText,
-                StringTable.GetString(-1790179023) + TemplateText.FormatDateOnly(StockOperation.GetDate(vl_LastOperationId), ExtControls.DBIO.DateStyle),
+                StringTable.GetString(-1790179023) + TemplateText.FormatDateOnly(StockOperation.GetDate(vl_LastOperationId), ExtControls.DBIO.ProviderKind),
                 String.Empty);
 
         if (!MovementReports.IsOpen(-5L))
@@ -56,7 +56,7 @@ public sealed partial class TransferTargetForm : PersistentForm
     private void LoadRecords(String query)
     {
         RecordsGrid.Rows.Clear();
-        DbCommand mySql = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.Connection, true);
+        DbCommand mySql = ExtControls.DBIO.CreateCommand(query, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader;
         try
         {
@@ -136,7 +136,7 @@ public sealed partial class TransferTargetForm : PersistentForm
         {
             if (entry.PostedDate.HasValue)
                 query = TemplateText.SetNamedParameter(query,
-                    StringTable.GetString(-1790179050) + TemplateText.FormatDateOnly(entry.PostedDate.Value, ExtControls.DBIO.DateStyle),
+                    StringTable.GetString(-1790179050) + TemplateText.FormatDateOnly(entry.PostedDate.Value, ExtControls.DBIO.ProviderKind),
                     String.Empty);
             if (entry.Sequence != 0L)
                 query = TemplateText.SetNamedParameter(query, StringTable.GetString(-1790178953) + entry.Sequence.ToString(), String.Empty);
@@ -147,7 +147,7 @@ public sealed partial class TransferTargetForm : PersistentForm
 
     private Boolean UpdateLastOperationSource(Int64 recordId, Int64 sourceId)
     {
-        Int64 operationId = MovementReports.CountMovements(ref ExtControls.DBIO.Connection, recordId, false);
+        Int64 operationId = MovementReports.CountMovements(ref ExtControls.DBIO.MainConnection, recordId, false);
         Int64 categoryId = LedgerEntry2.GetCategory(recordId);
         OperationType operationType = StockOperation.GetOperationType(operationId);
 
@@ -201,7 +201,7 @@ public sealed partial class TransferTargetForm : PersistentForm
 
         // Movements are synced after the record's revision is saved, so the sync sees the newly
         // selected target.
-        MovementReports.SyncRepairFromLast(ref ExtControls.DBIO.Connection, vc_RecordId);
+        MovementReports.SyncRepairFromLast(ref ExtControls.DBIO.MainConnection, vc_RecordId);
         // A false result means the last movement is a store-to-store transfer into the record's
         // own category; nothing is changed and the user is only informed.
         if (!UpdateLastOperationSource(vc_RecordId, vl_CategoryId))
@@ -215,7 +215,7 @@ public sealed partial class TransferTargetForm : PersistentForm
         }
 
         // Ledger recalculation runs last, after every link and movement change has been saved.
-        Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, vc_RecordId);
+        Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, vc_RecordId);
         DialogResult = DialogResult.OK;
         this.Close();
     }

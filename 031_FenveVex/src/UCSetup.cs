@@ -51,14 +51,14 @@ public abstract class SchemaInstallerBase
 
 		// Create scripts must succeed before seed scripts run; on any failure the connection is
 		// closed and false is returned.
-		if(!DBIO.uun(ref connection, CreateScripts, true))
+		if(!DBIO.ExecuteScript(ref connection, CreateScripts, true))
 		{
 		  connection.Close();
 			MessageService.ShowError("Cервер не инициализирован, БД 'template1' не содержит хранимых процедур");
 			return false;
 		}
 
-		if(!DBIO.uun(ref connection, SeedScripts, true))
+		if(!DBIO.ExecuteScript(ref connection, SeedScripts, true))
 		{
 		  connection.Close();
 			MessageService.ShowError("Ошибка в скрипте application_alter.sql");
@@ -105,11 +105,11 @@ public abstract class SchemaInstallerBase
 			if(ev != null)ev(t.TableName.ToLower(), LogBox);
 			else LogStatus(t.TableName.ToLower(), LogBox);
 
-			DbCommand dc=DBIO.upu(
+			DbCommand dc=DBIO.CreateCommand(
 				" select * from _createTable('"+t.TableName+"' "
 				+","+t.uwb()+","+t.uwb()
-				+StringTable.GetString(-1790045224)+DBIO.upi.DataSource
-				+StringTable.GetString(-1790045411)+DBIO.uph
+				+StringTable.GetString(-1790045224)+DBIO.MainConnection.DataSource
+				+StringTable.GetString(-1790045411)+DBIO.DatabaseName
 				+StringTable.GetString(-1790045357)+t.TableName
 				+" add primary key (Id);"
 			,ref connection, true);
@@ -123,7 +123,7 @@ public abstract class SchemaInstallerBase
 			}
   	  catch(Exception ex)
     	{
-   		  DBIO.uug(ex, true, StringTable.GetString(-1790045535));
+   		  DBIO.HandleError(ex, true, StringTable.GetString(-1790045535));
 	  		return false;
     	}
 		}

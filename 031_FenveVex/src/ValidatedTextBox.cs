@@ -412,7 +412,7 @@ public class ValidatedTextBox : TextBox
     }
     public void LoadValue(DbConnection connection, string table, long id, string keyColumn)
     {
-        this.SetValue(ExtControls.DBIO.usi(ref connection, table, id, this.GetDbValue(), keyColumn));
+        this.SetValue(ExtControls.DBIO.GetStringField(ref connection, table, id, this.GetDbValue(), keyColumn));
     }
     public void LoadFromRow(PropertyBag row)
     {

@@ -170,7 +170,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
         //Получаем строки
         PropertyBag[] pars;
         // The query runs again on every keystroke.
-        pars = DBIO.urv(ref DBIO.upi, this.query, true, true);
+        pars = DBIO.ReadRecords(ref DBIO.MainConnection, this.query, true, true);
 
 
         //Выводим значения

@@ -15,7 +15,7 @@ public sealed class WriteOffDialog : PersistentForm
     public WriteOffDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Active, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     private void OnLoad(object sender, EventArgs e)
@@ -38,7 +38,7 @@ public sealed class WriteOffDialog : PersistentForm
         {
             object _EmployeeId = Parameters.Get(StringTable.GetString(-1790398552));
             string _EmployeeText = _EmployeeId == null ? string.Empty : ValueConverter.ToInt64(_EmployeeId, 0L).ToString();
-            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.Active, StringTable.GetString(-1790155893) + _EmployeeText, StringTable.GetString(-1790408242));
+            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790155893) + _EmployeeText, StringTable.GetString(-1790408242));
             QuantityBox.SetDefault(decimal.One);
             DatePicker.Value = Parameters.Get(StringTable.GetString(-1790379590)) == null
                 ? DateTime.Today
@@ -53,8 +53,8 @@ public sealed class WriteOffDialog : PersistentForm
             string _First = StringTable.GetString(-1790156052);
             string _Second = StringTable.GetString(-1790153539);
             string _Third = StringTable.GetString(-1790153028);
-            string _Query = TemplateText.SelectByFormat(ExtControls.DBIO.ServerType, _First, _Second, _Third);
-            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.Active, _Query + operationId.ToString(), StringTable.GetString(-1790408242));
+            string _Query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, _First, _Second, _Third);
+            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, _Query + operationId.ToString(), StringTable.GetString(-1790408242));
             NotesBox.SetValue(_Operation.Comment);
             operationDate = _Operation.Date;
             if (_Operation.Type == OperationType.StoreToWriteOff) fromObjectId = _Operation.FromObjectId;
@@ -67,7 +67,7 @@ public sealed class WriteOffDialog : PersistentForm
     private void OnSaveClicked(object sender, EventArgs e)
     {
         if (!MovementReports.IsOpen(-5L) || !SaveButton.Enabled) return;
-        if (operationId != 0) sourceOperationId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.Active, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426027) + operationId.ToString(), string.Empty);
+        if (operationId != 0) sourceOperationId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426027) + operationId.ToString(), string.Empty);
 
         DateTime _SourceDate;
         if (sourceOperationId != 0)
@@ -141,14 +141,14 @@ public sealed class WriteOffDialog : PersistentForm
         long _RepairId = StockOperation.GetRepairId(operationId);
         if (_RepairId != 0)
         {
-            Ledger.ProcessSlot(ref ExtControls.DBIO.Active, _RepairId);
+            Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, _RepairId);
         }
         else
         {
             long _EmployeeId = operationId == 0
                 ? ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790398552)), 0L)
                 : StockOperation.GetEmployeeId(operationId);
-            Ledger.ProcessRows(ref ExtControls.DBIO.Active, _EmployeeId);
+            Ledger.ProcessRows(ref ExtControls.DBIO.MainConnection, _EmployeeId);
         }
 
         DialogResult = DialogResult.OK;

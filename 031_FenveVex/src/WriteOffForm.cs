@@ -43,7 +43,7 @@ public sealed class WriteOffForm : PersistentForm {
 
   public WriteOffForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
   }
 
   private void WriteOffForm_Load(object sender, EventArgs e) {
@@ -61,7 +61,7 @@ public sealed class WriteOffForm : PersistentForm {
     // from the stored operation.
     if (operationId == 0L) repairId = ValueConverter.ToInt64(Preferences.Get((string)"EquipTypeID"), 0L); else repairId = StockOperation.GetRepairId(operationId);
     DigitPanel.Configure(0, 100, 10);
-    EquipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter("(TypeID = " + repairId.ToString() + ") AND (StatusID = 0) AND (Archived IS NULL)", StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, "TypeName", "Name");
+    EquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter("(TypeID = " + repairId.ToString() + ") AND (StatusID = 0) AND (Archived IS NULL)", StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, "TypeName", "Name");
     // A by-reference copy counts as a new registration, so it gets the registration title even
     // when an ID is given.
     if (operationId == 0L || byReference) this.Text = "Регистрация списания оборудования"; else this.Text = "Редактирование списания оборудования";
@@ -106,14 +106,14 @@ public sealed class WriteOffForm : PersistentForm {
     if (!EquipmentCombo.ValidateSelection()) return;
     // The period and document number are checked before any field of operation is overwritten, so
     // a rejected save leaves the loaded values unchanged.
-    if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, DatePicker.Value, 24L, operationId, true)) return;
+    if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, DatePicker.Value, 24L, operationId, true)) return;
     if (!DigitPanel.IsValid()) return;
     operation.FromObjectId = EquipmentCombo.GetSelectedKey();
     operation.ToObjectId = 0L;
     operation.RepairId = repairId;
     operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
     operation.Date = DatePicker.Value;
-    operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.FromObjectId, operation.Date);
+    operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
     operation.Comment = NotesBox.Text;
     operation.Cost = DigitPanel.GetValue();
     // For a new operation, Id, Type, Pieces and ExternalId are set only here; an edit keeps the
@@ -130,12 +130,12 @@ public sealed class WriteOffForm : PersistentForm {
     }
     // These refresh calls run after the write and in this order, and they use operation.Id, which
     // is only set by the branch above.
-    MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, operation.Id);
-    MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-    MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-    Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+    MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, operation.Id);
+    MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+    MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+    Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
     // Movements are recalculated for the equipment selected when the dialog is saved.
-    MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, EquipmentCombo.GetSelectedKey());
+    MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, EquipmentCombo.GetSelectedKey());
     DialogResult = DialogResult.OK;
     Close();
   }
@@ -146,7 +146,7 @@ public sealed class WriteOffForm : PersistentForm {
     if (SearchBox.Text.Length > 0) filter = TemplateText.BuildLinkGrid(SearchBox.Text, "LineNumber", "ID", 0L);
     EquipmentCombo.DroppedDown = false;
     if (!string.IsNullOrEmpty(filter)) filter = "(SequenceID = " + filter + ") AND ";
-    EquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, "(TypeID = " + TemplateText.FormatDateOnly(DatePicker.Value, ExtControls.DBIO.Dialect) + ") AND ", "ID"), false, "LineNumber");
+    EquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, "(TypeID = " + TemplateText.FormatDateOnly(DatePicker.Value, ExtControls.DBIO.ProviderKind) + ") AND ", "ID"), false, "LineNumber");
     // The list only drops down when the search box raised the change, not when the date did.
     EquipmentCombo.ShowDropDown(sender == (object)SearchBox);
     if (EquipmentCombo.Items.Count > 0 && sender is ValidatedTextBox2) ((ValidatedTextBox2)sender).Cursor = Cursors.Default;

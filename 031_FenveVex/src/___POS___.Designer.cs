@@ -39,7 +39,7 @@ public sealed class ItemSelectionForm : PersistentForm
     public ItemSelectionForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.FormStateId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.FormStateId);
     }
 
     ///--------------------------------------------------------------------
@@ -151,7 +151,7 @@ public sealed class ItemSelectionForm : PersistentForm
 
         /// 入力内容チェック
         if (!nameBox.IsValid()) return;
-        if (!ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790409909), StringTable.GetString(-1790399734), m_lngRecordId, StringTable.GetString(-1790005511), string.Empty, false, ValidationMode.OnSave)) return;
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409909), StringTable.GetString(-1790399734), m_lngRecordId, StringTable.GetString(-1790005511), string.Empty, false, ValidationMode.OnSave)) return;
         if (!CheckContent()) return;
 
         record.Name = nameBox.Text;
@@ -263,7 +263,7 @@ public sealed class ItemSelectionForm : PersistentForm
     {
         leftGrid.Rows.Add(new object[] { false, 0, StringTable.GetString(-1790006915) });
 
-        PropertyBag[] items = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790007130), true, true);
+        PropertyBag[] items = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007130), true, true);
         foreach (PropertyBag item in items)
         {
             long id = ValueConverter.ToInt64(item.Get(StringTable.GetString(-1790399220)), 0L);
@@ -279,7 +279,7 @@ public sealed class ItemSelectionForm : PersistentForm
     ///--------------------------------------------------------------------
     private void loadLeftSelections()
     {
-        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
+        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
 
         foreach (long id in ids)
         {
@@ -321,7 +321,7 @@ public sealed class ItemSelectionForm : PersistentForm
     {
         rightGrid.Rows.Add(new object[] { false, 0, StringTable.GetString(-1790006915) });
 
-        PropertyBag[] items = ExtControls.DBIO.SelectRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790007251), true, true);
+        PropertyBag[] items = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007251), true, true);
         foreach (PropertyBag item in items)
         {
             long id = ValueConverter.ToInt64(item.Get(StringTable.GetString(-1790399220)), 0L);
@@ -337,7 +337,7 @@ public sealed class ItemSelectionForm : PersistentForm
     ///--------------------------------------------------------------------
     private void loadRightSelections()
     {
-        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
+        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
 
         foreach (long id in ids)
         {
@@ -356,8 +356,8 @@ public sealed class ItemSelectionForm : PersistentForm
         EditRecordForm form = new EditRecordForm();
         if (form.ShowDialog() != DialogResult.OK) return;
 
-        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400808), StringTable.GetString(-1790399220), string.Empty);
-        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400808), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790399220), string.Empty);
+        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         leftGrid.Rows.Add(new object[] { false, id, name });
         if (id < 0) leftGrid.Rows[leftGrid.RowCount - 1].DefaultCellStyle.BackColor = Palette.HighlightTint;
@@ -373,8 +373,8 @@ public sealed class ItemSelectionForm : PersistentForm
         NameValueForm form = new NameValueForm();
         if (form.ShowDialog() != DialogResult.OK) return;
 
-        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), StringTable.GetString(-1790399220), string.Empty);
-        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790399220), string.Empty);
+        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         rightGrid.Rows.Add(new object[] { false, id, name });
         if (id < 0) rightGrid.Rows[rightGrid.RowCount - 1].DefaultCellStyle.BackColor = Palette.HighlightTint;
@@ -387,7 +387,7 @@ public sealed class ItemSelectionForm : PersistentForm
     ///--------------------------------------------------------------------
     private void nameBox_TextChanged(object eventSender, EventArgs eventArgs)
     {
-        ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790409909), StringTable.GetString(-1790399734), m_lngRecordId, StringTable.GetString(-1790005511), string.Empty, false, ValidationMode.Interactive);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409909), StringTable.GetString(-1790399734), m_lngRecordId, StringTable.GetString(-1790005511), string.Empty, false, ValidationMode.Interactive);
     }
 
     ///--------------------------------------------------------------------

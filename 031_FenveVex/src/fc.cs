@@ -27,7 +27,7 @@ public sealed class ProgressForm3 : PersistentForm {
 		
     public ProgressForm3() {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
     }
 	
 	#endregion
@@ -65,7 +65,7 @@ public sealed class ProgressForm3 : PersistentForm {
                     rows[i].RecordId = documentIds[i];
                     // A row is flagged when the lookup of this field for the id returns null or
                     // empty. Only flagged rows are processed in the second pass.
-                    rows[i].IsMissing = String.IsNullOrEmpty(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.Connection, tableName, StringTable.GetString(-1790399220), documentIds[i], true));
+                    rows[i].IsMissing = String.IsNullOrEmpty(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790399220), documentIds[i], true));
                     if (rows[i].IsMissing) missingCount++;
                 }
                 else {
@@ -512,7 +512,7 @@ internal sealed class Item {
         }
 
         public Item Load(long e) {
-            PropertyBag f = ExtControls.DBIO.LoadRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399220), true);
+            PropertyBag f = ExtControls.DBIO.LoadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399220), true);
             // The id is taken from the argument and not from the loaded row.
             this.Id = (int)e;
             ApplyValues(f);
@@ -570,7 +570,7 @@ internal sealed class Item {
         // existing id.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag f = ToValues();
-        bool v = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), f, true);
+        bool v = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), f, true);
         
         // The change log entry is written only when the insert succeeded.
         if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoVytvoreny).UpdateNote(StringTable.GetString(-1790377624) + this.Describe(true));
@@ -586,7 +586,7 @@ internal sealed class Item {
         // The comparison text must be taken before the update. Afterwards the stored row would
         // already equal the current values and no change would show.
         string f = this.Describe(false);
-        int v = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), ToValues(), StringTable.GetString(-1790399220), true);
+        int v = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), ToValues(), StringTable.GetString(-1790399220), true);
         
         // The non-short-circuit & evaluates both sides. The log entry is written only when rows
         // were affected and logging was requested.
@@ -600,7 +600,7 @@ internal sealed class Item {
         string f = this.Describe(false);
         // The bool argument is passed straight through as the last parameter of ApplyChangeCore.
         // ProgressForm3 calls this with false.
-        bool v = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), this.Id, false, e);
+        bool v = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), this.Id, false, e);
         
         if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.ONapravoOdstranene).UpdateNote(StringTable.GetString(-1790377774) + f);
 
@@ -608,23 +608,23 @@ internal sealed class Item {
     }
 
     public static string GetCode(long e) {
-        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     public static string GetName(long e) {
-        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static int FirstId() {
-        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int LastId() {
-        return (int)ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NextId() {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int Count() {
@@ -632,17 +632,17 @@ internal sealed class Item {
     }
 
     public static int CountWhere(string e) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790393082), e, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, true);
     }
 
     /// <summary>
     /// The condition is built by appending the id to a fixed prefix.
     /// </summary>
     public static long[] GetChildIds(long e) { 
-        return ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790377883) + e.ToString(), StringTable.GetString(-1790399220), true);
+        return ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377883) + e.ToString(), StringTable.GetString(-1790399220), true);
     }
 
     public static long GetRelatedId(long e) {
-        return ExtControls.DBIO.LookupId(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790377051), StringTable.GetString(-1790385232) + e.ToString(), true);
+        return ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790385232) + e.ToString(), true);
     } 
 }

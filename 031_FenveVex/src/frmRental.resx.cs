@@ -50,7 +50,7 @@ public sealed class RecordEntry4
     public RecordEntry4 Load(long id)
     {
         this.Id = id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790399220), true);
         // Date has no fallback: an empty stored date makes .Value throw, unlike the numeric fields
         // which fall back to 0 and the text fields which fall back to empty.
         this.Date = ValueConverter.ToNullableDateTime(row.Get(StringTable.GetString(-1790379590))).Value;
@@ -77,7 +77,7 @@ public sealed class RecordEntry4
     {
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag row = this.ToRow();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), row, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), row, true);
         // Non-short-circuit & means Describe is only used for the note when both flags are true,
         // but both operands are always evaluated; the note is written only after the insert
         // reports success.
@@ -177,7 +177,7 @@ public sealed class RecordEntry4
         // The change text is taken before the update, while the database still holds the old
         // values; after the update both sides would match.
         string before = this.Describe(false);
-        int count = (int)ExtControls.DBIO.UpdateRow(ref connection, StringTable.GetString(-1790379876), this.ToRow(), StringTable.GetString(-1790399220), true);
+        int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790379876), this.ToRow(), StringTable.GetString(-1790399220), true);
         // Logs only when at least one row was updated and logging is on; a zero count, such as an
         // Id that does not exist, writes no log entry.
         if (count > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790370763) + before);
@@ -186,12 +186,12 @@ public sealed class RecordEntry4
 
     public int Save2(bool log)
     {
-        return this.SaveWith(ref ExtControls.DBIO.Connection, log);
+        return this.SaveWith(ref ExtControls.DBIO.MainConnection, log);
     }
 
     public int Save2()
     {
-        return this.SaveWith(ref ExtControls.DBIO.Connection, true);
+        return this.SaveWith(ref ExtControls.DBIO.MainConnection, true);
     }
 
 
@@ -202,7 +202,7 @@ public sealed class RecordEntry4
     public bool Delete(bool log)
     {
         string before = this.Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), this.Id, false, log);
+        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), this.Id, false, log);
         // Logs whenever the delete succeeds, whatever log is, because log is only passed on to
         // ApplyChangeCore and not checked here.
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790369882) + before);
@@ -212,87 +212,87 @@ public sealed class RecordEntry4
 
     public static string GetNote(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     public static long GetNumber(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
     }
 
     public static string GetName(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322932), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322932), StringTable.GetString(-1790399220));
     }
 
     public static string GetKey(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322877), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322877), StringTable.GetString(-1790399220));
     }
 
     public static string GetRegion(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322917), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322917), StringTable.GetString(-1790399220));
     }
 
     public static string GetOwner(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322868), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322868), StringTable.GetString(-1790399220));
     }
 
     public static System.DateTime? GetDate(long id)
     {
-        return ExtControls.DBIO.GetDate(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetDate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220));
     }
 
     public static long GetReads(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373183), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373183), StringTable.GetString(-1790399220));
     }
 
     public static long GetWrites(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373142), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373142), StringTable.GetString(-1790399220));
     }
 
     public static long GetAmount(long id)
     {
-        return RecordEntry4.GetAmount(ref ExtControls.DBIO.Connection, id);
+        return RecordEntry4.GetAmount(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static long GetAmount(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.GetLong(ref connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373337), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373337), StringTable.GetString(-1790399220));
     }
 
     public static long GetTotal(long id)
     {
-        return RecordEntry4.GetTotal(ref ExtControls.DBIO.Connection, id);
+        return RecordEntry4.GetTotal(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static long GetTotal(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.GetLong(ref connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373162), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373162), StringTable.GetString(-1790399220));
     }
 
     public static long GetMinSize(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373370), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373370), StringTable.GetString(-1790399220));
     }
 
     public static long GetMaxSize(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373322), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790373322), StringTable.GetString(-1790399220));
     }
 
     public static int CountAll()
     {
-        return (int)ExtControls.DBIO.RowCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.RowCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountOpen()
     {
-        return (int)ExtControls.DBIO.OpenRowCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.OpenRowCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     /// <summary>
@@ -300,7 +300,7 @@ public sealed class RecordEntry4
     /// </summary>
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.NextKey(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     /// <summary>
@@ -314,7 +314,7 @@ public sealed class RecordEntry4
 
     public static int CountByName(string filter)
     {
-        return (int)ExtControls.DBIO.FilteredCount(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790379876), filter, true);
+        return (int)ExtControls.DBIO.FilteredCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), filter, true);
     }
 
 
@@ -342,12 +342,12 @@ public sealed class RecordEntry4
     {
         // The date is formatted for the dialect of this connection so the condition reads
         // correctly on whichever database is in use.
-        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetDialect(ref connection)), StringTable.GetString(-1790370001));
+        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
     }
 
     public static long ClearDate(long id)
     {
-        return RecordEntry4.ClearDate2(ref ExtControls.DBIO.Connection, id);
+        return RecordEntry4.ClearDate2(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static long ClearDate2(ref DbConnection connection, long id)
@@ -357,7 +357,7 @@ public sealed class RecordEntry4
 
     public static System.DateTime? GetDateValue(long id)
     {
-        return RecordEntry4.GetDateValue(ref ExtControls.DBIO.Connection, id);
+        return RecordEntry4.GetDateValue(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static System.DateTime? GetDateValue(ref DbConnection connection, long id)
@@ -367,7 +367,7 @@ public sealed class RecordEntry4
 
     public static System.DateTime? GetDateValue2(long id)
     {
-        return RecordEntry4.GetDateValue2(ref ExtControls.DBIO.Connection, id);
+        return RecordEntry4.GetDateValue2(ref ExtControls.DBIO.MainConnection, id);
     }
 
     public static System.DateTime? GetDateValue2(ref DbConnection connection, long id)

@@ -47,12 +47,12 @@ public sealed class PickerForm2: System.Windows.Forms.Form
   SortableRecord[] LoadRecords( long kind, string suffix)
   {
     SortableRecord[] records=new SortableRecord[0];
-          string kindName = ExtControls.DBIO.DataSources.GetNameById( kind);
-    string field=ExtControls.DBIO.DataSources.GetTextById( kind);
+          string kindName = ExtControls.DBIO.Hooks.GetNameById( kind);
+    string field=ExtControls.DBIO.Hooks.GetTextById( kind);
     string condition=TemplateText.BuildLinkGrid( SearchBox.Text, field, StringTable.GetString( -1790397364), 0)+ suffix;
-    string sql = TemplateText.SetNamedParameter( ExtControls.DBIO.DataSources.GetCodeById( kind), condition, string.Empty);
-    sql=FilterBuilder.ApplyFilter( sql, ((object)ExtControls.DBIO.DataSources as ItemCatalog).GetItemTitle( kind), ((object)ExtControls.DBIO.DataSources as ItemCatalog).GetItemCode( kind), AppSettings2.AppContext);
-          System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand( sql, ref ExtControls.DBIO.Connection, true);
+    string sql = TemplateText.SetNamedParameter( ExtControls.DBIO.Hooks.GetCodeById( kind), condition, string.Empty);
+    sql=FilterBuilder.ApplyFilter( sql, ((object)ExtControls.DBIO.Hooks as ItemCatalog).GetItemTitle( kind), ((object)ExtControls.DBIO.Hooks as ItemCatalog).GetItemCode( kind), AppSettings2.AppContext);
+          System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand( sql, ref ExtControls.DBIO.MainConnection, true);
     System.Data.Common.DbDataReader reader;
     try { reader = DatabaseHelper.ExecuteReader( command);} catch ( System.Exception ex){ ExtControls.DBIO.HandleError( ex, true, StringTable.GetString( -1790424059)); return records;}
     while( reader.Read())

@@ -178,7 +178,7 @@ public sealed class ActivityRecord
     // saved through this method before Insert or Delete can address it.
     if (RecordId == Sentinels.GetUnsetValue ()) RecordId = NextRecordId ();
     PropertyBag values = ToValueSet ();
-    bool saved = ExtControls.DBIO.uqk (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), values, true );
+    bool saved = ExtControls.DBIO.UpdateTable (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), values, true );
     // A log note is written only when the database write reports success.
     if (saved) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Added ).UpdateNote (StringTable.GetString (-1790267713) + BuildReport (true));
     return saved;
@@ -189,7 +189,7 @@ public sealed class ActivityRecord
     // The report is built before the update call because afterwards the stored row already holds
     // the new values and every line would show no change.
     string report = BuildReport (false);
-    int affected = (int)ExtControls.DBIO.uqp (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), ToValueSet (), StringTable.GetString (-1790399220), true );
+    int affected = (int)ExtControls.DBIO.UpdateRecordByKey (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), ToValueSet (), StringTable.GetString (-1790399220), true );
     // Only a positive affected-row count produces a change note; zero rows updated leaves no log
     // entry.
     if (affected > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Changed ).UpdateNote (StringTable.GetString (-1790267858) + report);
@@ -201,7 +201,7 @@ public sealed class ActivityRecord
     // Built before deleting, since after the row is gone the stored copy can no longer be loaded
     // for the report.
     string report = BuildReport (false);
-    bool deleted = EntityEditor.ApplyChangeCore (ExtControls.DBIO.upi, StringTable.GetString (-1790392417), RecordId, false, force);
+    bool deleted = EntityEditor.ApplyChangeCore (ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), RecordId, false, force);
     if (deleted) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Deleted ).UpdateNote (StringTable.GetString (-1790269023) + report);
     return deleted;
   }
@@ -213,7 +213,7 @@ public sealed class ActivityRecord
 
   public string GetLabel()
   {
-    return ExtControls.DBIO.usi (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392443), Timestamp, StringTable.GetString (-1790399734), StringTable.GetString (-1790399220) );
+    return ExtControls.DBIO.GetStringField (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392443), Timestamp, StringTable.GetString (-1790399734), StringTable.GetString (-1790399220) );
   }
 
   /// <summary>
@@ -228,77 +228,77 @@ public sealed class ActivityRecord
 
   public static string LoadCategory(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790397200), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790397200), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadNumber(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267501), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267501), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadTitle(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267421), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267421), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadLabel(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267406), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267406), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadSummary(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790373572), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790373572), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadDescription(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790360668), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790360668), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadOwner(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267451), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267451), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadLocation(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267439), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267439), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadNotes(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267429), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790267429), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static string LoadReference(long id)
   {
-    return ExtControls.DBIO.ury (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790271327), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
+    return ExtControls.DBIO.ExecuteAggregate (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790271327), StringTable.GetString (-1790399220), ReadMode.Cached, true ).ToString();
   }
 
   public static long LoadAmount(long id)
   {
-    return ExtControls.DBIO.usc (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790379693), StringTable.GetString (-1790399220));
+    return ExtControls.DBIO.GetLongField (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790379693), StringTable.GetString (-1790399220));
   }
 
   public static long LoadTimestamp(long id)
   {
-    return ExtControls.DBIO.usc (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790379712), StringTable.GetString (-1790399220));
+    return ExtControls.DBIO.GetLongField (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), id, StringTable.GetString (-1790379712), StringTable.GetString (-1790399220));
   }
 
   public static int NextRowNumber()
   {
-    return (int)ExtControls.DBIO.uth (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty);
+    return (int)ExtControls.DBIO.GetNextOrderValue (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty);
   }
 
   public static int NextBatchId()
   {
-    return (int)ExtControls.DBIO.uti (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty );
+    return (int)ExtControls.DBIO.GetPreviousOrderValue (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty );
   }
 
   public static int NextRecordId()
   {
-    return (int)ExtControls.DBIO.utg (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty );
+    return (int)ExtControls.DBIO.ComputeMoveStep (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), StringTable.GetString (-1790399220), string.Empty );
   }
 
   public static int NextIdDefault()
@@ -308,7 +308,7 @@ public sealed class ActivityRecord
 
   public static int CountRows(string filter)
   {
-    return (int)ExtControls.DBIO.ura (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), filter, true );
+    return (int)ExtControls.DBIO.CountRecords (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), filter, true );
   }
 
   /// <summary>
@@ -317,7 +317,7 @@ public sealed class ActivityRecord
   /// </summary>
   public static bool Exists(string first, string second, string third, long firstId, long secondId)
   {
-    return ExtControls.DBIO.ura (ref ExtControls.DBIO.upi, StringTable.GetString (-1790392417), StringTable.GetString (-1790268980) + TemplateText.EscapeSpecialCharacters (first) + StringTable.GetString (-1790269148) + TemplateText.EscapeSpecialCharacters (second) + StringTable.GetString (-1790269181) + TemplateText.EscapeSpecialCharacters (third) + StringTable.GetString (-1790269087) + firstId.ToString () + StringTable.GetString (-1790269070) + secondId.ToString (), true ) > 0L;
+    return ExtControls.DBIO.CountRecords (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), StringTable.GetString (-1790268980) + TemplateText.EscapeSpecialCharacters (first) + StringTable.GetString (-1790269148) + TemplateText.EscapeSpecialCharacters (second) + StringTable.GetString (-1790269181) + TemplateText.EscapeSpecialCharacters (third) + StringTable.GetString (-1790269087) + firstId.ToString () + StringTable.GetString (-1790269070) + secondId.ToString (), true ) > 0L;
   }
 }
 
@@ -349,7 +349,7 @@ public sealed class EditEntryForm : PersistentForm
   public EditEntryForm()
   {
     InitializeComponent ();
-    AttachState (ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv );
+    AttachState (ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv );
   }
 
   /// <summary>
@@ -361,7 +361,7 @@ public sealed class EditEntryForm : PersistentForm
     operationId = ValueConverter.ToInt64 (Values.Get (StringTable.GetString (-1790397433) ), 0L );
     repairId = StockOperation.GetRepairId (operationId );
     // The item list is restricted to entries linked to this operation's repair id.
-    ItemCombo.Bind (ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter (StringTable.GetString (-1790286443) + repairId.ToString () + StringTable.GetString (-1790178367), StringTable.GetString (-1790256520), StringTable.GetString (-1790301210), AppSettings2.AppContext ), true, true, true, StringTable.GetString (-1790395236), StringTable.GetString (-1790399220) );
+    ItemCombo.Bind (ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter (StringTable.GetString (-1790286443) + repairId.ToString () + StringTable.GetString (-1790178367), StringTable.GetString (-1790256520), StringTable.GetString (-1790301210), AppSettings2.AppContext ), true, true, true, StringTable.GetString (-1790395236), StringTable.GetString (-1790399220) );
     loaded = true;
   }
 
@@ -409,7 +409,7 @@ public sealed class EditEntryForm : PersistentForm
     // disabled.
     if (!MovementReports.IsOpen (-5L ) || !SaveButton.Enabled) return;
     if (!ItemCombo.ValidateSelection ()) return;
-    if (!MovementReports.ValidateDigitCode (ref ExtControls.DBIO.upi, repairId, StartPicker.Value, (int)StockOperation.GetOperationType (operationId ), operationId, true )) return;
+    if (!MovementReports.ValidateDigitCode (ref ExtControls.DBIO.MainConnection, repairId, StartPicker.Value, (int)StockOperation.GetOperationType (operationId ), operationId, true )) return;
     if (batchId > 0L)
     {
       // The paired operation must be dated strictly after the first; equal dates are rejected.
@@ -419,7 +419,7 @@ public sealed class EditEntryForm : PersistentForm
         return;
       }
 
-      if (!MovementReports.ValidateDigitCode (ref ExtControls.DBIO.upi, repairId, EndPicker.Value, (int)StockOperation.GetOperationType (batchId ), batchId, true )) return;
+      if (!MovementReports.ValidateDigitCode (ref ExtControls.DBIO.MainConnection, repairId, EndPicker.Value, (int)StockOperation.GetOperationType (batchId ), batchId, true )) return;
     }
 
     StockOperation operation = new StockOperation ().LoadById (operationId );
@@ -439,8 +439,8 @@ public sealed class EditEntryForm : PersistentForm
 
     // Ledger and movement recalculation run only after both operations are saved, so they see the
     // final dates and item.
-    Ledger.ProcessSlot (ref ExtControls.DBIO.upi, repairId );
-    MovementReports.RecalculateMovements (ref ExtControls.DBIO.upi, ItemCombo.GetSelectedKey () );
+    Ledger.ProcessSlot (ref ExtControls.DBIO.MainConnection, repairId );
+    MovementReports.RecalculateMovements (ref ExtControls.DBIO.MainConnection, ItemCombo.GetSelectedKey () );
     DialogResult = System.Windows.Forms.DialogResult.OK;
     Close ();
   }

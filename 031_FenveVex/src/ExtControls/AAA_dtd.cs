@@ -7,7 +7,7 @@ public sealed partial class ItemEditDialog
     public ItemEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
     }
     void InitializeData()
     {
@@ -21,9 +21,9 @@ public sealed partial class ItemEditDialog
         {
             repairId = StockOperation.GetRepairId(operationId);
         }
-        equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter($@"ID=={repairId}", @"500:30", @"250:50", AppSettings2.AppContext), true, true, true, @"EquipID", @"Name");
+        equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter($@"ID=={repairId}", @"500:30", @"250:50", AppSettings2.AppContext), true, true, true, @"EquipID", @"Name");
         warehouseLookup.TableName(FilterBuilder.ApplyFilter(warehouseLookup.TableName(), @"500:30", string.Empty, AppSettings2.AppContext));
-        warehouseLookup.Reload(ref ExtControls.DBIO.Connection);
+        warehouseLookup.Reload(ref ExtControls.DBIO.MainConnection);
         if (operationId == 0 || reserveMode)
         {
             Text = @"Добавить документ";
@@ -58,7 +58,7 @@ public sealed partial class ItemEditDialog
         {
             operation.LoadById(operationId);
             datePicker.Value = operation.Date;
-            warehouseLookup.LoadSelection(ref ExtControls.DBIO.Connection, @"MF_StorageName", operationId);
+            warehouseLookup.LoadSelection(ref ExtControls.DBIO.MainConnection, @"MF_StorageName", operationId);
             equipmentCombo.SetCurrentKey(operation.ToObjectId);
             notesBox.SetValue(operation.Comment);
             if (reserveMode)
@@ -92,7 +92,7 @@ public sealed partial class ItemEditDialog
         {
             filter = @"MF_EquipmentNames@(" + filter + StringTable.GetString(-1790397752);
         }
-        equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, @"StockID=" + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.DateFormat) + StringTable.GetString(-1790397752), @"1@2POS"), false, @"EquipID");
+        equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, @"StockID=" + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), @"1@2POS"), false, @"EquipID");
         equipmentCombo.ShowDropDown(sender == (object)equipmentFilterBox);
         if (equipmentCombo.Items.Count > 0 && sender is ValidatedTextBox2)
         {
@@ -113,7 +113,7 @@ public sealed partial class ItemEditDialog
         {
             return;
         }
-        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, datePicker.Value, 12, operationId, true))
+        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, datePicker.Value, 12, operationId, true))
         {
             return;
         }
@@ -122,7 +122,7 @@ public sealed partial class ItemEditDialog
         operation.RepairId = repairId;
         operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
         operation.Date = datePicker.Value;
-        operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.ToObjectId, operation.Date);
+        operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
         operation.Comment = notesBox.Text;
         operation.Cost = operation.CalculateRemainingPercent();
         if (operationId == 0)
@@ -139,13 +139,13 @@ public sealed partial class ItemEditDialog
             SequenceCounter.UpsertCounter(operation.EmployeeId, warehouseLookup.SelectedId(), 1);
         }
         SequenceCounter.UpsertCounter(operation.EmployeeId, warehouseLookup.GetSelectedId(), -1);
-        MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-        Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
-        DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-        ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-        StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.Connection, 0, repairId);
-        MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, equipmentCombo.GetSelectedKey());
+        MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+        Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
+        DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+        ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+        StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0, repairId);
+        MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
         DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();
     }

@@ -46,7 +46,7 @@ namespace ExtControls
 		public EntryEditForm3()
 		{
 			InitializeComponent();
-			AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+			AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 		}
 		private void LoadParameters()
 		{
@@ -54,9 +54,9 @@ namespace ExtControls
 			isCopy = ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545)));
 			repairId = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790383160)), 0L);
 			amountBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Double, false, 12);
-			subjectBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			partyBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			employeeBox.Bind(ref DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			subjectBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			partyBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			employeeBox.Bind(ref DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			// An existing id without the copy flag opens in edit mode; a copy or a new entry uses
 			// the other title.
 			if (entryId != 0L && !isCopy)
@@ -116,7 +116,7 @@ namespace ExtControls
 				return;
 			if (!partyBox.ValidateSelection())
 				return;
-			if (!MovementReports.ValidateDigitCode(ref DBIO.upi, repairId, datePicker.Value, 33L, entryId, true))
+			if (!MovementReports.ValidateDigitCode(ref DBIO.MainConnection, repairId, datePicker.Value, 33L, entryId, true))
 				return;
 			// An empty amount is replaced with the default text before validation, so a blank
 			// field is not rejected.
@@ -142,7 +142,7 @@ namespace ExtControls
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Date = datePicker.Value;
 			// The reference is looked up on the day before the chosen date.
-			operation.Reference = StockOperation.FindIdOnDate(ref DBIO.upi, repairId, operation.Date.AddDays(-1d));
+			operation.Reference = StockOperation.FindIdOnDate(ref DBIO.MainConnection, repairId, operation.Date.AddDays(-1d));
 			operation.Comment = commentBox.Text;
 			operation.Quantity = quantity;
 			// The cost is computed from the operation after all other fields are set, so it must
@@ -161,10 +161,10 @@ namespace ExtControls
 			}
 			// These refreshes run after the record is written and use its id, so they must follow
 			// TryCreate or Save.
-			MovementReports.UpdateMovementSource(ref DBIO.upi, operation.Id);
-			MovementReports.UpdateDisplayNames(ref DBIO.upi, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref DBIO.upi, repairId);
-			Ledger.ProcessSlot(ref DBIO.upi, repairId);
+			MovementReports.UpdateMovementSource(ref DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, repairId);
+			Ledger.ProcessSlot(ref DBIO.MainConnection, repairId);
 			DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -180,7 +180,7 @@ namespace ExtControls
 		{
 			// The employee list is reloaded for the selected date, so changing the date can clear
 			// or change the available choices.
-			employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.upj) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.upj) + StringTable.GetString(-1790397752));
+			employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790397752));
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -214,6 +214,11 @@ namespace ExtControls
             return new StatusReport() { IsSuccess = false, Severity = ConnectStatus.Failed, Text = ex.Message };
         }
         AppLogger.WriteLog(StringTable.GetString(-1790019991) + con.DataSource, false);
+        if (store)
+        {
+            MainConnection = con;
+            ProviderKind = locator.Kind;
+        }
         return new StatusReport() { IsSuccess = true, Severity = ConnectStatus.Connected, Text = string.Empty };
     }
 

@@ -59,7 +59,7 @@ namespace FenveVex
 			if (!flag)
 			{
 				// A duplicate name stops the save here, before any lookup or write.
-				bool flag2 = !DBIO.CheckUnique(this.NameBox, this.tableName, StringTable.GetString(-1790399734), this.ItemId, StringTable.GetString(-1790152053), string.Empty, false, ValidationMode.Warning);
+				bool flag2 = !DBIO.ValidateTextInputWithPrompt(this.NameBox, this.tableName, StringTable.GetString(-1790399734), this.ItemId, StringTable.GetString(-1790152053), string.Empty, false, ValidationMode.Warning);
 				if (!flag2)
 				{
 					bool flag3 = this.ItemId == 0L;

@@ -432,11 +432,11 @@ namespace MinoLia.FenveVex.Logic {
                 if (s.Trim().Length != 0) { arrLower.Add(grp.Key, s); }
             }
             if (arrLower.Count == 0) { return -1; }
-            int dateId = ExtCtrls.DBIO.IntFieldValue(ref ExtCtrls.DBIO.MainDBConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
+            int dateId = ExtControls.DBIO.IntFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
             // With no date record for the invoice type, nothing can match.
             if (dateId == 0) { return -1; }
-            int[] skladsIds = ExtCtrls.DBIO.IntFieldValues(ref ExtCtrls.DBIO.MainDBConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
-            int[] provsIds = ExtCtrls.DBIO.IntFieldValues(ref ExtCtrls.DBIO.MainDBConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
+            int[] skladsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
+            int[] provsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
             string where = string.Empty;
             if (skladsIds.Length != 0) { where += cl.IDIn + ArrayHelper.Join(ref skladsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
             if (provsIds.Length != 0) { where += cl.First + ArrayHelper.Join(ref provsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
@@ -444,7 +444,7 @@ namespace MinoLia.FenveVex.Logic {
                 if (s.Key.IsEqualsAny(invisibles)) { continue; }
                 string[] promos = s.Value.Split(' ');
                 string sSearch = ArrayHelper.Join(ref promos, cl.BlankPlusBlank, cl.QuoteEnd);
-                DataRecord[] rows2 = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectFromStocksSearch + sSearch + cl.tsr + where, false, true, false);
+                DataRecord[] rows2 = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectFromStocksSearch + sSearch + cl.tsr + where, false, true, false);
                 if (rows2.Length == 0) {
                     continue;
                 }
@@ -460,10 +460,10 @@ namespace MinoLia.FenveVex.Logic {
         }
 
         public static int ProviderId(int idInvoiceType, Dictionary<int, string> provnames, int[] invisibles) {
-            int dateId = ExtCtrls.DBIO.IntFieldValue(ref ExtCtrls.DBIO.MainDBConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
+            int dateId = ExtControls.DBIO.IntFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
             if (dateId == 0) { return -1; }
-            int[] skladsIds = ExtCtrls.DBIO.IntFieldValues(ref ExtCtrls.DBIO.MainDBConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
-            int[] stocksIds = ExtCtrls.DBIO.IntFieldValues(ref ExtCtrls.DBIO.MainDBConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
+            int[] skladsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
+            int[] stocksIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
             string where = string.Empty;
             if (skladsIds.Length != 0) { where += cl.IDIn + ArrayHelper.Join(ref skladsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
             if (stocksIds.Length != 0) { where += cl.First + ArrayHelper.Join(ref stocksIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
@@ -471,7 +471,7 @@ namespace MinoLia.FenveVex.Logic {
                 if (item.Key.IsEqualsAny(invisibles)) { continue; }
                 // Single quotes are doubled because the name is placed inside a quoted SQL
                 // literal.
-                DataRecord[] rows2 = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectFromProvidersName + item.Value.Replace("'", "''") + cl.EQend + where, false, true, false);
+                DataRecord[] rows2 = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectFromProvidersName + item.Value.Replace("'", "''") + cl.EQend + where, false, true, false);
                 if (rows2.Length == 0) {
                     continue;
                 }
@@ -738,7 +738,7 @@ namespace MinoLia.FenveVex.Logic {
         }
 
         public void LoadRules() {
-            DataRecord[] records = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectRules, false, true, true);
+            DataRecord[] records = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectRules, false, true, true);
             // Rule names are stored in pre-cleaned forms, and ProfileId and ProfileIdByName
             // compare against these forms rather than the raw names.
             rules = new ProfileRule[records.Length];
@@ -765,7 +765,7 @@ namespace MinoLia.FenveVex.Logic {
         }
 
         public static ControlInfo[] LoadControls() {
-            DataRecord[] records = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectControls, false, true, true);
+            DataRecord[] records = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectControls, false, true, true);
             ControlInfo[] controls = new ControlInfo[records.Length];
             for (int i = 0; i < records.Length; i++) {
                 controls[i].ID = Conv.ToInt(records[i].Get(cl.abstractCompanyID), 0);
@@ -776,7 +776,7 @@ namespace MinoLia.FenveVex.Logic {
         }
 
         public static ProfileTag[] LoadTags() {
-            DataRecord[] records = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectTags, false, true, true);
+            DataRecord[] records = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectTags, false, true, true);
             ProfileTag[] tags = new ProfileTag[records.Length];
             for (int i = 0; i < records.Length; i++) {
                 tags[i].iRule = Conv.ToInt(records[i].Get(cl.abstractCompanyID), 0);
@@ -795,7 +795,7 @@ namespace MinoLia.FenveVex.Logic {
         }
 
         public static TagTypeInfo[] LoadTagTypes() {
-            DataRecord[] records = ExtCtrls.DBIO.Records(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectTagTypes, false, true, true);
+            DataRecord[] records = ExtControls.DBIO.Records(ref ExtControls.DBIO.MainConnection, cl.SelectTagTypes, false, true, true);
             TagTypeInfo[] tagTypes = new TagTypeInfo[records.Length];
             for (int i = 0; i < records.Length; i++) {
                 tagTypes[i].Id = Conv.ToInt(records[i].Get(cl.abstractCompanyID), 0);
@@ -818,7 +818,7 @@ namespace MinoLia.FenveVex.Logic {
             foreach (Match m in mc) {
                 // Tag titles are compared against the database with their brackets removed.
                 string tagTitle = m.Value.Replace('[', ' ').Replace(']', ' ').Trim();
-                if (ExtCtrls.DBIO.IntScalar(ref ExtCtrls.DBIO.MainDBConnection, cl.SelectTagTypeByName + tagTitle.Replace("'", "''") + cl.QuoteEnd, cl.abstractCompanyID) == 0) {
+                if (ExtControls.DBIO.IntScalar(ref ExtControls.DBIO.MainConnection, cl.SelectTagTypeByName + tagTitle.Replace("'", "''") + cl.QuoteEnd, cl.abstractCompanyID) == 0) {
                     return cl.UnknownTag + tagTitle + cl.UnknownTagEnd;
                 }
             }
@@ -831,7 +831,7 @@ namespace MinoLia.FenveVex.Logic {
             if (mc.Count == 0) { return formula; }
             string result = formula;
             foreach (Match m in mc) {
-                string name = ExtCtrls.DBIO.StringFieldValue(ref ExtCtrls.DBIO.MainDBConnection, cl.AccountingDocuments, Conv.ToInt(m.Value.Replace('[', ' ').Replace(']', ' '), 0), cl.sTitle, cl.abstractCompanyID);
+                string name = ExtControls.DBIO.StringFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, Conv.ToInt(m.Value.Replace('[', ' ').Replace(']', ' '), 0), cl.sTitle, cl.abstractCompanyID);
                 // Only ids that have a title are replaced. Unknown ids stay as they are.
                 if (name != string.Empty) { result = result.Replace(m.Value, cl.Quest + name + cl.Quest2); }
             }
