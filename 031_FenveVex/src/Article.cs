@@ -198,7 +198,7 @@ public sealed class Article
     // Helper posisi terbesar
     public static int MaxRank()
     {
-        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi terkecil

@@ -27,7 +27,7 @@ internal sealed class AttributeRecord {
     public AttributeRecord Load(long id) {
         // Unlike the other loaders the id is kept as a full long, with no int narrowing.
         Id = id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399220), true);
         Title = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
         Notes = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790397200)));
         return this;
@@ -66,10 +66,10 @@ internal sealed class AttributeRecord {
     }
     public static string GetTitle(long id) {
         // Returns the text form of the stored value; a null result would throw here.
-        return ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static int GetMaxId() {
         return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);

@@ -30,7 +30,7 @@ internal sealed class CachedPage {
         // The id is narrowed to int before it is kept, so ids beyond the int range do not survive
         // a load.
         Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399220), true);
         Sequence = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399861)), 0L);
         IsActive = ValueConverter.ToBool(row.Get(StringTable.GetString(-1790395357)));
         Revision = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790407846)), 0L);
@@ -129,7 +129,7 @@ internal sealed class CachedPage {
     /// rows.
     /// </summary>
     public bool MoveUp() {
-        long neighbourId = ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383964));
+        long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383964));
         bool moved = false;
         // A neighbour id of 0 means none was found; ids below the table minimum are rejected too.
         // Both bounds compare ids, not sequence values.
@@ -138,7 +138,7 @@ internal sealed class CachedPage {
         return moved;
     }
     public bool MoveDown() {
-        long neighbourId = ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383990));
+        long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383990));
         bool moved = false;
         // Mirrors MoveUp with the upper id bound; the page at the end of its revision stays where
         // it is.
@@ -166,7 +166,7 @@ internal sealed class CachedPage {
         }
     }
     public static bool GetIsActive(long id) {
-        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
     public static string GetNotes(long id) {
         return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
@@ -187,7 +187,7 @@ internal sealed class CachedPage {
         return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
     public static long FindIdByTitle(string condition) {
-        return ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), condition, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), condition, string.Empty);
     }
     /// <summary>
     /// Despite the name this is the largest id in the table, cast to int.
@@ -258,7 +258,7 @@ internal sealed class CachedPage {
         if (fromId != 0L) filter = StringTable.GetString(-1790361097) + fromId.ToString();
         if (toId != 0L) filter = StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790361138) + toId.ToString(), StringTable.GetString(-1790397364));
         if (filter != string.Empty) sql = TemplateText.SetNamedParameter(sql, filter, string.Empty);
-        ExtControls.DBIO.Execute(ref connection, sql, true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
     }
     public static string[] GetAllLocations() {
         return ExtControls.DBIO.QueryStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790361309), StringTable.GetString(-1790345471), true);

@@ -132,11 +132,11 @@ public sealed class CartridgeEditForm : PersistentForm
             amountBox.SetValueText(record.Rate.ToString());
             // Each filter box is cleared when exactly one row matches; unchecking fires
             // CheckedChanged, which reloads the list.
-            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection,
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790402103),
                     StringTable.GetString(-1790407800) + record.Cost.ToString()
                     + StringTable.GetString(-1790256566), true) == 1) includeDiscontinuedCheck.Checked = false;
-            if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection,
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790402103),
                     StringTable.GetString(-1790407800) + record.Cost.ToString()
                     + StringTable.GetString(-1790140146), true) == 1) includeArchivedCheck.Checked = false;

@@ -310,7 +310,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 	public override string[] GetStringList()
 	{
 		// A null result from the query is turned into an empty array.
-		return DBIO.urq(ref this.Connection, StringTable.GetString(-1790396884), StringTable.GetString(-1790399734), true) ?? new string[0];
+		return DBIO.ReadStringColumnWhere(ref this.Connection, StringTable.GetString(-1790396884), StringTable.GetString(-1790399734), true) ?? new string[0];
 	}
 
 	public override DeviceInfo GetDeviceById(long id)
@@ -1276,7 +1276,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 
 	public override string[] GetKeyNames()
 	{
-		return DBIO.urq(ref this.Connection, StringTable.GetString(-1790408755), StringTable.GetString(-1790408903), true);
+		return DBIO.ReadStringColumnWhere(ref this.Connection, StringTable.GetString(-1790408755), StringTable.GetString(-1790408903), true);
 	}
 
 	public override string GetLabelById(long id)

@@ -19,7 +19,7 @@ public sealed class Category3
         // title and position 0.
         Id=(int)d;
 
-        PropertyBag yu=ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790407800)+d.ToString(),true);
+        PropertyBag yu=ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790407800)+d.ToString(),true);
         Title=ValueConverter.ToStringOrEmpty(yu.Get(StringTable.GetString(-1790399734)));
         Position=ValueConverter.ToInt64(yu.Get(StringTable.GetString(-1790399861)),0L);
 
@@ -160,7 +160,7 @@ public sealed class Category3
     // Helper posisi terbesar
     public static int MaxRank()
     {
-        return (int)ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi terkecil

@@ -37,7 +37,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecords(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -60,7 +60,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecordsAlt(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -78,7 +78,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecordsBeta(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -131,7 +131,7 @@ public static class CommandHandlers
         layouts[18] = BuildLayoutText(-1790325849, new DateTime(2009, 8, 24, 20, 2, 56), new DateTime(2009, 8, 24, 20, 2, 56), kind);
         layouts[19] = BuildLayoutText(-1790325944, new DateTime(2009, 8, 30, 1, 48, 25), new DateTime(2009, 8, 30, 2, 2, 16), kind);
 
-        long[] print_layout_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790326189), StringTable.GetString(-1790399220), true);
+        long[] print_layout_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790326189), StringTable.GetString(-1790399220), true);
 
         long printscetch_nf = DBIO.GetMaxValue(_conn, StringTable.GetString(-1790400680), StringTable.GetString(-1790399861), string.Empty, true);
 
@@ -186,7 +186,7 @@ public static class CommandHandlers
 
     public static bool RemoveRecordsByLinkedId(DbCommand _conn)
     {
-        long[] scetch_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
+        long[] scetch_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
 
         foreach (long scetch_id in scetch_ids)
         {
@@ -276,7 +276,7 @@ public static class CommandHandlers
             values.Put(StringTable.GetString(-1790398194), id);
             values.Put(StringTable.GetString(-1790313675), flag);
             where.Put(StringTable.GetString(-1790398194), id);
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790313719), where, values, true);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790313719), where, values, true);
         }
     }
 
@@ -332,8 +332,8 @@ public static class CommandHandlers
 
     public static bool WriteCrossReferences(DbCommand _conn)
     {
-        long[] printsketch_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323487), StringTable.GetString(-1790399220), true);
-        long[] printlayout_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
+        long[] printsketch_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323487), StringTable.GetString(-1790399220), true);
+        long[] printlayout_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
         foreach (long printsketch_id in printsketch_ids)
         {
             // Keys come from the stored ID list for this sketch. An empty or missing list gives an
@@ -356,7 +356,7 @@ public static class CommandHandlers
                     // Parameters are cleared before each update so values bound by the previous
                     // update on this shared command are not sent again.
                     _conn.Parameters.Clear();
-                    DBIO.UpdateRecords(_conn, StringTable.GetString(-1790313719), wvd, wvs, true);
+                    DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790313719), wvd, wvs, true);
                 }
 
             }
@@ -405,7 +405,7 @@ public static class CommandHandlers
             SplitTaxIdField(inv, ws, -1790322779, -1790322772, -1790322758);
 
             _conn.Parameters.Clear();
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790386080), pars, ws, false);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790386080), pars, ws, false);
         }
 
         PropertyBag[] invsnn = DBIO.LoadRecords(ref _conn, StringTable.GetString(-1790322804), false, false);
@@ -421,7 +421,7 @@ public static class CommandHandlers
             SplitTaxIdField(inv, ws, -1790322877, -1790322868, -1790322852);
 
             _conn.Parameters.Clear();
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790379876), pars, ws, false);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790379876), pars, ws, false);
         }
 
         return true;

@@ -201,7 +201,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // The existing codes are loaded so the generated code does not collide with one already
         // stored.
-        string[] existing = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+        string[] existing = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         TaxNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232216), ref existing);
     }
     protected override void Dispose(bool disposing)
@@ -492,7 +492,7 @@ public sealed class CounterpartyEditForm : PersistentForm
         nextCodeItem.Text = StringTable.GetString(-1790126272);
         nextCodeItem.Click += new EventHandler((object sender, System.EventArgs args) =>
         {
-            string[] existing = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+            string[] existing = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
             TaxNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232216), ref existing);
         });
         //

@@ -97,7 +97,7 @@ public sealed class CountryRecord
         {
             // The value is read from the key column's partner in a different table name than the
             // one used for load and save.
-            return DBIO.LookupValue(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+            return DBIO.GetStringField(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         }
 
         public static string FindName(long id)
@@ -107,7 +107,7 @@ public sealed class CountryRecord
 
         public static int GetMaxId()
         {
-            return (int)DBIO.GetMaxValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetMinId()
@@ -117,7 +117,7 @@ public sealed class CountryRecord
 
         public static int GetNextId()
         {
-            return (int)DBIO.GetNextValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int CountAll()

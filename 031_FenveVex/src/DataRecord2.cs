@@ -172,12 +172,12 @@ public sealed class DataRecord2
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetFirstId()

@@ -136,10 +136,10 @@ public sealed class DatabaseSettingsView : UserControl
 		readerEditorB.Configure(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
 		readerEditorC.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
 		readerEditorD.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
-		readerEditorA.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorB.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorC.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
-		readerEditorD.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		readerEditorA.LoadSetting(ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorB.LoadSetting(ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorC.LoadSetting(ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		readerEditorD.LoadSetting(ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
 		loaded = true;
 	}
 

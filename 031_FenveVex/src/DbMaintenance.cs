@@ -531,7 +531,7 @@ public static class DbMaintenance
     public static bool IsMigrationNotNeeded(ref System.Data.Common.DbConnection connection)
     {
         // Returns false only when every check below passes; each early return gives true.
-        string versionText = ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790424815));
+        string versionText = ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790424815));
         long version = ValueConverter.ToInt64(versionText, 0);
 
         if (string.IsNullOrEmpty(versionText) || version > AppSettings2.DatabaseVersion)
@@ -544,7 +544,7 @@ public static class DbMaintenance
         }
         else
         {
-            string createdText = ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790424803));
+            string createdText = ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790424803));
 
             // A missing creation stamp, or one that cannot be parsed, counts as true.
             if (createdText == string.Empty)
@@ -570,7 +570,7 @@ public static class DbMaintenance
                 return true;
             }
 
-            string checkedText = ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790424719));
+            string checkedText = ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790424719));
 
             if (checkedText == string.Empty)
             {
@@ -2173,7 +2173,7 @@ public static class DbMaintenance
 
     public static bool UpgradeDatabase(ref System.Data.Common.DbConnection connection, bool createBackup)
     {
-        string versionText = ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790424815));
+        string versionText = ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790424815));
 
         // Settings are copied into the registry before the version checks, so this happens even
         // when the upgrade is refused.
@@ -2494,15 +2494,15 @@ public static class DbMaintenance
         }
 
         RegistryStore.SetValue2(StringTable.GetString(-1790421008), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790421008)), false);
-        RegistryStore.SetValue2(StringTable.GetString(-1790403306), ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790403306)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790403306), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790403306)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790422705), ExtControls.DBIO.GetSettingDouble(ref connection, StringTable.GetString(-1790422705)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790422869), ExtControls.DBIO.GetSettingDouble(ref connection, StringTable.GetString(-1790422869)), false);
-        RegistryStore.SetValue2(StringTable.GetString(-1790405713), ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790405713)), false);
-        RegistryStore.SetValue2(StringTable.GetString(-1790405652), ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790405652)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790405713), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790405713)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790405652), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790405652)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790406563), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790406563)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790405734), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790405734)), false);
         // The marker is written last, so an interrupted copy is repeated next time.
-        RegistryStore.SetValue2(StringTable.GetString(-1790421117), ExtControls.DBIO.GetSettingString(ref connection, StringTable.GetString(-1790421117)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790421117), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790421117)), false);
     }
 
     public static void RemapReferences(ref System.Data.Common.DbConnection connection, long newId, long oldId)

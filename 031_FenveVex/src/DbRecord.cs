@@ -274,7 +274,7 @@ public sealed class DbRecord
 
 	public static bool GetIsActiveById(long id)
 	{
-		return DBIO.GetBool(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395137), StringTable.GetString(-1790399220));
+		return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790395137), StringTable.GetString(-1790399220));
 	}
 
 	public static int CountRecords()
@@ -284,7 +284,7 @@ public sealed class DbRecord
 
 	public static int GetMaxId()
 	{
-		return (int)DBIO.GetMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	/// <summary>
@@ -292,7 +292,7 @@ public sealed class DbRecord
 	/// </summary>
 	public static int NewId()
 	{
-		return (int)DBIO.GetNextId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	/// <summary>

@@ -192,7 +192,7 @@ public static class EntityEditor
             PropertyBag matchValues = new PropertyBag();
             matchValues.Put("ид_модели",recordId);
 
-            DBIO.uqn(ref connection,"сотрудники",matchValues,resetValues,true);  
+            DBIO.ExecuteRecordWithFilter(ref connection,"сотрудники",matchValues,resetValues,true);  
             DBIO.CountRecordsWhere(ref connection,LinkRecord.TableName,@"ид_модели="+recordId.ToString(),true);
         }
         long balanceId =0;
@@ -280,7 +280,7 @@ public static class EntityEditor
             long rowCount = DBIO.CountRecords(ref connection,"филиалы",string.Empty,true);
             if(rowCount==1)
             {
-                DBIO.utr(ref connection,"Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.","Программа была перезапущена!");
+                DBIO.UpdateSettingValue(ref connection,"Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.","Программа была перезапущена!");
                 RecordEntry5.DeleteAll(ref connection);
                 CachedPage.VacuumConnection(ref connection);
                 new DatabaseRecord(DatabaseRecord.RecordKind.ExitApp, DatabaseRecord.RecordCategory.без_сохранения_последних_изменений).UpdateNote("Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.");

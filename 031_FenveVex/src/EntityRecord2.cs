@@ -133,7 +133,7 @@ public sealed class EntityRecord2
 	}
 	public static int CountMatching(string filter)
 	{
-		return (int)DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400630), filter, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790400630), filter, true);
 	}
 	#endregion
 }

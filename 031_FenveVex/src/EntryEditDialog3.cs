@@ -290,7 +290,7 @@ public sealed class EntryEditDialog3 : PersistentForm
         }
         // Stamps the current local time, formatted from the string table, after the data is
         // written. This step always runs on a successful save.
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
         base.DialogResult = DialogResult.OK;
         Close();
     }

@@ -72,7 +72,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         if (!nameBox.ValidateInput()) return;
         // The same uniqueness check runs silently on every keystroke; here it notifies, and
         // passing recordId lets the record match its own name without failing.
-        if (!ExtControls.DBIO.CheckUniqueValue(nameBox, StringTable.GetString(-1790400630), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790005825), string.Empty, false, ValidationMode.Notify)) return;
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790400630), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790005825), string.Empty, false, ValidationMode.Notify)) return;
         record.Label = nameBox.Text;
         record.UpdatedAt = System.DateTime.Now;
         if (recordId == 0L)
@@ -131,7 +131,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         nameBox.SetRequired(true);
         nameBox.Size = new System.Drawing.Size(238, 21);
         nameBox.TabIndex = 1;
-        nameBox.TextChanged += new System.EventHandler((object sender, System.EventArgs e) => { ExtControls.DBIO.CheckUniqueValue(nameBox, StringTable.GetString(-1790400630), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790005825), string.Empty, false, ValidationMode.Silent); });
+        nameBox.TextChanged += new System.EventHandler((object sender, System.EventArgs e) => { ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790400630), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790005825), string.Empty, false, ValidationMode.Silent); });
         okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
         okButton.Location = new System.Drawing.Point(83, 63);
         okButton.Name = StringTable.GetString(-1790274861);

@@ -60,7 +60,7 @@ public sealed class EntryEditDialog7 : PersistentForm
         if (!nameBox.Validate()) return;
         // Passing entryId lets the uniqueness check skip the record being edited; for new and
         // copied entries it is 0.
-        if (!ExtControls.DBIO.CheckUniqueValue(nameBox, StringTable.GetString(-1790392382), StringTable.GetString(-1790399734), entryId, StringTable.GetString(-1790086100), string.Empty, false, ValidationMode.Report)) return;
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790392382), StringTable.GetString(-1790399734), entryId, StringTable.GetString(-1790086100), string.Empty, false, ValidationMode.Report)) return;
         category.Title = nameBox.Text;
         if (entryId == 0L)
         {
@@ -87,7 +87,7 @@ public sealed class EntryEditDialog7 : PersistentForm
     {
         // Highlight mode only marks a clash while typing; OK repeats the check in Report mode
         // before saving.
-        ExtControls.DBIO.CheckUniqueValue(nameBox, StringTable.GetString(-1790392382), StringTable.GetString(-1790399734), entryId, StringTable.GetString(-1790086100), string.Empty, false, ValidationMode.Highlight);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790392382), StringTable.GetString(-1790399734), entryId, StringTable.GetString(-1790086100), string.Empty, false, ValidationMode.Highlight);
     }
 
     protected override void Dispose(bool disposing)

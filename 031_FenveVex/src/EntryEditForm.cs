@@ -182,7 +182,7 @@ public sealed class EntryEditForm : PersistentForm
             record.SaveRecordAndCount(true, true);
 
         // The update timestamp is written only after a successful save.
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
 
         DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();

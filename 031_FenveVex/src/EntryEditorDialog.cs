@@ -202,10 +202,10 @@ public sealed class EntryEditorDialog : PersistentForm
             s_BarCodes_Out = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         }
 
-        bool b_col6_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
-        bool b_col3_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
-        bool b_col7_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
-        bool b_col4_usedU = ExtControls.DBIO.GetFlag(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
+        bool b_col6_usedU = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
+        bool b_col3_usedU = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        bool b_col7_usedU = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
+        bool b_col4_usedU = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 
         foreach (DataGridViewRow dr in EntryGrid.Rows)
         {

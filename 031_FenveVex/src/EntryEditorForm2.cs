@@ -111,7 +111,7 @@ public sealed class EntryEditorForm2 : PersistentForm
             placeComboBox.SetCurrentKey(record.Value5);
             // A copy starts with the default amount, not the source record's amount.
             amountUpDown.SetDefault(onNew ? StoredRecord5.GetIdByCode(StringTable.GetString(-1790399861)) : record.Value1);
-            codeTextBox.SetValue(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
+            codeTextBox.SetValue(ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
 
             useTemplateCheckBox.Checked = record.Enabled;
             templateTextBox.SetValue(record.Title);

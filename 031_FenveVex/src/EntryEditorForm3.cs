@@ -241,7 +241,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		PropertyBag values = new PropertyBag();
 		foreach (long id in ids)
 		{
-			values = ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
+			values = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
 			// Rows whose stored id is 0 or missing are skipped, so a mode can load fewer rows than
 			// its id list.
 			if (ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790130971)), 0L) > 0L)
@@ -306,7 +306,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 			}
 		}
 		// A timestamp is written after every save.
-		ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+		ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
 		DialogResult = DialogResult.OK;
 		Close();
 	}

@@ -51,7 +51,7 @@ public sealed class EntryPickerDialog : PersistentForm
 
     private void LoadEntry()
     {
-        titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), entryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        titleLabel.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), entryId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         FillGrid();
     }
 
@@ -118,7 +118,7 @@ public sealed class EntryPickerDialog : PersistentForm
         {
             // Any existing row pairing one of the source's ids with the target blocks the merge,
             // because moving it would create a duplicate.
-            if (ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + id.ToString() + StringTable.GetString(-1790359269) + targetId.ToString(), true) > 0L) return false;
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + id.ToString() + StringTable.GetString(-1790359269) + targetId.ToString(), true) > 0L) return false;
         }
         return true;
     }

@@ -156,8 +156,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 				Close();
 			}
 		}
-		useSecondaryCode = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380622));
-		usePrimaryCode = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380647));
+		useSecondaryCode = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380622));
+		usePrimaryCode = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380647));
 		primaryCodeBox.Visible = usePrimaryCode;
 		primaryCodeLabel.Visible = usePrimaryCode;
 		secondaryCodeBox.Visible = useSecondaryCode;
@@ -180,8 +180,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 			notesLabel.Top = codesGroup.Top;
 			notesBox.Top = codesGroup.Top + notesLabel.Height + 1;
 		}
-		secondaryCodeLocked = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380667));
-		primaryCodeLocked = DBIO.GetFlag(ref DBIO.MainConnection, StringTable.GetString(-1790380557));
+		secondaryCodeLocked = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380667));
+		primaryCodeLocked = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380557));
 		// A locked code stays visible but cannot be edited; it changes only through EditCodes.
 		primaryCodeBox.Enabled = usePrimaryCode && !primaryCodeLocked;
 		primaryCodeLabel.Enabled = usePrimaryCode && !primaryCodeLocked;
@@ -279,7 +279,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			serialNumberBox.SetInitialText(equipmentRecord.Address);
 			notesBox.SetInitialText(equipmentRecord.Code);
 			contractorCombo.SetCurrentKey(equipmentRecord.Status);
-			historyCombo.SetCurrentKey(DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
+			historyCombo.SetCurrentKey(DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
 			if (usePrimaryCode && !isCopy)
 			{
 				primaryCodeBox.SetInitialText(equipmentRecord.Variant);
@@ -496,7 +496,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			DateTime value2 = default(DateTime);
 			// A query result that is empty skips this check. A non-empty result must parse as a
 			// date or DateTime.Parse throws.
-			string text = DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
+			string text = DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
 			if (!string.IsNullOrEmpty(text))
 			{
 				value2 = DateTime.Parse(text);
@@ -797,10 +797,10 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void LoadHistoryValues()
 	{
 		long num = historyCombo.GetSelectedKey();
-		historySecondaryCodeBox.SetInitialText(DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
-		historyServiceNameBox.SetInitialText(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
-		historyCodeBox.SetInitialText(FormatCode(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
-		historyPrimaryCodeBox.SetInitialText(DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
+		historySecondaryCodeBox.SetInitialText(DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
+		historyServiceNameBox.SetInitialText(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
+		historyCodeBox.SetInitialText(FormatCode(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
+		historyPrimaryCodeBox.SetInitialText(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
 		// Pending copy items are rebuilt from scratch on each history load; the comparisons below
 		// add back only the fields that still differ.
 		pendingDiffItems.Clear();
@@ -817,7 +817,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		if (index == -1)
 		{
 			long typ = modelCombo.GetSelectedKey();
-			long num = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+			long num = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 			bool f = (typ == 0L || num == 0L || typ == num) ? true : false;
 			ShowDifference(index, f, LocalizedResources.GetBitmap82());
 			return;
@@ -908,7 +908,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryAvailability()
 	{
-		long num = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
+		long num = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
 		bool num2 = DBIO.GetFieldBool(ref DBIO.MainConnection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
 		historyGroup.Enabled = num2;
 		historyIdentificationGroup.Enabled = num2;
@@ -1062,11 +1062,11 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryModelClick(object sender, EventArgs e)
 	{
-		string currentGroupName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string currentModelName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		long historyModelId = DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
-		string historyGroupName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string historyModelName = DBIO.GetFieldString(ref DBIO.MainConnection, StringTable.GetString(-1790400947), DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentGroupName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentModelName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		long historyModelId = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		string historyGroupName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string historyModelName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		if (MessageService.AskYesNoWarningWithCaption(StringTable.GetString(-1790075276) + historySecondaryCodeBox.Text + StringTable.GetString(-1790076437) + historyGroupName + StringTable.GetString(-1790408778) + historyModelName + StringTable.GetString(-1790076426) + currentGroupName + StringTable.GetString(-1790408778) + currentModelName + StringTable.GetString(-1790076473), StringTable.GetString(-1790150627)) != DialogResult.No)
 		{
 			Contact contact = new Contact();
@@ -1933,7 +1933,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		selectHistoryModelItem.Size = new System.Drawing.Size(445, 22);
 		selectHistoryModelItem.Text = StringTable.GetString(-1790075744);
 		selectHistoryModelItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			modelCombo.SelectKey(DBIO.GetFieldLong(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
+			modelCombo.SelectKey(DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
 			LoadHistoryValues();
 		});
 		updateHistoryModelItem.Image = LocalizedResources.GetBitmap11();

@@ -721,7 +721,7 @@ public sealed class ExpenseForm : PersistentForm
 	private bool LoadHistoryItems()
 	{
 		string sql = StringTable.GetString(-1790198904);
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, sql, true, true);
+		PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, sql, true, true);
 		for (int r = 0; r < rows.Length; r++)
 		{
 			ExpenseForm.LineItem item = default(ExpenseForm.LineItem);
@@ -772,7 +772,7 @@ public sealed class ExpenseForm : PersistentForm
 		long[] result = new long[0];
 
 		string sql = StringTable.GetString(-1790198904);
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, sql, true, true);
+		PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, sql, true, true);
 		for (int i = 0; i < rows.Length; i++)
 		{
 			DateTime? paidOn = Invoice.LoadPaidOnWith(command, ValueConverter.ToInt64(rows[i].Get(StringTable.GetString(-1790386162)), 0L));
@@ -1020,7 +1020,7 @@ public sealed class ExpenseForm : PersistentForm
 	public void LoadCategories()
 	{
 		categories.Clear();
-		PropertyBag[] rows = DBIO.QueryRows(ref DBIO.MainConnection, StringTable.GetString(-1790238389), false, true);
+		PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790238389), false, true);
 
 		ExpenseForm.CategoryInfo value = default(ExpenseForm.CategoryInfo);
 		value.Id = 0L;
@@ -1213,7 +1213,7 @@ public sealed class ExpenseForm : PersistentForm
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790398552), values.Get(StringTable.GetString(-1790398552)));
 			keys.Put(StringTable.GetString(-1790379693), values.Get(StringTable.GetString(-1790379693)));
-			DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790237992), keys, values, true);
+			DBIO.UpsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790237992), keys, values, true);
 			UpdateTotal();
 		}
 		handlingEdit = true;
@@ -1534,7 +1534,7 @@ public sealed class ExpenseForm : PersistentForm
 	/// </summary>
 	private long SaveSelection()
 	{
-		long id = DBIO.GetMaxValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty) - 2L;
+		long id = DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty) - 2L;
 		foreach (DataGridViewRow row in mainGrid.Rows)
 		{
 			DataGridViewCellCollection cells = row.Cells;
@@ -1579,7 +1579,7 @@ public sealed class ExpenseForm : PersistentForm
 	/// </summary>
 	private void OnFillSelected(object sender, EventArgs e)
 	{
-		long firstId = DBIO.GetNextValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		long firstId = DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 
 		long[] handled = new long[0];
 		long[] skipped = new long[0];
@@ -2049,7 +2049,7 @@ public sealed class ExpenseForm : PersistentForm
 				}
 			}
 		}
-		DBIO.Execute(ref DBIO.MainConnection,
+		DBIO.ExecuteConnectionParams(ref DBIO.MainConnection,
 			string.Concat(StringTable.GetString(-1790236115), category.Active ? StringTable.GetString(-1790236134) : StringTable.GetString(-1790236146), StringTable.GetString(-1790407894), id.ToString()),
 			true, null);
 
@@ -2070,7 +2070,7 @@ public sealed class ExpenseForm : PersistentForm
 		category.Active = false;
 		categories[id] = category;
 
-		DBIO.Execute(ref DBIO.MainConnection, string.Concat(StringTable.GetString(-1790236057), id.ToString()), true, null);
+		DBIO.ExecuteConnectionParams(ref DBIO.MainConnection, string.Concat(StringTable.GetString(-1790236057), id.ToString()), true, null);
 		RefreshCategoryList();
 		foreach (DataGridViewRow row in sideGrid.Rows)
 		{
@@ -2842,7 +2842,7 @@ public sealed class ExpenseForm : PersistentForm
 				lineStates.Remove(id);
 				lineItems.RemoveKey(id);
 				ArrayUtils.RemoveAt<long>(ref entryIds, Array.IndexOf<long>(entryIds, id));
-				DBIO.Execute(ref DBIO.MainConnection, StringTable.GetString(-1790233296) + id.ToString(), true, null);
+				DBIO.ExecuteConnectionParams(ref DBIO.MainConnection, StringTable.GetString(-1790233296) + id.ToString(), true, null);
 			}
 			rowIndexById.Clear();
 			foreach (DataGridViewRow row in mainGrid.Rows)

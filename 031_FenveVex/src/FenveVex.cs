@@ -238,7 +238,7 @@ public sealed class StoredRecord4
         // int.MaxValue wraps. For example, 2147483648 becomes -2147483648, while the row read on
         // the next line still uses the original long id.
         Id = (int)id;
-        ApplyValues(ExtControls.DBIO.ReadRow(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790399220), true));
+        ApplyValues(ExtControls.DBIO.ReadRecordByKey(ref connection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790399220), true));
         return this;
     }
 
@@ -408,7 +408,7 @@ public sealed class StoredRecord4
 
     public static bool CheckActive(long id)
     {
-        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394554), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), id, StringTable.GetString(-1790394554), StringTable.GetString(-1790399220));
     }
 
     public static long FindIdByName(string name)
@@ -417,7 +417,7 @@ public sealed class StoredRecord4
         // containing an apostrophe stays one literal rather than ending it early. A null name
         // stays null and is formatted as empty.
         string condition = string.Format(StringTable.GetString(-1790362982), name == null ? null : name.Replace("'", "''"));
-        return ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), condition, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), condition, string.Empty);
     }
 
     public static int GetRecordCount()
@@ -432,7 +432,7 @@ public sealed class StoredRecord4
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountAll()
@@ -445,12 +445,12 @@ public sealed class StoredRecord4
     /// </summary>
     public static int CountMatching(string condition)
     {
-        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), condition, true);
     }
 
     public static int CountMatching(ref System.Data.Common.DbConnection connection, string condition)
     {
-        return (int)ExtControls.DBIO.Count(ref connection, StringTable.GetString(-1790400947), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref connection, StringTable.GetString(-1790400947), condition, true);
     }
 }
 
@@ -503,7 +503,7 @@ internal sealed class TaskRecord
         // The same int cast as in StoredRecord4.LoadById applies here: Id keeps only the low 32
         // bits of the argument, but the row is read with the full long value.
         Id = (int)id;
-        PropertyBag values = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), id, StringTable.GetString(-1790399220), true);
+        PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), id, StringTable.GetString(-1790399220), true);
         Status = ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790396571)), 0L);
         Title = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
         Description = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790347175)));
@@ -652,7 +652,7 @@ internal sealed class TaskRecord
 
     public static int GetNextId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountAll()
@@ -662,6 +662,6 @@ internal sealed class TaskRecord
 
     public static int CountMatching(string condition)
     {
-        return (int)ExtControls.DBIO.Count(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), condition, true);
     }
 }

@@ -888,7 +888,7 @@ public static class MovementReports
 			{
 				continue;
 			}
-			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
+			PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
 			double average = 0d;
 			System.DateTime? lastDate;
 			lastDate = default(System.DateTime?);
@@ -981,14 +981,14 @@ public static class MovementReports
 							// previousDate. Otherwise the slot aborts with code 5.
 							if (!(employeeId == lastEmployeeId))
 							{
-								matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+								matches = ExtControls.DBIO.CountRowsByQuery(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 								if (matches > 0L)
 								continue;
 								average = -1d;
 								MovementReports.LogRecalcFailure(equipmentId, slotId, 5L, limit);
 								break;
 							}
-							matches = ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+							matches = ExtControls.DBIO.CountRowsByQuery(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 							// A matching same-day row for this slot means the removal is paired
 							// elsewhere. It is skipped and previousDate, the employee and the
 							// state stay where they were.
@@ -1032,7 +1032,7 @@ public static class MovementReports
 			keys.Put(StringTable.GetString(-1790394819), slotId);
 			// The row is keyed on equipment and slot, so the upsert replaces any failure row that
 			// WriteRecalcLog wrote earlier for the same key.
-			ExtControls.DBIO.Upsert(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), keys, values, true);
+			ExtControls.DBIO.UpsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), keys, values, true);
 		}
 	}
 	
@@ -1078,7 +1078,7 @@ public static class MovementReports
 			{
 				continue;
 			}
-			PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
+			PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790336847) + slotId.ToString() + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790336244) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 23L.ToString() + StringTable.GetString(-1790423854) + 21L.ToString() + StringTable.GetString(-1790423854) + 24L.ToString() + StringTable.GetString(-1790331150), true, true);
 			double average = 0d;
 			System.DateTime? lastDate;
 			lastDate = default(System.DateTime?);
@@ -1155,14 +1155,14 @@ public static class MovementReports
 						{
 							if (!(employeeId == lastEmployeeId))
 							{
-								matches = ExtControls.DBIO.QueryCount(command, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+								matches = ExtControls.DBIO.CountRowsByQueryCommand(command, StringTable.GetString(-1790331386) + lastEmployeeId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 								if (matches > 0L)
 								continue;
 								average = -1d;
 								MovementReports.WriteRecalcLog(command, equipmentId, slotId, 5L, limit);
 								break;
 							}
-							matches = ExtControls.DBIO.QueryCount(command, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
+							matches = ExtControls.DBIO.CountRowsByQueryCommand(command, StringTable.GetString(-1790332701) + slotId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790336215) + equipmentId.ToString() + StringTable.GetString(-1790423814) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790423854) + 12L.ToString() + StringTable.GetString(-1790332588), true);
 							if (matches > 0L)
 							continue;
 							percent = MovementReports.CalculateRecoveryChain(command, movementId, repairId);
@@ -1193,7 +1193,7 @@ public static class MovementReports
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790386162), equipmentId);
 			keys.Put(StringTable.GetString(-1790394819), slotId);
-			ExtControls.DBIO.Upsert(command, StringTable.GetString(-1790331253), keys, values, true);
+			ExtControls.DBIO.UpsertRecordCommand(command, StringTable.GetString(-1790331253), keys, values, true);
 		}
 	}
 	
@@ -1223,7 +1223,7 @@ public static class MovementReports
 		PropertyBag keys = new PropertyBag();
 		keys.Put(StringTable.GetString(-1790386162), equipmentId);
 		keys.Put(StringTable.GetString(-1790394819), slotId);
-		ExtControls.DBIO.Upsert(command, StringTable.GetString(-1790331253), keys, values, true);
+		ExtControls.DBIO.UpsertRecordCommand(command, StringTable.GetString(-1790331253), keys, values, true);
 	}
 	
 	public static void RecalculateAll(ref System.Data.Common.DbConnection connection)
@@ -1310,7 +1310,7 @@ public static class MovementReports
 		}
 		else
 		{
-			object previousDate = ExtControls.DBIO.QueryValue(ref command, StringTable.GetString(-1790329596) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329684));
+			object previousDate = ExtControls.DBIO.GetDateScalarCommand(ref command, StringTable.GetString(-1790329596) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329684));
 			// No neighbouring date means the chain has ended. 0 is the "none" value that the chain
 			// walk stops on.
 			if (previousDate == null)
@@ -1364,7 +1364,7 @@ public static class MovementReports
 			commands[2] = StringTable.GetString(-1790343919);
 		}
 		commands[3] = StringTable.GetString(-1790343947);
-		ExtControls.DBIO.ExecuteBatch(ref connection, commands, true);
+		ExtControls.DBIO.ExecuteScript(ref connection, commands, true);
 		StockOperation.DeleteRecordsBetween(ref connection, id, 0L);
 	}
 	
@@ -1384,7 +1384,7 @@ public static class MovementReports
 			commands[2] = StringTable.GetString(-1790343644);
 		}
 		commands[3] = StringTable.GetString(-1790343947);
-		ExtControls.DBIO.ExecuteBatch(ref connection, commands, true);
+		ExtControls.DBIO.ExecuteScript(ref connection, commands, true);
 	}
 	
 	public static string GetDeviceNotes(ref System.Data.Common.DbConnection connection, long deviceId)
@@ -1692,7 +1692,7 @@ public static class MovementReports
 				return false;
 			}
 		}
-		object writeOffDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790341753) + repairId.ToString() + StringTable.GetString(-1790341680) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341845) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790341862));
+		object writeOffDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790341753) + repairId.ToString() + StringTable.GetString(-1790341680) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341845) + ValueConverter.ToInt64(OperationType.StoreToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.EquipmentToWriteOff, 0L).ToString() + StringTable.GetString(-1790341886) + ValueConverter.ToInt64(OperationType.RepairToWriteOff, 0L).ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790341862));
 		if (writeOffDate != null)
 		{
 			if (allowSameDay)
@@ -1733,7 +1733,7 @@ public static class MovementReports
 	/// </summary>
 	public static bool CheckSameDayWriteOff(ref System.Data.Common.DbConnection connection, long repairId, System.DateTime date, long excludedId)
 	{
-		object found = ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790341376));
+		object found = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790341376));
 		if (found == null)
 		return true;
 		else
@@ -1856,7 +1856,7 @@ public static class MovementReports
 		MovementReports.UpdateRepairCount(ref connection, repairId);
 		MovementReports.UpdateRepairLimit(ref connection, repairId);
 		MovementReports.UpdateRepairRate(ref connection, repairId);
-		object lastDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790342647) + repairId.ToString(), StringTable.GetString(-1790342567));
+		object lastDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790342647) + repairId.ToString(), StringTable.GetString(-1790342567));
 		// With no movements, the entry is reset to owner 1, its own category and that category's
 		// revision, and both dates are cleared.
 		if (lastDate == null)
@@ -1904,7 +1904,7 @@ public static class MovementReports
 	public static long GetMovementAt(ref System.Data.Common.DbConnection connection, long repairId, System.DateTime date, ref long locationId)
 	{
 		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
-		object lastDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339704) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339627));
+		object lastDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339704) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339627));
 		LedgerEntry2 entry = new LedgerEntry2().LoadFromConnection(ref connection, repairId);
 		if (lastDate == null)
 		{
@@ -1927,7 +1927,7 @@ public static class MovementReports
 	
 	public static object GetSnapshotValue(long id)
 	{
-		return ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729));
+		return ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729));
 	}
 	
 	public static void SetMovementSource(long movementId, long batchId)
@@ -2138,7 +2138,7 @@ public static class MovementReports
 		return ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790329348) + repairId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(date, kind) + StringTable.GetString(-1790329553) + sequence.ToString(), StringTable.GetString(-1790399220));
 		else
 		{
-			object previousDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339414) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339334));
+			object previousDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339414) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790339334));
 			if (previousDate == null)
 			return 0L;
 			else
@@ -2164,7 +2164,7 @@ public static class MovementReports
 		}
 		else
 		{
-			object nextDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790329596) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329684));
+			object nextDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790329596) + repairId.ToString() + StringTable.GetString(-1790329516) + TemplateText.FormatDateOnly(date, kind), StringTable.GetString(-1790329684));
 			if (nextDate == null)
 			return 0L;
 			else
@@ -2239,8 +2239,8 @@ public static class MovementReports
 	{
 		if (!(repairId > 0L))
 		return;
-		System.DateTime? installDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790339459)) as System.DateTime?;
-		System.DateTime? removalDate = ExtControls.DBIO.QueryValue(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339511), StringTable.GetString(-1790339459)) as System.DateTime?;
+		System.DateTime? installDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790339459)) as System.DateTime?;
+		System.DateTime? removalDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339511), StringTable.GetString(-1790339459)) as System.DateTime?;
 		if (!installDate.HasValue)
 		{
 			MovementReports.SetRepairRate(ref connection, repairId, 100d);

@@ -24,10 +24,10 @@ public sealed class FilterDeleteForm : PersistentForm
 
     private void InitializeView()
     {
-        var targetVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
+        var targetVersion = ExtControls.DBIO.GetSettingInt(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
         infoLabel.Text = StringTable.GetString(-1790161297) +
                          parameters.TryGet(StringTable.GetString(-1790404258))?.ToString();
-        var sourceVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
+        var sourceVersion = ExtControls.DBIO.GetSettingInt(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
         countLabel.Text = StringTable.GetString(-1790161334) + sourceVersion;
         summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790158973)).ToString() +
                       StringTable.GetString(-1790162510) +
@@ -51,7 +51,7 @@ public sealed class FilterDeleteForm : PersistentForm
                     Close();
                 }
 
-                var upgradedVersion = ExtControls.DBIO.utu(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
+                var upgradedVersion = ExtControls.DBIO.GetSettingInt(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
                 countLabel.Text = StringTable.GetString(-1790161334) + upgradedVersion;
                 summaryText = StoredRecord4.CountMatching(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790158973)).ToString() +
                               StringTable.GetString(-1790162510) +
@@ -481,7 +481,7 @@ public sealed class FilterDeleteForm : PersistentForm
                     StringTable.GetString(-1790412142) + categoryId + StringTable.GetString(-1790127890) + linkedId, true) ==
                 0)
             {
-                var link = ExtControls.DBIO.ute(ref ExtControls.DBIO.BackupConnection,
+                var link = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.BackupConnection,
                     StringTable.GetString(-1790409995),
                     StringTable.GetString(-1790412142) + categoryId + StringTable.GetString(-1790127890) + linkedId,
                     true);
@@ -494,7 +494,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
     private bool CopyRecord(string table, long id)
     {
-        var record = ExtControls.DBIO.ute(ref ExtControls.DBIO.BackupConnection, table, StringTable.GetString(-1790407800) + id, true);
+        var record = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.BackupConnection, table, StringTable.GetString(-1790407800) + id, true);
         return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, table, record, true);
     }
 

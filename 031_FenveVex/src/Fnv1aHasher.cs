@@ -117,7 +117,7 @@ internal sealed class RecordEntry5
         string description;
         long previousAmount;
         description = BuildDescription(false, out previousAmount);
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
 
         if (updated > 0)
         {
@@ -143,7 +143,7 @@ internal sealed class RecordEntry5
     {
         if (IsEnabled) return false;
         IsEnabled = true;
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
         if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375182));
         return updated > 0;
     }
@@ -153,7 +153,7 @@ internal sealed class RecordEntry5
     {
         if (!IsEnabled) return false;
         IsEnabled = false;
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
         if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375223));
         return updated > 0;
     }
@@ -163,7 +163,7 @@ internal sealed class RecordEntry5
     // Признак является ли принтер групповым
     public static bool Exists(long id)
     {
-        return ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
 
     // Весь путь
@@ -193,7 +193,7 @@ internal sealed class RecordEntry5
     // Код нового объекта
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Номер нового объекта

@@ -56,7 +56,7 @@ public sealed class InvoiceRecord
     if (this.Id == Sentinels.GetUnsetValue())
       this.Id = InvoiceRecord.NextId();
     PropertyBag e = this.ToRow();
-    bool flag = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, e, true);
+    bool flag = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, e, true);
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Updated);
@@ -164,13 +164,13 @@ public sealed class InvoiceRecord
 
   public static int CountActiveRows() => (int) ExtControls.DBIO.CountActiveRecords(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
-  public static int NextId() => (int) ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int NextId() => (int) ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
   public static int CountAll() => InvoiceRecord.CountWhere(string.Empty);
 
-  public static int CountWhere(string p_sWhere) => (int) ExtControls.DBIO.CountWhere(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_sWhere, true);
+  public static int CountWhere(string p_sWhere) => (int) ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_sWhere, true);
 
-  public static int CountWhere(ref DbConnection p_pConn, string p_sWhere) => (int) ExtControls.DBIO.CountWhere(ref p_pConn, InvoiceRecord.TableName, p_sWhere, true);
+  public static int CountWhere(ref DbConnection p_pConn, string p_sWhere) => (int) ExtControls.DBIO.CountRecords(ref p_pConn, InvoiceRecord.TableName, p_sWhere, true);
 
   public static long GetLabel(long p_lVenda) => ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656), string.Empty);
 
@@ -180,11 +180,11 @@ public sealed class InvoiceRecord
 
   public static DateTime? GetPeriodEnd(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790371623));
 
-  public static DateTime? GetLastUpdated(long p_lRPS) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371796) + p_lRPS.ToString(), StringTable.GetString(-1790339334)));
+  public static DateTime? GetLastUpdated(long p_lRPS) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetDateScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371796) + p_lRPS.ToString(), StringTable.GetString(-1790339334)));
 
-  public static DateTime? GetLastChanged(long p_lContrato, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371769) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790407688)));
+  public static DateTime? GetLastChanged(long p_lContrato, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetDateScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371769) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790407688)));
 
-  public static DateTime? GetLastSynced(long p_lRPS, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790370930) + p_lRPS.ToString() + StringTable.GetString(-1790370857) + p_sBaixa, StringTable.GetString(-1790407688)));
+  public static DateTime? GetLastSynced(long p_lRPS, string p_sBaixa) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetDateScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790370930) + p_lRPS.ToString() + StringTable.GetString(-1790370857) + p_sBaixa, StringTable.GetString(-1790407688)));
 
   public static int FindAdjacent(
     ref DbConnection p_pConn,
@@ -207,12 +207,12 @@ public sealed class InvoiceRecord
     p_pTeoricoInicio = new DateTime();
     p_pTeoricoFim = new DateTime();
     DatabaseKind format = ExtControls.DBIO.GetProviderKind(ref p_pConn);
-    object obj1 = ExtControls.DBIO.GetScalar(ref p_pConn, StringTable.GetString(-1790371027) + p_lRPS.ToString() + StringTable.GetString(-1790370952) + TemplateText.FormatDateOnly(p_pTeoricoFeitoEm, format) + StringTable.GetString(-1790370989) + p_iDiaAdicional.ToString(), StringTable.GetString(-1790379590));
+    object obj1 = ExtControls.DBIO.GetDateScalar(ref p_pConn, StringTable.GetString(-1790371027) + p_lRPS.ToString() + StringTable.GetString(-1790370952) + TemplateText.FormatDateOnly(p_pTeoricoFeitoEm, format) + StringTable.GetString(-1790370989) + p_iDiaAdicional.ToString(), StringTable.GetString(-1790379590));
     if (obj1 == null)
       return 0;
     DateTime dateTime = System.Convert.ToDateTime(obj1);
     p_pTeoricoInicio = dateTime;
-    object obj2 = ExtControls.DBIO.GetScalar(ref p_pConn, StringTable.GetString(-1790371163) + p_lRPS.ToString() + StringTable.GetString(-1790371174) + TemplateText.FormatDateOnly(dateTime, format) + StringTable.GetString(-1790370989) + p_iDiaAdicional.ToString(), StringTable.GetString(-1790370159));
+    object obj2 = ExtControls.DBIO.GetDateScalar(ref p_pConn, StringTable.GetString(-1790371163) + p_lRPS.ToString() + StringTable.GetString(-1790371174) + TemplateText.FormatDateOnly(dateTime, format) + StringTable.GetString(-1790370989) + p_iDiaAdicional.ToString(), StringTable.GetString(-1790370159));
     if (obj2 == null)
       return 1;
     DateTime dateTime1 = System.Convert.ToDateTime(obj2);

@@ -516,13 +516,13 @@ public sealed class ItemAssignmentForm : PersistentForm
       invoice.Variant = string.Empty;
      }
 
-     string supplier = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123247), StringTable.GetString(-1790123159));
+     string supplier = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123247), StringTable.GetString(-1790123159));
      if ((supplier == StringTable.GetString(-1790272436)))
      {
       supplier = string.Empty;
      }
 
-     string rawAddress = ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123143), StringTable.GetString(-1790123159));
+     string rawAddress = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123061) + id.ToString() + StringTable.GetString(-1790123143), StringTable.GetString(-1790123159));
      if ((rawAddress == StringTable.GetString(-1790272436)))
      {
       rawAddress = string.Empty;

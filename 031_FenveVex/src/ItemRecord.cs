@@ -183,17 +183,17 @@ public sealed class ItemRecord
 
 	public static int GetRecordCount()
 	{
-		return (int)DBIO.Count(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetLastId()
 	{
-		return (int)DBIO.GetMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetNextId()
 	{
-		return (int)DBIO.GetNextId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int FindDefaultId()

@@ -191,7 +191,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 					this.ShowRowError(this.itemGrid.Rows[i], StringTable.GetString(-1790071649) + dateTime.Value.ToString(StringTable.GetString(-1790341502)));
 					return;
 				}
-				object obj = ExtControls.DBIO.usv(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790071730) + this.rows[i].Id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790070885) + 12L.ToString() + StringTable.GetString(-1790423854) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
+				object obj = ExtControls.DBIO.GetDateScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790071730) + this.rows[i].Id.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(this.dateFilter.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790070885) + 12L.ToString() + StringTable.GetString(-1790423854) + 22L.ToString() + StringTable.GetString(-1790423854) + 32L.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
 				if (obj != global::System.DBNull.Value)
 				{
 					DateTime dateTime2 = Convert.ToDateTime(obj);

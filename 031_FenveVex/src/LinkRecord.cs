@@ -63,7 +63,7 @@ internal sealed class LinkRecord
 			long category;
 			// With no matching row the category defaults to Standard, and that default is cached
 			// too.
-			if (DBIO.Count(ref DBIO.MainConnection, TableName, FormatKey(pair), true) == 0L) category = (long)Category2.Standard;
+			if (DBIO.CountRecords(ref DBIO.MainConnection, TableName, FormatKey(pair), true) == 0L) category = (long)Category2.Standard;
 			else category = DBIO.GetLongWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790313675), FormatKey(pair), string.Empty);
 			ref CacheEntry[] cache = ref AppSettings2.CategoryCache;
 			CacheEntry entry;
@@ -83,8 +83,8 @@ internal sealed class LinkRecord
 	{
 		// A key of -1 counts as fully linked without any query.
 		if (key == -1L) return true;
-		long[] required = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790398002) + itemId.ToString(), StringTable.GetString(-1790398194), true);
-		long[] linked = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
+		long[] required = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790398002) + itemId.ToString(), StringTable.GetString(-1790398194), true);
+		long[] linked = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
 		// The result is true only when every required id is also linked. Duplicates in required
 		// can make the lengths differ.
 		return ArrayUtils.Intersect<long>(ref required, ref linked).Length == required.Length;
@@ -100,7 +100,7 @@ internal sealed class LinkRecord
 	{
 		LinkSet result;
 		result = default(LinkSet);
-		result.Ids = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
+		result.Ids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790369675) + key.ToString(), StringTable.GetString(-1790398194), true);
 		// Every row is read with no filter, unlike Ids, which is limited to the given key.
 		PropertyBag[] rows = DBIO.ReadRecords(ref DBIO.MainConnection, StringTable.GetString(-1790368885), false, true);
 		result.Items = new CompositeKey3[rows.Length];

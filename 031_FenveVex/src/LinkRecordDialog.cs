@@ -48,7 +48,7 @@ public sealed class LinkRecordDialog : PersistentForm
     }
     private void showTitle()
     {
-        TitleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        TitleLabel.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         fillResultsGrid();
     }
     private void fillResultsGrid()

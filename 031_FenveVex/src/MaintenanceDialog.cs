@@ -154,7 +154,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		string[] existingCodes = new string[0];
 		
 		if(allRecords == false)
-			existingCodes = DBIO.urq(ref DBIO.MainConnection, StringTable.GetString(-1790088909) + ATableName + StringTable.GetString(-1790088948) + ATableDetailName + StringTable.GetString(-1790088856), StringTable.GetString(-1790395179), true);
+			existingCodes = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790088909) + ATableName + StringTable.GetString(-1790088948) + ATableDetailName + StringTable.GetString(-1790088856), StringTable.GetString(-1790395179), true);
 
 		string filter = allRecords == true ? string.Empty : StringTable.GetString(-1790088887);
 		long[] oids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790089036) + ATableName + filter + StringTable.GetString(-1790089078), StringTable.GetString(-1790399220), true);

@@ -108,8 +108,8 @@ public sealed class MergeDialog : PersistentForm {
 
 	private void MergeLinks()
 	{
-		long[] targetIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
-		long[] sourceIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		long[] targetIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		long[] sourceIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
 		string[] commands = new string[4];
 		// First pass: each link id held only by the right record is added to the left record as
 		// well. Ids the left record already holds are skipped, so no duplicate link row is
@@ -136,7 +136,7 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790092309) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790359269) + targetIds[0].ToString();
 					commands[2] = StringTable.GetString(-1790092551) + id.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
+					DBIO.ExecuteScript(ref DBIO.MainConnection, commands, true);
 				}
 				else
 				{
@@ -148,14 +148,14 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790007881) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790008147);
 					commands[2] = StringTable.GetString(-1790008074) + id.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
+					DBIO.ExecuteScript(ref DBIO.MainConnection, commands, true);
 				}
 			}
 		}
 		// The id lists are read again because the first pass changed them. Reusing the earlier
 		// arrays would miss the rows just inserted.
-		targetIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
-		sourceIds = DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		targetIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
+		sourceIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790093212) + this.rightRecord.RecordId.ToString(), StringTable.GetString(-1790359468), true);
 		// Second pass: for link ids the right record lacks, the batch works on the right record's
 		// side, using sourceIds[0] when it has any links.
 		if (targetIds != null && targetIds.Length != 0)
@@ -174,7 +174,7 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790008256) + this.rightRecord.RecordId.ToString() + StringTable.GetString(-1790359269) + sourceIds[0].ToString();
 					commands[2] = StringTable.GetString(-1790007437) + targetId.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
+					DBIO.ExecuteScript(ref DBIO.MainConnection, commands, true);
 				}
 				else
 				{
@@ -182,7 +182,7 @@ public sealed class MergeDialog : PersistentForm {
 					commands[1] = StringTable.GetString(-1790007881) + this.rightRecord.RecordId.ToString() + StringTable.GetString(-1790008147);
 					commands[2] = StringTable.GetString(-1790007437) + targetId.ToString() + StringTable.GetString(-1790092734);
 					commands[3] = StringTable.GetString(-1790343947);
-					DBIO.ExecuteBatch(ref DBIO.MainConnection, commands, true);
+					DBIO.ExecuteScript(ref DBIO.MainConnection, commands, true);
 				}
 			}
 		}
@@ -194,7 +194,7 @@ public sealed class MergeDialog : PersistentForm {
 		updates[2] = StringTable.GetString(-1790007788) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790263584) + this.rightRecord.RecordId.ToString();
 		updates[3] = StringTable.GetString(-1790007742) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790263584) + this.rightRecord.RecordId.ToString();
 		updates[4] = StringTable.GetString(-1790097996) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790008911) + this.rightRecord.RecordId.ToString();
-		DBIO.ExecuteBatch(ref DBIO.MainConnection, updates, true);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, updates, true);
 	}
 
 	private void SaveButton_Click(object e, EventArgs f)
@@ -225,7 +225,7 @@ public sealed class MergeDialog : PersistentForm {
 		DataSyncHelper.SyncRecord(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		// Movements are recalculated for every id linked to the kept record, because the merge may
 		// have combined stock history from both records.
-		foreach (long sku in DBIO.SelectIdList(ref DBIO.MainConnection, StringTable.GetString(-1790354580) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790399220), true))
+		foreach (long sku in DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790354580) + this.leftRecord.RecordId.ToString(), StringTable.GetString(-1790399220), true))
 		{
 			MovementReports.RecalculateMovements(ref DBIO.MainConnection, sku);
 		}

@@ -539,7 +539,7 @@ public sealed class MovementEditForm : PersistentForm
             sqls[5] = 14.ToString();
         }
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
 
         for (int i = 0; i < rows.Length; i++)
         {
@@ -593,7 +593,7 @@ public sealed class MovementEditForm : PersistentForm
             sqls[5] = 14.ToString();
         }
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, string.Concat(sqls), true, true);
 
         for (int i = 0; i < rows.Length; i++)
         {
@@ -620,7 +620,7 @@ public sealed class MovementEditForm : PersistentForm
         if (!hasFullAccess && allowedGroups.Length == 0)
             return;
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(
             ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790304099) +
             itemLookup.GetSelectedId().ToString() +
@@ -679,7 +679,7 @@ public sealed class MovementEditForm : PersistentForm
         if (!hasFullAccess && allowedGroups.Length == 0)
             return;
 
-        PropertyBag[] rows = ExtControls.DBIO.QueryRows(
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(
             ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790304191) +
             itemLookup.GetSelectedId().ToString() +

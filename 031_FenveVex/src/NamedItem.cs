@@ -63,7 +63,7 @@ public sealed class NamedItem
     {
         string description = string.Empty;
         if (writeLog) description = Describe(false);
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), ToValues(), StringTable.GetString(-1790399220), showErrors);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), ToValues(), StringTable.GetString(-1790399220), showErrors);
         if (updated > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790375469) + description);
         return updated;
     }
@@ -116,7 +116,7 @@ public sealed class NamedItem
     // Код нового объекта
     public static long GetMaxId()
     {
-        return ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Номер нового объекта

@@ -31,16 +31,16 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		// Non-administrators only lose sight of this group. Its values are still loaded, compared
 		// and saved below.
 		grpManExc.Visible = (DbStatusHelper.QueryRootStatus() == Category2.Admin);
-		limitCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032));
+		limitCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032));
 		txtDis.SetDefault((decimal)ExtControls.DBIO.GetNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766)));
-		secondaryCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660));
-		mainCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207));
-		subCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573));
+		secondaryCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660));
+		mainCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207));
+		subCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573));
 		ckKeyboard.SetOriginalText(ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622)));
 		// Assigning Checked raises no event when the value is unchanged, so the handler is called
 		// directly to sync the dependent controls.
 		mainCheck_CheckedChanged(null, null);
-		primaryCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
+		primaryCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
 		// The snapshots are taken after every assignment, including any revert made by
 		// primaryCheck_CheckedChanged. They are the baseline for HasChanges and SaveSettings.
 		startupPrimary = primaryCheck.Checked;  // for change detection
@@ -71,26 +71,26 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		if (startupLimit != limitCheck.Checked)
 		{
 			if (limitCheck.Checked)
-				ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
+				ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790013350), limitCheck.Checked, startupLimit));
 			if (!limitCheck.Checked)
-				ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
+				ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
 		}
 		if (txtDis.HasChangedFromDefault())
 		{
 			// The audit records the new value followed by the loaded default, truncated to long.
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatLongChange(StringTable.GetString(-1790012443), (long)txtDis.Value, (long)txtDis.defaultValue));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766), txtDis.Value.ToString());
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766), txtDis.Value.ToString());
 		}
 		if (startupPrimary != primaryCheck.Checked)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012454), primaryCheck.Checked, startupPrimary));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695), primaryCheck.Checked.ToString());
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695), primaryCheck.Checked.ToString());
 		}
 		if (startupSecondary != secondaryCheck.Checked)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012573), secondaryCheck.Checked, startupSecondary));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660), secondaryCheck.Checked.ToString());
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660), secondaryCheck.Checked.ToString());
 			// Either direction of this change deletes every RecordEntry5 row and then compacts the
 			// database. The data cannot be restored.
 			RecordEntry5.DeleteAll(ref ExtControls.DBIO.MainConnection);
@@ -99,17 +99,17 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		if (startupMain != mainCheck.Checked)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012768), mainCheck.Checked, startupMain));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207), mainCheck.Checked.ToString());
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207), mainCheck.Checked.ToString());
 		}
 		if (startupSub != subCheck.Checked)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012769), subCheck.Checked, startupSub));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573), subCheck.Checked.ToString());
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573), subCheck.Checked.ToString());
 		}
 		if (ckKeyboard.IsModified())
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790012884), ckKeyboard.Text, ckKeyboard.GetOriginalText()));
-			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622), ckKeyboard.Text);
+			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622), ckKeyboard.Text);
 		}
 		// The snapshots are not refreshed, so HasChanges still reports true until LoadSettings
 		// runs again.

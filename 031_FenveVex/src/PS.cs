@@ -113,7 +113,7 @@ public sealed class RecordEditForm4 : PersistentForm
         {   lvb1.SaveRecords(true, true, true);
         }   //else if (recordId == 0)
         // The note is stamped with the time of day only, as "HH:mm:ss".
-        DBIO.utr(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString("HH:mm:ss"));
+        DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString("HH:mm:ss"));
         DialogResult = DialogResult.OK; 
         Close();
     }  //btn_OK_Click

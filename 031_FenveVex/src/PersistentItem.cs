@@ -286,7 +286,7 @@ internal sealed class PersistentItem {
 	}
 
 	public static long GetLastSlot(long group) {
-		return ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
+		return ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
 	}
 
 	public static long GetFirstSlot(long group) {

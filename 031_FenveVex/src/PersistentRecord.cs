@@ -95,7 +95,7 @@ sealed class PersistentRecord
   {
     // The summary is built before saving so the stored name read back is the pre-save one.
     string s = BuildSummary(false);
-    int ret = (int)DBIO.SaveRecord(ref DBIO.MainConnection, "Users", vsqlGetSql(), "uid", true);
+    int ret = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, "Users", vsqlGetSql(), "uid", true);
     // Only a positive row count writes a log note; zero or a failure leaves no trail.
     if (ret > 0)
       new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Changed)
@@ -136,7 +136,7 @@ sealed class PersistentRecord
 
   public static int CountByName(string WhereSpec)
   {
-    return (int)DBIO.CountWhere(ref DBIO.MainConnection, "Users", WhereSpec, true);
+    return (int)DBIO.CountRecords(ref DBIO.MainConnection, "Users", WhereSpec, true);
   }
 
   //закрытый регион:  служебка

@@ -140,7 +140,7 @@ public sealed class Product2
 
     public static int GetNextId()
     {
-        return (int) ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()

@@ -123,7 +123,7 @@ public sealed class ProfileRecord {
     }
 
     public static int MaxId () {
-      return (int) DBIO.utj (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
+      return (int) DBIO.GetNumericFieldByFilter (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
     }
 
     public static int MaxOrder () {

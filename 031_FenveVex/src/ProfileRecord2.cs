@@ -116,7 +116,7 @@ public sealed class ProfileRecord2 {
         return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790360668), StringTable.GetString(-1790399220));
     }
     private static bool GetEnabled(long id) {
-        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271298), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790271298), StringTable.GetString(-1790399220));
     }
     /// <summary>
     /// Despite the name this returns the largest id, not a row count; with gaps in the ids the two

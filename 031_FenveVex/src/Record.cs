@@ -113,7 +113,7 @@ internal sealed class Record
 
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int FindFirstId()

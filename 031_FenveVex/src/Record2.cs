@@ -51,7 +51,7 @@ public sealed class Record2
 	{
 		//------------------------------------------------
 		Id = (int)ID;
-		PropertyBag HeaderRow = DBIO.ute(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790407800) + ID.ToString(), true);
+		PropertyBag HeaderRow = DBIO.ReadRecord(ref DBIO.MainConnection, StringTable.GetString(-1790392535), StringTable.GetString(-1790407800) + ID.ToString(), true);
 		//------------------------------------------------
 		Title = ValueConverter.ToStringOrEmpty(HeaderRow.Get(StringTable.GetString(-1790397200)));
 		StartDate = ValueConverter.ToNullableDateTime(HeaderRow.Get(StringTable.GetString(-1790393975)));

@@ -182,42 +182,42 @@ public sealed class Record3
 	{
 		// Value throws InvalidOperationException when the stored date is null or the row is
 		// missing.
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220)).Value;
 	}
 
 	public static DateTime? LoadStartDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265753), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265753), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadEndDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265730), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265730), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadReviewDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265772), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790265772), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadApprovalDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266970), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266970), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadClosingDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790267007), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790267007), StringTable.GetString(-1790399220));
 	}
 
 	public static DateTime? LoadArchiveDate(long id)
 	{
-		return DBIO.GetDate(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266981), StringTable.GetString(-1790399220));
+		return DBIO.GetDateField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266981), StringTable.GetString(-1790399220));
 	}
 
 	public static bool LoadFlagged(long id)
 	{
-		return DBIO.GetBool(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266900), StringTable.GetString(-1790399220));
+		return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790393228), id, StringTable.GetString(-1790266900), StringTable.GetString(-1790399220));
 	}
 
 	public static string LoadStatus(long id)
@@ -231,7 +231,7 @@ public sealed class Record3
 	/// </summary>
 	public static ItemRecord[] LoadAll(long id)
 	{
-		long[] ids = DBIO.SelectIds(ref DBIO.MainConnection, StringTable.GetString(-1790267151) + id.ToString(), StringTable.GetString(-1790399220), true);
+		long[] ids = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790267151) + id.ToString(), StringTable.GetString(-1790399220), true);
 		if (ids.Length == 0) return new ItemRecord[0];
 		else
 		{
@@ -271,6 +271,6 @@ public sealed class Record3
 
 	public static int CountMatching(string filter)
 	{
-		return (int)DBIO.Count(ref DBIO.MainConnection, StringTable.GetString(-1790393228), filter, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790393228), filter, true);
 	}
 }

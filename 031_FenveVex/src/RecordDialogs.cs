@@ -32,7 +32,7 @@ public static class RecordDialogs
 	private static object GetObject(CjItem e)
 	{
 		string f = FilterBuilder.ApplyFilter(e.btn, e.btj, string.Empty, AppSettings2.AppContext);
-		return DBIO.usv(ref DBIO.MainConnection, f, StringTable.GetString(-1790407688));
+		return DBIO.GetDateScalar(ref DBIO.MainConnection, f, StringTable.GetString(-1790407688));
 	}
 
 	private static string GetText(CjItem e)

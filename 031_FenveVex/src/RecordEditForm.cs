@@ -176,7 +176,7 @@ public sealed class RecordEditForm : PersistentForm
 		// When the count is exactly one, clearing the checkbox raises CheckedChanged, which
 		// reloads the list through the handler. Otherwise the handler is called directly, so the
 		// list is loaded on either branch before the stored key is selected.
-		if (DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterPositionCheck.Checked = false;
 		}
@@ -184,7 +184,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterPositions(this, new EventArgs());
 		}
-		if (DBIO.CountWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterDepartmentCheck.Checked = false;
 		}
@@ -257,7 +257,7 @@ public sealed class RecordEditForm : PersistentForm
 			phoneBox.MarkValid();
 			phoneBox.Focus();
 		}
-		else if (DBIO.CheckUnique(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.CheckUniqueValue(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
+		else if (DBIO.CheckUnique(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
 		{
 			// Date conflicts are looked up only for an existing record. An unchecked picker is
 			// passed as null rather than as its displayed date.
@@ -410,7 +410,7 @@ public sealed class RecordEditForm : PersistentForm
 			{
 				numberBox.MarkInvalid();
 			}
-			DBIO.CheckUniqueValue(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 		}
 	}
 

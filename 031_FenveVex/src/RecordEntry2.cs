@@ -75,7 +75,7 @@ public sealed class RecordEntry2
         string before = string.Empty;
         if (writeLog)
             before = BuildReport(false);
-        int count = (int)DBIO.UpdateRecord(ref DBIO.MainConnection, "DB_OSheet", ToPropertyBag(), "OS_ID", useTransaction);
+        int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, "DB_OSheet", ToPropertyBag(), "OS_ID", useTransaction);
         if (count > 0 & writeLog)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790274264) + before);
         return count;

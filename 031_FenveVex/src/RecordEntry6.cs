@@ -143,7 +143,7 @@ internal sealed class RecordEntry6
 	public int Insert(bool writeLog)
 	{
 		string report = BuildReport(false);
-		int count = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);
+		int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);
 
 		if (count > 0 & writeLog)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Changed)).UpdateNote(StringTable.GetString(-1790374058) + report);
@@ -173,12 +173,12 @@ internal sealed class RecordEntry6
 
 	public static int MaxId()
 	{
-		return (int)ExtControls.DBIO.GetMaxValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextId()
 	{
-		return (int)ExtControls.DBIO.GetNextValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdDefault()

@@ -258,7 +258,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
             // When linking to an existing entry, numbering continues from the value returned here.
             // For example, if it returns 5 and three rows are ticked, the new links get 6, 7 and
             // 8. A new entry starts from 0, so its links are 1..n in grid order.
-            position = ExtControls.DBIO.utj(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + item.Id.ToString(), true);
+            position = ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + item.Id.ToString(), true);
         }
 
         // One AccountEntry instance is reused for every ticked row, and each Save writes the

@@ -40,7 +40,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 	private void LoadData()
 	{
-		titleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), ownerId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		titleLabel.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), ownerId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
 		FillGrid();
 

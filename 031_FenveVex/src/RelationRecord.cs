@@ -169,7 +169,7 @@ public sealed class RelationRecord
                         keys.Put(StringTable.GetString(-1790399010), row.Get(StringTable.GetString(-1790399010)));
                         values.Clear();
                         values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                        DBIO.uqn(ref DBIO.MainConnection, TableName, keys, values, true);
+                        DBIO.ExecuteRecordWithFilter(ref DBIO.MainConnection, TableName, keys, values, true);
                     }
                 }
             }
@@ -214,7 +214,7 @@ public sealed class RelationRecord
                         keys.Put(StringTable.GetString(-1790398552), row.Get(StringTable.GetString(-1790398552)));
                         values.Clear();
                         values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                        DBIO.uqn(ref DBIO.MainConnection, TableName, keys, values, true);
+                        DBIO.ExecuteRecordWithFilter(ref DBIO.MainConnection, TableName, keys, values, true);
                     }
                 }
             }

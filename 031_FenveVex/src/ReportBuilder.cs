@@ -262,7 +262,7 @@ public sealed class ReportBuilder
                     break;
                 case 4:
                     //Datumsvariable
-                    object value4 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value4 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
                     try
                     {
                         // A null or unconvertible result falls back to 2000-01-01; .Date drops the
@@ -280,7 +280,7 @@ public sealed class ReportBuilder
                     break;
                 case 5:
                     //DatumZeitVariable
-                    object value5 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value5 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToDateTimeOrDefault(value5, new DateTime(2000, 1, 1));
@@ -293,7 +293,7 @@ public sealed class ReportBuilder
                     break;
                 case 6:
                     //LongVariable
-                    object value6 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Int64, true);
+                    object value6 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Int64, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToInt64(value6, 0L);
@@ -306,7 +306,7 @@ public sealed class ReportBuilder
                     break;
                 case 7:
                     //StringVariable
-                    object value7 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Text, true);
+                    object value7 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Text, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToStringOrEmpty(value7);
@@ -319,7 +319,7 @@ public sealed class ReportBuilder
                     break;
                 case 8:
                     //BoolVariable
-                    object value8 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Boolean, true);
+                    object value8 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Boolean, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToBool(value8);

@@ -155,7 +155,7 @@ public sealed class ReportRecord
 			Id = GenerateId();
 
 		PropertyBag wk_Record          = ToRecord(false);
-		bool wk_Update                 = ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
+		bool wk_Update                 = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
 		// The statement keyed by Id runs before the range rows are written. The range rows are
 		// then written one per entry of Ranges, in array order.
 		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
@@ -165,7 +165,7 @@ public sealed class ReportRecord
 			wk_Record.Set(StringTable.GetString(-1790394819), (object)Id);
 			wk_Record.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			wk_Record.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), wk_Record, true);
+			ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), wk_Record, true);
 		}
 
 		// The note is written only when the save reported success and logging was requested.
@@ -196,7 +196,7 @@ public sealed class ReportRecord
 			SDR.Set(StringTable.GetString(-1790394819), (object)Id);
 			SDR.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			SDR.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.SaveRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), SDR, true);
+			ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), SDR, true);
 		}
 		if (rst > 0 & uChangeRireki)
 		{
@@ -350,23 +350,23 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public static long[] GetPairIds(long rs, long rsf)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263592) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790263754) + rsf.ToString(), StringTable.GetString(-1790398552), true);
+		return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263592) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790263754) + rsf.ToString(), StringTable.GetString(-1790398552), true);
 	}
 	public static long[] GetFirstInclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263795) + rs.ToString() + StringTable.GetString(-1790264943), StringTable.GetString(-1790395087), true);
+		return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263795) + rs.ToString() + StringTable.GetString(-1790264943), StringTable.GetString(-1790395087), true);
 	}
 	public static long[] GetFirstExclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264850) + rs.ToString() + StringTable.GetString(-1790264971), StringTable.GetString(-1790395063), true);
+		return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264850) + rs.ToString() + StringTable.GetString(-1790264971), StringTable.GetString(-1790395063), true);
 	}
 	public static long[] GetSecondInclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
+		return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
 	}
 	public static long[] GetSecondExclusions(long rs)
 	{
-		return ExtControls.DBIO.GetAnyLongArray(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
+		return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265003) + rs.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
 	}
 	// --------------------------------------------------------------------------------
 	// 配列の要素が全て含まれているか調べる

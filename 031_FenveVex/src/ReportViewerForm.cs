@@ -246,12 +246,12 @@ public sealed class ReportViewerForm : Form {
     // get date boundary according to print sample
     private static System.DateTime[] GetDateBounds (string src) {
         DateTime[] r = new DateTime[]{};
-        Object fi = ExtControls.DBIO.usv (ref ExtControls.DBIO.MainConnection, src, StringTable.GetString(-1789937000));
+        Object fi = ExtControls.DBIO.GetDateScalar (ref ExtControls.DBIO.MainConnection, src, StringTable.GetString(-1789937000));
         // Each bound is added only when the lookup returned a value, so the result holds zero, one
         // or two dates.
         if (fi != null)
             ArrayUtils.Append<DateTime>(ref r, Convert.ToDateTime(fi), true);
-        Object li = ExtControls.DBIO.usv (ref ExtControls.DBIO.MainConnection, src, StringTable.GetString(-1789936922));
+        Object li = ExtControls.DBIO.GetDateScalar (ref ExtControls.DBIO.MainConnection, src, StringTable.GetString(-1789936922));
         if (li != null)
             ArrayUtils.Append<DateTime>(ref r, Convert.ToDateTime(li), true);
         return r;

@@ -96,7 +96,7 @@ public sealed class ServerConfig {
     }
 
     public void LoadFromConnection(ref System.Data.Common.DbConnection con) {
-        string rw = DBIO.uts(ref con, StringTable.GetString(-1789987715));
+        string rw = DBIO.GetSettingText(ref con, StringTable.GetString(-1789987715));
         // Decryption runs only on a non-empty value. An empty value splits into a single element,
         // matches neither branch, and leaves the earlier fields unchanged.
         if (rw.Length > 0) rw = CryptoHelper.DecryptText(rw, StringTable.GetString(-1790403480));
@@ -119,10 +119,10 @@ public sealed class ServerConfig {
         if (timeout == 0) timeout = 25;
         // Password, charset, schema and alias are read as separate values, outside the split
         // string.
-        password = DBIO.uts(ref con, StringTable.GetString(-1789987823));
-        charset = DBIO.uts(ref con, StringTable.GetString(-1789987737));
-        schema = DBIO.uts(ref con, StringTable.GetString(-1790260584));
-        alias = DBIO.uts(ref con, StringTable.GetString(-1790260493));
+        password = DBIO.GetSettingText(ref con, StringTable.GetString(-1789987823));
+        charset = DBIO.GetSettingText(ref con, StringTable.GetString(-1789987737));
+        schema = DBIO.GetSettingText(ref con, StringTable.GetString(-1790260584));
+        alias = DBIO.GetSettingText(ref con, StringTable.GetString(-1790260493));
     }
 }
 

@@ -274,7 +274,7 @@ public sealed class SettingsForm : Form
             required = DbMaintenance.HasAnyPendingRecords();
             // The sync date is moved forward only when nothing is pending, so a later start skips
             // this branch.
-            if (!required) DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
+            if (!required) DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
         }
         else required = !DbMaintenance.IsDatabaseEmpty();
 
@@ -297,7 +297,7 @@ public sealed class SettingsForm : Form
         else if (syncDate < AppSettings2.DatabaseDate)
         {
             required = DbMaintenance.HasAnyPendingChanges();
-            if (!required) DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
+            if (!required) DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
         }
         else required = false;
 
@@ -733,7 +733,7 @@ public sealed class SettingsForm : Form
 
         // The sync date is written only after the whole mirror finishes, so an interrupted run is
         // detected again next start.
-        DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
+        DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790424803), DateTime.Now.ToString());
         SetControlState(6, StepState.Completed, doneText + StringTable.GetString(-1790250595));
     }
 
@@ -903,7 +903,7 @@ public sealed class SettingsForm : Form
         }
 
         // The record-sync date is updated only after every list has been written.
-        DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
+        DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
         SetControlState(7, StepState.Completed, doneText + StringTable.GetString(-1790250595));
     }
 

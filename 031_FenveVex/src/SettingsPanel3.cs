@@ -123,19 +123,19 @@ else {
 // Only a changed option is logged and written; the log entry carries the new and old values.
 if (savedOptionChecked != optionCheckBox.Checked) {
 new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789988760), optionCheckBox.Checked, savedOptionChecked));
-DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988859), optionCheckBox.Checked.ToString());
+DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1789988859), optionCheckBox.Checked.ToString());
 }
 if (savedFirstFlag != firstFlagCheckBox.Checked || savedSecondFlag != secondFlagCheckBox.Checked) {
 // Rebuilds the stored flags from the Tag masks of the checked boxes; with both checked the value
 // is the OR of both masks.
 var flags = (secondFlagCheckBox.Checked ? Convert.ToInt64(secondFlagCheckBox.Tag) : 0) | (firstFlagCheckBox.Checked ? Convert.ToInt64(firstFlagCheckBox.Tag) : 0);
-DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988837), flags.ToString());
+DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1789988837), flags.ToString());
 }
 // The path and count are written on every save, changed or not, followed by a timestamp formatted
 // by the stored pattern.
-DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988813), pathTextBox.Text);
-DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1789988652), countUpDown.Value.ToString());
-DBIO.WriteSetting(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1789988813), pathTextBox.Text);
+DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1789988652), countUpDown.Value.ToString());
+DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 return true;
 }
 }
@@ -439,7 +439,7 @@ Id = Sentinels.GetUnsetValue();
 
 public DataRecord3 Load(long id) {
 Id = id;
-var row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399220), true);
+var row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399220), true);
 Label = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
 Version = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399848)), 0);
 IsActive = ValueConverter.ToBool(row.Get(StringTable.GetString(-1790366480)));

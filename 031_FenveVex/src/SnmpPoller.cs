@@ -204,13 +204,13 @@ public static class SnmpPoller {
     // The current-value table holds one row per workstation and instance pair and is inserted or
     // updated in place.
     if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), sample, false );
-    else DBIO.uqn( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), key, sample, false );
+    else DBIO.ExecuteRecordWithFilter( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), key, sample, false );
 
     // The history table is checked for a row at the current timestamp. Only in that case is the
     // timestamp added to the update key, so history keeps one row per moment.
     if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString() + StringTable.GetString( -1790067897 ) + TemplateText.FormatDateTime( DateTime.Now, DBIO.ProviderKind ), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), sample, false ); else {
       key.Set( StringTable.GetString( -1790366459 ), sample.Get( StringTable.GetString( -1790366459 ) ) );
-      DBIO.uqn( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), key, sample, false );
+      DBIO.ExecuteRecordWithFilter( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), key, sample, false );
     }
   }
 
@@ -225,7 +225,7 @@ public static class SnmpPoller {
     // Readings strictly between 5 and 90 are normal and never trigger action or mail.
     if( state > 5d && state < 90d ) return;
 
-    PropertyBag row = DBIO.ute( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false );
+    PropertyBag row = DBIO.ReadRecord( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false );
     // Without a real previous value there is no transition to detect.
     if( !row.ContainsKey( StringTable.GetString( -1789943092 ) ) || ValueConverter.ToInt64( row.Get( StringTable.GetString( -1789943092 ) ), 0L ) == Sentinels.GetUnsetValue() ) return;
 
@@ -338,7 +338,7 @@ public static class SnmpPoller {
       long sequence = DBIO.GetLongScalarFiltered( ref DBIO.MainConnection, StringTable.GetString( -1790379876 ), StringTable.GetString( -1790399220 ), StringTable.GetString( -1790331233 ) + deviceId.ToString() + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.ProviderKind ), StringTable.GetString( -1790370001 ) );
 
       if( IsAlertingEnabled() && error == string.Empty ) {
-        System.DateTime? lastSample = DBIO.usv( ref DBIO.MainConnection, string.Format( StringTable.GetString( -1789948088 ), workstationId, instanceId ), StringTable.GetString( -1790366459 ) );
+        System.DateTime? lastSample = DBIO.GetDateScalar( ref DBIO.MainConnection, string.Format( StringTable.GetString( -1789948088 ), workstationId, instanceId ), StringTable.GetString( -1790366459 ) );
         // If an identical booking already exists between the last sample date and today, creating
         // a duplicate is blocked by setting error.
         if( lastSample.HasValue && DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), StringTable.GetString( -1790422913 ) + selectedId.ToString() + StringTable.GetString( -1790341680 ) + TemplateText.FormatDateOnly( lastSample.Value, DBIO.ProviderKind ) + StringTable.GetString( -1790370046 ) + TemplateText.FormatDateOnly( DateTime.Today, DBIO.ProviderKind ) + StringTable.GetString( -1790426480 ) + resolvedId.ToString() + StringTable.GetString( -1790426164 ) + deviceId.ToString() + StringTable.GetString( -1790302472 ) + 12L.ToString(), false ) > 0 ) error = StringTable.GetString( -1789948178 );
@@ -636,12 +636,12 @@ public static class SnmpPoller {
 
     // The log level and log path are read only while SettingsLoaded is false.
     if( !SettingsLoaded ) {
-      AppLog.SetLogLevel( (LogLevel) DBIO.utu( ref DBIO.MainConnection, StringTable.GetString( -1789988837 ) ) );
-      AppLog.SetLogFilePath( DBIO.uts( ref DBIO.MainConnection, StringTable.GetString( -1789988813 ) ) );
+      AppLog.SetLogLevel( (LogLevel) DBIO.GetSettingInt( ref DBIO.MainConnection, StringTable.GetString( -1789988837 ) ) );
+      AppLog.SetLogFilePath( DBIO.GetSettingText( ref DBIO.MainConnection, StringTable.GetString( -1789988813 ) ) );
     }
 
     if( !PoolSizeLoaded ) {
-      PoolSize = DBIO.utu( ref DBIO.MainConnection, StringTable.GetString( -1789988652 ) );
+      PoolSize = DBIO.GetSettingInt( ref DBIO.MainConnection, StringTable.GetString( -1789988652 ) );
       // A stored pool size of 0 falls back to 5 workers. The queue is resized only when the size
       // differs from the current one.
       if( PoolSize == 0 ) PoolSize = 5;

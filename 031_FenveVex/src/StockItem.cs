@@ -202,7 +202,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemActive(long id)
     {
-        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ActiveFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ActiveFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -210,7 +210,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemLocked(long id)
     {
-        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(LockedFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(LockedFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -218,7 +218,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemTaxable(long id)
     {
-        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(TaxableFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(TaxableFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>
@@ -226,7 +226,7 @@ internal sealed class StockItem
     /// </summary>
     public static bool IsItemReserved(long id)
     {
-        return DBIO.ReadBool(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ReservedFieldKey), StringTable.GetString(IdFieldKey));
+        return DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(ReservedFieldKey), StringTable.GetString(IdFieldKey));
     } //End method
 
     /// <summary>

@@ -1021,7 +1021,7 @@ public sealed class StockMovementForm : PersistentForm
         showPendingCheck.CheckedChanged += new System.EventHandler(delegate (System.Object s, System.EventArgs ee)
         {
             if (initialized)
-                ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790301386), showPendingCheck.Checked.ToString());
+                ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790301386), showPendingCheck.Checked.ToString());
         });
         cancelButton.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
         cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;

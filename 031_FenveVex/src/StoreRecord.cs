@@ -103,7 +103,7 @@ public sealed class StoreRecord {
 		return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Date", "psb_Id").Value;
 	}
 	public static long GetLastId() {
-		return ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	public static int GetRecordTotal() {
 		return (int)ExtControls.DBIO.GetRowTotal(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
@@ -112,7 +112,7 @@ public sealed class StoreRecord {
 	/// The next id is cast from long to int, so ids above int.MaxValue would not fit.
 	/// </summary>
 	public static int GenerateId() {
-		return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	public static int GetCount() {
 		return StoreRecord.CountMatching(System.String.Empty);

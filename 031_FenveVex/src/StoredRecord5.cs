@@ -34,7 +34,7 @@ internal sealed class StoredRecord5
 
     public StoredRecord5 LoadById(long id)
     {
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790399220), true);
         // Id is set from the argument, not from the row read, so it is kept even when no row was
         // found.
         Id = (long)id;
@@ -103,7 +103,7 @@ internal sealed class StoredRecord5
 
     public static string GetName(long id)
     {
-        var name = ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        var name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
         return name;
     }
 

@@ -334,7 +334,7 @@ public sealed class TimetableSyncForm : PersistentForm
         for (int i = 0; i < array.Length; i++)
         {
             long id = array[i];
-            row = ExtControls.DBIO.ute(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
+            row = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), key + StringTable.GetString(-1790131057) + id.ToString(), true);
             if (ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790130971)), 0L) > 0L)
             {
                 grid.Rows.Add(new object[]
@@ -383,7 +383,7 @@ public sealed class TimetableSyncForm : PersistentForm
             ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
         }
 
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));
         DialogResult = DialogResult.OK;
         Close();
     }

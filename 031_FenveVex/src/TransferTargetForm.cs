@@ -28,7 +28,7 @@ public sealed partial class TransferTargetForm : PersistentForm
         Int64 vl_LastOperationId = MovementReports.CountMovements(ref ExtControls.DBIO.MainConnection, vc_RecordId, true);
 
         vc_QueryText = StringTable.GetString(-1790177392) +
-            ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393323), vc_RecordId,
+            ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393323), vc_RecordId,
                 StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)).ToString() +
             StringTable.GetString(-1790177680);
 

@@ -279,7 +279,7 @@ public sealed class ItemSelectionForm : PersistentForm
     ///--------------------------------------------------------------------
     private void loadLeftSelections()
     {
-        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
+        long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265189), StringTable.GetString(-1790397433), true);
 
         foreach (long id in ids)
         {
@@ -337,7 +337,7 @@ public sealed class ItemSelectionForm : PersistentForm
     ///--------------------------------------------------------------------
     private void loadRightSelections()
     {
-        long[] ids = ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
+        long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790007148) + m_lngRecordId.ToString() + StringTable.GetString(-1790265149), StringTable.GetString(-1790397433), true);
 
         foreach (long id in ids)
         {
@@ -357,7 +357,7 @@ public sealed class ItemSelectionForm : PersistentForm
         if (form.ShowDialog() != DialogResult.OK) return;
 
         long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790399220), string.Empty);
-        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         leftGrid.Rows.Add(new object[] { false, id, name });
         if (id < 0) leftGrid.Rows[leftGrid.RowCount - 1].DefaultCellStyle.BackColor = Palette.HighlightTint;
@@ -374,7 +374,7 @@ public sealed class ItemSelectionForm : PersistentForm
         if (form.ShowDialog() != DialogResult.OK) return;
 
         long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790399220), string.Empty);
-        string name = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         rightGrid.Rows.Add(new object[] { false, id, name });
         if (id < 0) rightGrid.Rows[rightGrid.RowCount - 1].DefaultCellStyle.BackColor = Palette.HighlightTint;

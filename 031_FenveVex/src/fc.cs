@@ -608,11 +608,11 @@ internal sealed class Item {
     }
 
     public static string GetCode(long e) {
-        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     public static string GetName(long e) {
-        return ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static int FirstId() {
@@ -624,7 +624,7 @@ internal sealed class Item {
     }
 
     public static int NextId() {
-        return (int)ExtControls.DBIO.GetNextId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int Count() {
@@ -639,7 +639,7 @@ internal sealed class Item {
     /// The condition is built by appending the id to a fixed prefix.
     /// </summary>
     public static long[] GetChildIds(long e) { 
-        return ExtControls.DBIO.SelectIds(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377883) + e.ToString(), StringTable.GetString(-1790399220), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377883) + e.ToString(), StringTable.GetString(-1790399220), true);
     }
 
     public static long GetRelatedId(long e) {

@@ -50,7 +50,7 @@ public sealed class RecordEntry4
     public RecordEntry4 Load(long id)
     {
         this.Id = id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790399220), true);
         // Date has no fallback: an empty stored date makes .Value throw, unlike the numeric fields
         // which fall back to 0 and the text fields which fall back to empty.
         this.Date = ValueConverter.ToNullableDateTime(row.Get(StringTable.GetString(-1790379590))).Value;
@@ -242,7 +242,7 @@ public sealed class RecordEntry4
 
     public static System.DateTime? GetDate(long id)
     {
-        return ExtControls.DBIO.GetDate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790379590), StringTable.GetString(-1790399220));
     }
 
     public static long GetReads(long id)

@@ -117,7 +117,7 @@ namespace FenveVex
 			}
 			// The name is escaped before it goes into the filter text; a count above zero only
 			// shows a warning and does not block typing.
-			bool flag2 = DBIO.CountWhere(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964) + ((text != string.Empty) ? (StringTable.GetString(-1790397364) + text) : string.Empty), true) > 0L;
+			bool flag2 = DBIO.CountRecords(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964) + ((text != string.Empty) ? (StringTable.GetString(-1790397364) + text) : string.Empty), true) > 0L;
 			if (flag2)
 			{
 				this.NameBox.ShowDuplicateWarning();
