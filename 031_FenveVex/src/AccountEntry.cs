@@ -39,7 +39,7 @@ public sealed class AccountEntry
     public AccountEntry Load(long entryId)
     {
         // The entry is looked up by a filter built from a fixed prefix plus the entry id.
-        PropertyBag table = DBIO.SelectWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
+        PropertyBag table = DBIO.ReadRecord(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
 
         this.LoadFromRecord(table);
         return this;
@@ -116,7 +116,7 @@ public sealed class AccountEntry
     {
         // The neighbour is the first entry id read for the same Period and LedgerId, using the
         // filter and ordering strings from the string table.
-        long neighbour = DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383790) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383964));
+        long neighbour = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383790) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383964));
         bool moved = false;
         // A neighbour of 0 is taken to mean none was found, so nothing is swapped and false is
         // returned.
@@ -142,7 +142,7 @@ public sealed class AccountEntry
     {
         // The filter here mirrors MoveUp, with its own filter and ordering strings for the other
         // direction.
-        long neighbour = DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383944) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383990));
+        long neighbour = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383944) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383990));
         bool moved = false;
         // As in MoveUp, a result of 0 leaves the order unchanged and returns false.
         if (neighbour <= GetFirstSequence() && neighbour != 0)
@@ -164,7 +164,7 @@ public sealed class AccountEntry
     public int GetFirstSequence()
     {
         // The minimum and maximum are cast to int, so entry ids above int.MaxValue would not fit.
-        return (int)DBIO.ReadMin(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
+        return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
     } //End method
 
     /// <summary>
@@ -172,7 +172,7 @@ public sealed class AccountEntry
     /// </summary>
     public int GetLastSequence()
     {
-        return (int)DBIO.ReadMax(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + LedgerId.ToString());
     } //End method
 
     /// <summary>
@@ -231,6 +231,6 @@ public sealed class AccountEntry
     {
         // The entry filter is the ledger filter, and the first value is read in order of the
         // period column.
-        return DBIO.ReadFirstLong(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), StringTable.GetString(PeriodFieldKey));
+        return DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), StringTable.GetString(PeriodFieldKey));
     } //End method
 } //End class

@@ -190,7 +190,7 @@ public sealed class AssignmentForm2:PersistentForm {
 
         // LookupId returns 0 when no record exists for this kind, target and item; a new record is
         // then created.
-        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
+        long recordId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
 
 
         ItemRecord record = new ItemRecord();
@@ -226,7 +226,7 @@ public sealed class AssignmentForm2:PersistentForm {
     /// </summary>
     private bool TryGetPrice( long sourceKey,long itemId,ItemKind kind,out double price ) {
 
-        long recordId = ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
+        long recordId = ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790240263) + Convert.ToInt32(kind).ToString() + StringTable.GetString(-1790240469) + sourceKey.ToString() + StringTable.GetString(-1790364935) + itemId.ToString(),StringTable.GetString(-1790399220));
         price = 0;
         if( recordId == 0)
             return false;

@@ -160,7 +160,7 @@ public sealed class AssignmentForm3 : PersistentForm
         DepartmentCombo.SetCurrentKey(departmentId);
         // If the employee's own department differs from the preselected one, the department scope
         // is dropped so the employee stays in the list.
-        if (ExtControls.DBIO.QueryInt64(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) != departmentId) EmployeeScopeCheck.Checked = false;
+        if (ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) != departmentId) EmployeeScopeCheck.Checked = false;
         EmployeeCombo.SetCurrentKey(employeeId);
 
         // --+
@@ -940,7 +940,7 @@ public sealed class AssignmentForm3 : PersistentForm
 
             suppressEmployeeDropDown = true;
             ReloadEmployees();
-            if (ExtControls.DBIO.GetInt64Value(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), EmployeeCombo.GetSelectedKey(), StringTable.GetString(-1790379745), StringTable.GetString(-1790399220)) != departmentId) EmployeeScopeCheck.Checked = false;
+            if (ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), EmployeeCombo.GetSelectedKey(), StringTable.GetString(-1790379745), StringTable.GetString(-1790399220)) != departmentId) EmployeeScopeCheck.Checked = false;
             EmployeeCombo.SetCurrentKey(EmployeeCombo.GetSelectedKey());
         }
         else if (sender == EmployeeTargetCheck)

@@ -72,13 +72,13 @@ internal sealed class AttributeRecord {
         return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static int GetMaxId() {
-        return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMinId() {
-        return (int)ExtControls.DBIO.MinOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int NextId() {
-        return (int)ExtControls.DBIO.NextOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAll() {
         return CountWhere(string.Empty);

@@ -154,7 +154,7 @@ public sealed class BookingEditForm2 : PersistentForm
             departmentCombo.SetCurrentKey(departmentId);
             // Filtering by department is turned off when the employee does not belong to the
             // chosen department; otherwise the current employee would be filtered out of the list.
-            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) == departmentId)) filterByDepartmentCheck.Checked = false;
+            if (!(ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) == departmentId)) filterByDepartmentCheck.Checked = false;
             employeeCombo.SetCurrentKey(Invoice.LoadTerm(equipmentId));
             commentBox.SetText(Invoice.LoadCode(recordId));
 
@@ -175,7 +175,7 @@ public sealed class BookingEditForm2 : PersistentForm
             if (RecordEntry5.Exists(record.Total) || Setting.LoadActive(RecordEntry5.GetAmount(record.Total))) includeChildRooms.Checked = false;  // Помещение
             else RoomFilterChanged(this, new System.EventArgs());
 
-            if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + record.MaxSize.ToString(), StringTable.GetString(-1790379745)) == record.Writes)) filterByDepartmentCheck.Checked = false;
+            if (!(ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790072747) + record.MaxSize.ToString(), StringTable.GetString(-1790379745)) == record.Writes)) filterByDepartmentCheck.Checked = false;
             equipmentId = record.Number;                                               // Оборудование
             if (equipmentId == 0L) equipmentId = -1L;
 

@@ -193,17 +193,17 @@ internal sealed class CachedPage {
     /// Despite the name this is the largest id in the table, cast to int.
     /// </summary>
     public static int GetMaxSequence() {
-        return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMinSequence() {
-        return (int)ExtControls.DBIO.MinOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     /// <summary>
     /// Next id as reported by the database helper, cast to int; two callers reading it before
     /// either inserts can get the same value.
     /// </summary>
     public static int NextId() {
-        return (int)ExtControls.DBIO.NextOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAll() {
         return CountWhere(string.Empty);

@@ -166,7 +166,7 @@ public sealed class Category3
     // Helper posisi terkecil
     public static int MaxSequence()
     {
-        return (int)ExtControls.DBIO.utl(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
+        return (int)ExtControls.DBIO.GetNumericFieldByQuery(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),StringTable.GetString(-1790399861),string.Empty,true);
     }
 
     // Helper posisi auto increment

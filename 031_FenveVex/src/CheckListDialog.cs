@@ -40,7 +40,7 @@ public sealed class CheckListDialog : Form
 		long[] array = this.itemIds;
 		foreach (long value in array)
 		{
-			bool checkedFromCorrect = DBIO.ReadBoolean(ref DBIO.MainConnection, "uni_isCliche", value, "uni_id", "uni_table_name");
+			bool checkedFromCorrect = DBIO.GetBoolField(ref DBIO.MainConnection, "uni_isCliche", value, "uni_id", "uni_table_name");
 			// An item starts checked when the read flag is false.
 			this.itemList.Items.Add(DBIO.JobFields.GetFieldName(value), !checkedFromCorrect);
 		}
@@ -75,7 +75,7 @@ public sealed class CheckListDialog : Form
 			text = FilterBuilder.ApplyFilter(this.dataSource.Printer, dataSource.Finish, dataSource.Quality, queryOptions);
 		}
 		// The filter text is passed only while filterCheckBox is checked.
-		return DBIO.BuildQuery(text, string.Empty, string.Empty, this.filterCheckBox.Checked ? this.filterText : string.Empty, items, StringTable.GetString(-1790407409));
+		return DBIO.BuildFormattedText(text, string.Empty, string.Empty, this.filterCheckBox.Checked ? this.filterText : string.Empty, items, StringTable.GetString(-1790407409));
 	}
 	protected override void Dispose(bool disposing)
 	{

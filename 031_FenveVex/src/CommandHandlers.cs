@@ -133,7 +133,7 @@ public static class CommandHandlers
 
         long[] print_layout_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790326189), StringTable.GetString(-1790399220), true);
 
-        long printscetch_nf = DBIO.GetMaxValue(_conn, StringTable.GetString(-1790400680), StringTable.GetString(-1790399861), string.Empty, true);
+        long printscetch_nf = DBIO.GetNumericFieldByFilterCommand(_conn, StringTable.GetString(-1790400680), StringTable.GetString(-1790399861), string.Empty, true);
 
         foreach (long l in layouts.Keys)
         {
@@ -312,7 +312,7 @@ public static class CommandHandlers
         DbConnection db_conn = _conn.Connection;
         // OleDb connections read the table list through their own loader. Other providers read it
         // through the command's transaction so the schema query runs in the same transaction.
-        if (DatabaseHelper.GetProvider(ref db_conn) == DatabaseKind.OleDb)
+        if (DatabaseHelper.GetProvider(ref db_conn) == DatabaseKind.Access)
             tables = DBIO.LoadTableSchema((OleDbConnection)db_conn);
         else
             tables = DBIO.CreateEmptyTableList(ref db_conn);

@@ -124,7 +124,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         if (connectionText.Length > 0)
             dbInfo.Parse(connectionText);
 
-        if (dbInfo.Kind == DatabaseKind.MdbFile) {
+        if (dbInfo.Kind == DatabaseKind.Access) {
             accdb_fn_tb.SetOriginalText(dbInfo.BuildPath());
         } else if (dbInfo.Kind == DatabaseKind.SqlServer) {
             sqldb_srv_cb.Text = dbInfo.FolderPath;
@@ -329,7 +329,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Each successful save records the current time in the application status table, including
         // when nothing new was written.
-        ExtControls.DBIO.WriteInsensitive(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 
         return true;
     }
@@ -343,7 +343,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // This mirrors the live connection, not the stored one. Any kind other than file or SQL
         // Server fills the PostgreSQL fields.
-        if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.MdbFile) {
+        if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.Access) {
             testdb_rb.Checked = true;
             accdb_fn_tb.Text = ExtControls.DBIO.ConnectionSettings.BuildPath();
         } else if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.SqlServer) {
@@ -450,7 +450,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         ResourceLocator info = new ResourceLocator();
         info.Kind = GetSelectedKind();
 
-        if (info.Kind == DatabaseKind.MdbFile)
+        if (info.Kind == DatabaseKind.Access)
             info.ParsePath(accdb_fn_tb.Text);
         else {
             info.FolderPath = persdb_rb.Checked ? sqldb_srv_cb.Text : pgdb_server_tb.Text;
@@ -467,7 +467,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
     DatabaseKind GetSelectedKind() {
         // The order decides priority: file, then SQL Server, and anything else is PostgreSQL.
-        return testdb_rb.Checked ? DatabaseKind.MdbFile : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
+        return testdb_rb.Checked ? DatabaseKind.Access : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
     }
 
     /// <summary>
@@ -492,7 +492,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         if (!ExtControls.DBIO.TryOpenConnection(ref conn, dbInfo, false, false).IsSuccess || conn.State != ConnectionState.Open)
             return false;
 
-        string[] databaseList = ExtControls.DBIO.ReadDatabaseList(ref conn, selectString, StringTable.GetString(-1789990659), true);
+        string[] databaseList = ExtControls.DBIO.ReadStringColumnWhere(ref conn, selectString, StringTable.GetString(-1789990659), true);
 
         if (databaseList != null && databaseList.Length > 0)
             cb.Items.AddRange(databaseList);

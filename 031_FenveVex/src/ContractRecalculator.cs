@@ -12,7 +12,7 @@ public sealed class ContractRecalculator
 
 	public static void RecalculateWithCommand(DbCommand command, long recordId)
 	{
-		var rows = DBIO.urw(ref command, StringTable.GetString(-1789943482) + recordId.ToString(), true, false);
+		var rows = DBIO.ReadRecordsCommand(ref command, StringTable.GetString(-1789943482) + recordId.ToString(), true, false);
 		var operationType = (OperationType)ValueConverter.ToInt64(rows[0].TryGet(StringTable.GetString(-1790379954)), 0L);
 		// Only movements that place a part into equipment get a rate. Other types leave the stored
 		// value untouched.
@@ -22,7 +22,7 @@ public sealed class ContractRecalculator
 		var targetId = ValueConverter.ToInt64(rows[0].TryGet(StringTable.GetString(-1790426043)), 0L);
 		var partId = ValueConverter.ToInt64(rows[0].TryGet(StringTable.GetString(-1790399010)), 0L);
 
-		var ownerId = DBIO.usd(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		var ownerId = DBIO.GetLongFieldCommand(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		long groupId;
 		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
 			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
@@ -33,7 +33,7 @@ public sealed class ContractRecalculator
 		if (groupId == 0L)
 			partIds = new long[] { partId };
 		else
-			partIds = DBIO.urm(command, StringTable.GetString(-1790425168) + ownerId.ToString() + StringTable.GetString(-1790263754) + groupId.ToString(), StringTable.GetString(-1790398552), true);
+			partIds = DBIO.ReadLongValuesCommand(command, StringTable.GetString(-1790425168) + ownerId.ToString() + StringTable.GetString(-1790263754) + groupId.ToString(), StringTable.GetString(-1790398552), true);
 		// The types 12, 22 and 32 correspond to the three operation types accepted above. The
 		// filter looks for later movements of any part in the group into the same target.
 		var filter = StringTable.GetString(-1789943596) + TemplateText.FormatDateOnly(operationDate, DBIO.GetProviderKind(ref DBIO.MainConnection)) + StringTable.GetString(-1789943767) + ArrayUtils.JoinWrapped<long>(ref partIds, StringTable.GetString(-1790384057), string.Empty) + StringTable.GetString(-1789943807) + targetId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
@@ -45,7 +45,7 @@ public sealed class ContractRecalculator
 			return;
 		}
 
-		var baseValue = DBIO.usd(command, StringTable.GetString(-1790402103), partId, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
+		var baseValue = DBIO.GetLongFieldCommand(command, StringTable.GetString(-1790402103), partId, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
 		double fullPercent = 100;
 		long counterId;
 		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
@@ -59,11 +59,11 @@ public sealed class ContractRecalculator
 				linkedCounterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789942868) + groupId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
 			else
 				linkedCounterId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789942798) + groupId.ToString(), StringTable.GetString(-1790399220));
-			var nextDateValue = DBIO.usy(ref command, StringTable.GetString(-1789942978) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943117));
+			var nextDateValue = DBIO.GetDateScalarCommand(ref command, StringTable.GetString(-1789942978) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943117));
 			if (nextDateValue != null)
 			{
 				var nextDate = ValueConverter.ToDateTimeOrDefault(nextDateValue, DateTime.Now);
-				var nextPercent = DBIO.usr(command, StringTable.GetString(-1789943168) + TemplateText.FormatDateTime(nextDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943092));
+				var nextPercent = DBIO.GetDoubleScalarCommand(command, StringTable.GetString(-1789943168) + TemplateText.FormatDateTime(nextDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1790127890) + linkedCounterId.ToString(), StringTable.GetString(-1789943092));
 				// A reading on the same day as the operation would mean division by zero, so it
 				// falls through to the average-based calculation.
 				if ((nextDate.Date - operationDate.Date).Days != 0)
@@ -80,9 +80,9 @@ public sealed class ContractRecalculator
 		var averageRate = CalculateAverageRate(command, targetId, partId);
 		if (counterId != 0L)
 		{
-			var beforeDateValue = DBIO.usy(ref command, StringTable.GetString(-1789943073) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943214));
-			var onDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940318) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1790359217) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789940287));
-			var afterDateValue = DBIO.usy(ref command, StringTable.GetString(-1789940271) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943117));
+			var beforeDateValue = DBIO.GetDateScalarCommand(ref command, StringTable.GetString(-1789943073) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943214));
+			var onDateValue = DBIO.GetDateScalarCommand(ref command, StringTable.GetString(-1789940318) + TemplateText.FormatDateOnly(operationDate, DBIO.ProviderKind) + StringTable.GetString(-1790359217) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789940287));
+			var afterDateValue = DBIO.GetDateScalarCommand(ref command, StringTable.GetString(-1789940271) + TemplateText.FormatDateOnly(operationDate.AddDays(1), DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1789943117));
 			// All three readings (before, on and after the operation date) are needed. If any is
 			// missing, the plain average is stored.
 			if (beforeDateValue != null && onDateValue != null && afterDateValue != null)
@@ -160,7 +160,7 @@ public sealed class ContractRecalculator
 	{
 		// Runs every qualifying record inside the caller's command, so they share its connection
 		// and transaction.
-		var recordIds = DBIO.urm(command, StringTable.GetString(-1789939936) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
+		var recordIds = DBIO.ReadLongValuesCommand(command, StringTable.GetString(-1789939936) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752), StringTable.GetString(-1790399220), false);
 		foreach (long recordId in recordIds)
 		{
 			RecalculateWithCommand(command, recordId);
@@ -182,7 +182,7 @@ public sealed class ContractRecalculator
 		double previousPercent = 0;
 		double previousUsedPercent = 0;
 
-		var ownerId = DBIO.usd(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		var ownerId = DBIO.GetLongFieldCommand(command, StringTable.GetString(-1790386080), targetId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		long groupId;
 		if (DBIO.GetProviderKind(ref DBIO.MainConnection) == DatabaseKind.PostgreSql)
 			groupId = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1790364976) + ownerId.ToString() + StringTable.GetString(-1790364935) + partId.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
@@ -192,7 +192,7 @@ public sealed class ContractRecalculator
 		if (groupId == 0L)
 			partIds = new long[] { partId };
 		else
-			partIds = DBIO.urm(command, StringTable.GetString(-1790425168) + ownerId.ToString() + StringTable.GetString(-1790263754) + groupId.ToString(), StringTable.GetString(-1790398552), true);
+			partIds = DBIO.ReadLongValuesCommand(command, StringTable.GetString(-1790425168) + ownerId.ToString() + StringTable.GetString(-1790263754) + groupId.ToString(), StringTable.GetString(-1790398552), true);
 		var partFilter = StringTable.GetString(-1789939945) + ArrayUtils.JoinWrapped<long>(ref partIds, StringTable.GetString(-1790384057), string.Empty) + StringTable.GetString(-1790397752);
 		string targetFilter = StringTable.GetString(-1790426164) + targetId.ToString();
 		var typeFilter = StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
@@ -247,7 +247,7 @@ public sealed class ContractRecalculator
 			{
 				previousPercent = ValueConverter.ToDouble(reader[StringTable.GetString(-1790336507)], 0d);
 				var sourceRecordId = ValueConverter.ToInt64(reader[StringTable.GetString(-1790425179)], 0L);
-				if (sourceRecordId == 0) previousUsedPercent = 0; else previousUsedPercent = DBIO.ush(command, StringTable.GetString(-1790385636), sourceRecordId, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
+				if (sourceRecordId == 0) previousUsedPercent = 0; else previousUsedPercent = DBIO.GetDoubleFieldCommand(command, StringTable.GetString(-1790385636), sourceRecordId, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
 			}
 			previousQuantity = ValueConverter.ToInt64(reader[StringTable.GetString(-1790395034)], 0L);
 			previousAmount = ValueConverter.ToInt64(reader[StringTable.GetString(-1790426014)], 0L);
@@ -270,7 +270,7 @@ public sealed class ContractRecalculator
 		// built.
 		command.Parameters.Clear();
 
-		return DBIO.uqq(command, StringTable.GetString(-1790385636), values, StringTable.GetString(-1790399220), true);
+		return DBIO.UpdateRecordByKeyWithCommand(command, StringTable.GetString(-1790385636), values, StringTable.GetString(-1790399220), true);
 	}
 
 }

@@ -24,7 +24,7 @@ public sealed class CountryRecord
             // Id is narrowed to int here, so an id above int.MaxValue is stored wrapped while the
             // full long is still passed to the lookup.
             this.Id = (int)id;
-            global::PropertyBag dataRow = DBIO.LoadRow(ref DBIO.MainConnection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
+            global::PropertyBag dataRow = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
             this.FillFromRecord(dataRow);
             return this;
         }
@@ -76,7 +76,7 @@ public sealed class CountryRecord
             }
 
             global::PropertyBag dataRow = this.ToRecord();
-            return DBIO.SaveRow(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
+            return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
         }
 
         /// <summary>

@@ -52,7 +52,7 @@ public sealed class DataRecord2
     public DataRecord2 Load(long id)
     {
         this.Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "id", true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "id", true);
         this.Title = ValueConverter.ToStringOrEmpty(row.Get("fio"));
         this.Kind = ValueConverter.ToInt64(row.Get("role"), 0L);
         this.CreatedAt = ValueConverter.ToNullableDateTime(row.Get("create_dt"));
@@ -130,7 +130,7 @@ public sealed class DataRecord2
         // the update it would see the new values.
         if (logChanges)
             summary = BuildChangeSummary(false);
-        int count = (int)ExtControls.DBIO.Update(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", ToRow(), "id", option);
+        int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", ToRow(), "id", option);
         // No log entry is written when zero rows were affected.
         if (count > 0 && logChanges)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790362840) + summary);
@@ -152,17 +152,17 @@ public sealed class DataRecord2
         // Single quotes are doubled to keep the name inside the SQL literal. A null filter formats
         // as an empty string. With duplicate names, the record with the newest create_dt wins.
         string sqlText = string.Format("SELECT TOP 1 [id] FROM [FenveVex].[s_users] WHERE [fio] = '{0}' ORDER BY [create_dt] DESC;", filter == null ? null : filter.Replace("'", "''"));
-        return ExtControls.DBIO.GetItemInt64(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", sqlText, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", sqlText, string.Empty);
     }
 
     public static string GetNameById(long id)
     {
-        return ExtControls.DBIO.GetStringById(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "fio", "id");
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "fio", "id");
     }
 
     public static long GetKindById(long id)
     {
-        return ExtControls.DBIO.GetInt64ById(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "role", "id");
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", id, "role", "id");
     }
 
     public static int CountRecords()

@@ -137,7 +137,7 @@ public sealed partial class DataRecord4 : ICloneable
         // The record code is the only key used for the save, so RecordId must be set before
         // saving.
         keys.Set(StringTable.GetString(-1790399220), values.Get(StringTable.GetString(-1790399220)));
-        DBIO.uub(ref connection, StringTable.GetString(-1790400947), keys, values, true);
+        DBIO.UpsertRecord(ref connection, StringTable.GetString(-1790400947), keys, values, true);
     }
     /// <summary>
     /// Заполняем поля из набора значений

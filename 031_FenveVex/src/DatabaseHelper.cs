@@ -10,12 +10,12 @@ public static class DatabaseHelper
 {
   public static DatabaseKind GetProvider(ref DbConnection connection)
   {
-    return DatabaseKind.OleDb;
+    return DatabaseKind.Access;
   }
 
   public static DatabaseKind DetectProvider(DbConnection connection)
   {
-    return DatabaseKind.OleDb;
+    return DatabaseKind.Access;
   }
 
   public static void ReleasePool(DatabaseKind kind)
@@ -27,7 +27,7 @@ public static class DatabaseHelper
   {
     columns = columns + (columns == string.Empty ? string.Empty : StringTable.GetString(-1790384057)) + field;
     values = values + (values == string.Empty ? StringTable.GetString(-1789993446) + field : StringTable.GetString(-1790036265) + field);
-    if (kind != DatabaseKind.OleDb)
+    if (kind != DatabaseKind.Access)
       return;
     OleDbTypedValue typed = ToOleDbValue(field, value);
     ((OleDbCommand) command).Parameters.Add(StringTable.GetString(-1789993446) + field, typed.OleDbType).Value = typed.Value;

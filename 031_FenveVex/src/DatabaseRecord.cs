@@ -52,7 +52,7 @@ public sealed class DatabaseRecord
     /// <summary>1件取得</summary>
     public DatabaseRecord Load(long ID)
     {
-        PropertyBag drrSel = DBIO.SelectRow(ref DBIO.MainConnection, StringTable.GetString(-1790367319), string.Format(StringTable.GetString(-1790367304), ID), true);
+        PropertyBag drrSel = DBIO.ReadRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), string.Format(StringTable.GetString(-1790367304), ID), true);
         this.OwnerId = ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790407702)), 0L);
         this.Kind = (DatabaseRecord.RecordKind)ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790367351)), 0L);
         this.Category = (DatabaseRecord.RecordCategory)ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790367336)), 0L);
@@ -93,7 +93,7 @@ public sealed class DatabaseRecord
         this.Description = p_Desc;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public bool UpdateDescriptionWithPrefix(string p_Desc, string p_ErrMsg)
@@ -107,13 +107,13 @@ public sealed class DatabaseRecord
             + p_Desc + StringTable.GetString(-1790367565) + p_ErrMsg;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public int CountRows()
     {
         if (!this.TableExists()) return 0;
-        return (int)DBIO.CountMatching(ref DBIO.MainConnection, StringTable.GetString(-1790367319), this.ToRecord(), StringTable.GetString(-1790399220), true);
+        return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790367319), this.ToRecord(), StringTable.GetString(-1790399220), true);
     }
 
     public static int GetCountAll()
@@ -123,12 +123,12 @@ public sealed class DatabaseRecord
 
     public static int GetMaxId()
     {
-        return (int)DBIO.SelectMax(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NewId()
     {
-        return (int)DBIO.SelectNextId(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public long FindIdByFilter(TableRow[] p_Filter)
@@ -137,7 +137,7 @@ public sealed class DatabaseRecord
         panel.SetItems(p_Filter);
         string strWhere = panel.BuildValueString(false, false, false);
         if (strWhere.Length > 0) strWhere += StringTable.GetString(-1790397364);
-        long intFound = DBIO.SelectInt64(ref DBIO.MainConnection, StringTable.GetString(-1790367555) + strWhere + StringTable.GetString(-1790367501) + this.Id.ToString(), StringTable.GetString(-1790367489));
+        long intFound = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790367555) + strWhere + StringTable.GetString(-1790367501) + this.Id.ToString(), StringTable.GetString(-1790367489));
         if (!(intFound > 0L)) intFound = this.Id;
         return intFound;
     }
@@ -148,7 +148,7 @@ public sealed class DatabaseRecord
         panel.SetItems(p_Filter);
         string strWhere = panel.BuildValueString(false, false, false);
         if (strWhere.Length > 0) strWhere += StringTable.GetString(-1790397364);
-        long intFound = DBIO.SelectInt64(ref DBIO.MainConnection, StringTable.GetString(-1790367542) + strWhere + StringTable.GetString(-1790367744) + this.Id.ToString(), StringTable.GetString(-1790367732));
+        long intFound = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790367542) + strWhere + StringTable.GetString(-1790367744) + this.Id.ToString(), StringTable.GetString(-1790367732));
         if (!(intFound > 0L)) intFound = this.Id;
         return intFound;
     }

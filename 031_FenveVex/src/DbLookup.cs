@@ -10,7 +10,7 @@ public static class DbLookup
 
     public static long FindIdByKey(ref System.Data.Common.DbConnection connection, string table, long key)
     {
-        long id = ExtControls.DBIO.FindKeyByValue(ref connection, table, key, StringTable.GetString(-1790399767), StringTable.GetString(-1790399220));
+        long id = ExtControls.DBIO.GetLongField(ref connection, table, key, StringTable.GetString(-1790399767), StringTable.GetString(-1790399220));
         return id;
     }
 
@@ -19,7 +19,7 @@ public static class DbLookup
     {
         // The connection and table arguments are ignored; the lookup always reads one fixed table
         // over the shared connection.
-        string name = ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), id, StringTable.GetString(-1790373607), StringTable.GetString(-1790399220));
+        string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), id, StringTable.GetString(-1790373607), StringTable.GetString(-1790399220));
         return name;
     }
 }

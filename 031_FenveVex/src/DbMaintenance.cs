@@ -139,7 +139,7 @@ public static class DbMaintenance
 
     public static void SaveOwnerPairs(ref System.Data.Common.DbConnection connection, long ownerId)
     {
-        var pairs = ExtControls.DBIO.ReadLongPairs(ref connection, StringTable.GetString(-1790426544) + ownerId.ToString(), false, true);
+        var pairs = ExtControls.DBIO.ReadKeyValuePairs(ref connection, StringTable.GetString(-1790426544) + ownerId.ToString(), false, true);
 
         KeyValuePair<long, long>[] uniquePairs = null;
 
@@ -151,12 +151,12 @@ public static class DbMaintenance
         }
 
         // Owner and member saves use the same relation table with the two key columns swapped.
-        ExtControls.DBIO.SaveLinkPairs(ref connection, RelationRecord.TableName, StringTable.GetString(-1790399010), new KeyValuePair<string, string>(StringTable.GetString(-1790398552), StringTable.GetString(-1790394819)), ownerId, uniquePairs, true);
+        ExtControls.DBIO.ExecuteWithPairList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790399010), new KeyValuePair<string, string>(StringTable.GetString(-1790398552), StringTable.GetString(-1790394819)), ownerId, uniquePairs, true);
     }
 
     public static void SaveMemberPairs(ref System.Data.Common.DbConnection connection, long memberId)
     {
-        var pairs = ExtControls.DBIO.ReadLongPairs(ref connection, StringTable.GetString(-1790423662) + memberId.ToString(), false, true);
+        var pairs = ExtControls.DBIO.ReadKeyValuePairs(ref connection, StringTable.GetString(-1790423662) + memberId.ToString(), false, true);
 
         KeyValuePair<long, long>[] uniquePairs = null;
 
@@ -165,7 +165,7 @@ public static class DbMaintenance
             ArrayUtils.Append<KeyValuePair<long, long>>(ref uniquePairs, pairs[index], false);
         }
 
-        ExtControls.DBIO.SaveLinkPairs(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), memberId, uniquePairs, true);
+        ExtControls.DBIO.ExecuteWithPairList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), memberId, uniquePairs, true);
     }
 
     public static bool ArchiveItemNow(ref System.Data.Common.DbConnection connection, long itemId)
@@ -520,9 +520,9 @@ public static class DbMaintenance
             return true;
         }
 
-        string currentUser = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.ReadScalar(ref connection, StringTable.GetString(-1790423334), StringTable.GetString(-1790424672)));
-        string databaseName = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.ReadScalar(ref connection, StringTable.GetString(-1790424651), StringTable.GetString(-1790424682)));
-        string ownerName = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.ReadScalar(ref connection, StringTable.GetString(-1790424606) + databaseName + StringTable.GetString(-1790401964), StringTable.GetString(-1790424777)));
+        string currentUser = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790423334), StringTable.GetString(-1790424672)));
+        string databaseName = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790424651), StringTable.GetString(-1790424682)));
+        string ownerName = ValueConverter.ToStringOrEmpty(ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790424606) + databaseName + StringTable.GetString(-1790401964), StringTable.GetString(-1790424777)));
 
         // Compares the current user and the database owner ignoring case.
         return string.Compare(currentUser, ownerName, true) == 0;
@@ -1878,7 +1878,7 @@ public static class DbMaintenance
     {
         ReportRecord[] changes = new ReportRecord[0];
         // Reads all rows into memory at once, so there is no reader to close here.
-        PropertyBag[] rows = ExtControls.DBIO.ReadRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396187), true, true);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396187), true, true);
         DocumentRow[] remoteItems = ExtControls.DBIO.Service.GetDocuments();
 
         long[] localIds = new long[0];
@@ -2493,21 +2493,21 @@ public static class DbMaintenance
             return;
         }
 
-        RegistryStore.SetValue2(StringTable.GetString(-1790421008), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790421008)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790421008), ExtControls.DBIO.GetSettingInt(ref connection, StringTable.GetString(-1790421008)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790403306), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790403306)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790422705), ExtControls.DBIO.GetSettingDouble(ref connection, StringTable.GetString(-1790422705)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790422869), ExtControls.DBIO.GetSettingDouble(ref connection, StringTable.GetString(-1790422869)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790405713), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790405713)), false);
         RegistryStore.SetValue2(StringTable.GetString(-1790405652), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790405652)), false);
-        RegistryStore.SetValue2(StringTable.GetString(-1790406563), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790406563)), false);
-        RegistryStore.SetValue2(StringTable.GetString(-1790405734), ExtControls.DBIO.GetSettingLong(ref connection, StringTable.GetString(-1790405734)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790406563), ExtControls.DBIO.GetSettingInt(ref connection, StringTable.GetString(-1790406563)), false);
+        RegistryStore.SetValue2(StringTable.GetString(-1790405734), ExtControls.DBIO.GetSettingInt(ref connection, StringTable.GetString(-1790405734)), false);
         // The marker is written last, so an interrupted copy is repeated next time.
         RegistryStore.SetValue2(StringTable.GetString(-1790421117), ExtControls.DBIO.GetSettingText(ref connection, StringTable.GetString(-1790421117)), false);
     }
 
     public static void RemapReferences(ref System.Data.Common.DbConnection connection, long newId, long oldId)
     {
-        PropertyBag[] rows = ExtControls.DBIO.ReadRows(ref connection, StringTable.GetString(-1790422962) + oldId.ToString() + StringTable.GetString(-1790422041) + oldId.ToString() + StringTable.GetString(-1790422070), false, false);
+        PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref connection, StringTable.GetString(-1790422962) + oldId.ToString() + StringTable.GetString(-1790422041) + oldId.ToString() + StringTable.GetString(-1790422070), false, false);
 
         foreach (PropertyBag row in rows)
         {

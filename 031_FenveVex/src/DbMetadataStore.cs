@@ -131,14 +131,14 @@ public sealed class DbMetadataStore : ItemCatalog
     }
 
     /// <summary>
-    /// Excel selects the Jet text and MSSQLServer the SQL text. Every other provider kind falls
+    /// Access selects the Jet text and SqlServer the SQL text. Every other provider kind falls
     /// through to the PostgreSQL text.
     /// </summary>
     public override string GetCodeById(long id)
     {
-        if (DBIO.ProviderKind == DatabaseKind.Excel)
+        if (DBIO.ProviderKind == DatabaseKind.Access)
             return FindTopic(id).JetQuery;
-        else if (DBIO.ProviderKind == DatabaseKind.MSSQLServer)
+        else if (DBIO.ProviderKind == DatabaseKind.SqlServer)
             return FindTopic(id).SQLQuery;
         else
             return FindTopic(id).PGQuery;

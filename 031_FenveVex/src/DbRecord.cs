@@ -134,7 +134,7 @@ public sealed class DbRecord
 	{
 		// The cast truncates ids above int.MaxValue. For example, 4294967297 becomes 1.
 		RecordId = (int)id;
-		PropertyBag row = DBIO.LoadRow(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790399220), true);
+		PropertyBag row = DBIO.ReadRecordByKey(ref connection, StringTable.GetString(-1790402103), id, StringTable.GetString(-1790399220), true);
 		StartDate = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395104)), 0L);
 		EndDate = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395087)), 0L);
 		Duration = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395063)), 0L);
@@ -315,6 +315,6 @@ public sealed class DbRecord
 
 	public static long[] GetChildIds(long id)
 	{
-		return DBIO.GetIdList(ref DBIO.MainConnection, StringTable.GetString(-1790364751) + id.ToString(), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790364751) + id.ToString(), StringTable.GetString(-1790399220), true);
 	}
 }

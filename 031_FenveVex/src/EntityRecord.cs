@@ -19,7 +19,7 @@ public sealed class EntityRecord
     public EntityRecord Load(long num)
     {
         Id = num;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, "rpt_added_master", num, "pk_added_master", true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "rpt_added_master", num, "pk_added_master", true);
 
         Name = ValueConverter.ToStringOrEmpty(row.Get("data_name"));
         ValidFrom = ValueConverter.ToNullableDateTime(row.Get("inserttime"));

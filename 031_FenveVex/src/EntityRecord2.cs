@@ -84,7 +84,7 @@ public sealed class EntityRecord2
 		// The summary is built before the update so the old label is read from the database while
 		// it still holds the previous value.
 		if (log) sLog = BuildSummary(false);
-		int r = (int)DBIO.Update(ref DBIO.MainConnection, StringTable.GetString(-1790400630), ToPropertyBag(), StringTable.GetString(-1790399220), afterupl);
+		int r = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790400630), ToPropertyBag(), StringTable.GetString(-1790399220), afterupl);
 
 		// The non-short-circuit & still tests r first in effect, since both operands are plain
 		// values; no note is written when no row changed.
@@ -108,7 +108,7 @@ public sealed class EntityRecord2
 	#region StaticMethods
 	public static string ReadLabel(ref System.Data.Common.DbConnection connection, long id)
 	{
-		return DBIO.ReadField(ref connection, StringTable.GetString(-1790400630), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref connection, StringTable.GetString(-1790400630), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 	public static string ReadLabelFor(long id)
 	{
@@ -125,7 +125,7 @@ public sealed class EntityRecord2
 	public static int NextId()
 	{
 		// The returned id is cast to int, so values beyond the int range would not fit.
-		return (int)DBIO.NextId(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int CountDefault()
 	{

@@ -134,7 +134,7 @@ public sealed class EntryEditorDialog : PersistentForm
             else
                 txt = StringTable.GetString(-1790230855) + TemplateText.FormatDateOnly(EntryDate.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790269070) + DocumentId.ToString();
 
-            DbCommand cmd = ExtControls.DBIO.GetCommand(txt, ref ExtControls.DBIO.MainConnection, true);
+            DbCommand cmd = ExtControls.DBIO.CreateCommand(txt, ref ExtControls.DBIO.MainConnection, true);
             DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
             // Clears the grid down to the single new row before the document's rows are added.
             EntryGrid.RowCount = 1;
@@ -198,8 +198,8 @@ public sealed class EntryEditorDialog : PersistentForm
         // loaded and stay empty.
         if (!rbMatchCI.Checked)
         {
-            s_BarCodes_In = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
-            s_BarCodes_Out = ExtControls.DBIO.LoadStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+            s_BarCodes_In = ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+            s_BarCodes_Out = ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         }
 
         bool b_col6_usedU = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
@@ -653,7 +653,7 @@ public sealed class EntryEditorDialog : PersistentForm
             else
                 s_sql = StringTable.GetString(-1790232035) + l_productID.ToString() + StringTable.GetString(-1790231984) + l_contr_client.ToString() + StringTable.GetString(-1790238435);
 
-            DbCommand cmd = ExtControls.DBIO.GetCommand(s_sql, ref ExtControls.DBIO.MainConnection, true);
+            DbCommand cmd = ExtControls.DBIO.CreateCommand(s_sql, ref ExtControls.DBIO.MainConnection, true);
             DbDataReader rd;
             rd = DatabaseHelper.ExecuteReader(cmd);
             if (rd.Read())
@@ -690,7 +690,7 @@ public sealed class EntryEditorDialog : PersistentForm
         else
             str = StringTable.GetString(-1790245607) + s_name + StringTable.GetString(-1790401964);
 
-        DbCommand cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.MainConnection, true);
+        DbCommand cmd = ExtControls.DBIO.CreateCommand(str, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
         // The first query looks in items. When nothing matches, a second query looks among entries
         // that carry a pack size.
@@ -706,7 +706,7 @@ public sealed class EntryEditorDialog : PersistentForm
         }
         rd.Close();
         str = StringTable.GetString(-1790245645) + s_name + StringTable.GetString(-1790401964);
-        cmd = ExtControls.DBIO.GetCommand(str, ref ExtControls.DBIO.MainConnection, true);
+        cmd = ExtControls.DBIO.CreateCommand(str, ref ExtControls.DBIO.MainConnection, true);
         rd = DatabaseHelper.ExecuteReader(cmd);
         if (rd.Read())
         {

@@ -114,7 +114,7 @@ public sealed class EntryEditorForm : PersistentForm
                 newId = 1;
             sm.recordId = newId;
             sm.Insert();
-            long[] col = DBIO.GetSequentialIDs(ref DBIO.MainConnection, "DMap_Sheet", "MS_TSheetID", true);
+            long[] col = DBIO.ReadLongValues(ref DBIO.MainConnection, "DMap_Sheet", "MS_TSheetID", true);
             Category2 mode = Category2.Strict;
             foreach (long i in col)
             {

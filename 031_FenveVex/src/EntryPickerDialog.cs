@@ -111,7 +111,7 @@ public sealed class EntryPickerDialog : PersistentForm
 
     private bool CanMerge(long targetId)
     {
-        long[] ids = ExtControls.DBIO.GetIdList(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790017076) + entryId.ToString(), StringTable.GetString(-1790399010), true);
+        long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790017076) + entryId.ToString(), StringTable.GetString(-1790399010), true);
         // A null id list means there is nothing that could clash, so the merge is allowed.
         if (ids == null) return true;
         foreach (long id in ids)
@@ -143,7 +143,7 @@ public sealed class EntryPickerDialog : PersistentForm
                 MoveReferences(targetId);
                 // The source entry is deleted only after its references are moved, so no records
                 // point at a missing entry.
-                ExtControls.DBIO.DeleteRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
+                ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
                 DialogResult = DialogResult.OK;
                 Close();
             }

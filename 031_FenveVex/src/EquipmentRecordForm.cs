@@ -767,7 +767,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void NextSerialClick(object sender, EventArgs e)
 	{
 		// Existing serial values are passed in so the generated code avoids them.
-		string[] items = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+		string[] items = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 		serialNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232290), ref items);
 	}
 	private void AddOneMonthClick(object sender, EventArgs e)
@@ -1422,7 +1422,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		randomSerialItem.Size = new System.Drawing.Size(356, 22);
 		randomSerialItem.Text = StringTable.GetString(-1790126397);
 		randomSerialItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			string[] items = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+			string[] items = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 			serialNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232290), ref items);
 		});
 		identificationGroup.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;

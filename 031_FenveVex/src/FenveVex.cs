@@ -261,7 +261,7 @@ public sealed class StoredRecord4
             UpdatedAt = System.DateTime.Now;
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, updateOption);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, updateOption);
         // The non-short-circuit & still evaluates both operands. Because both are plain bools that
         // have already been computed, this behaves the same as &&. A log entry is written only
         // when the update succeeded and the caller asked for logging.
@@ -427,7 +427,7 @@ public sealed class StoredRecord4
 
     public static int GetMinId()
     {
-        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()
@@ -584,7 +584,7 @@ internal sealed class TaskRecord
             Id = GetNextId();
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
         if (saved)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Update).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), DescribeChanges(true));
@@ -647,7 +647,7 @@ internal sealed class TaskRecord
 
     public static int GetMinId()
     {
-        return (int)ExtControls.DBIO.GetMinId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()

@@ -242,9 +242,9 @@ public static class MovementReports
 		string number;
 		// The query text depends on the database provider, but both branches read the same column.
 		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
-		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420165) + id.ToString(), StringTable.GetString(-1790399734));
+		number = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420165) + id.ToString(), StringTable.GetString(-1790399734));
 		else
-		number = ExtControls.DBIO.QueryString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420338) + id.ToString(), StringTable.GetString(-1790399734));
+		number = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790420338) + id.ToString(), StringTable.GetString(-1790399734));
 		return StringTable.GetString(-1790420381) + number;
 	}
 	
@@ -622,7 +622,7 @@ public static class MovementReports
 	{
 		MovementReports.ReportRow[] rows = new MovementReports.ReportRow[0];
 		string query = StringTable.GetString(-1790336395);
-		long linkId = ExtControls.DBIO.LookupLong(ref ExtControls.DBIO.MainConnection, Invoice.TableName, equipmentId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		long linkId = ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, Invoice.TableName, equipmentId, StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 		System.Data.Common.DbCommand command = ExtControls.DBIO.CreateCommand(query + linkId.ToString() + StringTable.GetString(-1790333488), ref connection, true);
 		System.Data.Common.DbDataReader reader;
 		try
@@ -1121,7 +1121,7 @@ public static class MovementReports
 				{
 					// The count is read through the command instead of DbRecord, but zero still
 					// aborts the slot with code 2.
-					count = ExtControls.DBIO.LookupLong(command, StringTable.GetString(-1790402103), lastEmployeeId, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
+					count = ExtControls.DBIO.GetLongFieldCommand(command, StringTable.GetString(-1790402103), lastEmployeeId, StringTable.GetString(-1790395034), StringTable.GetString(-1790399220));
 					if (count == 0L)
 					{
 						average = -1d;

@@ -44,7 +44,7 @@ public sealed class FileInfoDialog : PersistentForm
         }
         else if (DBIO.ProviderKind == DatabaseKind.PostgreSql)
             SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseSize(ref DBIO.MainConnection, false);
-        else if (DBIO.ProviderKind == DatabaseKind.SqlServerFile)
+        else if (DBIO.ProviderKind == DatabaseKind.SqlServer)
             SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseFileSize(ref DBIO.MainConnection, path, false);
         else
             SizeLabel.Text = StringTable.GetString(-1790114464);

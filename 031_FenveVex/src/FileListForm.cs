@@ -81,7 +81,7 @@ public sealed class FileListForm : PersistentForm
         if (_countDest != _countStart)
         {
             MessageService.ShowError(StringTable.GetString(-1790162500) + _countDest.ToString() + StringTable.GetString(-1790162657) + _countStart.ToString() + StringTable.GetString(-1790398770));
-            ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.BackupConnection);
+            ExtControls.DBIO.CloseConnection(ref ExtControls.DBIO.BackupConnection);
             Close();
         }
 
@@ -215,7 +215,7 @@ public sealed class FileListForm : PersistentForm
     {
         // Releases the start database connection before closing, matching the mismatch path in
         // LoadInit.
-        ExtControls.DBIO.ResetConnections(ref ExtControls.DBIO.BackupConnection);
+        ExtControls.DBIO.CloseConnection(ref ExtControls.DBIO.BackupConnection);
         Close();
     }
 

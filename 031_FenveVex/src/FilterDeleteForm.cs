@@ -232,7 +232,7 @@ public sealed class FilterDeleteForm : PersistentForm
         existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790159998), StringTable.GetString(-1790399170), true);
 
-        SetProgressMaximum((int) ExtControls.DBIO.uqy(ref ExtControls.DBIO.BackupConnection, currentQuery, true));
+        SetProgressMaximum((int) ExtControls.DBIO.CountRowsByQuery(ref ExtControls.DBIO.BackupConnection, currentQuery, true));
 
         // The total count is read before the reader opens so that the progress bar has its
         // maximum. A cancel request that arrives during that count stops the method before any row
@@ -358,8 +358,8 @@ public sealed class FilterDeleteForm : PersistentForm
     private bool HasChangedLinks(long id)
     {
         KeyValuePair<long, long>[] sourcePairs, targetPairs;
-        sourcePairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790160198) + id, false, true);
-        targetPairs = ExtControls.DBIO.urs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790160198) + id, false, true);
+        sourcePairs = ExtControls.DBIO.ReadKeyValuePairs(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790160198) + id, false, true);
+        targetPairs = ExtControls.DBIO.ReadKeyValuePairs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790160198) + id, false, true);
         // A difference in count already means the links changed, so the element check after it
         // only has to look one way. A pair is compared by both its key and its value, so a link
         // that moves to another group counts as a change.

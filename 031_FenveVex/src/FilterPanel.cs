@@ -939,7 +939,7 @@ public sealed class FilterPanel : UserControl
                                 {
                                     // This database kind takes the literal "True"/"False". Others
                                     // take 1/0.
-                                    if (DBIO.ProviderKind == DatabaseKind.mge)
+                                    if (DBIO.ProviderKind == DatabaseKind.Access)
                                         condition = StringUtils.JoinWithSeparator(condition, fields[checkField] + "=" + this.checkBoxes[checkIndex].Checked.ToString(), " OR ");
                                     else
                                         condition = StringUtils.JoinWithSeparator(condition, fields[checkField] + "=" + (this.checkBoxes[checkIndex].Checked ? "1" : "0"), " OR ");

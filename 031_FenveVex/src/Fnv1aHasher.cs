@@ -40,7 +40,7 @@ internal sealed class RecordEntry5
     public RecordEntry5 Load(long id)
     {
         this.Id = (int)id;
-        PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399220), true);
+        PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399220), true);
         IsEnabled = ValueConverter.ToBool(values.Get(StringTable.GetString(-1790395357)));
         Name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
         Code = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790397200)));
@@ -57,7 +57,7 @@ internal sealed class RecordEntry5
         values.Set(StringTable.GetString(-1790395357), IsEnabled);
         values.Set(StringTable.GetString(-1790407846), Amount);
         values.Set(StringTable.GetString(-1790399734), Name);
-        values.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.IsFeatureEnabled(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? (Setting.LoadName(Amount) + StringTable.GetString(-1790345455) + Name) : Name);
+        values.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? (Setting.LoadName(Amount) + StringTable.GetString(-1790345455) + Name) : Name);
         values.Set(StringTable.GetString(-1790397200), Code);
 
         return values;
@@ -199,13 +199,13 @@ internal sealed class RecordEntry5
     // Номер нового объекта
     public static int GetMaximum()
     {
-        return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.NewId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов с пустым условием
@@ -230,7 +230,7 @@ internal sealed class RecordEntry5
     // Записывает цель обновления, если задан код принтера, то для принтера, если задан код группы, то для всей группы принтеров, иначе для всех принтеров
     public static void DeleteWhere(ref System.Data.Common.DbConnection connection, long printerId, long groupId)
     {
-        bool featureEnabled = ExtControls.DBIO.IsFeatureEnabled(ref connection, StringTable.GetString(-1790426660));
+        bool featureEnabled = ExtControls.DBIO.GetSettingBool(ref connection, StringTable.GetString(-1790426660));
         string condition = string.Empty;
         string sql;
         if (!featureEnabled)

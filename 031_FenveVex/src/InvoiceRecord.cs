@@ -33,7 +33,7 @@ public sealed class InvoiceRecord
   public InvoiceRecord Load(long id)
   {
     this.Id = id;
-    PropertyBag bag = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, id, StringTable.GetString(-1790399220), true);
+    PropertyBag bag = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, id, StringTable.GetString(-1790399220), true);
     this.LoadFrom(bag);
     return this;
   }
@@ -176,9 +176,9 @@ public sealed class InvoiceRecord
 
   public static bool Exists(long p_lVenda) => InvoiceRecord.CountWhere(StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656)) > 0;
 
-  public static DateTime? GetPeriodStart(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371691) + p_sBaixa, StringTable.GetString(-1790371603));
+  public static DateTime? GetPeriodStart(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371691) + p_sBaixa, StringTable.GetString(-1790371603));
 
-  public static DateTime? GetPeriodEnd(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790371623));
+  public static DateTime? GetPeriodEnd(long p_lContrato, string p_sBaixa) => ExtControls.DBIO.GetDateScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341078), StringTable.GetString(-1790370175), StringTable.GetString(-1790363738) + p_lContrato.ToString() + StringTable.GetString(-1790371647) + p_sBaixa, StringTable.GetString(-1790371623));
 
   public static DateTime? GetLastUpdated(long p_lRPS) => ValueConverter.ToNullableDateTime(ExtControls.DBIO.GetDateScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790371796) + p_lRPS.ToString(), StringTable.GetString(-1790339334)));
 

@@ -488,7 +488,7 @@ public sealed class ItemAssignmentForm : PersistentForm
     }
 
     bool useOwnName = ExtControls.DBIO.GetBoolSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
-    string allowedChars = StringTable.GetString(-1790123123), separatorMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032)), caseMode = ExtControls.DBIO.GetStringSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011)), separator = string.Empty;
+    string allowedChars = StringTable.GetString(-1790123123), separatorMode = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032)), caseMode = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011)), separator = string.Empty;
     if ((separatorMode == StringTable.GetString(-1790270070)))
     {
      separator = StringTable.GetString(-1790384343);

@@ -135,7 +135,7 @@ public sealed class ItemRecord
 
 		// Despite its name, this updates the row keyed by the id column, and the log entry is
 		// filed as a modification.
-		var e = (int)DBIO.Update(ref DBIO.MainConnection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
+		var e = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
 
 		// The log entry is written only when at least one row was changed.
 		if (e > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Modify).UpdateNote(StringTable.GetString(-1790266002) + msg);

@@ -54,7 +54,7 @@ public sealed class ItemSummaryControl : System.Windows.Forms.UserControl
     public void ShowRecord(int RecordId)
     {
         LedgerEntry2 _Entry = new LedgerEntry2().LoadById(RecordId);
-        SetTitleValue(ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790406977) + RecordId.ToString(), StringTable.GetString(-1790408242)));
+        SetTitleValue(ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790406977) + RecordId.ToString(), StringTable.GetString(-1790408242)));
         SetDescriptionValue(_Entry.Reference);
         SetCodeValue(_Entry.Title);
     }
@@ -62,7 +62,7 @@ public sealed class ItemSummaryControl : System.Windows.Forms.UserControl
     public void RefreshRecord(int RecordId)
     {
         LedgerEntry2 _Entry = new LedgerEntry2().LoadById(RecordId);
-        SetTitleValue(ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790406977) + RecordId.ToString(), StringTable.GetString(-1790408242)));
+        SetTitleValue(ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790406977) + RecordId.ToString(), StringTable.GetString(-1790408242)));
         SetDescriptionValue(_Entry.Reference);
         SetCodeValue(_Entry.Title);
     }

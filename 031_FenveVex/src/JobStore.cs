@@ -22,7 +22,7 @@ public static class JobStore
 		sqls[1] = StringTable.GetString(-1790367654) + qryTableName;
 		sqls[2] = StringTable.GetString(-1790366799) + qryTableName + StringTable.GetString(-1790366846);
 		sqls[3] = StringTable.GetString(-1790366749);
-		DBIO.Execute(ref DBIO.MainConnection, sqls, true);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, sqls, true);
 	}
 
 	/// <summary>
@@ -36,7 +36,7 @@ public static class JobStore
 		sqls[1] = StringTable.GetString(-1790367654) + qryTableName + StringTable.GetString(-1790356629) + id.ToString();
 		sqls[2] = StringTable.GetString(-1790366799) + qryTableName + StringTable.GetString(-1790366846);
 		sqls[3] = StringTable.GetString(-1790366749);
-		DBIO.Execute(ref DBIO.MainConnection, sqls, true);
+		DBIO.ExecuteScript(ref DBIO.MainConnection, sqls, true);
 	}
 
 	public static PropertyBag[] LoadJobs(Int64 id)
@@ -50,7 +50,7 @@ public static class JobStore
 		// SetNamedParameter fills afterwards, so an empty condition adds no extra filter.
 		String sql = StringTable.GetString(-1790347571) + qryTableName + StringTable.GetString(-1790347750) + qryTableName + StringTable.GetString(-1790349020) + qryTableName + StringTable.GetString(-1790356665) + id.ToString() + StringTable.GetString(-1790397752);
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	public static Int64[] LoadJobIds(Int64 id)
@@ -67,7 +67,7 @@ public static class JobStore
 	{
 		String sql = StringTable.GetString(-1790356863) + qryTableName + StringTable.GetString(-1790356797) + qryTableName + StringTable.GetString(-1790356960) + id.ToString();
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	public static PropertyBag[] LoadChildJobs(Int64 id)
@@ -81,7 +81,7 @@ public static class JobStore
 		// themselves.
 		String sql = StringTable.GetString(-1790356970) + id.ToString() + StringTable.GetString(-1790354073);
 		sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
-		return DBIO.SelectStructList(ref DBIO.MainConnection, sql, true, true);
+		return DBIO.ReadRecords(ref DBIO.MainConnection, sql, true, true);
 	}
 
 	/// <summary>

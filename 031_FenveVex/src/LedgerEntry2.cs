@@ -302,7 +302,7 @@ internal sealed class LedgerEntry2
 
     public static double GetAmount( long id )
     {
-        return DBIO.usg( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790336507 ), StringTable.GetString( -1790399220 ) );
+        return DBIO.GetDoubleField( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), id, StringTable.GetString( -1790336507 ), StringTable.GetString( -1790399220 ) );
     }
 
     public static long GetVersion( long id )

@@ -61,7 +61,7 @@ public sealed class LinkRecordDialog : PersistentForm
         }
         catch (Exception ex)
         {
-            ExtControls.DBIO.ReportException(ex, true, StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
             return;
         }
         // Rows are cleared only after the reader opens, so a failed query leaves the previous list
@@ -95,7 +95,7 @@ public sealed class LinkRecordDialog : PersistentForm
         {
             // Only DbException is caught here; other exceptions propagate to the click handler
             // before the refresh and close run.
-            ExtControls.DBIO.ReportException(ex, true, StringTable.GetString(-1790016305));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
         }
     }
     private void OkButton_Click(object sender, System.EventArgs e)

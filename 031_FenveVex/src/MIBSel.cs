@@ -305,7 +305,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 
 	//Загрузка списка объектов, которые требуется опрашивать
 	private void LoadLookups() {
-		PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790262610), false, true);
+		PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790262610), false, true);
 		this.lookups = new ItemProgressForm.LookupEntry[rows.Length];
 
 		for(int i = 0; i < this.lookups.Length; i++)
@@ -432,7 +432,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			long categoryId = 0;
 			long match = -1;
 			string category = string.Empty;
-			PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
+			PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
 			this.items[index].ItemId.ToString(), false, true);
 
 			System.Collections.Generic.Dictionary<long, string> values = new System.Collections.Generic.Dictionary<long, string>();

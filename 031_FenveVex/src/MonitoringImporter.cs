@@ -89,7 +89,7 @@ public static class MonitoringImporter
 			{
 				// A new sensor gets the current maximum plus one, so two imports running at once
 				// could produce the same value.
-				o.Revision = DBIO.SelectMax(ref DBIO.MainConnection, StringTable.GetString(-1790410083), StringTable.GetString(-1790399861), String.Empty) + 1;
+				o.Revision = DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790410083), StringTable.GetString(-1790399861), String.Empty) + 1;
 				o.Save(true, true);
 			}
 		}

@@ -122,13 +122,13 @@ public sealed class NamedItem
     // Номер нового объекта
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.NewId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов с пустым условием

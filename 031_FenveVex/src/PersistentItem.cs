@@ -290,7 +290,7 @@ internal sealed class PersistentItem {
 	}
 
 	public static long GetFirstSlot(long group) {
-		return ExtControls.DBIO.utl(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
+		return ExtControls.DBIO.GetNumericFieldByQuery(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399861), StringTable.GetString(-1790385232) + group.ToString(), true);
 	}
 
 	public static long GetNextSlot(long group) {

@@ -496,7 +496,7 @@ internal sealed class PersonRecord
         // string.
         if (from.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     Invoice.TableName,
                     StringTable.GetString(-1790351113),
@@ -507,7 +507,7 @@ internal sealed class PersonRecord
 
         if (to.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     Invoice.TableName,
                     StringTable.GetString(-1790351113),
@@ -544,7 +544,7 @@ internal sealed class PersonRecord
 
         if (from.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
@@ -552,7 +552,7 @@ internal sealed class PersonRecord
                     StringTable.GetString(-1790370019)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790278892), separator);
 
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
@@ -563,7 +563,7 @@ internal sealed class PersonRecord
 
         if (to.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
@@ -571,7 +571,7 @@ internal sealed class PersonRecord
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790279096), separator);
 
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790379876),
                     StringTable.GetString(-1790379590),
@@ -616,7 +616,7 @@ internal sealed class PersonRecord
 
         if (from.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790379590),
@@ -627,7 +627,7 @@ internal sealed class PersonRecord
 
         if (to.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790379590),
@@ -635,7 +635,7 @@ internal sealed class PersonRecord
                     StringTable.GetString(-1790370001)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790275726), separator);
 
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392414),
                     StringTable.GetString(-1790370159),
@@ -655,7 +655,7 @@ internal sealed class PersonRecord
 
         if (from.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790393975),
@@ -666,7 +666,7 @@ internal sealed class PersonRecord
 
         if (to.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790393975),
@@ -674,7 +674,7 @@ internal sealed class PersonRecord
                     StringTable.GetString(-1790277488)).HasValue)
                 conflicts = StringUtils.JoinWithSeparator(conflicts, StringTable.GetString(-1790277403), separator);
 
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790392535),
                     StringTable.GetString(-1790348650),
@@ -694,7 +694,7 @@ internal sealed class PersonRecord
 
         if (from.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790385636),
                     StringTable.GetString(-1790379590),
@@ -705,7 +705,7 @@ internal sealed class PersonRecord
 
         if (to.HasValue)
         {
-            if (ExtControls.DBIO.usw(
+            if (ExtControls.DBIO.GetDateScalarFiltered(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790385636),
                     StringTable.GetString(-1790379590),

@@ -97,18 +97,18 @@ public sealed class Product2
     {
         // Finds the neighbouring row by filtering on this row's Quantity value, then swaps the
         // Quantity columns of the two rows.
-        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + Quantity.ToString(), StringTable.GetString(-1790383964));
+        long _NeighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + Quantity.ToString(), StringTable.GetString(-1790383964));
         // The short-circuit skips the swap when the neighbour id falls below the table's minimum
         // id, for example when no neighbour was found.
-        bool _Ok = _NeighbourId >= GetMinPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
+        bool _Ok = _NeighbourId >= GetMinPosition() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376174));
         return _Ok;
     }
 
     public bool MoveLater()
     {
-        long _NeighbourId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
-        bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
+        long _NeighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
+        bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376127));
         return _Ok;
     }

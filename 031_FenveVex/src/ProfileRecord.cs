@@ -127,7 +127,7 @@ public sealed class ProfileRecord {
     }
 
     public static int MaxOrder () {
-      return (int) DBIO.utl (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
+      return (int) DBIO.GetNumericFieldByQuery (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399861), string.Empty, true);
     }
 
     public static int NextId () {

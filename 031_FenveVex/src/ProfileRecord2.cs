@@ -95,10 +95,10 @@ public sealed class ProfileRecord2 {
     /// Ids found by the child query for this profile's id.
     /// </summary>
     public long[] GetChildIds() {
-        return ExtControls.DBIO.QueryLongs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790271405) + Id.ToString(), StringTable.GetString(-1790399220), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790271405) + Id.ToString(), StringTable.GetString(-1790399220), true);
     }
     public static long[] GetChildIdsOf(long id) {
-        return ExtControls.DBIO.QueryLongs(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790271405) + id.ToString(), StringTable.GetString(-1790399220), true);
+        return ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790271405) + id.ToString(), StringTable.GetString(-1790399220), true);
     }
     public static string GetNotes(long id) {
         return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
@@ -123,13 +123,13 @@ public sealed class ProfileRecord2 {
     /// differ.
     /// </summary>
     public static int CountRecords() {
-        return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMinId() {
-        return (int)ExtControls.DBIO.MinOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int NextIdValue() {
-        return (int)ExtControls.DBIO.NextOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAllRecords() {
         return CountWhere(string.Empty);

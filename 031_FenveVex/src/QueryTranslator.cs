@@ -148,21 +148,21 @@ public static partial class QueryTranslator
                 {
                     if (token.ToLower() == StringTable.GetString(-1789996116) || token.ToLower() == StringTable.GetString(-1789996105))
                     {
-                        token = (kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789996105) : StringTable.GetString(-1789996116);
+                        token = (kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789996105) : StringTable.GetString(-1789996116);
                     }
                     else if (token.ToLower() == StringTable.GetString(-1790413088) || token.ToLower() == StringTable.GetString(-1789996160))
                     {
-                        token = ((kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789996148) : StringTable.GetString(-1790413088));
+                        token = ((kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789996148) : StringTable.GetString(-1790413088));
                     }
                     else if (((token.ToLower() == StringTable.GetString(-1789996136) || token.ToLower() == StringTable.GetString(-1789996059)) || token.ToLower() == StringTable.GetString(-1789996048)))
                     {
                         // For PostgreSQL the replacement depends on which of the two clause names
                         // is in use. Every other target gets a single fixed spelling.
-                        token = ((kind == DatabaseKind.PGSQL) ? ((!(clauseName.ToLower() == StringTable.GetString(-1789996961))) ? StringTable.GetString(-1789996059) : StringTable.GetString(-1789996033)) : StringTable.GetString(-1789996086));
+                        token = ((kind == DatabaseKind.PostgreSql) ? ((!(clauseName.ToLower() == StringTable.GetString(-1789996961))) ? StringTable.GetString(-1789996059) : StringTable.GetString(-1789996033)) : StringTable.GetString(-1789996086));
                     }
                     // Only the first of the two clause names loses its format argument on
                     // PostgreSQL, so only that name records FormatIgnored.
-                    if (clauseName.ToLower() == StringTable.GetString(-1789996978) && kind == DatabaseKind.PGSQL)
+                    if (clauseName.ToLower() == StringTable.GetString(-1789996978) && kind == DatabaseKind.PostgreSql)
                     {
                         ArrayUtils.Append<QueryTranslator.IssueCode>(ref result.Issues, QueryTranslator.IssueCode.FormatIgnored, false);
                     }
@@ -172,11 +172,11 @@ public static partial class QueryTranslator
                 {
                     if (token.ToLower() == StringTable.GetString(-1789996136) || token.ToLower() == StringTable.GetString(-1789996048))
                     {
-                        token = ((kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789996059) : StringTable.GetString(-1789996086));
+                        token = ((kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789996059) : StringTable.GetString(-1789996086));
                     }
                     else if ((token.ToLower() == StringTable.GetString(-1789996116) || token.ToLower() == StringTable.GetString(-1789996105)))
                     {
-                        token = ((kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789996236) : StringTable.GetString(-1789996116));
+                        token = ((kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789996236) : StringTable.GetString(-1789996116));
                     }
                     ArrayUtils.Append<QueryTranslator.IssueCode>(ref result.Issues, QueryTranslator.IssueCode.DatePartChanged, false);
                 }
@@ -343,9 +343,9 @@ public static partial class QueryTranslator
             QueryTranslator.clauseParts = translatedParts;
             // The count equals Keys.Length at this point, since the check above required every
             // key. Each target has its own set of fixed tokens and its own output order.
-            // ClickHouse uses PrefixTokens and OrderedKeys, SQL Server uses AltPrefixTokens and
+            // Access uses PrefixTokens and OrderedKeys, SQL Server uses AltPrefixTokens and
             // ReversedKeys, and every other kind uses FallbackTokens and ReversedOrderKeys.
-            if (kind == DatabaseKind.CLICKHOUSE)
+            if (kind == DatabaseKind.Access)
             {
                 for (int i = 0; i < QueryTranslator.clauseParts.Count; i++)
                 {
@@ -358,7 +358,7 @@ public static partial class QueryTranslator
                 for (int i = 0; i < QueryTranslator.clauseParts.Count; i++)
                     result.Output += QueryTranslator.clauseParts[OrderedKeys[i]] + StringTable.GetString(-1790408778);
             }
-            else if (kind == DatabaseKind.MSSQL)
+            else if (kind == DatabaseKind.SqlServer)
             {
                 for (int i = 0; i < QueryTranslator.clauseParts.Count; i++)
                 {
@@ -1306,10 +1306,10 @@ public static partial class QueryTranslator
                 }
             }
             // Collecting starts on a token whose role differs from the one that needs no rewrite
-            // for the target. ClickHouse collects from a closer or separator, SQL Server from an
+            // for the target. Access collects from a closer or separator, SQL Server from an
             // opener or separator, and PostgreSQL from an opener or closer. Any other DatabaseKind
             // never collects, so its clauses pass through untouched.
-            if (ruleMatched && ((kind == DatabaseKind.CLICKHOUSE && !isOpener) || (kind == DatabaseKind.MSSQL && !isCloser) || (kind == DatabaseKind.PGSQL && !isSeparator)))
+            if (ruleMatched && ((kind == DatabaseKind.Access && !isOpener) || (kind == DatabaseKind.SqlServer && !isCloser) || (kind == DatabaseKind.PostgreSql && !isSeparator)))
             {
                 collecting = true;
             }
@@ -1323,29 +1323,29 @@ public static partial class QueryTranslator
                     token = token.ToUpper();
                 // SQL Server has no boolean literal in this position, so the two words become 1 or
                 // 0.
-                if ((token.ToLower() == StringTable.GetString(-1790157179) || token.ToLower() == StringTable.GetString(-1790157127)) && kind == DatabaseKind.MSSQL)
+                if ((token.ToLower() == StringTable.GetString(-1790157179) || token.ToLower() == StringTable.GetString(-1790157127)) && kind == DatabaseKind.SqlServer)
                     token = (ValueConverter.ToBool(token) ? 1 : 0).ToString();
-                else if ((token == StringTable.GetString(-1790396692) || token == StringTable.GetString(-1790391830)) && (kind == DatabaseKind.CLICKHOUSE || kind == DatabaseKind.PGSQL))
+                else if ((token == StringTable.GetString(-1790396692) || token == StringTable.GetString(-1790391830)) && (kind == DatabaseKind.Access || kind == DatabaseKind.PostgreSql))
                     ArrayUtils.Append<QueryTranslator.IssueCode>(ref result.Issues, QueryTranslator.IssueCode.UnsupportedKeyword, false);
                 else if (quoteCandidate && !token.Contains(StringTable.GetString(-1789993446)))
                 {
                     // Identifiers are quoted only for PostgreSQL, and a token that already holds
                     // the quote character is left alone.
-                    if (kind == DatabaseKind.PGSQL)
+                    if (kind == DatabaseKind.PostgreSql)
                         token = (token.Contains(StringTable.GetString(-1790366228)) ? token : QueryTranslator.FormatIdentifier(token));
                 }
-                if (token == StringTable.GetString(-1790107924) && (kind == DatabaseKind.CLICKHOUSE || kind == DatabaseKind.MSSQL))
+                if (token == StringTable.GetString(-1790107924) && (kind == DatabaseKind.Access || kind == DatabaseKind.SqlServer))
                     token = StringTable.GetString(-1790232586);
-                else if (token == StringTable.GetString(-1790232586) && kind == DatabaseKind.PGSQL)
+                else if (token == StringTable.GetString(-1790232586) && kind == DatabaseKind.PostgreSql)
                     ArrayUtils.Append<QueryTranslator.IssueCode>(ref result.Issues, QueryTranslator.IssueCode.UnsupportedFunction, false);
                 // A clause trigger that comes straight after a translated clause is output as it
                 // stands and recorded as NestedClause.
                 if (translated && (token.ToLower() == StringTable.GetString(-1789996430) || token.ToLower() == StringTable.GetString(-1789996420)))
                     ArrayUtils.Append<QueryTranslator.IssueCode>(ref result.Issues, QueryTranslator.IssueCode.NestedClause, false);
                 if (token.ToLower() == StringTable.GetString(-1789993819) || token.ToLower() == StringTable.GetString(-1789993809))
-                    token = ((kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789993364) : StringTable.GetString(-1789993374));
+                    token = ((kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789993364) : StringTable.GetString(-1789993374));
                 if (token.ToLower() == StringTable.GetString(-1789993798) || token.ToLower() == StringTable.GetString(-1789993849))
-                    token = ((kind == DatabaseKind.PGSQL) ? StringTable.GetString(-1789993404) : StringTable.GetString(-1789993349));
+                    token = ((kind == DatabaseKind.PostgreSql) ? StringTable.GetString(-1789993404) : StringTable.GetString(-1789993349));
 
                 // Every token that is not collected ends up here. Delimiters and spaces are copied
                 // one by one, so the original spacing survives.

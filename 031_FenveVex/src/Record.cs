@@ -22,7 +22,7 @@ internal sealed class Record
         // The id is truncated to int before being stored back as long. Ids above int range would
         // change here.
         this.Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399220), true);
         // A missing or unconvertible amount becomes 0.
         this.Amount = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399861)), 0);
         this.Note = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
@@ -98,7 +98,7 @@ internal sealed class Record
 
     public static string GetNoteById(long id)
     {
-        return ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static int GetCount()

@@ -251,7 +251,7 @@ public sealed class Record3
 	/// </summary>
 	public static int NextId()
 	{
-		return (int)DBIO.NextId(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdAlt()

@@ -28,7 +28,7 @@ public sealed class RecordDetail {
 	/// </summary>
 	public RecordDetail LoadById(long _orderId_) {
 		Id = _orderId_;
-		PropertyBag _order_Row = ExtControls.DBIO.GetRow(ref ExtControls.DBIO.MainConnection, "FenveVexRadiologyView", _orderId_, "_order_", true);
+		PropertyBag _order_Row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "FenveVexRadiologyView", _orderId_, "_order_", true);
 		ReadRow(_order_Row);
 		return this;
 	}

@@ -26,7 +26,7 @@ public static class RecordDialogs
 		g.Put(StringTable.GetString(-1790399220), e);
 		g.Put(StringTable.GetString(-1790407752), f);
 		g.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.oyv);
-		DBIO.uub(ref DBIO.MainConnection, StringTable.GetString(-1790408609), v, g, true);
+		DBIO.UpsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790408609), v, g, true);
 	}
 
 	private static object GetObject(CjItem e)

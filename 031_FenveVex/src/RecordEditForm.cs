@@ -438,13 +438,13 @@ public sealed class RecordEditForm : PersistentForm
 	private void NextCodeMenuItem_Click(object e, EventArgs f)
 	{
 		// All existing values of the column are read first so the generated code can avoid them.
-		string[] arr = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790060093), ref arr);
 	}
 
 	private void RandomCodeMenuItem_Click(object e, EventArgs f)
 	{
-		string[] arr = DBIO.GetColumnValues(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790060093), ref arr);
 	}
 

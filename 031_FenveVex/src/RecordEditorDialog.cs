@@ -416,7 +416,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			if (!(ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050493)].Value) == string.Empty))
 			{
 				PropertyBag line = new PropertyBag();
-				line.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
+				line.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
 				line.Put(StringTable.GetString(-1790051996), this.entry.Id);
 				line.Put(StringTable.GetString(-1790399861), num += 1L);
 				line.Put(StringTable.GetString(-1790395179), ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050493)].Value));
@@ -434,7 +434,7 @@ public sealed class RecordEditorDialog : PersistentForm
 			if (ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051921)].Value, 0L) != 1L)
 			{
 				PropertyBag line2 = new PropertyBag();
-				line2.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
+				line2.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
 				line2.Put(StringTable.GetString(-1790051996), this.entry.Id);
 				line2.Put(StringTable.GetString(-1790399861), num += 1L);
 				line2.Put(StringTable.GetString(-1790395179), ValueConverter.ToStringOrEmpty(dataGridViewRow2.Cells[StringTable.GetString(-1790050406)].Value));

@@ -126,8 +126,8 @@ public sealed class RecordEditorForm : PersistentForm
 
       addPositionButton.Top = removePositionButton.Top;
 
-      string firstPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260584));
-      string secondPart = ExtControls.DBIO.GetValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260493));
+      string firstPart = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260584));
+      string secondPart = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260493));
       // The checkbox caption is extended with the two stored values, and each empty one is left
       // out.
       if (secondPart == string.Empty) includeAllCheck.Text += StringTable.GetString(-1790260534);

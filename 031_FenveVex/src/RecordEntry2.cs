@@ -102,12 +102,12 @@ public sealed class RecordEntry2
 
     public static long[] GetChildIds(long TSheetID)
     {
-        return DBIO.GetSequentialIDs(ref DBIO.MainConnection, StringTable.GetString(-1790274402) + TSheetID.ToString(), "OS_ID", true);
+        return DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790274402) + TSheetID.ToString(), "OS_ID", true);
     }
 
     public static long[] GetLinkedIds(long TSheetID)
     {
-        return DBIO.GetSequentialIDs(ref DBIO.MainConnection, StringTable.GetString(-1790274356) + TSheetID.ToString(), "OS_ID", true);
+        return DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790274356) + TSheetID.ToString(), "OS_ID", true);
     }
 
     public static int CountAll()

@@ -55,7 +55,7 @@ internal sealed class RecordEntry6
 	{
 		Id = id;
 
-		PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399220), true);
+		PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399220), true);
 
 		Name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
 		Status = ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790396571)), 0);
@@ -188,7 +188,7 @@ internal sealed class RecordEntry6
 
 	public static int NextIdFor(string condition)
 	{
-		return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), condition, true);
+		return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), condition, true);
 	}
 
 	public static long FindPreviousId(long id)
@@ -198,7 +198,7 @@ internal sealed class RecordEntry6
 
 	public long LatestRevisionId()
 	{
-		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 
 		if (ids.Length == 0)
 			return 0;
@@ -208,7 +208,7 @@ internal sealed class RecordEntry6
 
 	public long FirstRevisionId()
 	{
-		long[] ids = ExtControls.DBIO.SelectValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
+		long[] ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790374380) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString() + StringTable.GetString(-1790398274), StringTable.GetString(-1790399861), true);
 
 		if (ids.Length == 0)
 			return 0;
@@ -218,15 +218,15 @@ internal sealed class RecordEntry6
 
 	public bool CanMoveUp()
 	{
-		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383964));
+		long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383964));
 
-		return neighbourId >= MaxId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId >= MaxId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 
 	public bool CanMoveDown()
 	{
-		long neighbourId = ExtControls.DBIO.FindNeighbourValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383990));
+		long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383990));
 
-		return neighbourId <= MinId() && ExtControls.DBIO.SwapValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId <= MinId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 }

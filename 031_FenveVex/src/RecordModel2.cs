@@ -98,13 +98,13 @@ internal sealed class RecordModel2
     {
         // GetCodeById reads the same column that FillFrom stores in Comment, not the one stored in
         // Code.
-        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
 
     public static string GetNameById(long id)
     {
-        return ExtControls.DBIO.GetFieldText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
 

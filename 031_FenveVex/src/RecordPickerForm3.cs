@@ -80,7 +80,7 @@ public sealed class RecordPickerForm3 : PersistentForm
    {
       // The command text is built from recordId in LoadSettings, so LoadSettings must run before
       // any load.
-      DbCommand mySQLCommand = DBIO.NewCommand(currentQuery, ref DBIO.MainConnection, true);
+      DbCommand mySQLCommand = DBIO.CreateCommand(currentQuery, ref DBIO.MainConnection, true);
       DbDataReader tmpReader;
       try
       {
@@ -88,7 +88,7 @@ public sealed class RecordPickerForm3 : PersistentForm
       }
       catch (Exception error)
       {
-         DBIO.ProcessMySQLError(error, true, StringTable.GetString(-1790424059));
+         DBIO.HandleError(error, true, StringTable.GetString(-1790424059));
          return;
       }
       // Заполнение списка
@@ -113,7 +113,7 @@ public sealed class RecordPickerForm3 : PersistentForm
 
    private void DeleteRecords(long AValuePrice)
    {
-      DbCommand mySQLCommand = DBIO.NewCommand(StringTable.GetString(-1790016381) + AValuePrice + StringTable.GetString(-1790016274) + recordId, ref DBIO.MainConnection, true);
+      DbCommand mySQLCommand = DBIO.CreateCommand(StringTable.GetString(-1790016381) + AValuePrice + StringTable.GetString(-1790016274) + recordId, ref DBIO.MainConnection, true);
       try
       {
          DatabaseHelper.ExecuteNonQuery(mySQLCommand);
@@ -122,7 +122,7 @@ public sealed class RecordPickerForm3 : PersistentForm
       {
          // After a database error the method returns normally, so OK still writes the journal,
          // runs the sync and closes the form.
-         DBIO.ProcessMySQLError(error, true, StringTable.GetString(-1790016305));
+         DBIO.HandleError(error, true, StringTable.GetString(-1790016305));
       }
    }
 

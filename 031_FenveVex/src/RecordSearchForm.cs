@@ -58,7 +58,7 @@ public sealed class RecordSearchForm : PersistentForm
     void mtdShowTarget()
     {
         string strSQL = StringTable.GetString(-1790098518) + this.intTrgetID.ToString();
-        this.LabelTitle.Text = DBIO.SelectString(ref DBIO.MainConnection, strSQL, StringTable.GetString(-1790259905));
+        this.LabelTitle.Text = DBIO.GetStringScalar(ref DBIO.MainConnection, strSQL, StringTable.GetString(-1790259905));
         this.mtdLoadGrid();
     }
 

@@ -235,8 +235,8 @@ public sealed class ReportBuilder
                 // Actions 1 and 3 both run a non-query.
                 case 1:
                     // execute non query
-                    DbCommand cmd1 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
-                    try { cmd1.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
+                    DbCommand cmd1 = DBIO.CreateCommand(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    try { cmd1.ExecuteNonQuery(); } catch (Exception error1) { DBIO.HandleError(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 2:
                     // load DataTable
@@ -252,13 +252,13 @@ public sealed class ReportBuilder
                     catch (Exception Error)
                     {
                         MessageService.ShowErrorWithCaption("Fehler beim Laden der Tabelle: \n" + lst.reportTableName + "\n" + Error.Message, "Tabellen laden");
-                        DBIO.ErrorMessage(Error, false, "Das Laden einer Tabelle ist fehlgeschlagen:");
+                        DBIO.HandleError(Error, false, "Das Laden einer Tabelle ist fehlgeschlagen:");
                     }
                     break;
                 case 3:
                     // execute non query
-                    DbCommand cmd3 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
-                    try { cmd3.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
+                    DbCommand cmd3 = DBIO.CreateCommand(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    try { cmd3.ExecuteNonQuery(); } catch (Exception error1) { DBIO.HandleError(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 4:
                     //Datumsvariable
@@ -544,10 +544,10 @@ public sealed class ReportBuilder
     /// </summary>
     public void PrepareReplacements()
     {
-        // On MySQL the filter values are translated to its syntax before use.
-        if (DBIO.GetProviderKind(ref Connection) == DatabaseKind.MySql)
+        // On PostgreSQL the filter values are translated to its syntax before use.
+        if (DBIO.GetProviderKind(ref Connection) == DatabaseKind.PostgreSql)
             for (int i = 0; i < Aktion.Length; i++)
-                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).Output;
+                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.PostgreSql).Output;
 
         // The panel and the date range turn user choices into Aktion entries.
         filter.FillOutputFields(ref Aktion, CrtReportSettings.iSelectAll, CrtReportSettings.selTag);

@@ -86,7 +86,7 @@ public sealed class ReportRecord
 	private RangePair[] LoadRanges(long rs)
 	{
 		RangePair[] retAry          = new RangePair[0];
-		PropertyBag[] SDRs          = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396414) + rs.ToString() + StringTable.GetString(-1790396343), false, true);
+		PropertyBag[] SDRs          = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396414) + rs.ToString() + StringTable.GetString(-1790396343), false, true);
 		foreach (PropertyBag wk_SDR in SDRs)
 		{
 			RangePair wk_Rec        = new RangePair();
@@ -227,10 +227,10 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public bool MoveUp()
 	{
-		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + SortOrder.ToString(), StringTable.GetString(-1790383964));
+		long wk_target      = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345292) + SortOrder.ToString(), StringTable.GetString(-1790383964));
 		// The swap exchanges the sort-order values of this record and its neighbour. It is not
 		// attempted when the neighbour's id is below the smallest id in the table.
-		bool rst            = wk_target >= GetMinSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
+		bool rst            = wk_target >= GetMinSortOrder() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376174));
 		return rst;
@@ -240,10 +240,10 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public bool MoveDown()
 	{
-		long wk_target      = ExtControls.DBIO.GetFirstLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + SortOrder.ToString(), StringTable.GetString(-1790383990));
+		long wk_target      = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + SortOrder.ToString(), StringTable.GetString(-1790383990));
 		// Mirror of MoveUp. The swap is skipped when the neighbour's id is above the largest id in
 		// the table.
-		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
+		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376127));
 		return rst;
@@ -324,11 +324,11 @@ public sealed class ReportRecord
 		// The query text differs by provider, so PostgreSQL uses its own variant.
 		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263534) + rs.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
+			return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263534) + rs.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790399220));
 		}
 		else
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263477) + rs.ToString(), StringTable.GetString(-1790399220));
+			return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263477) + rs.ToString(), StringTable.GetString(-1790399220));
 		}
 	}
 	// --------------------------------------------------------------------------------
@@ -338,11 +338,11 @@ public sealed class ReportRecord
 	{
 		if (DatabaseHelper.GetProvider(ref ExtControls.DBIO.MainConnection) == DatabaseKind.PostgreSql)
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263674) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
+			return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263674) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString() + StringTable.GetString(-1790355248), StringTable.GetString(-1790394819));
 		}
 		else
 		{
-			return ExtControls.DBIO.GetLongBySql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263560) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString(), StringTable.GetString(-1790394819));
+			return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790263560) + RelationRecord.TableName + StringTable.GetString(-1790263584) + rs.ToString() + StringTable.GetString(-1790364935) + rsf.ToString(), StringTable.GetString(-1790394819));
 		}
 	}
 	// --------------------------------------------------------------------------------
@@ -407,7 +407,7 @@ public sealed class ReportRecord
 		}
 		else
 		{
-			PropertyBag[] SDRs   = ExtControls.DBIO.GetRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265301) + rsa.ToString() + StringTable.GetString(-1790265217) + rsa.ToString() + StringTable.GetString(-1790264414), true, true);
+			PropertyBag[] SDRs   = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790265301) + rsa.ToString() + StringTable.GetString(-1790265217) + rsa.ToString() + StringTable.GetString(-1790264414), true, true);
 			int i = 0;
 			long wk_code;
 			string wk_strEX;
@@ -451,13 +451,13 @@ public sealed class ReportRecord
 			// The rsa rows are deleted only after every note has been rewritten. The relation rows
 			// are then pointed to rsb, and owner pairs are saved last so that they see the new
 			// links.
-			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
-			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
+			ExtControls.DBIO.RecordExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
+			ExtControls.DBIO.RecordExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
 			PropertyBag wk_where    = new PropertyBag();
 			wk_where.Set(StringTable.GetString(-1790394819), (object)rsa);
 			PropertyBag wk_value    = new PropertyBag();
 			wk_value.Set(StringTable.GetString(-1790394819), (object)rsb);
-			ExtControls.DBIO.UpdateWhere(ref ExtControls.DBIO.MainConnection, RelationRecord.TableName, wk_where, wk_value, true);
+			ExtControls.DBIO.ExecuteRecordWithFilter(ref ExtControls.DBIO.MainConnection, RelationRecord.TableName, wk_where, wk_value, true);
 			DbMaintenance.SaveAllOwnerPairs(ref ExtControls.DBIO.MainConnection);
 			return 0;
 		}

@@ -179,7 +179,7 @@ public sealed class Schedule
 
 	public static String GetNameById(ref DbConnection connection, Int64 id)
 	{
-		return DBIO.SelectString(ref connection, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref connection, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 	}
 
 	public static String GetName(Int64 id)
@@ -191,7 +191,7 @@ public sealed class Schedule
 	{
 		// The result comes from SelectMax on the id column, so it is the highest id and not a row
 		// count.
-		return (int)DBIO.SelectMax(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int GetMaxId()
@@ -201,7 +201,7 @@ public sealed class Schedule
 
 	public static int NextId()
 	{
-		return (int)DBIO.SelectNextId(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int CountAll()

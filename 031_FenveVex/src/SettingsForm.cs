@@ -220,7 +220,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void _12_Readable(BackgroundWorker Worker)
     {
-        string UObj = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
+        string UObj = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
         long ialDbVer = ValueConverter.ToInt64(UObj, 0L);
 
         // An empty setting also parses to 0, so the null-or-empty test is what keeps a missing
@@ -264,7 +264,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void CheckDeviceSync(BackgroundWorker Worker)
     {
-        string lastSync = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424803));
+        string lastSync = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790424803));
         DateTime syncDate;
         bool required;
 
@@ -289,7 +289,7 @@ public sealed class SettingsForm : Form
     /// </summary>
     private void CheckRecordSync(BackgroundWorker Worker)
     {
-        string lastSync = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424719));
+        string lastSync = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790424719));
         DateTime syncDate;
         bool required;
 
@@ -338,7 +338,7 @@ public sealed class SettingsForm : Form
         if (mode == RunMode.Import || mode == RunMode.Migration) ialDbVer = -1L;
         else
         {
-            string UObj = DBIO.ReadSetting(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
+            string UObj = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790424815));
             ialDbVer = ValueConverter.ToInt64(UObj, 0L);
         }
 
@@ -359,7 +359,7 @@ public sealed class SettingsForm : Form
                 // paths.
                 DbConnection hostConnection = DBIO.MainConnection;
                 DBIO.MainConnection = connection;
-                if (!DBIO.UpdateStructure(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, true))
+                if (!DBIO.RunMigrations(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, true))
                 {
                     DBIO.MainConnection = hostConnection;
                     SetControlState(3, StepState.Failed, StringTable.GetString(-1790251506));
@@ -370,7 +370,7 @@ public sealed class SettingsForm : Form
                 // active, so later steps can use it.
                 if (DBIO.MainConnection.State == ConnectionState.Closed || DBIO.MainConnection.State == ConnectionState.Broken) DBIO.MainConnection.Open();
             }
-            else if (!DBIO.UpdateStructure(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
+            else if (!DBIO.RunMigrations(ref DBIO.MainConnection, ialDbVer, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
             {
                 if (mode == RunMode.Import) SetControlState(3, StepState.Failed, StringTable.GetString(-1790251506));
                 else if (mode == RunMode.Standard) SetControlState(2, StepState.Failed, StringTable.GetString(-1790252631));
@@ -575,15 +575,15 @@ public sealed class SettingsForm : Form
 
         long[] deviceIds = DBIO.Source.GetDeviceIds();
         PersistentItem item = new PersistentItem();
-        long[] staleItemIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249285), StringTable.GetString(-1790399220), false);
+        long[] staleItemIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249285), StringTable.GetString(-1790399220), false);
         RecordEntry3 entry = new RecordEntry3();
-        long[] staleEntryIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249243), StringTable.GetString(-1790399220), false);
+        long[] staleEntryIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249243), StringTable.GetString(-1790399220), false);
         RecordEntry6 detail = new RecordEntry6();
-        long[] staleDetailIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249255), StringTable.GetString(-1790399220), false);
+        long[] staleDetailIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249255), StringTable.GetString(-1790399220), false);
         NamedItem namedItem = new NamedItem();
-        long[] staleNamedIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249463), StringTable.GetString(-1790399220), false);
+        long[] staleNamedIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249463), StringTable.GetString(-1790399220), false);
         AttributeRecord attribute = new AttributeRecord();
-        long[] staleAttributeIds = DBIO.GetIds(ref DBIO.MainConnection, StringTable.GetString(-1790249350), StringTable.GetString(-1790399220), false);
+        long[] staleAttributeIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249350), StringTable.GetString(-1790399220), false);
         ActItem[] actions = DBIO.Source.GetActItems();
 
         int total = deviceIds.Length;
@@ -723,13 +723,13 @@ public sealed class SettingsForm : Form
         // Stale items also lose their dependent rows in the action table.
         foreach (long id in staleItemIds)
         {
-            DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
+            DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
             DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
         }
-        foreach (long id in staleEntryIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleDetailIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleNamedIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleAttributeIds) DBIO.DeleteByValue(ref DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleEntryIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleDetailIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleNamedIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleAttributeIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
 
         // The sync date is written only after the whole mirror finishes, so an interrupted run is
         // detected again next start.

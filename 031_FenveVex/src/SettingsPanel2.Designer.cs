@@ -58,15 +58,15 @@ public sealed class SettingsPanel2 : System.Windows.Forms.UserControl
 	public void LoadSettings()
 	{
 		//ShowPrice
-		ckb_ShowPrice.Checked = ExtControls.DBIO.ReadBooleanConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
+		ckb_ShowPrice.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
 		//ShowPrintQueue
-		ckb_ShowPrintQ.Checked = ExtControls.DBIO.ReadBooleanConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+		ckb_ShowPrintQ.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
 		//ShowReceipt
-		ckb_ShowReceipt.Checked = ExtControls.DBIO.ReadBooleanConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
+		ckb_ShowReceipt.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
 		//Extra2 required
-		ckb_Extra2Required.Checked = ExtControls.DBIO.ReadBooleanConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
+		ckb_Extra2Required.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 		//Extra2 description
-		string ddd = ExtControls.DBIO.ReadConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032));
+		string ddd = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032));
 		if (ddd == StringTable.GetString(-1790077877))
 		{
 			rdb_Extra2Option1.Checked = true;
@@ -88,7 +88,7 @@ public sealed class SettingsPanel2 : System.Windows.Forms.UserControl
 			rdb_Extra2Default.Checked = true;
 		}
 		//Print Q order
-		string ppp = ExtControls.DBIO.ReadConfig(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011));
+		string ppp = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011));
 		if (ppp == StringTable.GetString(-1790270192))
 		{
 			rdb_PrintQOption1.Checked = true;

@@ -80,14 +80,14 @@ if (parts.Length >= 4)flag = ValueConverter.ToBool(parts[3]);
 // Restores the registry key that was current before this method opened the machine key, so later
 // registry calls elsewhere are not redirected.
 RegistryStore.SetCurrentKey(previousKey);
-var count = DBIO.ReadSettingLong(ref DBIO.MainConnection, StringTable.GetString(-1789988652));
+var count = DBIO.GetSettingInt(ref DBIO.MainConnection, StringTable.GetString(-1789988652));
 // A stored count of zero is treated as unset and replaced by 5, which also lies inside the
 // control's 1 to 1000 range.
 if (count == 0)count = 5;
 countUpDown.SetDefault(count);
 pathTextBox.SetInitialValue(DBIO.ReadSettingString(ref DBIO.MainConnection, StringTable.GetString(-1789988813)));
 optionCheckBox.Checked = DBIO.ReadSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1789988859));
-var flags = DBIO.ReadSettingLong(ref DBIO.MainConnection, StringTable.GetString(-1789988837));
+var flags = DBIO.GetSettingInt(ref DBIO.MainConnection, StringTable.GetString(-1789988837));
 // Each flag check box holds its bit mask in Tag, and the stored long is a bitwise OR of those
 // masks; any nonzero AND result counts as checked.
 firstFlagCheckBox.Checked = Convert.ToBoolean(flags & Convert.ToInt64(firstFlagCheckBox.Tag));
@@ -508,7 +508,7 @@ return done;
 }
 
 public static string ReadLabel(ref System.Data.Common.DbConnection connection, long id) {
-return DBIO.ReadField(ref connection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+return DBIO.GetStringField(ref connection, StringTable.GetString(-1790379731), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 }
 
 public static string ReadLabelFor(long id) {

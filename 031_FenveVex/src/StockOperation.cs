@@ -519,7 +519,7 @@ internal sealed class StockOperation {
         else {
             // The direct path does not inspect how many rows were removed. deleted is set to true
             // whenever the call returns, so the log entry is written even if no row matched Id.
-            DBIO.uqt(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), Id, true);
+            DBIO.RecordExists(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), Id, true);
             deleted = true;
         }
 
@@ -558,13 +558,13 @@ internal sealed class StockOperation {
     public double CalculateRemainingPercent() {
         // When the count query for this repair, id and date returns zero, the result is a flat
         // 100. No percentage query runs in that case.
-        if (DBIO.uqy(ref DBIO.MainConnection, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind), true) == 0L) {
+        if (DBIO.CountRowsByQuery(ref DBIO.MainConnection, StringTable.GetString(-1790329348) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind), true) == 0L) {
             return 100d;
         }
         else if (DatabaseHelper.GetProvider(ref DBIO.MainConnection) == DatabaseKind.PostgreSql) {
-            return DBIO.usp(ref DBIO.MainConnection, StringTable.GetString(-1790349912) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790349856), StringTable.GetString(-1790336507));
+            return DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790349912) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790349856), StringTable.GetString(-1790336507));
         }
-        else return DBIO.usp(ref DBIO.MainConnection, StringTable.GetString(-1790349866) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790342437), StringTable.GetString(-1790336507));
+        else return DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790349866) + RepairId.ToString() + StringTable.GetString(-1790370989) + Id.ToString() + StringTable.GetString(-1790352831) + TemplateText.FormatDateOnly(Date, DBIO.ProviderKind) + StringTable.GetString(-1790342437), StringTable.GetString(-1790336507));
     }
 
     /// <summary>
@@ -636,7 +636,7 @@ internal sealed class StockOperation {
     }
 
     public static double GetCost(long id) {
-        return DBIO.usg(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
+        return DBIO.GetDoubleField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790336507), StringTable.GetString(-1790399220));
     }
 
     /// <summary>
@@ -719,7 +719,7 @@ internal sealed class StockOperation {
     }
 
     public static double GetQuantity(long id) {
-        return DBIO.usg(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+        return DBIO.GetDoubleField(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
     }
 
     public static long GetExternalId(long id) {

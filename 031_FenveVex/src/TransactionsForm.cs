@@ -560,8 +560,8 @@ public sealed class TransactionsForm : PersistentForm
 	{
 		MovementReports.ReportRow[] rows = ((filterId != 0L) ? MovementReports.LoadStoreLinks(ref connection, filterId) : MovementReports.LoadAllStoreLinks(ref connection));
 		// The SQL fragment used around the store lookup depends on whether the connection is
-		// MySQL. The same query runs twice per row, once for the details and once for the title.
-		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790107924) : StringTable.GetString(-1790232586));
+		// PostgreSQL. The same query runs twice per row, once for the details and once for the title.
+		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.PostgreSql) ? StringTable.GetString(-1790107924) : StringTable.GetString(-1790232586));
 		MovementReports.ReportRow[] linkRows = rows;
 		foreach (MovementReports.ReportRow reportRow in linkRows)
 		{
@@ -600,7 +600,7 @@ public sealed class TransactionsForm : PersistentForm
 	private long LoadEquipmentLinks(ref DbConnection connection)
 	{
 		MovementReports.ReportRow[] rows = ((filterId != 0L) ? MovementReports.LoadEquipmentLinks(ref connection, filterId) : MovementReports.LoadAllLinks(ref connection));
-		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.MySql) ? StringTable.GetString(-1790109260) : StringTable.GetString(-1790232586));
+		string formatSqlTable = ((ExtControls.DBIO.GetProviderKind(ref connection) == DatabaseKind.PostgreSql) ? StringTable.GetString(-1790109260) : StringTable.GetString(-1790232586));
 		MovementReports.ReportRow[] linkRows = rows;
 		foreach (MovementReports.ReportRow reportRow in linkRows)
 		{

@@ -84,7 +84,7 @@ public sealed class TransferForm : PersistentForm
                 document.Load(ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790123426)].Value, 0));
                 // A document that already has a change record under the target type is reported
                 // and skipped, so running this again never copies a document twice.
-                if (ExtControls.DBIO.SelectLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790399220), StringTable.GetString(-1790425800) + document.Id.ToString() + StringTable.GetString(-1790168454) + targetTypeComboBox.GetSelectedKey().ToString(), string.Empty) != 0)
+                if (ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790399220), StringTable.GetString(-1790425800) + document.Id.ToString() + StringTable.GetString(-1790168454) + targetTypeComboBox.GetSelectedKey().ToString(), string.Empty) != 0)
                 {
                     MessageService.ShowError(StringTable.GetString(-1790168494) + document.Title + StringTable.GetString(-1790165591));
                 }
@@ -93,7 +93,7 @@ public sealed class TransferForm : PersistentForm
                     // The change record is looked up by document id and the bundle type, then
                     // loaded, given a new id and saved, so it is stored as a copy under the target
                     // type and the source record is left as it was.
-                    long changeId = ExtControls.DBIO.SelectLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790399220), StringTable.GetString(-1790425800) + document.Id.ToString() + StringTable.GetString(-1790168454) + bundleTypeComboBox.GetSelectedKey().ToString(), string.Empty);
+                    long changeId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790399220), StringTable.GetString(-1790425800) + document.Id.ToString() + StringTable.GetString(-1790168454) + bundleTypeComboBox.GetSelectedKey().ToString(), string.Empty);
                     change.Load(changeId);
                     change.Id = ChangeRecord.MaxId();
                     // The target type key is written into Amount, so this copy is told apart from

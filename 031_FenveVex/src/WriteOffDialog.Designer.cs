@@ -38,7 +38,7 @@ public sealed class WriteOffDialog : PersistentForm
         {
             object _EmployeeId = Parameters.Get(StringTable.GetString(-1790398552));
             string _EmployeeText = _EmployeeId == null ? string.Empty : ValueConverter.ToInt64(_EmployeeId, 0L).ToString();
-            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790155893) + _EmployeeText, StringTable.GetString(-1790408242));
+            TitleLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790155893) + _EmployeeText, StringTable.GetString(-1790408242));
             QuantityBox.SetDefault(decimal.One);
             DatePicker.Value = Parameters.Get(StringTable.GetString(-1790379590)) == null
                 ? DateTime.Today
@@ -54,7 +54,7 @@ public sealed class WriteOffDialog : PersistentForm
             string _Second = StringTable.GetString(-1790153539);
             string _Third = StringTable.GetString(-1790153028);
             string _Query = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, _First, _Second, _Third);
-            TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.MainConnection, _Query + operationId.ToString(), StringTable.GetString(-1790408242));
+            TitleLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, _Query + operationId.ToString(), StringTable.GetString(-1790408242));
             NotesBox.SetValue(_Operation.Comment);
             operationDate = _Operation.Date;
             if (_Operation.Type == OperationType.StoreToWriteOff) fromObjectId = _Operation.FromObjectId;
@@ -67,7 +67,7 @@ public sealed class WriteOffDialog : PersistentForm
     private void OnSaveClicked(object sender, EventArgs e)
     {
         if (!MovementReports.IsOpen(-5L) || !SaveButton.Enabled) return;
-        if (operationId != 0) sourceOperationId = ExtControls.DBIO.GetFirstValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426027) + operationId.ToString(), string.Empty);
+        if (operationId != 0) sourceOperationId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426027) + operationId.ToString(), string.Empty);
 
         DateTime _SourceDate;
         if (sourceOperationId != 0)

@@ -512,7 +512,7 @@ internal sealed class Item {
         }
 
         public Item Load(long e) {
-            PropertyBag f = ExtControls.DBIO.LoadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399220), true);
+            PropertyBag f = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), e, StringTable.GetString(-1790399220), true);
             // The id is taken from the argument and not from the loaded row.
             this.Id = (int)e;
             ApplyValues(f);

@@ -212,7 +212,7 @@ public sealed class RecordEntry4
 
     public static string GetNote(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     public static long GetNumber(long id)
@@ -222,22 +222,22 @@ public sealed class RecordEntry4
 
     public static string GetName(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322932), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322932), StringTable.GetString(-1790399220));
     }
 
     public static string GetKey(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322877), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322877), StringTable.GetString(-1790399220));
     }
 
     public static string GetRegion(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322917), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322917), StringTable.GetString(-1790399220));
     }
 
     public static string GetOwner(long id)
     {
-        return ExtControls.DBIO.GetText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322868), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), id, StringTable.GetString(-1790322868), StringTable.GetString(-1790399220));
     }
 
     public static System.DateTime? GetDate(long id)
@@ -300,7 +300,7 @@ public sealed class RecordEntry4
     /// </summary>
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.NextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     /// <summary>
@@ -314,14 +314,14 @@ public sealed class RecordEntry4
 
     public static int CountByName(string filter)
     {
-        return (int)ExtControls.DBIO.FilteredCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), filter, true);
     }
 
 
 
     public static int CountByName(ref DbConnection connection, string filter)
     {
-        return (int)ExtControls.DBIO.FilteredCount(ref connection, StringTable.GetString(-1790379876), filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref connection, StringTable.GetString(-1790379876), filter, true);
     }
 
     /// <summary>
@@ -330,19 +330,19 @@ public sealed class RecordEntry4
     /// </summary>
     public static long SetText(ref DbConnection connection, long id, string filter)
     {
-        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369833) + filter, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369833) + filter, string.Empty);
     }
 
     public static long ClearDate(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370001));
+        return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370001));
     }
 
     public static long SetDate(ref DbConnection connection, long id, System.DateTime date)
     {
         // The date is formatted for the dialect of this connection so the condition reads
         // correctly on whichever database is in use.
-        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
+        return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
     }
 
     public static long ClearDate(long id)
@@ -352,7 +352,7 @@ public sealed class RecordEntry4
 
     public static long ClearDate2(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.FindKey(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370019));
+        return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370019));
     }
 
     public static System.DateTime? GetDateValue(long id)
@@ -362,7 +362,7 @@ public sealed class RecordEntry4
 
     public static System.DateTime? GetDateValue(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.FindDate(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370019));
+        return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370019));
     }
 
     public static System.DateTime? GetDateValue2(long id)
@@ -372,17 +372,17 @@ public sealed class RecordEntry4
 
     public static System.DateTime? GetDateValue2(ref DbConnection connection, long id)
     {
-        return ExtControls.DBIO.FindDate(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370001));
+        return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370001));
     }
 
 
     public static System.DateTime? SetDateText(ref DbConnection connection, long id, string filter)
     {
-        return ExtControls.DBIO.FindDate(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369935) + filter, StringTable.GetString(-1790370019));
+        return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369935) + filter, StringTable.GetString(-1790370019));
     }
 
     public static System.DateTime? SetDateText2(ref DbConnection connection, long id, string filter)
     {
-        return ExtControls.DBIO.FindDate(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369959) + filter, StringTable.GetString(-1790370001));
+        return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369959) + filter, StringTable.GetString(-1790370001));
     }
 }

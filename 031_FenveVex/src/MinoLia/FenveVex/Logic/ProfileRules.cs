@@ -435,8 +435,8 @@ namespace MinoLia.FenveVex.Logic {
             int dateId = ExtControls.DBIO.IntFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
             // With no date record for the invoice type, nothing can match.
             if (dateId == 0) { return -1; }
-            int[] skladsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
-            int[] provsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
+            int[] skladsIds = ExtControls.DBIO.ReadIntValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
+            int[] provsIds = ExtControls.DBIO.ReadIntValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
             string where = string.Empty;
             if (skladsIds.Length != 0) { where += cl.IDIn + ArrayHelper.Join(ref skladsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
             if (provsIds.Length != 0) { where += cl.First + ArrayHelper.Join(ref provsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
@@ -462,8 +462,8 @@ namespace MinoLia.FenveVex.Logic {
         public static int ProviderId(int idInvoiceType, Dictionary<int, string> provnames, int[] invisibles) {
             int dateId = ExtControls.DBIO.IntFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, idInvoiceType, cl.Date, cl.abstractCompanyID);
             if (dateId == 0) { return -1; }
-            int[] skladsIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
-            int[] stocksIds = ExtControls.DBIO.IntFieldValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
+            int[] skladsIds = ExtControls.DBIO.ReadIntValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd, cl.RelationshipSklads, true);
+            int[] stocksIds = ExtControls.DBIO.ReadIntValues(ref ExtControls.DBIO.MainConnection, cl.C + dateId.ToString() + cl.DateIdFieldEnd2, cl.RelationshipSklads, true);
             string where = string.Empty;
             if (skladsIds.Length != 0) { where += cl.IDIn + ArrayHelper.Join(ref skladsIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
             if (stocksIds.Length != 0) { where += cl.First + ArrayHelper.Join(ref stocksIds, cl.ListSeparator, string.Empty) + cl.EndBracket; }
