@@ -130,7 +130,7 @@ public sealed class AccountEntry
             other.Set(StringTable.GetString(LedgerFieldKey), LedgerId);
             // Only the entry and ledger columns go into the swap records, so the swap is between
             // these two entries of the same ledger.
-            moved = DBIO.SwapRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
+            moved = DBIO.SwapRecordOrder(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
         }
         return moved;
     } //End method
@@ -153,7 +153,7 @@ public sealed class AccountEntry
             PropertyBag other = new PropertyBag();
             other.Set(StringTable.GetString(EntryFieldKey), neighbour);
             other.Set(StringTable.GetString(LedgerFieldKey), LedgerId);
-            moved = DBIO.SwapRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
+            moved = DBIO.SwapRecordOrder(ref DBIO.MainConnection, StringTable.GetString(TableKey), current, other, true);
         }
         return moved;
     } //End method

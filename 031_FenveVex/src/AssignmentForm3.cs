@@ -329,7 +329,7 @@ public sealed class AssignmentForm3 : PersistentForm
                     {
                         // A record already existing for this row on this exact date blocks the
                         // save.
-                        if (ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + rows[index].RecordId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) != 0L)
+                        if (ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + rows[index].RecordId.ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(DatePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) != 0L)
                         {
                             ShowRowError(RecordsGrid.Rows[index], StringTable.GetString(-1790072303));
                             return;
@@ -636,7 +636,7 @@ public sealed class AssignmentForm3 : PersistentForm
         RecordsGrid.Rows[RecordsGrid.CurrentCell.RowIndex].Cells[StringTable.GetString(-1790072714)].Value = FirstValueBox.Text;
         // The uniqueness check is bound against currentRecordId, while GridSelectionChanged binds
         // it against the row's RecordId.
-        ExtControls.DBIO.BindUniqueCheck(FirstValueBox, Invoice.TableName, StringTable.GetString(-1790322772), currentRecordId, StringTable.GetString(-1790071997), StringTable.GetString(-1790070460), false, ValidationMode.None);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(FirstValueBox, Invoice.TableName, StringTable.GetString(-1790322772), currentRecordId, StringTable.GetString(-1790071997), StringTable.GetString(-1790070460), false, ValidationMode.None);
     }
 
     private void SecondValueChanged(object sender, EventArgs e)
@@ -644,7 +644,7 @@ public sealed class AssignmentForm3 : PersistentForm
         if (!(initialized && !updating && RecordsGrid != null && RecordsGrid.CurrentCell != null) || RecordsGrid.CurrentCell.RowIndex < 0) return;
         rows[RecordsGrid.CurrentCell.RowIndex].SecondValue = SecondValueBox.Text;
         RecordsGrid.Rows[RecordsGrid.CurrentCell.RowIndex].Cells[StringTable.GetString(-1790072759)].Value = SecondValueBox.Text;
-        ExtControls.DBIO.BindUniqueCheck(SecondValueBox, Invoice.TableName, StringTable.GetString(-1790322779), currentRecordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.None);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(SecondValueBox, Invoice.TableName, StringTable.GetString(-1790322779), currentRecordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.None);
     }
 
     /// <summary>
@@ -859,13 +859,13 @@ public sealed class AssignmentForm3 : PersistentForm
         {
             SecondValueBox.SetOriginalValue(rows[RecordsGrid.CurrentCell.RowIndex].SecondOriginalValue);
             SecondValueBox.Text = rows[RecordsGrid.CurrentCell.RowIndex].SecondValue;
-            ExtControls.DBIO.BindUniqueCheck(SecondValueBox, Invoice.TableName, StringTable.GetString(-1790322779), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.None);
+            ExtControls.DBIO.ValidateTextInputWithPrompt(SecondValueBox, Invoice.TableName, StringTable.GetString(-1790322779), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.None);
         }
         if (ownerEnabled)
         {
             FirstValueBox.SetOriginalValue(rows[RecordsGrid.CurrentCell.RowIndex].FirstOriginalValue);
             FirstValueBox.Text = rows[RecordsGrid.CurrentCell.RowIndex].FirstValue;
-            ExtControls.DBIO.BindUniqueCheck(FirstValueBox, Invoice.TableName, StringTable.GetString(-1790322772), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790071997), StringTable.GetString(-1790070460), false, ValidationMode.None);
+            ExtControls.DBIO.ValidateTextInputWithPrompt(FirstValueBox, Invoice.TableName, StringTable.GetString(-1790322772), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790071997), StringTable.GetString(-1790070460), false, ValidationMode.None);
         }
         updating = false;
     }

@@ -53,7 +53,7 @@ internal sealed class CachedPage {
         record.Set(StringTable.GetString(-1790399734), Title);
         // When the connection option is set, the stored location is rebuilt from the revision name
         // and the title and does not use the Location field; otherwise the title alone is stored.
-        record.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.HasOption(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? Setting.LoadName(Revision) + StringTable.GetString(-1790345455) + Title : Title);
+        record.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? Setting.LoadName(Revision) + StringTable.GetString(-1790345455) + Title : Title);
         record.Set(StringTable.GetString(-1790407702), UpdatedAt);
         record.Set(StringTable.GetString(-1790397200), Notes);
         return record;
@@ -133,7 +133,7 @@ internal sealed class CachedPage {
         bool moved = false;
         // A neighbour id of 0 means none was found; ids below the table minimum are rejected too.
         // Both bounds compare ids, not sequence values.
-        if (neighbourId >= GetMinSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
+        if (neighbourId >= GetMinSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
         if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376174));
         return moved;
     }
@@ -142,7 +142,7 @@ internal sealed class CachedPage {
         bool moved = false;
         // Mirrors MoveUp with the upper id bound; the page at the end of its revision stays where
         // it is.
-        if (neighbourId <= GetMaxSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
+        if (neighbourId <= GetMaxSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
         if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376127));
         return moved;
     }
@@ -243,7 +243,7 @@ internal sealed class CachedPage {
     /// two conditions are joined into one filter.
     /// </summary>
     public static void VacuumWithBounds(ref System.Data.Common.DbConnection connection, long fromId, long toId) {
-        bool useTemplate = ExtControls.DBIO.HasOption(ref connection, StringTable.GetString(-1790426660));
+        bool useTemplate = ExtControls.DBIO.GetSettingBool(ref connection, StringTable.GetString(-1790426660));
         string filter = string.Empty;
         string sql;
         if (!useTemplate) {
@@ -261,6 +261,6 @@ internal sealed class CachedPage {
         ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
     }
     public static string[] GetAllLocations() {
-        return ExtControls.DBIO.QueryStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790361309), StringTable.GetString(-1790345471), true);
+        return ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790361309), StringTable.GetString(-1790345471), true);
     }
 }

@@ -1170,7 +1170,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		{
 			// Any exception from the lookup is reported as false, so false also covers a failed
 			// query.
-			return DBIO.uso(ref this.Connection, StringTable.GetString(-1790401943), StringTable.GetString(-1790395847), StringTable.GetString(-1790409410) + EscapeLiteral(name) + StringTable.GetString(-1790401964), string.Empty);
+			return DBIO.GetBoolScalarFiltered(ref this.Connection, StringTable.GetString(-1790401943), StringTable.GetString(-1790395847), StringTable.GetString(-1790409410) + EscapeLiteral(name) + StringTable.GetString(-1790401964), string.Empty);
 		}
 		catch (Exception)
 		{
@@ -1188,7 +1188,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		try
 		{
 			// Any failure is reported as false, the same as "not used".
-			return DBIO.uso(ref this.Connection, StringTable.GetString(-1790401943), StringTable.GetString(-1790395894), StringTable.GetString(-1790409410) + EscapeLiteral(name) + StringTable.GetString(-1790401964), string.Empty);
+			return DBIO.GetBoolScalarFiltered(ref this.Connection, StringTable.GetString(-1790401943), StringTable.GetString(-1790395894), StringTable.GetString(-1790409410) + EscapeLiteral(name) + StringTable.GetString(-1790401964), string.Empty);
 		}
 		catch (Exception)
 		{

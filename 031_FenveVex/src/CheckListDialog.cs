@@ -30,7 +30,7 @@ public sealed class CheckListDialog : Form
 	/// </summary>
 	private void LoadItems()
 	{
-		this.itemIds = DBIO.JobFields.GetFieldIds(this.dataSource.Id);
+		this.itemIds = DBIO.Hooks.GetLinkedIds(this.dataSource.Id);
 		this.itemList.Items.Clear();
 		// Leaving the list empty when no ids come back keeps BuildResult from indexing itemIds.
 		if (this.itemIds == null)
@@ -42,7 +42,7 @@ public sealed class CheckListDialog : Form
 		{
 			bool checkedFromCorrect = DBIO.GetBoolField(ref DBIO.MainConnection, "uni_isCliche", value, "uni_id", "uni_table_name");
 			// An item starts checked when the read flag is false.
-			this.itemList.Items.Add(DBIO.JobFields.GetFieldName(value), !checkedFromCorrect);
+			this.itemList.Items.Add(DBIO.Hooks.GetRawValue(value), !checkedFromCorrect);
 		}
 	}
 	private void ConfirmButton_Click(object sender, EventArgs e)

@@ -150,7 +150,7 @@ public static class CommandHandlers
 
                 // A statement that changes no rows aborts the whole step. Rows inserted before it
                 // stay unless the caller's transaction rolls them back.
-                if (DatabaseHelper.ExecuteCommandResult(ref _conn, buff, null).AffectedRows == 0)
+                if (DatabaseHelper.ExecuteCommandResult(ref _conn, buff, null).Code == 0)
                     return false;
             }
         }
@@ -206,7 +206,7 @@ public static class CommandHandlers
     {
         // Writes one row per default group for ID -1 with flag 0, then one for ID -2 with flag 1.
         // Insert results are ignored, so this step always reports success.
-        long[] gp_ids = DBIO.Defaults.GetGroupIds();
+        long[] gp_ids = DBIO.Hooks.GetPendingIds();
         PropertyBag pars = new PropertyBag();
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
@@ -250,7 +250,7 @@ public static class CommandHandlers
 
     public static long[] LoadIdList(long key)
     {
-        string list = DBIO.Defaults.GetIdListText(key);
+        string list = DBIO.Hooks.GetLabelById(key);
         // Null or empty stored text yields an empty array, so callers loop zero times instead of
         // failing.
         if (string.IsNullOrEmpty(list))
@@ -394,7 +394,7 @@ public static class CommandHandlers
 
     public static bool WriteFieldNameMappings(DbCommand _conn)
     {
-        PropertyBag[] invs = DBIO.LoadRecords(ref _conn, StringTable.GetString(-1790323681), false, false);
+        PropertyBag[] invs = DBIO.ReadRecordsCommand(ref _conn, StringTable.GetString(-1790323681), false, false);
         foreach (PropertyBag inv in invs)
         {
             PropertyBag pars = new PropertyBag();
@@ -408,7 +408,7 @@ public static class CommandHandlers
             DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790386080), pars, ws, false);
         }
 
-        PropertyBag[] invsnn = DBIO.LoadRecords(ref _conn, StringTable.GetString(-1790322804), false, false);
+        PropertyBag[] invsnn = DBIO.ReadRecordsCommand(ref _conn, StringTable.GetString(-1790322804), false, false);
         foreach (PropertyBag inv in invsnn)
         {
             PropertyBag pars = new PropertyBag();

@@ -39,7 +39,7 @@ public sealed class ContractRecalculator
 		var filter = StringTable.GetString(-1789943596) + TemplateText.FormatDateOnly(operationDate, DBIO.GetProviderKind(ref DBIO.MainConnection)) + StringTable.GetString(-1789943767) + ArrayUtils.JoinWrapped<long>(ref partIds, StringTable.GetString(-1790384057), string.Empty) + StringTable.GetString(-1789943807) + targetId.ToString() + StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
 		// If any qualifying movement for these parts and this target exists after the operation
 		// date, the part has already been replaced. The record then gets a rate of 0.
-		if (DBIO.urc(command, StringTable.GetString(-1789943693) + filter, true) > 0L)
+		if (DBIO.CountRowsByQueryCommand(command, StringTable.GetString(-1789943693) + filter, true) > 0L)
 		{
 			SaveResult(command, recordId, 0d);
 			return;
@@ -198,7 +198,7 @@ public sealed class ContractRecalculator
 		var typeFilter = StringTable.GetString(-1789943784) + 12.ToString() + StringTable.GetString(-1790384057) + 22.ToString() + StringTable.GetString(-1790384057) + 32.ToString() + StringTable.GetString(-1790397752);
 		// With fewer than two matching movements on this target, no span can be formed, so the
 		// target restriction is dropped and history from every target is used instead.
-		if (DBIO.urc(command, StringTable.GetString(-1789943693) + partFilter + targetFilter + typeFilter, false) < 2L)
+		if (DBIO.CountRowsByQueryCommand(command, StringTable.GetString(-1789943693) + partFilter + targetFilter + typeFilter, false) < 2L)
 		{
 			targetFilter = string.Empty;
 		}

@@ -112,7 +112,7 @@ public sealed class CountryRecord
 
         public static int GetMinId()
         {
-            return (int)DBIO.GetMinValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetNextId()

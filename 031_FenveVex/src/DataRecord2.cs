@@ -167,7 +167,7 @@ public sealed class DataRecord2
 
     public static int CountRecords()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", "id", string.Empty);
     }
 
     public static int GetMaxId()

@@ -118,7 +118,7 @@ public sealed class DatabaseRecord
 
     public static int GetCountAll()
     {
-        return (int)DBIO.SelectCount(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()

@@ -3,7 +3,7 @@ public static class DbLookup
     public static long FindIdByText(ref System.Data.Common.DbConnection connection, string table, string text)
     {
         // Single quotes are doubled because the text goes straight into the query string.
-        var id = ExtControls.DBIO.QueryKey(ref connection, StringTable.GetString(-1790089036) + table + StringTable.GetString(-1790020140) + (TemplateText.NormalizeSeparator(text) ?? string.Empty).Replace("'", "''") + StringTable.GetString(-1790401964), StringTable.GetString(-1790399220));
+        var id = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790089036) + table + StringTable.GetString(-1790020140) + (TemplateText.NormalizeSeparator(text) ?? string.Empty).Replace("'", "''") + StringTable.GetString(-1790401964), StringTable.GetString(-1790399220));
         return id;
     }
 

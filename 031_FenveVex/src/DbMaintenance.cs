@@ -12,7 +12,7 @@ public static class DbMaintenance
         long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790427095), StringTable.GetString(-1790399010), true);
         // The whole totals table is emptied before the rebuild, so any item that fails below ends
         // up with no total rows at all.
-        ExtControls.DBIO.DeleteAllRows(ref connection, StringTable.GetString(-1790425110), true);
+        ExtControls.DBIO.GetRowCount(ref connection, StringTable.GetString(-1790425110), true);
 
         return RebuildTotalsForIds(ref connection, itemIds, showErrors);
     }
@@ -187,7 +187,7 @@ public static class DbMaintenance
 
             row.Put(StringTable.GetString(-1790399220), itemId);
             row.Put(StringTable.GetString(-1790399734), MovementReports.GetDeviceNotes(ref connection, itemId));
-            DateTime? modified = ExtControls.DBIO.ReadDateValue(ref connection, StringTable.GetString(-1790402103), itemId, StringTable.GetString(-1790399170), StringTable.GetString(-1790399220));
+            DateTime? modified = ExtControls.DBIO.GetDateField(ref connection, StringTable.GetString(-1790402103), itemId, StringTable.GetString(-1790399170), StringTable.GetString(-1790399220));
             // A missing modified date is stored as the placeholder text instead of null.
             row.Put(StringTable.GetString(-1790399170), !modified.HasValue ? StringTable.GetString(-1790423596) : (object)modified.Value);
             row.Put(StringTable.GetString(-1790399291), MovementReports.GetDeviceNotesWithDetail(ref connection, itemId));
@@ -333,7 +333,7 @@ public static class DbMaintenance
             dailyRate = (double)(totalQuantity - lastQuantity) / (double)days;
         }
 
-        long usageCount = ExtControls.DBIO.ReadLongValue(ref connection, StringTable.GetString(-1790423976) + itemId.ToString(), StringTable.GetString(-1790423064));
+        long usageCount = ExtControls.DBIO.GetLongScalar(ref connection, StringTable.GetString(-1790423976) + itemId.ToString(), StringTable.GetString(-1790423064));
         PropertyBag row = new PropertyBag();
 
         row.Put(StringTable.GetString(-1790399220), itemId);
@@ -595,7 +595,7 @@ public static class DbMaintenance
 
                 // The stamp is written with the current culture's default format and read back
                 // with DateTime.TryParse under the same culture.
-                ExtControls.DBIO.SetSettingString(ref connection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
+                ExtControls.DBIO.UpdateSettingValue(ref connection, StringTable.GetString(-1790424719), DateTime.Now.ToString());
             }
 
             return false;
@@ -2226,7 +2226,7 @@ public static class DbMaintenance
             // Runs each step from the stored version up to AppSettings2.DatabaseVersion and stores
             // progress under the version setting; a false result ends the upgrade before any of
             // the follow-up work below.
-            if (!ExtControls.DBIO.RunUpgradeSteps(ref connection, version, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
+            if (!ExtControls.DBIO.RunMigrations(ref connection, version, AppSettings2.DatabaseVersion, StringTable.GetString(-1790424815), CommandHandlers.handlers, false))
             {
                 MessageService.ShowError(StringTable.GetString(-1790421701));
 

@@ -196,7 +196,7 @@ public sealed class DbRecord
 		values.Set(StringTable.GetString(-1790395346), DateTime.Now);
 		// The returned id is narrowed to int. A result of zero or less is treated as failure, and
 		// no log entry is written.
-		int id = (int)DBIO.InsertRowReturningId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
+		int id = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
 		if (id > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790365642) + summary);
 		return id;
@@ -279,7 +279,7 @@ public sealed class DbRecord
 
 	public static int CountRecords()
 	{
-		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetMaxId()

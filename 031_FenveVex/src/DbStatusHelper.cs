@@ -69,7 +69,7 @@ public static class DbStatusHelper
 
     public static long CountRecordsById(long miId)
     {
-        return DBIO.GetSingle(ref DBIO.MainConnection, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
+        return DBIO.GetLongScalar(ref DBIO.MainConnection, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
     }
 
     public static bool HasAccessToId(long id)

@@ -1190,7 +1190,7 @@ public sealed class DeviceEditForm : PersistentForm
     private void SnmpHistoryClick(object sender, System.EventArgs e)
     {	// выпадающий список ранее введенных значений
         System.Windows.Forms.Control source = (System.Windows.Forms.Control)sender;
-        string[] values = ExtControls.DBIO.urp(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790091781) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790092007), true);
+        string[] values = ExtControls.DBIO.ReadStringColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790091781) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790092007), true);
         historyMenu.MenuItems.Clear();
         foreach (string value in values)
         {

@@ -22,7 +22,7 @@ public static class EntityEditor
         // none remain after filtering, deletion is refused.
         if(DBIO.TableExists(ref DBIO.MainConnection,"таблица_логотипы компаний"))
         {
-            long[] linkedIds  = DBIO.Hooks.__nc61c7e2d7305c61df29f4b39(tableName);
+            long[] linkedIds  = DBIO.Hooks.GetIdsByName(tableName);
             ItemIdLookup.FilterIds(ref linkedIds,0);
             if(linkedIds.Length==0)
             {
@@ -33,7 +33,7 @@ public static class EntityEditor
 
         // A non-empty result is a reason that blocks deletion. It is shown to the user and nothing
         // is removed.
-        string blockReason = DBIO.uqw(ref connection,tableName,"Ид",recordId,true);
+        string blockReason = DBIO.ValidateColumnRules(ref connection,tableName,"Ид",recordId,true);
         if(!string.IsNullOrEmpty(blockReason))
         {
             MessageService.ShowInfo(blockReason);
@@ -734,7 +734,7 @@ public static class EntityEditor
         {
             list.LoadItems(list.currentFilter,list.ShowEmptyItem,list.displayColumn);
             // Which of the two lookups picks the new id depends on a per-table flag.
-            list.SelectById(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
+            list.SelectById(DBIO.Hooks.HasName(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     public static void EditEntityForGrid(EntityKind kind, ref SelectionComboBox combo)
@@ -753,7 +753,7 @@ public static class EntityEditor
         {
             // The combo is reloaded unfiltered, so any filter it had before is dropped.
             combo.LoadItems(string.Empty,combo.HasPlaceholderItem,combo.DisplayColumn);
-            combo.SelectKey(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
+            combo.SelectKey(DBIO.Hooks.HasName(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     public static void EditEntityWithItems(EntityKind kind, ref SelectionComboBox combo, ref AssignmentItem[] items)
@@ -771,7 +771,7 @@ public static class EntityEditor
         if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection,tableName,string.Empty,true)))
         {
             combo.LoadItems(string.Empty,combo.HasPlaceholderItem,combo.DisplayColumn);
-            combo.SelectKey(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
+            combo.SelectKey(DBIO.Hooks.HasName(tableName)?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection,tableName, "Ид", string.Empty));
         }
     }
     /// <summary>
@@ -792,7 +792,7 @@ public static class EntityEditor
 
         if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true)))
         {
-            long newId =  DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty);
+            long newId =  DBIO.Hooks.HasName(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty);
             // The filter value is taken from the newly added row, so the reloaded list shows its
             // siblings.
             combo.LoadItems(filterColumn + "="+DBIO.GetLongField(ref DBIO.MainConnection,tableName,newId, filterColumn, "Ид").ToString(),combo.HasPlaceholderItem,combo.DisplayColumn);
@@ -818,7 +818,7 @@ public static class EntityEditor
         if(!(countBefore==DBIO.CountRecords(ref DBIO.MainConnection, tableName, string.Empty, true)))
         {
             combo.ReloadWithOrder(ref DBIO.MainConnection,string.Empty);
-            combo.SelectById(DBIO.Hooks.__n0f3f05bf715ae163a175142a(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty));
+            combo.SelectById(DBIO.Hooks.HasName(tableName) ?DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty):DBIO.GetNextOrderValue(ref DBIO.MainConnection, tableName, "Ид", string.Empty));
             return true;
         }
         else

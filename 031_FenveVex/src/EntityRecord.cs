@@ -64,7 +64,7 @@ public sealed class EntityRecord
         // record can be saved without a separate insert.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag col = SetParams();
-        bool ret = ExtControls.DBIO.UpdateData(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
+        bool ret = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
         // The note is written only when the update succeeds and logging is requested, and it uses
         // the insert-style summary without the old name.
         if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).UpdateNote("기초정보 저장>" + BuildSummary(true));
@@ -77,7 +77,7 @@ public sealed class EntityRecord
         // The summary is built before the insert because it reads the stored row, which changes
         // afterwards.
         if (isLog == true) lText = BuildSummary(false);
-        int ret = (int)ExtControls.DBIO.InsertData(ref ExtControls.DBIO.MainConnection, "rpt_added_master", SetParams(), "pk_added_master", isTrans);
+        int ret = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "rpt_added_master", SetParams(), "pk_added_master", isTrans);
         // Child details are synced and the note written only when the insert reports at least one
         // affected row.
         if (ret > 0)
@@ -101,7 +101,7 @@ public sealed class EntityRecord
 
     public static string LookupName(ref System.Data.Common.DbConnection conn, long DbIndex)
     {
-        return ExtControls.DBIO.GetData(ref conn, "rpt_added_master", DbIndex, "data_name", "pk_added_master");
+        return ExtControls.DBIO.GetStringField(ref conn, "rpt_added_master", DbIndex, "data_name", "pk_added_master");
     }
 
     public static string LookupNameById(long DbIndex)
@@ -114,17 +114,17 @@ public sealed class EntityRecord
     /// </summary>
     public static int MaxIdValue()
     {
-        return (int)ExtControls.DBIO.GetLast(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int MinIdValue()
     {
-        return (int)ExtControls.DBIO.GetFirst(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.NewVal(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, "rpt_added_master", "pk_added_master", string.Empty);
     }
 
     public static int CountAll()
@@ -134,6 +134,6 @@ public sealed class EntityRecord
 
     public static int CountWhere(string whereCause)
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, "rpt_added_master", whereCause, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "rpt_added_master", whereCause, true);
     }
 }

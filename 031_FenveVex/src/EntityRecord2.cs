@@ -116,11 +116,11 @@ public sealed class EntityRecord2
 	}
 	public static int CountAll()
 	{
-		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int CountActive()
 	{
-		return (int)DBIO.CountActiveRows(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790399220), string.Empty);
 	}
 	public static int NextId()
 	{

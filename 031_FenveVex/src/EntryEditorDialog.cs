@@ -451,7 +451,7 @@ public sealed class EntryEditorDialog : PersistentForm
         DataGridViewCell cellCol2 = EntryGrid.Rows[nom].Cells[StringTable.GetString(-1790351258)];
 
         // The credit cell is checked first. A failure there stops before any duplicate search.
-        if (!ExtControls.DBIO.CheckCell(cellCol2, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), 0L, StringTable.GetString(-1790232242), false, needMSG))
+        if (!ExtControls.DBIO.ValidateGridCell(cellCol2, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), 0L, StringTable.GetString(-1790232242), false, needMSG))
             return false;
 
         // Compares this row with every other row. The same non-empty debit text, or the same

@@ -101,7 +101,7 @@ public sealed class EntryEditorForm : PersistentForm
         if (!ValueBox.IsDataEntered())
             return;
         // Notice same data exists in the table.
-        if (!DBIO.ExecuteDuplicateSearch(ValueBox, "_取りまとめ", "SM_name", mmUpdID,
+        if (!DBIO.ValidateTextInputWithPrompt(ValueBox, "_取りまとめ", "SM_name", mmUpdID,
             "同じ名称の取りまとめが存在します。\r\nそれでもよろしいですか？", string.Empty, false, ValidationMode.Confirm))
             return;
 

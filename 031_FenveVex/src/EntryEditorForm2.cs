@@ -192,7 +192,7 @@ public sealed class EntryEditorForm2 : PersistentForm
             return;
         }
 
-        string[] arr = ExtControls.DBIO.FillStrFromView(ref ExtControls.DBIO.MainConnection,
+        string[] arr = ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790263028) + placeComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790262954), StringTable.GetString(-1790396099), true);
 
         // The menu is rebuilt on every click, so it never keeps suggestions from a previously

@@ -44,7 +44,7 @@ public sealed class EntryLink {
 					continue;
 				}
 
-				object[] dates = global::ExtControls.DBIO.urr(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355803) + taxIds[num] + StringTable.GetString(-1790355736), StringTable.GetString(-1790366459), true);
+				object[] dates = global::ExtControls.DBIO.ReadObjectValues(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355803) + taxIds[num] + StringTable.GetString(-1790355736), StringTable.GetString(-1790366459), true);
 				if (dates == null) {
 					continue;
 				}

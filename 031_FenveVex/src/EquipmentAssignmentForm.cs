@@ -549,7 +549,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 			System.Windows.Forms.DataGridViewCell cell = row.Cells[StringTable.GetString(-1790226017)];
 			// A row is flagged when the lookup against Invoice.TableName for this item id returns
 			// false.
-			if (!ExtControls.DBIO.uuj(cell, Invoice.TableName, StringTable.GetString(-1790351144), 0L, ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790238995)].Value, 0L), StringTable.GetString(-1790223885), false, false))
+			if (!ExtControls.DBIO.ValidateGridCellUnique(cell, Invoice.TableName, StringTable.GetString(-1790351144), 0L, ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790238995)].Value, 0L), StringTable.GetString(-1790223885), false, false))
 				ArrayUtils.Append(ref duplicateSupplierRows, row.Index, false);
 
 			CollectDuplicates(StringTable.GetString(-1790226017), ref cell, ref duplicateSupplierRows);
@@ -564,7 +564,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 		{
 			System.Windows.Forms.DataGridViewCell cell = row.Cells[StringTable.GetString(-1790225924)];
 			// Same as CheckSuppliers, but this lookup is not tied to the row's item id.
-			if (!ExtControls.DBIO.uuk(cell, Invoice.TableName, StringTable.GetString(-1790351258), 0L, StringTable.GetString(-1790224128), false, false))
+			if (!ExtControls.DBIO.ValidateGridCell(cell, Invoice.TableName, StringTable.GetString(-1790351258), 0L, StringTable.GetString(-1790224128), false, false))
 				ArrayUtils.Append(ref duplicateCustomerRows, row.Index, false);
 
 			CollectDuplicates(StringTable.GetString(-1790225924), ref cell, ref duplicateCustomerRows);

@@ -568,7 +568,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		// including an unchanged link.
 		if (historyCombo.CurrentKey != 0L || historyCombo.HasSelectionChanged() || historyCombo.GetSelectedKey() != 0L)
 		{
-			DBIO.SetSetting(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+			DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 		}
 		// With copy checked, a record with no history link opens a new booking dialog; a record
 		// that has one goes through the code editor instead.
@@ -909,7 +909,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void UpdateHistoryAvailability()
 	{
 		long num = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
-		bool num2 = DBIO.GetFieldBool(ref DBIO.MainConnection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
+		bool num2 = DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
 		historyGroup.Enabled = num2;
 		historyIdentificationGroup.Enabled = num2;
 		historyCodesGroup.Enabled = num2;

@@ -422,7 +422,7 @@ public sealed class StoredRecord4
 
     public static int GetRecordCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinId()
@@ -642,7 +642,7 @@ internal sealed class TaskRecord
 
     public static int GetRecordCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinId()

@@ -1046,7 +1046,7 @@ public static class MovementReports
 		ExtControls.DBIO.CountRecordsWhereCommand(command, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
 		long modelId = Invoice.LoadQuantityCommand(command, equipmentId);
 		System.Collections.Generic.Dictionary<long, long> limits = new System.Collections.Generic.Dictionary<long, long>();
-		string notes = ExtControls.DBIO.LookupString(command, StringTable.GetString(-1790400947), modelId, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
+		string notes = ExtControls.DBIO.GetStringFieldCommand(command, StringTable.GetString(-1790400947), modelId, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));
 		string[] entries = notes.Split(new char[]{';'});
 		string[] parts;
 		foreach (string entry in entries)
@@ -1407,7 +1407,7 @@ public static class MovementReports
 	{
 		long position = 0L;
 		long[] ids = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399220), true);
-		string[] texts = ExtControls.DBIO.QueryStrings(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399734), true);
+		string[] texts = ExtControls.DBIO.ReadStringColumnWhere(ref connection, StringTable.GetString(-1790344780) + deviceId.ToString() + StringTable.GetString(-1790344843), StringTable.GetString(-1790399734), true);
 		long linkedCount = 0L;
 		string[] parts = new string[0];
 		long index;
@@ -1872,7 +1872,7 @@ public static class MovementReports
 		else
 		{
 			System.DateTime date = System.Convert.ToDateTime(lastDate);
-			long lastId = ExtControls.DBIO.QueryFirstId(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426057) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString(), StringTable.GetString(-1790339667));
+			long lastId = ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), StringTable.GetString(-1790426057) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)) + StringTable.GetString(-1790341163) + repairId.ToString(), StringTable.GetString(-1790339667));
 			StockOperation operation = new StockOperation().LoadById(lastId);
 			long toId = operation.ToObjectId;
 			LedgerEntry2 entry = new LedgerEntry2().LoadFromConnection(ref connection, repairId);

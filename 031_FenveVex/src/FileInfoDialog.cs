@@ -30,7 +30,7 @@ public sealed class FileInfoDialog : PersistentForm
     {
         string path = ValueConverter.ToStringOrEmpty(Attributes.Get(StringTable.GetString(-1790404258)));
         PathLabel.Text = StringTable.GetString(-1790100847) + path;
-        DatabaseInfoLabel.Text = StringTable.GetString(-1790100752) + DBIO.QueryValue(ref DBIO.MainConnection, StringTable.GetString(-1790424815)).ToString();
+        DatabaseInfoLabel.Text = StringTable.GetString(-1790100752) + DBIO.GetSettingInt(ref DBIO.MainConnection, StringTable.GetString(-1790424815)).ToString();
         DatabaseGroup.Text = StringTable.GetString(-1790100953) + TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790100992), StringTable.GetString(-1790100977), StringTable.GetString(-1790100893));
         long storedCount = StoredRecord4.CountMatching(StringTable.GetString(-1790385365));
         long storedKey = DbRecord.GetKeyByName(StringTable.GetString(-1790385365));

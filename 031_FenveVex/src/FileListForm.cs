@@ -69,9 +69,9 @@ public sealed class FileListForm : PersistentForm
 
     private void FileListForm_LoadInit()
     {
-        long _countDest = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
+        long _countDest = ExtControls.DBIO.GetSettingInt(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790424815));
         TotalLabel.Text = StringTable.GetString(-1790161297) + Settings.TryGet(StringTable.GetString(-1790404258))?.ToString();
-        long _countStart = ExtControls.DBIO.RecordCount(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
+        long _countStart = ExtControls.DBIO.GetSettingInt(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790424815));
         CountLabel.Text = StringTable.GetString(-1790161334) + _countStart.ToString();
         m_destinationString = m_destinationString + DbRecord.GetKeyByName(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790162519)).ToString() + StringTable.GetString(-1790162510) + DbRecord.GetKeyByName(ref ExtControls.DBIO.BackupConnection, StringTable.GetString(-1790385365)).ToString();
         StatusLabel.Text = m_destinationString;

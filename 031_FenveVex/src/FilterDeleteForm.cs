@@ -229,7 +229,7 @@ public sealed class FilterDeleteForm : PersistentForm
         existingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790160832), StringTable.GetString(-1790399220), true);
 
-        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.MainConnection,
+        existingTimes = ExtControls.DBIO.ReadDateValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790159998), StringTable.GetString(-1790399170), true);
 
         SetProgressMaximum((int) ExtControls.DBIO.CountRowsByQuery(ref ExtControls.DBIO.BackupConnection, currentQuery, true));
@@ -509,7 +509,7 @@ public sealed class FilterDeleteForm : PersistentForm
         existingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790160832), StringTable.GetString(-1790399220), true);
 
-        existingTimes = ExtControls.DBIO.uro(ref ExtControls.DBIO.MainConnection,
+        existingTimes = ExtControls.DBIO.ReadDateValues(ref ExtControls.DBIO.MainConnection,
             StringTable.GetString(-1790159998), StringTable.GetString(-1790399170), true);
 
         for (var i = 0; i < selectedIds.Length; i++)

@@ -160,9 +160,9 @@ public sealed class InvoiceRecord
 
   public static double GetRatio(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
 
-  public static int CountRows() => (int) ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int CountRows() => (int) ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
-  public static int CountActiveRows() => (int) ExtControls.DBIO.CountActiveRecords(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
+  public static int CountActiveRows() => (int) ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
   public static int NextId() => (int) ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
@@ -172,7 +172,7 @@ public sealed class InvoiceRecord
 
   public static int CountWhere(ref DbConnection p_pConn, string p_sWhere) => (int) ExtControls.DBIO.CountRecords(ref p_pConn, InvoiceRecord.TableName, p_sWhere, true);
 
-  public static long GetLabel(long p_lVenda) => ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656), string.Empty);
+  public static long GetLabel(long p_lVenda) => ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656), string.Empty);
 
   public static bool Exists(long p_lVenda) => InvoiceRecord.CountWhere(StringTable.GetString(-1790331233) + p_lVenda.ToString() + StringTable.GetString(-1790371656)) > 0;
 

@@ -487,7 +487,7 @@ public sealed class ItemAssignmentForm : PersistentForm
      entry.MaxSize = RoomCombo.GetSelectedKey();
     }
 
-    bool useOwnName = ExtControls.DBIO.GetBoolSetting(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+    bool useOwnName = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
     string allowedChars = StringTable.GetString(-1790123123), separatorMode = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032)), caseMode = ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011)), separator = string.Empty;
     if ((separatorMode == StringTable.GetString(-1790270070)))
     {

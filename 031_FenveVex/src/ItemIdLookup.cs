@@ -18,7 +18,7 @@ public static class ItemIdLookup
         long[] ids = (DBIO.Hooks as ItemCatalog).FilterIds(parentId, AppSettings2.ActiveIds, includeAll);
 
         // Id -7 is dropped only while the connection is open and this setting is off.
-        if (DBIO.MainConnection.State == ConnectionState.Open) if (!DBIO.IsSettingEnabled(ref DBIO.MainConnection, StringTable.GetString(-1790405207)))
+        if (DBIO.MainConnection.State == ConnectionState.Open) if (!DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790405207)))
             {
                 // The index is not stepped back after a removal, so of two adjacent matches only
                 // the first is removed.

@@ -45,7 +45,7 @@ public sealed class ItemPickerForm : PersistentForm
             // Only a non-empty filter adds a name condition on data_name to the query.
             qry = TemplateText.SetNamedParameter(qry, TemplateText.BuildLinkGrid(find, "data_name", StringTable.GetString(-1790397364), 0L), string.Empty);
         }
-        DbCommand cmd = ExtControls.DBIO.ExecuteQuery(qry, ref ExtControls.DBIO.MainConnection, true);
+        DbCommand cmd = ExtControls.DBIO.CreateCommand(qry, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader rd = DatabaseHelper.ExecuteReader(cmd);
 
         while (rd.Read() == true)

@@ -168,7 +168,7 @@ public sealed class ItemRecord
 
 	public static double ReadRate(long _id)
 	{
-		return DBIO.GetDouble(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+		return DBIO.GetDoubleField(ref DBIO.MainConnection, StringTable.GetString(-1790393263), _id, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
 	}
 
 	public static long ReadLevel(long _id)
@@ -183,7 +183,7 @@ public sealed class ItemRecord
 
 	public static int GetRecordCount()
 	{
-		return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int GetLastId()

@@ -55,7 +55,7 @@ public static class JobStore
 
 	public static Int64[] LoadJobIds(Int64 id)
 	{
-		return DBIO.SelectIdAbstract(ref DBIO.MainConnection, StringTable.GetString(-1790356646) + qryTableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790399220), true);
+		return DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790356646) + qryTableName + StringTable.GetString(-1790356722) + id.ToString(), StringTable.GetString(-1790399220), true);
 	}
 
 	public static PropertyBag[] LoadRelatedJobs(Int64 id)
@@ -136,6 +136,6 @@ public static class JobStore
 
 	public static bool JobExists(Int64 invoiceId, Int64 recordId)
 	{
-		return DBIO.SelectCount(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0;
+		return DBIO.CountRecords(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0;
 	}
 }

@@ -64,7 +64,7 @@ internal sealed class LinkRecord
 			// With no matching row the category defaults to Standard, and that default is cached
 			// too.
 			if (DBIO.CountRecords(ref DBIO.MainConnection, TableName, FormatKey(pair), true) == 0L) category = (long)Category2.Standard;
-			else category = DBIO.GetLongWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790313675), FormatKey(pair), string.Empty);
+			else category = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790313675), FormatKey(pair), string.Empty);
 			ref CacheEntry[] cache = ref AppSettings2.CategoryCache;
 			CacheEntry entry;
 			entry = default(CacheEntry);
@@ -205,7 +205,7 @@ internal sealed class LinkRecord
 		// The category is removed from the match bag so that rows are matched on key and item
 		// only, and the category is the value being written.
 		match.Remove(StringTable.GetString(-1790313675));
-		var updated = (int)DBIO.UpdateMatching(ref DBIO.MainConnection, TableName, match, ToPropertyBag(), true);
+		var updated = (int)DBIO.ExecuteRecordWithFilter(ref DBIO.MainConnection, TableName, match, ToPropertyBag(), true);
 		if (updated > 0)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790369043) + changes);

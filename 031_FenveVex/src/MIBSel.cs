@@ -317,7 +317,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			MatchPatterns	= ValueConverter.ToStringOrEmpty(rows[i].Get(StringTable.GetString(-1790394741)))
 		};
 
-		string[] categories = ExtControls.DBIO.QueryColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
+		string[] categories = ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
 		string filter = ArrayUtils.JoinWrapped(ref categories, StringTable.GetString(-1790397816), StringTable.GetString(-1790401964));
 		this.categoryIds = RecordEntry7.GetIdsByFilter(filter);
 

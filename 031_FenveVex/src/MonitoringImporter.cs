@@ -209,7 +209,7 @@ public static class MonitoringImporter
 			checkWord = String.Join(StringTable.GetString(-1790408778), new String[] { checkWord, word }).Trim();
 			// Single quotes are doubled so the name can be placed inside the SQL literal.
 			String condition = String.Format(StringTable.GetString(-1790362982), checkWord.Replace("'", "''"));
-			manufacturer_id = DBIO.SelectInt64(ref DBIO.MainConnection, StringTable.GetString(-1790401334), StringTable.GetString(-1790399220), condition, String.Empty);
+			manufacturer_id = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790401334), StringTable.GetString(-1790399220), condition, String.Empty);
 			if (manufacturer_id != 0)
 			{
 				name = name.Replace(checkWord, String.Empty).Trim();

@@ -210,7 +210,7 @@ public sealed class MovementEditForm : PersistentForm
         addColumn.Text = StringTable.GetString(-1790256658);
         operationId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0L);
         selectedDocumentId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790398552)), 0L);
-        hasFullAccess = ExtControls.DBIO.HasAccess(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), AppSettings2.AppContext.UserId, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+        hasFullAccess = ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790407873), AppSettings2.AppContext.UserId, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
         if (!hasFullAccess)
         {
             allowedGroups = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790256650) + AppSettings2.AppContext.UserId.ToString() + StringTable.GetString(-1790256773),
@@ -220,8 +220,8 @@ public sealed class MovementEditForm : PersistentForm
             if (allowedGroups.Length != 0)
                 allowedGroupsCondition = StringTable.GetString(-1790256976) + StringUtils.JoinElements(allowedGroups, StringTable.GetString(-1790384057), 0L, 0L) + StringTable.GetString(-1790397752);
         }
-        groupNames = ExtControls.DBIO.QueryDictionary(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790257015), false, true);
-        showExtraColumns = ExtControls.DBIO.GetOption(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
+        groupNames = ExtControls.DBIO.ReadLongStringMap(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790257015), false, true);
+        showExtraColumns = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695));
         if (!showExtraColumns)
         {
             linesGrid.Columns[StringTable.GetString(-1790351144)].Visible = false;

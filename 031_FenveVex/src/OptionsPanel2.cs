@@ -32,11 +32,11 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		// and saved below.
 		grpManExc.Visible = (DbStatusHelper.QueryRootStatus() == Category2.Admin);
 		limitCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032));
-		txtDis.SetDefault((decimal)ExtControls.DBIO.GetNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766)));
+		txtDis.SetDefault((decimal)ExtControls.DBIO.GetSettingDouble(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766)));
 		secondaryCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660));
 		mainCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207));
 		subCheck.Checked = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573));
-		ckKeyboard.SetOriginalText(ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622)));
+		ckKeyboard.SetOriginalText(ExtControls.DBIO.GetSettingText(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622)));
 		// Assigning Checked raises no event when the value is unchanged, so the handler is called
 		// directly to sync the dependent controls.
 		mainCheck_CheckedChanged(null, null);

@@ -105,7 +105,7 @@ sealed class PersistentRecord
 
   public static string LookupName(long id)
   {
-    return DBIO.GetValue(ref DBIO.MainConnection, "Users", id, "name", "uid", ReadMode.Scalar, true).ToString();
+    return DBIO.ExecuteAggregate(ref DBIO.MainConnection, "Users", id, "name", "uid", ReadMode.Scalar, true).ToString();
   }
 
   //служебка
@@ -113,19 +113,19 @@ sealed class PersistentRecord
 
   public static int CountRecords()
   {
-    return (int)DBIO.CountRows(ref DBIO.MainConnection, "Users", "uid", string.Empty);
+    return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   public static int CountOrphans()
   {
-    return (int)DBIO.CountOrphans(ref DBIO.MainConnection, "Users", "uid", string.Empty);
+    return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   //получить следующий уник номер
   public static int NextRecordId()
   {
     // The result is used directly as the new record's id by Insert.
-    return (int)DBIO.iLastUniqueIndex(ref DBIO.MainConnection, "Users", "uid", string.Empty);
+    return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, "Users", "uid", string.Empty);
   }
 
   public static int CountDefault()

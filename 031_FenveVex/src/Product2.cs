@@ -66,7 +66,7 @@ public sealed class Product2
         // that row.
         if (Id == Sentinels.GetUnsetValue()) Id = GetNextId();
         PropertyBag _Row = ToDictionary();
-        bool _Ok = ExtControls.DBIO.Replace(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
+        bool _Ok = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
         // The change note is written only when the replace succeeded, so a failed save leaves no
         // log entry.
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790267905) + BuildChangeLog(true));
@@ -78,7 +78,7 @@ public sealed class Product2
         // The description is built before the append, while the stored state still reflects the
         // pre-insert row.
         string _Describe = BuildChangeLog(false);
-        int _Id = (int) ExtControls.DBIO.Append(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
+        int _Id = (int) ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
         if (_Id > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268052) + _Describe);
         return _Id;
     }
@@ -115,27 +115,27 @@ public sealed class Product2
 
     public static string GetCode(long Id)
     {
-        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
     }
 
     public static string GetName(long Id)
     {
-        return ExtControls.DBIO.GetRowValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.String, true).ToString();
     }
 
     public static long GetQuantity(long Id)
     {
-        return ExtControls.DBIO.GetRowInt64(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
 
     public static int GetMaxPosition()
     {
-        return (int) ExtControls.DBIO.GetMaximum(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMinPosition()
     {
-        return (int) ExtControls.DBIO.GetMinimum(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
+        return (int) ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextId()
@@ -145,12 +145,12 @@ public sealed class Product2
 
     public static int GetMaxId()
     {
-        return (int) ExtControls.DBIO.GetMaximumValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
+        return (int) ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
     }
 
     public static int GetMinId()
     {
-        return (int) ExtControls.DBIO.GetMinimumValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
+        return (int) ExtControls.DBIO.GetNumericFieldByQuery(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399861), string.Empty, true);
     }
 
     /// <summary>

@@ -151,7 +151,7 @@ public sealed class ProductRecord : ICloneable
 			}
 		}
 		// The list built above replaces the stored links for this id.
-		ExtControls.DBIO.uqs(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value);
+		ExtControls.DBIO.ExecuteWithIdList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value);
 		DbMaintenance.ArchiveItemNow(ref connection, Id);
 	}
 

@@ -103,12 +103,12 @@ internal sealed class Record
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMax(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GenerateId()

@@ -154,7 +154,7 @@ public sealed class Record3
 		UpdateStatus();
 		// The report is built before the update, while the stored row still holds the old values.
 		string changes = BuildReport(false);
-		int updated = (int)DBIO.UpdateByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393228), ToPropertyBag(), StringTable.GetString(-1790399220), true);
+		int updated = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393228), ToPropertyBag(), StringTable.GetString(-1790399220), true);
 		if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790267113) + changes);
 		return updated;
 	}
@@ -256,12 +256,12 @@ public sealed class Record3
 
 	public static int NextIdAlt()
 	{
-		return (int)DBIO.NextIdAlt(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int NextIdForUpdate()
 	{
-		return (int)DBIO.ReserveId(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
+		return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int CountAll()

@@ -10,7 +10,7 @@ public static class RecordDialogs
 
 	private static string GetCaption(long e)
 	{
-		return DBIO.utb(ref DBIO.MainConnection, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
+		return DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
 	}
 
 	/// <summary>
@@ -116,12 +116,12 @@ public static class RecordDialogs
 			MessageService.ShowError(StringTable.GetString(-1790407988));
 			return false;
 		}
-		AppSettings2.qay.ewl = DBIO.Hooks.__nb1e72d39d1eb62e46e41a592();
-		AppSettings2.qay.ewm = DBIO.Hooks.__na12ca320beb7edfcc71654ff(0);
-		AppSettings2.qay.ewn = DBIO.Hooks.__n75ef6e29302f5499e346b9a4();
-		AppSettings2.qay.ewo = DBIO.Hooks.__nc2b633af9f76f141e8a4eac5();
+		AppSettings2.qay.ewl = DBIO.Hooks.GetLlList();
+		AppSettings2.qay.ewm = DBIO.Hooks.GetAbkByKey(0);
+		AppSettings2.qay.ewn = DBIO.Hooks.GetActList();
+		AppSettings2.qay.ewo = DBIO.Hooks.GetCjList();
 		AppSettings2.qay.ewp = DBIO.Hooks.GetNamedReferences();
-		AppSettings2.qay.ewq = DBIO.Hooks.__n46679c378ef2c5e3b2146f96();
+		AppSettings2.qay.ewq = DBIO.Hooks.GetCompositeKey3List();
 		// Set only after every settings list has been filled, so a failed version check leaves the
 		// flag false and loading is retried next time.
 		AppSettings2.qaz = true;

@@ -192,7 +192,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterDepartments(this, new EventArgs());
 		}
-		if (DBIO.CountByQuery(ref DBIO.MainConnection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
+		if (DBIO.CountRowsByQuery(ref DBIO.MainConnection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
 		{
 			filterRoomCheck.Checked = false;
 		}
@@ -257,7 +257,7 @@ public sealed class RecordEditForm : PersistentForm
 			phoneBox.MarkValid();
 			phoneBox.Focus();
 		}
-		else if (DBIO.CheckUnique(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
+		else if (DBIO.ValidateTextInput(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
 		{
 			// Date conflicts are looked up only for an existing record. An unchecked picker is
 			// passed as null rather than as its displayed date.

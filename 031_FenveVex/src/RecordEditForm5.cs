@@ -117,7 +117,7 @@ public sealed class RecordEditForm5 : PersistentForm
             return;
         }
         // 重複チェック
-        if (!DBIO.CheckRedundant(TitleBox, StringTable.GetString(-1790400714), StringTable.GetString(-1790399734), lngMixOutgoId, "このマッコー払出名は既に存在しています。", string.Empty, false, ValidationMode.Visible))
+        if (!DBIO.ValidateTextInputWithPrompt(TitleBox, StringTable.GetString(-1790400714), StringTable.GetString(-1790399734), lngMixOutgoId, "このマッコー払出名は既に存在しています。", string.Empty, false, ValidationMode.Visible))
         {
             return;
         }

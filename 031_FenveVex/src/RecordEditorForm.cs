@@ -219,7 +219,7 @@ public sealed class RecordEditorForm : PersistentForm
          if (record.ShowInList) allSourcesRadio.Checked = true;
          else selectedSourcesRadio.Checked = true;
 
-         PropertyBag[] rows = ExtControls.DBIO.GetRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260660) + recordId.ToString() + StringTable.GetString(-1790257769), true, true);
+         PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260660) + recordId.ToString() + StringTable.GetString(-1790257769), true, true);
          pagesGrid.RowCount = 0;
          // One struct is reused for every row. Since PageRecord is a value type, each Append and
          // AddPageRow call receives its own copy of the current field values.

@@ -24,7 +24,7 @@ public sealed class RecordEntry2
     {
         Id = SheetID;
 
-        PropertyBag row = DBIO.SelectRecord(ref DBIO.MainConnection, "DB_OSheet", SheetID, "OS_ID", true);
+        PropertyBag row = DBIO.ReadRecordByKey(ref DBIO.MainConnection, "DB_OSheet", SheetID, "OS_ID", true);
 
         Name = ValueConverter.ToStringOrEmpty(row.Get("OS_name"));
         CreatedOn = ValueConverter.ToNullableDateTime(row.Get("OS_createD"));
@@ -92,7 +92,7 @@ public sealed class RecordEntry2
 
     public static string GetNameById(ref DbConnection cnn, long OSheetID)
     {
-        return DBIO.GetRecord(ref cnn, "DB_OSheet", OSheetID, "OS_name", "OS_ID");
+        return DBIO.GetStringField(ref cnn, "DB_OSheet", OSheetID, "OS_name", "OS_ID");
     }
 
     public static string GetNameById(long OSheetID)
@@ -112,17 +112,17 @@ public sealed class RecordEntry2
 
     public static int CountAll()
     {
-        return (int)DBIO.GetCountID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int MaxId()
     {
-        return (int)DBIO.GetMaxID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int NextId()
     {
-        return (int)DBIO.GetNextID(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, "DB_OSheet", "OS_ID", string.Empty);
     }
 
     public static int CountDefault()

@@ -168,7 +168,7 @@ internal sealed class RecordEntry6
 
 	public static int MinId()
 	{
-		return (int)ExtControls.DBIO.GetMinValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), string.Empty);
 	}
 
 	public static int MaxId()
@@ -193,7 +193,7 @@ internal sealed class RecordEntry6
 
 	public static long FindPreviousId(long id)
 	{
-		return ExtControls.DBIO.FindPreviousValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
 	}
 
 	public long LatestRevisionId()

@@ -67,7 +67,7 @@ internal sealed class RecordModel2
         // same object rewrites the same row.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         var row = ToPropertyBag();
-        var saved = ExtControls.DBIO.WriteRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), row, true);
+        var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), row, true);
         return saved;
     }
 
@@ -110,13 +110,13 @@ internal sealed class RecordModel2
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.GetMaxKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -126,7 +126,7 @@ internal sealed class RecordModel2
     /// </summary>
     public static int NextId()
     {
-        return (int)ExtControls.DBIO.GetNextKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), StringTable.GetString(-1790399220), string.Empty);
     }
 
 
@@ -138,6 +138,6 @@ internal sealed class RecordModel2
 
     public static int NextIdWhere(string condition)
     {
-        return (int)ExtControls.DBIO.GetNextKeyWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), condition, true);
     }
 }

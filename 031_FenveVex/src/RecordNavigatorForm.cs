@@ -80,7 +80,7 @@ public sealed class RecordNavigatorForm : PersistentForm
 
         try
         {
-            cda = ExtControls.DBIO.upv(this.query, ExtControls.DBIO.MainConnection);
+            cda = ExtControls.DBIO.CreateDataAdapter(this.query, ExtControls.DBIO.MainConnection);
             cda.Fill(ds);
 
             if (ds.Tables.Count == 0) return;

@@ -144,7 +144,7 @@ public sealed class RecordPickerForm3 : PersistentForm
       }
 
       // Получить идентификаторы, которые нужно перезаписать
-      long[] OverwriteIDs = DBIO.ReadIDS(ref DBIO.MainConnection, StringTable.GetString(-1790364751) + recordId, StringTable.GetString(-1790399220), true);
+      long[] OverwriteIDs = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790364751) + recordId, StringTable.GetString(-1790399220), true);
 
       // Удалить выбранную запись
       long FieldValuePrice = ValueConverter.ToInt64(resultsGrid.SelectedRows[0].Cells[StringTable.GetString(-1790399220)].Value, 0L);

@@ -244,7 +244,7 @@ public sealed class ReportBuilder
                     {
                         // Only the first result table is used; Copy detaches it from its source
                         // set so it can be added to CrDS.
-                        DataTable table = DBIO.GetDBAsDS(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), true).Tables[0].Copy();
+                        DataTable table = DBIO.FillDataSet(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), true).Tables[0].Copy();
                         // The report binds the data by this name.
                         table.TableName = lst.reportTableName;
                         CrDS.Tables.Add(table);

@@ -75,14 +75,14 @@ public sealed class ReportDialog : PersistentForm
 	private SortableRecord[] Get_AmLstBuff(long wk_genre)
 	{
 		SortableRecord[] itembuff = new SortableRecord[0];
-		string wk_strGr = ExtControls.DBIO.Hooks.GetGenreName(wk_genre);
+		string wk_strGr = ExtControls.DBIO.Hooks.GetNameById(wk_genre);
 		string wk_text  = ExtControls.DBIO.Hooks.GetTextById(wk_genre);
 		// The query is built per category from that category's own text and code, so each category
 		// can search different columns.
 		string wk_omtsr = TemplateText.BuildLinkGrid(SearchInput.Text, wk_text, StringTable.GetString(-1790397364), 0L);
 		string wk_strSQL= TemplateText.SetNamedParameter(ExtControls.DBIO.Hooks.GetCodeById(wk_genre), wk_omtsr, string.Empty);
 		wk_strSQL       = FilterBuilder.ApplyFilter(wk_strSQL, (ExtControls.DBIO.Hooks as ItemCatalog).GetItemTitle(wk_genre), (ExtControls.DBIO.Hooks as ItemCatalog).GetItemCode(wk_genre), AppSettings2.AppContext);
-		System.Data.Common.DbCommand WK_Com = ExtControls.DBIO.MakeDbCommand(wk_strSQL, ref ExtControls.DBIO.MainConnection, true);
+		System.Data.Common.DbCommand WK_Com = ExtControls.DBIO.CreateCommand(wk_strSQL, ref ExtControls.DBIO.MainConnection, true);
 		System.Data.Common.DbDataReader Intfdr_w;
 		// A failed query shows the message and returns an empty list for this category only. The
 		// loop in the caller still searches the remaining categories.
@@ -92,7 +92,7 @@ public sealed class ReportDialog : PersistentForm
 		}
 		catch (Exception exfx)
 		{
-			ExtControls.DBIO.ExceptionMsg(exfx, true, StringTable.GetString(-1790424059));
+			ExtControls.DBIO.HandleError(exfx, true, StringTable.GetString(-1790424059));
 			return itembuff;
 		}
 

@@ -359,7 +359,7 @@ public sealed class ReportGenerator
             string query = GetSourceName(source);
             try
             {
-                DataTable table = ExtControls.DBIO.utz(ref connection, ReplaceVariables(query), true).Tables[0].Copy();
+                DataTable table = ExtControls.DBIO.FillDataSet(ref connection, ReplaceVariables(query), true).Tables[0].Copy();
                 table.TableName = source.smj;
                 dataSet.Tables.Add(table);
                 processed++;

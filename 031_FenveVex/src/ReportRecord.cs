@@ -63,7 +63,7 @@ public sealed class ReportRecord
 		// Id is overwritten by the value read back from the row, so it becomes 0 when the row is
 		// missing.
 		Id	            = rs;
-		PropertyBag SDR = ExtControls.DBIO.GetOneRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399220), true);
+		PropertyBag SDR = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399220), true);
 
 		Id              = ValueConverter.ToInt64(SDR.Get(StringTable.GetString(-1790399220)), (long)0);
 		SortOrder       = ValueConverter.ToInt64(SDR.Get(StringTable.GetString(-1790399861)), (long)0);
@@ -158,7 +158,7 @@ public sealed class ReportRecord
 		bool wk_Update                 = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
 		// The statement keyed by Id runs before the range rows are written. The range rows are
 		// then written one per entry of Ranges, in array order.
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		foreach (RangePair wk_ct in Ranges)
 		{
 			wk_Record   = new PropertyBag();
@@ -189,7 +189,7 @@ public sealed class ReportRecord
 		}
 
 		int rst                = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), ToRecord(RunModeStrs), StringTable.GetString(-1790399220), ist_Mode_establish);
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		foreach (RangePair wk_ct in Ranges)
 		{
 			PropertyBag SDR      = new PropertyBag();
@@ -215,7 +215,7 @@ public sealed class ReportRecord
 
 		bool rst               = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
 		// This statement runs whether or not the delete succeeded.
-		ExtControls.DBIO.ExecuteSql(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		if (rst)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790263384) + wk_strChangeText);
@@ -254,21 +254,21 @@ public sealed class ReportRecord
 	public static int GetMaxSortOrder()
 	{
 		// This reads the id column, not the sort-order column, and the result is narrowed to int.
-		return (int)ExtControls.DBIO.GetMaxLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// コードの最小値を得る
 	// --------------------------------------------------------------------------------
 	public static int GetMinSortOrder()
 	{
-		return (int)ExtControls.DBIO.GetMinLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// 新しいコードを得る
 	// --------------------------------------------------------------------------------
 	public static int GenerateId()
 	{
-		return (int)ExtControls.DBIO.GetNewLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
+		return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), string.Empty);
 	}
 	// --------------------------------------------------------------------------------
 	// 並び順の最大値を得る
@@ -277,14 +277,14 @@ public sealed class ReportRecord
 	{
 		// GetLastNumber and GetFirstNumber read the sort-order column, unlike GetMaxSortOrder and
 		// GetMinSortOrder.
-		return (int)ExtControls.DBIO.GetMaxNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
+		return (int)ExtControls.DBIO.GetNumericFieldByFilter(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 並び順の最小値を得る
 	// --------------------------------------------------------------------------------
 	public static int GetFirstNumber()
 	{
-		return (int)ExtControls.DBIO.GetMinNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
+		return (int)ExtControls.DBIO.GetNumericFieldByQuery(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399861), string.Empty, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 次の並び順を得る
@@ -307,14 +307,14 @@ public sealed class ReportRecord
 	// --------------------------------------------------------------------------------
 	public static int CountWhere(string rslc)
 	{
-		return (int)ExtControls.DBIO.GetRecordCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rslc, true);
+		return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rslc, true);
 	}
 	// --------------------------------------------------------------------------------
 	// 名称をコードで得る
 	// --------------------------------------------------------------------------------
 	public static string GetNameById(long rs)
 	{
-		return ExtControls.DBIO.GetOneLong2StrValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), rs, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 	// --------------------------------------------------------------------------------
 	// コードを検索する

@@ -41,7 +41,7 @@ public sealed class Schedule
 
 	public Schedule LoadById(Int64 id)
 	{
-		PropertyBag record = DBIO.GetDataRow(ref DBIO.MainConnection, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790399220), true);
+		PropertyBag record = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), id, StringTable.GetString(-1790399220), true);
 		// The id is cast to int here, so any id above Int32.MaxValue would not keep its value.
 		Id = (int)id;
 		ApplyRecord(record);
@@ -196,7 +196,7 @@ public sealed class Schedule
 
 	public static int GetMaxId()
 	{
-		return (int)DBIO.SelectMaxId(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
+		return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790410065), StringTable.GetString(-1790399220), String.Empty);
 	}
 
 	public static int NextId()
@@ -211,6 +211,6 @@ public sealed class Schedule
 
 	public static int CountWhere(String condition)
 	{
-		return (int)DBIO.SelectCount(ref DBIO.MainConnection, StringTable.GetString(-1790410065), condition, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790410065), condition, true);
 	}
 }

@@ -320,11 +320,11 @@ public sealed partial class ScrollContainer : UserControl
                     catch (Exception ex)
                     {
                         outcome.Succeeded = true;
-                        outcome.ErrorMessage = ex.Message;
+                        outcome.Message = ex.Message;
                     }
 
                     if (outcome.Succeeded)
-                        this.ShowError(StringTable.GetString(-1789938262) + outcome.ErrorMessage);
+                        this.ShowError(StringTable.GetString(-1789938262) + outcome.Message);
                     else if (kind == LinkKind.Insert)
                         this.ShowMessage(StringTable.GetString(-1789939429) + outcome.Code.ToString() + StringTable.GetString(-1789939540), MessageKind.Error);
                     else if (kind == LinkKind.Update)

@@ -19,7 +19,7 @@ public static class SequenceCounter
 			}
 			if (secondKey != 0) filter = filter + StringTable.GetString(-1790425527) + secondKey.ToString();
 		}
-		return DBIO.GetLongByQuery(ref DBIO.MainConnection, StringTable.GetString(-1789941872) + filter, StringTable.GetString(-1790304148));
+		return DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1789941872) + filter, StringTable.GetString(-1790304148));
 	}
 
 	public static bool UpsertCounter(long firstKey, long secondKey, long amount)
@@ -37,7 +37,7 @@ public static class SequenceCounter
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790398552), firstKey);
 			keys.Put(StringTable.GetString(-1790379638), secondKey);
-			return DBIO.UpdateRows(ref DBIO.MainConnection, StringTable.GetString(-1790425110), keys, values, true) == 1;
+			return DBIO.ExecuteRecordWithFilter(ref DBIO.MainConnection, StringTable.GetString(-1790425110), keys, values, true) == 1;
 		}
 		else
 		{

@@ -227,7 +227,7 @@ public sealed class SettingsForm : Form
         // version from being read as version 0.
         if (string.IsNullOrEmpty(UObj) || ialDbVer > AppSettings2.DatabaseVersion)
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254793));
-        else if (DBIO.GetRecordCount(ref DBIO.MainConnection, StringTable.GetString(-1790386080), string.Empty, true) > 100L)
+        else if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790386080), string.Empty, true) > 100L)
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254782));
         else if (!DbMaintenance.IsDatabaseIdentityValid(ref DBIO.MainConnection))
             SetControlState(0, StepState.Failed, StringTable.GetString(-1790254861));
@@ -463,9 +463,9 @@ public sealed class SettingsForm : Form
 
         List<PSDBTable> TTable = new List<PSDBTable>();
         DatabaseKind kind = DBIO.GetProviderKind(ref DBIO.MainConnection);
-        if (kind == DatabaseKind.Access) TTable = DBIO.GetAccessTables(DBIO.MainConnection);
-        else if (kind == DatabaseKind.PostgreSql) TTable = DBIO.GetPostgreSqlTables(ref DBIO.MainConnection);
-        else if (kind == DatabaseKind.SqlServer) TTable = DBIO.GetSqlServerTables(ref DBIO.MainConnection);
+        if (kind == DatabaseKind.Access) TTable = DBIO.LoadTableSchema(DBIO.MainConnection);
+        else if (kind == DatabaseKind.PostgreSql) TTable = DBIO.CreateEmptyTableList(ref DBIO.MainConnection);
+        else if (kind == DatabaseKind.SqlServer) TTable = DBIO.CreateEmptyViewList(ref DBIO.MainConnection);
 
         // An unknown database kind leaves the list empty, which fails the step.
         if (TTable.Count == 0)
@@ -483,7 +483,7 @@ public sealed class SettingsForm : Form
             if (!dbc_exists_pstable(arg.TableName)) continue;
 
             // Row counts are truncated to int; the summed total is the divisor for progress.
-            imAbso += (int)DBIO.GetRecordCount(ref DBIO.MainConnection, arg.TableName, string.Empty, true);
+            imAbso += (int)DBIO.CountRecords(ref DBIO.MainConnection, arg.TableName, string.Empty, true);
         }
 
         // Datensätze übertragen
@@ -503,7 +503,7 @@ public sealed class SettingsForm : Form
             }
             catch (Exception e)
             {
-                DBIO.HandleException(e, true, StringTable.GetString(-1790369598));
+                DBIO.HandleError(e, true, StringTable.GetString(-1790369598));
                 SetControlState(8, StepState.Failed, StringTable.GetString(-1790369598));
                 return;
             }
@@ -519,7 +519,7 @@ public sealed class SettingsForm : Form
                     // time and real fields; null columns of other types are not written at all.
                     if (reader[i] == DBNull.Value)
                     {
-                        foreach (HostOptions DBField in arg.Fields)
+                        foreach (HostOptions DBField in arg.lstColumns)
                             if (reader.GetName(i) == DBField.Label)
                             {
                                 if (DBField.Protocol == ColumnType.OLEOBJECT) Writer.Set(reader.GetName(i), StringTable.GetString(-1790372638));
@@ -566,14 +566,14 @@ public sealed class SettingsForm : Form
     }
 
     /// <summary>
-    /// Mirrors devices, entries, details, named keys and references from DBIO.Source. Every local
+    /// Mirrors devices, entries, details, named keys and references from DBIO.Hooks. Every local
     /// id that the source does not supply stays in the stale lists and is deleted at the end.
     /// </summary>
     private void SyncDevices(BackgroundWorker Worker)
     {
         string doneText = mode == RunMode.Standard ? StringTable.GetString(-1790272717) : StringTable.GetString(-1790272530);
 
-        long[] deviceIds = DBIO.Source.GetDeviceIds();
+        long[] deviceIds = DBIO.Hooks.GetAllKeys();
         PersistentItem item = new PersistentItem();
         long[] staleItemIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249285), StringTable.GetString(-1790399220), false);
         RecordEntry3 entry = new RecordEntry3();
@@ -584,7 +584,7 @@ public sealed class SettingsForm : Form
         long[] staleNamedIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249463), StringTable.GetString(-1790399220), false);
         AttributeRecord attribute = new AttributeRecord();
         long[] staleAttributeIds = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790249350), StringTable.GetString(-1790399220), false);
-        ActItem[] actions = DBIO.Source.GetActItems();
+        ActItem[] actions = DBIO.Hooks.GetActList();
 
         int total = deviceIds.Length;
         int done = 0;
@@ -592,7 +592,7 @@ public sealed class SettingsForm : Form
 
         foreach (long deviceId in deviceIds)
         {
-            DeviceInfo device = DBIO.Source.GetDevice(deviceId);
+            DeviceInfo device = DBIO.Hooks.GetDeviceById(deviceId);
             item.Load(deviceId);
             // An empty title after Load means no stored row exists, so the item is saved as new
             // instead of replaced.
@@ -627,7 +627,7 @@ public sealed class SettingsForm : Form
             // RemoveAt.
             ArrayUtils.RemoveAt<long>(ref staleItemIds, Array.IndexOf<long>(staleItemIds, item.GetId()));
 
-            CjItem[] entries = DBIO.Source.GetEntries(deviceId);
+            CjItem[] entries = DBIO.Hooks.GetCjByKey(deviceId);
             foreach (CjItem sourceEntry in entries)
             {
                 entry.Load(sourceEntry.Id);
@@ -651,7 +651,7 @@ public sealed class SettingsForm : Form
                 ArrayUtils.RemoveAt<long>(ref staleEntryIds, Array.IndexOf<long>(staleEntryIds, entry.Id));
             }
 
-            AbkItem[] details = DBIO.Source.GetDetails(deviceId);
+            AbkItem[] details = DBIO.Hooks.GetAbkByKey(deviceId);
             foreach (AbkItem sourceDetail in details)
             {
                 detail.Load(sourceDetail.Id);
@@ -682,7 +682,7 @@ public sealed class SettingsForm : Form
                         values.Set(StringTable.GetString(-1790397458), action.Kind);
                         values.Set(StringTable.GetString(-1790397504), action.Value);
                         values.Set(StringTable.GetString(-1790397488), action.Flag);
-                        DBIO.AddRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409845), values, true);
+                        DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790409845), values, true);
                     }
 
                 ArrayUtils.RemoveAt<long>(ref staleDetailIds, Array.IndexOf<long>(staleDetailIds, detail.Id));
@@ -694,7 +694,7 @@ public sealed class SettingsForm : Form
             Worker.ReportProgress(1000 * done / total);
         }
 
-        CompositeKey[] keys = DBIO.Source.GetCompositeKeys();
+        CompositeKey[] keys = DBIO.Hooks.GetGdList();
         foreach (CompositeKey key in keys)
         {
             namedItem.Load(key.KeyNumber);
@@ -707,10 +707,10 @@ public sealed class SettingsForm : Form
             ArrayUtils.RemoveAt<long>(ref staleNamedIds, Array.IndexOf<long>(staleNamedIds, namedItem.Id));
         }
 
-        deviceIds = DBIO.Source.GetReferenceIds();
+        deviceIds = DBIO.Hooks.GetPendingIds();
         foreach (long referenceId in deviceIds)
         {
-            NamedReference reference = DBIO.Source.GetReference(referenceId);
+            NamedReference reference = DBIO.Hooks.GetNamedReference(referenceId);
             attribute.Load(referenceId);
             isNew = attribute.Title == string.Empty;
             attribute.Title = reference.Name;

@@ -85,8 +85,8 @@ var count = DBIO.GetSettingInt(ref DBIO.MainConnection, StringTable.GetString(-1
 // control's 1 to 1000 range.
 if (count == 0)count = 5;
 countUpDown.SetDefault(count);
-pathTextBox.SetInitialValue(DBIO.ReadSettingString(ref DBIO.MainConnection, StringTable.GetString(-1789988813)));
-optionCheckBox.Checked = DBIO.ReadSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1789988859));
+pathTextBox.SetInitialValue(DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1789988813)));
+optionCheckBox.Checked = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1789988859));
 var flags = DBIO.GetSettingInt(ref DBIO.MainConnection, StringTable.GetString(-1789988837));
 // Each flag check box holds its bit mask in Tag, and the stored long is a bitwise OR of those
 // masks; any nonzero AND result counts as checked.
@@ -516,15 +516,15 @@ return ReadLabel(ref ExtControls.DBIO.MainConnection, id);
 }
 
 public static int CountRecords() {
-return (int)DBIO.CountRows(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int CountArchived() {
-return (int)DBIO.CountArchivedRows(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int NextId() {
-return (int)DBIO.NextRowId(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
+return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790379731), StringTable.GetString(-1790399220), string.Empty);
 }
 
 public static int CountAll() {
@@ -532,6 +532,6 @@ return CountMatching(string.Empty);
 }
 
 public static int CountMatching(string filter) {
-return (int)DBIO.CountRowsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790379731), filter, true);
+return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379731), filter, true);
 }
 }

@@ -63,7 +63,7 @@ internal sealed class StockItem
         // Load takes its field values from the returned record; LoadFromRecord then sets Id again
         // from the record's id column, so the id passed here stands only if the record carries
         // none.
-        PropertyBag record = DBIO.SelectSingle(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(IdFieldKey), true);
+        PropertyBag record = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(TableKey), id, StringTable.GetString(IdFieldKey), true);
         Id = id;
 
         this.LoadFromRecord(record);
@@ -184,7 +184,7 @@ internal sealed class StockItem
         // The summary is built before the delete for the same reason: afterwards the stored row is
         // gone and the comparison would have nothing to show.
         string diff = BuildChangeSummary(false);
-        int index = (int)DBIO.Delete(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), StringTable.GetString(IdFieldKey), true);
+        int index = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), StringTable.GetString(IdFieldKey), true);
         // Dependent records are synced and the log entry is added only when at least one row was
         // deleted; a result of 0 changes nothing beyond the delete call itself.
         if (index > 0)

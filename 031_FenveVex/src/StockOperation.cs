@@ -622,7 +622,7 @@ internal sealed class StockOperation {
             // Rows are removed only when at least two ids came back. A single id is left alone, so
             // the last remaining row is never removed here.
             if (ids.Length > 1) {
-                DBIO.utq(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ids, true);
+                DBIO.UpdateOrderSequence(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ids, true);
             }
         }
     }

@@ -91,7 +91,7 @@ public sealed class StoreRecord {
 		return result;
 	}
 	public static long ReadNumber(long psbId) {
-		return ExtControls.DBIO.GetInt64Field(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Seller", "psb_Id");
+		return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Seller", "psb_Id");
 	}
 	public static double ReadAmount(long psbId) {
 		return ExtControls.DBIO.GetDoubleField(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", psbId, "psb_Cash", "psb_Id");
@@ -106,7 +106,7 @@ public sealed class StoreRecord {
 		return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	public static int GetRecordTotal() {
-		return (int)ExtControls.DBIO.GetRowTotal(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
+		return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", "psb_Id", System.String.Empty);
 	}
 	/// <summary>
 	/// The next id is cast from long to int, so ids above int.MaxValue would not fit.

@@ -82,7 +82,7 @@ internal sealed class StoredRecord5
         if (Id == Sentinels.GetUnsetValue())
             Id = (long)StoredRecord5.GenerateNextId();
         PropertyBag record = ToRecord();
-        var saved = ExtControls.DBIO.WriteRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), record, true);
+        var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), record, true);
         return saved;
     }
 
@@ -109,17 +109,17 @@ internal sealed class StoredRecord5
 
     public static int GetMaxId()
     {
-        return (int)ExtControls.DBIO.MaxValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GenerateNextId()
     {
-        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextIdDefault()
@@ -129,13 +129,13 @@ internal sealed class StoredRecord5
 
     public static int GetNextIdFor(string filter)
     {
-        return (int)ExtControls.DBIO.NextFreeId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), filter, true);
     }
 
     public static long GetIdByCode(string code)
     {
         // The result is narrowed to int before being widened back to long, so values outside the
         // int range wrap.
-        return (int)ExtControls.DBIO.QueryValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), code, string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), code, string.Empty);
     }
 }

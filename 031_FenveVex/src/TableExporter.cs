@@ -150,7 +150,7 @@ public sealed class TableExporter {
           sw .Write (do_inserts (table .TableName, in_connection, columns));
         } 
         catch (Exception ex) {
-          MessageService.ShowError (StringTable.GetString (-1790049667) + table .uvp
+          MessageService.ShowError (StringTable.GetString (-1790049667) + table .TableName
             + StringTable.GetString (-1790403494) + ex .Message);
           success = false;
           break;
@@ -186,7 +186,7 @@ public sealed class TableExporter {
         return false;
       }
       DBIO.CloseConnection (ref out_connection);
-      DBIO.ups (DatabaseKind.Access);
+      DBIO.SetProviderKind (DatabaseKind.Access);
       System.GC .Collect ();
       return true;
     }

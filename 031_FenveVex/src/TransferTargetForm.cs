@@ -66,7 +66,7 @@ public sealed partial class TransferTargetForm : PersistentForm
         {
             // On a query failure the grid stays empty, since rows were cleared before the command
             // ran.
-            ExtControls.DBIO.ShowException(ex, true, StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
             return;
         }
 

@@ -356,7 +356,7 @@ public sealed class ItemSelectionForm : PersistentForm
         EditRecordForm form = new EditRecordForm();
         if (form.ShowDialog() != DialogResult.OK) return;
 
-        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790399220), string.Empty);
+        long id = ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790399220), string.Empty);
         string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400808), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         leftGrid.Rows.Add(new object[] { false, id, name });
@@ -373,7 +373,7 @@ public sealed class ItemSelectionForm : PersistentForm
         NameValueForm form = new NameValueForm();
         if (form.ShowDialog() != DialogResult.OK) return;
 
-        long id = ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790399220), string.Empty);
+        long id = ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790399220), string.Empty);
         string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         rightGrid.Rows.Add(new object[] { false, id, name });

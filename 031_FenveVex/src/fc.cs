@@ -616,11 +616,11 @@ internal sealed class Item {
     }
 
     public static int FirstId() {
-        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int LastId() {
-        return (int)ExtControls.DBIO.GetLastId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NextId() {

@@ -287,12 +287,12 @@ public sealed class RecordEntry4
 
     public static int CountAll()
     {
-        return (int)ExtControls.DBIO.RowCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int CountOpen()
     {
-        return (int)ExtControls.DBIO.OpenRowCount(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), string.Empty);
     }
 
     /// <summary>

@@ -445,7 +445,7 @@ namespace ExtControls
             problems += StringTable.GetString(-1790021453);
         if (tableName == StringTable.GetString(-1790407873) && ValueConverter.ToInt64(value, 0L) == -1L)
             problems += StringTable.GetString(-1790021420);
-        TextOptions[] references = Hooks.GetReferences(tableName);
+        TextOptions[] references = Hooks.GetTextOptions(tableName);
         if (references != null)
         {
             foreach (TextOptions reference in references)

@@ -67,7 +67,7 @@ namespace FenveVex
 					{
 						// Even for a new entry, the table is searched for a row with this exact
 						// name, and if one exists that row is loaded and written instead.
-						this.ItemId = DBIO.GetIdWhere(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790409410) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964), string.Empty);
+						this.ItemId = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790409410) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964), string.Empty);
 						bool flag4 = this.ItemId != 0L;
 						if (flag4)
 						{
@@ -245,7 +245,7 @@ namespace FenveVex
 			this.DeleteButton.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.DeleteButton.Click += delegate(object sender, EventArgs e)
 			{
-				DBIO.DeleteById(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
+				DBIO.RecordExists(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
 				this.ResultText = this.NameBox.Text;
 				this.DialogResult = DialogResult.No;
 				base.Close();

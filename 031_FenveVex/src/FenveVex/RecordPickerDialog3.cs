@@ -37,7 +37,7 @@ namespace FenveVex
 
 		private void LoadSummary()
 		{
-			this.SummaryLabel.Text = DBIO.GetNameById(ref DBIO.MainConnection, StringTable.GetString(-1790400714), this.parentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			this.SummaryLabel.Text = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400714), this.parentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			this.FillGrid();
 		}
 

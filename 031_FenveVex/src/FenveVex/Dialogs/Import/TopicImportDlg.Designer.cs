@@ -542,7 +542,7 @@ namespace FenveVex.Dialogs.Import
             this.Load += new System.EventHandler((object sender, System.EventArgs e) =>
             {
                 m_RootTables = new long[] { -4L, 43L, 8L, 3L, 12L };
-                m_ImportColumns = ExtControls.DBIO.Hooks.GetAllItems();
+                m_ImportColumns = (ExtControls.DBIO.Hooks as ItemCatalog).GetAllItems();
 
                 btnBrowse_click(this, new System.EventArgs());
 

@@ -35,8 +35,8 @@ namespace FenveVex.Dialogs.Import
             {
                 if (m_Dataset.Tables[item].Rows.Count > 1)
                 {
-                    cbTable.AddItem(tablenames[item].Name.Trim('\'').Trim('$'), ctr);
-                    tableNames[ctr] = tablenames[item].Name;
+                    cbTable.AddItem(tablenames[item].TableName.Trim('\'').Trim('$'), ctr);
+                    tableNames[ctr] = tablenames[item].TableName;
                     ctr++;
                 }
             }
@@ -288,7 +288,7 @@ namespace FenveVex.Dialogs.Import
             foreach (long PropID in m_RootTables)
             {
                 ToolStripMenuItem item = new ToolStripMenuItem();
-                item.Text = DBIO.Hooks.GetTableTitle(PropID);
+                item.Text = DBIO.Hooks.GetNameById(PropID);
                 item.Name = PropID.ToString();
                 cmsMapped.Items.Add(item);
                 long BestMatchValue = 0L;
@@ -471,7 +471,7 @@ namespace FenveVex.Dialogs.Import
                 {
                     if (dc.Id == cid)
                     {
-                        prefix = StringUtils.JoinWithSeparator(prefix, DBIO.Hooks.GetTableTitle(dc.Position),
+                        prefix = StringUtils.JoinWithSeparator(prefix, DBIO.Hooks.GetNameById(dc.Position),
                             StringTable.GetString(-1790345455));
                         Result = prefix + StringTable.GetString(-1790345455) + dc.Title;
                         break;
@@ -817,8 +817,8 @@ namespace FenveVex.Dialogs.Import
             long iId = StringUtils.ParseTrailingNumber(localUri);
             ItemCatalog.ItemInfo dc = find_column(iId);
             if (dc.Id != iId) return;
-            string scjid = DBIO.Hooks.GetTableName(dc.Weight);
-            bool bGlue = DBIO.Hooks.HasItem(dc.Weight);
+            string scjid = DBIO.Hooks.GetDescriptionById(dc.Weight);
+            bool bGlue = (DBIO.Hooks as ItemCatalog).HasItem(dc.Weight);
             string sQuery = TemplateText.SelectByFormat(DBIO.ProviderKind, dc.Alias, dc.Category, dc.Extra);
             long nRowsInserted = 0L;
             long nImportedRows = 0L;
@@ -930,8 +930,8 @@ namespace FenveVex.Dialogs.Import
                 }
                 else
                 {
-                    string scjid = DBIO.Hooks.GetTableName(TablePath[skipLevelsCntr]);
-                    bool bGlue = DBIO.Hooks.HasItem(TablePath[skipLevelsCntr]);
+                    string scjid = DBIO.Hooks.GetDescriptionById(TablePath[skipLevelsCntr]);
+                    bool bGlue = (DBIO.Hooks as ItemCatalog).HasItem(TablePath[skipLevelsCntr]);
                     string[] tabRw = get_row_keys(TablePath[skipLevelsCntr], ref dtSrcId);
                     foreach (string localUri in tabRw)
                     {
@@ -1018,7 +1018,7 @@ namespace FenveVex.Dialogs.Import
             if (nRowsFound == 0L && nRowsInserted == 0L && nRowsUpdated == 0L && nRowsWithErrors == 0L)
                 return;
             sbImportMessages.AppendLine(StringTable.GetString(-1790149818) +
-                DBIO.Hooks.GetTableTitle(tableId) +
+                DBIO.Hooks.GetNameById(tableId) +
                 StringTable.GetString(-1790393748));
             sbImportMessages.AppendLine(StringTable.GetString(-1790149795) +
                 nRowsFound.ToString());
@@ -1149,7 +1149,7 @@ namespace FenveVex.Dialogs.Import
                 htUnqsStr.AppendLine(string.Format(StringTable.GetString(-1790163538), tbPath.Text));
                 foreach (long result in m_InsertedRows.GetKeys())
                     htUnqsStr.AppendLine(string.Format(StringTable.GetString(-1790163659),
-                        DBIO.Hooks.GetTableTitle(result), m_InsertedRows.GetValues(result).Length));
+                        DBIO.Hooks.GetNameById(result), m_InsertedRows.GetValues(result).Length));
             }
             new DatabaseRecord(DatabaseRecord.RecordKind.DataImport, DatabaseRecord.RecordCategory.Information).UpdateNote(htUnqsStr.ToString());
         }

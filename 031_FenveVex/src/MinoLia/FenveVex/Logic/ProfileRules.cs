@@ -831,7 +831,7 @@ namespace MinoLia.FenveVex.Logic {
             if (mc.Count == 0) { return formula; }
             string result = formula;
             foreach (Match m in mc) {
-                string name = ExtControls.DBIO.StringFieldValue(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, Conv.ToInt(m.Value.Replace('[', ' ').Replace(']', ' '), 0), cl.sTitle, cl.abstractCompanyID);
+                string name = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, cl.AccountingDocuments, Conv.ToInt(m.Value.Replace('[', ' ').Replace(']', ' '), 0), cl.sTitle, cl.abstractCompanyID);
                 // Only ids that have a title are replaced. Unknown ids stay as they are.
                 if (name != string.Empty) { result = result.Replace(m.Value, cl.Quest + name + cl.Quest2); }
             }
