@@ -188,7 +188,7 @@ public sealed class DataRecord2
 
     public static int GetFirstIdByName(string filter)
     {
-        return (int)ExtControls.DBIO.GetFirstId(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", filter, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", filter, true);
     }
 
     public static bool SetOwnerForRecords(long sourceId, long ownerId)

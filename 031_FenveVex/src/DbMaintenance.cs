@@ -713,7 +713,7 @@ public static class DbMaintenance
         RecordEntry3[] changes = new RecordEntry3[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424738), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        CjItem[] remoteItems = ExtControls.DBIO.Service.GetStockItems();
+        CjItem[] remoteItems = ExtControls.DBIO.Hooks.GetCjList();
 
         long[] localIds = new long[0];
 
@@ -807,7 +807,7 @@ public static class DbMaintenance
         AttributeRecord[] changes = new AttributeRecord[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424941), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        NamedReference[] remoteItems = ExtControls.DBIO.Service.GetReferences();
+        NamedReference[] remoteItems = ExtControls.DBIO.Hooks.GetNamedReferences();
 
         long[] localIds = new long[0];
 
@@ -880,7 +880,7 @@ public static class DbMaintenance
 
         reader.Close();
 
-        ActItem[] remoteActions = ExtControls.DBIO.Service.GetActItems();
+        ActItem[] remoteActions = ExtControls.DBIO.Hooks.GetActList();
 
         // Walks backwards so RemoveAt does not shift entries that have not been checked yet;
         // entries with a negative item or action id are dropped.
@@ -908,7 +908,7 @@ public static class DbMaintenance
 
         reader.Close();
 
-        CompositeKey3[] remoteLinks = ExtControls.DBIO.Service.GetLinkPairs();
+        CompositeKey3[] remoteLinks = ExtControls.DBIO.Hooks.GetCompositeKey3List();
 
         // Service links with a negative first value are dropped before comparing.
         for (int index = remoteLinks.Length - 1; index >= 0; index--)
@@ -923,7 +923,7 @@ public static class DbMaintenance
         command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424087), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
-        AbkItem[] remoteItems = ExtControls.DBIO.Service.GetAbkItems(0);
+        AbkItem[] remoteItems = ExtControls.DBIO.Hooks.GetAbkByKey(0);
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1097,7 +1097,7 @@ public static class DbMaintenance
         command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424198), ref ExtControls.DBIO.MainConnection, true);
         reader = DatabaseHelper.ExecuteReader(command);
 
-        DeviceInfo[] remoteDevices = ExtControls.DBIO.Service.GetDevices();
+        DeviceInfo[] remoteDevices = ExtControls.DBIO.Hooks.GetLlList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1250,7 +1250,7 @@ public static class DbMaintenance
         Article[] changes = new Article[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790424411), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        DatedEntry[] remoteItems = ExtControls.DBIO.Service.GetDatedEntries();
+        DatedEntry[] remoteItems = ExtControls.DBIO.Hooks.GetDatedEntries();
 
         long[] localIds = new long[0];
 
@@ -1315,7 +1315,7 @@ public static class DbMaintenance
         EntityRecord[] changes = new EntityRecord[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395392), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        DiscountRow[] remoteItems = ExtControls.DBIO.Service.GetDiscounts();
+        DiscountRow[] remoteItems = ExtControls.DBIO.Hooks.GetAeaList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1372,7 +1372,7 @@ public static class DbMaintenance
         RecordEntry[] changes = new RecordEntry[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395279), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        RecordKey[] remoteItems = ExtControls.DBIO.Service.GetRecordKeys();
+        RecordKey[] remoteItems = ExtControls.DBIO.Hooks.GetAmList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1420,7 +1420,7 @@ public static class DbMaintenance
         Product[] changes = new Product[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790397883), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        CompositeKey2[] remoteItems = ExtControls.DBIO.Service.GetProductKeys();
+        CompositeKey2[] remoteItems = ExtControls.DBIO.Hooks.GetNwList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1471,7 +1471,7 @@ public static class DbMaintenance
         NamedItem[] changes = new NamedItem[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395301), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        CompositeKey[] remoteItems = ExtControls.DBIO.Service.GetNamedKeys();
+        CompositeKey[] remoteItems = ExtControls.DBIO.Hooks.GetGdList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1519,7 +1519,7 @@ public static class DbMaintenance
         RecordModel[] changes = new RecordModel[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394483), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        AccountRow[] remoteItems = ExtControls.DBIO.Service.GetAccounts();
+        AccountRow[] remoteItems = ExtControls.DBIO.Hooks.GetAczList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1573,7 +1573,7 @@ public static class DbMaintenance
         RecordEntity[] changes = new RecordEntity[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790394872), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        SessionInfo[] remoteItems = ExtControls.DBIO.Service.GetSessions();
+        SessionInfo[] remoteItems = ExtControls.DBIO.Hooks.GetZxList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1636,7 +1636,7 @@ public static class DbMaintenance
         DataRecord2[] changes = new DataRecord2[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395992), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        TimedRecord[] remoteItems = ExtControls.DBIO.Service.GetTimedRecords();
+        TimedRecord[] remoteItems = ExtControls.DBIO.Hooks.GetAlList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1693,7 +1693,7 @@ public static class DbMaintenance
         ChangeRecord[] changes = new ChangeRecord[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395918), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        ServerConfig2[] remoteItems = ExtControls.DBIO.Service.GetServerConfigs();
+        ServerConfig2[] remoteItems = ExtControls.DBIO.Hooks.GetXoList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1751,7 +1751,7 @@ public static class DbMaintenance
         DbRecord2[] changes = new DbRecord2[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396129), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        FullItem[] remoteItems = ExtControls.DBIO.Service.GetFullItems();
+        FullItem[] remoteItems = ExtControls.DBIO.Hooks.GetFpList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1825,7 +1825,7 @@ public static class DbMaintenance
         EntityRecord2[] changes = new EntityRecord2[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790396231), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        ClassRow[] remoteItems = ExtControls.DBIO.Service.GetClassRows();
+        ClassRow[] remoteItems = ExtControls.DBIO.Hooks.GetLdList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -1879,7 +1879,7 @@ public static class DbMaintenance
         ReportRecord[] changes = new ReportRecord[0];
         // Reads all rows into memory at once, so there is no reader to close here.
         PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790396187), true, true);
-        DocumentRow[] remoteItems = ExtControls.DBIO.Service.GetDocuments();
+        DocumentRow[] remoteItems = ExtControls.DBIO.Hooks.GetJfList();
 
         long[] localIds = new long[0];
 
@@ -1950,7 +1950,7 @@ public static class DbMaintenance
         Schedule[] changes = new Schedule[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395480), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        JobRecord[] remoteItems = ExtControls.DBIO.Service.GetJobs();
+        JobRecord[] remoteItems = ExtControls.DBIO.Hooks.GetLcList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -2030,7 +2030,7 @@ public static class DbMaintenance
         RecordEntry2[] changes = new RecordEntry2[0];
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790395595), ref ExtControls.DBIO.MainConnection, true);
         DbDataReader reader = DatabaseHelper.ExecuteReader(command);
-        VersionedRecord[] remoteItems = ExtControls.DBIO.Service.GetVersionedRecords();
+        VersionedRecord[] remoteItems = ExtControls.DBIO.Hooks.GetFjList();
         long[] localIds = new long[0];
 
         while (reader.Read())
@@ -2086,7 +2086,7 @@ public static class DbMaintenance
     public static StoredRecord4[] BuildProductList()
     {
         StoredRecord4[] records = new StoredRecord4[0];
-        ExtendedEntry[] remoteItems = ExtControls.DBIO.Service.GetExtendedEntries();
+        ExtendedEntry[] remoteItems = ExtControls.DBIO.Hooks.GetWwList();
 
         foreach (ExtendedEntry remote in remoteItems)
         {
@@ -2121,7 +2121,7 @@ public static class DbMaintenance
     public static DbRecord[] BuildReportList()
     {
         DbRecord[] records = new DbRecord[0];
-        ExtendedRecord[] remoteItems = ExtControls.DBIO.Service.GetExtendedRecords();
+        ExtendedRecord[] remoteItems = ExtControls.DBIO.Hooks.GetQlList();
 
         foreach (ExtendedRecord remote in remoteItems)
         {
@@ -2155,7 +2155,7 @@ public static class DbMaintenance
     public static RelationRecord[] BuildFolderList()
     {
         RelationRecord[] records = new RelationRecord[0];
-        ContactRow[] remoteItems = ExtControls.DBIO.Service.GetContacts();
+        ContactRow[] remoteItems = ExtControls.DBIO.Hooks.GetJuList();
 
         foreach (ContactRow remote in remoteItems)
         {

@@ -305,12 +305,12 @@ public sealed class DbRecord
 
 	public static int GetKeyByName(string filter)
 	{
-		return (int)DBIO.FindId(ref DBIO.MainConnection, StringTable.GetString(-1790402103), filter, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790402103), filter, true);
 	}
 
 	public static int GetKeyByName(ref DbConnection connection, string filter)
 	{
-		return (int)DBIO.FindId(ref connection, StringTable.GetString(-1790402103), filter, true);
+		return (int)DBIO.CountRecords(ref connection, StringTable.GetString(-1790402103), filter, true);
 	}
 
 	public static long[] GetChildIds(long id)

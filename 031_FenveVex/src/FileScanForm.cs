@@ -123,7 +123,7 @@ public sealed class FileScanForm : PersistentForm
         {
             fileIds = ValueConverter.ToInt64Array(settings.Get("F_ID"));
             string idList = ArrayUtils.JoinWrapped(ref fileIds, ", ", string.Empty);
-            files = DBIO.uru(ref DBIO.MainConnection, "select w.id, w.file_name " +
+            files = DBIO.ReadLongStringMap(ref DBIO.MainConnection, "select w.id, w.file_name " +
                 "from transient_data.wf_history w " +
                 "where w.id in (" + idList + ")", false, true);
         }

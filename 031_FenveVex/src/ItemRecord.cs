@@ -206,7 +206,7 @@ public sealed class ItemRecord
 	/// </summary>
 	public static int FindId(string filter)
 	{
-		return (int)DBIO.FindFirstId(ref DBIO.MainConnection, StringTable.GetString(-1790393263), filter, true);
+		return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790393263), filter, true);
 	}
 
 }

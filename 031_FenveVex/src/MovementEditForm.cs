@@ -277,7 +277,7 @@ public sealed class MovementEditForm : PersistentForm
             // When the lookup returns 1, unchecking searchAllCheck triggers DocumentFilterChanged
             // through its CheckedChanged handler; otherwise the handler is called directly, so the
             // document list is loaded exactly once on either path.
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + selectedDocumentId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + selectedDocumentId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 searchAllCheck.Checked = false;
             else
@@ -294,12 +294,12 @@ public sealed class MovementEditForm : PersistentForm
             StockOperation operation = new StockOperation().LoadById(operationId);
             // Same pattern as for the document filter: either the CheckedChanged handler or the
             // direct call reloads the item list, never both.
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790407800) + operation.ToObjectId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790407800) + operation.ToObjectId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 filterCheck.Checked = false;
             else
                 ItemFilterChanged(this, new EventArgs());
-            if (ExtControls.DBIO.SelectValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId.ToString() + StringTable.GetString(-1790256566),
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790402103), StringTable.GetString(-1790407800) + operation.EmployeeId.ToString() + StringTable.GetString(-1790256566),
                 true) == 1L)
                 searchAllCheck.Checked = false;
             else

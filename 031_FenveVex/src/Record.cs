@@ -124,6 +124,6 @@ internal sealed class Record
 
     public static int FindIdByName(string condition)
     {
-        return (int)ExtControls.DBIO.FindFirstId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), condition, true);
     }
 }

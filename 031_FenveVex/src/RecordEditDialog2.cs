@@ -292,7 +292,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 	/// </summary>
 	private bool ValidateNoLaterEntries()
 	{
-		long num = DBIO.SelectLong(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790350060) + recordId.ToString() + StringTable.GetString(-1790269070) + EntryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790133966) + TemplateText.FormatDateOnly(BaseDatePicker.Value, DBIO.ProviderKind), true);
+		long num = DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790350060) + recordId.ToString() + StringTable.GetString(-1790269070) + EntryComboBox.GetSelectedKey().ToString() + StringTable.GetString(-1790133966) + TemplateText.FormatDateOnly(BaseDatePicker.Value, DBIO.ProviderKind), true);
 		if (num > 0L)
 		{
 			MessageService.ShowError(StringTable.GetString(-1790134005));
@@ -411,7 +411,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 		// After the options dialog succeeds, the list is reloaded before selecting, so a key added
 		// there can be found.
 		EntryComboBox.Reload(string.Empty);
-		EntryComboBox.SelectKey(DBIO.LookupLong(ref DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty));
+		EntryComboBox.SelectKey(DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790379682), StringTable.GetString(-1790399220), string.Empty));
 	}
 
 	protected override void Dispose(bool disposing)

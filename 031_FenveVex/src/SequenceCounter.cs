@@ -29,7 +29,7 @@ public static class SequenceCounter
 		values.Put(StringTable.GetString(-1790379638), secondKey);
 		// Updates the counter if the pair's row exists, otherwise inserts it. The read and the
 		// write are separate calls, so concurrent callers can lose an increment.
-		if (DBIO.FindId(ref DBIO.MainConnection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1789941809) + secondKey.ToString(), true) > 0)
+		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1789941809) + secondKey.ToString(), true) > 0)
 		{
 			// The new value is the amount plus the current value from GetNextSequence. For
 			// example, a stored 5 plus an amount of 3 gives 8.

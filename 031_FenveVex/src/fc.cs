@@ -643,6 +643,6 @@ internal sealed class Item {
     }
 
     public static long GetRelatedId(long e) {
-        return ExtControls.DBIO.LookupId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790385232) + e.ToString(), true);
+        return ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377051), StringTable.GetString(-1790385232) + e.ToString(), true);
     } 
 }
