@@ -1294,7 +1294,7 @@ public sealed class DbMetadataStore : ItemCatalog
         Rijndael crypt = Rijndael.Create();
         try
         {
-            FileStream file = File.Open(DbFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+            FileStream file = File.Open(SourceName, FileMode.Open, FileAccess.Read, FileShare.Read);
             // Decryption happens while reading. A wrong key or IV usually surfaces as a padding
             // CryptographicException or as unreadable XML inside the inner try, not when the
             // stream is created.
@@ -1309,7 +1309,7 @@ public sealed class DbMetadataStore : ItemCatalog
             }
             catch (Exception e)
             {
-                MessageService.ShowError("Ошибка загрузки внутренней структуры БД из файла ('" + DbFilePath + "'): " + e.Message);
+                MessageService.ShowError("Ошибка загрузки внутренней структуры БД из файла ('" + SourceName + "'): " + e.Message);
                 result = false;
             }
             // The streams are closed in reverse order of creation. This runs whether or not
