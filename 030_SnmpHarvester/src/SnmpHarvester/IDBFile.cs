@@ -114,7 +114,7 @@ namespace SnmpHarvester {
                 // An item is appended only when a row was actually read. For example, 3 rows give
                 // 3 appends, and the fourth call returns false.
                 y = FillItemWithDates(reader, x);
-                if (y) ArrayHelper.Append(ref table, x, false);
+                if (y) ArrayUtils.Append(ref table, x, false);
             }
             while (y);
         }
@@ -131,7 +131,7 @@ namespace SnmpHarvester {
             do {
                 x = new T();
                 y = FillItem(reader, x);
-                if (y) ArrayHelper.Append(ref table, x, false);
+                if (y) ArrayUtils.Append(ref table, x, false);
             }
             while (y);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SnmpHarvester;
 
 public sealed partial class ItemEditDialog
 {
@@ -162,6 +161,7 @@ public sealed partial class ItemEditDialog
         RefreshEquipment(this, args);
     }
 }
+#if STRUCTURE_FILE_031_COPY // structure-file classes: built once, from 030_SnmpHarvester/src/SnmpHarvester
 namespace ExtControls
 {
     public class CompatiblesXML
@@ -213,3 +213,4 @@ namespace ExtControls
         }
     }
 }
+#endif
