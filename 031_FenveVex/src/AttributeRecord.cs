@@ -27,7 +27,7 @@ internal sealed class AttributeRecord {
     public AttributeRecord Load(long id) {
         // Unlike the other loaders the id is kept as a full long, with no int narrowing.
         Id = id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399220), true);
         Title = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
         Notes = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790397200)));
         return this;
@@ -45,14 +45,14 @@ internal sealed class AttributeRecord {
         string report = BuildReport(true);
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
         // Non-short-circuit &: both sides are plain bools, so the result equals &&.
         if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790365153) + report);
         return saved;
     }
     public int Insert(bool log) {
         string report = BuildReport(false);
-        int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
+        int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
         // Logged only when at least one row changed and logging was requested.
         if (affected > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790362180) + report);
         return affected;
@@ -66,24 +66,24 @@ internal sealed class AttributeRecord {
     }
     public static string GetTitle(long id) {
         // Returns the text form of the stored value; a null result would throw here.
-        return ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static int GetMaxId() {
-        return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMinId() {
-        return (int)ExtControls.DBIO.MinOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int NextId() {
-        return (int)ExtControls.DBIO.NextOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAll() {
         return CountWhere(string.Empty);
     }
     public static int CountWhere(string condition) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), condition, true);
     }
 }

@@ -19,7 +19,7 @@ public sealed class EntryEditorForm : PersistentForm
     public EntryEditorForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.defaultLoginUser);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.defaultLoginUser);
 	}
 
     private void ReadSettings()
@@ -101,7 +101,7 @@ public sealed class EntryEditorForm : PersistentForm
         if (!ValueBox.IsDataEntered())
             return;
         // Notice same data exists in the table.
-        if (!DBIO.ExecuteDuplicateSearch(ValueBox, "_取りまとめ", "SM_name", mmUpdID,
+        if (!DBIO.ValidateTextInputWithPrompt(ValueBox, "_取りまとめ", "SM_name", mmUpdID,
             "同じ名称の取りまとめが存在します。\r\nそれでもよろしいですか？", string.Empty, false, ValidationMode.Confirm))
             return;
 
@@ -114,7 +114,7 @@ public sealed class EntryEditorForm : PersistentForm
                 newId = 1;
             sm.recordId = newId;
             sm.Insert();
-            long[] col = DBIO.GetSequentialIDs(ref DBIO.cnnInet, "DMap_Sheet", "MS_TSheetID", true);
+            long[] col = DBIO.ReadLongValues(ref DBIO.MainConnection, "DMap_Sheet", "MS_TSheetID", true);
             Category2 mode = Category2.Strict;
             foreach (long i in col)
             {

@@ -40,7 +40,7 @@ internal sealed class RecordEntry5
     public RecordEntry5 Load(long id)
     {
         this.Id = (int)id;
-        PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399220), true);
+        PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399220), true);
         IsEnabled = ValueConverter.ToBool(values.Get(StringTable.GetString(-1790395357)));
         Name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
         Code = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790397200)));
@@ -57,7 +57,7 @@ internal sealed class RecordEntry5
         values.Set(StringTable.GetString(-1790395357), IsEnabled);
         values.Set(StringTable.GetString(-1790407846), Amount);
         values.Set(StringTable.GetString(-1790399734), Name);
-        values.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.IsFeatureEnabled(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? (Setting.LoadName(Amount) + StringTable.GetString(-1790345455) + Name) : Name);
+        values.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? (Setting.LoadName(Amount) + StringTable.GetString(-1790345455) + Name) : Name);
         values.Set(StringTable.GetString(-1790397200), Code);
 
         return values;
@@ -101,7 +101,7 @@ internal sealed class RecordEntry5
     {
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790345445) + Describe(true));
         return saved;
     }
@@ -117,7 +117,7 @@ internal sealed class RecordEntry5
         string description;
         long previousAmount;
         description = BuildDescription(false, out previousAmount);
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
 
         if (updated > 0)
         {
@@ -143,7 +143,7 @@ internal sealed class RecordEntry5
     {
         if (IsEnabled) return false;
         IsEnabled = true;
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
         if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375182));
         return updated > 0;
     }
@@ -153,7 +153,7 @@ internal sealed class RecordEntry5
     {
         if (!IsEnabled) return false;
         IsEnabled = false;
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
         if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375223));
         return updated > 0;
     }
@@ -163,49 +163,49 @@ internal sealed class RecordEntry5
     // Признак является ли принтер групповым
     public static bool Exists(long id)
     {
-        return ExtControls.DBIO.GetBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
 
     // Весь путь
     public static string GetCode(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
 
     // Путь
     public static string GetName(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     // Тип принтера
     public static string GetDisplayName(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
     }
 
     // Связанная группа принтера
     public static long GetAmount(long id)
     {
-        return ExtControls.DBIO.GetLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
     }
 
     // Код нового объекта
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Номер нового объекта
     public static int GetMaximum()
     {
-        return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.NewId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов с пустым условием
@@ -230,7 +230,7 @@ internal sealed class RecordEntry5
     // Записывает цель обновления, если задан код принтера, то для принтера, если задан код группы, то для всей группы принтеров, иначе для всех принтеров
     public static void DeleteWhere(ref System.Data.Common.DbConnection connection, long printerId, long groupId)
     {
-        bool featureEnabled = ExtControls.DBIO.IsFeatureEnabled(ref connection, StringTable.GetString(-1790426660));
+        bool featureEnabled = ExtControls.DBIO.GetSettingBool(ref connection, StringTable.GetString(-1790426660));
         string condition = string.Empty;
         string sql;
         if (!featureEnabled)
@@ -242,14 +242,14 @@ internal sealed class RecordEntry5
             string sqlFirst = StringTable.GetString(-1790346773);
             string sqlSecond = StringTable.GetString(-1790346910);
             string sqlThird = StringTable.GetString(-1790347034);
-            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ServerKind, sqlFirst, sqlSecond, sqlThird);
+            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sqlFirst, sqlSecond, sqlThird);
         }
 
         if (printerId != 0L) condition = StringTable.GetString(-1790347153) + printerId.ToString();
         if (groupId != 0L) condition = StringUtils.JoinWithSeparator(condition, StringTable.GetString(-1790347193) + groupId.ToString(), StringTable.GetString(-1790397364));
         if (condition != string.Empty) sql = TemplateText.SetNamedParameter(sql, condition, string.Empty);
 
-        ExtControls.DBIO.ExecuteNonQuery(ref connection, sql, true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
 
         if (printerId != 0L) DataSyncHelper.SyncRecords(ref connection, Invoice.FindNoteIds(printerId));
         else if (groupId != 0L) DataSyncHelper.SyncRecords(ref connection, Invoice.FindPaymentIds(groupId));

@@ -235,8 +235,8 @@ public sealed class ReportBuilder
                 // Actions 1 and 3 both run a non-query.
                 case 1:
                     // execute non query
-                    DbCommand cmd1 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
-                    try { cmd1.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
+                    DbCommand cmd1 = DBIO.CreateCommand(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    try { cmd1.ExecuteNonQuery(); } catch (Exception error1) { DBIO.HandleError(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 2:
                     // load DataTable
@@ -244,7 +244,7 @@ public sealed class ReportBuilder
                     {
                         // Only the first result table is used; Copy detaches it from its source
                         // set so it can be added to CrDS.
-                        DataTable table = DBIO.GetDBAsDS(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), true).Tables[0].Copy();
+                        DataTable table = DBIO.FillDataSet(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), true).Tables[0].Copy();
                         // The report binds the data by this name.
                         table.TableName = lst.reportTableName;
                         CrDS.Tables.Add(table);
@@ -252,17 +252,17 @@ public sealed class ReportBuilder
                     catch (Exception Error)
                     {
                         MessageService.ShowErrorWithCaption("Fehler beim Laden der Tabelle: \n" + lst.reportTableName + "\n" + Error.Message, "Tabellen laden");
-                        DBIO.ErrorMessage(Error, false, "Das Laden einer Tabelle ist fehlgeschlagen:");
+                        DBIO.HandleError(Error, false, "Das Laden einer Tabelle ist fehlgeschlagen:");
                     }
                     break;
                 case 3:
                     // execute non query
-                    DbCommand cmd3 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
-                    try { cmd3.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
+                    DbCommand cmd3 = DBIO.CreateCommand(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    try { cmd3.ExecuteNonQuery(); } catch (Exception error1) { DBIO.HandleError(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 4:
                     //Datumsvariable
-                    object value4 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value4 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
                     try
                     {
                         // A null or unconvertible result falls back to 2000-01-01; .Date drops the
@@ -280,7 +280,7 @@ public sealed class ReportBuilder
                     break;
                 case 5:
                     //DatumZeitVariable
-                    object value5 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value5 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToDateTimeOrDefault(value5, new DateTime(2000, 1, 1));
@@ -293,7 +293,7 @@ public sealed class ReportBuilder
                     break;
                 case 6:
                     //LongVariable
-                    object value6 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Int64, true);
+                    object value6 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Int64, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToInt64(value6, 0L);
@@ -306,7 +306,7 @@ public sealed class ReportBuilder
                     break;
                 case 7:
                     //StringVariable
-                    object value7 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Text, true);
+                    object value7 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Text, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToStringOrEmpty(value7);
@@ -319,7 +319,7 @@ public sealed class ReportBuilder
                     break;
                 case 8:
                     //BoolVariable
-                    object value8 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Boolean, true);
+                    object value8 = DBIO.GetScalarValue(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Boolean, true);
                     try
                     {
                         CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToBool(value8);
@@ -544,10 +544,10 @@ public sealed class ReportBuilder
     /// </summary>
     public void PrepareReplacements()
     {
-        // On MySQL the filter values are translated to its syntax before use.
-        if (DBIO.ReadRDBMS(ref Connection) == DatabaseKind.MySql)
+        // On PostgreSQL the filter values are translated to its syntax before use.
+        if (DBIO.GetProviderKind(ref Connection) == DatabaseKind.PostgreSql)
             for (int i = 0; i < Aktion.Length; i++)
-                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).sqlValue;
+                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.PostgreSql).Output;
 
         // The panel and the date range turn user choices into Aktion entries.
         filter.FillOutputFields(ref Aktion, CrtReportSettings.iSelectAll, CrtReportSettings.selTag);

@@ -10,4 +10,12 @@ public static class StringTable
 	{
 		return id.ToString(CultureInfo.InvariantCulture);
 	}
+
+	/// <summary>
+	/// The name the structure-file classes (030_SnmpHarvester/src/SnmpHarvester, built here) use.
+	/// </summary>
+	public static string Get(int id)
+	{
+		return id.ToString(CultureInfo.InvariantCulture);
+	}
 }

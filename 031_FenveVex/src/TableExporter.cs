@@ -23,7 +23,7 @@ public sealed class TableExporter {
     }
 
     private bool init_tables (OleDbConnection in_connection) {
-      tables = PSDBTable.uwa (in_connection);
+      tables = DBIO.LoadTableSchema (in_connection);
       return true;
     }
 
@@ -75,7 +75,7 @@ public sealed class TableExporter {
       try {
         reader = command .ExecuteReader ();
       } catch (Exception ex) {
-        DBIO.uug (ex, true, StringTable.GetString (-1790050232));
+        DBIO.HandleError (ex, true, StringTable.GetString (-1790050232));
         return "";
       }
       bool read = true;
@@ -105,7 +105,7 @@ public sealed class TableExporter {
       }
       out_path = o_path;
       database_path = o_cnn_route;
-      if (! DBIO.uqc (ref out_connection, database_path, DatabaseKind.Access,
+      if (! DBIO.OpenDatabase (ref out_connection, database_path, DatabaseKind.Access,
         "", "", false, false, true)) {
         MessageService.ShowError (StringTable.GetString (-1790049328));
         output_ready = false;
@@ -144,13 +144,13 @@ public sealed class TableExporter {
       }
       foreach (PSDBTable table in tables) {
         PropertyBag columns = new PropertyBag ();
-        foreach (HostOptions column in table .uvq)
+        foreach (HostOptions column in table .lstColumns)
         columns .Set (column .Label, (object) column .Protocol);
         try {
-          sw .Write (do_inserts (table .uvp, in_connection, columns));
+          sw .Write (do_inserts (table .TableName, in_connection, columns));
         } 
         catch (Exception ex) {
-          MessageService.ShowError (StringTable.GetString (-1790049667) + table .uvp
+          MessageService.ShowError (StringTable.GetString (-1790049667) + table .TableName
             + StringTable.GetString (-1790403494) + ex .Message);
           success = false;
           break;
@@ -185,8 +185,8 @@ public sealed class TableExporter {
         MessageService.ShowError (StringTable.GetString (-1790046953));
         return false;
       }
-      DBIO.uqg (ref out_connection);
-      DBIO.ups (DatabaseKind.Access);
+      DBIO.CloseConnection (ref out_connection);
+      DBIO.SetProviderKind (DatabaseKind.Access);
       System.GC .Collect ();
       return true;
     }

@@ -1,5 +1,6 @@
 using System.Data.Common;
 using System.Reflection;
+using ExtControls;
 
 namespace SnmpHarvester {
     /// <summary>
@@ -68,6 +69,10 @@ namespace SnmpHarvester {
         public ModelTypesXML[] model_types;
         [System.Xml.Serialization.XmlElement(ElementName = "MonitoringSensors")]
         public MonitoringSensorsXML[] monitoring_sensors;
+        [System.Xml.Serialization.XmlElement(ElementName = "MonitoringProfiles")]
+        public MonitoringProfilesXML[] monitoring_profiles;
+        [System.Xml.Serialization.XmlElement(ElementName = "MonitoringProfileSensors")]
+        public MonitoringProfileSensorsXML[] monitoring_profile_sensors;
         [System.Xml.Serialization.XmlElement(ElementName = "PrintTypes")]
         public PrintTypesXML[] print_types;
         [System.Xml.Serialization.XmlElement(ElementName = "Slots")]
@@ -109,7 +114,7 @@ namespace SnmpHarvester {
                 // An item is appended only when a row was actually read. For example, 3 rows give
                 // 3 appends, and the fourth call returns false.
                 y = FillItemWithDates(reader, x);
-                if (y) ArrayHelper.Append(ref table, x, false);
+                if (y) ArrayUtils.Append(ref table, x, false);
             }
             while (y);
         }
@@ -126,7 +131,7 @@ namespace SnmpHarvester {
             do {
                 x = new T();
                 y = FillItem(reader, x);
-                if (y) ArrayHelper.Append(ref table, x, false);
+                if (y) ArrayUtils.Append(ref table, x, false);
             }
             while (y);
         }

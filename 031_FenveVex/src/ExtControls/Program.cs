@@ -213,7 +213,12 @@ namespace ExtControls
             HandleError(ex, feedback, StringTable.GetString(-1790020064));
             return new StatusReport() { IsSuccess = false, Severity = ConnectStatus.Failed, Text = ex.Message };
         }
-        DiagnosticLog.WriteLine(StringTable.GetString(-1790019991) + con.DataSource, false);
+        AppLogger.WriteLog(StringTable.GetString(-1790019991) + con.DataSource, false);
+        if (store)
+        {
+            MainConnection = con;
+            ProviderKind = locator.Kind;
+        }
         return new StatusReport() { IsSuccess = true, Severity = ConnectStatus.Connected, Text = string.Empty };
     }
 
@@ -221,7 +226,7 @@ namespace ExtControls
     {
         if (con == null)
             return;
-        DiagnosticLog.WriteLine(StringTable.GetString(-1790020026) + con.DataSource, false);
+        AppLogger.WriteLog(StringTable.GetString(-1790020026) + con.DataSource, false);
         con.Close();
     }
 
@@ -440,7 +445,7 @@ namespace ExtControls
             problems += StringTable.GetString(-1790021453);
         if (tableName == StringTable.GetString(-1790407873) && ValueConverter.ToInt64(value, 0L) == -1L)
             problems += StringTable.GetString(-1790021420);
-        TextOptions[] references = Hooks.GetReferences(tableName);
+        TextOptions[] references = Hooks.GetTextOptions(tableName);
         if (references != null)
         {
             foreach (TextOptions reference in references)
@@ -1542,7 +1547,7 @@ namespace ExtControls
         MessageService.ShowError(extraInfo + StringTable.GetString(-1790398904) + e.Message);
       if (e is OleDbException)
       {
-         DiagnosticLog.WriteToLogFiles(e, (uint)(e as System.Data.Common.DbException).ErrorCode);
+         AppLogger.LogExceptionWithCode(e, (uint)(e as System.Data.Common.DbException).ErrorCode);
       }
     }
 

@@ -59,7 +59,7 @@ namespace FenveVex
 			if (!flag)
 			{
 				// A duplicate name stops the save here, before any lookup or write.
-				bool flag2 = !DBIO.CheckUnique(this.NameBox, this.tableName, StringTable.GetString(-1790399734), this.ItemId, StringTable.GetString(-1790152053), string.Empty, false, ValidationMode.Warning);
+				bool flag2 = !DBIO.ValidateTextInputWithPrompt(this.NameBox, this.tableName, StringTable.GetString(-1790399734), this.ItemId, StringTable.GetString(-1790152053), string.Empty, false, ValidationMode.Warning);
 				if (!flag2)
 				{
 					bool flag3 = this.ItemId == 0L;
@@ -67,7 +67,7 @@ namespace FenveVex
 					{
 						// Even for a new entry, the table is searched for a row with this exact
 						// name, and if one exists that row is loaded and written instead.
-						this.ItemId = DBIO.GetIdWhere(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790409410) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964), string.Empty);
+						this.ItemId = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), StringTable.GetString(-1790409410) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964), string.Empty);
 						bool flag4 = this.ItemId != 0L;
 						if (flag4)
 						{
@@ -117,7 +117,7 @@ namespace FenveVex
 			}
 			// The name is escaped before it goes into the filter text; a count above zero only
 			// shows a warning and does not block typing.
-			bool flag2 = DBIO.CountWhere(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964) + ((text != string.Empty) ? (StringTable.GetString(-1790397364) + text) : string.Empty), true) > 0L;
+			bool flag2 = DBIO.CountRecords(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964) + ((text != string.Empty) ? (StringTable.GetString(-1790397364) + text) : string.Empty), true) > 0L;
 			if (flag2)
 			{
 				this.NameBox.ShowDuplicateWarning();
@@ -245,7 +245,7 @@ namespace FenveVex
 			this.DeleteButton.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.DeleteButton.Click += delegate(object sender, EventArgs e)
 			{
-				DBIO.DeleteById(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
+				DBIO.RecordExists(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
 				this.ResultText = this.NameBox.Text;
 				this.DialogResult = DialogResult.No;
 				base.Close();
