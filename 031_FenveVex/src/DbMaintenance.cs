@@ -739,26 +739,26 @@ public static class DbMaintenance
 
             foreach (CjItem remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.bte == item.Id)
                 {
                     // String fields are compared with Equals on the service value, so a null
                     // service string throws instead of counting as a change.
-                    if (!remote.Name.Equals(item.Name) || remote.CategoryId != item.CategoryId || remote.GroupId != item.GroupId || remote.Price != item.Price || remote.Cost != item.Cost || !remote.Comment.Equals(item.Comment) || !remote.Size.Equals(item.Size) || !remote.Material.Equals(item.Material) || !remote.Brand.Equals(item.Brand) || !remote.Unit.Equals(item.Unit) || !remote.Sku.Equals(item.Sku) || remote.IsActive != item.IsActive || remote.IsHidden != item.IsHidden || remote.Stock != item.Stock)
+                    if (!remote.bti.Equals(item.Name) || remote.btg != item.CategoryId || remote.bth != item.GroupId || remote.btf != item.Price || remote.btq != item.Cost || !remote.btj.Equals(item.Comment) || !remote.btk.Equals(item.Size) || !remote.btl.Equals(item.Material) || !remote.btm.Equals(item.Brand) || !remote.btr.Equals(item.Unit) || !remote.btp.Equals(item.Sku) || remote.btt != item.IsActive || remote.btu != item.IsHidden || remote.bts != item.Stock)
                     {
-                        item.Name = remote.Name;
-                        item.CategoryId = remote.CategoryId;
-                        item.GroupId = remote.GroupId;
-                        item.Price = remote.Price;
-                        item.Cost = remote.Cost;
-                        item.Comment = remote.Comment;
-                        item.Size = remote.Size;
-                        item.Material = remote.Material;
-                        item.Brand = remote.Brand;
-                        item.Unit = remote.Unit;
-                        item.Sku = remote.Sku;
-                        item.IsActive = remote.IsActive;
-                        item.IsHidden = remote.IsHidden;
-                        item.Stock = remote.Stock;
+                        item.Name = remote.bti;
+                        item.CategoryId = remote.btg;
+                        item.GroupId = remote.bth;
+                        item.Price = remote.btf;
+                        item.Cost = remote.btq;
+                        item.Comment = remote.btj;
+                        item.Size = remote.btk;
+                        item.Material = remote.btl;
+                        item.Brand = remote.btm;
+                        item.Unit = remote.btr;
+                        item.Sku = remote.btp;
+                        item.IsActive = remote.btt;
+                        item.IsHidden = remote.btu;
+                        item.Stock = remote.bts;
 
                         ArrayUtils.Append<RecordEntry3>(ref changes, item, true);
                     }
@@ -773,25 +773,25 @@ public static class DbMaintenance
 
         foreach (CjItem remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.bte) < 0)
             {
                 RecordEntry3 newItem = new RecordEntry3();
 
-                newItem.Id = remote.Id;
-                newItem.Name = remote.Name;
-                newItem.CategoryId = remote.CategoryId;
-                newItem.GroupId = remote.GroupId;
-                newItem.Price = remote.Price;
-                newItem.Cost = remote.Cost;
-                newItem.Comment = remote.Comment;
-                newItem.Size = remote.Size;
-                newItem.Material = remote.Material;
-                newItem.Brand = remote.Brand;
-                newItem.Unit = remote.Unit;
-                newItem.Sku = remote.Sku;
-                newItem.IsActive = remote.IsActive;
-                newItem.IsHidden = remote.IsHidden;
-                newItem.Stock = remote.Stock;
+                newItem.Id = remote.bte;
+                newItem.Name = remote.bti;
+                newItem.CategoryId = remote.btg;
+                newItem.GroupId = remote.bth;
+                newItem.Price = remote.btf;
+                newItem.Cost = remote.btq;
+                newItem.Comment = remote.btj;
+                newItem.Size = remote.btk;
+                newItem.Material = remote.btl;
+                newItem.Brand = remote.btm;
+                newItem.Unit = remote.btr;
+                newItem.Sku = remote.btp;
+                newItem.IsActive = remote.btt;
+                newItem.IsHidden = remote.btu;
+                newItem.Stock = remote.bts;
 
                 ArrayUtils.Append<RecordEntry3>(ref changes, newItem, true);
             }
@@ -868,12 +868,12 @@ public static class DbMaintenance
         {
             action = default(ActItem);
 
-            action.ItemId = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397565)], 0L);
-            action.ActionId = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397545)], 0L);
-            action.Text = ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790396607)]);
-            action.Value = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397458)], 0L);
-            action.Code = ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790397504)]);
-            action.IsEnabled = ValueConverter.ToBool(reader[StringTable.GetString(-1790397488)]);
+            action.tdk = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397565)], 0L);
+            action.tdl = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397545)], 0L);
+            action.tdm = ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790396607)]);
+            action.tdn = ValueConverter.ToInt64(reader[StringTable.GetString(-1790397458)], 0L);
+            action.tdo = ValueConverter.ToStringOrEmpty(reader[StringTable.GetString(-1790397504)]);
+            action.tdp = ValueConverter.ToBool(reader[StringTable.GetString(-1790397488)]);
 
             ArrayUtils.Append<ActItem>(ref localActions, action, true);
         }
@@ -886,7 +886,7 @@ public static class DbMaintenance
         // entries with a negative item or action id are dropped.
         for (int index = remoteActions.Length - 1; index >= 0; index--)
         {
-            if (remoteActions[index].ItemId < 0 || remoteActions[index].ActionId < 0)
+            if (remoteActions[index].tdk < 0 || remoteActions[index].tdl < 0)
             {
                 ArrayUtils.RemoveAt<ActItem>(ref remoteActions, index);
             }
@@ -943,23 +943,23 @@ public static class DbMaintenance
 
             foreach (AbkItem remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.smi == item.Id)
                 {
                     // Besides the item's own fields, a change in its action set, or any difference
                     // between the full local and service link lists, marks the item as changed.
-                    if (!remote.Name.Equals(item.Name) || remote.Status != item.Status || remote.Size != item.Size || !remote.Source.Equals(item.Source) || !remote.Target.Equals(item.Target) || !remote.Notes.Equals(item.Notes) || remote.IsActive != item.IsActive || !remote.Comment.Equals(item.Comment) || ActItemsMatch(item.Id, ref localActions, ref remoteActions) == false || ArrayUtils.SameElements<CompositeKey3>(localLinks, remoteLinks) == false)
+                    if (!remote.smj.Equals(item.Name) || remote.smk != item.Status || remote.sml != item.Size || !remote.smn.Equals(item.Source) || !remote.smo.Equals(item.Target) || !remote.smp.Equals(item.Notes) || remote.smq != item.IsActive || !remote.sms.Equals(item.Comment) || ActItemsMatch(item.Id, ref localActions, ref remoteActions) == false || ArrayUtils.SameElements<CompositeKey3>(localLinks, remoteLinks) == false)
                     {
-                        item.Name = remote.Name;
-                        item.Status = remote.Status;
-                        item.Size = remote.Size;
-                        item.Source = remote.Source;
-                        item.Target = remote.Target;
-                        item.Notes = remote.Notes;
-                        item.IsActive = remote.IsActive;
+                        item.Name = remote.smj;
+                        item.Status = remote.smk;
+                        item.Size = remote.sml;
+                        item.Source = remote.smn;
+                        item.Target = remote.smo;
+                        item.Notes = remote.smp;
+                        item.IsActive = remote.smq;
                         // ParentId is taken from the service but is not part of the comparison, so
                         // a difference only in ParentId is not reported.
-                        item.ParentId = remote.ParentId;
-                        item.Comment = remote.Comment;
+                        item.ParentId = remote.smr;
+                        item.Comment = remote.sms;
 
                         ArrayUtils.Append<RecordEntry6>(ref changes, item, true);
                     }
@@ -973,20 +973,20 @@ public static class DbMaintenance
 
         foreach (AbkItem remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.smi) < 0)
             {
                 RecordEntry6 newItem = new RecordEntry6();
 
-                newItem.Id = remote.Id;
-                newItem.Name = remote.Name;
-                newItem.Status = remote.Status;
-                newItem.Size = remote.Size;
-                newItem.Source = remote.Source;
-                newItem.Target = remote.Target;
-                newItem.Notes = remote.Notes;
-                newItem.IsActive = remote.IsActive;
-                newItem.ParentId = remote.ParentId;
-                newItem.Comment = remote.Comment;
+                newItem.Id = remote.smi;
+                newItem.Name = remote.smj;
+                newItem.Status = remote.smk;
+                newItem.Size = remote.sml;
+                newItem.Source = remote.smn;
+                newItem.Target = remote.smo;
+                newItem.Notes = remote.smp;
+                newItem.IsActive = remote.smq;
+                newItem.ParentId = remote.smr;
+                newItem.Comment = remote.sms;
 
                 ArrayUtils.Append<RecordEntry6>(ref changes, newItem, true);
             }
@@ -1014,15 +1014,15 @@ public static class DbMaintenance
 
         for (int localIndex = 0; localIndex <= localActions.Length - 1; localIndex++)
         {
-            if (localActions[localIndex].ItemId == itemId)
+            if (localActions[localIndex].tdk == itemId)
             {
                 bool found = false;
 
                 for (int remoteIndex = 0; remoteIndex <= remoteActions.Length - 1; remoteIndex++)
                 {
-                    if (remoteActions[remoteIndex].ItemId == itemId && remoteActions[remoteIndex].ActionId == localActions[localIndex].ActionId)
+                    if (remoteActions[remoteIndex].tdk == itemId && remoteActions[remoteIndex].tdl == localActions[localIndex].tdl)
                     {
-                        if (remoteActions[remoteIndex].IsEnabled != localActions[localIndex].IsEnabled || remoteActions[remoteIndex].Value != localActions[localIndex].Value || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].Code, localActions[localIndex].Code) == false || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].Text, localActions[localIndex].Text) == false || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].Note, localActions[localIndex].Note) == false)
+                        if (remoteActions[remoteIndex].tdp != localActions[localIndex].tdp || remoteActions[remoteIndex].tdn != localActions[localIndex].tdn || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].tdo, localActions[localIndex].tdo) == false || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].tdm, localActions[localIndex].tdm) == false || StringUtils.EqualsNullSafe(remoteActions[remoteIndex].tdq, localActions[localIndex].tdq) == false)
                         {
                             return false;
                         }
@@ -1030,7 +1030,7 @@ public static class DbMaintenance
                         found = true;
                         // Matched action ids are recorded so the second pass can find service
                         // actions that have no local counterpart.
-                        ArrayUtils.Append<long>(ref matchedIds, remoteActions[remoteIndex].ActionId, false);
+                        ArrayUtils.Append<long>(ref matchedIds, remoteActions[remoteIndex].tdl, false);
 
                         break;
                     }
@@ -1045,9 +1045,9 @@ public static class DbMaintenance
 
         for (int remoteIndex = 0; remoteIndex <= remoteActions.Length - 1; remoteIndex++)
         {
-            if (remoteActions[remoteIndex].ItemId == itemId)
+            if (remoteActions[remoteIndex].tdk == itemId)
             {
-                if (Array.IndexOf<long>(matchedIds, remoteActions[remoteIndex].ActionId) == -1)
+                if (Array.IndexOf<long>(matchedIds, remoteActions[remoteIndex].tdl) == -1)
                 {
                     return false;
                 }
@@ -1269,15 +1269,15 @@ public static class DbMaintenance
 
             foreach (DatedEntry remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.qxx == item.Id)
                 {
-                    if (!remote.Name.Equals(item.Name) || !remote.Description.Equals(item.Description) || DateUtils.CompareNullableDates(new DateTime?(remote.Created), item.Created) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.Modified), item.Modified) != 0)
+                    if (!remote.qxy.Equals(item.Name) || !remote.qxz.Equals(item.Description) || DateUtils.CompareNullableDates(new DateTime?(remote.qyb), item.Created) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.qyc), item.Modified) != 0)
                     {
-                        item.Name = remote.Name;
-                        item.Description = remote.Description;
-                        item.Position = remote.Position;
-                        item.Created = remote.Created;
-                        item.Modified = remote.Modified;
+                        item.Name = remote.qxy;
+                        item.Description = remote.qxz;
+                        item.Position = remote.qya;
+                        item.Created = remote.qyb;
+                        item.Modified = remote.qyc;
 
                         ArrayUtils.Append<Article>(ref changes, item, true);
                     }
@@ -1291,16 +1291,16 @@ public static class DbMaintenance
 
         foreach (DatedEntry remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.qxx) < 0)
             {
                 ArrayUtils.Append<Article>(ref changes, new Article()
                 {
-                    Id = remote.Id,
-                    Name = remote.Name,
-                    Description = remote.Description,
-                    Position = remote.Position,
-                    Created = remote.Created,
-                    Modified = remote.Modified
+                    Id = remote.qxx,
+                    Name = remote.qxy,
+                    Description = remote.qxz,
+                    Position = remote.qya,
+                    Created = remote.qyb,
+                    Modified = remote.qyc
                 }, true);
             }
         }
@@ -1332,13 +1332,13 @@ public static class DbMaintenance
             {
                 // Unlike the lists above, every service entry with this id is compared, so a
                 // repeated service id can add the same row more than once.
-                if (remote.Id == item.Id)
+                if (remote.ucb == item.Id)
                 {
-                    if (!remote.Name.Equals(item.Name) || DateUtils.CompareNullableDates(new DateTime?(remote.ValidFrom), item.ValidFrom) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.ValidTo), item.ValidTo) != 0)
+                    if (!remote.ucc.Equals(item.Name) || DateUtils.CompareNullableDates(new DateTime?(remote.ucd), item.ValidFrom) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.uce), item.ValidTo) != 0)
                     {
-                        item.Name = remote.Name;
-                        item.ValidFrom = remote.ValidFrom;
-                        item.ValidTo = remote.ValidTo;
+                        item.Name = remote.ucc;
+                        item.ValidFrom = remote.ucd;
+                        item.ValidTo = remote.uce;
 
                         ArrayUtils.Append<EntityRecord>(ref changes, item, true);
                     }
@@ -1350,14 +1350,14 @@ public static class DbMaintenance
 
         foreach (DiscountRow remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.ucb) < 0)
             {
                 ArrayUtils.Append<EntityRecord>(ref changes, new EntityRecord()
                 {
-                    Id = remote.Id,
-                    Name = remote.Name,
-                    ValidFrom = remote.ValidFrom,
-                    ValidTo = remote.ValidTo
+                    Id = remote.ucb,
+                    Name = remote.ucc,
+                    ValidFrom = remote.ucd,
+                    ValidTo = remote.uce
                 }, true);
             }
         }
@@ -1533,13 +1533,13 @@ public static class DbMaintenance
 
             foreach (AccountRow remote in remoteItems)
             {
-                if (remote.Id == item.recordId)
+                if (remote.tmw == item.recordId)
                 {
-                    if (!remote.Name.Equals(item.name) || DateUtils.CompareNullableDates(new DateTime?(remote.StartDate), item.startDate) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.EndDate), item.endDate) != 0)
+                    if (!remote.tmx.Equals(item.name) || DateUtils.CompareNullableDates(new DateTime?(remote.tmy), item.startDate) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.tmz), item.endDate) != 0)
                     {
-                        item.name = remote.Name;
-                        item.startDate = remote.StartDate;
-                        item.endDate = remote.EndDate;
+                        item.name = remote.tmx;
+                        item.startDate = remote.tmy;
+                        item.endDate = remote.tmz;
 
                         ArrayUtils.Append<RecordModel>(ref changes, item, true);
                     }
@@ -1551,14 +1551,14 @@ public static class DbMaintenance
 
         foreach (AccountRow remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.tmw) < 0)
             {
                 ArrayUtils.Append<RecordModel>(ref changes, new RecordModel()
                 {
-                    recordId = remote.Id,
-                    name = remote.Name,
-                    startDate = remote.StartDate,
-                    endDate = remote.EndDate
+                    recordId = remote.tmw,
+                    name = remote.tmx,
+                    startDate = remote.tmy,
+                    endDate = remote.tmz
                 }, true);
             }
         }
@@ -1771,21 +1771,21 @@ public static class DbMaintenance
 
             foreach (FullItem remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.dgl == item.Id)
                 {
                     // Revision and the two dates are copied from the service but not compared, so
                     // a change only there is not reported.
-                    if (!remote.Title.Equals(item.Title) || remote.Amount != item.Amount || remote.Duration != item.Duration || !remote.Description.Equals(item.Description) || remote.Quantity != item.Quantity || !remote.Notes.Equals(item.Notes))
+                    if (!remote.dgn.Equals(item.Title) || remote.dgp != item.Amount || remote.dgs != item.Duration || !remote.dgo.Equals(item.Description) || remote.dgq != item.Quantity || !remote.dgr.Equals(item.Notes))
                     {
-                        item.Revision = remote.Revision;
-                        item.Title = remote.Title;
-                        item.Amount = remote.Amount;
-                        item.Duration = remote.Duration;
-                        item.Description = remote.Description;
-                        item.Quantity = remote.Quantity;
-                        item.Notes = remote.Notes;
-                        item.StartDate = remote.StartDate;
-                        item.EndDate = remote.EndDate;
+                        item.Revision = remote.dgm;
+                        item.Title = remote.dgn;
+                        item.Amount = remote.dgp;
+                        item.Duration = remote.dgs;
+                        item.Description = remote.dgo;
+                        item.Quantity = remote.dgq;
+                        item.Notes = remote.dgr;
+                        item.StartDate = remote.dgt;
+                        item.EndDate = remote.dgu;
 
                         ArrayUtils.Append<DbRecord2>(ref changes, item, true);
                     }
@@ -1797,20 +1797,20 @@ public static class DbMaintenance
 
         foreach (FullItem remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.dgl) < 0)
             {
                 ArrayUtils.Append<DbRecord2>(ref changes, new DbRecord2()
                 {
-                    Id = remote.Id,
-                    Revision = remote.Revision,
-                    Title = remote.Title,
-                    Amount = remote.Amount,
-                    Duration = remote.Duration,
-                    Description = remote.Description,
-                    Quantity = remote.Quantity,
-                    Notes = remote.Notes,
-                    StartDate = remote.StartDate,
-                    EndDate = remote.EndDate
+                    Id = remote.dgl,
+                    Revision = remote.dgm,
+                    Title = remote.dgn,
+                    Amount = remote.dgp,
+                    Duration = remote.dgs,
+                    Description = remote.dgo,
+                    Quantity = remote.dgq,
+                    Notes = remote.dgr,
+                    StartDate = remote.dgt,
+                    EndDate = remote.dgu
                 }, true);
             }
         }
@@ -1839,13 +1839,13 @@ public static class DbMaintenance
 
             foreach (ClassRow remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.iix == item.Id)
                 {
-                    if (!remote.Name.Equals(item.Label) || DateUtils.CompareNullableDates(new DateTime?(remote.CreatedAt), item.CreatedAt) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.UpdatedAt), item.UpdatedAt) != 0)
+                    if (!remote.iiy.Equals(item.Label) || DateUtils.CompareNullableDates(new DateTime?(remote.iiz), item.CreatedAt) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.ija), item.UpdatedAt) != 0)
                     {
-                        item.Label = remote.Name;
-                        item.CreatedAt = remote.CreatedAt;
-                        item.UpdatedAt = remote.UpdatedAt;
+                        item.Label = remote.iiy;
+                        item.CreatedAt = remote.iiz;
+                        item.UpdatedAt = remote.ija;
 
                         ArrayUtils.Append<EntityRecord2>(ref changes, item, true);
                     }
@@ -1857,14 +1857,14 @@ public static class DbMaintenance
 
         foreach (ClassRow remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.iix) < 0)
             {
                 ArrayUtils.Append<EntityRecord2>(ref changes, new EntityRecord2()
                 {
-                    Id = remote.Id,
-                    Label = remote.Name,
-                    CreatedAt = remote.CreatedAt,
-                    UpdatedAt = remote.UpdatedAt
+                    Id = remote.iix,
+                    Label = remote.iiy,
+                    CreatedAt = remote.iiz,
+                    UpdatedAt = remote.ija
                 }, true);
             }
         }
@@ -1899,20 +1899,20 @@ public static class DbMaintenance
 
             foreach (DocumentRow remote in remoteItems)
             {
-                if (remote.Id == item.Id)
+                if (remote.hev == item.Id)
                 {
                     // SortOrder and Ranges are copied but not compared.
-                    if (!remote.Name.Equals(item.Name) || !remote.Code.Equals(item.Code) || !remote.Title.Equals(item.Title) || remote.IsDefault != item.IsDefault || remote.IsEnabled != item.IsEnabled || DateUtils.CompareNullableDates(new DateTime?(remote.ValidFrom), item.ValidFrom) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.ValidTo), item.ValidTo) != 0)
+                    if (!remote.hex.Equals(item.Name) || !remote.hey.Equals(item.Code) || !remote.hez.Equals(item.Title) || remote.hfa != item.IsDefault || remote.hfb != item.IsEnabled || DateUtils.CompareNullableDates(new DateTime?(remote.hfd), item.ValidFrom) != 0 || DateUtils.CompareNullableDates(new DateTime?(remote.hfe), item.ValidTo) != 0)
                     {
-                        item.SortOrder = remote.SortOrder;
-                        item.Name = remote.Name;
-                        item.Code = remote.Code;
-                        item.Title = remote.Title;
-                        item.IsDefault = remote.IsDefault;
-                        item.IsEnabled = remote.IsEnabled;
-                        item.Ranges = remote.Ranges;
-                        item.ValidFrom = remote.ValidFrom;
-                        item.ValidTo = remote.ValidTo;
+                        item.SortOrder = remote.hew;
+                        item.Name = remote.hex;
+                        item.Code = remote.hey;
+                        item.Title = remote.hez;
+                        item.IsDefault = remote.hfa;
+                        item.IsEnabled = remote.hfb;
+                        item.Ranges = remote.hfc;
+                        item.ValidFrom = remote.hfd;
+                        item.ValidTo = remote.hfe;
 
                         ArrayUtils.Append<ReportRecord>(ref changes, item, true);
                     }
@@ -1924,20 +1924,20 @@ public static class DbMaintenance
 
         foreach (DocumentRow remote in remoteItems)
         {
-            if (Array.IndexOf<long>(localIds, remote.Id) < 0)
+            if (Array.IndexOf<long>(localIds, remote.hev) < 0)
             {
                 ArrayUtils.Append<ReportRecord>(ref changes, new ReportRecord()
                 {
-                    Id = remote.Id,
-                    SortOrder = remote.SortOrder,
-                    Name = remote.Name,
-                    Code = remote.Code,
-                    Title = remote.Title,
-                    IsDefault = remote.IsDefault,
-                    IsEnabled = remote.IsEnabled,
-                    Ranges = remote.Ranges,
-                    ValidFrom = remote.ValidFrom,
-                    ValidTo = remote.ValidTo
+                    Id = remote.hev,
+                    SortOrder = remote.hew,
+                    Name = remote.hex,
+                    Code = remote.hey,
+                    Title = remote.hez,
+                    IsDefault = remote.hfa,
+                    IsEnabled = remote.hfb,
+                    Ranges = remote.hfc,
+                    ValidFrom = remote.hfd,
+                    ValidTo = remote.hfe
                 }, true);
             }
         }
@@ -2092,25 +2092,25 @@ public static class DbMaintenance
         {
             StoredRecord4 record = new StoredRecord4();
 
-            record.Id = remote.Id;
-            record.RecordNumber = remote.RecordNumber;
-            record.Revision = remote.Revision;
-            record.Summary = remote.Summary;
-            record.Title = remote.Title;
-            record.Notes = remote.Notes;
-            record.Category = remote.Category;
-            record.Reference = remote.Reference;
-            record.Size = remote.Size;
-            record.Quantity = remote.Quantity;
-            record.Duration = remote.Duration;
-            record.IsActive = remote.IsActive;
-            record.Owner = remote.Owner;
-            record.Amount = remote.Amount;
-            record.Description = remote.Description;
-            record.Location = remote.Location;
-            record.Remarks = remote.Remarks;
-            record.StartedAt = remote.StartedAt;
-            record.CreatedAt = remote.CreatedAt;
+            record.Id = remote.ppm;
+            record.RecordNumber = remote.ppn;
+            record.Revision = remote.pps;
+            record.Summary = remote.ppt;
+            record.Title = remote.ppr;
+            record.Notes = remote.ppy;
+            record.Category = remote.ppv;
+            record.Reference = remote.ppz;
+            record.Size = remote.ppq;
+            record.Quantity = remote.ppp;
+            record.Duration = remote.ppo;
+            record.IsActive = remote.ppw;
+            record.Owner = remote.ppx;
+            record.Amount = remote.pqa;
+            record.Description = remote.pqb;
+            record.Location = remote.pqc;
+            record.Remarks = remote.pqd;
+            record.StartedAt = remote.pqe;
+            record.CreatedAt = remote.pqf;
 
             ArrayUtils.Append<StoredRecord4>(ref records, record, true);
         }
@@ -2161,9 +2161,9 @@ public static class DbMaintenance
         {
             RelationRecord record = new RelationRecord();
 
-            record.ItemId = remote.ItemId;
-            record.OwnerId = remote.OwnerId;
-            record.SortOrder = remote.SortOrder;
+            record.ItemId = remote.hmu;
+            record.OwnerId = remote.hmv;
+            record.SortOrder = remote.hmw;
 
             ArrayUtils.Append<RelationRecord>(ref records, record, true);
         }

@@ -551,17 +551,17 @@ public sealed class DbMetadataStore : ItemCatalog
         {
             if (reportId != 0 && query.ReportID != reportId) continue;
             AbkItem item = new AbkItem();
-            item.Id = query.ID;
-            item.Name = query.Name;
-            item.TypeId = query.TypeID;
-            item.ReportId = query.ReportID;
-            item.JetQuery = query.JetQuery;
-            item.SqlQuery = query.SQLQuery;
-            item.PgQuery = query.PGQuery;
-            item.Query = TemplateText.SelectByFormat(DBIO.ProviderKind, query.JetQuery, query.SQLQuery, query.PGQuery);
-            item.IsScript = query.IsScript;
-            item.Priority = query.Priority;
-            item.Description = query.Description;
+            item.smi = query.ID;
+            item.smj = query.Name;
+            item.smk = query.TypeID;
+            item.sml = query.ReportID;
+            item.smm = query.JetQuery;
+            item.smn = query.SQLQuery;
+            item.smo = query.PGQuery;
+            item.smp = TemplateText.SelectByFormat(DBIO.ProviderKind, query.JetQuery, query.SQLQuery, query.PGQuery);
+            item.smq = query.IsScript;
+            item.smr = query.Priority;
+            item.sms = query.Description;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -575,12 +575,12 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (ReportLinksXML link in dbFile.report_links)
         {
             ActItem item = new ActItem();
-            item.ReportQueryId = link.ReportQueryID;
-            item.ReportFilterItemId = link.ReportFilterItemID;
-            item.Fields = link.Fields;
-            item.PlacementId = link.PlacementID;
-            item.Insertion = link.Insertion;
-            item.Enabled = link.Enabled;
+            item.tdk = link.ReportQueryID;
+            item.tdl = link.ReportFilterItemID;
+            item.tdm = link.Fields;
+            item.tdn = link.PlacementID;
+            item.tdo = link.Insertion;
+            item.tdp = link.Enabled;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -600,25 +600,25 @@ public sealed class DbMetadataStore : ItemCatalog
         {
             ArrayUtils.Append(ref result, new CjItem()
             {
-                Id = item.ID,
-                ReportId = item.ReportID,
-                Name = item.Name,
-                TypeId = item.TypeID,
-                CompareTypeId = item.CompareTypeID,
-                JetQuery = item.JetQuery,
-                SqlQuery = item.SQLQuery,
-                PgQuery = item.PGQuery,
-                Query = TemplateText.SelectByFormat(DBIO.ProviderKind, item.JetQuery, item.SQLQuery, item.PGQuery),
-                DefaultValue = item.DefaultValue,
-                IdName = item.IDName == "" ? "ID" : item.IDName,
-                Priority = item.Priority,
-                BranchesFields = item.BranchesFields,
-                Width = item.Width,
-                UseNullValue = item.UseNullValue,
-                UseOrDelimiter = item.UseOrDelimiter
+                bte = item.ID,
+                btf = item.ReportID,
+                bti = item.Name,
+                btg = item.TypeID,
+                bth = item.CompareTypeID,
+                btk = item.JetQuery,
+                btl = item.SQLQuery,
+                btm = item.PGQuery,
+                btn = TemplateText.SelectByFormat(DBIO.ProviderKind, item.JetQuery, item.SQLQuery, item.PGQuery),
+                btr = item.DefaultValue,
+                btp = item.IDName == "" ? "ID" : item.IDName,
+                btq = item.Priority,
+                btj = item.BranchesFields,
+                bts = item.Width,
+                btt = item.UseNullValue,
+                btu = item.UseOrDelimiter
             }, true);
-            if (result[result.Length - 1].TypeId == 2 && result[result.Length - 1].DefaultValue == "")
-                result[result.Length - 1].DefaultValue = "0";
+            if (result[result.Length - 1].btg == 2 && result[result.Length - 1].btr == "")
+                result[result.Length - 1].btr = "0";
         }
         return result;
     }
@@ -667,12 +667,12 @@ public sealed class DbMetadataStore : ItemCatalog
             if (Array.IndexOf(queryIds, link.ReportQueryID) > -1)
             {
                 ActItem item = new ActItem();
-                item.ReportQueryId = link.ReportQueryID;
-                item.ReportFilterItemId = link.ReportFilterItemID;
-                item.Fields = link.Fields;
-                item.PlacementId = link.PlacementID;
-                item.Insertion = link.Insertion;
-                item.Enabled = link.Enabled;
+                item.tdk = link.ReportQueryID;
+                item.tdl = link.ReportFilterItemID;
+                item.tdm = link.Fields;
+                item.tdn = link.PlacementID;
+                item.tdo = link.Insertion;
+                item.tdp = link.Enabled;
                 ArrayUtils.Append(ref result, item, true);
             }
         return result;
@@ -693,25 +693,25 @@ public sealed class DbMetadataStore : ItemCatalog
             if (item.ReportID != reportId) continue;
             ArrayUtils.Append(ref result, new CjItem()
             {
-                Id = item.ID,
-                ReportId = item.ReportID,
-                Name = item.Name,
-                TypeId = item.TypeID,
-                CompareTypeId = item.CompareTypeID,
-                JetQuery = item.JetQuery,
-                SqlQuery = item.SQLQuery,
-                PgQuery = item.PGQuery,
-                Query = TemplateText.SelectByFormat(DBIO.ProviderKind, item.JetQuery, item.SQLQuery, item.PGQuery),
-                DefaultValue = item.DefaultValue,
-                IdName = item.IDName == "" ? "ID" : item.IDName,
-                Priority = item.Priority,
-                BranchesFields = item.BranchesFields,
-                Width = item.Width,
-                UseNullValue = item.UseNullValue,
-                UseOrDelimiter = item.UseOrDelimiter
+                bte = item.ID,
+                btf = item.ReportID,
+                bti = item.Name,
+                btg = item.TypeID,
+                bth = item.CompareTypeID,
+                btk = item.JetQuery,
+                btl = item.SQLQuery,
+                btm = item.PGQuery,
+                btn = TemplateText.SelectByFormat(DBIO.ProviderKind, item.JetQuery, item.SQLQuery, item.PGQuery),
+                btr = item.DefaultValue,
+                btp = item.IDName == "" ? "ID" : item.IDName,
+                btq = item.Priority,
+                btj = item.BranchesFields,
+                bts = item.Width,
+                btt = item.UseNullValue,
+                btu = item.UseOrDelimiter
             }, true);
-            if (result[result.Length - 1].TypeId == 2 && result[result.Length - 1].DefaultValue == "")
-                result[result.Length - 1].DefaultValue = "0";
+            if (result[result.Length - 1].btg == 2 && result[result.Length - 1].btr == "")
+                result[result.Length - 1].btr = "0";
         }
         return result;
     }
@@ -724,12 +724,12 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (CartrigeColorsXML color in dbFile.cartrige_colors)
             ArrayUtils.Append(ref result, new DatedEntry()
             {
-                Id = color.ID,
-                Name = color.Name,
-                NameEng = color.NameEng,
-                Priority = color.Priority,
-                Added = color.Added,
-                Updated = color.Updated
+                qxx = color.ID,
+                qxy = color.Name,
+                qxz = color.NameEng,
+                qya = color.Priority,
+                qyb = color.Added,
+                qyc = color.Updated
             }, true);
         return result;
     }
@@ -780,10 +780,10 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (CartrigeTypesXML type in dbFile.cartrige_types)
             ArrayUtils.Append(ref result, new DiscountRow()
             {
-                Id = type.ID,
-                Name = type.Name,
-                Added = type.Added,
-                Updated = type.Updated
+                ucb = type.ID,
+                ucc = type.Name,
+                ucd = type.Added,
+                uce = type.Updated
             }, true);
         return result;
     }
@@ -841,10 +841,10 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (FormatsXML format in dbFile.formats)
         {
             AccountRow item = new AccountRow();
-            item.Id = format.ID;
-            item.Name = format.Name;
-            item.Added = format.Added;
-            item.Updated = format.Updated;
+            item.tmw = format.ID;
+            item.tmx = format.Name;
+            item.tmy = format.Added;
+            item.tmz = format.Updated;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -862,27 +862,27 @@ public sealed class DbMetadataStore : ItemCatalog
         {
             if (model.ID == 0) continue;
             ExtendedEntry item = new ExtendedEntry();
-            item.Id = model.ID;
-            item.VendorId = model.VendorID;
-            item.FormatId = model.FormatID;
-            item.PrintTypeId = model.PrintTypeID;
-            item.ModelTypeId = model.ModelTypeID;
-            item.Name = model.Name;
-            item.ColorsCount = model.ColorsCount;
-            item.ColorsString = model.ColorsString;
-            item.RollSupport = model.RollSupport;
-            item.PartNumber = model.PartNumber;
-            item.NoBorder = model.NoBorder;
-            item.FavCartridgeIds = model.FavCartrigeIDs;
-            item.Barcode = model.Barcode;
-            item.ProfileId = model.ProfileID;
-            item.IdentOid = model.IdentOID;
-            item.IdentValue = model.IdentValue;
-            item.Firmware = model.Firmware;
-            item.Description = model.Description;
-            item.Added = model.Added;
-            item.Updated = model.Updated;
-            item.UserUpdated = model.UserUpdated == null ? (DateTime?)null : model.UserUpdated;
+            item.ppm = model.ID;
+            item.ppn = model.VendorID;
+            item.ppo = model.FormatID;
+            item.ppp = model.PrintTypeID;
+            item.ppq = model.ModelTypeID;
+            item.ppr = model.Name;
+            item.pps = model.ColorsCount;
+            item.ppt = model.ColorsString;
+            item.ppu = model.RollSupport;
+            item.ppv = model.PartNumber;
+            item.ppw = model.NoBorder;
+            item.ppy = model.FavCartrigeIDs;
+            item.ppz = model.Barcode;
+            item.pqa = model.ProfileID;
+            item.pqb = model.IdentOID;
+            item.pqc = model.IdentValue;
+            item.pqd = model.Firmware;
+            item.ppx = model.Description;
+            item.pqe = model.Added;
+            item.pqf = model.Updated;
+            item.pqg = model.UserUpdated == null ? (DateTime?)null : model.UserUpdated;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -896,9 +896,9 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (CompatiblesXML compatible in dbFile.compatibles)
             ArrayUtils.Append(ref result, new ContactRow()
             {
-                ModelId = compatible.ModelID,
-                CartridgeId = compatible.CartrigeID,
-                SlotId = compatible.SlotID
+                hmu = compatible.ModelID,
+                hmv = compatible.CartrigeID,
+                hmw = compatible.SlotID
             }, true);
         return result;
     }
@@ -965,16 +965,16 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (MonitoringSensorsXML sensor in dbFile.monitoring_sensors)
             ArrayUtils.Append(ref result, new FullItem()
             {
-                Id = sensor.ID,
-                Priority = sensor.Priority,
-                Name = sensor.Name,
-                NameShort = sensor.NameShort,
-                TypeId = sensor.TypeID,
-                Color = sensor.Color,
-                Tags = sensor.Tags,
-                SlotId = sensor.SlotID,
-                Added = sensor.Added,
-                Updated = sensor.Updated
+                dgl = sensor.ID,
+                dgm = sensor.Priority,
+                dgn = sensor.Name,
+                dgo = sensor.NameShort,
+                dgp = sensor.TypeID,
+                dgq = sensor.Color,
+                dgr = sensor.Tags,
+                dgs = sensor.SlotID,
+                dgt = sensor.Added,
+                dgu = sensor.Updated
             }, true);
         return result;
     }
@@ -987,10 +987,10 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (PrintTypesXML type in dbFile.print_types)
         {
             ClassRow item = new ClassRow();
-            item.Id = type.ID;
-            item.Name = type.Name;
-            item.Added = type.Added;
-            item.Updated = type.Updated;
+            item.iix = type.ID;
+            item.iiy = type.Name;
+            item.iiz = type.Added;
+            item.ija = type.Updated;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -1004,16 +1004,16 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (SlotsXML slot in dbFile.slots)
             ArrayUtils.Append(ref result, new DocumentRow()
             {
-                Id = slot.ID,
-                Priority = slot.Priority,
-                Name = slot.Name,
-                Types = slot.Types,
-                Colors = slot.Colors,
-                AllTypes = slot.AllTypes,
-                AllColors = slot.AllColors,
-                Compatibility = GetSlotCompatibility(slot.ID),
-                Added = slot.Added,
-                Updated = slot.Updated
+                hev = slot.ID,
+                hew = slot.Priority,
+                hex = slot.Name,
+                hey = slot.Types,
+                hez = slot.Colors,
+                hfa = slot.AllTypes,
+                hfb = slot.AllColors,
+                hfc = GetSlotCompatibility(slot.ID),
+                hfd = slot.Added,
+                hfe = slot.Updated
             }, true);
         return result;
     }
@@ -1084,15 +1084,15 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (MenuAccessRightsXML right in dbFile.menu_access_rights)
             ArrayUtils.Append(ref result, new CodeItem()
             {
-                MenuName = right.MenuName,
-                TopicId = right.TopicID,
-                Access = right.Access,
-                ShowOnlyInSubTopic = right.ShowOnlyInSubTopic,
-                ShowEmpty = right.ShowEmpty,
-                DoNotShowOnStandart = right.DoNotShowOnStandart,
-                NotShowNumeric = right.NotShowNumeric,
-                ShowInTreeView = right.ShowInTreeView,
-                ShowInTable = right.ShowInTable
+                bvm = right.MenuName,
+                bvl = right.TopicID,
+                bvk = right.Access,
+                bvn = right.ShowOnlyInSubTopic,
+                bvo = right.ShowEmpty,
+                bvp = right.DoNotShowOnStandart,
+                bvq = right.NotShowNumeric,
+                bvr = right.ShowInTreeView,
+                bvs = right.ShowInTable
             }, true);
         return result;
     }
@@ -1105,10 +1105,10 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (TablesXML table in dbFile.tables)
         {
             EventRecord item = new EventRecord();
-            item.Name = table.Name;
-            item.IsDescending = table.IsDescending;
-            item.IsSync = table.IsSync;
-            item.SyncModeId = table.SyncModeID;
+            item.evy = table.Name;
+            item.evz = table.IsDescending;
+            item.ewa = table.IsSync;
+            item.ewb = table.SyncModeID;
             ArrayUtils.Append(ref result, item, true);
         }
         return result;
@@ -1189,14 +1189,14 @@ public sealed class DbMetadataStore : ItemCatalog
     {
         return new CodeEntry()
         {
-            Id = column.ID,
-            DataType = (ReadMode)(int)column.DataTypeID,
-            Field = column.Field,
-            Name = column.Name,
-            SortDirection = column.SortDirection,
-            SortOrder = column.SortOrder,
-            LinksChain = column.LinksChain,
-            LinkedTopicId = column.LinkedTopicID
+            dbx = column.ID,
+            dcc = (ReadMode)(int)column.DataTypeID,
+            dch = column.Field,
+            dcb = column.Name,
+            dck = column.SortDirection,
+            dcj = column.SortOrder,
+            dcl = column.LinksChain,
+            dcm = column.LinkedTopicID
         };
     }
 
@@ -1218,7 +1218,7 @@ public sealed class DbMetadataStore : ItemCatalog
             Array.Resize(ref entries, entries.Length + 1);
             CodeEntry entry = ToCodeEntry(column);
             entries[entries.Length - 1] = entry;
-            columnNames = StringUtils.JoinWithSeparator(columnNames, entries[entries.Length - 1].Name, separator);
+            columnNames = StringUtils.JoinWithSeparator(columnNames, entries[entries.Length - 1].dcb, separator);
         }
         // This suffix is added on every call, even when no column matched and columnNames was left
         // unchanged.
@@ -1393,20 +1393,20 @@ public sealed class DbMetadataStore : ItemCatalog
         foreach (TopicColumnsXML column in dbFile.topic_columns)
             ArrayUtils.Append(ref result, new CodeEntry()
             {
-                Id = column.ID,
-                Priority = column.Priority,
-                DisplayPriority = column.Priority,
-                TopicId = column.TopicID,
-                Name = column.Name,
-                Field = column.Field,
-                IsHidden = column.IsHidden,
-                ShowMark = column.ShowMark,
-                DataType = (ReadMode)(int)column.DataTypeID,
-                VisibleWhenNumericPrints = column.VisibleWhenNumericPrints,
-                SortOrder = column.SortOrder,
-                SortDirection = column.SortDirection,
-                LinksChain = column.LinksChain,
-                LinkedTopicId = column.LinkedTopicID
+                dbx = column.ID,
+                dby = column.Priority,
+                dbz = column.Priority,
+                dca = column.TopicID,
+                dcb = column.Name,
+                dch = column.Field,
+                dcd = column.IsHidden,
+                dcg = column.ShowMark,
+                dcc = (ReadMode)(int)column.DataTypeID,
+                dci = column.VisibleWhenNumericPrints,
+                dcj = column.SortOrder,
+                dck = column.SortDirection,
+                dcl = column.LinksChain,
+                dcm = column.LinkedTopicID
             }, true);
         return result;
     }

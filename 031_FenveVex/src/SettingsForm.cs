@@ -630,22 +630,22 @@ public sealed class SettingsForm : Form
             CjItem[] entries = DBIO.Source.GetEntries(deviceId);
             foreach (CjItem sourceEntry in entries)
             {
-                entry.Load(sourceEntry.Id);
+                entry.Load(sourceEntry.bte);
                 isNew = entry.Name == string.Empty;
                 entry.Price = deviceId;
-                entry.Name = sourceEntry.Name;
-                entry.CategoryId = sourceEntry.CategoryId;
-                entry.Sku = sourceEntry.Sku;
-                entry.GroupId = sourceEntry.GroupId;
-                entry.Cost = sourceEntry.Cost;
-                entry.Unit = sourceEntry.Unit;
-                entry.Color = sourceEntry.Color;
-                entry.Size = sourceEntry.Size;
-                entry.Material = sourceEntry.Material;
-                entry.Brand = sourceEntry.Brand;
-                entry.Stock = sourceEntry.Stock;
-                entry.IsActive = sourceEntry.IsActive;
-                entry.IsHidden = sourceEntry.IsHidden;
+                entry.Name = sourceEntry.bti;
+                entry.CategoryId = sourceEntry.btg;
+                entry.Sku = sourceEntry.btp;
+                entry.GroupId = sourceEntry.bth;
+                entry.Cost = sourceEntry.btq;
+                entry.Unit = sourceEntry.btr;
+                entry.Comment = sourceEntry.btj;
+                entry.Size = sourceEntry.btk;
+                entry.Material = sourceEntry.btl;
+                entry.Brand = sourceEntry.btm;
+                entry.Stock = sourceEntry.bts;
+                entry.IsActive = sourceEntry.btt;
+                entry.IsHidden = sourceEntry.btu;
                 if (isNew) entry.Save(false);
                 else entry.Insert(false);
                 ArrayUtils.RemoveAt<long>(ref staleEntryIds, Array.IndexOf<long>(staleEntryIds, entry.Id));
@@ -654,17 +654,17 @@ public sealed class SettingsForm : Form
             AbkItem[] details = DBIO.Source.GetDetails(deviceId);
             foreach (AbkItem sourceDetail in details)
             {
-                detail.Load(sourceDetail.Id);
+                detail.Load(sourceDetail.smi);
                 isNew = detail.Size == 0L;
-                detail.Name = sourceDetail.Name;
-                detail.Status = sourceDetail.Status;
-                detail.Size = sourceDetail.Size;
-                detail.Source = sourceDetail.Source;
-                detail.Target = sourceDetail.Target;
-                detail.Notes = sourceDetail.Notes;
-                detail.IsActive = sourceDetail.IsActive;
-                detail.ParentId = sourceDetail.ParentId;
-                detail.Comment = sourceDetail.Comment;
+                detail.Name = sourceDetail.smj;
+                detail.Status = sourceDetail.smk;
+                detail.Size = sourceDetail.sml;
+                detail.Source = sourceDetail.smn;
+                detail.Target = sourceDetail.smo;
+                detail.Notes = sourceDetail.smp;
+                detail.IsActive = sourceDetail.smq;
+                detail.ParentId = sourceDetail.smr;
+                detail.Comment = sourceDetail.sms;
                 if (isNew) detail.Save(false);
                 else detail.Insert(false);
 
@@ -674,14 +674,14 @@ public sealed class SettingsForm : Form
 
                 PropertyBag values = new PropertyBag();
                 foreach (ActItem action in actions)
-                    if (action.OwnerId == detail.Id)
+                    if (action.tdk == detail.Id)
                     {
-                        values.Set(StringTable.GetString(-1790397565), action.OwnerId);
-                        values.Set(StringTable.GetString(-1790397545), action.Index);
-                        values.Set(StringTable.GetString(-1790396607), action.Name);
-                        values.Set(StringTable.GetString(-1790397458), action.Kind);
-                        values.Set(StringTable.GetString(-1790397504), action.Value);
-                        values.Set(StringTable.GetString(-1790397488), action.Flag);
+                        values.Set(StringTable.GetString(-1790397565), action.tdk);
+                        values.Set(StringTable.GetString(-1790397545), action.tdl);
+                        values.Set(StringTable.GetString(-1790396607), action.tdm);
+                        values.Set(StringTable.GetString(-1790397458), action.tdn);
+                        values.Set(StringTable.GetString(-1790397504), action.tdo);
+                        values.Set(StringTable.GetString(-1790397488), action.tdp);
                         DBIO.AddRecord(ref DBIO.Connection, StringTable.GetString(-1790409845), values, true);
                     }
 
