@@ -17,8 +17,8 @@ public sealed class AboutDialog : Form
     /// </summary>
     private void AboutDialog_Load(object sender, EventArgs args)
     {
-        this.Text = AppSettings2.GetProductName() + StringTable.GetString(-1790102791);
-        string info = StringTable.GetString(-1790102994) + AppSettings2.GetProductName() + StringTable.GetString(-1790102943);
+        this.Text = AppSettings2.GetApplicationTitle() + StringTable.GetString(-1790102791);
+        string info = StringTable.GetString(-1790102994) + AppSettings2.GetApplicationTitle() + StringTable.GetString(-1790102943);
         info += StringTable.GetString(-1790102934);
         info += StringTable.GetString(-1790100057);
         info += StringTable.GetString(-1790100008);

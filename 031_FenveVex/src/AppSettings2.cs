@@ -4,34 +4,34 @@ public static class AppSettings2
 {
     public static long BuildNumber = 405;
     public static string Prefix = StringTable.GetString(-1790422206);
-    public static DateTime ExpiryDate= new DateTime(2025,3,21);
-    public static long SessionLimit = 166;
+    public static DateTime ReleaseDate= new DateTime(2025,3,21);
+    public static long DatabaseVersion = 166;
 
     public static bool IsEnabled;
     public static string Label;
     public static long Timestamp = 0;
     public static long RetryLimit = 100;
-    public static long MaxAttempts = 5;
+    public static long qar = 5;
 
-    public static string Title;
+    public static string ReleaseNotes;
     public static string Owner;
     public static bool IsDisabled = false;
     public static bool IsLocked = false;
-    public static ParameterSet2 Handler = null;
+    public static ParameterSet2 AppContext;
     /// <summary>
     /// Starts as an empty array rather than null, so Length and loops work before anything is
     /// loaded.
     /// </summary>
-    public static long[] Ids = new long[0];
-    public static ParameterSet Snapshot = default(ParameterSet);
-    public static bool IsActive = false;
-    public static CacheEntry[] Items = new CacheEntry[0];
-    public static DataSource Provider = null;
+    public static long[] ActiveIds = new long[0];
+    public static ParameterSet qay = default(ParameterSet);
+    public static bool qaz = false;
+    public static CacheEntry[] CategoryCache = new CacheEntry[0];
+    public static DataSource DataCache = null;
     /// <summary>
     /// Returns stored text followed by Prefix. Prefix is a writable public field, so reassigning it
     /// changes every key built afterwards.
     /// </summary>
-    public static string BuildPrimaryKey()
+    public static string qbc()
     {
         return StringTable.GetString(-1790422254) + Prefix;
     }
@@ -39,5 +39,15 @@ public static class AppSettings2
     public static string BuildSecondaryKey()
     {
         return StringTable.GetString(-1790422172) + Prefix;
+    }
+
+    public static string GetApplicationTitle()
+    {
+        return System.Windows.Forms.Application.ProductName;
+    }
+
+    public static string GetVersion()
+    {
+        return BuildNumber.ToString();
     }
 }

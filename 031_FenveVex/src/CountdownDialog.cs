@@ -214,7 +214,7 @@ public sealed class CountdownDialog : Form
 		base.StartPosition = FormStartPosition.CenterScreen;
 		base.TopMost = true;
 		base.Load += new EventHandler((object sender, EventArgs e) => {
-			this.VersionLabel.Text = StringTable.GetString(-1790090672) + AppSettings2.Version;
+			this.VersionLabel.Text = StringTable.GetString(-1790090672) + AppSettings2.GetVersion();
 			if (this.ShowStats)
 			{
 				long primaryExtra = StoredRecord4.CountMatching(StringTable.GetString(-1790385365));

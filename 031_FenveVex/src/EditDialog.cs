@@ -21,7 +21,7 @@ public sealed class EditDialog : PersistentForm
     public EditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
     }
 
     private void EditDialog_Load(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 public sealed partial class EditDialog2
 {
-    public enum DialogMode { Add, Apply, Edit, Load }
+    /// <summary>Load lists the backup rows that Query returns; Apply writes the rows ticked in Grid.</summary>
+    public enum DialogMode { Load, Apply }
 }

@@ -30,7 +30,7 @@ public sealed class EntryPickerDialog : PersistentForm
     public EntryPickerDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
     }
 
     private void EntryPickerDialog_Load(object sender, EventArgs e)

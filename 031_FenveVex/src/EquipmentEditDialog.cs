@@ -33,7 +33,7 @@ public sealed class EquipmentEditDialog : PersistentForm
     {
         InitializeComponent();
         AttachState(ref DBIO.Connection,
-                    AppSettings2.AppContext.SessionId);
+                    AppSettings2.AppContext.Id);
     }
 
     private void LoadSettings()

@@ -49,7 +49,7 @@ public sealed class FileListForm : PersistentForm
     {
         InitializeComponent();
         // Ties the form's saved state to the destination database under the current app state id.
-        AttachState(ref ExtControls.DBIO.m_DestinationDb, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.m_DestinationDb, AppSettings2.AppContext.Id);
     }
 
     private void FileListForm_Load(object sender, EventArgs e)
@@ -133,7 +133,7 @@ public sealed class FileListForm : PersistentForm
         EditDialog2 _editDialog = new EditDialog2();
         _editDialog.m_dgvTable = FileGrid;
         _editDialog.m_filterNew = m_stringFilter;
-        _editDialog.m_filterAction = EditDialog2.DialogMode.Edit;
+        _editDialog.Mode = EditDialog2.DialogMode.Apply;
         EditDialog2 _with = _editDialog;
         _with.ShowDialog();
         // The counter is resynced before the main window refresh starts.
@@ -151,7 +151,7 @@ public sealed class FileListForm : PersistentForm
         EditDialog2 _editDialog = new EditDialog2();
         _editDialog.m_dgvTable = FileGrid;
         _editDialog.m_filterNew = m_stringFilter;
-        _editDialog.m_filterAction = EditDialog2.DialogMode.Add;
+        _editDialog.Mode = EditDialog2.DialogMode.Load;
         EditDialog2 _with = _editDialog;
         _with.ShowDialog();
     }

@@ -20,7 +20,7 @@ public sealed class NameValueForm : PersistentForm {
 
   public NameValueForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
   }
 
   private void InitializeSettings() {

@@ -14,7 +14,7 @@ public sealed class NoteDialog: PersistentForm
 	public NoteDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
 	}
 
 	private void OnConfirm(object sender, System.EventArgs args)

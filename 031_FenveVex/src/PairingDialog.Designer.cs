@@ -67,7 +67,7 @@ public sealed class PairingDialog : PersistentForm
 	public PairingDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
 	}
 
 	private void frmDaftarBrngKlmp_Load(object sender, EventArgs e)

@@ -46,7 +46,7 @@ public sealed class PickerForm : PersistentForm
     public PickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
     }
 
     private void CostIdForm_Load(object sender, EventArgs e)

@@ -10,7 +10,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
     public RecordPickerDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.Id);
     }
 
     // Muat form dengan posisi sesuai mouse

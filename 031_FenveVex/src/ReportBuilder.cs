@@ -124,7 +124,7 @@ public sealed class ReportBuilder
     public void StampTableNames()
     {
         string stamp = DateUtils.ToUnixSeconds(DateTime.Now).ToString();
-        foreach (string tableName in CrtSearch.TableNames)
+        foreach (string tableName in CrtSearch.ewq)
             repl.Set(tableName, tableName + stamp);
     }
 
@@ -148,27 +148,27 @@ public sealed class ReportBuilder
         CrtReportSettings = argcrystalReportSettings;
         Stimulsoft.Report.StiConfig.LoadLocalization(Application.StartupPath + "/Language/de.loc");
         // Returns default when no entry matches, so report.Icon below assumes the ID exists.
-        report = FindReportInfo(CrtReportSettings.iReportID);
+        report = FindReportInfo(CrtReportSettings.imm);
         if (report.Icon != null) CrtReportSource.Icon = report.Icon;
 
-        Variablen = GetCommandsForReport(CrtReportSettings.iReportID);
+        Variablen = GetCommandsForReport(CrtReportSettings.imm);
         // SQLList holds the copies that PrepareReplacements rewrites, while Variablen keeps the
         // unmodified statements.
         SQLList = ArrayUtils.CloneArray(Variablen);
-        Aktion = GetReplacementsForReport(CrtReportSettings.iReportID);
+        Aktion = GetReplacementsForReport(CrtReportSettings.imm);
         // Aktion is the working set changed by PrepareReplacements; Replacement keeps the
         // unchanged copy.
         Replacement = ArrayUtils.CloneArray(Aktion);
 
         // A link of type 4 for this report switches on the date-range variables.
-        foreach (CjItem link in CrtSearch.reports)
-            if (link.reportID == CrtReportSettings.iReportID && link.linkType == 4L)
+        foreach (CjItem link in CrtSearch.ewo)
+            if (link.btf == CrtReportSettings.imm && link.btg == 4L)
                 IncludeDates = true;
     }
 
     public DeviceInfo FindReportInfo(long reportID)
     {
-        foreach (DeviceInfo settings in CrtSearch.lang)
+        foreach (DeviceInfo settings in CrtSearch.ewl)
             if (settings.Id == reportID) return settings;
 
         return default(DeviceInfo);
@@ -179,8 +179,8 @@ public sealed class ReportBuilder
 
         AbkItem[] localVariablen = new AbkItem[0];
 
-        foreach (AbkItem variablen in CrtSearch.Vars)
-            if (variablen.reportID == reportID) ArrayUtils.Append(ref localVariablen, variablen, true);
+        foreach (AbkItem variablen in CrtSearch.ewm)
+            if (variablen.sml == reportID) ArrayUtils.Append(ref localVariablen, variablen, true);
         // The sort key sets execution order, so commands that create tables must sort before the
         // queries reading them.
         Array.Sort(localVariablen, (IComparer<AbkItem>)new SortKeyComparer());
@@ -193,10 +193,10 @@ public sealed class ReportBuilder
         ActItem[] localAktion = new ActItem[0];
         // An action is taken once for every matching command, so it appears more than once if
         // several commands of the report share its sqlID.
-        foreach (AbkItem variablen in CrtSearch.Vars)
-            if (variablen.reportID == reportID)
-                foreach (ActItem aktion in CrtSearch.Actions)
-                    if (aktion.sqlID == variablen.sqlID)
+        foreach (AbkItem variablen in CrtSearch.ewm)
+            if (variablen.sml == reportID)
+                foreach (ActItem aktion in CrtSearch.ewn)
+                    if (aktion.tdk == variablen.smi)
                         ArrayUtils.Append(ref localAktion, aktion, true);
 
         return localAktion;
@@ -230,12 +230,12 @@ public sealed class ReportBuilder
         bgWorker.ReportProgress(startProgress);
         foreach (AbkItem lst in SQLList)
         {
-            switch (lst.action)
+            switch (lst.smk)
             {
                 // Actions 1 and 3 both run a non-query.
                 case 1:
                     // execute non query
-                    DbCommand cmd1 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    DbCommand cmd1 = DBIO.SetCmd(ReplaceGlobalVariables(lst.smm), ref Connection, true);
                     try { cmd1.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 2:
@@ -244,34 +244,34 @@ public sealed class ReportBuilder
                     {
                         // Only the first result table is used; Copy detaches it from its source
                         // set so it can be added to CrDS.
-                        DataTable table = DBIO.GetDBAsDS(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), true).Tables[0].Copy();
+                        DataTable table = DBIO.GetDBAsDS(ref Connection, ReplaceGlobalVariables(lst.smm), true).Tables[0].Copy();
                         // The report binds the data by this name.
-                        table.TableName = lst.reportTableName;
+                        table.TableName = lst.smj;
                         CrDS.Tables.Add(table);
                     }
                     catch (Exception Error)
                     {
-                        MessageService.ShowErrorWithCaption("Fehler beim Laden der Tabelle: \n" + lst.reportTableName + "\n" + Error.Message, "Tabellen laden");
+                        MessageService.ShowErrorWithCaption("Fehler beim Laden der Tabelle: \n" + lst.smj + "\n" + Error.Message, "Tabellen laden");
                         DBIO.ErrorMessage(Error, false, "Das Laden einer Tabelle ist fehlgeschlagen:");
                     }
                     break;
                 case 3:
                     // execute non query
-                    DbCommand cmd3 = DBIO.SetCmd(ReplaceGlobalVariables(lst.sqlStatement), ref Connection, true);
+                    DbCommand cmd3 = DBIO.SetCmd(ReplaceGlobalVariables(lst.smm), ref Connection, true);
                     try { cmd3.ExecuteNonQuery(); } catch (Exception error1) { DBIO.ErrorMessage(error1, true, "Das Ausführen von SQL ist fehlgeschlagen:"); }
                     break;
                 case 4:
                     //Datumsvariable
-                    object value4 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value4 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.smm), lst.smj, ReadMode.DateTime, true);
                     try
                     {
                         // A null or unconvertible result falls back to 2000-01-01; .Date drops the
                         // time part.
-                        CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToDateTimeOrDefault(value4, new DateTime(2000, 1, 1)).Date;
+                        CrtReportSource.GetReport()[lst.smj] = ValueConverter.ToDateTimeOrDefault(value4, new DateTime(2000, 1, 1)).Date;
                     }
                     catch (Exception)
                     {
-                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.reportTableName);
+                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.smj);
                         // continue skips the progress step, so the bar can stop short of 100 until
                         // Run reports it.
                         continue;
@@ -280,53 +280,53 @@ public sealed class ReportBuilder
                     break;
                 case 5:
                     //DatumZeitVariable
-                    object value5 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.DateTime, true);
+                    object value5 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.smm), lst.smj, ReadMode.DateTime, true);
                     try
                     {
-                        CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToDateTimeOrDefault(value5, new DateTime(2000, 1, 1));
+                        CrtReportSource.GetReport()[lst.smj] = ValueConverter.ToDateTimeOrDefault(value5, new DateTime(2000, 1, 1));
                     }
                     catch (Exception)
                     {
-                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.reportTableName);
+                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.smj);
                         continue;
                     }
                     break;
                 case 6:
                     //LongVariable
-                    object value6 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Int64, true);
+                    object value6 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.smm), lst.smj, ReadMode.Int64, true);
                     try
                     {
-                        CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToInt64(value6, 0L);
+                        CrtReportSource.GetReport()[lst.smj] = ValueConverter.ToInt64(value6, 0L);
                     }
                     catch (Exception)
                     {
-                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.reportTableName);
+                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.smj);
                         continue;
                     }
                     break;
                 case 7:
                     //StringVariable
-                    object value7 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Text, true);
+                    object value7 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.smm), lst.smj, ReadMode.Text, true);
                     try
                     {
-                        CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToStringOrEmpty(value7);
+                        CrtReportSource.GetReport()[lst.smj] = ValueConverter.ToStringOrEmpty(value7);
                     }
                     catch (Exception)
                     {
-                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.reportTableName);
+                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.smj);
                         continue;
                     }
                     break;
                 case 8:
                     //BoolVariable
-                    object value8 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.sqlStatement), lst.reportTableName, ReadMode.Boolean, true);
+                    object value8 = DBIO.ScalarSQ(ref Connection, ReplaceGlobalVariables(lst.smm), lst.smj, ReadMode.Boolean, true);
                     try
                     {
-                        CrtReportSource.GetReport()[lst.reportTableName] = ValueConverter.ToBool(value8);
+                        CrtReportSource.GetReport()[lst.smj] = ValueConverter.ToBool(value8);
                     }
                     catch (Exception)
                     {
-                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.reportTableName);
+                        MessageService.ShowError("Der Typ der Ergebnisspalte kann nicht konvertiert werden\nVariable:" + lst.smj);
                         continue;
                     }
                     break;
@@ -366,7 +366,7 @@ public sealed class ReportBuilder
     {
         if (CrtReportSource.GetReport() != null)
         {
-            foreach (string key in CrtReportSettings.iVariables.Items.Keys)
+            foreach (string key in CrtReportSettings.imr.Items.Keys)
             {
                 if (key == string.Empty)
                     continue;
@@ -376,8 +376,8 @@ public sealed class ReportBuilder
                     {
                         // The indexer uses the settings key, not the template's spelling of the
                         // name.
-                        CrtReportSource.GetReport()[key] = CrtReportSettings.iVariables.Get(key);
-                        CrtReportSource.GetReport().Dictionary.Variables[key].ValueObject = CrtReportSettings.iVariables.Get(key);
+                        CrtReportSource.GetReport()[key] = CrtReportSettings.imr.Get(key);
+                        CrtReportSource.GetReport().Dictionary.Variables[key].ValueObject = CrtReportSettings.imr.Get(key);
                         break;
                     }
             }
@@ -526,7 +526,7 @@ public sealed class ReportBuilder
     {
         CrtReportSource.GetViewer().Localize();
 
-        CrtReportSource.GetReport().ReportAuthor = CrtReportSettings.iAuthor;
+        CrtReportSource.GetReport().ReportAuthor = CrtReportSettings.imt;
         CrtReportSource.Text = report.Name + "-Vorschau";
 
         CrtReportSource.GetViewer().ShowBookmarksPanel = false;
@@ -547,16 +547,16 @@ public sealed class ReportBuilder
         // On MySQL the filter values are translated to its syntax before use.
         if (DBIO.ReadRDBMS(ref Connection) == DatabaseKind.MySql)
             for (int i = 0; i < Aktion.Length; i++)
-                if (Aktion[i].spalteWert != string.Empty) Aktion[i].spalteWert = QueryTranslator.Translate(Aktion[i].spalteWert, DatabaseKind.MySql).sqlValue;
+                if (Aktion[i].tdm != string.Empty) Aktion[i].tdm = QueryTranslator.Translate(Aktion[i].tdm, DatabaseKind.MySql).sqlValue;
 
         // The panel and the date range turn user choices into Aktion entries.
-        filter.FillOutputFields(ref Aktion, CrtReportSettings.iSelectAll, CrtReportSettings.selTag);
+        filter.FillOutputFields(ref Aktion, CrtReportSettings.imv, CrtReportSettings.imw);
         clock.AppendFilterClauses(ref Aktion);
 
         int lPSql;
         for (lPSql = 0; lPSql < Variablen.Length; lPSql++)
         {
-            SQLList[lPSql].sqlStatement = Variablen[lPSql].sqlStatement;
+            SQLList[lPSql].smm = Variablen[lPSql].smm;
             string lPWhere = string.Empty;
             string lPOrder = string.Empty;
 
@@ -565,28 +565,28 @@ public sealed class ReportBuilder
             for (int lIAndK = 0; lIAndK < Aktion.Length; lIAndK++)
             {
                 // Only active entries of the current command count.
-                if (!Aktion[lIAndK].andOr || Aktion[lIAndK].sqlID != Variablen[lPSql].sqlID) continue;
+                if (!Aktion[lIAndK].tdp || Aktion[lIAndK].tdk != Variablen[lPSql].smi) continue;
                 // gOrd 0 builds the WHERE part, gOrd 1 the ORDER part; both are joined with " AND
                 // ".
-                if (Aktion[lIAndK].gOrd == 0) lPWhere = StringUtils.JoinWithSeparator(lPWhere, Aktion[lIAndK].spalteName, " AND ");
-                else if (Aktion[lIAndK].gOrd == 1) lPOrder = StringUtils.JoinWithSeparator(lPOrder, Aktion[lIAndK].spalteName, " AND ");
+                if (Aktion[lIAndK].tdn == 0) lPWhere = StringUtils.JoinWithSeparator(lPWhere, Aktion[lIAndK].tdq, " AND ");
+                else if (Aktion[lIAndK].tdn == 1) lPOrder = StringUtils.JoinWithSeparator(lPOrder, Aktion[lIAndK].tdq, " AND ");
                 else
                 {
                     // Other gOrd values are grouped by placeholder name; withholdColumnName and
                     // columnName stay parallel by index.
-                    long pos = ArrayUtils.IndexOf(ref withholdColumnName, Aktion[lIAndK].whName);
-                    if (pos >= 0) columnName[pos] = StringUtils.JoinWithSeparator(columnName[pos], Aktion[lIAndK].spalteName, " AND ");
+                    long pos = ArrayUtils.IndexOf(ref withholdColumnName, Aktion[lIAndK].tdo);
+                    if (pos >= 0) columnName[pos] = StringUtils.JoinWithSeparator(columnName[pos], Aktion[lIAndK].tdq, " AND ");
                     else
                     {
-                        ArrayUtils.Append(ref withholdColumnName, Aktion[lIAndK].whName, true);
-                        ArrayUtils.Append(ref columnName, Aktion[lIAndK].spalteName, true);
+                        ArrayUtils.Append(ref withholdColumnName, Aktion[lIAndK].tdo, true);
+                        ArrayUtils.Append(ref columnName, Aktion[lIAndK].tdq, true);
                     }
                 }
             }
 
             // Named parameters are only filled when at least one clause exists.
             if (lPWhere.Length > 0 || lPOrder.Length > 0)
-                SQLList[lPSql].sqlStatement = TemplateText.SetNamedParameter(SQLList[lPSql].sqlStatement, lPWhere, lPOrder);
+                SQLList[lPSql].smm = TemplateText.SetNamedParameter(SQLList[lPSql].smm, lPWhere, lPOrder);
 
             for (int C = 0; C < withholdColumnName.Length; C++)
             {
@@ -594,7 +594,7 @@ public sealed class ReportBuilder
                 if (columnName[C] == string.Empty) columnName[C] = StringTable.GetString(-1790036837);
                 // Each placeholder name is replaced with the delimiter on both sides, exactly as
                 // written.
-                SQLList[lPSql].sqlStatement = SQLList[lPSql].sqlStatement.Replace(StringTable.GetString(-1789993454) + withholdColumnName[C] + StringTable.GetString(-1789993454), columnName[C]);
+                SQLList[lPSql].smm = SQLList[lPSql].smm.Replace(StringTable.GetString(-1789993454) + withholdColumnName[C] + StringTable.GetString(-1789993454), columnName[C]);
             }
         }
     }

@@ -269,7 +269,7 @@ public sealed class SettingsForm : Form
         bool required;
 
         if (lastSync == string.Empty || !DateTime.TryParse(lastSync, out syncDate)) required = true;
-        else if (syncDate < AppSettings2.DatabaseDate)
+        else if (syncDate < AppSettings2.ReleaseDate)
         {
             required = DbMaintenance.HasAnyPendingRecords();
             // The sync date is moved forward only when nothing is pending, so a later start skips
@@ -294,7 +294,7 @@ public sealed class SettingsForm : Form
         bool required;
 
         if (lastSync == string.Empty || !DateTime.TryParse(lastSync, out syncDate)) required = true;
-        else if (syncDate < AppSettings2.DatabaseDate)
+        else if (syncDate < AppSettings2.ReleaseDate)
         {
             required = DbMaintenance.HasAnyPendingChanges();
             if (!required) DBIO.WriteSetting(ref DBIO.Connection, StringTable.GetString(-1790424719), DateTime.Now.ToString());

@@ -43,7 +43,7 @@ public sealed class WriteOffForm : PersistentForm {
 
   public WriteOffForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
   }
 
   private void WriteOffForm_Load(object sender, EventArgs e) {

@@ -6,7 +6,7 @@ public sealed partial class ItemEditDialog
     public ItemEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
     }
     void InitializeData()
     {

@@ -28,7 +28,7 @@ namespace FenveVex
 		{
 			// The title is the release version framed by two fixed strings, so a version with no
 			// number still shows the frame.
-			this.TitleLabel.Text = StringTable.GetString(-1790113003) + AppSettings2.ReleaseVersion + StringTable.GetString(-1790112946);
+			this.TitleLabel.Text = StringTable.GetString(-1790113003) + AppSettings2.GetVersion() + StringTable.GetString(-1790112946);
 			// Both kinds of line break in the notes are mapped to one form before display; the
 			// second Replace runs on the result of the first.
 			string str = AppSettings2.ReleaseNotes.Replace(StringTable.GetString(-1790113143), StringTable.GetString(-1790400107));
