@@ -355,7 +355,7 @@ public sealed class ParameterPanel : UserControl
 
             switch ((ControlKind)fic_itms[id].btg)
             {
-                case ControlKind.umTextSearch:
+                case ControlKind.exm:
                     Array.Resize(ref UsrEd, x + 1);
                     UsrEd[x] = new ValidatedTextBox2()
                     {
@@ -376,7 +376,7 @@ public sealed class ParameterPanel : UserControl
                     UsrEd[x].TextChanged += new EventHandler(OnControlChanged);
                     this.Controls.Add(UsrEd[x]);
                     break;
-                case ControlKind.umCombo:
+                case ControlKind.exl:
                     Array.Resize(ref UsrCboY, x + 1);
                     UsrCboY[x] = new CaptionedComboBox()
                     {
@@ -401,7 +401,7 @@ public sealed class ParameterPanel : UserControl
                     UsrCboY[x].AddSelectionChanged(new CaptionedComboBox.SelectionChangedHandler(OnLookupSelected));
                     this.Controls.Add(UsrCboY[x]);
                     break;
-                case ControlKind.umMCombo:
+                case ControlKind.exq:
                     Array.Resize(ref UsrMCboY, x + 1);
                     UsrMCboY[x] = new CheckedListControl()
                     {
@@ -426,7 +426,7 @@ public sealed class ParameterPanel : UserControl
                     UsrMCboY[x].SelectedIndexChanged += new EventHandler(OnLookupSelected);
                     this.Controls.Add(UsrMCboY[x]);
                     break;
-                case ControlKind.umIsNull:
+                case ControlKind.exn:
                     Array.Resize(ref UsrCekBox, x + 1);
                     UsrCekBox[x] = new CheckBox()
                     {
@@ -445,7 +445,7 @@ public sealed class ParameterPanel : UserControl
                     UsrCekBox[x].CheckedChanged += new EventHandler(OnControlChanged);
                     this.Controls.Add(UsrCekBox[x]);
                     break;
-                case ControlKind.umDateCombo:
+                case ControlKind.exo:
                     Array.Resize(ref UsrCboQ, x + 1);
                     UsrCboQ[x] = new CaptionedComboBox()
                     {
@@ -483,7 +483,7 @@ public sealed class ParameterPanel : UserControl
                     UsrCboQ[x].AddSelectionChanged(new CaptionedComboBox.SelectionChangedHandler(OnLookupSelected));
                     this.Controls.Add(UsrCboQ[x]);
                     break;
-                case ControlKind.umQuarterCombo:
+                case ControlKind.exp:
                     Array.Resize(ref UsrCboM, x + 1);
                     UsrCboM[x] = new CaptionedComboBox()
                     {
@@ -522,7 +522,7 @@ public sealed class ParameterPanel : UserControl
                     UsrCboM[x].AddSelectionChanged(new CaptionedComboBox.SelectionChangedHandler(OnLookupSelected));
                     this.Controls.Add(UsrCboM[x]);
                     break;
-                case ControlKind.umDateSearch:
+                case ControlKind.exr:
                     Array.Resize(ref UsrCboD, x + 1);
                     UsrCboD[x] = new NullableDatePicker()
                     {
