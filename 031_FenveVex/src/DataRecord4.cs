@@ -1,3 +1,4 @@
+using static DatabaseRecord;
 using System;
 using System.Text;
 using ExtControls;

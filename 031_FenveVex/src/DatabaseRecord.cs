@@ -16,12 +16,33 @@ public sealed class DatabaseRecord
     //--------------------
     public enum RecordKind : long
     {
-        Waiting = 1, Update = 2, Finish = 3
+        Waiting = 1, Update = 2, Finish = 3,
+        // what the entry is about, as the callers name it
+        StoredRecord, Activity, ImportStockProduct, Recipieces_WRITE, Options, Gudang, Settings,
+        Business, ImportProduct, Page, BEE_PAPER_INSERTV2, StockDocument, LogEntry, Job, ObjectSheet,
+        Rental, Document, Product, LogContactAsInformation, Ошибка, PrinterGroup, Person, Information,
+        ExitApp, ItemPrice, Users, M_USER, Informacia, Exchanger, Profile, Device, RecordKey2,
+        LedgerEntry2, Attribute, Record, Invoice, Audit, Printer, ucUser, Печать_Отчетов, DebtHead,
+        Ordering, LedgerEntry, Group, Entry, szTabelas, StockItem, AccountEntry, PriceListItem,
+        KeyValue, Products, PrintOrder, Schedule, Catalog, Report, DataImport, Item, Task
     }
 
     public enum RecordCategory : long
     {
-        Low = 1, High = 2, Emergency = 3
+        Low = 1, High = 2, Emergency = 3,
+        // what was done; the callers' names for the same action share one value
+        Added, Changed, Deleted, Archived, Locked, SecurityChange, Warning, Information, EXE_ENDED,
+        Оборудование, без_сохранения_последних_изменений,
+        Add = Added, Create = Added, Created = Added, Insert = Added, Inserted = Added, INSERT = Added,
+        Tambah = Added, prInserirRegistro = Added, Dbadded = Added, ItemAdded = Added,
+        OPravoVytvoreny = Added, Встр_списания_Зарегистрировать = Added,
+        Change = Changed, Edited = Changed, Modified = Changed, Modify = Changed, Update = Changed,
+        Updated = Changed, UPDATE = Changed, Ubah = Changed, Dbupdated = Changed, OPravoUpraveny = Changed,
+        EXE_UPDATTO = Changed, Save = Changed, Saved = Changed, Встр_списания_Редактирование_документа = Changed,
+        Delete = Deleted, DELETE = Deleted, Remove = Deleted, Removed = Deleted, Hapus = Deleted,
+        prExcluirRegistro = Deleted, prRemoverRegistro = Deleted, Dbdeleted = Deleted,
+        ItemDeleted = Deleted, ONapravoOdstranene = Deleted, EXE_DELETED = Deleted,
+        Встр_списания_Блокировка = Locked
     }
 
     #endregion

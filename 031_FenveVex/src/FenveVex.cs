@@ -1,3 +1,4 @@
+using static DatabaseRecord;
 /// <summary>
 /// Serializer for object arrays. It accepts a reader positioned on its own start element in the
 /// shared namespace, and the writer it is given must be a PackageInfoXmlWriter or the cast throws.

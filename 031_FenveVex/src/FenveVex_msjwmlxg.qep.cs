@@ -2669,5 +2669,7 @@ public static class MovementReports
 		
 		TransferLabelOther = 18, 
 		
-		TransferLabel = 19, }
+		TransferLabel = 19, 
+		
+		Нет_остатка = 20, }
 }

@@ -1,3 +1,4 @@
+using static DatabaseRecord;
 using ExtControls;
 using System.Data;
 

@@ -488,7 +488,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		}
 
 		//Сообщить об окончании
-		this.items[index].State = ItemState.Done;
+		this.items[index].State = ItemState.Completed;
 		e.Result = workerId;
 	}
 
@@ -558,7 +558,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		int active = 0;
 
 		for(int i = 0; i < this.items.Length; i++) {
-			if(this.items[i].State == ItemState.Done) done++;
+			if(this.items[i].State == ItemState.Completed) done++;
 			if(this.items[i].WorkerIndex != -1) active++;
 		}
 		// Active items are counted twice, once in total and once in the numerator. Example: 10

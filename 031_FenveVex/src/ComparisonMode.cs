@@ -1,0 +1,2 @@
+/// <summary>How MaintenanceDialog picks the records it compares.</summary>
+public enum ComparisonMode { Sequential, Random, FromName }
