@@ -32,7 +32,7 @@ public sealed class RecordPickerForm : PersistentForm
     public RecordPickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     private void INIT()
