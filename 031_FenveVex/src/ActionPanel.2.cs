@@ -49,7 +49,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   long AddEquipmentEntry() {
     // The selected row's operation is both the template for the new one and the source whose piece
     // count is reduced further down.
-    StockOperation stockOperation = new StockOperation().LoadById(this.GetTable().uzt());
+    StockOperation stockOperation = new StockOperation().LoadById(this.GetTable().GetSelectedId());
     EntryDialog2 entryDialog2 = new EntryDialog2();
     entryDialog2.rig.iwf(StringTable.GetString(-1790386162), stockOperation.ToObjectId);
     entryDialog2.rig.iwf(StringTable.GetString(-1790399010), stockOperation.EmployeeId);
@@ -119,7 +119,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditRecordClick(object e, EventArgs f) {
     EntryEditDialog5 entryEditDialog5 = new EntryEditDialog5();
-    entryEditDialog5.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    entryEditDialog5.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryEditDialog5.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -131,8 +131,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenDetailClick(object e, EventArgs f) {
     RecordEditForm2 recordEditForm2 = new RecordEditForm2();
 
-    // The detail field is prefilled only when uwr is 62. For any other value the form opens empty.
-    if (this.GetTable().uwr == 62L) {
+    // The detail field is prefilled only when JobId is 62. For any other value the form opens empty.
+    if (this.GetTable().JobId == 62L) {
       recordEditForm2.values.iwh(StringTable.GetString(-1790407846), this.GetTable().uwy);
     }
 
@@ -145,7 +145,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnCopyRecordClick(object e, EventArgs f) {
     RecordEditForm2 recordEditForm2 = new RecordEditForm2();
-    recordEditForm2.values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditForm2.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     // The same dialog with the flag set to true is what makes this a copy instead of a new record.
     recordEditForm2.values.iwh(StringTable.GetString(-1790379545), true);
 
@@ -164,13 +164,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     }
 
     // vcl runs only when Archive reports success. A failed archive leaves the table as it is.
-    if (new RecordEntry5().Load(this.GetTable().uzt()).Archive(true)) {
+    if (new RecordEntry5().Load(this.GetTable().GetSelectedId()).Archive(true)) {
       this.GetTable().vcl();
     }
   }
   void OnAssignRecordClick(object e, EventArgs f) {
     RecordEditForm recordEditForm = new RecordEditForm();
-    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790379565), this.GetTable().uzt());
+    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790379565), this.GetTable().GetSelectedId());
 
     if (recordEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -181,7 +181,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendRecordClick(object e, EventArgs f) {
     RecordEditorDialog recordEditorDialog = new RecordEditorDialog();
-    recordEditorDialog.Record.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditorDialog.Record.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditorDialog.Record.iwh(StringTable.GetString(-1790397390), 1);
 
     if (recordEditorDialog.ShowDialog() == DialogResult.OK) {
@@ -193,13 +193,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnStatusChangeClick(object e, EventArgs f) {
     TableControl table = this.GetTable();
-    // Passes the code 7 together with the selected row's uzt value to vav. Other handlers use the
+    // Passes the code 7 together with the selected row's GetSelectedId value to vav. Other handlers use the
     // codes -4, -5 and 12.
-    table.vav(7L, table.uzt());
+    table.vav(7L, table.GetSelectedId());
   }
   void OnDuplicateRecordClick(object e, EventArgs f) {
     AssignmentForm assignmentForm = new AssignmentForm();
-    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     assignmentForm.Parameters.iwh(StringTable.GetString(-1790379545), true);
 
     if (assignmentForm.ShowDialog() == DialogResult.OK) {
@@ -214,13 +214,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new CachedPage().Load(this.GetTable().uzt()).Delete(true)) {
+    if (new CachedPage().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnReviewRecordClick(object e, EventArgs f) {
     AssignmentForm assignmentForm = new AssignmentForm();
-    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (assignmentForm.ShowDialog() == DialogResult.OK) {
       // This handler refreshes with vch, unlike the otherwise identical duplicate handler, which
@@ -243,7 +243,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditNoteClick(object e, EventArgs f) {
     IpRangeEditDialog ipRangeEditDialog = new IpRangeEditDialog();
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790379545), true);
 
     if (ipRangeEditDialog.ShowDialog() == DialogResult.OK) {
@@ -255,7 +255,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnReplyNoteClick(object e, EventArgs f) {
     IpRangeEditDialog ipRangeEditDialog = new IpRangeEditDialog();
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790379718), true);
 
     if (ipRangeEditDialog.ShowDialog() == DialogResult.OK) {
@@ -267,8 +267,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenTaskClick(object e, EventArgs f) {
     RangeEditDialog rangeEditDialog = new RangeEditDialog();
-    // The prefill comes from uxd, not from the table's own selected row.
-    rangeEditDialog.values.iwf(StringTable.GetString(-1790399848), this.GetTable().uxd.uzt());
+    // The prefill comes from MasterTable, not from the table's own selected row.
+    rangeEditDialog.values.iwf(StringTable.GetString(-1790399848), this.GetTable().MasterTable.GetSelectedId());
 
     if (rangeEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -279,7 +279,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditTaskClick(object e, EventArgs f) {
     RangeEditDialog rangeEditDialog = new RangeEditDialog();
-    rangeEditDialog.values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    rangeEditDialog.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     rangeEditDialog.values.iwh(StringTable.GetString(-1790379545), true);
 
     if (rangeEditDialog.ShowDialog() == DialogResult.OK) {
@@ -294,13 +294,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new DataRecord3().Load(this.GetTable().uzt()).Lock(true)) {
+    if (new DataRecord3().Load(this.GetTable().GetSelectedId()).Lock(true)) {
       this.GetTable().vcl();
     }
   }
   void OnEditAttachmentClick(object e, EventArgs f) {
     NoteEditorForm noteEditorForm = new NoteEditorForm();
-    noteEditorForm.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    noteEditorForm.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     noteEditorForm.settings.iwh(StringTable.GetString(-1790379545), true);
 
     if (noteEditorForm.ShowDialog() == DialogResult.OK) {
@@ -313,13 +313,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenLinkClick(object e, EventArgs f) {
     AssignmentEditForm assignmentEditForm = new AssignmentEditForm();
 
-    // Prefill happens only when uxa is true. With uxa true, uwr 84 selects a different field key
-    // for the same uxd value.
+    // Prefill happens only when uxa is true. With uxa true, JobId 84 selects a different field key
+    // for the same MasterTable value.
     if (this.GetTable().uxa) {
-      if (this.GetTable().uwr == 84L) {
-        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790379693), this.GetTable().uxd.uzt());
+      if (this.GetTable().JobId == 84L) {
+        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
       } else {
-        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790386162), this.GetTable().uxd.uzt());
+        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
       }
     }
 
@@ -332,7 +332,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditLinkClick(object e, EventArgs f) {
     AssignmentEditForm assignmentEditForm = new AssignmentEditForm();
-    assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790379545), true);
 
     if (assignmentEditForm.ShowDialog() == DialogResult.OK) {
@@ -346,23 +346,23 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     TableControl table = this.GetTable();
     // The value given to vav is looked up through InvoiceRecord from the selected row, not the row
     // value itself.
-    table.vav(-4L, InvoiceRecord.GetAmount(table.uzt()));
+    table.vav(-4L, InvoiceRecord.GetAmount(table.GetSelectedId()));
   }
   void OnOpenReportClick(object e, EventArgs f) {
     EntryDialog entryDialog = new EntryDialog();
 
     if (this.GetTable().uxa) {
-      // When uxa is true, uwr 48 uses the table's own uzt. 85 and every other value use uxd's uzt,
+      // When uxa is true, JobId 48 uses the table's own GetSelectedId. 85 and every other value use MasterTable's GetSelectedId,
       // under different keys.
-      switch (this.GetTable().uwr) {
+      switch (this.GetTable().JobId) {
         case 48L:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().uzt());
+          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
           break;
         case 85L:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790379693), this.GetTable().uxd.uzt());
+          entryDialog.Parameters.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
           break;
         default:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().uxd.uzt());
+          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
           break;
       }
     }
@@ -376,7 +376,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendReportClick(object e, EventArgs f) {
     EntryDialog entryDialog = new EntryDialog();
-    entryDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    entryDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -388,13 +388,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnMoveDownClick(object e, EventArgs f) {
     TableControl table = this.GetTable();
     // The employee id of the selected stock operation is passed to vav, not the operation id.
-    table.vav(-5L, StockOperation.GetEmployeeId(table.uzt()));
+    table.vav(-5L, StockOperation.GetEmployeeId(table.GetSelectedId()));
   }
   void OnOpenHistoryClick(object e, EventArgs f) {
     StockMovementForm stockMovementForm = new StockMovementForm();
 
     if (this.GetTable().uxa) {
-      stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().uxd.uzt());
+      stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
     }
 
     if (stockMovementForm.ShowDialog() == DialogResult.OK) {
@@ -407,16 +407,16 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenContactClick(object e, EventArgs f) {
     MovementEditForm movementEditForm = new MovementEditForm();
 
-    // uwr 55 is tested before uxa, so that case prefills the employee id even when uxa is false.
-    if (this.GetTable().uwr == 55L) {
-      movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), StockOperation.GetEmployeeId(this.GetTable().uxd.uzt()));
+    // JobId 55 is tested before uxa, so that case prefills the employee id even when uxa is false.
+    if (this.GetTable().JobId == 55L) {
+      movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), StockOperation.GetEmployeeId(this.GetTable().MasterTable.GetSelectedId()));
     } else if (this.GetTable().uxa) {
-      if (this.GetTable().uwr == 52L) {
-        // When uwr is 52, the value passed is the status that LedgerEntry2 looks up, not the uxd
+      if (this.GetTable().JobId == 52L) {
+        // When JobId is 52, the value passed is the status that LedgerEntry2 looks up, not the MasterTable
         // id itself.
-        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), LedgerEntry2.GetStatus(this.GetTable().uxd.uzt()));
+        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), LedgerEntry2.GetStatus(this.GetTable().MasterTable.GetSelectedId()));
       } else {
-        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), this.GetTable().uxd.uzt());
+        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
       }
     }
 
@@ -429,7 +429,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendContactClick(object e, EventArgs f) {
     MovementEditForm movementEditForm = new MovementEditForm();
-    movementEditForm.Settings.iwf(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    movementEditForm.Settings.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (movementEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -450,7 +450,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditSettingsClick(object e, EventArgs f) {
     RecordEditDialog7 recordEditDialog7 = new RecordEditDialog7();
-    recordEditDialog7.Config.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditDialog7.Config.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditDialog7.Config.iwh(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog7.ShowDialog() == DialogResult.OK) {
@@ -472,7 +472,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnApplyFilterClick(object e, EventArgs f) {
     RecordEditDialog recordEditDialog = new RecordEditDialog();
-    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -483,7 +483,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenSortClick(object e, EventArgs f) {
     ItemPickerForm2 itemPickerForm2 = new ItemPickerForm2();
-    itemPickerForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    itemPickerForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (itemPickerForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -494,7 +494,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditFilterClick(object e, EventArgs f) {
     RecordEditDialog recordEditDialog = new RecordEditDialog();
-    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditDialog.Parameters.iwh(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog.ShowDialog() == DialogResult.OK) {
@@ -506,7 +506,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenLabelClick(object e, EventArgs f) {
     RecordPickerDialog2 recordPickerDialog2 = new RecordPickerDialog2();
-    recordPickerDialog2.Arguments.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordPickerDialog2.Arguments.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerDialog2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -517,7 +517,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditLabelClick(object e, EventArgs f) {
     RecordEditDialog3 recordEditDialog3 = new RecordEditDialog3();
-    recordEditDialog3.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditDialog3.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditDialog3.Values.iwh(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog3.ShowDialog() == DialogResult.OK) {
@@ -532,13 +532,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new RecordModel().Load(this.GetTable().uzt()).Delete(true)) {
+    if (new RecordModel().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnEditScheduleClick(object e, EventArgs f) {
     NameValueForm nameValueForm = new NameValueForm();
-    nameValueForm.Preferences.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    nameValueForm.Preferences.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     nameValueForm.Preferences.iwh(StringTable.GetString(-1790379545), true);
 
     if (nameValueForm.ShowDialog() == DialogResult.OK) {
@@ -550,7 +550,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenScheduleClick(object e, EventArgs f) {
     RecordPickerForm2 recordPickerForm2 = new RecordPickerForm2();
-    recordPickerForm2.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordPickerForm2.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -561,7 +561,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnPurgeRecordsClick(object e, EventArgs f) {
     EntryEditDialog4 entryEditDialog4 = new EntryEditDialog4();
-    entryEditDialog4.values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    entryEditDialog4.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryEditDialog4.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -577,13 +577,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new EntityRecord2().Load(this.GetTable().uzt()).Delete(true)) {
+    if (new EntityRecord2().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnOpenGroupClick(object e, EventArgs f) {
     RecordEditForm5 recordEditForm5 = new RecordEditForm5();
-    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordEditForm5.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -594,7 +594,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditGroupClick(object e, EventArgs f) {
     RecordEditForm5 recordEditForm5 = new RecordEditForm5();
-    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditForm5.Values.iwh(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm5.ShowDialog() == DialogResult.OK) {
@@ -609,13 +609,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new RecordEntity().Load(this.GetTable().uzt()).Purge(true)) {
+    if (new RecordEntity().Load(this.GetTable().GetSelectedId()).Purge(true)) {
       this.GetTable().vcl();
     }
   }
   void OnOpenTagClick(object e, EventArgs f) {
     RecordPickerDialog3 recordPickerDialog3 = new RecordPickerDialog3();
-    recordPickerDialog3.config.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordPickerDialog3.config.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerDialog3.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -626,7 +626,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditTagClick(object e, EventArgs f) {
     EditRecordForm editRecordForm = new EditRecordForm();
-    editRecordForm.recordData.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    editRecordForm.recordData.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     editRecordForm.recordData.iwh(StringTable.GetString(-1790379545), true);
 
     if (editRecordForm.ShowDialog() == DialogResult.OK) {
@@ -641,7 +641,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new EntityRecord().Load(this.GetTable().uzt()).Delete(true)) {
+    if (new EntityRecord().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
@@ -649,9 +649,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     RecordEditForm recordEditForm = new RecordEditForm();
 
     if (this.GetTable().uxa) {
-      // The field key is taken from uzw().uoq at run time instead of a fixed string, paired with
+      // The field key is taken from GetJob().Tray at run time instead of a fixed string, paired with
       // uwy.
-      recordEditForm.fieldValues.iwh(this.GetTable().uzw().uoq, this.GetTable().uwy);
+      recordEditForm.fieldValues.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (recordEditForm.ShowDialog() == DialogResult.OK) {
@@ -663,10 +663,10 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditOwnerClick(object e, EventArgs f) {
     RecordEditForm recordEditForm = new RecordEditForm();
-    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (this.GetTable().uxa) {
-      recordEditForm.fieldValues.iwh(this.GetTable().uzw().uoq, this.GetTable().uwy);
+      recordEditForm.fieldValues.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     // The flag is set after the optional field, so it is always present whichever branch ran.
@@ -682,11 +682,11 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenPriceClick(object e, EventArgs f) {
     RecordEditForm3 recordEditForm3 = new RecordEditForm3();
 
-    if (this.GetTable().uwr == 76L) {
-      // When uwr is 76, the form is prefilled from uxd's record. Its RecordNumber is used to load
+    if (this.GetTable().JobId == 76L) {
+      // When JobId is 76, the form is prefilled from MasterTable's record. Its RecordNumber is used to load
       // a RecordEntry2 for the combined display text.
       StoredRecord4 storedRecord4 = new StoredRecord4();
-      storedRecord4.LoadById(this.GetTable().uxd.uzt());
+      storedRecord4.LoadById(this.GetTable().MasterTable.GetSelectedId());
       recordEditForm3.configStore.iwh(StringTable.GetString(-1790379862), storedRecord4.Id);
       recordEditForm3.configStore.iwh(StringTable.GetString(-1790395104), storedRecord4.RecordNumber);
       RecordEntry2 recordEntry2 = new RecordEntry2();
@@ -705,7 +705,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditPriceClick(object e, EventArgs f) {
     RecordEditForm3 recordEditForm3 = new RecordEditForm3();
-    recordEditForm3.configStore.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    recordEditForm3.configStore.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     recordEditForm3.configStore.iwh(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm3.ShowDialog() == DialogResult.OK) {
@@ -720,13 +720,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new DbRecord().LoadById(this.GetTable().uzt()).Delete(true)) {
+    if (new DbRecord().LoadById(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnOpenCategoryClick(object e, EventArgs f) {
     PickerForm pickerForm = new PickerForm();
-    pickerForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    pickerForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (pickerForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -737,7 +737,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnMoveCategoryClick(object e, EventArgs f) {
     TableControl table = this.GetTable();
-    table.vav(12L, table.uzt());
+    table.vav(12L, table.GetSelectedId());
   }
   void OnOpenRegionClick(object e, EventArgs f) {
     DeviceEditForm deviceEditForm = new DeviceEditForm();
@@ -754,13 +754,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new StoredRecord4().LoadById(this.GetTable().uzt()).Delete(true)) {
+    if (new StoredRecord4().LoadById(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnEditRegionClick(object e, EventArgs f) {
     DeviceEditForm deviceEditForm = new DeviceEditForm();
-    deviceEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    deviceEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (deviceEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -772,8 +772,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenBatchClick(object e, EventArgs f) {
     EquipmentRecordForm equipmentRecordForm = new EquipmentRecordForm();
 
-    if (this.GetTable().uwr == 83L) {
-      equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790379693), this.GetTable().uxd.uzt());
+    if (this.GetTable().JobId == 83L) {
+      equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
     }
 
     if (equipmentRecordForm.ShowDialog() == DialogResult.OK) {
@@ -789,13 +789,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new Invoice().Load(this.GetTable().uzt()).Remove(true)) {
+    if (new Invoice().Load(this.GetTable().GetSelectedId()).Remove(true)) {
       this.GetTable().vcl();
     }
   }
   void OnEditBatchClick(object e, EventArgs f) {
     EquipmentRecordForm equipmentRecordForm = new EquipmentRecordForm();
-    equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (equipmentRecordForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -806,7 +806,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnPrintBatchClick(object e, EventArgs f) {
     Invoice invoice = new Invoice();
-    invoice.Load(this.GetTable().uzt());
+    invoice.Load(this.GetTable().GetSelectedId());
     EntryEditorDialog entryEditorDialog = new EntryEditorDialog();
     // The dialog receives the invoice's IssuedOn and Status. Status is given to the dialog as
     // DocumentId.
@@ -824,7 +824,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     BookingEditForm2 bookingEditForm2 = new BookingEditForm2();
 
     if (this.GetTable().uxa) {
-      bookingEditForm2.Parameters.iwh(this.GetTable().uzw().uoq, this.GetTable().uwy);
+      bookingEditForm2.Parameters.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (bookingEditForm2.ShowDialog() == DialogResult.OK) {
@@ -839,16 +839,16 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new RecordEntry4().Load(this.GetTable().uzt()).Delete(true)) {
+    if (new RecordEntry4().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }
   void OnEditUnitClick(object e, EventArgs f) {
     BookingEditForm2 bookingEditForm2 = new BookingEditForm2();
-    bookingEditForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    bookingEditForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (this.GetTable().uxa) {
-      bookingEditForm2.Parameters.iwh(this.GetTable().uzw().uoq, this.GetTable().uwy);
+      bookingEditForm2.Parameters.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (bookingEditForm2.ShowDialog() == DialogResult.OK) {
@@ -860,9 +860,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnCreateCopyClick(object e, EventArgs f) {
     RecordEditorForm2 recordEditorForm2 = new RecordEditorForm2();
-    recordEditorForm2.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().uzt());
-    // The selected row's uzt value is passed under two different keys.
-    recordEditorForm2.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().uzt());
+    recordEditorForm2.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    // The selected row's GetSelectedId value is passed under two different keys.
+    recordEditorForm2.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().GetSelectedId());
 
     if (recordEditorForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -876,18 +876,18 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   /// opens the write-off dialog.
   /// </summary>
   void OnOpenRecordClick(object e, EventArgs f) {
-    long num = StockOperation.GetRepairId(this.GetTable().uzt());
+    long num = StockOperation.GetRepairId(this.GetTable().GetSelectedId());
 
     if (num != 0L) {
       this.OnOpenExistingRecordClick(e, f);
     } else {
       WriteOffDialog writeOffDialog = new WriteOffDialog();
-      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().uzt());
+      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
-      // The employee id is prefilled only when uwr is 58. The similar OnOpenEntryClick never adds
+      // The employee id is prefilled only when JobId is 58. The similar OnOpenEntryClick never adds
       // it.
-      if (this.GetTable().uwr == 58L) {
-        writeOffDialog.Parameters.iwf(StringTable.GetString(-1790399010), StockOperation.GetEmployeeId(this.GetTable().uzt()));
+      if (this.GetTable().JobId == 58L) {
+        writeOffDialog.Parameters.iwf(StringTable.GetString(-1790399010), StockOperation.GetEmployeeId(this.GetTable().GetSelectedId()));
       }
 
       if (writeOffDialog.ShowDialog() == DialogResult.OK) {
@@ -905,30 +905,30 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
 
     // This remove handler calls Update(true) on the stock operation. OnRemoveEntryClick does the
     // same with the same guard key.
-    if (new StockOperation().LoadById(this.GetTable().uzt()).Update(true)) {
+    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Update(true)) {
       this.GetTable().vcl();
     }
   }
   void OnOpenExistingRecordClick(object e, EventArgs f) {
-    if (EntityEditor.ShowDocumentDialog(this.GetTable().uzt(), false)) {
+    if (EntityEditor.ShowDocumentDialog(this.GetTable().GetSelectedId(), false)) {
       this.GetTable().vci();
     }
   }
   void OnShowRecordClick(object e, EventArgs f) {
-    // When uwr is 53, the row holds a stock operation and its repair id is opened. Otherwise the
+    // When JobId is 53, the row holds a stock operation and its repair id is opened. Otherwise the
     // row value itself is passed as the repair id.
-    if (this.GetTable().uwr == 53L) {
-      RecordDialogs.ShowEditor(ActionCode.Repair, StockOperation.GetRepairId(this.GetTable().uzt()));
+    if (this.GetTable().JobId == 53L) {
+      RecordDialogs.ShowEditor(ActionCode.Repair, StockOperation.GetRepairId(this.GetTable().GetSelectedId()));
     } else {
-      RecordDialogs.ShowEditor(ActionCode.Repair, this.GetTable().uzt());
+      RecordDialogs.ShowEditor(ActionCode.Repair, this.GetTable().GetSelectedId());
     }
   }
   void OnExportRecordClick(object e, EventArgs f) {
     StockMovementForm stockMovementForm = new StockMovementForm();
-    stockMovementForm.settings.iwh(StringTable.GetString(-1790398552), this.GetTable().uzt());
+    stockMovementForm.settings.iwh(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
     // The second value is the result of a DBIO.uss lookup built from a fixed string plus the
-    // selected row's uzt value.
-    stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790379937) + this.GetTable().uzt().ToString(), StringTable.GetString(-1790399220)));
+    // selected row's GetSelectedId value.
+    stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), DBIO.uss(ref DBIO.upi, StringTable.GetString(-1790379937) + this.GetTable().GetSelectedId().ToString(), StringTable.GetString(-1790399220)));
 
     if (stockMovementForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -942,20 +942,20 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new StockOperation().LoadById(this.GetTable().uzt()).Update(true)) {
+    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Update(true)) {
       this.GetTable().vcl();
     }
   }
   void OnOpenEntryClick(object e, EventArgs f) {
-    long num = StockOperation.GetRepairId(this.GetTable().uzt());
+    long num = StockOperation.GetRepairId(this.GetTable().GetSelectedId());
 
     if (num != 0L) {
-      if (EntityEditor.ShowDocumentDialog(this.GetTable().uzt(), false)) {
+      if (EntityEditor.ShowDocumentDialog(this.GetTable().GetSelectedId(), false)) {
         this.GetTable().vci();
       }
     } else {
       WriteOffDialog writeOffDialog = new WriteOffDialog();
-      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().uzt());
+      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
       if (writeOffDialog.ShowDialog() == DialogResult.OK) {
         this.GetTable().vci();
@@ -967,7 +967,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditEntryClick(object e, EventArgs f) {
     TransferForm2 transferForm2 = new TransferForm2();
-    transferForm2.valueBag.iwf(StringTable.GetString(-1790397433), this.GetTable().uzt());
+    transferForm2.valueBag.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     transferForm2.valueBag.iwf(StringTable.GetString(-1790379545), true);
 
     if (transferForm2.ShowDialog() == DialogResult.OK) {
@@ -978,11 +978,11 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     GC.Collect();
   }
   /// <summary>
-  /// Adds the link with no dialog and no result check, then always refreshes with vci. uxd's uzt is
-  /// the first argument and the selected row's uzt the second.
+  /// Adds the link with no dialog and no result check, then always refreshes with vci. MasterTable's GetSelectedId is
+  /// the first argument and the selected row's GetSelectedId the second.
   /// </summary>
   void OnRunEntryClick(object e, EventArgs f) {
-    EntryEditorForm.AddLink(this.GetTable().uxd.uzt(), this.GetTable().uzt(), Category2.Equipment);
+    EntryEditorForm.AddLink(this.GetTable().MasterTable.GetSelectedId(), this.GetTable().GetSelectedId(), Category2.Equipment);
     this.GetTable().vci();
   }
 }

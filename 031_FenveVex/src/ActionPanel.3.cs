@@ -26,14 +26,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnDeleteRecordClick2(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790379233)))
-            if (new PersistentRecord().LoadById(GetTable().uzt()).Update(true))
+            if (new PersistentRecord().LoadById(GetTable().GetSelectedId()).Update(true))
                 GetTable().vcl();
     }
 
     private void OnRemoveEntryClick2(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790409862)))
-            if (new RecordEntry().WithId(GetTable().uzt()).Remove(true))
+            if (new RecordEntry().WithId(GetTable().GetSelectedId()).Remove(true))
                 GetTable().vcl();
     }
 
@@ -44,7 +44,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReferenceClick(object sender, EventArgs e)
     {
         EditDialog dialog = new EditDialog();
-        dialog.values.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.values.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -54,7 +54,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditContactClick(object sender, EventArgs e)
     {
         EntryPickerDialog dialog = new EntryPickerDialog();
-        dialog.Settings.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.Settings.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -62,19 +62,19 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     }
 
     /// <summary>
-    /// This handler reads its id from the linked table uxd instead of the main grid. It refuses to
+    /// This handler reads its id from the linked table MasterTable instead of the main grid. It refuses to
     /// open the form when that table is null or its current id is zero, and shows an error instead.
     /// </summary>
     private void OnEditSelectedClick(object sender, EventArgs e)
     {
-        if (GetTable().uxd == null || GetTable().uxd.uzt() == 0)
+        if (GetTable().MasterTable == null || GetTable().MasterTable.GetSelectedId() == 0)
         {
             MessageService.ShowError(StringTable.GetString(-1790379152));
         }
         else
         {
             AllocationForm form = new AllocationForm();
-            form.settings.iwh(StringTable.GetString(-1790386162), GetTable().uxd.uzt());
+            form.settings.iwh(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
             if (form.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             form.Dispose();
@@ -89,14 +89,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveDeleteCheckClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790379369)))
-            if (new LedgerEntry().LoadFrom(GetTable().uzt()).Archive(true))
+            if (new LedgerEntry().LoadFrom(GetTable().GetSelectedId()).Archive(true))
                 GetTable().vcl();
     }
 
     private void OnEditRecordClick2(object sender, EventArgs e)
     {
         AllocationForm form = new AllocationForm();
-        form.settings.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.settings.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -106,7 +106,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNoteClick2(object sender, EventArgs e)
     {
         StockMovementForm form = new StockMovementForm();
-        form.settings.iwf(StringTable.GetString(-1790386162), GetTable().uzt());
+        form.settings.iwf(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -120,11 +120,11 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnOpenItemClick(object sender, EventArgs e)
     {
-        long ledgerId = AccountEntry.GetLedgerIdByEntry(GetTable().uzt());
+        long ledgerId = AccountEntry.GetLedgerIdByEntry(GetTable().GetSelectedId());
         if (ledgerId != 0)
         {
             AssignmentForm3 assignmentForm = new AssignmentForm3();
-            assignmentForm.nop.iwh(StringTable.GetString(-1790386162), GetTable().uzt());
+            assignmentForm.nop.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             assignmentForm.nop.iwh(StringTable.GetString(-1790399767), ledgerId);
             if (assignmentForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
@@ -133,7 +133,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else
         {
             BookingEditForm2 bookingForm = new BookingEditForm2();
-            bookingForm.Parameters.iwh(StringTable.GetString(-1790386162), GetTable().uzt());
+            bookingForm.Parameters.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             if (bookingForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             bookingForm.Dispose();
@@ -145,19 +145,19 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// <summary>
     /// The label and the flag are set only for rows that have an invoice record. The row id is
     /// always passed. When the table's uxa flag is set, the grid's current filter value uwy is also
-    /// passed under the key taken from uzw().uoq.
+    /// passed under the key taken from GetJob().Tray.
     /// </summary>
     private void OnNewSearchClick(object sender, EventArgs e)
     {
         AssignmentEditForm form = new AssignmentEditForm();
-        if (InvoiceRecord.Exists(GetTable().uzt()))
+        if (InvoiceRecord.Exists(GetTable().GetSelectedId()))
         {
-            form.RecordSource.iwf(StringTable.GetString(-1790397433), InvoiceRecord.GetLabel(GetTable().uzt()));
+            form.RecordSource.iwf(StringTable.GetString(-1790397433), InvoiceRecord.GetLabel(GetTable().GetSelectedId()));
             form.RecordSource.iwf(StringTable.GetString(-1790379283), true);
         }
-        form.RecordSource.iwf(StringTable.GetString(-1790386162), GetTable().uzt());
+        form.RecordSource.iwf(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (GetTable().uxa)
-            form.RecordSource.iwh(GetTable().uzw().uoq, GetTable().uwy);
+            form.RecordSource.iwh(GetTable().GetJob().Tray, GetTable().uwy);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -166,11 +166,11 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
 
     private void OnOpenItemPickerClick(object sender, EventArgs e)
     {
-        long ledgerId = AccountEntry.GetLedgerIdByEntry(GetTable().uzt());
+        long ledgerId = AccountEntry.GetLedgerIdByEntry(GetTable().GetSelectedId());
         if (ledgerId != 0)
         {
             ItemSelectionForm2 selectionForm = new ItemSelectionForm2();
-            selectionForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().uzt());
+            selectionForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             selectionForm.settings.iwh(StringTable.GetString(-1790399767), ledgerId);
             if (selectionForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
@@ -179,7 +179,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else
         {
             RecordEditorForm2 editorForm = new RecordEditorForm2();
-            editorForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().uzt());
+            editorForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             if (editorForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             editorForm.Dispose();
@@ -190,7 +190,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditPhoneClick(object sender, EventArgs e)
     {
         RecordPickerDialog dialog = new RecordPickerDialog();
-        dialog.ConfigStore.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.ConfigStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -204,12 +204,12 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnConfirmAndClearClick(object sender, EventArgs e)
     {
-        if (MessageService.AskYesNo(StringTable.GetString(-1790379272) + Invoice.LoadReference(GetTable().uzt())
-            + StringTable.GetString(-1790379469) + Item.GetName(AccountEntry.GetLedgerIdByEntry(GetTable().uzt()))
+        if (MessageService.AskYesNo(StringTable.GetString(-1790379272) + Invoice.LoadReference(GetTable().GetSelectedId())
+            + StringTable.GetString(-1790379469) + Item.GetName(AccountEntry.GetLedgerIdByEntry(GetTable().GetSelectedId()))
             + StringTable.GetString(-1790379494)) == DialogResult.No)
             return;
 
-        if (AccountEntry.DeleteIfUnused(GetTable().uzt()))
+        if (AccountEntry.DeleteIfUnused(GetTable().GetSelectedId()))
             GetTable().vci();
     }
 
@@ -224,7 +224,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditRecordAltClick(object sender, EventArgs e)
     {
         AllocationForm form = new AllocationForm();
-        form.settings.iwh(StringTable.GetString(-1790386162), GetTable().uzt());
+        form.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -237,7 +237,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSetStatusMinusFourClick(object sender, EventArgs e)
     {
-        GetTable().vav(-4, GetTable().uzt());
+        GetTable().vav(-4, GetTable().GetSelectedId());
     }
 
     /// <summary>
@@ -246,7 +246,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSetStatus126Click(object sender, EventArgs e)
     {
-        GetTable().vav(126, DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790386122), GetTable().uzt(),
+        GetTable().vav(126, DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790386122), GetTable().GetSelectedId(),
             StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
     }
 
@@ -257,7 +257,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnNewScheduleClick(object sender, EventArgs e)
     {
         ScheduleDialog dialog = new ScheduleDialog();
-        dialog.btv.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.btv.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.btv.iwh(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -268,7 +268,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveLiClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790393082)))
-            if (new Item().Load(GetTable().uzt()).RemoveRecord(true))
+            if (new Item().Load(GetTable().GetSelectedId()).RemoveRecord(true))
                 GetTable().vcl();
     }
 
@@ -281,7 +281,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     {
         if (GetTable().vep().SelectedRows[0].Index > GetTable().vep().Rows.Count - 2)
             return;
-        AccountEntry entry = new AccountEntry().Load(GetTable().uzt());
+        AccountEntry entry = new AccountEntry().Load(GetTable().GetSelectedId());
         if (entry.MoveDown())
             GetTable().vci();
     }
@@ -293,7 +293,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnOpenTypeLookupClick(object sender, EventArgs e)
     {
-        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().uzt());
+        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().GetSelectedId());
         if (entry.OwnerId == 1)
         {
             MovementEditForm movementForm = new MovementEditForm();
@@ -331,7 +331,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnOpenTypeLookupSecondClick(object sender, EventArgs e)
     {
-        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().uzt());
+        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().GetSelectedId());
         if (entry.OwnerId == 1)
         {
             ItemEditDialog itemDialog = new ItemEditDialog();
@@ -367,7 +367,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnOpenTypeLookupThirdClick(object sender, EventArgs e)
     {
-        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().uzt());
+        LedgerEntry2 entry = new LedgerEntry2().LoadById(GetTable().GetSelectedId());
         if (entry.OwnerId == 1)
         {
             ItemEditForm2 itemForm = new ItemEditForm2();
@@ -401,7 +401,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditGroupClick2(object sender, EventArgs e)
     {
         CounterpartyEditForm form = new CounterpartyEditForm();
-        form.Settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -411,7 +411,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditLinkClick2(object sender, EventArgs e)
     {
         PageListForm form = new PageListForm();
-        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -421,14 +421,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveTypeLookupClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790393323)))
-            if (new LedgerEntry2().LoadById(GetTable().uzt()).Delete(true))
+            if (new LedgerEntry2().LoadById(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 
     private void OnRemoveSelectorClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790385636)))
-            if (new StockOperation().LoadById(GetTable().uzt()).Update(true))
+            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Update(true))
                 GetTable().vcl();
     }
 
@@ -438,7 +438,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSetStatusMinusSixClick(object sender, EventArgs e)
     {
-        GetTable().vav(-6, StockOperation.GetRepairId(GetTable().uzt()));
+        GetTable().vav(-6, StockOperation.GetRepairId(GetTable().GetSelectedId()));
     }
 
     /// <summary>
@@ -448,8 +448,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditCreditClick(object sender, EventArgs e)
     {
         DocumentEditForm form = new DocumentEditForm();
-        form.Settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().uzt()));
-        form.Settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().uzt()));
+        form.Settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        form.Settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -459,8 +459,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditExtraClick(object sender, EventArgs e)
     {
         EntryEditForm3 form = new EntryEditForm3();
-        form.settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().uzt()));
-        form.settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().uzt()));
+        form.settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        form.settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -470,8 +470,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditServiceClick(object sender, EventArgs e)
     {
         ReceiptEditDialog dialog = new ReceiptEditDialog();
-        dialog.Parameters.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().uzt()));
-        dialog.Parameters.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().uzt()));
+        dialog.Parameters.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        dialog.Parameters.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -487,7 +487,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnAddServiceClick(object sender, EventArgs e)
     {
         bool created = false;
-        long repairId = StockOperation.GetRepairId(GetTable().uzt());
+        long repairId = StockOperation.GetRepairId(GetTable().GetSelectedId());
         if (repairId == 0)
         {
             repairId = AddEquipmentEntry();
@@ -497,7 +497,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         }
         BookingEditForm form = new BookingEditForm();
         form.bookingStore.iwf(StringTable.GetString(-1790383160), repairId);
-        form.bookingStore.iwf(StringTable.GetString(-1790393300), StockOperation.GetToObjectId(GetTable().uzt()));
+        form.bookingStore.iwf(StringTable.GetString(-1790393300), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
         if (created || form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -510,14 +510,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnActivateClick(object sender, EventArgs e)
     {
-        if (EntityEditor.ShowDocumentDialog(GetTable().uzt(), true))
+        if (EntityEditor.ShowDocumentDialog(GetTable().GetSelectedId(), true))
             GetTable().vck();
     }
 
     private void OnRemoveSelectorAltClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790385636)))
-            if (new StockOperation().LoadById(GetTable().uzt()).Update(true))
+            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Update(true))
                 GetTable().vcl();
     }
 
@@ -533,7 +533,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNewRecordClick(object sender, EventArgs e)
     {
         RecordEditDialog2 dialog = new RecordEditDialog2();
-        dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.Record.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -544,7 +544,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditStatusClick(object sender, EventArgs e)
     {
         EquipmentAssignmentForm form = new EquipmentAssignmentForm();
-        form.sessionStore.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.sessionStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -567,7 +567,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditScreenClick(object sender, EventArgs e)
     {
         CartridgeEditForm form = new CartridgeEditForm();
-        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         form.parameters.iwf(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -578,7 +578,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditScreenSimpleClick(object sender, EventArgs e)
     {
         CartridgeEditForm form = new CartridgeEditForm();
-        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -588,19 +588,19 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveProfileClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790393263)))
-            if (new ItemRecord().LoadRecord(GetTable().uzt()).ArchiveRecord(true))
+            if (new ItemRecord().LoadRecord(GetTable().GetSelectedId()).ArchiveRecord(true))
                 GetTable().vcl();
     }
 
     private void OnSetStatusMinusSixAltClick(object sender, EventArgs e)
     {
-        GetTable().vav(-6, StockOperation.GetRepairId(GetTable().uzt()));
+        GetTable().vav(-6, StockOperation.GetRepairId(GetTable().GetSelectedId()));
     }
 
     private void OnEditAddressClick(object sender, EventArgs e)
     {
         EntryEditDialog dialog = new EntryEditDialog();
-        dialog.initialValues.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.initialValues.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.initialValues.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -611,7 +611,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNoteEditClick(object sender, EventArgs e)
     {
         EntryEditDialog2 dialog = new EntryEditDialog2();
-        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().uzt());
+        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -621,7 +621,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditBatchClick2(object sender, EventArgs e)
     {
         NameEditorForm form = new NameEditorForm();
-        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         form.Config.iwf(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -632,7 +632,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog6 dialog = new RecordEditDialog6();
-        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.settings.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -643,14 +643,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveRecordCheckClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790392417)))
-            if (new ActivityRecord().Load(GetTable().uzt()).Delete(true))
+            if (new ActivityRecord().Load(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 
     private void OnViewViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog6 dialog = new RecordEditDialog6();
-        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -660,19 +660,19 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveArchiveClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790392338)))
-            if (new StoreRecord().Load(GetTable().uzt()).Archive(true))
+            if (new StoreRecord().Load(GetTable().GetSelectedId()).Archive(true))
                 GetTable().vcl();
     }
 
     /// <summary>
-    /// Both the linked table's id and the row id are passed. uxd is dereferenced without a null
+    /// Both the linked table's id and the row id are passed. MasterTable is dereferenced without a null
     /// check, unlike in OnEditSelectedClick.
     /// </summary>
     private void OnEditNoteWithRefClick(object sender, EventArgs e)
     {
         EntryEditDialog2 dialog = new EntryEditDialog2();
-        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().uxd.uzt());
-        dialog.configStore.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().MasterTable.GetSelectedId());
+        dialog.configStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -696,7 +696,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
 
         TransactionsForm transactionsForm = TransactionsForm.GetInstance();
         transactionsForm.BringToFront();
-        transactionsForm.filterId = GetTable().uzt();
+        transactionsForm.filterId = GetTable().GetSelectedId();
 
         // The form is shown only once a MainForm is found among the open forms and assigned as its
         // navigator. Without a MainForm, filterId is set but nothing is shown.
@@ -712,7 +712,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditPrintClick(object sender, EventArgs e)
     {
         ItemSelectionForm form = new ItemSelectionForm();
-        form.options.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        form.options.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         form.options.iwf(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -723,14 +723,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveSubscriptionClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790409909)))
-            if (new ReportRecord().Load(GetTable().uzt()).Delete(true))
+            if (new ReportRecord().Load(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 
     private void OnEditShipmentClick(object sender, EventArgs e)
     {
         EntryEditDialog7 dialog = new EntryEditDialog7();
-        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.Settings.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -741,7 +741,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnViewShipmentClick(object sender, EventArgs e)
     {
         EntryEditDialog7 dialog = new EntryEditDialog7();
-        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -749,16 +749,16 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     }
 
     /// <summary>
-    /// The id key depends on the table mode uwr, where 111 and 110 pick different keys. For any
+    /// The id key depends on the table mode JobId, where 111 and 110 pick different keys. For any
     /// other mode the dialog opens with no id.
     /// </summary>
     private void OnEditOrderByModeClick(object sender, EventArgs e)
     {
         OrderDialog dialog = new OrderDialog();
-        if (GetTable().uwr == 111)
-            dialog.tee.iwf(StringTable.GetString(-1790386162), GetTable().uxd.uzt());
-        if (GetTable().uwr == 110)
-            dialog.tee.iwf(StringTable.GetString(-1790392361), GetTable().uxd.uzt());
+        if (GetTable().JobId == 111)
+            dialog.tee.iwf(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
+        if (GetTable().JobId == 110)
+            dialog.tee.iwf(StringTable.GetString(-1790392361), GetTable().MasterTable.GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -768,7 +768,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditOrderClick(object sender, EventArgs e)
     {
         OrderDialog dialog = new OrderDialog();
-        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.tee.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -779,14 +779,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveInvoiceClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790392535)))
-            if (new Record2().Load(GetTable().uzt()).Delete(true))
+            if (new Record2().Load(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 
     private void OnViewOrderClick(object sender, EventArgs e)
     {
         OrderDialog dialog = new OrderDialog();
-        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -796,7 +796,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnOpenHistoryClick2(object sender, EventArgs e)
     {
         AssignmentForm2 form = new AssignmentForm2();
-        form.ParentId = GetTable().uzt();
+        form.ParentId = GetTable().GetSelectedId();
         form.ShowDialog();
         form.Dispose();
         GC.Collect();
@@ -808,10 +808,10 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnMarkInvoiceSentClick(object sender, EventArgs e)
     {
-        if (GetTable().uzt() == 0)
+        if (GetTable().GetSelectedId() == 0)
             return;
         Record2 record = new Record2();
-        record.Load(GetTable().uzt());
+        record.Load(GetTable().GetSelectedId());
         record.Priority = 4;
         record.EndDate = DateTime.Now;
         if (record.Update(string.Empty) > 0)
@@ -825,18 +825,18 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSendDispatchClick(object sender, EventArgs e)
     {
-        if (GetTable().uzt() == 0)
+        if (GetTable().GetSelectedId() == 0)
             return;
         NoteDialog noteDialog = new NoteDialog();
         noteDialog.AllowEditing = true;
-        noteDialog.ReportId = GetTable().uzt();
+        noteDialog.ReportId = GetTable().GetSelectedId();
         if (noteDialog.ShowDialog() == DialogResult.OK)
         {
             LogEntry logEntry = new LogEntry();
             logEntry.createdAt = DateTime.Now;
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
-            logEntry.ownerId = GetTable().uzt();
+            logEntry.ownerId = GetTable().GetSelectedId();
             logEntry.targetId = AppSettings2.AppContext.oyv;
             if (!logEntry.Save())
             {
@@ -850,23 +850,23 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     }
 
     /// <summary>
-    /// This is the same flow driven by the linked table uxd, which is not null-checked. On success
+    /// This is the same flow driven by the linked table MasterTable, which is not null-checked. On success
     /// the grid is refreshed with vch() instead of vci().
     /// </summary>
     private void OnSendDispatchWithRefClick(object sender, EventArgs e)
     {
-        if (GetTable().uxd.uzt() == 0)
+        if (GetTable().MasterTable.GetSelectedId() == 0)
             return;
         NoteDialog noteDialog = new NoteDialog();
         noteDialog.AllowEditing = true;
-        noteDialog.ReportId = GetTable().uxd.uzt();
+        noteDialog.ReportId = GetTable().MasterTable.GetSelectedId();
         if (noteDialog.ShowDialog() == DialogResult.OK)
         {
             LogEntry logEntry = new LogEntry();
             logEntry.createdAt = DateTime.Now;
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
-            logEntry.ownerId = GetTable().uxd.uzt();
+            logEntry.ownerId = GetTable().MasterTable.GetSelectedId();
             logEntry.targetId = AppSettings2.AppContext.oyv;
             if (!logEntry.Save())
             {
@@ -891,7 +891,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReportViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog5 dialog = new RecordEditDialog5();
-        dialog.Config.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        dialog.Config.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         dialog.Config.iwh(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -902,7 +902,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveDocumentClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790410065)))
-            if (new Schedule().LoadById(GetTable().uzt()).Delete(true))
+            if (new Schedule().LoadById(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 
@@ -913,9 +913,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReviewByStatusClick(object sender, EventArgs e)
     {
         RecordEditorDialog dialog = new RecordEditorDialog();
-        if (GetTable().uwr == 121)
+        if (GetTable().JobId == 121)
         {
-            dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().uxd.uzt());
+            dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().MasterTable.GetSelectedId());
             dialog.Record.iwf(StringTable.GetString(-1790397390), 1);
         }
         if (dialog.ShowDialog() == DialogResult.OK)
@@ -927,7 +927,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReviewClick(object sender, EventArgs e)
     {
         RecordEditorDialog dialog = new RecordEditorDialog();
-        dialog.Record.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        dialog.Record.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         dialog.Record.iwf(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -942,14 +942,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveTaskClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790394094)))
-            if (new JournalEntry().Load(GetTable().uzt()).Unlink(true))
+            if (new JournalEntry().Load(GetTable().GetSelectedId()).Unlink(true))
                 GetTable().vcl();
     }
 
     private void OnEditContactEditClick(object sender, EventArgs e)
     {
         EntryEditorForm3 form = new EntryEditorForm3();
-        form.recordStore.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        form.recordStore.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();

@@ -13,7 +13,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditItem(object sender, EventArgs e)
     {
         RecordEditForm4 fmid = new RecordEditForm4();
-        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         fmid.StateBag.iwf(StringTable.GetString(-1790379545), true);
         if (fmid.ShowDialog() == DialogResult.OK) GetTable().vck();
         fmid.Dispose();
@@ -27,13 +27,13 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
         if (IsAllowedAction(StringTable.GetString(-1790410110))) return;
         DataRecord2 pU = new DataRecord2();
         // The refresh runs only when Delete reports success.
-        if (pU.Load(GetTable().uzt()).Delete(true)) GetTable().vcl();
+        if (pU.Load(GetTable().GetSelectedId()).Delete(true)) GetTable().vcl();
     }
 
     private void OnViewItem(object sender, EventArgs e)
     {
         RecordEditForm4 fmid = new RecordEditForm4();
-        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (fmid.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmid.Dispose();
         GC.Collect();
@@ -42,8 +42,8 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditItemWithParent(object sender, EventArgs e)
     {
         EntryEditForm fmie = new EntryEditForm();
-        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
-        fmie.Preferences.iwf(StringTable.GetString(-1790394710), GetTable().uxd.uzt());
+        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        fmie.Preferences.iwf(StringTable.GetString(-1790394710), GetTable().MasterTable.GetSelectedId());
         fmie.Preferences.iwf(StringTable.GetString(-1790379545), true);
         if (fmie.ShowDialog() == DialogResult.OK) GetTable().vck();
         fmie.Dispose();
@@ -53,7 +53,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnViewItemWithParent(object sender, EventArgs e)
     {
         EntryEditForm fmie = new EntryEditForm();
-        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (fmie.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmie.Dispose();
         GC.Collect();
@@ -62,7 +62,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnShowDetails(object sender, EventArgs e)
     {
         TransferForm fmis = new TransferForm();
-        fmis.hot.iwf(StringTable.GetString(-1790394012), GetTable().uxd.uzt());
+        fmis.hot.iwf(StringTable.GetString(-1790394012), GetTable().MasterTable.GetSelectedId());
         if (fmis.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmis.Dispose();
         GC.Collect();
@@ -70,7 +70,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
 
     private void OnRefreshGroup(object sender, EventArgs e)
     {
-        GetTable().vav(3L, GetTable().uzt());
+        GetTable().vav(3L, GetTable().GetSelectedId());
     }
 
     private void OnUnusedClickA(object sender, EventArgs e)
@@ -107,7 +107,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
             return;
         }
         EntryEditDialog3 pi = new EntryEditDialog3();
-        pi.Settings.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        pi.Settings.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         pi.Settings.iwf(StringTable.GetString(-1790379545), true);
         if (pi.ShowDialog() == DialogResult.OK) GetTable().vck();
         pi.Dispose();
@@ -125,7 +125,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditEntry(object sender, EventArgs e)
     {
         EntryEditDialog3 pud = new EntryEditDialog3();
-        pud.Settings.iwf(StringTable.GetString(-1790394107), GetTable().uzt());
+        pud.Settings.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (pud.ShowDialog() == DialogResult.OK) GetTable().vci();
         pud.Dispose();
         GC.Collect();
@@ -145,7 +145,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
             return;
         }
         ImportProgressForm fui = new ImportProgressForm();
-        fui.config.iwh(StringTable.GetString(-1790397433), GetTable().uzt());
+        fui.config.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         // The list is refreshed whatever result the dialog returns.
         fui.ShowDialog();
         GetTable().vci();
@@ -166,7 +166,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnOpenFilter(object sender, EventArgs e)
     {
         ItemAssignmentForm pipd = new ItemAssignmentForm();
-        pipd.Settings.iwf(StringTable.GetString(-1790397433), GetTable().uzt());
+        pipd.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (pipd.ShowDialog() == DialogResult.OK) GetTable().vci();
         pipd.Dispose();
         GC.Collect();
@@ -178,21 +178,21 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
 
     private void OnExportData(object sender, EventArgs e)
     {
-        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790390787) + GetTable().uzt().ToString(), true, null);
+        ExtControls.DBIO.uqi(ref ExtControls.DBIO.upi, StringTable.GetString(-1790390787) + GetTable().GetSelectedId().ToString(), true, null);
         GetTable().vci();
     }
 
     private void OnPrintItem(object sender, EventArgs e)
     {
         PersistentItem fmips = new PersistentItem();
-        fmips.Load(GetTable().uzt());
+        fmips.Load(GetTable().GetSelectedId());
         // A locked item only shows a warning and never reaches the editor.
         if (fmips.IsLocked)
         {
             MessageService.ShowWarning(StringTable.GetString(-1790390940));
             return;
         }
-        else RecordDialogs.ShowEditor((ActionCode)(int)GetTable().uzt(), 0L);
+        else RecordDialogs.ShowEditor((ActionCode)(int)GetTable().GetSelectedId(), 0L);
     }
 
     /// <summary>
@@ -325,7 +325,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
 
     private void OnSendMail(object sender, System.EventArgs e)
     {
-        RecordDialogs.ShowEditor(ActionCode.SendMail, GetTable().uzt());
+        RecordDialogs.ShowEditor(ActionCode.SendMail, GetTable().GetSelectedId());
     }
 
     /// <summary>
@@ -333,30 +333,30 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     /// </summary>
     private void SetSelectedIds(long pid, long pid_run)
     {
-        if (pid != 0) GetTable().uxd.vcj(pid);
+        if (pid != 0) GetTable().MasterTable.vcj(pid);
         if (pid_run != 0) GetTable().vcj(pid_run);
     }
 
     /// <summary>
-    /// Each level takes the dnm of the first item whose dnn matches that level's uwr. Later matches
-    /// are ignored. The parent level is skipped when uxd is null, and nothing happens when items
+    /// Each level takes the dnm of the first item whose dnn matches that level's JobId. Later matches
+    /// are ignored. The parent level is skipped when MasterTable is null, and nothing happens when items
     /// contains no match.
     /// </summary>
     private void SyncSelectionFromArray(AssignmentItem[] items)
     {
         if (GetTable() == null) return;
-        if (GetTable().uxd != null)
+        if (GetTable().MasterTable != null)
         {
             foreach (AssignmentItem item in items)
             {
-                if (item.dnn != GetTable().uxd.uwr) continue;
-                GetTable().uxd.vcj(item.dnm);
+                if (item.dnn != GetTable().MasterTable.JobId) continue;
+                GetTable().MasterTable.vcj(item.dnm);
                 break;
             }
         }
         foreach (AssignmentItem item in items)
         {
-            if (item.dnn != GetTable().uwr) continue;
+            if (item.dnn != GetTable().JobId) continue;
             GetTable().vcj(item.dnm);
             break;
         }

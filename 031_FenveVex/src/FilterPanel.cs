@@ -35,7 +35,7 @@ public sealed class FilterPanel : UserControl
     /// only trusted up to these counts, and BuildControls resets them before rebuilding.
     /// </summary>
     private long[] kindCounts = new long[11];
-    private OverlayTextBox[] textBoxes = new OverlayTextBox[0];
+    private LanguageTextBox[] textBoxes = new LanguageTextBox[0];
     private CaptionedComboBox[] lookupBoxes = new CaptionedComboBox[0];
     private CheckedListControl[] checkedLists = new CheckedListControl[0];
     private CaptionedComboBox[] monthBoxes = new CaptionedComboBox[0];
@@ -527,7 +527,7 @@ public sealed class FilterPanel : UserControl
     {
         int kindIndex = 0;
         int labelCount = 0;
-        ControlHelpers.RemoveControls<OverlayTextBox>(this.Controls, ref this.textBoxes);
+        ControlHelpers.RemoveControls<LanguageTextBox>(this.Controls, ref this.textBoxes);
         ControlHelpers.RemoveControls<Label>(this.Controls, ref this.labels);
         ControlHelpers.RemoveControls<CheckBox>(this.Controls, ref this.checkBoxes);
         ControlHelpers.RemoveControls<CaptionedComboBox>(this.Controls, ref this.lookupBoxes);
@@ -586,8 +586,8 @@ public sealed class FilterPanel : UserControl
             switch ((ControlKind)((int)this.items[itemIndex].btg))
             {
                 case ControlKind.exm:
-                    System.Array.Resize<OverlayTextBox>(ref this.textBoxes, kindIndex + 1);
-                    this.textBoxes[kindIndex] = new OverlayTextBox
+                    System.Array.Resize<LanguageTextBox>(ref this.textBoxes, kindIndex + 1);
+                    this.textBoxes[kindIndex] = new LanguageTextBox
                     {
                         Tag = itemIndex,
                         Visible = true,
@@ -1317,7 +1317,7 @@ public sealed class FilterPanel : UserControl
     {
         if (this.textBoxes != null)
         {
-            foreach (OverlayTextBox textBox in this.textBoxes)
+            foreach (LanguageTextBox textBox in this.textBoxes)
                 this.StoreValue(this.items[(int)textBox.Tag].bte, textBox.Text);
         }
 

@@ -53,38 +53,38 @@ public sealed class LanguageTextBox : ValidatedTextBox2
     {
         base.OnMultilineChanged(e);
     }
-    protected override void RefreshLanguageIndicator( )
+    protected override void UpdateLanguageLabel( )
     {
         // The code comes from the active keyboard layout, so it can change while the control is in
         // use.
         String language= System.Windows.Forms.InputLanguage.CurrentInputLanguage.Culture.TwoLetterISOLanguageName;
-        lrz.Text=language.ToUpper();
-        lrz.Width = StringUtils.MeasureTextWidthOnControl(lrz.Text, lrz.Font, lrz) + 4;
+        LanguageLabel.Text=language.ToUpper();
+        LanguageLabel.Width = StringUtils.MeasureTextWidthOnControl(LanguageLabel.Text, LanguageLabel.Font, LanguageLabel) + 4;
         if (Multiline)
         {
                     // In multiline mode the indicator sits at the bottom right, 18 pixels in from
                     // the edge to leave room for the vertical scroll bar.
-                    lrz.Left = this.Width -  lrz.Width - 18;;
-            lrz.Height = 17;
-            lrz.Top =this.Height -lrz.Height-4;
+                    LanguageLabel.Left = this.Width -  LanguageLabel.Width - 18;;
+            LanguageLabel.Height = 17;
+            LanguageLabel.Top =this.Height -LanguageLabel.Height-4;
         }
         else
         {
-            lrz.Top=1;
-            lrz.Left = this.Width - lrz.Width + 1;
-            lrz.Height = this.Height - 4;
+            LanguageLabel.Top=1;
+            LanguageLabel.Left = this.Width - LanguageLabel.Width + 1;
+            LanguageLabel.Height = this.Height - 4;
         }
         // This extra shift of 4 pixels applies in both modes. For example, a 30-wide box in
         // single-line mode with a 20-wide indicator puts it at 30 - 20 + 1 - 4 = 7.
-        lrz.Left = lrz.Left - 4;
+        LanguageLabel.Left = LanguageLabel.Left - 4;
     }
     private void OnOverlayMouseDown(object sender, MouseEventArgs args)
     {
         HandleMouseDown(false, args);
     }
-    public override void OnLayoutChangedRefresh(ValidatedTextBox2.InputKind kind, bool flag, Int64 value)
+    public override void ApplyConstraints(ValidatedTextBox2.InputKind kind, bool flag, Int64 value)
     {
-        base.OnLayoutChangedRefresh(kind, flag, value);
+        base.ApplyConstraints(kind, flag, value);
         RefreshOverlayLayout(true);
     }
     void InitializeOverlay()
@@ -127,7 +127,7 @@ public sealed class LanguageTextBox : ValidatedTextBox2
     }
     public void HandleMouseDown(bool flag, MouseEventArgs args)
     {
-        lsy(args);
+        MoveCaretToMouse(args);
         this.Focus();
     }
     public void RefreshOverlayLayout(bool sendToBack)
@@ -238,9 +238,9 @@ public sealed class LanguageTextBox : ValidatedTextBox2
     void InitializeComponent()
     {
         this.SuspendLayout();
-        lrz.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        lrz.Location = new System.Drawing.Point(71, 0);
-        lrz.Size = new System.Drawing.Size(25, 16);
+        LanguageLabel.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+        LanguageLabel.Location = new System.Drawing.Point(71, 0);
+        LanguageLabel.Size = new System.Drawing.Size(25, 16);
         this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
         this.VisibleChanged += OnVisibleChangedSync;

@@ -60,7 +60,7 @@ public sealed partial class MultiTableView : UserControl
 
     private DbConnection connection = null;
     private IMenuHost menuHost = null;
-    private ParameterSet2 filter = null;
+    private ParameterSet2 filter;
     private bool initializing = false;
     private Color backColor = Color.Empty;
     private Font tableFont = null;
@@ -687,7 +687,7 @@ public sealed partial class MultiTableView : UserControl
 
     public void RefreshData()
     {
-        this.MainTable.Grid.Reload();
+        this.MainTable.Reload(false, GridHelper.RefreshMode.None, 0L);
     }
 
     private void Table_ValueChanged(long id, int value)

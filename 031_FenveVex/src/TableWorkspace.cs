@@ -107,8 +107,8 @@ public sealed class TableWorkspace : UserControl {
 	public void SetReadOnly(bool readOnly)
 	{
 		_ReadOnly=readOnly;
-		ActiveTable.uwx=readOnly;
-		foreach(TableControl t in openTables) t.uwx=readOnly;
+		ActiveTable.ReadOnly=readOnly;
+		foreach(TableControl t in openTables) t.ReadOnly=readOnly;
 	}
 	public void AddTabChanged(TabChangedHandler Del)
 	{
@@ -234,19 +234,19 @@ public sealed class TableWorkspace : UserControl {
 	public void SetConnection(ref DbConnection c)
 	{
 		Connection=c;Navigator.Connection=c;
-		for (int i=0;i<_Bindings.Length;i++)_Bindings[i].Table.vbu(ref c);
+		for (int i=0;i<_Bindings.Length;i++)_Bindings[i].Table.SetConnection(ref c);
 	}
 	public void SetQueryContext(ParameterSet2 Context)
 	{
 		_QueryContext=Context;
-		Navigator.SetContext(_QueryContext);ActiveTable.vbt(_QueryContext);
-		foreach(TableControl t in openTables) t.vbt(_QueryContext);
+		Navigator.SetContext(_QueryContext);ActiveTable.SetFilter(_QueryContext);
+		foreach(TableControl t in openTables) t.SetFilter(_QueryContext);
 	}
 	public void SetFonts(Font Main,Font Sm)
 	{
 		_MainFont=Main;_SmallFont=Sm;
-		Navigator.SetFont(_SmallFont);ActiveTable.vbp(_MainFont);Tabs.Font=_MainFont;
-		foreach (TableControl t in openTables) t.vbp(_MainFont);
+		Navigator.SetFont(_SmallFont);ActiveTable.SetFont(_MainFont);Tabs.Font=_MainFont;
+		foreach (TableControl t in openTables) t.SetFont(_MainFont);
 	}
 	public void SetScrollOffset(int RowsLevel,int ColsLevel,bool Recursively)
 	{
@@ -255,16 +255,16 @@ public sealed class TableWorkspace : UserControl {
 	}
 	public void RefreshScroll(bool Recursively)
 	{
-		ActiveTable.vbr(_ScrollX,_ScrollY,Recursively);
-		foreach (TableBinding t in _Bindings) t.Table.vbr(_ScrollX,_ScrollY,Recursively);
+		ActiveTable.SetOffset(_ScrollX,_ScrollY,Recursively);
+		foreach (TableBinding t in _Bindings) t.Table.SetOffset(_ScrollX,_ScrollY,Recursively);
 	}
 	public void SetTableBackColor(Color BackColor)
 	{
 		// Empty and Transparent become White, so the grids always get an opaque background.
 		if (BackColor==Color.Empty || BackColor==Color.Transparent)
 			BackColor=Color.White;
-		_BackColor=BackColor;ActiveTable.vbq(_BackColor);
-		foreach(TableControl t in openTables) t.vbq(_BackColor);
+		_BackColor=BackColor;ActiveTable.SetBackColor(_BackColor);
+		foreach(TableControl t in openTables) t.SetBackColor(_BackColor);
 	}
 	public void SetNavBackColor(Color BackColor)
 	{
@@ -334,8 +334,8 @@ public sealed class TableWorkspace : UserControl {
 		// Falls back to the last clicked path when no node path is stored. The row position is
 		// restored directly only when neither path exists.
 		string Sel=RegistryStore.GetString(NodePathKey);if(Sel==string.Empty)Sel=RegistryStore.GetString(LastPathKey);
-		Navigator.SelectByPath(Sel);ActiveTable.uxf=false;
-		if (Sel==string.Empty) ActiveTable.vef(ActiveTable.uwr,tableId);
+		Navigator.SelectByPath(Sel);ActiveTable.IsActive=false;
+		if (Sel==string.Empty) ActiveTable.vef(ActiveTable.JobId,tableId);
 	}
 	private JobSettings[] GetOpenedTables()
 	{
@@ -386,7 +386,7 @@ public sealed class TableWorkspace : UserControl {
 			                           	{
 			                           		SetOpenState(Ct,r.Checked);
 			                           		if(r.Checked) RemoveWorkTable(Ct);
-			                           		else openTables[OpenOrFocusWT(Ct)].vce(false,GridHelper.RefreshMode.None,0L);
+			                           		else openTables[OpenOrFocusWT(Ct)].Reload(false,GridHelper.RefreshMode.None,0L);
 			                           	}
 			                           });
 			_TablesMenu.Items.Add(CM);
@@ -404,7 +404,7 @@ public sealed class TableWorkspace : UserControl {
 			// handler opens every linked tab.
 			if(!c.IsCollated) continue;
 			SetOpenState(c.Id,false);
-			openTables[OpenOrFocusWT(c.Id)].vce(false,GridHelper.RefreshMode.None,0L);
+			openTables[OpenOrFocusWT(c.Id)].Reload(false,GridHelper.RefreshMode.None,0L);
 		}
 	}
 	private void SetOpenState(long TableId,bool IsOpen)
@@ -421,15 +421,15 @@ public sealed class TableWorkspace : UserControl {
 			Tabs.TabPages.Remove(Tabs.TabPages[i]);break;
 		}
 		for(int i=0;i<openTables.Count;i++)
-			if(openTables[i].uwr==TableId)
+			if(openTables[i].JobId==TableId)
 		{
 			// Handlers are detached before the control is dropped, so the removed control no
 			// longer raises events into this workspace.
-			openTables[i].uyw=null;openTables[i].uyx=null;openTables[i].uyy=null;openTables[i].uyz=null;openTables[i].uza=null;
-			openTables[i].vba(new TableControl.TableNameChangedHandler(RaiseTitleChanged));openTables[i].van(new TableControl.TableMessageHandler(TableActivatedProperty));
-			openTables[i].vax(new TableControl.TableStateChangedHandler(RaiseCellChanged));openTables[i].vau(new TableControl.TablePairChangedHandler(SaveRowState));
-			openTables[i].vaq(new TableControl.TableNotificationHandler(LibChangedInternal));openTables[i].vah(new TableControl.TableValueUpdatedHandler(TransitionLogChanged));
-			openTables[i].vcq();
+			openTables[i].MenuPopup=null;openTables[i].NameValidator=null;openTables[i].LookupResolver=null;openTables[i].ItemFilter=null;openTables[i].ItemRemoved=null;
+			openTables[i].NameChanged-=new TableControl.TableNameChangedHandler(RaiseTitleChanged);openTables[i].MessageReceived-=new TableControl.TableMessageHandler(TableActivatedProperty);
+			openTables[i].StateChanged-=new TableControl.TableStateChangedHandler(RaiseCellChanged);openTables[i].PairChanged-=new TableControl.TablePairChangedHandler(SaveRowState);
+			openTables[i].NotificationRaised-=new TableControl.TableNotificationHandler(LibChangedInternal);openTables[i].ValueUpdated-=new TableControl.TableValueUpdatedHandler(TransitionLogChanged);
+			openTables[i].Detach();
 			if(openTables[i].ContextMenuStrip!=null)openTables[i].ContextMenuStrip.Items.Clear();openTables[i]=null;openTables.RemoveAt(i);break;
 		}
 		// The cache entry is removed too, so reopening this table builds a fresh control.
@@ -447,7 +447,7 @@ public sealed class TableWorkspace : UserControl {
 		// Finds the insert position so tabs keep the order of GetOpenedTables. The first open
 		// table that ranks after TableId marks the slot, and if none does, the tab goes at the
 		// end.
-		for(;index<openTables.Count;index++) if(ArrayFilters.FindIndexById(OT,openTables[index].uwr)>ArrayFilters.FindIndexById(OT,TableId))break;
+		for(;index<openTables.Count;index++) if(ArrayFilters.FindIndexById(OT,openTables[index].JobId)>ArrayFilters.FindIndexById(OT,TableId))break;
 		// Returns -1 for an unknown id. Callers use the result directly as an index into
 		// openTables, so the id must be in _TableData.
 		int ind=ArrayFilters.FindIndexById(_TableData,TableId);if(ind==-1)return -1;
@@ -455,15 +455,15 @@ public sealed class TableWorkspace : UserControl {
 		TabPage Tb;
 		// A control's tab page is made once and kept on the control, so reopening a closed tab
 		// reinserts the same page instead of building a new one.
-		if(My.uxe==null)
+		if(My.OwnerTab==null)
 		{
 			Tb=new TabPage(_TableData[ind].Name){Tag=TableId};
 			Tabs.TabPages.Insert(index,Tb);Tb.ImageKey=_TableData[ind].Owner;
-			My.uxe=Tb;My.uxd=ActiveTable;My.vbo();
+			My.OwnerTab=Tb;My.MasterTable=ActiveTable;My.vbo();
 		}
 		else
 		{
-			Tb=My.uxe;Tabs.TabPages.Insert(index,Tb);
+			Tb=My.OwnerTab;Tabs.TabPages.Insert(index,Tb);
 		}
 		// Leaves one pixel less than the page height, the same as is done for ActiveTable in
 		// SelectNode.
@@ -482,61 +482,61 @@ public sealed class TableWorkspace : UserControl {
 		for (;i<_Bindings.Length;i++)
 			if(_Bindings[i].Id==TableId)
 		{
-			_Bindings[i].Table.vbq(_BackColor);
-			_Bindings[i].Table.vbp(_MainFont);
+			_Bindings[i].Table.SetBackColor(_BackColor);
+			_Bindings[i].Table.SetFont(_MainFont);
 			return _Bindings[i].Table;
 		}
 		TableControl L=new TableControl()
 		{
 			Location=new Point(0, 0),
 			Anchor=AnchorStyles.Top|AnchorStyles.Bottom|AnchorStyles.Left|AnchorStyles.Right,
-			uyw=new TableControl.TableMenuPopupHandler(ContextMenuInitializer.Invoke),uyx=new TableControl.TableNameValidatorHandler(NameValidator.Invoke),
-			uyy=new TableControl.TableLookupHandler(IdConverter.Invoke),uyz=new TableControl.TableItemFilterHandler(RemovalCheck.Invoke),
-			uza=new TableControl.TableItemRemovedHandler(RowSelector.Invoke),uws=_MenuHost
+			MenuPopup=new TableControl.TableMenuPopupHandler(ContextMenuInitializer.Invoke),NameValidator=new TableControl.TableNameValidatorHandler(NameValidator.Invoke),
+			LookupResolver=new TableControl.TableLookupHandler(IdConverter.Invoke),ItemFilter=new TableControl.TableItemFilterHandler(RemovalCheck.Invoke),
+			ItemRemoved=new TableControl.TableItemRemovedHandler(RowSelector.Invoke),MenuHost=_MenuHost
 		};
 		// Restores the last saved grid position for this table if one was logged, otherwise it
 		// starts from the default position.
-		if(_DocOpenLogs.ContainsKey(TableId.ToString()))L.uxj=(GridHelper.SeekTarget)_DocOpenLogs.TryGet(TableId.ToString());else L.uxj=default(GridHelper.SeekTarget);
-		L.vbr(_ScrollX,_ScrollY,false);L.vbq(_BackColor);L.vbp(_MainFont);L.vbt(_QueryContext);
-		L.vbu(ref Connection);L.uwx=_ReadOnly;
-		L.uzv(_IconList);L.uzx(ArrayFilters.FindById(_TableData,TableId));L.uzz(ArrayFilters.FilterByOwner(_CodeEntries,TableId));L.vab(ArrayFilters.FilterBySubject(_Rows,TableId));
-		L.vad(_CodeItems);L.vaf(_Events);L.uww=Navigator;L.vbl(TableId);
-		L.vaz(new TableControl.TableNameChangedHandler(RaiseTitleChanged));
-		L.vag(new TableControl.TableValueUpdatedHandler(TransitionLogChanged));
-		L.vam(new TableControl.TableMessageHandler(TableActivatedProperty));
-		L.vaw(new TableControl.TableStateChangedHandler(RaiseCellChanged));
-		L.vat(new TableControl.TablePairChangedHandler(SaveRowState));
-		L.vap(new TableControl.TableNotificationHandler(LibChangedInternal));
+		if(_DocOpenLogs.ContainsKey(TableId.ToString()))L.SeekTarget=(GridHelper.SeekTarget)_DocOpenLogs.TryGet(TableId.ToString());else L.SeekTarget=default(GridHelper.SeekTarget);
+		L.SetOffset(_ScrollX,_ScrollY,false);L.SetBackColor(_BackColor);L.SetFont(_MainFont);L.SetFilter(_QueryContext);
+		L.SetConnection(ref Connection);L.ReadOnly=_ReadOnly;
+		L.SetImageList(_IconList);L.SetJob(ArrayFilters.FindById(_TableData,TableId));L.SetCodeEntries(ArrayFilters.FilterByOwner(_CodeEntries,TableId));L.SetColumnDefinitions(ArrayFilters.FilterBySubject(_Rows,TableId));
+		L.SetCodeItems(_CodeItems);L.SetEventRecords(_Events);L.Navigator=Navigator;L.LoadJob(TableId);
+		L.NameChanged+=new TableControl.TableNameChangedHandler(RaiseTitleChanged);
+		L.ValueUpdated+=new TableControl.TableValueUpdatedHandler(TransitionLogChanged);
+		L.MessageReceived+=new TableControl.TableMessageHandler(TableActivatedProperty);
+		L.StateChanged+=new TableControl.TableStateChangedHandler(RaiseCellChanged);
+		L.PairChanged+=new TableControl.TablePairChangedHandler(SaveRowState);
+		L.NotificationRaised+=new TableControl.TableNotificationHandler(LibChangedInternal);
 		ArrayUtils.Append<TableBinding>(ref _Bindings,new TableBinding(){Id=TableId,Table=L},false);return L;
 	}
 	private void TransitionLogChanged(long TableId,GridHelper.SeekTarget NeL)
 	{
 		// Position changes are not logged while CloseLinkedTables refreshes the other tables, or
-		// while ActiveTable.uxf is set. The Load handler sets uxf and ShowSelectedNode clears it.
-		if(_PreventLogging||ActiveTable.uxf)return;
+		// while ActiveTable.IsActive is set. The Load handler sets IsActive and ShowSelectedNode clears it.
+		if(_PreventLogging||ActiveTable.IsActive)return;
 		_DocOpenLogs.Set(TableId.ToString(),NeL);
 		// When the active table's current row changes, it is remembered and persisted, and every
 		// linked tab still open is refreshed.
-		if(ActiveTable.uwr==TableId && ActiveTable.uzt()!=_LastActiveId)
+		if(ActiveTable.JobId==TableId && ActiveTable.GetSelectedId()!=_LastActiveId)
 		{
-			_LastActiveId=ActiveTable.uzt();
-			RegistryStore.SetValue2(ActiveIdKey,ActiveTable.uzt(),false);
+			_LastActiveId=ActiveTable.GetSelectedId();
+			RegistryStore.SetValue2(ActiveIdKey,ActiveTable.GetSelectedId(),false);
 			for(int i=0;i<openTables.Count;i++)
-				if(!ArrayFilters.FindById(_TableData,openTables[i].uwr).IsCollated)openTables[i].vce(false,GridHelper.RefreshMode.None,0L);
+				if(!ArrayFilters.FindById(_TableData,openTables[i].JobId).IsCollated)openTables[i].Reload(false,GridHelper.RefreshMode.None,0L);
 		}
 	}
 	private void tablesTabsClick(object sender)
 	{
 		if(Tabs.IsDisposed || this.Disposing) return;
 		if(ValueConverter.ToInt64(Navigator.Tree.SelectedNode.Tag,0L)!=SelectedId)SelectNode();
-		else ActiveTable.vce(false,GridHelper.RefreshMode.None,0L);
+		else ActiveTable.Reload(false,GridHelper.RefreshMode.None,0L);
 	}
 	private void CloseLinkedTables(long TableId)
 	{
 		// _PreventLogging stays true for the whole loop so these refreshes do not overwrite the
 		// saved positions.
 		if(openTables==null)return;_PreventLogging=true;
-		foreach(TableControl c in openTables) if(c.uwr!=TableId) c.vce(false,GridHelper.RefreshMode.None,0L);
+		foreach(TableControl c in openTables) if(c.JobId!=TableId) c.Reload(false,GridHelper.RefreshMode.None,0L);
 		_PreventLogging=false;
 	}
 	/// <summary>
@@ -560,15 +560,15 @@ public sealed class TableWorkspace : UserControl {
 		Navigator.Table=ActiveTable;Navigator.MenuProvider.SetTable(ActiveTable);
 		_RightPanel.Controls.Add(ActiveTable);
 		ActiveTable.Size=new Size(_RightPanel.ClientSize.Width,_RightPanel.ClientSize.Height-1);
-		ActiveTable.vaj(new TableControl.TableClearHandler(CloseLinkedTables));
-		ActiveTable.vce(false,GridHelper.RefreshMode.None,0L);
+		ActiveTable.Cleared+=new TableControl.TableClearHandler(CloseLinkedTables);
+		ActiveTable.Reload(false,GridHelper.RefreshMode.None,0L);
 		// CancelSelection and _SwitchingTables are set for the tab rebuild, so inserting pages
 		// does not trigger selection handling.
 		_SwitchingTables=true;Navigator.CancelSelection=true;
 		ClearTabs();
 		// Reopens every linked table whose IsCollated is false. In the menu, such tables show as
 		// checked, which means open.
-		foreach(JobSettings Ar in GetOpenedTables()) if(!Ar.IsCollated)openTables[OpenOrFocusWT(Ar.Id)].vce(false,GridHelper.RefreshMode.None,0L);
+		foreach(JobSettings Ar in GetOpenedTables()) if(!Ar.IsCollated)openTables[OpenOrFocusWT(Ar.Id)].Reload(false,GridHelper.RefreshMode.None,0L);
 		Navigator.CancelSelection=false;_SwitchingTables=false;
 		LayoutPanels();
 	}
@@ -586,15 +586,15 @@ public sealed class TableWorkspace : UserControl {
 	}
 	public void UpdateTableHeader()
 	{
-		ActiveTable.vcn();
-		ActiveTable.uzq.Text=IsLoaded?ActiveTable.uzq.Text:StringTable.GetString(-1790043532);
-		ActiveTable.uzp.Visible=IsLoaded;
+		ActiveTable.UpdateHeader();
+		ActiveTable.HeaderLabel.Text=IsLoaded?ActiveTable.HeaderLabel.Text:StringTable.GetString(-1790043532);
+		ActiveTable.Toolbar.Visible=IsLoaded;
 		ActiveTable.Height=!IsLoaded?Navigator.Height:ActiveTable.Height;
 	}
 	public void ClearAll()
 	{
 		Navigator.ClearNodes();
-		ActiveTable.vcq();
+		ActiveTable.Detach();
 		ClearTabs();
 		_Bindings=new TableBinding[0];
 		IsLoaded=false;
@@ -613,7 +613,7 @@ public sealed class TableWorkspace : UserControl {
 	}
 	public void ResetFilter()
 	{
-		ActiveTable.uzn.ixz();
+		ActiveTable.uzn.ResetValues();
 	}
 	private void libsTreeRightMouseClick(object o, MouseEventArgs e)
 	{
@@ -691,7 +691,7 @@ public sealed class TableWorkspace : UserControl {
 		Tabs.SelectedIndexChanged+=new EventHandler((object o, EventArgs e) => {
 			if (Tabs.TabPages.Count<=0 || _SwitchingTables) return;
 			if (Tabs.SelectedTab.Controls.Count>0)
-				(Tabs.SelectedTab.Controls[0] as TableControl).vdk();
+				(Tabs.SelectedTab.Controls[0] as TableControl).EnsureLoaded();
 		});
 		Tabs.MouseUp+=new MouseEventHandler(libsTreeRightMouseClick);
 		_RightPanel.Controls.Add(ActiveTable);
@@ -727,7 +727,7 @@ public sealed class TableWorkspace : UserControl {
 		this.Name=StringTable.GetString(-1790023691);
 		this.Size=new Size(910, 554);
 		this.Load+=new EventHandler((object o, EventArgs e) => {
-			ActiveTable.uxf=true;
+			ActiveTable.IsActive=true;
 		});
 		this.Resize+=new EventHandler((object o, EventArgs e) => {
 			LayoutPanels();
