@@ -262,7 +262,7 @@ public static partial class GridHelper
         if (table == null || table.vep() == null || rows == null || table.vep().ColumnCount == 0) return;
         // The key is captured before the reload so that a change made while rows are replaced can
         // be detected once recalculation is allowed again.
-        long reloadKey = table.uzt();
+        long reloadKey = table.GetSelectedId();
         // Запретили пересчет для таблицы
         table.uxl = false;
         // Обнуляем данные таблицы
@@ -284,7 +284,7 @@ public static partial class GridHelper
         // Разрешаем пересчет для таблицы
         table.uxl = true;
         // Если ReloadKey изменился
-        if (reloadKey != table.uzt()) // Проверяем
+        if (reloadKey != table.GetSelectedId()) // Проверяем
             table.vai();
         // This runs on every reload, whether or not the key changed and whether or not any rows
         // were added.
