@@ -22,7 +22,7 @@ public sealed class AboutDialog : Form
         info += StringTable.GetString(-1790102934);
         info += StringTable.GetString(-1790100057);
         info += StringTable.GetString(-1790100008);
-        this.InfoBox.SetText(info);
+        this.InfoBox.ResetValue(info);
     }
 
     private void CloseButton_Click(object sender, EventArgs args)
@@ -57,14 +57,14 @@ public sealed class AboutDialog : Form
         this.CloseButton.Text = StringTable.GetString(-1790254816);
         this.CloseButton.Click += new EventHandler(this.CloseButton_Click);
         this.InfoBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        this.InfoBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
+        this.InfoBox.SetDataType(ValidatedTextBox2.InputKind.Text);
         this.InfoBox.Font = new Font(StringTable.GetString(-1790406819), 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-        this.InfoBox.SetMask(null);
+        this.InfoBox.SetInitialText(null);
         this.InfoBox.SetRequired(false);
         this.InfoBox.Location = new Point(12, 12);
         this.InfoBox.Multiline = true;
         this.InfoBox.Name = StringTable.GetString(-1790274833);
-        this.InfoBox.SetPlaceholder(string.Empty);
+        this.InfoBox.SetDataKey(string.Empty);
         this.InfoBox.ReadOnly = true;
         this.InfoBox.ScrollBars = ScrollBars.Vertical;
         this.InfoBox.Size = new Size(563, 329);

@@ -64,7 +64,7 @@ public sealed class AssignmentDialog : PersistentForm {
 	private void InitializeControls() {
 		// A missing or unparsable id falls back to 0.
 		stockItemId = ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790397433)), 0L);
-		NameTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 25L);
+		NameTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 25L);
 		HeaderLabel.Text = PersonRecord.LookupSignature(stockItemId);
 		selectionComboBox.Bind(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790307102), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		keyList.SetConnection(global::ExtControls.DBIO.upi);
@@ -81,7 +81,7 @@ public sealed class AssignmentDialog : PersistentForm {
 	private void LoadItem() {
 		stockItem.Load(stockItemId);
 		HeaderLabel.Text = PersonRecord.LookupSignature(stockItemId);
-		NameTextBox.ltg(stockItem.Code);
+		NameTextBox.ResetValue(stockItem.Code);
 		selectionComboBox.SetCurrentKey(stockItem.Quantity);
 		// When CountMatching returns exactly 1 and nothing is selected, the selection and add
 		// controls are locked.
@@ -291,11 +291,11 @@ public sealed class AssignmentDialog : PersistentForm {
 		selectionComboBox.TabIndex = 4;
 		selectionComboBox.SelectedIndexChanged += OnSelectionChanged;
 		NameTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		NameTextBox.lsm(null);
-		NameTextBox.lsc(false);
+		NameTextBox.SetInitialText(null);
+		NameTextBox.SetForceHidden(false);
 		NameTextBox.Location = new global::System.Drawing.Point(12, 83);
 		NameTextBox.Name = StringTable.GetString(-1790306529);
-		NameTextBox.lso(string.Empty);
+		NameTextBox.SetDataKey(string.Empty);
 		NameTextBox.Size = new global::System.Drawing.Size(373, 21);
 		NameTextBox.TabIndex = 3;
 		NameTextBox.TextChanged += OnNameTextChanged;

@@ -71,7 +71,7 @@ public sealed class AssignmentEditForm : PersistentForm {
         equipmentBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790053245), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
         counterpartyBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         employeeBox.Bind(ref DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        notesBox.Configure(ValidatedTextBox2.InputKind.Text, false, 2000L);
+        notesBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 2000L);
 
         if (!MovementReports.IsOpen(19L))
           saveButton.Enabled=false;
@@ -101,7 +101,7 @@ public sealed class AssignmentEditForm : PersistentForm {
           employeeBox.SetCurrentKey(0L);
           startDatePicker.Value = System.DateTime.Today;
           endDatePicker.Value = System.DateTime.Today;
-          amountBox.SetValue(StringTable.GetString(-1790396692));
+          amountBox.ResetValue(StringTable.GetString(-1790396692));
         } else {
           record.Load(recordId);
 
@@ -123,8 +123,8 @@ public sealed class AssignmentEditForm : PersistentForm {
             }
           }
 
-          amountBox.SetValue(record.Ratio.ToString());
-          notesBox.SetValue(record.Remarks);
+          amountBox.ResetValue(record.Ratio.ToString());
+          notesBox.ResetValue(record.Remarks);
 
           if (copyMode) recordId=0;
         }
@@ -483,12 +483,12 @@ public sealed class AssignmentEditForm : PersistentForm {
         //
         equipmentSearchBox.AcceptsReturn = true;
         equipmentSearchBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        equipmentSearchBox.SetFormat(null);
-        equipmentSearchBox.SetMandatory(false);
+        equipmentSearchBox.SetInitialText(null);
+        equipmentSearchBox.SetRequired(false);
         equipmentSearchBox.Location = new Point(6, 38);
         equipmentSearchBox.MaxLength = 50;
         equipmentSearchBox.Name = StringTable.GetString(-1790310231);
-        equipmentSearchBox.SetDefaultText(string.Empty);
+        equipmentSearchBox.SetDataKey(string.Empty);
         equipmentSearchBox.Size = new Size(86, 21);
         equipmentSearchBox.TabIndex = 2;
         equipmentSearchBox.TextChanged += (sender, e) => {
@@ -559,13 +559,13 @@ public sealed class AssignmentEditForm : PersistentForm {
         //
         // amountBox
         //
-        amountBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        amountBox.SetFormat(null);
-        amountBox.SetMandatory(false);
+        amountBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        amountBox.SetInitialText(null);
+        amountBox.SetRequired(false);
         amountBox.Location = new Point(273, 148);
         amountBox.MaxLength = 10;
         amountBox.Name = StringTable.GetString(-1790305722);
-        amountBox.SetDefaultText(string.Empty);
+        amountBox.SetDataKey(string.Empty);
         amountBox.Size = new Size(133, 21);
         amountBox.TabIndex = 91;
         amountBox.TextAlign = HorizontalAlignment.Right;
@@ -573,12 +573,12 @@ public sealed class AssignmentEditForm : PersistentForm {
         // notesBox
         //
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.SetFormat(null);
-        notesBox.SetMandatory(false);
+        notesBox.SetInitialText(null);
+        notesBox.SetRequired(false);
         notesBox.Location = new Point(12, 230);
         notesBox.Multiline = true;
         notesBox.Name = StringTable.GetString(-1790274833);
-        notesBox.SetDefaultText(string.Empty);
+        notesBox.SetDataKey(string.Empty);
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(744, 128);
         notesBox.TabIndex = 97;

@@ -44,7 +44,7 @@ public sealed class AssignmentForm : PersistentForm
 		string text = StringTable.GetString(-1790065375);
 		text = FilterBuilder.ApplyFilter(text, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
 		this.BranchCombo.Bind(ref ExtControls.DBIO.upi, text, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		this.TitleBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
+		this.TitleBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
 		this.EmployeeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106437), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		this.PeriodCombo.AddItem(StringTable.GetString(-1790106376), 1L);
 		this.PeriodCombo.AddItem(StringTable.GetString(-1790106417), 2L);
@@ -75,9 +75,9 @@ public sealed class AssignmentForm : PersistentForm
 			// A branch passed in Parameters wins. With none (0), a default branch is looked up
 			// from the database.
 			this.BranchCombo.SelectKey((ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L) ? ExtControls.DBIO.uti(ref ExtControls.DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(this.Parameters.TryGet(StringTable.GetString(-1790407846)), 0L));
-			this.TitleBox.ltg(string.Empty);
+			this.TitleBox.ResetValue(string.Empty);
 			this.EmployeeCombo.SetCurrentKey(1L);
-			this.NotesBox.ltg(string.Empty);
+			this.NotesBox.ResetValue(string.Empty);
 		}
 		else
 		{
@@ -95,9 +95,9 @@ public sealed class AssignmentForm : PersistentForm
 				this.OnActiveOnlyChanged(this, new EventArgs());
 			}
 			this.BranchCombo.SetCurrentKey(this.record.Revision);
-			this.TitleBox.ltg(this.record.Title);
+			this.TitleBox.ResetValue(this.record.Title);
 			this.EmployeeCombo.SetCurrentKey(this.record.UpdatedAt);
-			this.NotesBox.ltg(this.record.Notes);
+			this.NotesBox.ResetValue(this.record.Notes);
 			PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790106565) + this.recordId.ToString() + StringTable.GetString(-1790257769), true, true);
 			// The grid is emptied before the loop. The loop appends to loadedItems, and AddItem
 			// appends to currentItems, so both hold the same entries afterwards.
@@ -319,7 +319,7 @@ public sealed class AssignmentForm : PersistentForm
 		bool flag = !MovementReports.IsOpen(15L) || !this.SaveButton.Enabled;
 		if (!flag)
 		{
-			bool flag2 = !this.BranchCombo.ValidateSelection() || !this.TitleBox.lti() || !this.EmployeeCombo.ValidateSelection();
+			bool flag2 = !this.BranchCombo.ValidateSelection() || !this.TitleBox.Validate() || !this.EmployeeCombo.ValidateSelection();
 			if (!flag2)
 			{
 				// The title must be unique within the chosen branch. The current record id is
@@ -425,7 +425,7 @@ public sealed class AssignmentForm : PersistentForm
 		bool flag = CachedPage.CountWhere(StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.TitleBox.Text) + StringTable.GetString(-1790105786) + this.BranchCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790370989) + this.recordId.ToString()) > 0L;
 		if (flag)
 		{
-			this.TitleBox.ltf();
+			this.TitleBox.MarkInvalid();
 		}
 	}
 
@@ -681,13 +681,13 @@ public sealed class AssignmentForm : PersistentForm
 		this.ActiveOnlyCheck.Text = StringTable.GetString(-1790301005);
 		this.ActiveOnlyCheck.CheckedChanged += new global::System.EventHandler(this.OnActiveOnlyChanged);
 		this.NotesBox.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
-		this.NotesBox.lsm(null);
-		this.NotesBox.lsc(false);
+		this.NotesBox.SetInitialText(null);
+		this.NotesBox.SetForceHidden(false);
 		this.NotesBox.Location = new global::System.Drawing.Point(8, 192);
 		this.NotesBox.MaxLength = 1000;
 		this.NotesBox.Multiline = true;
 		this.NotesBox.Name = StringTable.GetString(-1790274833);
-		this.NotesBox.lso(StringTable.GetString(-1790397200));
+		this.NotesBox.SetDataKey(StringTable.GetString(-1790397200));
 		this.NotesBox.ScrollBars = global::System.Windows.Forms.ScrollBars.Vertical;
 		this.NotesBox.Size = new global::System.Drawing.Size(666, 225);
 		this.NotesBox.TabIndex = 10;
@@ -716,11 +716,11 @@ public sealed class AssignmentForm : PersistentForm
 		this.BranchCombo.TabIndex = 1;
 		this.BranchCombo.SelectedIndexChanged += new global::System.EventHandler(this.OnTitleChanged);
 		this.TitleBox.Anchor = (global::System.Windows.Forms.AnchorStyles.Top | global::System.Windows.Forms.AnchorStyles.Left | global::System.Windows.Forms.AnchorStyles.Right);
-		this.TitleBox.lsm(null);
-		this.TitleBox.lsc(false);
+		this.TitleBox.SetInitialText(null);
+		this.TitleBox.SetForceHidden(false);
 		this.TitleBox.Location = new global::System.Drawing.Point(8, 82);
 		this.TitleBox.Name = StringTable.GetString(-1790259540);
-		this.TitleBox.lso(string.Empty);
+		this.TitleBox.SetDataKey(string.Empty);
 		this.TitleBox.Size = new global::System.Drawing.Size(666, 21);
 		this.TitleBox.TabIndex = 5;
 		this.TitleBox.TextChanged += new global::System.EventHandler(this.OnTitleChanged);
@@ -822,11 +822,11 @@ public sealed class AssignmentForm : PersistentForm
 			this.RefreshAvailable();
 		};
 		this.FilterBox.BackColor = global::System.Drawing.Color.White;
-		this.FilterBox.lsm(null);
-		this.FilterBox.lsc(false);
+		this.FilterBox.SetInitialText(null);
+		this.FilterBox.SetForceHidden(false);
 		this.FilterBox.Location = new global::System.Drawing.Point(208, 25);
 		this.FilterBox.Name = StringTable.GetString(-1790261910);
-		this.FilterBox.lso(string.Empty);
+		this.FilterBox.SetDataKey(string.Empty);
 		this.FilterBox.Size = new global::System.Drawing.Size(157, 21);
 		this.FilterBox.TabIndex = 3;
 		this.FilterBox.TextChanged += new global::System.EventHandler(this.OnFilterChanged);

@@ -81,8 +81,8 @@ public sealed class AssignmentForm3 : PersistentForm
         RoomCombo.Reload(ref ExtControls.DBIO.Connection);
         DepartmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         EmployeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
-        FirstValueBox.Configure(ValidatedTextBox2.InputKind.Text, false, 80L);
-        SecondValueBox.Configure(ValidatedTextBox2.InputKind.Text, false, 15L);
+        FirstValueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 80L);
+        SecondValueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 15L);
 
         // --+
         keyEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790380667));
@@ -167,8 +167,8 @@ public sealed class AssignmentForm3 : PersistentForm
         if (resolvedFromGroup) currentRecordId = -1;
 
         // --+
-        FirstValueBox.SetOriginalValue(string.Empty);
-        SecondValueBox.SetOriginalValue(string.Empty);
+        FirstValueBox.SetInitialText(string.Empty);
+        SecondValueBox.SetInitialText(string.Empty);
 
         // --+
         if (groupId != 0) HeaderLabel.Text = StringTable.GetString(-1790074620) + Item.GetName(groupId) + StringTable.GetString(-1790074503);
@@ -857,13 +857,13 @@ public sealed class AssignmentForm3 : PersistentForm
         updating = true;
         if (keyEnabled)
         {
-            SecondValueBox.SetOriginalValue(rows[RecordsGrid.CurrentCell.RowIndex].SecondOriginalValue);
+            SecondValueBox.SetInitialText(rows[RecordsGrid.CurrentCell.RowIndex].SecondOriginalValue);
             SecondValueBox.Text = rows[RecordsGrid.CurrentCell.RowIndex].SecondValue;
             ExtControls.DBIO.BindUniqueCheck(SecondValueBox, Invoice.TableName, StringTable.GetString(-1790322779), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.None);
         }
         if (ownerEnabled)
         {
-            FirstValueBox.SetOriginalValue(rows[RecordsGrid.CurrentCell.RowIndex].FirstOriginalValue);
+            FirstValueBox.SetInitialText(rows[RecordsGrid.CurrentCell.RowIndex].FirstOriginalValue);
             FirstValueBox.Text = rows[RecordsGrid.CurrentCell.RowIndex].FirstValue;
             ExtControls.DBIO.BindUniqueCheck(FirstValueBox, Invoice.TableName, StringTable.GetString(-1790322772), rows[RecordsGrid.CurrentCell.RowIndex].RecordId, StringTable.GetString(-1790071997), StringTable.GetString(-1790070460), false, ValidationMode.None);
         }
@@ -1296,12 +1296,12 @@ public sealed class AssignmentForm3 : PersistentForm
         this.NotesTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                     | System.Windows.Forms.AnchorStyles.Right)));
         this.NotesTextBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.NotesTextBox.SetAutoString(null);
-        this.NotesTextBox.SetAutoFormat(false);
+        this.NotesTextBox.SetInitialText(null);
+        this.NotesTextBox.SetForceHidden(false);
         this.NotesTextBox.Location = new System.Drawing.Point(519, 268);
         this.NotesTextBox.Multiline = true;
         this.NotesTextBox.Name = StringTable.GetString(-1790274833);
-        this.NotesTextBox.SetPlaceholderText(StringTable.GetString(-1790397200));
+        this.NotesTextBox.SetDataKey(StringTable.GetString(-1790397200));
         this.NotesTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.NotesTextBox.Size = new System.Drawing.Size(361, 343);
         this.NotesTextBox.TabIndex = 28;
@@ -1396,11 +1396,11 @@ public sealed class AssignmentForm3 : PersistentForm
         // RoomFilterBox
         // 
         this.RoomFilterBox.BackColor = System.Drawing.Color.White;
-        this.RoomFilterBox.SetAutoString(null);
-        this.RoomFilterBox.SetAutoFormat(false);
+        this.RoomFilterBox.SetInitialText(null);
+        this.RoomFilterBox.SetForceHidden(false);
         this.RoomFilterBox.Location = new System.Drawing.Point(6, 27);
         this.RoomFilterBox.Name = StringTable.GetString(-1790070727);
-        this.RoomFilterBox.SetPlaceholderText(string.Empty);
+        this.RoomFilterBox.SetDataKey(string.Empty);
         this.RoomFilterBox.Size = new System.Drawing.Size(94, 21);
         this.RoomFilterBox.TabIndex = 10;
         this.RoomFilterBox.TextChanged += new System.EventHandler(this.RoomFilterChanged);
@@ -1408,11 +1408,11 @@ public sealed class AssignmentForm3 : PersistentForm
         // DepartmentFilterBox
         // 
         this.DepartmentFilterBox.BackColor = System.Drawing.Color.White;
-        this.DepartmentFilterBox.SetAutoString(null);
-        this.DepartmentFilterBox.SetAutoFormat(false);
+        this.DepartmentFilterBox.SetInitialText(null);
+        this.DepartmentFilterBox.SetForceHidden(false);
         this.DepartmentFilterBox.Location = new System.Drawing.Point(6, 32);
         this.DepartmentFilterBox.Name = StringTable.GetString(-1790070772);
-        this.DepartmentFilterBox.SetPlaceholderText(string.Empty);
+        this.DepartmentFilterBox.SetDataKey(string.Empty);
         this.DepartmentFilterBox.Size = new System.Drawing.Size(94, 21);
         this.DepartmentFilterBox.TabIndex = 16;
         this.DepartmentFilterBox.TextChanged += new System.EventHandler(this.DepartmentFilterChanged);
@@ -1420,11 +1420,11 @@ public sealed class AssignmentForm3 : PersistentForm
         // EmployeeFilterBox
         // 
         this.EmployeeFilterBox.BackColor = System.Drawing.Color.White;
-        this.EmployeeFilterBox.SetAutoString(null);
-        this.EmployeeFilterBox.SetAutoFormat(false);
+        this.EmployeeFilterBox.SetInitialText(null);
+        this.EmployeeFilterBox.SetForceHidden(false);
         this.EmployeeFilterBox.Location = new System.Drawing.Point(6, 30);
         this.EmployeeFilterBox.Name = StringTable.GetString(-1790070679);
-        this.EmployeeFilterBox.SetPlaceholderText(string.Empty);
+        this.EmployeeFilterBox.SetDataKey(string.Empty);
         this.EmployeeFilterBox.Size = new System.Drawing.Size(94, 21);
         this.EmployeeFilterBox.TabIndex = 22;
         this.EmployeeFilterBox.TextChanged += new System.EventHandler(this.EmployeeFilterChanged);
@@ -1632,12 +1632,12 @@ public sealed class AssignmentForm3 : PersistentForm
         // FirstValueBox
         // 
         this.FirstValueBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.FirstValueBox.SetAutoString(null);
-        this.FirstValueBox.SetAutoFormat(false);
+        this.FirstValueBox.SetInitialText(null);
+        this.FirstValueBox.SetForceHidden(false);
         this.FirstValueBox.Location = new System.Drawing.Point(9, 38);
         this.FirstValueBox.MaxLength = 80;
         this.FirstValueBox.Name = StringTable.GetString(-1790069785);
-        this.FirstValueBox.SetPlaceholderText(string.Empty);
+        this.FirstValueBox.SetDataKey(string.Empty);
         this.FirstValueBox.Size = new System.Drawing.Size(286, 21);
         this.FirstValueBox.TabIndex = 1;
         this.FirstValueBox.TextChanged += new System.EventHandler(this.FirstValueChanged);
@@ -1655,12 +1655,12 @@ public sealed class AssignmentForm3 : PersistentForm
         // SecondValueBox
         // 
         this.SecondValueBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.SecondValueBox.SetAutoString(null);
-        this.SecondValueBox.SetAutoFormat(false);
+        this.SecondValueBox.SetInitialText(null);
+        this.SecondValueBox.SetForceHidden(false);
         this.SecondValueBox.Location = new System.Drawing.Point(311, 38);
         this.SecondValueBox.MaxLength = 15;
         this.SecondValueBox.Name = StringTable.GetString(-1790129515);
-        this.SecondValueBox.SetPlaceholderText(string.Empty);
+        this.SecondValueBox.SetDataKey(string.Empty);
         this.SecondValueBox.Size = new System.Drawing.Size(170, 21);
         this.SecondValueBox.TabIndex = 3;
         this.SecondValueBox.TextChanged += new System.EventHandler(this.SecondValueChanged);

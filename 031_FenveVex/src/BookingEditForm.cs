@@ -105,7 +105,7 @@ public sealed class BookingEditForm : PersistentForm
 			quantityPanel.SetText(System.Convert.ToInt32(operation.Cost));
 			primaryEquipmentCombo.SetCurrentKey(operation.FromObjectId);
 			secondaryEquipmentCombo.SetCurrentKey(operation.ToObjectId);
-			notesBox.SetValue(operation.Comment);
+			notesBox.ResetValue(operation.Comment);
 			// The loaded values are kept as the template for the copy; only the id is cleared so
 			// that SaveClick creates a new record.
 			if (copyMode)
@@ -327,13 +327,13 @@ public sealed class BookingEditForm : PersistentForm
 		secondaryLabel.Text = StringTable.GetString(-1790303731);
 		secondaryEquipmentSearch.AcceptsReturn = true;
 		secondaryEquipmentSearch.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		secondaryEquipmentSearch.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		secondaryEquipmentSearch.SetKeyPressHandler(null);
-		secondaryEquipmentSearch.SetReadOnlyFocusable(false);
+		secondaryEquipmentSearch.SetDataType(ValidatedTextBox2.InputKind.Any);
+		secondaryEquipmentSearch.SetInitialText(null);
+		secondaryEquipmentSearch.SetForceHidden(false);
 		secondaryEquipmentSearch.Location = new Point(6, 47);
 		secondaryEquipmentSearch.MaxLength = 50;
 		secondaryEquipmentSearch.Name = StringTable.GetString(-1790305205);
-		secondaryEquipmentSearch.SetPlaceholderText(string.Empty);
+		secondaryEquipmentSearch.SetDataKey(string.Empty);
 		secondaryEquipmentSearch.Size = new System.Drawing.Size(80, 21);
 		secondaryEquipmentSearch.TabIndex = 1;
 		secondaryEquipmentSearch.TextChanged += new System.EventHandler(SecondarySearchChanged);
@@ -358,12 +358,12 @@ public sealed class BookingEditForm : PersistentForm
 		reservationLabel.Text = StringTable.GetString(-1790304371);
 		quantityTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		quantityTextBox.BackColor = Color.FromArgb(200, 255, 200);
-		quantityTextBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		quantityTextBox.SetKeyPressHandler(null);
-		quantityTextBox.SetReadOnlyFocusable(false);
+		quantityTextBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		quantityTextBox.SetInitialText(null);
+		quantityTextBox.SetForceHidden(false);
 		quantityTextBox.Location = new Point(298, 7);
 		quantityTextBox.Name = StringTable.GetString(-1790304274);
-		quantityTextBox.SetPlaceholderText(string.Empty);
+		quantityTextBox.SetDataKey(string.Empty);
 		quantityTextBox.Size = new System.Drawing.Size(38, 21);
 		quantityTextBox.TabIndex = 0;
 		quantityTextBox.Text = StringTable.GetString(-1790396692);
@@ -394,12 +394,12 @@ public sealed class BookingEditForm : PersistentForm
 		quantityPanel.SetValue(0);
 		sliderTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		sliderTextBox.BackColor = Color.FromArgb(200, 255, 200);
-		sliderTextBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		sliderTextBox.SetKeyPressHandler(null);
-		sliderTextBox.SetReadOnlyFocusable(false);
+		sliderTextBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		sliderTextBox.SetInitialText(null);
+		sliderTextBox.SetForceHidden(false);
 		sliderTextBox.Location = new Point(298, 7);
 		sliderTextBox.Name = StringTable.GetString(-1790304457);
-		sliderTextBox.SetPlaceholderText(string.Empty);
+		sliderTextBox.SetDataKey(string.Empty);
 		sliderTextBox.Size = new System.Drawing.Size(38, 21);
 		sliderTextBox.TabIndex = 1;
 		sliderTextBox.Text = StringTable.GetString(-1790396692);
@@ -412,13 +412,13 @@ public sealed class BookingEditForm : PersistentForm
 		equipmentDetailsButton.UseVisualStyleBackColor = true;
 		equipmentDetailsButton.Click += new System.EventHandler(EquipmentDetailsClick);
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		notesBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		notesBox.SetKeyPressHandler(null);
-		notesBox.SetReadOnlyFocusable(false);
+		notesBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		notesBox.SetInitialText(null);
+		notesBox.SetForceHidden(false);
 		notesBox.Location = new Point(11, 288);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetPlaceholderText(string.Empty);
+		notesBox.SetDataKey(string.Empty);
 		notesBox.ScrollBars = ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(648, 140);
 		notesBox.TabIndex = 21;
@@ -460,13 +460,13 @@ public sealed class BookingEditForm : PersistentForm
 		primaryEquipmentCombo.TabIndex = 3;
 		primaryEquipmentSearch.AcceptsReturn = true;
 		primaryEquipmentSearch.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		primaryEquipmentSearch.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		primaryEquipmentSearch.SetKeyPressHandler(null);
-		primaryEquipmentSearch.SetReadOnlyFocusable(false);
+		primaryEquipmentSearch.SetDataType(ValidatedTextBox2.InputKind.Any);
+		primaryEquipmentSearch.SetInitialText(null);
+		primaryEquipmentSearch.SetForceHidden(false);
 		primaryEquipmentSearch.Location = new Point(6, 47);
 		primaryEquipmentSearch.MaxLength = 50;
 		primaryEquipmentSearch.Name = StringTable.GetString(-1790304542);
-		primaryEquipmentSearch.SetPlaceholderText(string.Empty);
+		primaryEquipmentSearch.SetDataKey(string.Empty);
 		primaryEquipmentSearch.Size = new System.Drawing.Size(80, 21);
 		primaryEquipmentSearch.TabIndex = 1;
 		primaryEquipmentSearch.TextChanged += new System.EventHandler(PrimarySearchChanged);

@@ -85,8 +85,8 @@ public sealed class BookingEditForm2 : PersistentForm
         roomPicker.Reload(ref ExtControls.DBIO.Connection);
         departmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Отдел
         employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220)); // Сотрудник
-        noteBox.SetInputMode(ValidatedTextBox2.InputKind.Text, false, 80L);
-        serialNumberBox.SetInputMode(ValidatedTextBox2.InputKind.Text, false, 15L); // Инвентарный номер
+        noteBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 80L);
+        serialNumberBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 15L); // Инвентарный номер
 
         // The serial number and the note are supported only when both of their columns exist in
         // the database. The group box is shown if either field is supported.
@@ -156,10 +156,10 @@ public sealed class BookingEditForm2 : PersistentForm
             // chosen department; otherwise the current employee would be filtered out of the list.
             if (!(ExtControls.DBIO.GetLongValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790072747) + employeeId.ToString(), StringTable.GetString(-1790379745)) == departmentId)) filterByDepartmentCheck.Checked = false;
             employeeCombo.SetCurrentKey(Invoice.LoadTerm(equipmentId));
-            commentBox.SetText(Invoice.LoadCode(recordId));
+            commentBox.ResetValue(Invoice.LoadCode(recordId));
 
-            if (noteEnabled) noteBox.SetText(Parameters.ContainsKey(StringTable.GetString(-1790322772)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))) : Invoice.LoadVariant(equipmentId));
-            if (serialNumberEnabled) serialNumberBox.SetText(Parameters.ContainsKey(StringTable.GetString(-1790322779)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))) : Invoice.LoadProduct(equipmentId));
+            if (noteEnabled) noteBox.ResetValue(Parameters.ContainsKey(StringTable.GetString(-1790322772)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))) : Invoice.LoadVariant(equipmentId));
+            if (serialNumberEnabled) serialNumberBox.ResetValue(Parameters.ContainsKey(StringTable.GetString(-1790322779)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))) : Invoice.LoadProduct(equipmentId));
             } // Новый набор данных...
         else
             { // Редактирование записи...
@@ -183,10 +183,10 @@ public sealed class BookingEditForm2 : PersistentForm
             roomPicker.SetSelectedId(record.Total);                                            // Помещение
             departmentCombo.SetCurrentKey(record.Writes);                                            // Отдел
             employeeCombo.SetCurrentKey(record.MaxSize);                                            // Сотрудник
-            commentBox.SetText(record.Note);                                            // Примечание
+            commentBox.ResetValue(record.Note);                                            // Примечание
 
-            if (noteEnabled) noteBox.SetText(Parameters.ContainsKey(StringTable.GetString(-1790322772)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))) : record.Owner);
-            if (serialNumberEnabled) serialNumberBox.SetText(Parameters.ContainsKey(StringTable.GetString(-1790322779)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))) : record.Key); // Инвентарный номер
+            if (noteEnabled) noteBox.ResetValue(Parameters.ContainsKey(StringTable.GetString(-1790322772)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))) : record.Owner);
+            if (serialNumberEnabled) serialNumberBox.ResetValue(Parameters.ContainsKey(StringTable.GetString(-1790322779)) ? ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))) : record.Key); // Инвентарный номер
             } // Редактирование записи...
 
         // Учитывая ограничения демонстрационной версии, проверить количество записей
@@ -863,12 +863,12 @@ public sealed class BookingEditForm2 : PersistentForm
         // equipmentFilterBox
         equipmentFilterBox.AcceptsReturn = true;
         equipmentFilterBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-        equipmentFilterBox.SetLinkedControl(null);
+        equipmentFilterBox.SetInitialText(null);
         equipmentFilterBox.SetRequired(false);
         equipmentFilterBox.Location = new System.Drawing.Point(6, 38);
         equipmentFilterBox.MaxLength = 50;
         equipmentFilterBox.Name = StringTable.GetString(-1790310231);
-        equipmentFilterBox.SetPlaceholder(string.Empty);
+        equipmentFilterBox.SetDataKey(string.Empty);
         equipmentFilterBox.Size = new System.Drawing.Size(100, 21);
         equipmentFilterBox.TabIndex = 1;
         equipmentFilterBox.TextChanged += new System.EventHandler(EquipmentFilterTextChanged);
@@ -901,12 +901,12 @@ public sealed class BookingEditForm2 : PersistentForm
         // commentBox
         commentBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         commentBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        commentBox.SetLinkedControl(null);
+        commentBox.SetInitialText(null);
         commentBox.SetRequired(false);
         commentBox.Location = new System.Drawing.Point(521, 104);
         commentBox.Multiline = true;
         commentBox.Name = StringTable.GetString(-1790274833);
-        commentBox.SetPlaceholder(StringTable.GetString(-1790397200));
+        commentBox.SetDataKey(StringTable.GetString(-1790397200));
         commentBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         commentBox.Size = new System.Drawing.Size(358, 217);
         commentBox.TabIndex = 25;
@@ -992,31 +992,31 @@ public sealed class BookingEditForm2 : PersistentForm
         roomLabel.Text = StringTable.GetString(-1790376276);
         // roomFilterBox
         roomFilterBox.BackColor = System.Drawing.Color.White;
-        roomFilterBox.SetLinkedControl(null);
+        roomFilterBox.SetInitialText(null);
         roomFilterBox.SetRequired(false);
         roomFilterBox.Location = new System.Drawing.Point(11, 107);
         roomFilterBox.Name = StringTable.GetString(-1790120318);
-        roomFilterBox.SetPlaceholder(string.Empty);
+        roomFilterBox.SetDataKey(string.Empty);
         roomFilterBox.Size = new System.Drawing.Size(94, 21);
         roomFilterBox.TabIndex = 3;
         roomFilterBox.TextChanged += new System.EventHandler(RoomFilterChanged);
         // departmentFilterBox
         departmentFilterBox.BackColor = System.Drawing.Color.White;
-        departmentFilterBox.SetLinkedControl(null);
+        departmentFilterBox.SetInitialText(null);
         departmentFilterBox.SetRequired(false);
         departmentFilterBox.Location = new System.Drawing.Point(11, 162);
         departmentFilterBox.Name = StringTable.GetString(-1790120115);
-        departmentFilterBox.SetPlaceholder(string.Empty);
+        departmentFilterBox.SetDataKey(string.Empty);
         departmentFilterBox.Size = new System.Drawing.Size(94, 21);
         departmentFilterBox.TabIndex = 9;
         departmentFilterBox.TextChanged += new System.EventHandler(DepartmentFilterChanged);
         // employeeFilterBox
         employeeFilterBox.BackColor = System.Drawing.Color.White;
-        employeeFilterBox.SetLinkedControl(null);
+        employeeFilterBox.SetInitialText(null);
         employeeFilterBox.SetRequired(false);
         employeeFilterBox.Location = new System.Drawing.Point(11, 218);
         employeeFilterBox.Name = StringTable.GetString(-1790120031);
-        employeeFilterBox.SetPlaceholder(string.Empty);
+        employeeFilterBox.SetDataKey(string.Empty);
         employeeFilterBox.Size = new System.Drawing.Size(94, 21);
         employeeFilterBox.TabIndex = 15;
         employeeFilterBox.TextChanged += new System.EventHandler(EmployeeFilterChanged);
@@ -1088,12 +1088,12 @@ public sealed class BookingEditForm2 : PersistentForm
         // serialNumberBox
         serialNumberBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         serialNumberBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        serialNumberBox.SetLinkedControl(null);
+        serialNumberBox.SetInitialText(null);
         serialNumberBox.SetRequired(false);
         serialNumberBox.Location = new System.Drawing.Point(311, 38);
         serialNumberBox.MaxLength = 15;
         serialNumberBox.Name = StringTable.GetString(-1790129515);
-        serialNumberBox.SetPlaceholder(string.Empty);
+        serialNumberBox.SetDataKey(string.Empty);
         serialNumberBox.Size = new System.Drawing.Size(170, 21);
         serialNumberBox.TabIndex = 3;
         serialNumberBox.TextChanged += new System.EventHandler(SerialNumberTextChanged);
@@ -1111,12 +1111,12 @@ public sealed class BookingEditForm2 : PersistentForm
         // noteBox
         noteBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         noteBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        noteBox.SetLinkedControl(null);
+        noteBox.SetInitialText(null);
         noteBox.SetRequired(false);
         noteBox.Location = new System.Drawing.Point(9, 38);
         noteBox.MaxLength = 80;
         noteBox.Name = StringTable.GetString(-1790069785);
-        noteBox.SetPlaceholder(string.Empty);
+        noteBox.SetDataKey(string.Empty);
         noteBox.Size = new System.Drawing.Size(286, 21);
         noteBox.TabIndex = 1;
         noteBox.TextChanged += new System.EventHandler(NoteBoxTextChanged);

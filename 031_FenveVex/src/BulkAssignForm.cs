@@ -629,11 +629,11 @@ public sealed class BulkAssignForm : PersistentForm
         // sourceFilterTextBox
         // 
         this.sourceFilterTextBox.BackColor = Color.White;
-        this.sourceFilterTextBox.lsm(null);
-        this.sourceFilterTextBox.lsc(false);
+        this.sourceFilterTextBox.SetInitialText(null);
+        this.sourceFilterTextBox.SetForceHidden(false);
         this.sourceFilterTextBox.Location = new Point(9, 20);
         this.sourceFilterTextBox.Name = StringTable.GetString(-1790164999);
-        this.sourceFilterTextBox.lso(string.Empty);
+        this.sourceFilterTextBox.SetDataKey(string.Empty);
         this.sourceFilterTextBox.Size = new Size(70, 21);
         this.sourceFilterTextBox.TabIndex = 17;
         this.sourceFilterTextBox.TextChanged += new EventHandler(this.SourceFilterTextChanged);
@@ -720,11 +720,11 @@ public sealed class BulkAssignForm : PersistentForm
         // targetFilterTextBox
         // 
         this.targetFilterTextBox.BackColor = Color.White;
-        this.targetFilterTextBox.lsm(null);
-        this.targetFilterTextBox.lsc(false);
+        this.targetFilterTextBox.SetInitialText(null);
+        this.targetFilterTextBox.SetForceHidden(false);
         this.targetFilterTextBox.Location = new Point(9, 20);
         this.targetFilterTextBox.Name = StringTable.GetString(-1790165260);
-        this.targetFilterTextBox.lso(string.Empty);
+        this.targetFilterTextBox.SetDataKey(string.Empty);
         this.targetFilterTextBox.Size = new Size(70, 21);
         this.targetFilterTextBox.TabIndex = 17;
         this.targetFilterTextBox.TextChanged += new EventHandler(this.TargetFilterTextChanged);

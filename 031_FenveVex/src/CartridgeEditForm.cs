@@ -100,7 +100,7 @@ public sealed class CartridgeEditForm : PersistentForm
             : StringTable.GetString(-1790146622);
         //
         quantityUpDown.ConfigureRange(true, 1, 9999);
-        amountBox.ConfigureInput(ValidatedTextBox2.InputKind.Decimal, false, 10);
+        amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 10);
         // Saving stays disabled while movement report 9 is not open; buttonOk_Click checks the
         // same condition again.
         if (!MovementReports.IsOpen(9L))
@@ -117,7 +117,7 @@ public sealed class CartridgeEditForm : PersistentForm
         //Id-ключ, по которому выполняется поиск в таблице
         if (recordId == 0)
         {//новая запись: передаем данные в компоненты управления формой
-            amountBox.SetValueText(ValueConverter.ToDouble(parameters.Get(StringTable.GetString(-1790321886)), 0d).ToString());
+            amountBox.ResetValue(ValueConverter.ToDouble(parameters.Get(StringTable.GetString(-1790321886)), 0d).ToString());
             cartridgeCombo.SetCurrentKey(
             ValueConverter.ToInt64(parameters.Get(StringTable.GetString(-1790398552)), 0L));
             // Quantity defaults to 1 only when the parameter is absent; a present but unparsable
@@ -129,7 +129,7 @@ public sealed class CartridgeEditForm : PersistentForm
         else
         {//открыли для редактирования записи
             record.LoadRecord(recordId);
-            amountBox.SetValueText(record.Rate.ToString());
+            amountBox.ResetValue(record.Rate.ToString());
             // Each filter box is cleared when exactly one row matches; unchecking fires
             // CheckedChanged, which reloads the list.
             if (ExtControls.DBIO.QueryCount(ref ExtControls.DBIO.Connection,
@@ -160,9 +160,9 @@ public sealed class CartridgeEditForm : PersistentForm
         // rejected.
         if (amountBox.Text.Length == 0) amountBox.Text = StringTable.GetString(-1790396692);
         //Проверка на формат данных
-        if (!amountBox.IsInputValid())
+        if (!amountBox.IsValid())
         {
-            amountBox.ResetInput();
+            amountBox.UpdateBackColor();
             MessageService.ShowInformation(StringTable.GetString(-1790306182));
             return;
         }
@@ -280,12 +280,12 @@ public sealed class CartridgeEditForm : PersistentForm
         // searchBox
         // 
         this.searchBox.AcceptsReturn = true;
-        this.searchBox.SetErrorProvider(null);
+        this.searchBox.SetInitialText(null);
         this.searchBox.SetRequired(false);
         this.searchBox.Location = new System.Drawing.Point(12, 27);
         this.searchBox.MaxLength = 50;
         this.searchBox.Name = StringTable.GetString(-1790141343);
-        this.searchBox.SetHintText(string.Empty);
+        this.searchBox.SetDataKey(string.Empty);
         this.searchBox.Size = new System.Drawing.Size(80, 21);
         this.searchBox.TabIndex = 13;
         this.searchBox.TextChanged += new System.EventHandler(this.Выполнить);
@@ -341,12 +341,12 @@ public sealed class CartridgeEditForm : PersistentForm
         // amountBox
         // 
         this.amountBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-        this.amountBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        this.amountBox.SetErrorProvider(null);
+        this.amountBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        this.amountBox.SetInitialText(null);
         this.amountBox.SetRequired(false);
         this.amountBox.Location = new System.Drawing.Point(125, 114);
         this.amountBox.Name = StringTable.GetString(-1790305722);
-        this.amountBox.SetHintText(string.Empty);
+        this.amountBox.SetDataKey(string.Empty);
         this.amountBox.Size = new System.Drawing.Size(137, 21);
         this.amountBox.TabIndex = 20;
         this.amountBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;

@@ -125,7 +125,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
             dbInfo.Parse(connectionText);
 
         if (dbInfo.Kind == DatabaseKind.MdbFile) {
-            accdb_fn_tb.SetOriginalText(dbInfo.BuildPath());
+            accdb_fn_tb.SetInitialText(dbInfo.BuildPath());
         } else if (dbInfo.Kind == DatabaseKind.SqlServer) {
             sqldb_srv_cb.Text = dbInfo.FolderPath;
             sqldb_db_cb.Text = dbInfo.FileName;
@@ -138,8 +138,8 @@ public sealed class ConnectionSettingsPanel : UserControl {
                 sqldb_win_rb.Checked = true;
             else {
                 sqldb_sql_rb.Checked = true;
-                sqldb_usr_tb.SetOriginalText(dbInfo.Title);
-                sqldb_pw_tb.SetOriginalText(dbInfo.Description);
+                sqldb_usr_tb.SetInitialText(dbInfo.Title);
+                sqldb_pw_tb.SetInitialText(dbInfo.Description);
             }
 
             persdb_rb.Checked = true;
@@ -147,9 +147,9 @@ public sealed class ConnectionSettingsPanel : UserControl {
             pgdb_server_tb.Text = dbInfo.FolderPath;
             pgdb_db_cb.Text = dbInfo.FileName;
             prevDBInfo_Pg = pgdb_db_cb.Text;
-            pgdb_usr_tb.SetOriginalText(dbInfo.Title);
-            pgdb_pw_tb.SetOriginalText(dbInfo.Description);
-            pgdb_port_tb.SetOriginalText(dbInfo.Port.ToString());
+            pgdb_usr_tb.SetInitialText(dbInfo.Title);
+            pgdb_pw_tb.SetInitialText(dbInfo.Description);
+            pgdb_port_tb.SetInitialText(dbInfo.Port.ToString());
             PgMode.Checked = true;
         }
 
@@ -199,19 +199,19 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Combo text is compared with the loaded value as well as the selection flag, because the
         // user can type a name without picking one.
-        if (accdb_fn_tb.IsModified() ||
+        if (accdb_fn_tb.HasChanged() ||
            sqldb_srv_cb.HasSelectionChanged() ||
            prevDBInfo_Srv != sqldb_srv_cb.Text ||
            sqldb_db_cb.HasSelectionChanged() ||
            prevDBInfo_Db != sqldb_db_cb.Text ||
-           sqldb_usr_tb.IsModified() ||
-           sqldb_pw_tb.IsModified() ||
-           pgdb_server_tb.IsModified() ||
+           sqldb_usr_tb.HasChanged() ||
+           sqldb_pw_tb.HasChanged() ||
+           pgdb_server_tb.HasChanged() ||
            pgdb_db_cb.HasSelectionChanged() ||
            prevDBInfo_Pg != pgdb_db_cb.Text ||
-           pgdb_usr_tb.IsModified() ||
-           pgdb_pw_tb.IsModified() ||
-           pgdb_port_tb.IsModified() ||
+           pgdb_usr_tb.HasChanged() ||
+           pgdb_pw_tb.HasChanged() ||
+           pgdb_port_tb.HasChanged() ||
            type != GetSelectedKind())
             return true;
 
@@ -231,7 +231,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
             return false;
 
         if (testdb_rb.Checked) {
-            if (!accdb_fn_tb.IsInput())
+            if (!accdb_fn_tb.Validate())
                 return false;
         } else if (persdb_rb.Checked) {
             if (!sqldb_srv_cb.ValidateSelection() || !sqldb_db_cb.ValidateSelection())
@@ -239,10 +239,10 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
             // The SQL user name is required only for SQL authentication. The password may be
             // empty.
-            if (true == sqldb_sql_rb.Checked && !sqldb_usr_tb.IsInput())
+            if (true == sqldb_sql_rb.Checked && !sqldb_usr_tb.Validate())
                 return false;
         } else {
-            if (!pgdb_server_tb.IsInput() || !pgdb_db_cb.ValidateSelection() || !pgdb_usr_tb.IsInput() || !pgdb_port_tb.IsInput())
+            if (!pgdb_server_tb.Validate() || !pgdb_db_cb.ValidateSelection() || !pgdb_usr_tb.Validate() || !pgdb_port_tb.Validate())
                 return false;
         }
 
@@ -372,7 +372,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
     }
 
     void OnDBTypeCheckedChanged() {
-        accdb_fn_tb.SetRequiredFlag(testdb_rb.Checked);
+        accdb_fn_tb.SetRequired(testdb_rb.Checked);
         accdb_gb.Enabled = testdb_rb.Checked;
         accdb_gb.Visible = testdb_rb.Checked;
 
@@ -383,24 +383,24 @@ public sealed class ConnectionSettingsPanel : UserControl {
         sqldb_auth_gb.Enabled = persdb_rb.Checked;
         sqldb_auth_gb.Visible = persdb_rb.Checked;
 
-        pgdb_server_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_server_tb.SetRequired(PgMode.Checked);
         pgdb_server_tb.Enabled = PgMode.Checked;
         pgdb_db_cb.SetRequiredFlag(PgMode.Checked);
         pgdb_gb.Enabled = PgMode.Checked;
         pgdb_gb.Visible = PgMode.Checked;
         pgdb_auth_gb.Enabled = PgMode.Checked;
         pgdb_auth_gb.Visible = PgMode.Checked;
-        pgdb_usr_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_usr_tb.SetRequired(PgMode.Checked);
         pgdb_usr_tb.Enabled = PgMode.Checked;
         pgdb_usr_lb.Enabled = PgMode.Checked;
         pgdb_pw_tb.Enabled = PgMode.Checked;
         pgdb_pw_lb.Enabled = PgMode.Checked;
-        pgdb_port_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_port_tb.SetRequired(PgMode.Checked);
         pgdb_port_tb.Enabled = PgMode.Checked;
     }
 
     void sqldb_OnSqlAuthenticationChanged(object sender, EventArgs e) {
-        sqldb_usr_tb.SetRequiredFlag(sqldb_sql_rb.Checked);
+        sqldb_usr_tb.SetRequired(sqldb_sql_rb.Checked);
         sqldb_usr_tb.Enabled = sqldb_sql_rb.Checked;
         sqldb_pw_tb.Enabled = sqldb_sql_rb.Checked;
         sqldb_usr_lb.Enabled = sqldb_sql_rb.Checked;
@@ -619,12 +619,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_pw_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_pw_tb.BackColor = System.Drawing.Color.White;
         this.pgdb_pw_tb.Enabled = false;
-        this.pgdb_pw_tb.SetImageName(null);
-        this.pgdb_pw_tb.SetNullable(false);
+        this.pgdb_pw_tb.SetInitialText(null);
+        this.pgdb_pw_tb.SetForceHidden(false);
         this.pgdb_pw_tb.Location = new System.Drawing.Point(6, 92);
         this.pgdb_pw_tb.MaxLength = 50;
         this.pgdb_pw_tb.Name = StringTable.GetString(-1789990887);
-        this.pgdb_pw_tb.SetPromptText(string.Empty);
+        this.pgdb_pw_tb.SetDataKey(string.Empty);
         this.pgdb_pw_tb.Size = new System.Drawing.Size(299, 21);
         this.pgdb_pw_tb.TabIndex = 3;
         this.pgdb_pw_tb.UseSystemPasswordChar = true;
@@ -634,12 +634,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_usr_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_usr_tb.BackColor = System.Drawing.Color.White;
         this.pgdb_usr_tb.Enabled = false;
-        this.pgdb_usr_tb.SetImageName(null);
-        this.pgdb_usr_tb.SetNullable(false);
+        this.pgdb_usr_tb.SetInitialText(null);
+        this.pgdb_usr_tb.SetForceHidden(false);
         this.pgdb_usr_tb.Location = new System.Drawing.Point(6, 44);
         this.pgdb_usr_tb.MaxLength = 50;
         this.pgdb_usr_tb.Name = StringTable.GetString(-1789990801);
-        this.pgdb_usr_tb.SetPromptText(string.Empty);
+        this.pgdb_usr_tb.SetDataKey(string.Empty);
         this.pgdb_usr_tb.Size = new System.Drawing.Size(299, 21);
         this.pgdb_usr_tb.TabIndex = 1;
         // 
@@ -685,12 +685,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_server_tb.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         this.pgdb_server_tb.BackColor = Color.White;
         this.pgdb_server_tb.Enabled = false;
-        this.pgdb_server_tb.SetImageName(null);
-        this.pgdb_server_tb.SetNullable(false);
+        this.pgdb_server_tb.SetInitialText(null);
+        this.pgdb_server_tb.SetForceHidden(false);
         this.pgdb_server_tb.Location = new System.Drawing.Point(6, 44);
         this.pgdb_server_tb.MaxLength = 50;
         this.pgdb_server_tb.Name = StringTable.GetString(-1789989987);
-        this.pgdb_server_tb.SetPromptText(string.Empty);
+        this.pgdb_server_tb.SetDataKey(string.Empty);
         this.pgdb_server_tb.Size = new System.Drawing.Size(229, 21);
         this.pgdb_server_tb.TabIndex = 1;
         // 
@@ -698,14 +698,14 @@ public sealed class ConnectionSettingsPanel : UserControl {
         // 
         this.pgdb_port_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_port_tb.BackColor = System.Drawing.Color.White;
-        this.pgdb_port_tb.SetInputKind(ValidatedTextBox2.InputKind.Numeric);
+        this.pgdb_port_tb.SetDataType(ValidatedTextBox2.InputKind.Numeric);
         this.pgdb_port_tb.Enabled = false;
-        this.pgdb_port_tb.SetImageName(null);
-        this.pgdb_port_tb.SetNullable(false);
+        this.pgdb_port_tb.SetInitialText(null);
+        this.pgdb_port_tb.SetForceHidden(false);
         this.pgdb_port_tb.Location = new System.Drawing.Point(241, 44);
         this.pgdb_port_tb.MaxLength = 50;
         this.pgdb_port_tb.Name = StringTable.GetString(-1789989899);
-        this.pgdb_port_tb.SetPromptText(string.Empty);
+        this.pgdb_port_tb.SetDataKey(string.Empty);
         this.pgdb_port_tb.Size = new System.Drawing.Size(64, 21);
         this.pgdb_port_tb.TabIndex = 3;
         // 
@@ -818,12 +818,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.sqldb_pw_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.sqldb_pw_tb.BackColor = System.Drawing.Color.White;
         this.sqldb_pw_tb.Enabled = false;
-        this.sqldb_pw_tb.SetImageName(null);
-        this.sqldb_pw_tb.SetNullable(false);
+        this.sqldb_pw_tb.SetInitialText(null);
+        this.sqldb_pw_tb.SetForceHidden(false);
         this.sqldb_pw_tb.Location = new System.Drawing.Point(26, 129);
         this.sqldb_pw_tb.MaxLength = 50;
         this.sqldb_pw_tb.Name = StringTable.GetString(-1789990301);
-        this.sqldb_pw_tb.SetPromptText(string.Empty);
+        this.sqldb_pw_tb.SetDataKey(string.Empty);
         this.sqldb_pw_tb.Size = new System.Drawing.Size(279, 21);
         this.sqldb_pw_tb.TabIndex = 5;
         this.sqldb_pw_tb.UseSystemPasswordChar = true;
@@ -833,12 +833,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.sqldb_usr_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.sqldb_usr_tb.BackColor = System.Drawing.Color.White;
         this.sqldb_usr_tb.Enabled = false;
-        this.sqldb_usr_tb.SetImageName(null);
-        this.sqldb_usr_tb.SetNullable(false);
+        this.sqldb_usr_tb.SetInitialText(null);
+        this.sqldb_usr_tb.SetForceHidden(false);
         this.sqldb_usr_tb.Location = new System.Drawing.Point(26, 84);
         this.sqldb_usr_tb.MaxLength = 50;
         this.sqldb_usr_tb.Name = StringTable.GetString(-1789990280);
-        this.sqldb_usr_tb.SetPromptText(string.Empty);
+        this.sqldb_usr_tb.SetDataKey(string.Empty);
         this.sqldb_usr_tb.Size = new System.Drawing.Size(279, 21);
         this.sqldb_usr_tb.TabIndex = 3;
         // 
@@ -992,13 +992,13 @@ public sealed class ConnectionSettingsPanel : UserControl {
         // 
         this.accdb_fn_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.accdb_fn_tb.BackColor = System.Drawing.Color.White;
-        this.accdb_fn_tb.SetImageName(null);
-        this.accdb_fn_tb.SetNullable(false);
+        this.accdb_fn_tb.SetInitialText(null);
+        this.accdb_fn_tb.SetForceHidden(false);
         this.accdb_fn_tb.Location = new System.Drawing.Point(6, 41);
         this.accdb_fn_tb.MaxLength = 255;
         this.accdb_fn_tb.Multiline = true;
         this.accdb_fn_tb.Name = StringTable.GetString(-1790275030);
-        this.accdb_fn_tb.SetPromptText(string.Empty);
+        this.accdb_fn_tb.SetDataKey(string.Empty);
         this.accdb_fn_tb.Size = new System.Drawing.Size(429, 61);
         this.accdb_fn_tb.TabIndex = 1;
         // 

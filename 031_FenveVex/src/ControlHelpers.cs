@@ -129,7 +129,7 @@ public static class ControlHelpers
 			// Only direct children are checked; fields nested inside panels or group boxes are not
 			// validated here.
 			if(control is ValidatedTextBox2)
-				if(!((ValidatedTextBox2) control).Valid())
+				if(!((ValidatedTextBox2) control).Validate())
 					return false;
 			if(control is SelectionComboBox)
 				if(!((SelectionComboBox) control).ValidateSelection())
@@ -144,7 +144,7 @@ public static class ControlHelpers
 
 		foreach(System.Windows.Forms.Control control in controls)
 			if(control is ValidatedTextBox2)
-				((ValidatedTextBox2) control).SetInputData(values);
+				((ValidatedTextBox2) control).LoadFromSource(values);
 	}
 
 	public static void ApplyParameters(System.Windows.Forms.Control.ControlCollection controls, ref System.Data.Common.DbConnection connection, PropertyBag values)
@@ -152,7 +152,7 @@ public static class ControlHelpers
 		foreach(System.Windows.Forms.Control control in controls)
 			if(control is ValidatedTextBox2)
 			{
-				((ValidatedTextBox2) control).SetInputData(values);
+				((ValidatedTextBox2) control).LoadFromSource(values);
 			}
 	}
 
@@ -161,7 +161,7 @@ public static class ControlHelpers
 		PropertyBag values = new PropertyBag();
 		foreach(System.Windows.Forms.Control control in controls)
 			if(control is ValidatedTextBox2)
-				values.AddPair(((ValidatedTextBox2) control).GetFieldInput());
+				values.AddPair(((ValidatedTextBox2) control).ToKeyValuePair());
 		return values;
 	}
 

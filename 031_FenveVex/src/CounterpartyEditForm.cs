@@ -103,11 +103,11 @@ public sealed class CounterpartyEditForm : PersistentForm
         // width of 524.
         if (TitleLabel.Width > 476) { Width = TitleLabel.Width + 24; }
         entry.LoadById(counterpartyId);
-        PrimaryBox.ltg(entry.Title);
-        SecondaryBox.ltg(entry.Reference);
-        TaxNumberBox.ltg(entry.Description);
+        PrimaryBox.ResetValue(entry.Title);
+        SecondaryBox.ResetValue(entry.Reference);
+        TaxNumberBox.ResetValue(entry.Description);
         StatusCombo.SetCurrentKey(entry.Sequence);
-        NotesBox.ltg(entry.Remarks);
+        NotesBox.ResetValue(entry.Remarks);
         DateTime? postedDate = entry.PostedDate;
         // With no stored date the picker shows today but unticked, so saving keeps the date empty.
         if (postedDate == null)
@@ -138,11 +138,11 @@ public sealed class CounterpartyEditForm : PersistentForm
         // the save path.
         if (SecondaryBox.Text == PrimaryBox.Text && string.IsNullOrEmpty(SecondaryBox.Text))
         {
-            SecondaryBox.ltf();
-            PrimaryBox.ltf();
+            SecondaryBox.MarkInvalid();
+            PrimaryBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790180509));
-            SecondaryBox.ltd();
-            PrimaryBox.ltd();
+            SecondaryBox.UpdateBackColor();
+            PrimaryBox.UpdateBackColor();
         }
         else
         {
@@ -178,13 +178,13 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // An empty code is allowed and skips both the format check and the uniqueness check.
         if (TaxNumberBox.Text == string.Empty) return;
-        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
+        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.MarkInvalid();
         DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxNumberTextChanged(Object sender, System.EventArgs args)
     {
         if (TaxNumberBox.Text == string.Empty) return;
-        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
+        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.MarkInvalid();
         DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxLookupClick(Object sender, System.EventArgs args)
@@ -362,13 +362,13 @@ public sealed class CounterpartyEditForm : PersistentForm
         NotesBox.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
                     | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        NotesBox.lsk(ValidatedTextBox2.InputKind.все);
-        NotesBox.lsm(null);
-        NotesBox.lsc(false);
+        NotesBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        NotesBox.SetInitialText(null);
+        NotesBox.SetForceHidden(false);
         NotesBox.Location = new System.Drawing.Point(12, 231);
         NotesBox.Multiline = true;
         NotesBox.Name = StringTable.GetString(-1790274833);
-        NotesBox.lso(string.Empty);
+        NotesBox.SetDataKey(string.Empty);
         NotesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         NotesBox.Size = new System.Drawing.Size(514, 106);
         NotesBox.TabIndex = 16;
@@ -404,12 +404,12 @@ public sealed class CounterpartyEditForm : PersistentForm
         //
         SecondaryBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        SecondaryBox.lsk(ValidatedTextBox2.InputKind.все);
-        SecondaryBox.lsm(null);
-        SecondaryBox.lsc(false);
+        SecondaryBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        SecondaryBox.SetInitialText(null);
+        SecondaryBox.SetForceHidden(false);
         SecondaryBox.Location = new System.Drawing.Point(12, 131);
         SecondaryBox.Name = StringTable.GetString(-1790178110);
-        SecondaryBox.lso(string.Empty);
+        SecondaryBox.SetDataKey(string.Empty);
         SecondaryBox.Size = new System.Drawing.Size(243, 21);
         SecondaryBox.TabIndex = 5;
         SecondaryBox.TextChanged += new EventHandler(SecondaryTextChanged);
@@ -418,12 +418,12 @@ public sealed class CounterpartyEditForm : PersistentForm
         //
         PrimaryBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        PrimaryBox.lsk(ValidatedTextBox2.InputKind.все);
-        PrimaryBox.lsm(null);
-        PrimaryBox.lsc(false);
+        PrimaryBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        PrimaryBox.SetInitialText(null);
+        PrimaryBox.SetForceHidden(false);
         PrimaryBox.Location = new System.Drawing.Point(12, 81);
         PrimaryBox.Name = StringTable.GetString(-1790178081);
-        PrimaryBox.lso(string.Empty);
+        PrimaryBox.SetDataKey(string.Empty);
         PrimaryBox.Size = new System.Drawing.Size(243, 21);
         PrimaryBox.TabIndex = 3;
         PrimaryBox.TextChanged += new EventHandler(PrimaryTextChanged);
@@ -433,13 +433,13 @@ public sealed class CounterpartyEditForm : PersistentForm
         TaxNumberBox.AcceptsReturn = true;
         TaxNumberBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        TaxNumberBox.lsk(ValidatedTextBox2.InputKind.все);
-        TaxNumberBox.lsm(null);
-        TaxNumberBox.lsc(false);
+        TaxNumberBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        TaxNumberBox.SetInitialText(null);
+        TaxNumberBox.SetForceHidden(false);
         TaxNumberBox.Location = new System.Drawing.Point(12, 181);
         TaxNumberBox.MaxLength = 13;
         TaxNumberBox.Name = StringTable.GetString(-1790178249);
-        TaxNumberBox.lso(StringTable.GetString(-1790395179));
+        TaxNumberBox.SetDataKey(StringTable.GetString(-1790395179));
         TaxNumberBox.Size = new System.Drawing.Size(213, 21);
         TaxNumberBox.TabIndex = 7;
         TaxNumberBox.TextChanged += TaxNumberTextChanged;

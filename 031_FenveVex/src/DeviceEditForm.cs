@@ -118,21 +118,21 @@ public sealed class DeviceEditForm : PersistentForm
         isCopy = ValueConverter.ToBool(fieldValues.Get(StringTable.GetString(-1790379545)));
         this.Text = (recordId != 0 && !isCopy ? StringTable.GetString(-1790095765) : StringTable.GetString(-1790096964));
         manufacturerCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790096947), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Производитель
-        nameTextBox.qvn(ValidatedTextBox2.InputKind.qvf, true, 50); // Наименование
-        codeTextBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50); // Модель / Видимое имя
+        nameTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, true, 50); // Наименование
+        codeTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 50); // Модель / Видимое имя
         equipmentTypeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097092), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_оборудования
         printTypeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097040), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Тип_печати
         printFormatCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Формат_печати
-        altNameBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 13);
-        descriptionBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 2500); // Примечание
+        altNameBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 13);
+        descriptionBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 2500); // Примечание
         // Format rows must exist before LoadValues fills assignments into them, and before any
         // consumable rows are appended below them.
         FillFormatRows();
         FillItemsGrid();
         snmpProfileCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790097244), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Профиль_SNMP
-        modelNameBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50);
-        modelCodeBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 80);
-        modelRevisionBox.qvn(ValidatedTextBox2.InputKind.qvf, false, 50);
+        modelNameBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 50);
+        modelCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 80);
+        modelRevisionBox.ApplyConstraints(ValidatedTextBox2.InputKind.qvf, false, 50);
         // Saving is disabled up front when the movement check fails. SaveButtonClick repeats the
         // check.
         if (!MovementReports.IsOpen(-2L)) okButton.Enabled = false;
@@ -144,13 +144,13 @@ public sealed class DeviceEditForm : PersistentForm
         if (recordId == 0)
         {
             manufacturerCombo.SetCurrentKey(fieldValues.TryGet(StringTable.GetString(-1790395104)) == null ? 1L : ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790395104)), 0L)); // Производитель
-            nameTextBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790399734)))); // Наименование
-            codeTextBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790395132)))); // Модель / Видимое имя
-            altNameBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790395179))));
+            nameTextBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790399734)))); // Наименование
+            codeTextBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790395132)))); // Модель / Видимое имя
+            altNameBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790395179))));
             equipmentTypeCombo.SetCurrentKey(fieldValues.TryGet(StringTable.GetString(-1790394561)) == null ? 1L : ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790394561)), 0L)); // Тип_оборудования
             printTypeCombo.SetCurrentKey(fieldValues.TryGet(StringTable.GetString(-1790394579)) == null ? 1L : ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790394579)), 0L)); // Тип_печати
             printFormatCombo.SetCurrentKey(fieldValues.TryGet(StringTable.GetString(-1790394404)) == null ? 5L : ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790394404)), 0L)); // Формат_печати
-            descriptionBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790397200)))); // Примечание
+            descriptionBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790397200)))); // Примечание
             activeCheckBox.Checked = ValueConverter.ToBool(fieldValues.TryGet(StringTable.GetString(-1790394554)));
             // Order matters. Trays are filled into existing format rows, item rows are appended
             // after them, and default trays are applied last so UpdateDefaultTray sees the loaded
@@ -160,30 +160,30 @@ public sealed class DeviceEditForm : PersistentForm
             LoadAssignedItems();
             ApplyDefaultTrays();
             snmpProfileCombo.SetCurrentKey(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790394710)), 0L)); // Профиль_SNMP
-            modelNameBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394694))));
-            modelCodeBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394741))));
-            modelRevisionBox.ltg(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394726))));
+            modelNameBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394694))));
+            modelCodeBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394741))));
+            modelRevisionBox.ResetValue(ValueConverter.ToStringOrEmpty(fieldValues.TryGet(StringTable.GetString(-1790394726))));
         }
         else
         {
             record.LoadById(recordId);
             manufacturerCombo.SetCurrentKey(record.RecordNumber);
-            nameTextBox.ltg(record.Title);
-            codeTextBox.ltg(record.Category);
-            altNameBox.ltg(record.Reference);
+            nameTextBox.ResetValue(record.Title);
+            codeTextBox.ResetValue(record.Category);
+            altNameBox.ResetValue(record.Reference);
             equipmentTypeCombo.SetCurrentKey(record.Size);
             printTypeCombo.SetCurrentKey(record.Quantity);
             printFormatCombo.SetCurrentKey(record.Duration);
-            descriptionBox.ltg(record.Owner);
+            descriptionBox.ResetValue(record.Owner);
             activeCheckBox.Checked = record.IsActive;
             MarkLinkedItems();
             LoadAssignedTrays();
             LoadAssignedItems();
             ApplyDefaultTrays();
             snmpProfileCombo.SetCurrentKey(record.Amount);
-            modelNameBox.ltg(record.Description);
-            modelCodeBox.ltg(record.Location);
-            modelRevisionBox.ltg(record.Remarks);
+            modelNameBox.ResetValue(record.Description);
+            modelCodeBox.ResetValue(record.Location);
+            modelRevisionBox.ResetValue(record.Remarks);
             // Clears the id only after every load step has used it, so the copy shows the source
             // data but is saved under a new id.
             if (isCopy) recordId = 0;
@@ -228,7 +228,7 @@ public sealed class DeviceEditForm : PersistentForm
         // keyboard shortcut registered in InitializeComponent also reaches this handler.
         if (!MovementReports.IsOpen(-2L) || !okButton.Enabled) return;
         if (!manufacturerCombo.ValidateSelection()) { mainTabs.SelectedTab = generalTab; return; }
-        if (!nameTextBox.lti()) { mainTabs.SelectedTab = generalTab; return; }
+        if (!nameTextBox.Validate()) { mainTabs.SelectedTab = generalTab; return; }
         long deviceType = equipmentTypeCombo.GetSelectedKey();
         // Format and print type are required only when the selected device type uses them. The
         // same two flags later decide whether those keys are stored as 0.
@@ -484,7 +484,7 @@ public sealed class DeviceEditForm : PersistentForm
         if (codeTextBox.Text == string.Empty) return;
         string excludeClause = string.Empty;
         if (!isCopy && recordId != 0) excludeClause = StringTable.GetString(-1790350060) + recordId.ToString();
-        if (StoredRecord4.CountMatching(StringTable.GetString(-1790093802) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790093720) + TemplateText.EscapeSpecialCharacters(codeTextBox.Text) + StringTable.GetString(-1790401964) + (excludeClause != string.Empty ? StringTable.GetString(-1790397364) + excludeClause : string.Empty)) > 0) codeTextBox.ltf();
+        if (StoredRecord4.CountMatching(StringTable.GetString(-1790093802) + manufacturerCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790093720) + TemplateText.EscapeSpecialCharacters(codeTextBox.Text) + StringTable.GetString(-1790401964) + (excludeClause != string.Empty ? StringTable.GetString(-1790397364) + excludeClause : string.Empty)) > 0) codeTextBox.MarkInvalid();
     }
     private void NameChanged(object sender, System.EventArgs e)
     {// ищем наименование среди наименований
@@ -506,7 +506,7 @@ public sealed class DeviceEditForm : PersistentForm
         if (!isCopy && recordId != 0) excludeClause = StringTable.GetString(-1790350060) + recordId.ToString();
         if (StoredRecord4.CountMatching(StringTable.GetString(-1790093802) + manufacturerCombo.GetSelectedKey().ToString() +
             StringTable.GetString(-1790094972) + TemplateText.EscapeSpecialCharacters(nameTextBox.Text) + StringTable.GetString(-1790401964) +
-            (excludeClause != string.Empty ? StringTable.GetString(-1790397364) + excludeClause : string.Empty)) > 0) nameTextBox.ltf();
+            (excludeClause != string.Empty ? StringTable.GetString(-1790397364) + excludeClause : string.Empty)) > 0) nameTextBox.MarkInvalid();
     }
     /// <summary>
     /// Applies the saved default trays. displayModes holds pairs separated by ';', each
@@ -1442,12 +1442,12 @@ public sealed class DeviceEditForm : PersistentForm
     this.SideIconOne.TabStop = false;
     // altNameBox
     this.altNameBox.AcceptsReturn = true;
-    this.altNameBox.lsm(null);
-    this.altNameBox.lsc(false);
+    this.altNameBox.SetInitialText(null);
+    this.altNameBox.SetForceHidden(false);
     this.altNameBox.Location = new System.Drawing.Point(6, 182);
     this.altNameBox.MaxLength = 13;
     this.altNameBox.Name = StringTable.GetString(-1790178249);
-    this.altNameBox.lso(StringTable.GetString(-1790395179));
+    this.altNameBox.SetDataKey(StringTable.GetString(-1790395179));
     this.altNameBox.Size = new System.Drawing.Size(253, 21);
     this.altNameBox.TabIndex = 8;
     // altNameIcon
@@ -1656,12 +1656,12 @@ public sealed class DeviceEditForm : PersistentForm
     this.descriptionBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right)));
-    this.descriptionBox.lsm(null);
-    this.descriptionBox.lsc(false);
+    this.descriptionBox.SetInitialText(null);
+    this.descriptionBox.SetForceHidden(false);
     this.descriptionBox.Location = new System.Drawing.Point(278, 197);
     this.descriptionBox.Multiline = true;
     this.descriptionBox.Name = StringTable.GetString(-1790274833);
-    this.descriptionBox.lso(string.Empty);
+    this.descriptionBox.SetDataKey(string.Empty);
     this.descriptionBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
     this.descriptionBox.Size = new System.Drawing.Size(441, 199);
     this.descriptionBox.TabIndex = 24;
@@ -1704,11 +1704,11 @@ public sealed class DeviceEditForm : PersistentForm
     this.activeCheckBox.Text = StringTable.GetString(-1790372414);
     this.activeCheckBox.UseVisualStyleBackColor = true;
     // codeTextBox
-    this.codeTextBox.lsm(null);
-    this.codeTextBox.lsc(false);
+    this.codeTextBox.SetInitialText(null);
+    this.codeTextBox.SetForceHidden(false);
     this.codeTextBox.Location = new System.Drawing.Point(6, 131);
     this.codeTextBox.Name = StringTable.GetString(-1790084440);
-    this.codeTextBox.lso(string.Empty);
+    this.codeTextBox.SetDataKey(string.Empty);
     this.codeTextBox.Size = new System.Drawing.Size(253, 21);
     this.codeTextBox.TabIndex = 6;
     this.codeTextBox.TextChanged += new System.EventHandler(this.ModelNameChanged);
@@ -1721,12 +1721,12 @@ public sealed class DeviceEditForm : PersistentForm
     // nameTextBox
     this.nameTextBox.AcceptsReturn = true;
     this.nameTextBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-    this.nameTextBox.lsm(null);
-    this.nameTextBox.lsc(false);
-    this.nameTextBox.lsq(true);
+    this.nameTextBox.SetInitialText(null);
+    this.nameTextBox.SetForceHidden(false);
+    this.nameTextBox.SetShowClearButton(true);
     this.nameTextBox.Location = new System.Drawing.Point(6, 80);
     this.nameTextBox.Name = StringTable.GetString(-1790259540);
-    this.nameTextBox.lso(string.Empty);
+    this.nameTextBox.SetDataKey(string.Empty);
     this.nameTextBox.Size = new System.Drawing.Size(253, 21);
     this.nameTextBox.TabIndex = 4;
     this.nameTextBox.TextChanged += new System.EventHandler(this.NameChanged);
@@ -2053,11 +2053,11 @@ public sealed class DeviceEditForm : PersistentForm
     // searchBox
     this.searchBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
     this.searchBox.BackColor = System.Drawing.Color.White;
-    this.searchBox.lsm(null);
-    this.searchBox.lsc(false);
+    this.searchBox.SetInitialText(null);
+    this.searchBox.SetForceHidden(false);
     this.searchBox.Location = new System.Drawing.Point(450, 34);
     this.searchBox.Name = StringTable.GetString(-1790091672);
-    this.searchBox.lso(string.Empty);
+    this.searchBox.SetDataKey(string.Empty);
     this.searchBox.Size = new System.Drawing.Size(269, 21);
     this.searchBox.TabIndex = 8;
     this.searchBox.TextChanged += new System.EventHandler(this.SearchTextChanged);
@@ -2087,11 +2087,11 @@ public sealed class DeviceEditForm : PersistentForm
     this.modelRevisionLabel.TabIndex = 19;
     this.modelRevisionLabel.Text = StringTable.GetString(-1790091687);
     // modelRevisionBox
-    this.modelRevisionBox.lsm(null);
-    this.modelRevisionBox.lsc(false);
+    this.modelRevisionBox.SetInitialText(null);
+    this.modelRevisionBox.SetForceHidden(false);
     this.modelRevisionBox.Location = new System.Drawing.Point(6, 177);
     this.modelRevisionBox.Name = StringTable.GetString(-1790092828);
-    this.modelRevisionBox.lso(string.Empty);
+    this.modelRevisionBox.SetDataKey(string.Empty);
     this.modelRevisionBox.Size = new System.Drawing.Size(349, 21);
     this.modelRevisionBox.TabIndex = 20;
     // modelCodeLabel
@@ -2101,11 +2101,11 @@ public sealed class DeviceEditForm : PersistentForm
     this.modelCodeLabel.TabIndex = 17;
     this.modelCodeLabel.Text = StringTable.GetString(-1790092808);
     // modelCodeBox
-    this.modelCodeBox.lsm(null);
-    this.modelCodeBox.lsc(false);
+    this.modelCodeBox.SetInitialText(null);
+    this.modelCodeBox.SetForceHidden(false);
     this.modelCodeBox.Location = new System.Drawing.Point(6, 126);
     this.modelCodeBox.Name = StringTable.GetString(-1790093007);
-    this.modelCodeBox.lso(string.Empty);
+    this.modelCodeBox.SetDataKey(string.Empty);
     this.modelCodeBox.Size = new System.Drawing.Size(349, 21);
     this.modelCodeBox.TabIndex = 18;
     // modelNameLabel
@@ -2115,11 +2115,11 @@ public sealed class DeviceEditForm : PersistentForm
     this.modelNameLabel.TabIndex = 15;
     this.modelNameLabel.Text = StringTable.GetString(-1790093049);
     // modelNameBox
-    this.modelNameBox.lsm(null);
-    this.modelNameBox.lsc(false);
+    this.modelNameBox.SetInitialText(null);
+    this.modelNameBox.SetForceHidden(false);
     this.modelNameBox.Location = new System.Drawing.Point(6, 77);
     this.modelNameBox.Name = StringTable.GetString(-1790092942);
-    this.modelNameBox.lso(string.Empty);
+    this.modelNameBox.SetDataKey(string.Empty);
     this.modelNameBox.Size = new System.Drawing.Size(349, 21);
     this.modelNameBox.TabIndex = 16;
     // modelListButton

@@ -118,7 +118,7 @@ public sealed class DocumentEditForm : PersistentForm
                 this.DatePicker.Value = this.operation.Date;
                 this.CounterpartyBox.SetCurrentKey(this.operation.FromObjectId);
                 this.WarehouseBox.LoadSelection(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790385636), this.documentId);
-                this.CommentBox.SetValue(this.operation.Comment);
+                this.CommentBox.ResetValue(this.operation.Comment);
                 // In copy mode the fields are loaded from the source first, then the id is
                 // cleared. Saving then goes down the create branch and the source stays untouched.
                 bool flag4 = this.copyMode;
@@ -295,13 +295,13 @@ public sealed class DocumentEditForm : PersistentForm
             this.CounterpartyLabel.TabIndex = 78;
             this.CounterpartyLabel.Text = StringTable.GetString(-1790284318);
 			this.CommentBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.CommentBox.SetInputKind(ValidatedTextBox2.InputKind.String);
-			this.CommentBox.SetLinkedControl(null);
+			this.CommentBox.SetDataType(ValidatedTextBox2.InputKind.String);
+			this.CommentBox.SetInitialText(null);
 			this.CommentBox.SetRequired(false);
 			this.CommentBox.Location = new Point(14, 251);
 			this.CommentBox.Multiline = true;
 			this.CommentBox.Name = StringTable.GetString(-1790274833);
-			this.CommentBox.SetDefaultText(string.Empty);
+			this.CommentBox.SetDataKey(string.Empty);
 			this.CommentBox.ScrollBars = ScrollBars.Vertical;
 			this.CommentBox.Size = new Size(468, 105);
 			this.CommentBox.TabIndex = 85;

@@ -52,14 +52,14 @@ public sealed class EditDialog : PersistentForm
     {
         if (this.recordId == 0L)
         {
-            nameBox.SetValue(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             // Loads the existing entry before a copy clears recordId, so a copy starts from the
             // source name but then takes the new-entry branch on OK.
             record.WithId(this.recordId);
-            nameBox.SetValue(record.recordName);
+            nameBox.ResetValue(record.recordName);
             if (this.copyAsNew)
                 this.recordId = 0L;
         }
@@ -127,13 +127,13 @@ public sealed class EditDialog : PersistentForm
         // 
         this.nameBox.AcceptsReturn = true;
         this.nameBox.BackColor = Color.FromArgb(225, 240, 255);
-        this.nameBox.SetBuddyLabel(null);
+        this.nameBox.SetInitialText(null);
         this.nameBox.SetRequired(false);
-        this.nameBox.SetAutoTrim(true);
+        this.nameBox.SetForceHidden(true);
         this.nameBox.Location = new Point(14, 29);
         this.nameBox.MaxLength = 50;
         this.nameBox.Name = StringTable.GetString(-1790259540);
-        this.nameBox.SetFieldName(StringTable.GetString(-1790399734));
+        this.nameBox.SetDataKey(StringTable.GetString(-1790399734));
         this.nameBox.Size = new Size(291, 21);
         this.nameBox.TabIndex = 5;
         this.nameBox.TextChanged += new EventHandler(this.nameBox_TextChanged);

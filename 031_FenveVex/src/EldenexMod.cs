@@ -580,8 +580,8 @@ public sealed class LoginForm : Form
 		this.resources = new ResourceManager(StringTable.GetString(-1790047288), Assembly.GetExecutingAssembly());
 		this.CheckActiveUser = true;
 		this.InitializeComponent();
-		this.userNameTextBox.lse(editMode);
-		this.passwordTextBox.lse(editMode);
+		this.userNameTextBox.SetIndicatorMode(editMode);
+		this.passwordTextBox.SetIndicatorMode(editMode);
 		this.connection = connection;
 		this.userSource = userSource;
 	}
@@ -593,12 +593,12 @@ public sealed class LoginForm : Form
 
 	private void OkButton_Click(object sender, EventArgs e)
 	{
-		if (this.userNameTextBox.lti())
+		if (this.userNameTextBox.Validate())
 		{
 			long num = DbLookup.FindIdByText(ref this.connection, this.userSource, this.userNameTextBox.Text);
 			if (num == 0)
 			{
-				this.userNameTextBox.ltf();
+				this.userNameTextBox.MarkInvalid();
 				MessageService.ShowError(this.resources.GetString(StringTable.GetString(-1790047732)));
 				this.userNameTextBox.Focus();
 			}
@@ -608,7 +608,7 @@ public sealed class LoginForm : Form
 				{
 					if (DbLookup.FindIdByKey(ref this.connection, this.userSource, num) == 0)
 					{
-						this.userNameTextBox.ltf();
+						this.userNameTextBox.MarkInvalid();
 						MessageService.ShowError(this.resources.GetString(StringTable.GetString(-1790047585)));
 						this.userNameTextBox.Focus();
 						return;
@@ -617,7 +617,7 @@ public sealed class LoginForm : Form
 				string text = DbLookup.GetNameById(ref this.connection, this.userSource, num);
 				if (text != this.passwordTextBox.Text)
 				{
-					this.passwordTextBox.ltf();
+					this.passwordTextBox.MarkInvalid();
 					MessageService.ShowError(this.resources.GetString(StringTable.GetString(-1790044768)));
 					this.passwordTextBox.Clear();
 					this.passwordTextBox.Focus();
@@ -671,19 +671,19 @@ public sealed class LoginForm : Form
 		this.okButton.Click += new EventHandler(this.OkButton_Click);
 		resources.ApplyResources(this.passwordTextBox, StringTable.GetString(-1790308149));
 		this.passwordTextBox.BackColor = Color.FromArgb(225, 240, 255);
-		this.passwordTextBox.lsm(null);
-		this.passwordTextBox.lsc(false);
-		this.passwordTextBox.lsq(true);
+		this.passwordTextBox.SetInitialText(null);
+		this.passwordTextBox.SetForceHidden(false);
+		this.passwordTextBox.SetShowClearButton(true);
 		this.passwordTextBox.Name = StringTable.GetString(-1790308149);
-		this.passwordTextBox.lso(string.Empty);
+		this.passwordTextBox.SetDataKey(string.Empty);
 		this.passwordTextBox.UseSystemPasswordChar = true;
 		resources.ApplyResources(this.userNameTextBox, StringTable.GetString(-1790306529));
 		this.userNameTextBox.BackColor = Color.FromArgb(225, 240, 255);
-		this.userNameTextBox.lsm(null);
-		this.userNameTextBox.lsc(false);
-		this.userNameTextBox.lsq(true);
+		this.userNameTextBox.SetInitialText(null);
+		this.userNameTextBox.SetForceHidden(false);
+		this.userNameTextBox.SetShowClearButton(true);
 		this.userNameTextBox.Name = StringTable.GetString(-1790306529);
-		this.userNameTextBox.lso(string.Empty);
+		this.userNameTextBox.SetDataKey(string.Empty);
 		this.userNameTextBox.Enter += new EventHandler(delegate(object sender, EventArgs args)
 		{
 			this.userNameTextBox.SelectionStart = 0;

@@ -48,8 +48,8 @@ public sealed class EntryEditDialog2 : PersistentForm
         minimumDate = StoredRecord.ReadCreatedDate(parentId);
         parentLabel.Text = StringTable.GetString(-1790064566) + StoredRecord.ReadLabel(parentId) + StringTable.GetString(-1790340526) + minimumDate.ToString(StringTable.GetString(-1790341502));
         Text = entryId != 0L && !copyMode ? StringTable.GetString(-1790063685) : StringTable.GetString(-1790063660);
-        amountBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 10L);
-        noteBox.Configure(ValidatedTextBox2.InputKind.Text, false, 1000L);
+        amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 10L);
+        noteBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000L);
         profileLabel.Text = StringTable.GetString(-1790063847) + ProfileRecord2.GetTitle(StoredRecord.ReadAmount(parentId));
         // Widens the form so the auto-sized profile text fits with a 33-pixel margin. For example,
         // a 400-wide label on a 390-wide form makes the form 433 wide.
@@ -71,16 +71,16 @@ public sealed class EntryEditDialog2 : PersistentForm
         // date.
         if (entryId == 0L)
         {
-            amountBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.Get(StringTable.GetString(-1790321886))));
-            noteBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.Get(StringTable.GetString(-1790397200))));
+            amountBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.Get(StringTable.GetString(-1790321886))));
+            noteBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.Get(StringTable.GetString(-1790397200))));
             datePicker.ResetValue(DateTime.Today);
         }
         else
         {
             record.Load(entryId);
             datePicker.ResetValue(record.Date);
-            noteBox.SetValue(record.Description);
-            amountBox.SetValue(record.Amount.ToString());
+            noteBox.ResetValue(record.Description);
+            amountBox.ResetValue(record.Amount.ToString());
             // A copy starts from the stored values but drops the id, so saving creates a new
             // record.
             if (copyMode)
@@ -99,7 +99,7 @@ public sealed class EntryEditDialog2 : PersistentForm
         }
         if (!amountBox.IsValid())
         {
-            amountBox.FocusInput();
+            amountBox.Focus();
             MessageService.ShowInfo(StringTable.GetString(-1790306182));
         }
         else if (datePicker.GetCurrentValue().Value < minimumDate)
@@ -176,22 +176,22 @@ public sealed class EntryEditDialog2 : PersistentForm
         cancelButton.TabIndex = 10;
         cancelButton.Text = StringTable.GetString(-1790274611);
         noteBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        noteBox.SetHint(null);
+        noteBox.SetDataKey(null);
         noteBox.SetRequired(false);
         noteBox.Location = new Point(11, 128);
         noteBox.MaxLength = 1000;
         noteBox.Multiline = true;
         noteBox.Name = StringTable.GetString(-1790274833);
-        noteBox.SetFieldName(StringTable.GetString(-1790397200));
+        noteBox.SetDataKey(StringTable.GetString(-1790397200));
         noteBox.ScrollBars = ScrollBars.Vertical;
         noteBox.Size = new Size(369, 101);
         noteBox.TabIndex = 7;
-        amountBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        amountBox.SetHint(StringTable.GetString(-1790396692));
+        amountBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        amountBox.SetDataKey(StringTable.GetString(-1790396692));
         amountBox.SetRequired(false);
         amountBox.Location = new Point(135, 78);
         amountBox.Name = StringTable.GetString(-1790305722);
-        amountBox.SetFieldName(string.Empty);
+        amountBox.SetDataKey(string.Empty);
         amountBox.Size = new Size(105, 21);
         amountBox.TabIndex = 5;
         amountBox.TextAlign = HorizontalAlignment.Right;

@@ -88,11 +88,11 @@ public sealed class EntryEditDialog3 : PersistentForm
         string order = StringTable.GetString(-1790128650);
         string query = TemplateText.SelectByFormat(ExtControls.DBIO.upj, fields, table, order);
         categoryCombo.Bind(ref ExtControls.DBIO.upi, query, true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        codeBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
-        quantityBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Integer, false, 5L);
-        unitBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 50L);
-        totalBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 50L);
-        notesBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 1000L);
+        codeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
+        quantityBox.ApplyConstraints(ValidatedTextBox2.InputKind.Integer, false, 5L);
+        unitBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
+        totalBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
+        notesBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000L);
         sourceCombo.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(
             StringTable.GetString(-1790128921),
             StringTable.GetString(-1790256520),
@@ -108,11 +108,11 @@ public sealed class EntryEditDialog3 : PersistentForm
         if (FID == 0L)
         {
             categoryCombo.SetCurrentKey(0L);
-            codeBox.ltg(string.Empty);
-            quantityBox.ltg(string.Empty);
-            unitBox.ltg(string.Empty);
-            totalBox.ltg(string.Empty);
-            notesBox.ltg(string.Empty);
+            codeBox.ResetValue(string.Empty);
+            quantityBox.ResetValue(string.Empty);
+            unitBox.ResetValue(string.Empty);
+            totalBox.ResetValue(string.Empty);
+            notesBox.ResetValue(string.Empty);
             if (ForceAdd) isBlockedCheckBox.Checked = true;
             rootOnlyCheckBox.Checked = true;
             sourceCombo.Reload(string.Empty);
@@ -122,15 +122,15 @@ public sealed class EntryEditDialog3 : PersistentForm
         {
             Data.Load(FID);
             categoryCombo.SetCurrentKey(Data.Points);
-            codeBox.ltg(Data.FirstName);
+            codeBox.ResetValue(Data.FirstName);
             // Level shows only within 1..65535; zero, negative or larger stored values leave the
             // box empty, and an empty box saves back as 0.
-            quantityBox.ltg((Data.Level > 0 && Data.Level <= 65535) ? ValueConverter.ToStringOrEmpty(Data.Level) : string.Empty);
-            unitBox.ltg(Data.LastName);
-            totalBox.ltg(Data.Email);
-            notesBox.ltg(Data.Phone);
+            quantityBox.ResetValue((Data.Level > 0 && Data.Level <= 65535) ? ValueConverter.ToStringOrEmpty(Data.Level) : string.Empty);
+            unitBox.ResetValue(Data.LastName);
+            totalBox.ResetValue(Data.Email);
+            notesBox.ResetValue(Data.Phone);
             isBlockedCheckBox.Checked = Data.IsBlocked;
-            pathBox.ltg(Data.Notes);
+            pathBox.ResetValue(Data.Notes);
             // Root-only is preselected when the linked record has no paid-on date; otherwise the
             // checkbox keeps its current state.
             if (!Invoice.LoadPaidOn(Data.Weight).HasValue) rootOnlyCheckBox.Checked = true;
@@ -152,7 +152,7 @@ public sealed class EntryEditDialog3 : PersistentForm
         pathCaptionLabel.Visible = (ForceAdd || (FID != 0L && Data.IsBlocked));
         pathBox.Visible = (ForceAdd || (FID != 0L && Data.IsBlocked));
         browsePathButton.Visible = (ForceAdd || (FID != 0L && Data.IsBlocked));
-        codeBox.lsq(!ForceAdd && (FID == 0L || !Data.IsBlocked));
+        codeBox.SetShowClearButton(!ForceAdd && (FID == 0L || !Data.IsBlocked));
         if (!ForceAdd && (FID == 0L || Data.Points != 0L)) categoryCombo.Reload(StringTable.GetString(-1790129816));
         if (!MovementReports.IsOpen(126L)) saveButton.Enabled = false;
     }
@@ -208,10 +208,10 @@ public sealed class EntryEditDialog3 : PersistentForm
     private void ShowSourceDetails()
     {
         long value = sourceCombo.GetSelectedKey();
-        sourceCodeBox.ltg(RecordEntry5.GetName(Invoice.LoadCurrency(value)));
-        sourceNameBox.ltg(Document.GetTitle(Invoice.LoadCustomerId(value)));
-        sourceUnitBox.ltg(PersonRecord.LookupSignature(Invoice.LoadTerm(value)));
-        sourceTotalBox.ltg(Invoice.LoadProductKey(value));
+        sourceCodeBox.ResetValue(RecordEntry5.GetName(Invoice.LoadCurrency(value)));
+        sourceNameBox.ResetValue(Document.GetTitle(Invoice.LoadCustomerId(value)));
+        sourceUnitBox.ResetValue(PersonRecord.LookupSignature(Invoice.LoadTerm(value)));
+        sourceTotalBox.ResetValue(Invoice.LoadProductKey(value));
     }
 
     private void CodeBox_TextChanged(object sender, EventArgs e)
@@ -249,12 +249,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         if (!MovementReports.IsOpen(126L) || !saveButton.Enabled) return;
         // The code box is checked for presence only when not in forced add mode; the category
         // selection is always validated.
-        if (!categoryCombo.ValidateSelection() || !ForceAdd && !codeBox.lti()) return;
+        if (!categoryCombo.ValidateSelection() || !ForceAdd && !codeBox.Validate()) return;
         // An empty quantity is allowed; only non-empty text has to pass the box's own check before
         // saving.
-        if (quantityBox.Text != string.Empty && !quantityBox.lsz())
+        if (quantityBox.Text != string.Empty && !quantityBox.IsValid())
         {
-            quantityBox.ltf();
+            quantityBox.MarkInvalid();
             MessageService.ShowError(StringTable.GetString(-1790129274));
             return;
         }
@@ -395,24 +395,24 @@ public sealed class EntryEditDialog3 : PersistentForm
 
         // codeBox
         codeBox.BackColor = Color.FromArgb(225, 240, 255);
-        codeBox.lsm(null);
-        codeBox.lsc(false);
-        codeBox.lsq(true);
+        codeBox.SetInitialText(null);
+        codeBox.SetForceHidden(false);
+        codeBox.SetShowClearButton(true);
         codeBox.Location = new Point(6, 81);
         codeBox.Name = StringTable.GetString(-1790129515);
-        codeBox.lso(string.Empty);
+        codeBox.SetDataKey(string.Empty);
         codeBox.Size = new Size(141, 21);
         codeBox.TabIndex = 5;
         codeBox.TextChanged += CodeBox_TextChanged;
 
         // notesBox
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.lsm(null);
-        notesBox.lsc(false);
+        notesBox.SetInitialText(null);
+        notesBox.SetForceHidden(false);
         notesBox.Location = new Point(6, 136);
         notesBox.Multiline = true;
         notesBox.Name = StringTable.GetString(-1790274833);
-        notesBox.lso(string.Empty);
+        notesBox.SetDataKey(string.Empty);
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(604, 109);
         notesBox.TabIndex = 13;
@@ -448,11 +448,11 @@ public sealed class EntryEditDialog3 : PersistentForm
 
         // unitBox
         unitBox.BackColor = Color.White;
-        unitBox.lsm(null);
-        unitBox.lsc(false);
+        unitBox.SetInitialText(null);
+        unitBox.SetForceHidden(false);
         unitBox.Location = new Point(304, 81);
         unitBox.Name = StringTable.GetString(-1790129437);
-        unitBox.lso(string.Empty);
+        unitBox.SetDataKey(string.Empty);
         unitBox.Size = new Size(150, 21);
         unitBox.TabIndex = 9;
         unitBox.TextChanged += UnitBox_TextChanged;
@@ -473,12 +473,12 @@ public sealed class EntryEditDialog3 : PersistentForm
 
         // quantityBox
         quantityBox.BackColor = Color.White;
-        quantityBox.lsk(ValidatedTextBox2.InputKind.Integer);
-        quantityBox.lsm(null);
-        quantityBox.lsc(false);
+        quantityBox.SetDataType(ValidatedTextBox2.InputKind.Integer);
+        quantityBox.SetInitialText(null);
+        quantityBox.SetForceHidden(false);
         quantityBox.Location = new Point(153, 81);
         quantityBox.Name = StringTable.GetString(-1790129457);
-        quantityBox.lso(string.Empty);
+        quantityBox.SetDataKey(string.Empty);
         quantityBox.Size = new Size(136, 21);
         quantityBox.TabIndex = 7;
         quantityBox.TextChanged += CodeBox_TextChanged;
@@ -492,11 +492,11 @@ public sealed class EntryEditDialog3 : PersistentForm
 
         // totalBox
         totalBox.BackColor = Color.White;
-        totalBox.lsm(null);
-        totalBox.lsc(false);
+        totalBox.SetInitialText(null);
+        totalBox.SetForceHidden(false);
         totalBox.Location = new Point(460, 81);
         totalBox.Name = StringTable.GetString(-1790129613);
-        totalBox.lso(string.Empty);
+        totalBox.SetDataKey(string.Empty);
         totalBox.Size = new Size(150, 21);
         totalBox.TabIndex = 11;
         totalBox.TextChanged += UnitBox_TextChanged;
@@ -504,12 +504,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         // titleBox
         titleBox.AcceptsReturn = true;
         titleBox.BackColor = Color.White;
-        titleBox.lsm(null);
-        titleBox.lsc(false);
+        titleBox.SetInitialText(null);
+        titleBox.SetForceHidden(false);
         titleBox.Location = new Point(6, 24);
         titleBox.MaxLength = 50;
         titleBox.Name = StringTable.GetString(-1790138101);
-        titleBox.lso(string.Empty);
+        titleBox.SetDataKey(string.Empty);
         titleBox.Size = new Size(99, 21);
         titleBox.TabIndex = 1;
         titleBox.TextChanged += TitleFilterChanged;
@@ -542,11 +542,11 @@ public sealed class EntryEditDialog3 : PersistentForm
 
         // pathBox
         pathBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        pathBox.lsm(null);
-        pathBox.lsc(false);
+        pathBox.SetInitialText(null);
+        pathBox.SetForceHidden(false);
         pathBox.Location = new Point(6, 294);
         pathBox.Name = StringTable.GetString(-1790275030);
-        pathBox.lso(string.Empty);
+        pathBox.SetDataKey(string.Empty);
         pathBox.ScrollBars = ScrollBars.Vertical;
         pathBox.Size = new Size(574, 21);
         pathBox.TabIndex = 16;
@@ -628,12 +628,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         // sourceSearchBox
         sourceSearchBox.AcceptsReturn = true;
         sourceSearchBox.BackColor = Color.White;
-        sourceSearchBox.lsm(null);
-        sourceSearchBox.lsc(false);
+        sourceSearchBox.SetInitialText(null);
+        sourceSearchBox.SetForceHidden(false);
         sourceSearchBox.Location = new Point(8, 40);
         sourceSearchBox.MaxLength = 50;
         sourceSearchBox.Name = StringTable.GetString(-1790126608);
-        sourceSearchBox.lso(string.Empty);
+        sourceSearchBox.SetDataKey(string.Empty);
         sourceSearchBox.Size = new Size(144, 21);
         sourceSearchBox.TabIndex = 5;
         sourceSearchBox.TextChanged += SourceFilterChanged;
@@ -729,12 +729,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         sourceCodeBox.AcceptsReturn = true;
         sourceCodeBox.BackColor = Color.White;
         sourceCodeBox.Enabled = false;
-        sourceCodeBox.lsm(null);
-        sourceCodeBox.lsc(false);
+        sourceCodeBox.SetInitialText(null);
+        sourceCodeBox.SetForceHidden(false);
         sourceCodeBox.Location = new Point(8, 43);
         sourceCodeBox.MaxLength = 50;
         sourceCodeBox.Name = StringTable.GetString(-1790127072);
-        sourceCodeBox.lso(string.Empty);
+        sourceCodeBox.SetDataKey(string.Empty);
         sourceCodeBox.Size = new Size(289, 21);
         sourceCodeBox.TabIndex = 5;
 
@@ -742,12 +742,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         sourceTotalBox.AcceptsReturn = true;
         sourceTotalBox.BackColor = Color.White;
         sourceTotalBox.Enabled = false;
-        sourceTotalBox.lsm(null);
-        sourceTotalBox.lsc(false);
+        sourceTotalBox.SetInitialText(null);
+        sourceTotalBox.SetForceHidden(false);
         sourceTotalBox.Location = new Point(307, 94);
         sourceTotalBox.MaxLength = 50;
         sourceTotalBox.Name = StringTable.GetString(-1790127056);
-        sourceTotalBox.lso(string.Empty);
+        sourceTotalBox.SetDataKey(string.Empty);
         sourceTotalBox.Size = new Size(289, 21);
         sourceTotalBox.TabIndex = 5;
 
@@ -763,12 +763,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         sourceUnitBox.AcceptsReturn = true;
         sourceUnitBox.BackColor = Color.White;
         sourceUnitBox.Enabled = false;
-        sourceUnitBox.lsm(null);
-        sourceUnitBox.lsc(false);
+        sourceUnitBox.SetInitialText(null);
+        sourceUnitBox.SetForceHidden(false);
         sourceUnitBox.Location = new Point(307, 43);
         sourceUnitBox.MaxLength = 50;
         sourceUnitBox.Name = StringTable.GetString(-1790305561);
-        sourceUnitBox.lso(string.Empty);
+        sourceUnitBox.SetDataKey(string.Empty);
         sourceUnitBox.Size = new Size(289, 21);
         sourceUnitBox.TabIndex = 5;
 
@@ -776,12 +776,12 @@ public sealed class EntryEditDialog3 : PersistentForm
         sourceNameBox.AcceptsReturn = true;
         sourceNameBox.BackColor = Color.White;
         sourceNameBox.Enabled = false;
-        sourceNameBox.lsm(null);
-        sourceNameBox.lsc(false);
+        sourceNameBox.SetInitialText(null);
+        sourceNameBox.SetForceHidden(false);
         sourceNameBox.Location = new Point(8, 94);
         sourceNameBox.MaxLength = 50;
         sourceNameBox.Name = StringTable.GetString(-1790127095);
-        sourceNameBox.lso(string.Empty);
+        sourceNameBox.SetDataKey(string.Empty);
         sourceNameBox.Size = new Size(289, 21);
         sourceNameBox.TabIndex = 5;
 

@@ -38,7 +38,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         // The edit title is used only for an existing record opened without copy mode; a new
         // record or a copy gets the other title.
         Text = !(recordId != 0L & !copyMode) ? StringTable.GetString(-1790008708) : StringTable.GetString(-1790008771);
-        nameBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50L);
+        nameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
         if (!MovementReports.IsOpen(-2L)) okButton.Enabled = false;
     }
 
@@ -47,12 +47,12 @@ public sealed class EntryEditDialog4 : PersistentForm
     {
         if (recordId == 0L)
         {
-            nameBox.SetText(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             record.Load(recordId);
-            nameBox.SetText(record.Label);
+            nameBox.ResetValue(record.Label);
             // In copy mode the loaded name is kept but the id is reset, so saving inserts a new
             // record instead of overwriting the source.
             if (copyMode) recordId = 0L;
@@ -69,7 +69,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         // Both the keyboard shortcut and the button land here, so the enabled state is rechecked
         // rather than trusted.
         if (!MovementReports.IsOpen(-2L) | !okButton.Enabled) return;
-        if (!nameBox.ValidateInput()) return;
+        if (!nameBox.Validate()) return;
         // The same uniqueness check runs silently on every keystroke; here it notifies, and
         // passing recordId lets the record match its own name without failing.
         if (!ExtControls.DBIO.CheckUniqueValue(nameBox, StringTable.GetString(-1790400630), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790005825), string.Empty, false, ValidationMode.Notify)) return;
@@ -122,12 +122,12 @@ public sealed class EntryEditDialog4 : PersistentForm
         titleLabel.Text = StringTable.GetString(-1790408648);
         nameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         nameBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        nameBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-        nameBox.SetEmptyValue(null);
-        nameBox.SetSelectOnFocus(false);
+        nameBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+        nameBox.SetInitialText(null);
+        nameBox.SetForceHidden(false);
         nameBox.Location = new System.Drawing.Point(11, 30);
         nameBox.Name = StringTable.GetString(-1790259540);
-        nameBox.SetPlaceholder(string.Empty);
+        nameBox.SetDataKey(string.Empty);
         nameBox.SetRequired(true);
         nameBox.Size = new System.Drawing.Size(238, 21);
         nameBox.TabIndex = 1;

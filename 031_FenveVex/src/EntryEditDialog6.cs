@@ -25,14 +25,14 @@ public sealed class EntryEditDialog6 : PersistentForm
 		if (recordId != 0)
 		{
 			record.Load(recordId);
-			nameBox.ltg(record.Label);
+			nameBox.ResetValue(record.Label);
 			// In modify mode the loaded name becomes the starting text, but clearing the id makes
 			// the save insert a new record instead of updating this one.
 			if (modifyMode) recordId = 0;
 		}
 		else
 		{
-			nameBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get("LastName")));
+			nameBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get("LastName")));
 		}
 	}
 	
@@ -41,7 +41,7 @@ public sealed class EntryEditDialog6 : PersistentForm
 		// Checked again on click because the shortcut handler calls this too and bypasses the
 		// disabled button.
 		if (!MovementReports.IsOpen(10) || !okButton.Enabled) return;
-		if (!nameBox.lti()) return;
+		if (!nameBox.Validate()) return;
 		if (!ExtControls.DBIO.uum(nameBox, "RT", "LastName", recordId, "Name", string.Empty, false, ValidationMode.OnSave)) return;
 		record.Label = nameBox.Text;
 		if (recordId == 0)
@@ -105,14 +105,14 @@ public sealed class EntryEditDialog6 : PersistentForm
 		nameBox.AcceptsReturn = true;
 		nameBox.BackColor = System.Drawing.Color.FromArgb(((Int32)(((Byte)(225)))), ((Int32)(((Byte)(240)))), ((Int32)(((Byte)(255))))
 		);
-		nameBox.lsk(ValidatedTextBox2.InputKind.Any);
-		nameBox.lsm(null);
-		nameBox.lsc(false);
+		nameBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		nameBox.SetInitialText(null);
+		nameBox.SetForceHidden(false);
 		nameBox.Location = new System.Drawing.Point(10, 29);
 		nameBox.MaxLength = 50;
 		nameBox.Name = "Text";
-		nameBox.lso("LastName");
-		nameBox.lsq(true);
+		nameBox.SetDataKey("LastName");
+		nameBox.SetShowClearButton(true);
 		nameBox.Size = new System.Drawing.Size(352, 21);
 		nameBox.TabIndex = 9;
 		nameBox.TextChanged += new System.EventHandler(NameBox_TextChanged);

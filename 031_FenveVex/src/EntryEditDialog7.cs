@@ -34,7 +34,7 @@ public sealed class EntryEditDialog7 : PersistentForm
         // The edit title is used only for an existing id outside copy mode; new and copied entries
         // share the other title.
         this.Text = entryId != 0L && !copyMode ? StringTable.GetString(-1790085800) : StringTable.GetString(-1790085915);
-        nameBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50L);
+        nameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
         if (!MovementReports.IsOpen(105L)) okButton.Enabled = false;
     }
 
@@ -42,12 +42,12 @@ public sealed class EntryEditDialog7 : PersistentForm
     {
         if (entryId == 0L)
         {
-            nameBox.SetValue(ValueConverter.ToStringOrEmpty(Settings.Get(StringTable.GetString(-1790399734))));
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(Settings.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             category.LoadById(entryId);
-            nameBox.SetValue(category.Title);
+            nameBox.ResetValue(category.Title);
             // Copy mode loads the source title, then clears the id so OK saves a new record
             // instead of touching the source.
             if (copyMode) entryId = 0L;
@@ -140,12 +140,12 @@ public sealed class EntryEditDialog7 : PersistentForm
         nameBox.BackColor = Color.White;
         layoutPanel.SetColumnSpan(nameBox, 3);
         nameBox.Dock = DockStyle.Top;
-        nameBox.SetBoundColumn(null);
-        nameBox.SetUpperCase(false);
+        nameBox.SetDataKey(null);
+        nameBox.SetForceHidden(false);
         nameBox.Location = new Point(8, 28);
         nameBox.Margin = new Padding(8, 3, 0, 8);
         nameBox.Name = StringTable.GetString(-1790259540);
-        nameBox.SetMask(string.Empty);
+        nameBox.SetInitialText(string.Empty);
         nameBox.Size = new Size(371, 21);
         nameBox.TabIndex = 1;
         nameBox.TextChanged += new EventHandler(NameBox_TextChanged);

@@ -73,16 +73,16 @@ public sealed class EntryEditForm : PersistentForm
         if (editId == 0L)
         {
             categoryBox.SetCurrentKey(1L);
-            nameBox.ltg(string.Empty);
-            noteBox.ltg(string.Empty);
+            nameBox.ResetValue(string.Empty);
+            noteBox.ResetValue(string.Empty);
             record.Amount = ValueConverter.ToInt64(Preferences.TryGet(StringTable.GetString(-1790394710)), 0L);
         }
         else
         {
             record.Load(editId);
             categoryBox.SetCurrentKey(record.Limit); //区分
-            nameBox.ltg(record.Code);
-            noteBox.ltg(record.Description);
+            nameBox.ResetValue(record.Code);
+            noteBox.ResetValue(record.Description);
 
             CheckBoxSaiban.Enabled = record.Limit == 1L;
             CheckBoxSaiban.Checked = record.Description != string.Empty;
@@ -132,7 +132,7 @@ public sealed class EntryEditForm : PersistentForm
         // and the owner record are kind 3 and the key is 7 to 10, 18 or 20.
         bool enabled = !((kind == 3L) && (ownerKind == 3L) && ((((key >= 7L) && (key <= 10L)) || (key == 18L)) || (key == 20L))) && (kind != 6L);
         nameBox.Enabled = enabled;
-        nameBox.lsq(enabled);
+        nameBox.SetShowClearButton(enabled);
         nameLabel.Enabled = enabled;
     }
 
@@ -149,7 +149,7 @@ public sealed class EntryEditForm : PersistentForm
         if (!categoryBox.ValidateSelection()) return;
 
         //NotNullチェック
-        if (!nameBox.lti())
+        if (!nameBox.Validate())
             return;
 
         // The duplicate check runs only for new entries, including copies, because copy mode has
@@ -352,11 +352,11 @@ public sealed class EntryEditForm : PersistentForm
         // searchBox
         // 
         this.searchBox.BackColor = System.Drawing.Color.White;
-        this.searchBox.lsm(null);
-        this.searchBox.lsc(false);
+        this.searchBox.SetInitialText(null);
+        this.searchBox.SetForceHidden(false);
         this.searchBox.Location = new System.Drawing.Point(12, 26);
         this.searchBox.Name = StringTable.GetString(-1790128043);
-        this.searchBox.lso(string.Empty);
+        this.searchBox.SetDataKey(string.Empty);
         this.searchBox.Size = new System.Drawing.Size(78, 21);
         this.searchBox.TabIndex = 1;
         this.searchBox.TextChanged += new System.EventHandler(this.SearchBox_TextChanged);
@@ -365,13 +365,13 @@ public sealed class EntryEditForm : PersistentForm
         // 
         this.nameBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.nameBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.nameBox.lsm(null);
-        this.nameBox.lsc(false);
-        this.nameBox.lsq(true);
+        this.nameBox.SetInitialText(null);
+        this.nameBox.SetForceHidden(false);
+        this.nameBox.SetShowClearButton(true);
         this.nameBox.Location = new System.Drawing.Point(12, 81);
         this.nameBox.MaxLength = 50;
         this.nameBox.Name = StringTable.GetString(-1790127194);
-        this.nameBox.lso(string.Empty);
+        this.nameBox.SetDataKey(string.Empty);
         this.nameBox.Size = new System.Drawing.Size(355, 21);
         this.nameBox.TabIndex = 5;
         // 
@@ -379,12 +379,12 @@ public sealed class EntryEditForm : PersistentForm
         // 
         this.noteBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.noteBox.BackColor = System.Drawing.Color.White;
-        this.noteBox.lsm(null);
-        this.noteBox.lsc(false);
+        this.noteBox.SetInitialText(null);
+        this.noteBox.SetForceHidden(false);
         this.noteBox.Location = new System.Drawing.Point(12, 146);
         this.noteBox.MaxLength = 100;
         this.noteBox.Name = StringTable.GetString(-1790126566);
-        this.noteBox.lso(string.Empty);
+        this.noteBox.SetDataKey(string.Empty);
         this.noteBox.Size = new System.Drawing.Size(269, 21);
         this.noteBox.TabIndex = 7;
         // 

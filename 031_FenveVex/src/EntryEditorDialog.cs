@@ -103,9 +103,9 @@ public sealed class EntryEditorDialog : PersistentForm
     {
         this.Text = StringTable.GetString(-1790231351);
         AccountBox.Bind(ref ExtControls.DBIO.shDB, StringTable.GetString(-1790231466), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        QuantityTotalBox.SetLsFormat(StringTable.GetString(-1790396692));
-        TotalBox.SetLsFormat(StringTable.GetString(-1790396692));
-        AmountTotalBox.SetLsFormat(StringTable.GetString(-1790396692));
+        QuantityTotalBox.SetDataKey(StringTable.GetString(-1790396692));
+        TotalBox.SetDataKey(StringTable.GetString(-1790396692));
+        AmountTotalBox.SetDataKey(StringTable.GetString(-1790396692));
         /* *
          * включаем/отключаем возможность обработки записи
          * */
@@ -1300,12 +1300,12 @@ public sealed class EntryEditorDialog : PersistentForm
         // AmountTotalBox
         // 
         this.AmountTotalBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        this.AmountTotalBox.SetLsControl(ValidatedTextBox2.InputKind.Decimal);
-        this.AmountTotalBox.SetLsAdditive(null);
-        this.AmountTotalBox.SetLsCaseSensetive(false);
+        this.AmountTotalBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        this.AmountTotalBox.SetInitialText(null);
+        this.AmountTotalBox.SetForceHidden(false);
         this.AmountTotalBox.Location = new Point(839, 420);
         this.AmountTotalBox.Name = StringTable.GetString(-1790237959);
-        this.AmountTotalBox.SetLsClipboard(string.Empty);
+        this.AmountTotalBox.SetDataKey(string.Empty);
         this.AmountTotalBox.ReadOnly = true;
         this.AmountTotalBox.Size = new Size(96, 21);
         this.AmountTotalBox.TabIndex = 31;
@@ -1314,12 +1314,12 @@ public sealed class EntryEditorDialog : PersistentForm
         // TotalBox
         // 
         this.TotalBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        this.TotalBox.SetLsControl(ValidatedTextBox2.InputKind.Decimal);
-        this.TotalBox.SetLsAdditive(null);
-        this.TotalBox.SetLsCaseSensetive(false);
+        this.TotalBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        this.TotalBox.SetInitialText(null);
+        this.TotalBox.SetForceHidden(false);
         this.TotalBox.Location = new Point(737, 420);
         this.TotalBox.Name = StringTable.GetString(-1790245178);
-        this.TotalBox.SetLsClipboard(string.Empty);
+        this.TotalBox.SetDataKey(string.Empty);
         this.TotalBox.ReadOnly = true;
         this.TotalBox.Size = new Size(96, 21);
         this.TotalBox.TabIndex = 31;
@@ -1328,12 +1328,12 @@ public sealed class EntryEditorDialog : PersistentForm
         // QuantityTotalBox
         // 
         this.QuantityTotalBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        this.QuantityTotalBox.SetLsControl(ValidatedTextBox2.InputKind.Decimal);
-        this.QuantityTotalBox.SetLsAdditive(null);
-        this.QuantityTotalBox.SetLsCaseSensetive(false);
+        this.QuantityTotalBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        this.QuantityTotalBox.SetInitialText(null);
+        this.QuantityTotalBox.SetForceHidden(false);
         this.QuantityTotalBox.Location = new Point(641, 420);
         this.QuantityTotalBox.Name = StringTable.GetString(-1790245159);
-        this.QuantityTotalBox.SetLsClipboard(string.Empty);
+        this.QuantityTotalBox.SetDataKey(string.Empty);
         this.QuantityTotalBox.ReadOnly = true;
         this.QuantityTotalBox.Size = new Size(90, 21);
         this.QuantityTotalBox.TabIndex = 29;

@@ -30,7 +30,7 @@ public sealed class EntryEditorForm : PersistentForm
             Text = "ラベル編集";
         else
             Text = "ラベル新規作成";
-        ValueBox.Init(ValidatedTextBox2.InputKind.CheckIllegalT, true, 50);
+        ValueBox.ApplyConstraints(ValidatedTextBox2.InputKind.CheckIllegalT, true, 50);
         if ((!MovementReports.IsOpen(-7)))
             OkButton.Enabled = false;
     }
@@ -39,12 +39,12 @@ public sealed class EntryEditorForm : PersistentForm
     {
         if (mmUpdID == 0)
         {
-            ValueBox.SetText(string.Empty);
+            ValueBox.ResetValue(string.Empty);
         }
         else
         {
             sm.LoadById(mmUpdID);
-            ValueBox.SetText(sm.recordName);
+            ValueBox.ResetValue(sm.recordName);
             if (mmUpdMode)
                 mmUpdID = 0;
         }
@@ -98,7 +98,7 @@ public sealed class EntryEditorForm : PersistentForm
 
     private void OkButton_Click(object sender, System.EventArgs e)
     {
-        if (!ValueBox.IsDataEntered())
+        if (!ValueBox.Validate())
             return;
         // Notice same data exists in the table.
         if (!DBIO.ExecuteDuplicateSearch(ValueBox, "_取りまとめ", "SM_name", mmUpdID,
@@ -137,7 +137,7 @@ public sealed class EntryEditorForm : PersistentForm
         if (!mmUpdMode & mmUpdID != 0)
             othrSql = " AND SM_ID<>" + mmUpdID;
         if (PersistentRecord.CountByName(StringTable.GetString(-1790409410) + TemplateText.NormalizeSeparator(ValueBox.Text) + StringTable.GetString(-1790401964) + (othrSql != string.Empty ? StringTable.GetString(-1790397364) + othrSql : string.Empty)) > 0)
-            ValueBox.RefreshText();
+            ValueBox.UpdateBackColor();
     }
 
     protected override void Dispose(bool disposing)
@@ -190,13 +190,13 @@ public sealed class EntryEditorForm : PersistentForm
         //ValueBox
         //
         this.ValueBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.ValueBox.CheckDecideID = ValidatedTextBox2.InputKind.CheckIllegalT;
-        this.ValueBox.FilterFlag = null;
-        this.ValueBox.KeyN = false;
+        this.ValueBox.SetDataType(ValidatedTextBox2.InputKind.CheckIllegalT);
+        this.ValueBox.SetInitialText(null);
+        this.ValueBox.SetForceHidden(false);
         this.ValueBox.Location = new System.Drawing.Point(12, 30);
         this.ValueBox.Name = "mmName";
-        this.ValueBox.OtherSql = "";
-        this.ValueBox.RootKey = true;
+        this.ValueBox.SetDataKey("");
+        this.ValueBox.SetShowClearButton(true);
         this.ValueBox.Size = new System.Drawing.Size(279, 21);
         this.ValueBox.TabIndex = 11;
         this.ValueBox.TextChanged += new System.EventHandler(ValueBox_TextChanged);

@@ -66,14 +66,14 @@ public sealed class EntryEditorForm2 : PersistentForm
         Text = recKey == 0 || onNew ? StringTable.GetString(-1790261530) : StringTable.GetString(-1790261569);
 
         typeComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261727), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-        detailTextBox.Configure(ValidatedTextBox2.InputKind.Any, false, 255L);
+        detailTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 255L);
         groupComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261735), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         placeComboBox.Bind(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790261677), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         amountUpDown.ConfigureRange(true, decimal.Zero, new decimal(9999));
-        codeTextBox.Configure(ValidatedTextBox2.InputKind.Code, true, 255L);
-        templateTextBox.Configure(ValidatedTextBox2.InputKind.Any, false, 100L);
-        notesTextBox.Configure(ValidatedTextBox2.InputKind.Any, false, 1000L);
+        codeTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Code, true, 255L);
+        templateTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 100L);
+        notesTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 1000L);
 
         // Without the right, the form can still be viewed but not saved.
         if (!MovementReports.IsOpen(156L)) saveButton.Enabled = false;
@@ -91,31 +91,31 @@ public sealed class EntryEditorForm2 : PersistentForm
         if (recKey == 0)
         {
             typeComboBox.SetCurrentKey(0L);
-            detailTextBox.SetValue(String.Empty);
+            detailTextBox.ResetValue(String.Empty);
             groupComboBox.SetCurrentKey(ValueConverter.ToInt64(Records.Get(StringTable.GetString(-1790379954)), 0L));
             placeComboBox.SetCurrentKey(ValueConverter.ToInt64(Records.Get(StringTable.GetString(-1790396116)), 0L));
             amountUpDown.SetDefault(StoredRecord5.GetIdByCode(StringTable.GetString(-1790399861)));
-            codeTextBox.SetValue(ValueConverter.ToStringOrEmpty(Records.Get(StringTable.GetString(-1790396099))));
-            templateTextBox.SetValue(ValueConverter.ToStringOrEmpty(Records.Get(StringTable.GetString(-1790396153))));
+            codeTextBox.ResetValue(ValueConverter.ToStringOrEmpty(Records.Get(StringTable.GetString(-1790396099))));
+            templateTextBox.ResetValue(ValueConverter.ToStringOrEmpty(Records.Get(StringTable.GetString(-1790396153))));
             // On a new entry, the template option is ticked only when a template was passed in.
             useTemplateCheckBox.Checked = templateTextBox.Text != String.Empty;
-            notesTextBox.SetValue(String.Empty);
+            notesTextBox.ResetValue(String.Empty);
         }
         else
         {
             record.LoadById(recKey);
             typeComboBox.SetCurrentKey(record.Value2);
-            detailTextBox.SetValue(record.Description);
+            detailTextBox.ResetValue(record.Description);
             groupComboBox.SetCurrentKey(record.Value3);
 
             placeComboBox.SetCurrentKey(record.Value5);
             // A copy starts with the default amount, not the source record's amount.
             amountUpDown.SetDefault(onNew ? StoredRecord5.GetIdByCode(StringTable.GetString(-1790399861)) : record.Value1);
-            codeTextBox.SetValue(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
+            codeTextBox.ResetValue(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.dbMain, StringTable.GetString(-1790366280), record.Value4, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)));
 
             useTemplateCheckBox.Checked = record.Enabled;
-            templateTextBox.SetValue(record.Title);
-            notesTextBox.SetValue(record.Comment);
+            templateTextBox.ResetValue(record.Title);
+            notesTextBox.ResetValue(record.Comment);
 
             // Copy mode loads the source record first and only then clears the key, so saving
             // inserts a new record with the copied values instead of overwriting the source.
@@ -228,11 +228,11 @@ public sealed class EntryEditorForm2 : PersistentForm
         // key 2 disables it.
         detailTextBox.Enabled = key >= 3L;
         detailLabel.Enabled = key >= 3L;
-        detailTextBox.CheckEnabled = key >= 3L;
+        detailTextBox.ValidationEnabled = key >= 3L;
         detailTextBox.SetRequired(key >= 3L && key <= 8L);
-        detailTextBox.SetInputKind(key >= 3L && key <= 5L ? ValidatedTextBox2.InputKind.Numeric : ValidatedTextBox2.InputKind.Any);
+        detailTextBox.SetDataType(key >= 3L && key <= 5L ? ValidatedTextBox2.InputKind.Numeric : ValidatedTextBox2.InputKind.Any);
         // Re-run validation so that any error shown under the old rules is updated at once.
-        detailTextBox.Revalidate();
+        detailTextBox.UpdateBackColor();
     }
 
     /// <summary>
@@ -309,11 +309,11 @@ public sealed class EntryEditorForm2 : PersistentForm
         cancelButton.Text = StringTable.GetString(-1790274611);
         // templateTextBox
         templateTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        templateTextBox.SetErrorLabel(null);
-        templateTextBox.SetUpperCase(false);
+        templateTextBox.SetInitialText(null);
+        templateTextBox.SetForceHidden(false);
         templateTextBox.Location = new Point(12, 241);
         templateTextBox.Name = StringTable.GetString(-1790263126);
-        templateTextBox.SetWatermark(string.Empty);
+        templateTextBox.SetDataKey(string.Empty);
         templateTextBox.Size = new Size(371, 21);
         templateTextBox.TabIndex = 9;
         // contactLabel
@@ -332,14 +332,14 @@ public sealed class EntryEditorForm2 : PersistentForm
         headerLabel.Text = StringTable.GetString(-1790263108);
         // notesTextBox
         notesTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesTextBox.SetErrorLabel(null);
-        notesTextBox.SetUpperCase(false);
+        notesTextBox.SetInitialText(null);
+        notesTextBox.SetForceHidden(false);
         notesTextBox.Location = new Point(12, 291);
         notesTextBox.MaxLength = 1000;
         notesTextBox.MinimumSize = new Size(4, 63);
         notesTextBox.Multiline = true;
         notesTextBox.Name = StringTable.GetString(-1790274833);
-        notesTextBox.SetWatermark(StringTable.GetString(-1790397200));
+        notesTextBox.SetDataKey(StringTable.GetString(-1790397200));
         notesTextBox.ScrollBars = ScrollBars.Vertical;
         notesTextBox.Size = new Size(460, 128);
         notesTextBox.TabIndex = 11;
@@ -352,11 +352,11 @@ public sealed class EntryEditorForm2 : PersistentForm
         detailLabel.Text = StringTable.GetString(-1790263054);
         // detailTextBox
         detailTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        detailTextBox.SetErrorLabel(null);
-        detailTextBox.SetUpperCase(false);
+        detailTextBox.SetInitialText(null);
+        detailTextBox.SetForceHidden(false);
         detailTextBox.Location = new Point(12, 131);
         detailTextBox.Name = StringTable.GetString(-1790263093);
-        detailTextBox.SetWatermark(string.Empty);
+        detailTextBox.SetDataKey(string.Empty);
         detailTextBox.Size = new Size(460, 21);
         detailTextBox.TabIndex = 5;
         // saveButton
@@ -456,12 +456,12 @@ public sealed class EntryEditorForm2 : PersistentForm
         // codeTextBox
         codeTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         codeTextBox.BackColor = Color.White;
-        codeTextBox.SetInputKind(ValidatedTextBox2.InputKind.Code);
-        codeTextBox.SetErrorLabel(null);
-        codeTextBox.SetUpperCase(false);
+        codeTextBox.SetDataType(ValidatedTextBox2.InputKind.Code);
+        codeTextBox.SetInitialText(null);
+        codeTextBox.SetForceHidden(false);
         codeTextBox.Location = new Point(12, 184);
         codeTextBox.Name = StringTable.GetString(-1790262482);
-        codeTextBox.SetWatermark(string.Empty);
+        codeTextBox.SetDataKey(string.Empty);
         codeTextBox.Size = new Size(427, 21);
         codeTextBox.TabIndex = 6;
         // EntryEditorForm2

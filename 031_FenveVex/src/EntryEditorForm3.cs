@@ -56,17 +56,17 @@ public sealed class EntryEditorForm3 : PersistentForm
 		// Copy mode gets the same title as creating a new entry.
 		this.Text = UserID == 0L || UserEdit == true ? StringTable.GetString(-1790125013) : StringTable.GetString(-1790124826);
 		typeCombo.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790124948), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		valueBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Default, true, 2L);
+		valueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Default, true, 2L);
 		UI = true;
 	}
 	private void LoadEntry()
 	{
 		if (UserID == 0L)
 		{
-			nameBox.ltg(string.Empty);
-			valueBox.ltg(string.Empty);
+			nameBox.ResetValue(string.Empty);
+			valueBox.ResetValue(string.Empty);
 			typeCombo.SetCurrentKey(1L);
-			noteBox.ltg(string.Empty);
+			noteBox.ResetValue(string.Empty);
 			GetParamTerm();
 			unitCombo.SetCurrentKey(0L);
 			PnlDcColor.BackColor = Color.SteelBlue;
@@ -77,10 +77,10 @@ public sealed class EntryEditorForm3 : PersistentForm
 		else
 		{
 			entry.Load(UserID);
-			nameBox.ltg(entry.Title);
-			valueBox.ltg(entry.Description);
+			nameBox.ResetValue(entry.Title);
+			valueBox.ResetValue(entry.Description);
 			typeCombo.SetCurrentKey(entry.Amount);
-			noteBox.ltg(entry.Notes);
+			noteBox.ResetValue(entry.Notes);
 			GetParamTerm();
 			unitCombo.SetCurrentKey(entry.Duration);
 			PnlDcColor.BackColor = Color.FromArgb((int)entry.Quantity);
@@ -253,9 +253,9 @@ public sealed class EntryEditorForm3 : PersistentForm
 		// The keyboard shortcut also calls this handler and bypasses the disabled button, so the
 		// permission and Enabled checks are repeated here.
 		if (!MovementReports.IsOpen(122L) || !saveButton.Enabled) return;
-		if (!nameBox.lti() || !typeCombo.ValidateSelection()) return;
+		if (!nameBox.Validate() || !typeCombo.ValidateSelection()) return;
 		// The value box is validated only for type 3, because it is hidden for other types.
-		if (typeCombo.GetSelectedKey() == 3L) if (!valueBox.lti()) return;
+		if (typeCombo.GetSelectedKey() == 3L) if (!valueBox.Validate()) return;
 		// Duplicate checks pass UserID so that the entry being edited is not counted against
 		// itself.
 		if (!ExtControls.DBIO.uum(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Notify)) return;
@@ -406,12 +406,12 @@ public sealed class EntryEditorForm3 : PersistentForm
 		this.nameBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 		this.nameBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-		this.nameBox.lsm(null);
-		this.nameBox.lsc(false);
-		this.nameBox.lsq(true);
+		this.nameBox.SetInitialText(null);
+		this.nameBox.SetForceHidden(false);
+		this.nameBox.SetShowClearButton(true);
 		this.nameBox.Location = new System.Drawing.Point(8, 39);
 		this.nameBox.Name = StringTable.GetString(-1790259540);
-		this.nameBox.lso(string.Empty);
+		this.nameBox.SetDataKey(string.Empty);
 		this.nameBox.Size = new System.Drawing.Size(287, 21);
 		this.nameBox.TabIndex = 1;
 		this.nameBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.uum(nameBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790399734), UserID, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Silent); } );
@@ -419,11 +419,11 @@ public sealed class EntryEditorForm3 : PersistentForm
 		// noteBox
 		// 
 		this.noteBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-		this.noteBox.lsm(null);
-		this.noteBox.lsc(false);
+		this.noteBox.SetInitialText(null);
+		this.noteBox.SetForceHidden(false);
 		this.noteBox.Location = new System.Drawing.Point(8, 255);
 		this.noteBox.Name = StringTable.GetString(-1790124409);
-		this.noteBox.lso(string.Empty);
+		this.noteBox.SetDataKey(string.Empty);
 		this.noteBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.noteBox.Size = new System.Drawing.Size(287, 21);
 		this.noteBox.TabIndex = 7;
@@ -466,12 +466,12 @@ public sealed class EntryEditorForm3 : PersistentForm
 		// valueBox
 		// 
 		this.valueBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-		this.valueBox.lsm(null);
-		this.valueBox.lsc(false);
-		this.valueBox.lsq(true);
+		this.valueBox.SetInitialText(null);
+		this.valueBox.SetForceHidden(false);
+		this.valueBox.SetShowClearButton(true);
 		this.valueBox.Location = new System.Drawing.Point(8, 149);
 		this.valueBox.Name = StringTable.GetString(-1790124393);
-		this.valueBox.lso(string.Empty);
+		this.valueBox.SetDataKey(string.Empty);
 		this.valueBox.Size = new System.Drawing.Size(125, 21);
 		this.valueBox.TabIndex = 3;
 		this.valueBox.TextChanged += new System.EventHandler(delegate(object sender, EventArgs e){ ExtControls.DBIO.uum(valueBox, StringTable.GetString(-1790410083), StringTable.GetString(-1790396080), UserID, StringTable.GetString(-1790130049), string.Empty, false, ValidationMode.Silent); } );

@@ -215,12 +215,12 @@ public sealed class EntryPickerDialog : PersistentForm
         searchLabel.Text = StringTable.GetString(-1790016516);
         searchBox.AcceptsReturn = true;
         searchBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        searchBox.SetBoundColumn(null);
-        searchBox.SetUpperCase(false);
+        searchBox.SetDataKey(null);
+        searchBox.SetForceHidden(false);
         searchBox.Location = new Point(9, 80);
         searchBox.MaxLength = 50;
         searchBox.Name = StringTable.GetString(-1790304542);
-        searchBox.SetMask(string.Empty);
+        searchBox.SetInitialText(string.Empty);
         searchBox.Size = new Size(306, 21);
         searchBox.TabIndex = 3;
         searchBox.TextChanged += new EventHandler(SearchBox_TextChanged);

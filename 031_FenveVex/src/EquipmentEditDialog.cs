@@ -66,7 +66,7 @@ public sealed class EquipmentEditDialog : PersistentForm
 
         quantityBox.ConfigureRange(true, decimal.One, new decimal(9999));
 
-        priceBox.SetInputFormat(ValidatedTextBox2.InputKind.Decimal, false, 10);
+        priceBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 10);
 
         // Without the right for code 9 the dialog still opens, but saving is blocked.
         if (!MovementReports.IsOpen(9L)) okButton.Enabled = false;
@@ -80,7 +80,7 @@ public sealed class EquipmentEditDialog : PersistentForm
     {
         if (recordId == 0)
         {
-            priceBox.SetValue(ValueConverter.ToDouble(
+            priceBox.ResetValue(ValueConverter.ToDouble(
                        settings.Get(StringTable.GetString(-1790321886)), 0d).ToString());
             modelCombo.SetCurrentKey(ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790399010)), 0L));
             // A missing or zero quantity setting defaults to 1, the lowest value the quantity box
@@ -93,7 +93,7 @@ public sealed class EquipmentEditDialog : PersistentForm
         {
             record.LoadRecord(recordId);
 
-            priceBox.SetValue(record.Rate.ToString());
+            priceBox.ResetValue(record.Rate.ToString());
             modelCombo.SetCurrentKey(record.Cost);
             quantityBox.SetDefault((decimal)record.Level);
 
@@ -192,12 +192,12 @@ public sealed class EquipmentEditDialog : PersistentForm
         // searchBox
         // 
         this.searchBox.AcceptsReturn = true;
-        this.searchBox.SetLinkedControl(null);
-        this.searchBox.SetUpperCase(false);
+        this.searchBox.SetInitialText(null);
+        this.searchBox.SetForceHidden(false);
         this.searchBox.Location = new System.Drawing.Point(12, 27);
         this.searchBox.MaxLength = 50;
         this.searchBox.Name = StringTable.GetString(-1790146941);
-        this.searchBox.SetFieldName(string.Empty);
+        this.searchBox.SetDataKey(string.Empty);
         this.searchBox.Size = new System.Drawing.Size(93, 21);
         this.searchBox.TabIndex = 12;
         this.searchBox.TextChanged += new System.EventHandler((object e, EventArgs f) =>
@@ -267,12 +267,12 @@ public sealed class EquipmentEditDialog : PersistentForm
         // priceBox
         // 
         this.priceBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-        this.priceBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        this.priceBox.SetLinkedControl(null);
-        this.priceBox.SetUpperCase(false);
+        this.priceBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        this.priceBox.SetInitialText(null);
+        this.priceBox.SetForceHidden(false);
         this.priceBox.Location = new System.Drawing.Point(111, 80);
         this.priceBox.Name = StringTable.GetString(-1790305722);
-        this.priceBox.SetFieldName(string.Empty);
+        this.priceBox.SetDataKey(string.Empty);
         this.priceBox.Size = new System.Drawing.Size(132, 21);
         this.priceBox.TabIndex = 19;
         this.priceBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;

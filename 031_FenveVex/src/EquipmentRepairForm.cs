@@ -107,7 +107,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			repairId = StockOperation.GetRepairId(operationId);
 		}
 		Text = ((operationId == 0 || isCopy) ? StringTable.GetString(-1790305835) : StringTable.GetString(-1790304676));
-		priceBox.ConfigureInput(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
+		priceBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
 		equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 		contractorCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
@@ -141,7 +141,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			{
 				equipmentCombo.SelectIndex(1);
 			}
-			priceBox.SetValueText(StringTable.GetString(-1790396692));
+			priceBox.ResetValue(StringTable.GetString(-1790396692));
 		}
 		else
 		{
@@ -153,8 +153,8 @@ public sealed class EquipmentRepairForm : PersistentForm
 			// number here.
 			durationPanel.SetText(Convert.ToInt32(operation.Cost));
 			employeeCombo.SetCurrentKey(operation.TargetStoreId);
-			notesBox.SetValueText(operation.Comment);
-			priceBox.SetValueText(operation.Quantity.ToString());
+			notesBox.ResetValue(operation.Comment);
+			priceBox.ResetValue(operation.Quantity.ToString());
 			if (isCopy)
 			{
 				// A copy loads every field from the source operation and then clears the id, so
@@ -220,7 +220,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		{
 			priceBox.Text = StringTable.GetString(-1790396692);
 		}
-		if (!priceBox.HasValidValue())
+		if (!priceBox.IsValid())
 		{
 			priceBox.MarkInvalid();
 			MessageService.ShowInfo(StringTable.GetString(-1790306182));
@@ -359,34 +359,34 @@ public sealed class EquipmentRepairForm : PersistentForm
 		durationPanel.SetValue(0);
 		firstUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		firstUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		firstUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		firstUnitBox.SetEmptyValue(null);
+		firstUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		firstUnitBox.SetInitialText(null);
 		firstUnitBox.SetRequired(isRequired: false);
 		firstUnitBox.Location = new System.Drawing.Point(298, 7);
 		firstUnitBox.Name = StringTable.GetString(-1790304274);
-		firstUnitBox.SetHint(string.Empty);
+		firstUnitBox.SetDataKey(string.Empty);
 		firstUnitBox.Size = new System.Drawing.Size(38, 21);
 		firstUnitBox.TabIndex = 1;
 		firstUnitBox.Text = StringTable.GetString(-1790396692);
 		secondUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		secondUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		secondUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		secondUnitBox.SetEmptyValue(null);
+		secondUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		secondUnitBox.SetInitialText(null);
 		secondUnitBox.SetRequired(isRequired: false);
 		secondUnitBox.Location = new System.Drawing.Point(298, 7);
 		secondUnitBox.Name = StringTable.GetString(-1790305425);
-		secondUnitBox.SetHint(string.Empty);
+		secondUnitBox.SetDataKey(string.Empty);
 		secondUnitBox.Size = new System.Drawing.Size(38, 21);
 		secondUnitBox.TabIndex = 0;
 		secondUnitBox.Text = StringTable.GetString(-1790396692);
 		thirdUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		thirdUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		thirdUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		thirdUnitBox.SetEmptyValue(null);
+		thirdUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		thirdUnitBox.SetInitialText(null);
 		thirdUnitBox.SetRequired(isRequired: false);
 		thirdUnitBox.Location = new System.Drawing.Point(298, 7);
 		thirdUnitBox.Name = StringTable.GetString(-1790305471);
-		thirdUnitBox.SetHint(string.Empty);
+		thirdUnitBox.SetDataKey(string.Empty);
 		thirdUnitBox.Size = new System.Drawing.Size(38, 21);
 		thirdUnitBox.TabIndex = 1;
 		thirdUnitBox.Text = StringTable.GetString(-1790396692);
@@ -508,13 +508,13 @@ public sealed class EquipmentRepairForm : PersistentForm
 		cancelButton.TabIndex = 95;
 		cancelButton.Text = StringTable.GetString(-1790274611);
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		notesBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		notesBox.SetEmptyValue(null);
+		notesBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		notesBox.SetInitialText(null);
 		notesBox.SetRequired(isRequired: false);
 		notesBox.Location = new System.Drawing.Point(10, 327);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetHint(string.Empty);
+		notesBox.SetDataKey(string.Empty);
 		notesBox.ScrollBars = ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(648, 100);
 		notesBox.TabIndex = 89;
@@ -526,12 +526,12 @@ public sealed class EquipmentRepairForm : PersistentForm
 		notesLabel.Text = StringTable.GetString(-1790305695);
 		priceBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		priceBox.BackColor = System.Drawing.Color.White;
-		priceBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-		priceBox.SetEmptyValue(StringTable.GetString(-1790396692));
+		priceBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+		priceBox.SetInitialText(StringTable.GetString(-1790396692));
 		priceBox.SetRequired(isRequired: false);
 		priceBox.Location = new System.Drawing.Point(544, 217);
 		priceBox.Name = StringTable.GetString(-1790305722);
-		priceBox.SetHint(string.Empty);
+		priceBox.SetDataKey(string.Empty);
 		priceBox.Size = new System.Drawing.Size(114, 21);
 		priceBox.TabIndex = 83;
 		priceBox.Text = StringTable.GetString(-1790396692);
@@ -606,13 +606,13 @@ public sealed class EquipmentRepairForm : PersistentForm
 		equipmentGroup.Text = StringTable.GetString(-1790304576);
 		filterBox.AcceptsReturn = true;
 		filterBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		filterBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		filterBox.SetEmptyValue(null);
+		filterBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		filterBox.SetInitialText(null);
 		filterBox.SetRequired(isRequired: false);
 		filterBox.Location = new System.Drawing.Point(7, 42);
 		filterBox.MaxLength = 50;
 		filterBox.Name = StringTable.GetString(-1790304542);
-		filterBox.SetHint(string.Empty);
+		filterBox.SetDataKey(string.Empty);
 		filterBox.Size = new System.Drawing.Size(80, 21);
 		filterBox.TabIndex = 1;
 		filterBox.TextChanged += FilterEquipment;

@@ -325,12 +325,12 @@ public sealed class FileListForm : PersistentForm
 
         SearchTextBox.AcceptsReturn = true;
         SearchTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        SearchTextBox.SetPattern(null);
+        SearchTextBox.SetInitialText(null);
         SearchTextBox.SetRequired(false);
         SearchTextBox.Location = new Point(12, 82);
         SearchTextBox.MaxLength = 50;
         SearchTextBox.Name = StringTable.GetString(-1790304542);
-        SearchTextBox.SetHint(string.Empty);
+        SearchTextBox.SetDataKey(string.Empty);
         SearchTextBox.Size = new Size(732, 21);
         SearchTextBox.TabIndex = 16;
         SearchTextBox.KeyDown += (sender, e) =>

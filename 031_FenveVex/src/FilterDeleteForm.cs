@@ -1084,12 +1084,12 @@ public sealed class FilterDeleteForm : PersistentForm
         filterTextBox.AcceptsReturn = true;
         filterTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         filterTextBox.BackColor = Color.White;
-        filterTextBox.lsm(null);
-        filterTextBox.lsc(false);
+        filterTextBox.SetInitialText(null);
+        filterTextBox.SetForceHidden(false);
         filterTextBox.Location = new Point(12, 80);
         filterTextBox.MaxLength = 50;
         filterTextBox.Name = StringTable.GetString(-1790261910);
-        filterTextBox.lso(string.Empty);
+        filterTextBox.SetDataKey(string.Empty);
         filterTextBox.Size = new Size(713, 21);
         filterTextBox.TabIndex = 47;
         filterTextBox.KeyDown += FilterTextBoxKeyDown;

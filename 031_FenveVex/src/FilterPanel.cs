@@ -599,12 +599,12 @@ public sealed class FilterPanel : UserControl
 
                     left += this.textBoxes[kindIndex].Width + 8;
                     this.textBoxes[kindIndex].Height += 2;
-                    this.textBoxes[kindIndex].SetFieldValue(ValidatedTextBox2.InputKind.phn, false, 50L);
+                    this.textBoxes[kindIndex].ApplyConstraints(ValidatedTextBox2.InputKind.phn, false, 50L);
                     // ApplyText receives the default value (btr) and Text the current value (bto).
                     // RefreshValue is called after both.
-                    this.textBoxes[kindIndex].ApplyText(this.items[itemIndex].btr);
+                    this.textBoxes[kindIndex].SetInitialText(this.items[itemIndex].btr);
                     this.textBoxes[kindIndex].Text = this.items[itemIndex].bto;
-                    this.textBoxes[kindIndex].RefreshValue();
+                    this.textBoxes[kindIndex].UpdateBackColor();
                     this.textBoxes[kindIndex].TextChanged += new System.EventHandler(this.OnControlChanged);
                     this.Controls.Add(this.textBoxes[kindIndex]);
                     break;
@@ -1226,7 +1226,7 @@ public sealed class FilterPanel : UserControl
                     this.StoreValue(this.items[(int)this.textBoxes[textIndex].Tag].bte, this.items[(int)this.textBoxes[textIndex].Tag].btr);
                 
                 this.textBoxes[textIndex].Text = this.items[(int)this.textBoxes[textIndex].Tag].btr;
-                this.textBoxes[textIndex].RefreshValue();
+                this.textBoxes[textIndex].UpdateBackColor();
             }
         }
 

@@ -38,8 +38,8 @@ public sealed class InputDialog : PersistentForm
 
 	private void SetupInputs()
 	{
-		FirstBox.Setup(ValidatedTextBox2.InputKind.Name, true, 100L);
-		SecondBox.Setup(ValidatedTextBox2.InputKind.Text, false, 100L);
+		FirstBox.ApplyConstraints(ValidatedTextBox2.InputKind.Name, true, 100L);
+		SecondBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 100L);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -55,10 +55,10 @@ public sealed class InputDialog : PersistentForm
 	private void btnOK_Click(object sender, System.EventArgs e)
 	{
 		// An empty required box leaves the dialog open without a message.
-		if (!FirstBox.hasValue()) return;
-		if (!FirstBox.IsValueValid())
+		if (!FirstBox.Validate()) return;
+		if (!FirstBox.Validate())
 		{
-			FirstBox.FocusInput();
+			FirstBox.Focus();
 			MessageService.ShowError("Character not allowed.");
 			return;
 		}
@@ -99,11 +99,11 @@ public sealed class InputDialog : PersistentForm
 		// 
 		this.FirstBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-		this.FirstBox.SetFormat(null);
-		this.FirstBox.SetUpperCase(false);
+		this.FirstBox.SetInitialText(null);
+		this.FirstBox.SetForceHidden(false);
 		this.FirstBox.Location = new System.Drawing.Point(12, 32);
 		this.FirstBox.Name = "tbName";
-		this.FirstBox.setEmptyText(string.Empty);
+		this.FirstBox.SetDataKey(string.Empty);
 		this.FirstBox.Size = new System.Drawing.Size(398, 21);
 		this.FirstBox.TabIndex = 1;
 		// 
@@ -131,11 +131,11 @@ public sealed class InputDialog : PersistentForm
 		// 
 		this.SecondBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-		this.SecondBox.SetFormat(null);
-		this.SecondBox.SetUpperCase(false);
+		this.SecondBox.SetInitialText(null);
+		this.SecondBox.SetForceHidden(false);
 		this.SecondBox.Location = new System.Drawing.Point(12, 87);
 		this.SecondBox.Name = "tbNotes";
-		this.SecondBox.setEmptyText(string.Empty);
+		this.SecondBox.SetDataKey(string.Empty);
 		this.SecondBox.Size = new System.Drawing.Size(398, 21);
 		this.SecondBox.TabIndex = 3;
 		// 

@@ -41,12 +41,12 @@ public sealed class InputDialog2 : PersistentForm
     {
         Text = Title != string.Empty ? Title : StringTable.GetString(-1790102864);
         PromptLabel.Text = Prompt != string.Empty ? Prompt : StringTable.GetString(-1790365255);
-        InputBox.SetInputMode(ValidatedTextBox2.InputKind.Text, false, 1000L);
+        InputBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000L);
     }
 
     private void FillValues()
     {
-        InputBox.SetValue(Value);
+        InputBox.ResetValue(Value);
     }
 
     private void OkButton_Click(object sender, System.EventArgs e)
@@ -99,13 +99,13 @@ public sealed class InputDialog2 : PersistentForm
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right));
         this.InputBox.BackColor = System.Drawing.Color.White;
-        this.InputBox.SetErrorProvider(null);
+        this.InputBox.SetInitialText(null);
         this.InputBox.SetRequired(false);
         this.InputBox.Location = new System.Drawing.Point(12, 26);
         this.InputBox.MaxLength = 1000;
         this.InputBox.Multiline = true;
         this.InputBox.Name = StringTable.GetString(-1790274833);
-        this.InputBox.SetEmptyText(string.Empty);
+        this.InputBox.SetDataKey(string.Empty);
         this.InputBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.InputBox.Size = new System.Drawing.Size(476, 182);
         this.InputBox.TabIndex = 1;

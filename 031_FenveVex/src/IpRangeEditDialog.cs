@@ -86,9 +86,9 @@ public sealed class IpRangeEditDialog : PersistentForm
         {
             // The branch list is not loaded during initialization, so a new record loads it here.
             RefreshBranches(this, new EventArgs());
-            nameBox.SetValue(ValueConverter.ToStringOrEmpty(
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(
                     settings.Get(StringTable.GetString(-1790399734))));
-            descriptionBox.SetValue(ValueConverter.ToStringOrEmpty(
+            descriptionBox.ResetValue(ValueConverter.ToStringOrEmpty(
                     settings.Get(StringTable.GetString(-1790397200))));
         }
         else
@@ -113,11 +113,11 @@ public sealed class IpRangeEditDialog : PersistentForm
                 subdivisionCheck.Checked = false;
             else RefreshBranches(this, new EventArgs());
 
-            nameBox.SetValue(record.Title);
-            descriptionBox.SetValue(record.Description);
+            nameBox.ResetValue(record.Title);
+            descriptionBox.ResetValue(record.Description);
 
-            rangeStartBox.SetValue(record.Notes);
-            rangeEndBox.SetValue(record.Reference);
+            rangeStartBox.ResetValue(record.Notes);
+            rangeEndBox.ResetValue(record.Reference);
 
             // The key is set last because it can only match an item once the list has been loaded.
             branchCombo.SetCurrentKey(record.GroupId);
@@ -152,7 +152,7 @@ public sealed class IpRangeEditDialog : PersistentForm
         if (!ControlHelpers.AllValid(this.Controls)) return;
         // Uniqueness is checked with a message only when the name was edited, so an untouched name
         // on an existing record passes.
-        if (nameBox.IsChanged() &&
+        if (nameBox.HasChanged() &&
             !DBIO.CheckUnique(nameBox, tableName, StringTable.GetString(-1790399734),
                                recordId, StringTable.GetString(-1790065531),
                                StringTable.GetString(-1790065630), false, ValidationMode.ShowMessage)) return;
@@ -344,14 +344,14 @@ public sealed class IpRangeEditDialog : PersistentForm
         // 
         this.rangeEndBox.AcceptsReturn = true;
         this.rangeEndBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.rangeEndBox.SetInputKind(ValidatedTextBox2.InputKind.IpAddress);
-        this.rangeEndBox.SetLinkedControl(null);
-        this.rangeEndBox.SetUpperCase(false);
+        this.rangeEndBox.SetDataType(ValidatedTextBox2.InputKind.IpAddress);
+        this.rangeEndBox.SetInitialText(null);
+        this.rangeEndBox.SetForceHidden(false);
         this.rangeEndBox.SetRequired(true);
         this.rangeEndBox.Location = new System.Drawing.Point(164, 137);
         this.rangeEndBox.MaxLength = 100;
         this.rangeEndBox.Name = StringTable.GetString(-1790065260);
-        this.rangeEndBox.SetFieldName(StringTable.GetString(-1790399734));
+        this.rangeEndBox.SetDataKey(StringTable.GetString(-1790399734));
         this.rangeEndBox.Size = new System.Drawing.Size(145, 21);
         this.rangeEndBox.TabIndex = 9;
         this.rangeEndBox.Enter += new System.EventHandler(this.RangeEndBox_Enter);
@@ -364,14 +364,14 @@ public sealed class IpRangeEditDialog : PersistentForm
         // 
         this.rangeStartBox.AcceptsReturn = true;
         this.rangeStartBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.rangeStartBox.SetInputKind(ValidatedTextBox2.InputKind.IpAddress);
-        this.rangeStartBox.SetLinkedControl(null);
-        this.rangeStartBox.SetUpperCase(false);
+        this.rangeStartBox.SetDataType(ValidatedTextBox2.InputKind.IpAddress);
+        this.rangeStartBox.SetInitialText(null);
+        this.rangeStartBox.SetForceHidden(false);
         this.rangeStartBox.SetRequired(true);
         this.rangeStartBox.Location = new System.Drawing.Point(8, 137);
         this.rangeStartBox.MaxLength = 100;
         this.rangeStartBox.Name = StringTable.GetString(-1790065180);
-        this.rangeStartBox.SetFieldName(StringTable.GetString(-1790399734));
+        this.rangeStartBox.SetDataKey(StringTable.GetString(-1790399734));
         this.rangeStartBox.Size = new System.Drawing.Size(145, 21);
         this.rangeStartBox.TabIndex = 7;
         this.rangeStartBox.TextChanged += new System.EventHandler((object e, EventArgs f) =>
@@ -440,13 +440,13 @@ public sealed class IpRangeEditDialog : PersistentForm
         this.descriptionBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-        this.descriptionBox.SetLinkedControl(null);
-        this.descriptionBox.SetUpperCase(false);
+        this.descriptionBox.SetInitialText(null);
+        this.descriptionBox.SetForceHidden(false);
         this.descriptionBox.Location = new System.Drawing.Point(8, 189);
         this.descriptionBox.MaxLength = 1000;
         this.descriptionBox.Multiline = true;
         this.descriptionBox.Name = StringTable.GetString(-1790274833);
-        this.descriptionBox.SetFieldName(StringTable.GetString(-1790397200));
+        this.descriptionBox.SetDataKey(StringTable.GetString(-1790397200));
         this.descriptionBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.descriptionBox.Size = new System.Drawing.Size(301, 77);
         this.descriptionBox.TabIndex = 11;
@@ -464,13 +464,13 @@ public sealed class IpRangeEditDialog : PersistentForm
         this.nameBox.AcceptsReturn = true;
         this.nameBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
         this.nameBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.nameBox.SetLinkedControl(null);
-        this.nameBox.SetUpperCase(false);
+        this.nameBox.SetInitialText(null);
+        this.nameBox.SetForceHidden(false);
         this.nameBox.SetRequired(true);
         this.nameBox.Location = new System.Drawing.Point(8, 81);
         this.nameBox.MaxLength = 100;
         this.nameBox.Name = StringTable.GetString(-1790259540);
-        this.nameBox.SetFieldName(StringTable.GetString(-1790399734));
+        this.nameBox.SetDataKey(StringTable.GetString(-1790399734));
         this.nameBox.Size = new System.Drawing.Size(301, 21);
         this.nameBox.TabIndex = 5;
         this.nameBox.TextChanged += new System.EventHandler(this.NameBox_TextChanged);

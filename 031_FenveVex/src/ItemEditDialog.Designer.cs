@@ -104,13 +104,13 @@ public sealed partial class ItemEditDialog : PersistentForm
             }
         });
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.SetInputKind(ValidatedTextBox2.InputKind.None);
-        notesBox.SetPattern(null);
+        notesBox.SetDataType(ValidatedTextBox2.InputKind.None);
+        notesBox.SetInitialText(null);
         notesBox.SetRequired(false);
         notesBox.Location = new Point(12, 296);
         notesBox.Multiline = true;
         notesBox.Name = StringTable.GetString(-1790274833);
-        notesBox.SetPlaceholder(string.Empty);
+        notesBox.SetDataKey(string.Empty);
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(476, 105);
         notesBox.TabIndex = 86;
@@ -212,13 +212,13 @@ public sealed partial class ItemEditDialog : PersistentForm
         equipmentCombo.TabIndex = 3;
         equipmentFilterBox.AcceptsReturn = true;
         equipmentFilterBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        equipmentFilterBox.SetInputKind(ValidatedTextBox2.InputKind.None);
-        equipmentFilterBox.SetPattern(null);
+        equipmentFilterBox.SetDataType(ValidatedTextBox2.InputKind.None);
+        equipmentFilterBox.SetInitialText(null);
         equipmentFilterBox.SetRequired(false);
         equipmentFilterBox.Location = new Point(7, 51);
         equipmentFilterBox.MaxLength = 50;
         equipmentFilterBox.Name = StringTable.GetString(-1790305205);
-        equipmentFilterBox.SetPlaceholder(string.Empty);
+        equipmentFilterBox.SetDataKey(string.Empty);
         equipmentFilterBox.Size = new Size(80, 21);
         equipmentFilterBox.TabIndex = 1;
         equipmentFilterBox.TextChanged += new EventHandler(RefreshEquipment);

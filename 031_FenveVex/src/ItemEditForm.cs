@@ -74,12 +74,12 @@ public sealed class ItemEditForm : PersistentForm
             }
             // Only Name (100 characters) and Category (50 characters) are required. The other
             // limits are 250, 100, 50 and 1000 characters.
-            this.NameBox.Configure(ValidatedTextBox2.InputKind.String, true, 100L);
-			this.ShortNameBox.Configure(ValidatedTextBox2.InputKind.String, false, 250L);
-			this.ArticleBox.Configure(ValidatedTextBox2.InputKind.String, false, 100L);
-			this.CategoryBox.Configure(ValidatedTextBox2.InputKind.String, true, 50L);
-			this.UnitBox.Configure(ValidatedTextBox2.InputKind.String, false, 50L);
-			this.NotesBox.Configure(ValidatedTextBox2.InputKind.String, false, 1000L);
+            this.NameBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, true, 100L);
+			this.ShortNameBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, false, 250L);
+			this.ArticleBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, false, 100L);
+			this.CategoryBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, true, 50L);
+			this.UnitBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, false, 50L);
+			this.NotesBox.ApplyConstraints(ValidatedTextBox2.InputKind.String, false, 1000L);
             // Save is disabled unless MovementReports.IsOpen(151) is true. The click handler
             // checks this again because of the shortcut.
             bool flag2 = !MovementReports.IsOpen(151L);
@@ -94,24 +94,24 @@ public sealed class ItemEditForm : PersistentForm
             bool flag = this.itemId == 0L;
             if (flag)
             {
-                this.NameBox.SetValue(string.Empty);
-                this.ShortNameBox.SetValue(string.Empty);
-                this.ArticleBox.SetValue(string.Empty);
-                this.CategoryBox.SetValue(string.Empty);
-                this.UnitBox.SetValue(string.Empty);
-                this.NotesBox.SetValue(string.Empty);
+                this.NameBox.ResetValue(string.Empty);
+                this.ShortNameBox.ResetValue(string.Empty);
+                this.ArticleBox.ResetValue(string.Empty);
+                this.CategoryBox.ResetValue(string.Empty);
+                this.UnitBox.ResetValue(string.Empty);
+                this.NotesBox.ResetValue(string.Empty);
             }
             else
             {
                 // The boxes map to the record fields in this order: Name, Code, Address, Phone,
                 // Email, Comment. SaveButton_Click writes them back in the same order.
                 this.record.Load(this.itemId);
-                this.NameBox.SetValue(this.record.Name);
-                this.ShortNameBox.SetValue(this.record.Code);
-                this.ArticleBox.SetValue(this.record.Address);
-                this.CategoryBox.SetValue(this.record.Phone);
-                this.UnitBox.SetValue(this.record.Email);
-                this.NotesBox.SetValue(this.record.Comment);
+                this.NameBox.ResetValue(this.record.Name);
+                this.ShortNameBox.ResetValue(this.record.Code);
+                this.ArticleBox.ResetValue(this.record.Address);
+                this.CategoryBox.ResetValue(this.record.Phone);
+                this.UnitBox.ResetValue(this.record.Email);
+                this.NotesBox.ResetValue(this.record.Comment);
                 bool flag2 = this.copyMode;
                 // The id is cleared after loading, so saving a copy takes a fresh id and leaves
                 // the source record untouched.
@@ -130,7 +130,7 @@ public sealed class ItemEditForm : PersistentForm
             {
                 // Only the two required boxes are validated. Empty optional boxes are saved as
                 // they are.
-                bool flag2 = !this.NameBox.ValidateInput() || !this.CategoryBox.ValidateInput();
+                bool flag2 = !this.NameBox.Validate() || !this.CategoryBox.Validate();
                 if (!flag2)
                 {
                     // The duplicate check passes itemId, so an edit is not rejected over its own
@@ -212,11 +212,11 @@ public sealed class ItemEditForm : PersistentForm
 			this.UnitLabel.TabIndex = 8;
 			this.UnitLabel.Text = StringTable.GetString(-1790267736);
 			this.UnitBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.UnitBox.SetLinkedControl(null);
+			this.UnitBox.SetInitialText(null);
 			this.UnitBox.SetRequired(false);
 			this.UnitBox.Location = new Point(12, 238);
 			this.UnitBox.Name = StringTable.GetString(-1790259445);
-			this.UnitBox.SetDefaultText(string.Empty);
+			this.UnitBox.SetDataKey(string.Empty);
 			this.UnitBox.Size = new Size(360, 21);
 			this.UnitBox.TabIndex = 9;
 			this.CategoryLabel.AutoSize = true;
@@ -226,12 +226,12 @@ public sealed class ItemEditForm : PersistentForm
 			this.CategoryLabel.TabIndex = 6;
 			this.CategoryLabel.Text = StringTable.GetString(-1790366195);
 			this.CategoryBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.CategoryBox.SetInputKind(ValidatedTextBox2.InputKind.Imei);
-			this.CategoryBox.SetLinkedControl(null);
+			this.CategoryBox.SetDataType(ValidatedTextBox2.InputKind.Imei);
+			this.CategoryBox.SetInitialText(null);
 			this.CategoryBox.SetRequired(false);
 			this.CategoryBox.Location = new Point(12, 185);
 			this.CategoryBox.Name = StringTable.GetString(-1790259430);
-			this.CategoryBox.SetDefaultText(string.Empty);
+			this.CategoryBox.SetDataKey(string.Empty);
 			this.CategoryBox.Size = new Size(360, 21);
 			this.CategoryBox.TabIndex = 7;
 			this.ArticleLabel.AutoSize = true;
@@ -241,11 +241,11 @@ public sealed class ItemEditForm : PersistentForm
 			this.ArticleLabel.TabIndex = 4;
 			this.ArticleLabel.Text = StringTable.GetString(-1790267549);
 			this.ArticleBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.ArticleBox.SetLinkedControl(null);
+			this.ArticleBox.SetInitialText(null);
 			this.ArticleBox.SetRequired(false);
 			this.ArticleBox.Location = new Point(12, 132);
 			this.ArticleBox.Name = StringTable.GetString(-1790259350);
-			this.ArticleBox.SetDefaultText(string.Empty);
+			this.ArticleBox.SetDataKey(string.Empty);
 			this.ArticleBox.Size = new Size(360, 21);
 			this.ArticleBox.TabIndex = 5;
 			this.ShortNameLabel.AutoSize = true;
@@ -255,21 +255,21 @@ public sealed class ItemEditForm : PersistentForm
 			this.ShortNameLabel.TabIndex = 2;
 			this.ShortNameLabel.Text = StringTable.GetString(-1790259330);
 			this.ShortNameBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.ShortNameBox.SetLinkedControl(null);
+			this.ShortNameBox.SetInitialText(null);
 			this.ShortNameBox.SetRequired(false);
 			this.ShortNameBox.Location = new Point(12, 79);
 			this.ShortNameBox.Name = StringTable.GetString(-1790259369);
-			this.ShortNameBox.SetDefaultText(string.Empty);
+			this.ShortNameBox.SetDataKey(string.Empty);
 			this.ShortNameBox.Size = new Size(360, 21);
 			this.ShortNameBox.TabIndex = 3;
 			this.NotesBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-			this.NotesBox.SetLinkedControl(null);
+			this.NotesBox.SetInitialText(null);
 			this.NotesBox.SetRequired(false);
 			this.NotesBox.Location = new Point(12, 291);
 			this.NotesBox.MaxLength = 1000;
 			this.NotesBox.Multiline = true;
 			this.NotesBox.Name = StringTable.GetString(-1790274833);
-			this.NotesBox.SetDefaultText(StringTable.GetString(-1790397200));
+			this.NotesBox.SetDataKey(StringTable.GetString(-1790397200));
 			this.NotesBox.ScrollBars = ScrollBars.Vertical;
 			this.NotesBox.Size = new Size(360, 73);
 			this.NotesBox.TabIndex = 11;
@@ -280,11 +280,11 @@ public sealed class ItemEditForm : PersistentForm
 			this.NameLabel.TabIndex = 0;
 			this.NameLabel.Text = StringTable.GetString(-1790373534);
 			this.NameBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.NameBox.SetLinkedControl(null);
+			this.NameBox.SetInitialText(null);
 			this.NameBox.SetRequired(false);
 			this.NameBox.Location = new Point(12, 26);
 			this.NameBox.Name = StringTable.GetString(-1790259540);
-			this.NameBox.SetDefaultText(string.Empty);
+			this.NameBox.SetDataKey(string.Empty);
 			this.NameBox.Size = new Size(360, 21);
 			this.NameBox.TabIndex = 1;
 			this.SaveButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);

@@ -201,11 +201,11 @@ public sealed class ItemPickerDialog : PersistentForm
         // 
         _txtSearch.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         _txtSearch.BackColor = Color.White;
-        _txtSearch.SetPattern(null);
+        _txtSearch.SetInitialText(null);
         _txtSearch.SetRequired(false);
         _txtSearch.Location = new Point(15, 27);
         _txtSearch.Name = StringTable.GetString(-1789936030);
-        _txtSearch.SetHint(string.Empty);
+        _txtSearch.SetDataKey(string.Empty);
         _txtSearch.Size = new Size(263, 25);
         _txtSearch.TabIndex = 1;
         _txtSearch.TextChanged += new EventHandler(__TxtBox_FilterList);

@@ -198,12 +198,12 @@ public sealed class ItemPickerForm2: PersistentForm
 		// SearchBox
 		SearchBox.AcceptsReturn = true;
 		SearchBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		SearchBox.lsm(null);
-		SearchBox.lsc(false);
+		SearchBox.SetInitialText(null);
+		SearchBox.SetForceHidden(false);
 		SearchBox.Location = new Point(9, 77);
 		SearchBox.MaxLength = 50;
 		SearchBox.Name = StringTable.GetString(-1790304542);
-		SearchBox.lso(string.Empty);
+		SearchBox.SetDataKey(string.Empty);
 		SearchBox.Size = new Size(345, 21);
 		SearchBox.TabIndex = 3;
 		SearchBox.TextChanged += (sender, e) =>

@@ -50,12 +50,12 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 		label1.Text = StringTable.GetString(-1790365255);
 		this.notesBox.Anchor = (((global::System.Windows.Forms.AnchorStyles.Bottom | global::System.Windows.Forms.AnchorStyles.Left) | global::System.Windows.Forms.AnchorStyles.Right));
 		this.notesBox.Font = new global::System.Drawing.Font(StringTable.GetString(-1790406819), 9f, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Point, 204);
-		this.notesBox.lsm(null);
-		this.notesBox.lsc(false);
+		this.notesBox.SetInitialText(null);
+		this.notesBox.SetForceHidden(false);
 		this.notesBox.Location = new global::System.Drawing.Point(9, 216);
 		this.notesBox.Multiline = true;
 		this.notesBox.Name = StringTable.GetString(-1790274833);
-		this.notesBox.lso(StringTable.GetString(-1790397200));
+		this.notesBox.SetDataKey(StringTable.GetString(-1790397200));
 		this.notesBox.ScrollBars = global::System.Windows.Forms.ScrollBars.Vertical;
 		this.notesBox.Size = new global::System.Drawing.Size(871, 125);
 		this.notesBox.TabIndex = 28;

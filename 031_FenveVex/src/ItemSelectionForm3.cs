@@ -348,11 +348,11 @@ public sealed class ItemSelectionForm3 : PersistentForm
         CloseButton.Text = StringTable.GetString(-1790274611);
         // SearchBox
         SearchBox.BackColor = Color.White;
-        SearchBox.SetLinkedLabel(null);
-        SearchBox.SetNumericOnly(false);
+        SearchBox.SetInitialText(null);
+        SearchBox.SetForceHidden(false);
         SearchBox.Location = new Point(10, 30);
         SearchBox.Name = StringTable.GetString(-1790261910);
-        SearchBox.SetFieldName(string.Empty);
+        SearchBox.SetDataKey(string.Empty);
         SearchBox.Size = new Size(157, 21);
         SearchBox.TabIndex = 1;
         SearchBox.TextChanged += new EventHandler(SearchBox_TextChanged);

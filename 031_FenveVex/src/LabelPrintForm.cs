@@ -267,11 +267,11 @@ public sealed class LabelPrintForm : PersistentForm {
 		FFILTER_SECONDARY.UseVisualStyleBackColor = true;
 		FFILTER_SECONDARY.CheckedChanged += new EventHandler(FONCHANGED);
 		
-		searchTextBox.lsm(null);
-		searchTextBox.lsc(false);
+		searchTextBox.SetInitialText(null);
+		searchTextBox.SetForceHidden(false);
 		searchTextBox.Location = new Point(9, 39);
 		searchTextBox.Name = StringTable.GetString(-1790261910);
-		searchTextBox.lso(string.Empty);
+		searchTextBox.SetDataKey(string.Empty);
 		searchTextBox.Size = new Size(157, 25);
 		searchTextBox.TabIndex = 1;
 		searchTextBox.TextChanged += new EventHandler(FONCHANGED);
@@ -567,12 +567,12 @@ public sealed class LabelPrintForm : PersistentForm {
 		
 		FLABEL_LOCATION_PATH.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		FLABEL_LOCATION_PATH.BackColor = Color.White;
-		FLABEL_LOCATION_PATH.lsm(null);
-		FLABEL_LOCATION_PATH.lsc(false);
+		FLABEL_LOCATION_PATH.SetInitialText(null);
+		FLABEL_LOCATION_PATH.SetForceHidden(false);
 		FLABEL_LOCATION_PATH.Location = new Point(3, 25);
 		FLABEL_LOCATION_PATH.MaxLength = 255;
 		FLABEL_LOCATION_PATH.Name = StringTable.GetString(-1790275030);
-		FLABEL_LOCATION_PATH.lso(string.Empty);
+		FLABEL_LOCATION_PATH.SetDataKey(string.Empty);
 		FLABEL_LOCATION_PATH.Size = new Size(375, 25);
 		FLABEL_LOCATION_PATH.TabIndex = 104;
 		

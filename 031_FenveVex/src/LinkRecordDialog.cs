@@ -193,12 +193,12 @@ public sealed class LinkRecordDialog : PersistentForm
         //
         this.FilterBox.AcceptsReturn = true;
         this.FilterBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.FilterBox.SetValidationPattern(null);
+        this.FilterBox.SetInitialText(null);
         this.FilterBox.SetRequired(false);
         this.FilterBox.Location = new Point(9, 77);
         this.FilterBox.MaxLength = 50;
         this.FilterBox.Name = StringTable.GetString(-1790304542);
-        this.FilterBox.SetDefaultValue(string.Empty);
+        this.FilterBox.SetDataKey(string.Empty);
         this.FilterBox.Size = new Size(309, 21);
         this.FilterBox.TabIndex = 3;
         this.FilterBox.TextChanged += new EventHandler(this.FilterBox_TextChanged);

@@ -73,7 +73,7 @@ public sealed class EditRecordForm :	PersistentForm {
 
 		// Copy mode is titled like a new entry because it saves under a new id.
 		this.Text = recordId == 0L || copyMode ? StringTable.GetString(-1790097540) : StringTable.GetString(-1790097631);
-		valueBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50L);
+		valueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
 
 		//Если режим чтения - запретить создание и сохранение записей
 		if(!MovementReports.IsOpen(-2L)) okButton.Enabled = false;
@@ -83,11 +83,11 @@ public sealed class EditRecordForm :	PersistentForm {
 	private void LoadValue() {
 		//Если создание новой записи - предложить значение по умолчанию
 		if(recordId == 0) {
-			valueBox.SetValue(ValueConverter.ToStringOrEmpty(recordData.Get(StringTable.GetString(-1790399734))));
+			valueBox.ResetValue(ValueConverter.ToStringOrEmpty(recordData.Get(StringTable.GetString(-1790399734))));
 			//Иначе - загрузить требуемую запись
 		} else {
 			entity.Load(recordId);
-			valueBox.SetValue(entity.Name);
+			valueBox.ResetValue(entity.Name);
 			// In copy mode the loaded name is kept but the id is cleared, so saving creates a new
 			// entry.
 			if(copyMode) recordId = 0L;
@@ -162,13 +162,13 @@ public sealed class EditRecordForm :	PersistentForm {
 		this.valueBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 		| System.Windows.Forms.AnchorStyles.Right;
 		this.valueBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-		this.valueBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		this.valueBox.SetValidator(null);
-		this.valueBox.SetReadOnlyMode(false);
+		this.valueBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		this.valueBox.SetInitialText(null);
+		this.valueBox.ReadOnly = false;
 		this.valueBox.Location = new System.Drawing.Point(11, 29);
 		this.valueBox.Name = StringTable.GetString( -1790259540);
-		this.valueBox.SetHint(string.Empty);
-		this.valueBox.SetAutoTrim(true);
+		this.valueBox.SetDataKey(string.Empty);
+		this.valueBox.SetForceHidden(true);
 		this.valueBox.Size = new System.Drawing.Size(336, 21);
 		this.valueBox.TabIndex = 5;
 		this.valueBox.TextChanged += new System.EventHandler(this.ValueBox_TextChanged);

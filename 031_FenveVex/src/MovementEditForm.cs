@@ -1324,12 +1324,12 @@ public sealed class MovementEditForm : PersistentForm
         //
         this.searchBox.AcceptsReturn = true;
         this.searchBox.Font = new Font(StringTable.GetString(-1790406819), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
-        this.searchBox.SetErrorProvider(null);
+        this.searchBox.SetInitialText(null);
         this.searchBox.SetRequired(false);
         this.searchBox.Location = new Point(9, 37);
         this.searchBox.MaxLength = 50;
         this.searchBox.Name = StringTable.GetString(-1790261910);
-        this.searchBox.SetPattern(string.Empty);
+        this.searchBox.SetInitialText(string.Empty);
         this.searchBox.Size = new Size(97, 21);
         this.searchBox.TabIndex = 1;
         this.searchBox.TextChanged += new EventHandler(this.DocumentFilterChanged);
@@ -1432,12 +1432,12 @@ public sealed class MovementEditForm : PersistentForm
         // totalReceivedBox
         //
         this.totalReceivedBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        this.totalReceivedBox.SetInputKind(ValidatedTextBox2.InputKind.Integer);
-        this.totalReceivedBox.SetErrorProvider(null);
+        this.totalReceivedBox.SetDataType(ValidatedTextBox2.InputKind.Integer);
+        this.totalReceivedBox.SetInitialText(null);
         this.totalReceivedBox.SetRequired(false);
         this.totalReceivedBox.Location = new Point(608, 418);
         this.totalReceivedBox.Name = StringTable.GetString(-1790301164);
-        this.totalReceivedBox.SetPattern(string.Empty);
+        this.totalReceivedBox.SetInitialText(string.Empty);
         this.totalReceivedBox.ReadOnly = true;
         this.totalReceivedBox.Size = new Size(96, 21);
         this.totalReceivedBox.TabIndex = 15;
@@ -1446,12 +1446,12 @@ public sealed class MovementEditForm : PersistentForm
         // totalIssuedBox
         //
         this.totalIssuedBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
-        this.totalIssuedBox.SetInputKind(ValidatedTextBox2.InputKind.Integer);
-        this.totalIssuedBox.SetErrorProvider(null);
+        this.totalIssuedBox.SetDataType(ValidatedTextBox2.InputKind.Integer);
+        this.totalIssuedBox.SetInitialText(null);
         this.totalIssuedBox.SetRequired(false);
         this.totalIssuedBox.Location = new Point(512, 418);
         this.totalIssuedBox.Name = StringTable.GetString(-1790301080);
-        this.totalIssuedBox.SetPattern(string.Empty);
+        this.totalIssuedBox.SetInitialText(string.Empty);
         this.totalIssuedBox.ReadOnly = true;
         this.totalIssuedBox.Size = new Size(90, 21);
         this.totalIssuedBox.TabIndex = 13;

@@ -44,13 +44,13 @@ public sealed partial class NameEditorForm : PersistentForm
 		cancelButton.Text = StringTable.GetString(-1790274611);
 		nameBox.AcceptsReturn = true;
 		nameBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-		nameBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		nameBox.SetMask(null);
-		nameBox.SetAllowEmpty(false);
+		nameBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		nameBox.SetInitialText(null);
+		nameBox.SetForceHidden(false);
 		nameBox.Location = new System.Drawing.Point(10, 29);
 		nameBox.MaxLength = 50;
 		nameBox.Name = StringTable.GetString(-1790259540);
-		nameBox.SetFieldName(StringTable.GetString(-1790399734));
+		nameBox.SetDataKey(StringTable.GetString(-1790399734));
 		nameBox.SetRequired(true);
 		nameBox.Size = new System.Drawing.Size(352, 21);
 		nameBox.TabIndex = 9;

@@ -30,12 +30,12 @@ public sealed partial class NameEditorForm : PersistentForm {
       if (isCopy)
         itemId = 0;
     }
-    nameBox.SetValue(item.Name);
+    nameBox.ResetValue(item.Name);
   }
 
   private void okButton_Click(object e, EventArgs f) {
     if (!MovementReports.IsOpen(10u) || !okButton.Enabled)     return;
-    if (!nameBox.ValidateInput())                        return;
+    if (!nameBox.Validate())                        return;
     // The uniqueness check excludes itemId, so a record renamed to its own name passes; a copy,
     // whose id is zero, must differ from every name.
     if (!ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790392443), StringTable.GetString(-1790399734), itemId, StringTable.GetString(-1790062373), string.Empty, false, ValidationMode.Message))

@@ -33,12 +33,12 @@ public sealed class NameValueForm : PersistentForm {
 
   private void LoadData() {
     if (recordId == 0L) {
-      NameBox.SetText(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"ShortName")));
-      ValueBox.SetText(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"FullName")));
+      NameBox.ResetValue(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"ShortName")));
+      ValueBox.ResetValue(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"FullName")));
     } else {
       article.LoadById(recordId);
-      NameBox.SetText(article.Name);
-      ValueBox.SetText(article.Description);
+      NameBox.ResetValue(article.Name);
+      ValueBox.ResetValue(article.Description);
       // Clearing the id makes the copy save as a new group, and the uniqueness checks then compare
       // it against every row, including its source.
       if (byReference) recordId = 0L;
@@ -50,8 +50,8 @@ public sealed class NameValueForm : PersistentForm {
 
   private void SaveButton_Click(object sender, EventArgs e) {
     if (!MovementReports.IsOpen(-2L) || !SaveButton.Enabled) return;
-    if (!NameBox.ValidateInput()) return;
-    if (!ValueBox.ValidateInput()) return;
+    if (!NameBox.Validate()) return;
+    if (!ValueBox.Validate()) return;
     // The uniqueness check is repeated here with a message, because the TextChanged checks only
     // highlight the field and do not block saving.
     if (!ExtControls.DBIO.CheckUnique(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.ShowMessage)) return;
@@ -132,12 +132,12 @@ public sealed class NameValueForm : PersistentForm {
     // 
     ValueBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
     ValueBox.BackColor = Color.FromArgb(225, 240, 255);
-    ValueBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    ValueBox.SetValidator(null);
-    ValueBox.SetUpperCase(false);
+    ValueBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    ValueBox.SetInitialText(null);
+    ValueBox.SetForceHidden(false);
     ValueBox.Location = new Point(13, 83);
     ValueBox.Name = "edtFullName";
-    ValueBox.SetDefaultText(string.Empty);
+    ValueBox.SetDataKey(string.Empty);
     ValueBox.SetRequired(true);
     ValueBox.Size = new Size(257, 21);
     ValueBox.TabIndex = 3;
@@ -156,12 +156,12 @@ public sealed class NameValueForm : PersistentForm {
     // 
     NameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
     NameBox.BackColor = Color.FromArgb(225, 240, 255);
-    NameBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    NameBox.SetValidator(null);
-    NameBox.SetUpperCase(false);
+    NameBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    NameBox.SetInitialText(null);
+    NameBox.SetForceHidden(false);
     NameBox.Location = new Point(13, 28);
     NameBox.Name = "edtShortName";
-    NameBox.SetDefaultText(string.Empty);
+    NameBox.SetDataKey(string.Empty);
     NameBox.SetRequired(true);
     NameBox.Size = new Size(257, 21);
     NameBox.TabIndex = 1;

@@ -20,7 +20,7 @@ public sealed class NoteDialog: PersistentForm
 	private void OnConfirm(object sender, System.EventArgs args)
 	{
 		// An invalid note keeps the dialog open with NoteText unchanged.
-		if(!noteBox.Valid())
+		if(!noteBox.Validate())
 			return;
 
 		// NoteText is set only on confirm, so callers read it only after an OK result.
@@ -85,13 +85,13 @@ public sealed class NoteDialog: PersistentForm
 		            | System.Windows.Forms.AnchorStyles.Left)
 		           | System.Windows.Forms.AnchorStyles.Right)));
 		noteBox.BackColor = System.Drawing.Color.White;
-		noteBox.SetDefaultExt(null);
-		noteBox.SetDisableHistory(false);
+		noteBox.SetInitialText(null);
+		noteBox.SetForceHidden(false);
 		noteBox.Location = new System.Drawing.Point(9, 78);
 		noteBox.Margin = new System.Windows.Forms.Padding(8, 3, 0, 0);
 		noteBox.Multiline = true;
 		noteBox.Name = StringTable.GetString(-1790274833);
-		noteBox.SetNullText(string.Empty);
+		noteBox.SetDataKey(string.Empty);
 		noteBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		noteBox.Size = new System.Drawing.Size(429, 194);
 		noteBox.TabIndex = 3;
@@ -137,7 +137,7 @@ public sealed class NoteDialog: PersistentForm
 		this.Load += new System.EventHandler(
 			  (object sender, System.EventArgs args) =>
 			  {
-			noteBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, AllowEditing, 1000L);
+			noteBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, AllowEditing, 1000L);
 
 			Record2 record = new Record2();
 
@@ -149,7 +149,7 @@ public sealed class NoteDialog: PersistentForm
 			{
 				ConfirmButton.Enabled = false;
 				this.Text = StringTable.GetString(-1790219693);
-				noteBox.SetTextValue(NoteText);
+				noteBox.ResetValue(NoteText);
 				noteBox.ReadOnly = true;
 			}
 			  });

@@ -14,8 +14,8 @@ public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode;
  void ReadSettings(){recordId=ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790397433)),0L); addMode=ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545))); tableName=StringTable.GetString(-1790379763);
   Text=recordId!=0 && !addMode ? StringTable.GetString(-1790064067) : StringTable.GetString(-1790064002);
   if(!MovementReports.IsOpen(11))okButton.Enabled=false;}
- void FillFields(){if(recordId==0){nameBox.SetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790399734)))); linksBox.SetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790397200))));}
-  else{document.Load(recordId); nameBox.SetValue(document.Title); linksBox.SetValue(document.Note); if(addMode)recordId=0;}}
+ void FillFields(){if(recordId==0){nameBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790399734)))); linksBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790397200))));}
+  else{document.Load(recordId); nameBox.ResetValue(document.Title); linksBox.ResetValue(document.Note); if(addMode)recordId=0;}}
  /// <summary>
  /// The enabled check matters because the shortcut handler also calls this method and would bypass
  /// a disabled button.
@@ -43,10 +43,10 @@ public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode;
   okButton.Size=new Size(80,25); okButton.TabIndex=12; okButton.Text=StringTable.GetString(-1790275037); okButton.Click+=new EventHandler(OnOkClick);
   cancelButton.Anchor=AnchorStyles.Bottom|AnchorStyles.Right; cancelButton.DialogResult=DialogResult.Cancel; cancelButton.Location=new Point(451,215);
   cancelButton.Name=StringTable.GetString(-1790274567); cancelButton.Size=new Size(80,25); cancelButton.TabIndex=13; cancelButton.Text=StringTable.GetString(-1790274611);
-  linksBox.SetInputKind(ValidatedTextBox2.InputKind.Any); linksBox.SetMask(null); linksBox.SetLocked(false); linksBox.Location=new Point(7,75); linksBox.MaxLength=1000; linksBox.Multiline=true; linksBox.Name=StringTable.GetString(-1790274833);
-  linksBox.SetFieldName(StringTable.GetString(-1790397200)); linksBox.ScrollBars=ScrollBars.Vertical; linksBox.Size=new Size(522,128); linksBox.TabIndex=10;
+  linksBox.SetDataType(ValidatedTextBox2.InputKind.Any); linksBox.SetInitialText(null); linksBox.SetSuppressed(false); linksBox.Location=new Point(7,75); linksBox.MaxLength=1000; linksBox.Multiline=true; linksBox.Name=StringTable.GetString(-1790274833);
+  linksBox.SetDataKey(StringTable.GetString(-1790397200)); linksBox.ScrollBars=ScrollBars.Vertical; linksBox.Size=new Size(522,128); linksBox.TabIndex=10;
   nameBox.AcceptsReturn=true; nameBox.Anchor=AnchorStyles.Top|AnchorStyles.Left|AnchorStyles.Right; nameBox.BackColor=Color.FromArgb(225,240,255);
-  nameBox.SetInputKind(ValidatedTextBox2.InputKind.Any); nameBox.SetMask(null); nameBox.SetLocked(false); nameBox.Location=new Point(7,24); nameBox.MaxLength=100; nameBox.Name=StringTable.GetString(-1790259540); nameBox.SetFieldName(StringTable.GetString(-1790399734));
+  nameBox.SetDataType(ValidatedTextBox2.InputKind.Any); nameBox.SetInitialText(null); nameBox.SetSuppressed(false); nameBox.Location=new Point(7,24); nameBox.MaxLength=100; nameBox.Name=StringTable.GetString(-1790259540); nameBox.SetDataKey(StringTable.GetString(-1790399734));
   nameBox.SetRequired(true); nameBox.Size=new Size(524,21); nameBox.TabIndex=8; nameBox.TextChanged+=new EventHandler(OnNameChanged);
   AutoScaleDimensions=new SizeF(7,15); AutoScaleMode=AutoScaleMode.Font; CancelButton=cancelButton; ClientSize=new Size(538,246);
   Controls.Add(linksBox); Controls.Add(bodyLabel); Controls.Add(f); Controls.Add(nameBox); Controls.Add(okButton); Controls.Add(cancelButton);

@@ -124,7 +124,7 @@ public sealed class NumericSlider : UserControl
         // The text box length is set from the digit count of the upper bound, e.g. 100 gives 3
         // characters. A negative lower bound of more digits, such as -1000 against 100, would not
         // fit.
-        txtValue.Configure(ValidatedTextBox2.InputKind.Integer, false, upperScale.ToString().Length);
+        txtValue.ApplyConstraints(ValidatedTextBox2.InputKind.Integer, false, upperScale.ToString().Length);
         // Maximum is set before Minimum, and TrackBar raises the other bound when they cross, so a
         // new range entirely below the old one comes out wrong.
         trackBar.Maximum = upperScale;
@@ -142,7 +142,7 @@ public sealed class NumericSlider : UserControl
     {
         // Only the text is set; the track bar and listeners are updated through the text box's own
         // change handling.
-        txtValue.SetValueText(value.ToString());
+        txtValue.ResetValue(value.ToString());
     } //End method
 
     /// <summary>
@@ -287,12 +287,12 @@ public sealed class NumericSlider : UserControl
         // 
         txtValue.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         txtValue.BackColor = Color.White;
-        txtValue.SetInputKind(ValidatedTextBox2.InputKind.Text);
-        txtValue.SetPattern(null);
+        txtValue.SetDataType(ValidatedTextBox2.InputKind.Text);
+        txtValue.SetInitialText(null);
         txtValue.SetRequired(false);
         txtValue.Location = new Point(298, 7);
         txtValue.Name = StringTable.GetString(-1790304274);
-        txtValue.SetHint(string.Empty);
+        txtValue.SetDataKey(string.Empty);
         txtValue.Size = new Size(38, 21);
         txtValue.TabIndex = 1;
         txtValue.TextChanged += (sender, e) =>

@@ -203,11 +203,11 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl {
       // 
       this.ckKeyboard.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
          | System.Windows.Forms.AnchorStyles.Right)));
-      this.ckKeyboard.SetValidator(null);
+      this.ckKeyboard.SetInitialText(null);
       this.ckKeyboard.SetRequired(false);
       this.ckKeyboard.Location = new System.Drawing.Point(162, 204);
       this.ckKeyboard.Name = StringTable.GetString(-1790009444);
-      this.ckKeyboard.SetErrorText(string.Empty);
+      this.ckKeyboard.SetDataKey(string.Empty);
       this.ckKeyboard.Size = new System.Drawing.Size(105, 21);
       this.ckKeyboard.TabIndex = 9;
       // 

@@ -36,7 +36,7 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		secondaryCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790426660));
 		mainCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405207));
 		subCheck.Checked = ExtControls.DBIO.GetBool(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405573));
-		ckKeyboard.SetOriginalText(ExtControls.DBIO.GetString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405622)));
+		ckKeyboard.SetInitialText(ExtControls.DBIO.GetString(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405622)));
 		// Assigning Checked raises no event when the value is unchanged, so the handler is called
 		// directly to sync the dependent controls.
 		mainCheck_CheckedChanged(null, null);
@@ -54,7 +54,7 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 	{
 		// Before the first load there is no baseline, so nothing counts as changed.
 		if (!configPopulated) return false;
-		return ckKeyboard.IsModified() ||
+		return ckKeyboard.HasChanged() ||
 		   txtDis.HasChangedFromDefault() ||
 		   startupPrimary != primaryCheck.Checked ||
 		   startupSecondary != secondaryCheck.Checked ||
@@ -106,9 +106,9 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012769), subCheck.Checked, startupSub));
 			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405573), subCheck.Checked.ToString());
 		}
-		if (ckKeyboard.IsModified())
+		if (ckKeyboard.HasChanged())
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790012884), ckKeyboard.Text, ckKeyboard.GetOriginalText()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790012884), ckKeyboard.Text, ckKeyboard.GetInitialText()));
 			ExtControls.DBIO.SetValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790405622), ckKeyboard.Text);
 		}
 		// The snapshots are not refreshed, so HasChanges still reports true until LoadSettings

@@ -56,10 +56,10 @@ public sealed class RecordEditForm4 : PersistentForm
 
     private void UpdateUI()
     {   if (recordId == 0)
-            NameBox.ltg("");
+            NameBox.ResetValue("");
         else
         {   lvb1.Load(recordId);
-            NameBox.ltg(lvb1.Title);
+            NameBox.ResetValue(lvb1.Title);
             // Kind 0 is text, 1 is date, 3 is the rad_Num1 choice, and any other stored kind falls
             // back to rad_Num, which saves as 2.
             if      (lvb1.Kind == 0) rad_tekst.Checked = true;
@@ -91,7 +91,7 @@ public sealed class RecordEditForm4 : PersistentForm
     /// </summary>
     private void btn_OK_Click(object sender, EventArgs e)
     {   if (!MovementReports.IsOpen(123) || !SaveButton.Enabled) return;
-        if (!NameBox.lti()) return;
+        if (!NameBox.Validate()) return;
         // The same uniqueness check as on text change, but with the Prompt mode, so a failure
         // stops the save instead of passing silently.
         if (!DBIO.uum(NameBox, StringTable.GetString(-1790410110), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790130120), string.Empty, false, ValidationMode.Prompt)) return;
@@ -181,12 +181,12 @@ public sealed class RecordEditForm4 : PersistentForm
         thirdMenuItem.Text = StringTable.GetString(-1790126397);
         NameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         NameBox.BackColor = Color.FromArgb(225, 240, 255);
-        NameBox.lsm(null);
-        NameBox.lsc(false);
-        NameBox.lsq(true);
+        NameBox.SetInitialText(null);
+        NameBox.SetForceHidden(false);
+        NameBox.SetShowClearButton(true);
         NameBox.Location = new System.Drawing.Point(12, 30);
         NameBox.Name = StringTable.GetString(-1790259540);
-        NameBox.lso(string.Empty);
+        NameBox.SetDataKey(string.Empty);
         NameBox.Size = new System.Drawing.Size(298, 21);
         NameBox.TabIndex = 1;
         NameBox.TextChanged += txe_Value_TextChanged;

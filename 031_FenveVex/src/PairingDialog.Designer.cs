@@ -663,11 +663,11 @@ public sealed class PairingDialog : PersistentForm
 		this.clmItmKetrgn.ReadOnly = true;
 		
 		this.tbxFilterDtl.BackColor = Color.White;
-		tbxFilterDtl.lsm(null);
-		tbxFilterDtl.lsc(false);
+		tbxFilterDtl.SetInitialText(null);
+		tbxFilterDtl.SetForceHidden(false);
 		this.tbxFilterDtl.Location = new System.Drawing.Point(10, 42);
 		this.tbxFilterDtl.Name = "tbxFilterDtl2";
-		tbxFilterDtl.lso(string.Empty);
+		tbxFilterDtl.SetDataKey(string.Empty);
 		this.tbxFilterDtl.Size = new System.Drawing.Size(150, 21);
 		this.tbxFilterDtl.TabIndex = 4;
 		this.tbxFilterDtl.TextChanged += delegate {
@@ -697,11 +697,11 @@ public sealed class PairingDialog : PersistentForm
 		this.clmDtlIdxMkhwr.Name = StringTable.GetString(-1790123445);
 		this.clmDtlIdxMkhwr.ReadOnly = true;
 		this.tbxFilterDsho.BackColor = Color.White;
-		tbxFilterDsho.lsm(null);
-		tbxFilterDsho.lsc(false);
+		tbxFilterDsho.SetInitialText(null);
+		tbxFilterDsho.SetForceHidden(false);
 		this.tbxFilterDsho.Location = new System.Drawing.Point(10, 42);
 		this.tbxFilterDsho.Name = "tbxFilterDsho2";
-		tbxFilterDsho.lso(string.Empty);
+		tbxFilterDsho.SetDataKey(string.Empty);
 		this.tbxFilterDsho.Size = new System.Drawing.Size(150, 21);
 		this.tbxFilterDsho.TabIndex = 4;
 		this.tbxFilterDsho.TextChanged += new EventHandler(tbxFilterDsho_TextChanged);

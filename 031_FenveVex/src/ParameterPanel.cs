@@ -369,10 +369,10 @@ public sealed class ParameterPanel : UserControl
                     };
                     dx = dx + UsrEd[x].Width + 8;
                     UsrEd[x].Height += 2;
-                    UsrEd[x].__nbc48b187cac996720f368e39(default(ValidatedTextBox2.InputKind), false, 50);
-                    UsrEd[x].ltg(fic_itms[id].btr);
+                    UsrEd[x].ApplyConstraints(default(ValidatedTextBox2.InputKind), false, 50);
+                    UsrEd[x].ResetValue(fic_itms[id].btr);
                     UsrEd[x].Text = fic_itms[id].bto;
-                    UsrEd[x].ltd();
+                    UsrEd[x].UpdateBackColor();
                     UsrEd[x].TextChanged += new EventHandler(OnControlChanged);
                     this.Controls.Add(UsrEd[x]);
                     break;
@@ -786,7 +786,7 @@ public sealed class ParameterPanel : UserControl
             {
                 if (!IsLoading) ValueChange_Save(fic_itms[(int)_var.Tag].bte, fic_itms[(int)_var.Tag].btr);
                 _var.Text = fic_itms[(int)_var.Tag].btr;
-                _var.ltd();
+                _var.UpdateBackColor();
             }
         }
         if (UsrCboY != null)

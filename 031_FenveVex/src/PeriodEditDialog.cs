@@ -49,7 +49,7 @@ public sealed class PeriodEditDialog : PersistentForm
     private void InitializeState()
     {
         operationId = ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790397433)), 0L);
-        amountBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 12L);
+        amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 12L);
         firstCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         // The employee list is filtered by application context; changing the start date reloads it
         // for the new date.
@@ -63,8 +63,8 @@ public sealed class PeriodEditDialog : PersistentForm
         var operation = new StockOperation().LoadById(operationId);
         repairId = operation.RepairId;
         startPicker.Value = operation.Date;
-        amountBox.SetText(operation.Quantity.ToString());
-        commentBox.SetText(operation.Comment);
+        amountBox.ResetValue(operation.Quantity.ToString());
+        commentBox.ResetValue(operation.Comment);
         firstCombo.SetCurrentKey(operation.ToObjectId);
         secondCombo.SetCurrentKey(operation.TargetStoreId);
         // A nonzero Batch names the linked movement; with zero, the end date controls are hidden
@@ -93,9 +93,9 @@ public sealed class PeriodEditDialog : PersistentForm
         if (!firstCombo.ValidateSelection()) return;
         // An empty quantity is filled with the field's empty value before it is validated.
         if (amountBox.Text.Length == 0) amountBox.Text = StringTable.GetString(-1790396692);
-        if (!amountBox.IsValidNumber())
+        if (!amountBox.IsValid())
         {
-            amountBox.HighlightError();
+            amountBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790306182));
             return;
         }
@@ -104,7 +104,7 @@ public sealed class PeriodEditDialog : PersistentForm
         double quantity;
         if (!double.TryParse(amountBox.Text, out quantity))
         {
-            amountBox.HighlightError();
+            amountBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790306182));
             return;
         }
@@ -285,12 +285,12 @@ public sealed class PeriodEditDialog : PersistentForm
         noteBox.Size = new System.Drawing.Size(568, 74);
         noteBox.TabIndex = 78;
         amountBox.BackColor = System.Drawing.Color.White;
-        amountBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        amountBox.SetEmptyValue(StringTable.GetString(-1790396692));
-        amountBox.SetSelectOnFocus(false);
+        amountBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        amountBox.SetInitialText(StringTable.GetString(-1790396692));
+        amountBox.SetForceHidden(false);
         amountBox.Location = new System.Drawing.Point(281, 122);
         amountBox.Name = StringTable.GetString(-1790305722);
-        amountBox.SetPlaceholder(string.Empty);
+        amountBox.SetDataKey(string.Empty);
         amountBox.Size = new System.Drawing.Size(122, 21);
         amountBox.TabIndex = 87;
         amountBox.Text = StringTable.GetString(-1790396692);
@@ -315,12 +315,12 @@ public sealed class PeriodEditDialog : PersistentForm
         endPicker.Size = new System.Drawing.Size(107, 21);
         endPicker.TabIndex = 82;
         commentBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        commentBox.SetEmptyValue(null);
-        commentBox.SetSelectOnFocus(false);
+        commentBox.SetInitialText(null);
+        commentBox.SetForceHidden(false);
         commentBox.Location = new System.Drawing.Point(12, 232);
         commentBox.Multiline = true;
         commentBox.Name = StringTable.GetString(-1790274833);
-        commentBox.SetPlaceholder(string.Empty);
+        commentBox.SetDataKey(string.Empty);
         commentBox.ScrollBars = ScrollBars.Vertical;
         commentBox.Size = new System.Drawing.Size(568, 83);
         commentBox.TabIndex = 92;

@@ -373,12 +373,12 @@ public sealed class PickerForm : PersistentForm
 
         searchBox.AcceptsReturn = true;
         searchBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        searchBox.lsm(null);
-        searchBox.lsc(false);
+        searchBox.SetInitialText(null);
+        searchBox.SetForceHidden(false);
         searchBox.Location = new Point(9, 81);
         searchBox.MaxLength = 50;
         searchBox.Name = StringTable.GetString(-1790304542);
-        searchBox.lso(string.Empty);
+        searchBox.SetDataKey(string.Empty);
         searchBox.Size = new Size(779, 21);
         searchBox.TabIndex = 3;
         searchBox.TextChanged += (sender, e) => 查询();

@@ -157,8 +157,8 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		roomPicker.SetSelectedId(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379565)), 0L));
 		departmentBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379745)), 0L));
 		employeeBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790407702)), 0L));
-		placeNameBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
-		noteBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
+		placeNameBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
+		noteBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
 		isLoaded = true;
 	}
 
@@ -507,11 +507,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.placeNameBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.placeNameBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.placeNameBox.lsm(null);
-            this.placeNameBox.lsc(false);
+            this.placeNameBox.SetInitialText(null);
+            this.placeNameBox.SetForceHidden(false);
             this.placeNameBox.Location = new System.Drawing.Point(13, 297);
             this.placeNameBox.Name = StringTable.GetString(-1790129515);
-            this.placeNameBox.lso(string.Empty);
+            this.placeNameBox.SetDataKey(string.Empty);
             this.placeNameBox.Size = new System.Drawing.Size(353, 21);
             this.placeNameBox.TabIndex = 16;
             this.placeNameBox.TextChanged += new System.EventHandler(this.PlaceNameBox_TextChanged);
@@ -629,11 +629,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.noteBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.noteBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.noteBox.lsm(null);
-            this.noteBox.lsc(false);
+            this.noteBox.SetInitialText(null);
+            this.noteBox.SetForceHidden(false);
             this.noteBox.Location = new System.Drawing.Point(13, 242);
             this.noteBox.Name = StringTable.GetString(-1790069785);
-            this.noteBox.lso(string.Empty);
+            this.noteBox.SetDataKey(string.Empty);
             this.noteBox.Size = new System.Drawing.Size(353, 21);
             this.noteBox.TabIndex = 14;
             // 

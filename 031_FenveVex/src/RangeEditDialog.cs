@@ -51,17 +51,17 @@ public sealed class RangeEditDialog : PersistentForm
 		if (recordId == 0)
 		{
 			categoryCombo.SetCurrentKey(ValueConverter.ToInt64(values.Get("jis"), 0));
-			fOrg.ltg(ValueConverter.ToStringOrEmpty(values.Get("txt")));
-			fAdr.ltg(ValueConverter.ToStringOrEmpty(values.Get("psrRd")));
+			fOrg.ResetValue(ValueConverter.ToStringOrEmpty(values.Get("txt")));
+			fAdr.ResetValue(ValueConverter.ToStringOrEmpty(values.Get("psrRd")));
 		}
 		else
 		{
 			record.LoadById(recordId);
 			categoryCombo.SetCurrentKey(record.SortOrder);
-			fOrg.ltg(record.Title);
-			fDtb.ltg(record.Notes);
-			fDte.ltg(record.Reference);
-			fAdr.ltg(record.Description);
+			fOrg.ResetValue(record.Title);
+			fDtb.ResetValue(record.Notes);
+			fDte.ResetValue(record.Reference);
+			fAdr.ResetValue(record.Description);
 			// Resetting recordId makes OK store a new record instead of rewriting the one viewed.
 			if (viewMode) recordId = 0;  // Обнуляем в режиме просмотра
 		}
@@ -211,14 +211,14 @@ public sealed class RangeEditDialog : PersistentForm
 		// 
 		fDte.AcceptsReturn = true;
 		fDte.BackColor = Color.FromArgb(225, 240, 255);
-		fDte.lsk(ValidatedTextBox2.InputKind.Date);
-		fDte.lsm(null);
-		fDte.lsc(false);
-		fDte.lsq(true);
+		fDte.SetDataType(ValidatedTextBox2.InputKind.Date);
+		fDte.SetInitialText(null);
+		fDte.SetForceHidden(false);
+		fDte.SetShowClearButton(true);
 		fDte.Location = new Point(164, 136);
 		fDte.MaxLength = 100;
 		fDte.Name = "fDte";
-		fDte.lso("txt");
+		fDte.SetDataKey("txt");
 		fDte.Size = new Size(145, 21);
 		fDte.TabIndex = 4;
 		fDte.Enter += (sender2, e2) =>
@@ -234,14 +234,14 @@ public sealed class RangeEditDialog : PersistentForm
 		// 
 		fDtb.AcceptsReturn = true;
 		fDtb.BackColor = Color.FromArgb(225, 240, 255);
-		fDtb.lsk(ValidatedTextBox2.InputKind.Date);
-		fDtb.lsm(null);
-		fDtb.lsc(false);
-		fDtb.lsq(true);
+		fDtb.SetDataType(ValidatedTextBox2.InputKind.Date);
+		fDtb.SetInitialText(null);
+		fDtb.SetForceHidden(false);
+		fDtb.SetShowClearButton(true);
 		fDtb.Location = new Point(8, 136);
 		fDtb.MaxLength = 100;
 		fDtb.Name = "fDtb";
-		fDtb.lso("txt");
+		fDtb.SetDataKey("txt");
 		fDtb.Size = new Size(145, 21);
 		fDtb.TabIndex = 3;
 		fDtb.TextChanged += (sender2, e) =>
@@ -278,13 +278,13 @@ public sealed class RangeEditDialog : PersistentForm
 		// fAdr
 		// 
 		fAdr.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-		fAdr.lsm(null);
-		fAdr.lsc(false);
+		fAdr.SetInitialText(null);
+		fAdr.SetForceHidden(false);
 		fAdr.Location = new Point(8, 191);
 		fAdr.MaxLength = 1000;
 		fAdr.Multiline = true;
 		fAdr.Name = "fAdr";
-		fAdr.lso("psrRd");
+		fAdr.SetDataKey("psrRd");
 		fAdr.ScrollBars = ScrollBars.Vertical;
 		fAdr.Size = new Size(301, 73);
 		fAdr.TabIndex = 5;
@@ -302,13 +302,13 @@ public sealed class RangeEditDialog : PersistentForm
 		fOrg.AcceptsReturn = true;
 		fOrg.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 		fOrg.BackColor = Color.FromArgb(225, 240, 255);
-		fOrg.lsm(null);
-		fOrg.lsc(false);
-		fOrg.lsq(true);
+		fOrg.SetInitialText(null);
+		fOrg.SetForceHidden(false);
+		fOrg.SetShowClearButton(true);
 		fOrg.Location = new Point(8, 81);
 		fOrg.MaxLength = 100;
 		fOrg.Name = "fOrg";
-		fOrg.lso("txt");
+		fOrg.SetDataKey("txt");
 		fOrg.Size = new Size(301, 21);
 		fOrg.TabIndex = 2;
 		// 

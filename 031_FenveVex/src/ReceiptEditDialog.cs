@@ -106,7 +106,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 		{
 			this.DatePicker.Value = this.operation.Date;
 			this.CounterpartyBox.SetCurrentKey(this.operation.FromObjectId);
-			this.CommentBox.ltg(this.operation.Comment);
+			this.CommentBox.ResetValue(this.operation.Comment);
 			// A copy loads the source values, then clears operationId so SaveClick takes the
 			// create branch instead of overwriting the source.
 			if (this.isCopy)
@@ -236,13 +236,13 @@ public sealed class ReceiptEditDialog : PersistentForm
 		this.CounterpartyLabel.TabIndex = 82;
 		this.CounterpartyLabel.Text = StringTable.GetString(-1790284318);
 		this.CommentBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-		this.CommentBox.lsk(ValidatedTextBox2.InputKind.Нет);
-		this.CommentBox.lsm(null);
-		this.CommentBox.lsc(false);
+		this.CommentBox.SetDataType(ValidatedTextBox2.InputKind.Нет);
+		this.CommentBox.SetInitialText(null);
+		this.CommentBox.SetForceHidden(false);
 		this.CommentBox.Location = new Point(13, 172);
 		this.CommentBox.Multiline = true;
 		this.CommentBox.Name = StringTable.GetString(-1790274833);
-		this.CommentBox.lso(string.Empty);
+		this.CommentBox.SetDataKey(string.Empty);
 		this.CommentBox.ScrollBars = ScrollBars.Vertical;
 		this.CommentBox.Size = new Size(468, 104);
 		this.CommentBox.TabIndex = 87;

@@ -38,7 +38,7 @@ public sealed class RecordEditDialog : PersistentForm
         // The title says edit only for a nonzero id that is not a copy. New entries and copies
         // share the other title.
         Text = !(this.recordId != 0 && !this.isCopy) ? StringTable.GetString(-1790013086) : StringTable.GetString(-1790012961);
-        this.ValueBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50);
+        this.ValueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50);
         if (!MovementReports.IsOpen(-2)) this.OkButton.Enabled = false;
     }
 
@@ -46,12 +46,12 @@ public sealed class RecordEditDialog : PersistentForm
     {
         if (this.recordId == 0)
         {
-            this.ValueBox.SetText(ValueConverter.ToStringOrEmpty(this.Parameters.Get(StringTable.GetString(-1790399734))));
+            this.ValueBox.ResetValue(ValueConverter.ToStringOrEmpty(this.Parameters.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             this.entry.Load(this.recordId);
-            this.ValueBox.SetText(this.entry.Name);
+            this.ValueBox.ResetValue(this.entry.Name);
             // A copy starts from the loaded name, but resetting the id makes OK create a new
             // entry.
             if (this.isCopy) this.recordId = 0;
@@ -66,7 +66,7 @@ public sealed class RecordEditDialog : PersistentForm
         // Repeats the checks from loading, because the keyboard shortcut calls this handler
         // directly and bypasses the button state.
         if (!MovementReports.IsOpen(-2) || !this.OkButton.Enabled) return;
-        if (!this.ValueBox.ValidateInput()) return;
+        if (!this.ValueBox.Validate()) return;
         // The uniqueness check excludes the current id, so an entry can keep its own name.
         if (!ExtControls.DBIO.CheckUnique(this.ValueBox, StringTable.GetString(-1790401334), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790013271),
                 string.Empty, false, ValidationMode.Report)) return;
@@ -138,13 +138,13 @@ public sealed class RecordEditDialog : PersistentForm
         this.TitleLabel.Text = StringTable.GetString(-1790408648);
         this.ValueBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         this.ValueBox.BackColor = Color.FromArgb(225, 240, 255);
-        this.ValueBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-        this.ValueBox.SetMask(null);
+        this.ValueBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+        this.ValueBox.SetInitialText(null);
         this.ValueBox.SetRequired(false);
         this.ValueBox.Location = new Point(12, 30);
         this.ValueBox.Name = StringTable.GetString(-1790259540);
-        this.ValueBox.SetPlaceholder(string.Empty);
-        this.ValueBox.SetHighlightOnFocus(true);
+        this.ValueBox.SetDataKey(string.Empty);
+        this.ValueBox.SetShowClearButton(true);
         this.ValueBox.Size = new Size(272, 21);
         this.ValueBox.TabIndex = 1;
         this.ValueBox.TextChanged += new EventHandler(this.ValueBox_TextChanged);

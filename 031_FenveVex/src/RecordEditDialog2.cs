@@ -81,7 +81,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 			this.Text = StringTable.GetString(-1790134820);
 		}
 
-		NotesTextBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 2000L);
+		NotesTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 2000L);
 		// Every milestone starts at today, so a picker left unchecked by Form_Default still shows
 		// today when the user ticks it.
 		FirstMilestonePicker.Value = DateTime.Today;
@@ -135,7 +135,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 		entry.Load(recordId);
 		EntryComboBox.SetCurrentKey(entry.Amount);
 		BaseDatePicker.Value = entry.Date;
-		NotesTextBox.SetText(entry.Description);
+		NotesTextBox.ResetValue(entry.Description);
 		SetPickerValue(ref FirstMilestonePicker, entry.StartDate);
 		SetPickerValue(ref SecondMilestonePicker, entry.EndDate);
 		SetPickerValue(ref ThirdMilestonePicker, entry.ReviewDate);
@@ -539,13 +539,13 @@ public sealed class RecordEditDialog2 : PersistentForm
 		TitleLabel.Text = StringTable.GetString(-1790139219);
 
 		NotesTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		NotesTextBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		NotesTextBox.SetFormat(null);
+		NotesTextBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		NotesTextBox.SetInitialText(null);
 		NotesTextBox.SetRequired(false);
 		NotesTextBox.Location = new Point(13, 184);
 		NotesTextBox.Multiline = true;
 		NotesTextBox.Name = StringTable.GetString(-1790274833);
-		NotesTextBox.SetDefaultValue(string.Empty);
+		NotesTextBox.SetDataKey(string.Empty);
 		NotesTextBox.ScrollBars = ScrollBars.Vertical;
 		NotesTextBox.Size = new Size(489, 87);
 		NotesTextBox.TabIndex = 53;

@@ -68,13 +68,13 @@ partial class RecordEditDialog3
         this.NameBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.NameBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.NameBox.lsk(ValidatedTextBox2.InputKind.Teks);
-        this.NameBox.lsm(null);
-        this.NameBox.lsc(false);
+        this.NameBox.SetDataType(ValidatedTextBox2.InputKind.Teks);
+        this.NameBox.SetInitialText(null);
+        this.NameBox.SetForceHidden(false);
         this.NameBox.Location = new System.Drawing.Point(11, 29);
         this.NameBox.Name = StringTable.GetString(-1790259540);
-        this.NameBox.lso(string.Empty);
-        this.NameBox.lsq(true);
+        this.NameBox.SetDataKey(string.Empty);
+        this.NameBox.SetShowClearButton(true);
         this.NameBox.Size = new System.Drawing.Size(282, 21);
         this.NameBox.TabIndex = 15;
         this.NameBox.TextChanged += new System.EventHandler(this.StoreName_textChanged);

@@ -33,7 +33,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
         Text=(getKode!=0L && !duplikat ? StringTable.GetString(-1790095512) : StringTable.GetString(-1790095695));
 
         // Configures the name box as text input, with 50 as its length limit.
-        NameBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Teks,true,50L);
+        NameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Teks,true,50L);
 
         // Saving stays disabled while the report state checked here is not open; the commit
         // handler checks the same condition again.
@@ -44,14 +44,14 @@ public sealed partial class RecordEditDialog3:PersistentForm
     {
         if (getKode==0)
         {
-            NameBox.ltg(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
+            NameBox.ResetValue(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             // For a duplicate, the source record supplies the initial name, and the id is then
             // cleared so the commit saves a new row.
             store.Load(getKode);
-            NameBox.ltg(store.name);
+            NameBox.ResetValue(store.name);
             if (duplikat)
                 getKode=0;
         }
@@ -67,7 +67,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
         // The keyboard shortcut calls this handler directly, so the button's enabled state is
         // checked here as well as on the button.
         if (!MovementReports.IsOpen(-2) || !OkButton.Enabled) return;
-        if (!NameBox.lti()) return;
+        if (!NameBox.Validate()) return;
         // Notify mode reports a duplicate name and stops the save; getKode is passed so the
         // record's own row is not counted as a duplicate.
         if (!ExtControls.DBIO.uum(NameBox,StringTable.GetString(-1790401425),StringTable.GetString(-1790399734),getKode,StringTable.GetString(-1790095626),string.Empty,false,ValidationMode.Notify))

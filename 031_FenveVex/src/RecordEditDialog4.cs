@@ -121,7 +121,7 @@ public sealed class RecordEditDialog4: PersistentForm
 			this.dtpDate.Value = this.operation.Date;
 			this.cmbCounterparty.SetCurrentKey(this.operation.FromObjectId);
 			this.cmbEquipment.SetCurrentKey(this.operation.ToObjectId);
-			this.txtNotes.ltg(this.operation.Comment);
+			this.txtNotes.ResetValue(this.operation.Comment);
 			
 			// In cancel mode the loaded values are kept but the id is cleared, so btnOk_Click
 			// takes the create branch and adds a new operation built from this one's values.
@@ -342,13 +342,13 @@ public sealed class RecordEditDialog4: PersistentForm
 		// txtNotes
 		//
 		this.txtNotes.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		this.txtNotes.lsk(ValidatedTextBox2.InputKind.Any);
-		this.txtNotes.lsm(null);
-		this.txtNotes.lsc(false);
+		this.txtNotes.SetDataType(ValidatedTextBox2.InputKind.Any);
+		this.txtNotes.SetInitialText(null);
+		this.txtNotes.SetForceHidden(false);
 		this.txtNotes.Location = new System.Drawing.Point(13, 265);
 		this.txtNotes.Multiline = true;
 		this.txtNotes.Name = StringTable.GetString(-1790274833);
-		this.txtNotes.lso(System.String.Empty);
+		this.txtNotes.SetDataKey(System.String.Empty);
 		this.txtNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtNotes.Size = new System.Drawing.Size(468, 105);
 		this.txtNotes.TabIndex = 85;
@@ -465,13 +465,13 @@ public sealed class RecordEditDialog4: PersistentForm
 		//
 		this.txtEquipmentFilter.AcceptsReturn = true;
 		this.txtEquipmentFilter.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-		this.txtEquipmentFilter.lsk(ValidatedTextBox2.InputKind.Any);
-		this.txtEquipmentFilter.lsm(null);
-		this.txtEquipmentFilter.lsc(false);
+		this.txtEquipmentFilter.SetDataType(ValidatedTextBox2.InputKind.Any);
+		this.txtEquipmentFilter.SetInitialText(null);
+		this.txtEquipmentFilter.SetForceHidden(false);
 		this.txtEquipmentFilter.Location = new System.Drawing.Point(7, 41);
 		this.txtEquipmentFilter.MaxLength = 50;
 		this.txtEquipmentFilter.Name = StringTable.GetString(-1790305205);
-		this.txtEquipmentFilter.lso(System.String.Empty);
+		this.txtEquipmentFilter.SetDataKey(System.String.Empty);
 		this.txtEquipmentFilter.Size = new System.Drawing.Size(80, 21);
 		this.txtEquipmentFilter.TabIndex = 1;
 		this.txtEquipmentFilter.TextChanged += new System.EventHandler(this.txtEquipmentFilter_TextChanged);
@@ -639,9 +639,9 @@ public sealed class EntryEditDialog5: PersistentForm
 			this.Text = StringTable.GetString(-1790065071);
 		
 		// Sets the input kind, a flag and the length limits: 50, 200 and 1000 characters.
-		this.txtPrimary.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, true, 50L);
-		this.txtSecondary.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, false, 200L);
-		this.txtDescription.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, false, 1000L);
+		this.txtPrimary.ApplyConstraints(ValidatedTextBox2.InputKind.Any, true, 50L);
+		this.txtSecondary.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 200L);
+		this.txtDescription.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 1000L);
 		
 		if(!MovementReports.IsOpen(5L))
 			this.btnOk.Enabled = false;
@@ -652,16 +652,16 @@ public sealed class EntryEditDialog5: PersistentForm
 		//Это добавление новой записи.
 		if(this.recordId == 0L)
 		{
-			this.txtPrimary.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790399734))));
-			this.txtSecondary.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790360668))));
-			this.txtDescription.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790397200))));
+			this.txtPrimary.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790399734))));
+			this.txtSecondary.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790360668))));
+			this.txtDescription.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790397200))));
 		} //if
 		else
 		{
 			this.setting.Load(this.recordId);
-			this.txtPrimary.ltg(this.setting.Name);
-			this.txtSecondary.ltg(this.setting.Description);
-			this.txtDescription.ltg(this.setting.Code);
+			this.txtPrimary.ResetValue(this.setting.Name);
+			this.txtSecondary.ResetValue(this.setting.Description);
+			this.txtDescription.ResetValue(this.setting.Code);
 			
 			// Clearing the id here sends btnOk_Click into the create branch.
 			if(this.onlyOne)
@@ -674,13 +674,13 @@ public sealed class EntryEditDialog5: PersistentForm
 		if(!MovementReports.IsOpen(5L) || !this.btnOk.Enabled )
 			return;
 		
-		if(!this.txtPrimary.lti())
+		if(!this.txtPrimary.Validate())
 			return;
 		
-		if(!this.txtSecondary.lti())
+		if(!this.txtSecondary.Validate())
 			return;
 		
-		if(!this.txtDescription.lti())
+		if(!this.txtDescription.Validate())
 			return;
 		
 		// The same check as in txtPrimary_TextChanged, but here it shows a message and stops the
@@ -754,11 +754,11 @@ public sealed class EntryEditDialog5: PersistentForm
 		//
 		// txtSecondary
 		//
-		this.txtSecondary.lsm(null);
-		this.txtSecondary.lsc(false);
+		this.txtSecondary.SetInitialText(null);
+		this.txtSecondary.SetForceHidden(false);
 		this.txtSecondary.Location = new System.Drawing.Point(225, 28);
 		this.txtSecondary.Name = StringTable.GetString(-1790066410);
-		this.txtSecondary.lso(System.String.Empty);
+		this.txtSecondary.SetDataKey(System.String.Empty);
 		this.txtSecondary.Size = new System.Drawing.Size(306, 21);
 		this.txtSecondary.TabIndex = 60;
 		//
@@ -772,23 +772,23 @@ public sealed class EntryEditDialog5: PersistentForm
 		//
 		// txtPrimary
 		//
-		this.txtPrimary.lsm(null);
-		this.txtPrimary.lsc(false);
+		this.txtPrimary.SetInitialText(null);
+		this.txtPrimary.SetForceHidden(false);
 		this.txtPrimary.Location = new System.Drawing.Point(10, 28);
 		this.txtPrimary.Name = StringTable.GetString(-1790259540);
-		this.txtPrimary.lso(System.String.Empty);
+		this.txtPrimary.SetDataKey(System.String.Empty);
 		this.txtPrimary.Size = new System.Drawing.Size(197, 21);
 		this.txtPrimary.TabIndex = 58;
 		this.txtPrimary.TextChanged += new System.EventHandler(this.txtPrimary_TextChanged);
 		//
 		// txtDescription
 		//
-		this.txtDescription.lsm(null);
-		this.txtDescription.lsc(false);
+		this.txtDescription.SetInitialText(null);
+		this.txtDescription.SetForceHidden(false);
 		this.txtDescription.Location = new System.Drawing.Point(10, 79);
 		this.txtDescription.Multiline = true;
 		this.txtDescription.Name = StringTable.GetString(-1790274833);
-		this.txtDescription.lso(System.String.Empty);
+		this.txtDescription.SetDataKey(System.String.Empty);
 		this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtDescription.Size = new System.Drawing.Size(522, 128);
 		this.txtDescription.TabIndex = 62;

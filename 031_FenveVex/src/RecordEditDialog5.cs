@@ -66,7 +66,7 @@ private void ЗагрузитьИД()
     copiesBox.ConfigureRange(true, decimal.One, new decimal(99));
     intervalBox.ConfigureRange(true, decimal.One, new decimal(99));
 
-    notesTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 250L);
+    notesTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 250L);
 }
 private void ЗагрузитьДанныеПоИД()
 {
@@ -86,7 +86,7 @@ private void ЗагрузитьДанныеПоИД()
         leftBox.SetDefault(decimal.One);
         rightBox.SetDefault(decimal.One);
 
-        notesTextBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790397200))));
+        notesTextBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790397200))));
     }
     else
     {
@@ -104,7 +104,7 @@ private void ЗагрузитьДанныеПоИД()
         leftBox.SetDefault((decimal)_schedule.ScaleHigh / 10);
         rightBox.SetDefault((decimal)_schedule.ScaleMax / 10);
 
-        notesTextBox.ltg(_schedule.Note);
+        notesTextBox.ResetValue(_schedule.Note);
 
         // In copy mode the existing record's values stay loaded, but clearing ИД here makes the
         // save create a new record with a fresh Id and StartDate instead of overwriting the
@@ -232,12 +232,12 @@ private void InitializeComponent()
     // 
     this.notesTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
     this.notesTextBox.BackColor = System.Drawing.Color.White;
-    this.notesTextBox.lsm(null);
-    this.notesTextBox.lsc(false);
+    this.notesTextBox.SetInitialText(null);
+    this.notesTextBox.SetForceHidden(false);
     this.notesTextBox.Location = new System.Drawing.Point(11, 175);
     this.notesTextBox.Multiline = true;
     this.notesTextBox.Name = StringTable.GetString(-1790274833);
-    this.notesTextBox.lso(string.Empty);
+    this.notesTextBox.SetDataKey(string.Empty);
     this.notesTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
     this.notesTextBox.Size = new System.Drawing.Size(524, 49);
     this.notesTextBox.TabIndex = 7;

@@ -52,26 +52,26 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// New record: fields are prefilled from settings; absent values become empty text or key
 		// 0.
 		if (recordId == 0) {
-			leftTopBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267406))));
-			leftBottomBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267421))));
-			leftMiddleBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267501))));
-			middleTopBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790271327))));
-			rightBottomBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267429))));
-			rightMiddleBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267439))));
-			rightTopBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790366195))));
-			middleBottomBox.ltg(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790360668))));
+			leftTopBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267406))));
+			leftBottomBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267421))));
+			leftMiddleBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267501))));
+			middleTopBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790271327))));
+			rightBottomBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267429))));
+			rightMiddleBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790267439))));
+			rightTopBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790366195))));
+			middleBottomBox.ResetValue(ValueConverter.ToStringOrEmpty(settings.Get(StringTable.GetString(-1790360668))));
 			positionComboBox.SetCurrentKey(ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790379712)), 0L));
 			contractorComboBox.SetCurrentKey(ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790379693)), 0L));
 		} else {
 			record.Load(recordId);
-			leftTopBox.ltg(record.Title);
-			leftBottomBox.ltg(record.Label);
-			leftMiddleBox.ltg(record.Number);
-			middleTopBox.ltg(record.Reference);
-			rightBottomBox.ltg(record.Notes);
-			rightMiddleBox.ltg(record.Location);
-			rightTopBox.ltg(record.Owner);
-			middleBottomBox.ltg(record.Description);
+			leftTopBox.ResetValue(record.Title);
+			leftBottomBox.ResetValue(record.Label);
+			leftMiddleBox.ResetValue(record.Number);
+			middleTopBox.ResetValue(record.Reference);
+			rightBottomBox.ResetValue(record.Notes);
+			rightMiddleBox.ResetValue(record.Location);
+			rightTopBox.ResetValue(record.Owner);
+			middleBottomBox.ResetValue(record.Description);
 			positionComboBox.SetCurrentKey(record.Timestamp);
 			contractorComboBox.SetCurrentKey(record.Amount);
 			// The copy is loaded first, then the id is cleared so saving creates a new record.
@@ -87,7 +87,7 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// is disabled.
 		if (!MovementReports.IsOpen(9L) || !saveButton.Enabled)
 			return;
-		if (!leftMiddleBox.lti())
+		if (!leftMiddleBox.Validate())
 			return;
 		if (!contractorComboBox.ValidateSelection())
 			return;
@@ -138,13 +138,13 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// Called whenever any input of IsLocked changes: the three left boxes or the contractor
 		// selection.
 		if (IsLocked()) {
-			leftTopBox.ltf();
-			leftBottomBox.ltf();
-			leftMiddleBox.ltf();
+			leftTopBox.MarkInvalid();
+			leftBottomBox.MarkInvalid();
+			leftMiddleBox.MarkInvalid();
 		} else {
-			leftTopBox.ltd();
-			leftBottomBox.ltd();
-			leftMiddleBox.ltd();
+			leftTopBox.UpdateBackColor();
+			leftBottomBox.UpdateBackColor();
+			leftMiddleBox.UpdateBackColor();
 		}
 	}
 
@@ -429,14 +429,14 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// commentBox
 		// 
 		commentBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-		commentBox.lsk(ValidatedTextBox2.InputKind.None);
-		commentBox.lsm(null);
-		commentBox.lsc(false);
+		commentBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		commentBox.SetInitialText(null);
+		commentBox.SetForceHidden(false);
 		commentBox.Location = new System.Drawing.Point(9, 230);
 		commentBox.MaxLength = 1000;
 		commentBox.Multiline = true;
 		commentBox.Name = StringTable.GetString(-1790274833);
-		commentBox.lso(StringTable.GetString(-1790397200));
+		commentBox.SetDataKey(StringTable.GetString(-1790397200));
 		commentBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		commentBox.Size = new System.Drawing.Size(658, 92);
 		commentBox.TabIndex = 64;
@@ -444,27 +444,27 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// rightTopBox
 		// 
 		rightTopBox.AcceptsReturn = true;
-		rightTopBox.lsk(ValidatedTextBox2.InputKind.None);
-		rightTopBox.lsm(null);
-		rightTopBox.lsc(false);
+		rightTopBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		rightTopBox.SetInitialText(null);
+		rightTopBox.SetForceHidden(false);
 		rightTopBox.Location = new System.Drawing.Point(462, 24);
 		rightTopBox.MaxLength = 50;
 		rightTopBox.Name = StringTable.GetString(-1790062130);
-		rightTopBox.lso(StringTable.GetString(-1790366195));
+		rightTopBox.SetDataKey(StringTable.GetString(-1790366195));
 		rightTopBox.Size = new System.Drawing.Size(204, 21);
 		rightTopBox.TabIndex = 57;
 		// 
 		// rightBottomBox
 		// 
 		rightBottomBox.AcceptsReturn = true;
-		rightBottomBox.lsk(ValidatedTextBox2.InputKind.None);
-		rightBottomBox.lsm(null);
-		rightBottomBox.lsc(false);
+		rightBottomBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		rightBottomBox.SetInitialText(null);
+		rightBottomBox.SetForceHidden(false);
 		rightBottomBox.Location = new System.Drawing.Point(462, 126);
 		rightBottomBox.MaxLength = 50;
 		rightBottomBox.Multiline = true;
 		rightBottomBox.Name = StringTable.GetString(-1790062303);
-		rightBottomBox.lso(StringTable.GetString(-1790264404));
+		rightBottomBox.SetDataKey(StringTable.GetString(-1790264404));
 		rightBottomBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		rightBottomBox.Size = new System.Drawing.Size(204, 72);
 		rightBottomBox.TabIndex = 61;
@@ -472,14 +472,14 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// middleBottomBox
 		// 
 		middleBottomBox.AcceptsReturn = true;
-		middleBottomBox.lsk(ValidatedTextBox2.InputKind.None);
-		middleBottomBox.lsm(null);
-		middleBottomBox.lsc(false);
+		middleBottomBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		middleBottomBox.SetInitialText(null);
+		middleBottomBox.SetForceHidden(false);
 		middleBottomBox.Location = new System.Drawing.Point(235, 125);
 		middleBottomBox.MaxLength = 50;
 		middleBottomBox.Multiline = true;
 		middleBottomBox.Name = StringTable.GetString(-1790066410);
-		middleBottomBox.lso(StringTable.GetString(-1790264404));
+		middleBottomBox.SetDataKey(StringTable.GetString(-1790264404));
 		middleBottomBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		middleBottomBox.Size = new System.Drawing.Size(204, 72);
 		middleBottomBox.TabIndex = 55;
@@ -487,14 +487,14 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// middleTopBox
 		// 
 		middleTopBox.AcceptsReturn = true;
-		middleTopBox.lsk(ValidatedTextBox2.InputKind.None);
-		middleTopBox.lsm(null);
-		middleTopBox.lsc(false);
+		middleTopBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		middleTopBox.SetInitialText(null);
+		middleTopBox.SetForceHidden(false);
 		middleTopBox.Location = new System.Drawing.Point(235, 24);
 		middleTopBox.MaxLength = 50;
 		middleTopBox.Multiline = true;
 		middleTopBox.Name = StringTable.GetString(-1790060639);
-		middleTopBox.lso(StringTable.GetString(-1790264404));
+		middleTopBox.SetDataKey(StringTable.GetString(-1790264404));
 		middleTopBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		middleTopBox.Size = new System.Drawing.Size(204, 71);
 		middleTopBox.TabIndex = 53;
@@ -502,26 +502,26 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// rightMiddleBox
 		// 
 		rightMiddleBox.AcceptsReturn = true;
-		rightMiddleBox.lsk(ValidatedTextBox2.InputKind.None);
-		rightMiddleBox.lsm(null);
-		rightMiddleBox.lsc(false);
+		rightMiddleBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		rightMiddleBox.SetInitialText(null);
+		rightMiddleBox.SetForceHidden(false);
 		rightMiddleBox.Location = new System.Drawing.Point(462, 75);
 		rightMiddleBox.MaxLength = 50;
 		rightMiddleBox.Name = StringTable.GetString(-1790062283);
-		rightMiddleBox.lso(StringTable.GetString(-1790267439));
+		rightMiddleBox.SetDataKey(StringTable.GetString(-1790267439));
 		rightMiddleBox.Size = new System.Drawing.Size(204, 21);
 		rightMiddleBox.TabIndex = 59;
 		// 
 		// leftBottomBox
 		// 
 		leftBottomBox.AcceptsReturn = true;
-		leftBottomBox.lsk(ValidatedTextBox2.InputKind.None);
-		leftBottomBox.lsm(null);
-		leftBottomBox.lsc(false);
+		leftBottomBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		leftBottomBox.SetInitialText(null);
+		leftBottomBox.SetForceHidden(false);
 		leftBottomBox.Location = new System.Drawing.Point(9, 125);
 		leftBottomBox.MaxLength = 50;
 		leftBottomBox.Name = StringTable.GetString(-1790062334);
-		leftBottomBox.lso(StringTable.GetString(-1790267421));
+		leftBottomBox.SetDataKey(StringTable.GetString(-1790267421));
 		leftBottomBox.Size = new System.Drawing.Size(204, 21);
 		leftBottomBox.TabIndex = 48;
 		leftBottomBox.TextChanged += new System.EventHandler(OnLeftBottomTextChanged);
@@ -530,14 +530,14 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// 
 		leftMiddleBox.AcceptsReturn = true;
 		leftMiddleBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-		leftMiddleBox.lsk(ValidatedTextBox2.InputKind.None);
-		leftMiddleBox.lsm(null);
-		leftMiddleBox.lsc(false);
+		leftMiddleBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		leftMiddleBox.SetInitialText(null);
+		leftMiddleBox.SetForceHidden(false);
 		leftMiddleBox.Location = new System.Drawing.Point(9, 74);
 		leftMiddleBox.MaxLength = 50;
 		leftMiddleBox.Name = StringTable.GetString(-1790062312);
-		leftMiddleBox.lso(StringTable.GetString(-1790267501));
-		leftMiddleBox.lsq(true);
+		leftMiddleBox.SetDataKey(StringTable.GetString(-1790267501));
+		leftMiddleBox.SetShowClearButton(true);
 		leftMiddleBox.Size = new System.Drawing.Size(204, 21);
 		leftMiddleBox.TabIndex = 46;
 		leftMiddleBox.TextChanged += new System.EventHandler((object sender, System.EventArgs e) => {
@@ -547,13 +547,13 @@ public sealed class RecordEditDialog6 : PersistentForm {
 		// leftTopBox
 		// 
 		leftTopBox.AcceptsReturn = true;
-		leftTopBox.lsk(ValidatedTextBox2.InputKind.None);
-		leftTopBox.lsm(null);
-		leftTopBox.lsc(false);
+		leftTopBox.SetDataType(ValidatedTextBox2.InputKind.None);
+		leftTopBox.SetInitialText(null);
+		leftTopBox.SetForceHidden(false);
 		leftTopBox.Location = new System.Drawing.Point(9, 24);
 		leftTopBox.MaxLength = 50;
 		leftTopBox.Name = StringTable.GetString(-1790062225);
-		leftTopBox.lso(StringTable.GetString(-1790267406));
+		leftTopBox.SetDataKey(StringTable.GetString(-1790267406));
 		leftTopBox.Size = new System.Drawing.Size(204, 21);
 		leftTopBox.TabIndex = 44;
 		leftTopBox.TextChanged += new System.EventHandler(OnSelectionChanged);

@@ -68,23 +68,23 @@ public sealed class RecordEditDialog7 : PersistentForm
         // For a new record, the initial values come from Config rather than the database.
         if (recordId == 0)
         {
-            NameBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790399734))));
-            SecondaryBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790360668))));
-            TitleBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790271327))));
-            CodeBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790271316))));
+            NameBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790399734))));
+            SecondaryBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790360668))));
+            TitleBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790271327))));
+            CodeBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790271316))));
 
-            NotesBox.ltg(string.Empty);
+            NotesBox.ResetValue(string.Empty);
             ActiveCheckBox.Checked = ValueConverter.ToBool(Config.Get(StringTable.GetString(-1790271298)));
         }
         else
         {
             record.Load(recordId);
-            NameBox.ltg(record.Title);
-            SecondaryBox.ltg(record.Owner);
-            TitleBox.ltg(record.Category);
-            CodeBox.ltg(record.Description);
+            NameBox.ResetValue(record.Title);
+            SecondaryBox.ResetValue(record.Owner);
+            TitleBox.ResetValue(record.Category);
+            CodeBox.ResetValue(record.Description);
 
-            NotesBox.ltg(record.Notes);
+            NotesBox.ResetValue(record.Notes);
             ActiveCheckBox.Checked = record.Enabled;
 
             // The id is cleared after loading, so the save path creates a new record instead of
@@ -99,7 +99,7 @@ public sealed class RecordEditDialog7 : PersistentForm
         if (!MovementReports.IsOpen(9L) || !SaveButton.Enabled)
             return;
 
-        if (!NameBox.lti())
+        if (!NameBox.Validate())
             return;
 
         // Rejects a name that duplicates another record. Passing recordId excludes the record
@@ -197,13 +197,13 @@ public sealed class RecordEditDialog7 : PersistentForm
         this.NotesBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                     | System.Windows.Forms.AnchorStyles.Left)
                     | System.Windows.Forms.AnchorStyles.Right);
-        this.NotesBox.lsk(ValidatedTextBox2.InputKind.Any);
-        this.NotesBox.lsm(null);
-        this.NotesBox.lsc(false);
+        this.NotesBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        this.NotesBox.SetInitialText(null);
+        this.NotesBox.SetForceHidden(false);
         this.NotesBox.Location = new System.Drawing.Point(7, 120);
         this.NotesBox.Multiline = true;
         this.NotesBox.Name = StringTable.GetString(-1790274833);
-        this.NotesBox.lso(string.Empty);
+        this.NotesBox.SetDataKey(string.Empty);
         this.NotesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.NotesBox.Size = new System.Drawing.Size(587, 142);
         this.NotesBox.TabIndex = 24;
@@ -228,13 +228,13 @@ public sealed class RecordEditDialog7 : PersistentForm
         // 
         // CodeBox
         // 
-        this.CodeBox.lsk(ValidatedTextBox2.InputKind.Any);
-        this.CodeBox.lsm(null);
-        this.CodeBox.lsc(false);
+        this.CodeBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        this.CodeBox.SetInitialText(null);
+        this.CodeBox.SetForceHidden(false);
         this.CodeBox.Location = new System.Drawing.Point(7, 70);
         this.CodeBox.MaxLength = 50;
         this.CodeBox.Name = StringTable.GetString(-1790061453);
-        this.CodeBox.lso(string.Empty);
+        this.CodeBox.SetDataKey(string.Empty);
         this.CodeBox.Size = new System.Drawing.Size(290, 21);
         this.CodeBox.TabIndex = 19;
         // 
@@ -249,13 +249,13 @@ public sealed class RecordEditDialog7 : PersistentForm
         // 
         // TitleBox
         // 
-        this.TitleBox.lsk(ValidatedTextBox2.InputKind.Any);
-        this.TitleBox.lsm(null);
-        this.TitleBox.lsc(false);
+        this.TitleBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        this.TitleBox.SetInitialText(null);
+        this.TitleBox.SetForceHidden(false);
         this.TitleBox.Location = new System.Drawing.Point(321, 70);
         this.TitleBox.MaxLength = 50;
         this.TitleBox.Name = StringTable.GetString(-1790060639);
-        this.TitleBox.lso(string.Empty);
+        this.TitleBox.SetDataKey(string.Empty);
         this.TitleBox.Size = new System.Drawing.Size(273, 21);
         this.TitleBox.TabIndex = 21;
         // 
@@ -270,13 +270,13 @@ public sealed class RecordEditDialog7 : PersistentForm
         // 
         // SecondaryBox
         // 
-        this.SecondaryBox.lsk(ValidatedTextBox2.InputKind.Any);
-        this.SecondaryBox.lsm(null);
-        this.SecondaryBox.lsc(false);
+        this.SecondaryBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        this.SecondaryBox.SetInitialText(null);
+        this.SecondaryBox.SetForceHidden(false);
         this.SecondaryBox.Location = new System.Drawing.Point(321, 24);
         this.SecondaryBox.MaxLength = 100;
         this.SecondaryBox.Name = StringTable.GetString(-1790066410);
-        this.SecondaryBox.lso(string.Empty);
+        this.SecondaryBox.SetDataKey(string.Empty);
         this.SecondaryBox.Size = new System.Drawing.Size(273, 21);
         this.SecondaryBox.TabIndex = 17;
         // 
@@ -292,14 +292,14 @@ public sealed class RecordEditDialog7 : PersistentForm
         // NameBox
         // 
         this.NameBox.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(225)))), ((int)(((byte)(240)))), ((int)(((byte)(255)))));
-        this.NameBox.lsk(ValidatedTextBox2.InputKind.Any);
-        this.NameBox.lsm(null);
-        this.NameBox.lsc(false);
+        this.NameBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        this.NameBox.SetInitialText(null);
+        this.NameBox.SetForceHidden(false);
         this.NameBox.Location = new System.Drawing.Point(7, 24);
         this.NameBox.MaxLength = 50;
         this.NameBox.Name = StringTable.GetString(-1790259540);
-        this.NameBox.lso(string.Empty);
-        this.NameBox.lsq(true);
+        this.NameBox.SetDataKey(string.Empty);
+        this.NameBox.SetShowClearButton(true);
         this.NameBox.Size = new System.Drawing.Size(290, 21);
         this.NameBox.TabIndex = 15;
         this.NameBox.TextChanged += new System.EventHandler(this.NameBox_TextChanged);

@@ -67,7 +67,7 @@ public sealed class RecordEditForm2 : PersistentForm
 		// The combo is bound to the filtered source before FillForm selects a key in it.
 		itemCombo.Bind(ref DBIO.upi , nameFieldRequestRiseUp , true , false , true , StringTable.GetString(-1790399734) , StringTable.GetString(-1790399220));
 		//--------------------------
-		titleBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Textual, true, 50L);
+		titleBox.ApplyConstraints(ValidatedTextBox2.InputKind.Textual, true, 50L);
 		//--------------------------
 		if (!MovementReports.IsOpen(7L))				okButton.Enabled = false;
 		//--------------------------
@@ -90,8 +90,8 @@ public sealed class RecordEditForm2 : PersistentForm
 			// The values key is parsed twice; both reads must use the same key name so the zero
 			// test and the chosen value agree.
 			itemCombo.SelectKey(ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L) == 0L ? DBIO.uti(ref DBIO.upi, StringTable.GetString(-1790379530), StringTable.GetString(-1790399220), string.Empty) : ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790407846)), 0L));
-			titleBox.ltg(string.Empty);
-			notesBox.ltg(string.Empty);
+			titleBox.ResetValue(string.Empty);
+			notesBox.ResetValue(string.Empty);
 		}
 		//======================================================================
 		else
@@ -107,8 +107,8 @@ public sealed class RecordEditForm2 : PersistentForm
 			itemCombo.SetCurrentKey(Note.Amount);
 			// Name and Code are written into the title and notes boxes in that pairing, and
 			// SaveClick reads them back the same way.
-			titleBox.ltg(Note.Name);
-			notesBox.ltg(Note.Code);
+			titleBox.ResetValue(Note.Name);
+			notesBox.ResetValue(Note.Code);
 			//--------------------------
 			if (EditIsCopy)                                                                                                    EditID = 0;
 			//--------------------------
@@ -124,7 +124,7 @@ public sealed class RecordEditForm2 : PersistentForm
 		//======================================================================
 		if(!MovementReports.IsOpen(7L) || !okButton.Enabled)	return;
 		//========================================================
-		if (!(itemCombo.ValidateSelection() && titleBox.lti()) || !DBIO.uum(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059237), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.Block))	return;
+		if (!(itemCombo.ValidateSelection() && titleBox.Validate()) || !DBIO.uum(titleBox, StringTable.GetString(-1790379577), StringTable.GetString(-1790399734), EditID, StringTable.GetString(-1790059237), StringTable.GetString(-1790426678) + itemCombo.GetSelectedKey().ToString(), false, ValidationMode.Block))	return;
 		//========================================================
 		Note.Amount = itemCombo.GetSelectedKey();
 		// The fields are copied only after the validation above passes, so a failed check leaves
@@ -247,14 +247,14 @@ public sealed class RecordEditForm2 : PersistentForm
 		notesBox.Anchor = ((System.Windows.Forms.AnchorStyles) ((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-		notesBox.lsk(ValidatedTextBox2.InputKind.Textual);
-		notesBox.lsm(null);
-		notesBox.lsc(false);
+		notesBox.SetDataType(ValidatedTextBox2.InputKind.Textual);
+		notesBox.SetInitialText(null);
+		notesBox.SetForceHidden(false);
 		notesBox.Location = new System.Drawing.Point(12, 142);
 		notesBox.MaxLength = 1000;
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.lso(StringTable.GetString(-1790397200));
+		notesBox.SetDataKey(StringTable.GetString(-1790397200));
 		notesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(398, 127);
 		notesBox.TabIndex = 7;
@@ -312,12 +312,12 @@ public sealed class RecordEditForm2 : PersistentForm
 		// 
 		titleBox.Anchor = ((System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left 
         | System.Windows.Forms.AnchorStyles.Right)));
-		titleBox.lsk(ValidatedTextBox2.InputKind.Textual);
-		titleBox.lsm(null);
-		titleBox.lsc(false);
+		titleBox.SetDataType(ValidatedTextBox2.InputKind.Textual);
+		titleBox.SetInitialText(null);
+		titleBox.SetForceHidden(false);
 		titleBox.Location = new System.Drawing.Point(12, 86);
 		titleBox.Name = StringTable.GetString(-1790259540);
-		titleBox.lso(string.Empty);
+		titleBox.SetDataKey(string.Empty);
 		titleBox.Size = new System.Drawing.Size(398, 21);
 		titleBox.TabIndex = 5;
 		titleBox.TextChanged += new System.EventHandler(InputChanged);

@@ -172,11 +172,11 @@ public sealed partial class RecordEditForm3
 		label.TabIndex = 11;
 		label.Text = StringTable.GetString(-1790364102);
 		partNumberBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-		partNumberBox.SetLinkedControl(null);
+		partNumberBox.SetInitialText(null);
 		partNumberBox.SetRequired(false);
 		partNumberBox.Location = new System.Drawing.Point(10, 361);
 		partNumberBox.Name = StringTable.GetString(-1790084935);
-		partNumberBox.SetFieldName(string.Empty);
+		partNumberBox.SetDataKey(string.Empty);
 		partNumberBox.Size = new System.Drawing.Size(266, 21);
 		partNumberBox.TabIndex = 14;
 		partNumberBox.TextChanged += (object sender, System.EventArgs e) =>
@@ -315,11 +315,11 @@ public sealed partial class RecordEditForm3
 		manufacturerLabel.TabIndex = 0;
 		manufacturerLabel.Text = StringTable.GetString(-1790363805);
 		filterBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right);
-		filterBox.SetLinkedControl(null);
+		filterBox.SetInitialText(null);
 		filterBox.SetRequired(false);
 		filterBox.Location = new System.Drawing.Point(322, 228);
 		filterBox.Name = StringTable.GetString(-1790261910);
-		filterBox.SetFieldName(string.Empty);
+		filterBox.SetDataKey(string.Empty);
 		filterBox.Size = new System.Drawing.Size(212, 21);
 		filterBox.TabIndex = 22;
 		filterBox.TextChanged += (object sender, System.EventArgs e) =>
@@ -327,12 +327,12 @@ public sealed partial class RecordEditForm3
 			RefreshModelList();
 		};
 		notesBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-		notesBox.SetLinkedControl(null);
+		notesBox.SetInitialText(null);
 		notesBox.SetRequired(false);
 		notesBox.Location = new System.Drawing.Point(10, 484);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetFieldName(string.Empty);
+		notesBox.SetDataKey(string.Empty);
 		notesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(554, 107);
 		notesBox.TabIndex = 26;
@@ -452,12 +452,12 @@ public sealed partial class RecordEditForm3
 		activeCheckBox.UseVisualStyleBackColor = true;
 		barcodeBox.AcceptsReturn = true;
 		barcodeBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-		barcodeBox.SetLinkedControl(null);
+		barcodeBox.SetInitialText(null);
 		barcodeBox.SetRequired(false);
 		barcodeBox.Location = new System.Drawing.Point(10, 306);
 		barcodeBox.MaxLength = 13;
 		barcodeBox.Name = StringTable.GetString(-1790178249);
-		barcodeBox.SetFieldName(StringTable.GetString(-1790395179));
+		barcodeBox.SetDataKey(StringTable.GetString(-1790395179));
 		barcodeBox.Size = new System.Drawing.Size(266, 21);
 		barcodeBox.TabIndex = 12;
 		barcodeBox.TextChanged += BarcodeTextChanged;
@@ -475,11 +475,11 @@ public sealed partial class RecordEditForm3
 		countLabel.Text = StringTable.GetString(-1790396692);
 		countLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
 		stockBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-		stockBox.SetLinkedControl(null);
+		stockBox.SetInitialText(null);
 		stockBox.SetRequired(false);
 		stockBox.Location = new System.Drawing.Point(10, 251);
 		stockBox.Name = StringTable.GetString(-1790084270);
-		stockBox.SetFieldName(string.Empty);
+		stockBox.SetDataKey(string.Empty);
 		stockBox.Size = new System.Drawing.Size(266, 21);
 		stockBox.TabIndex = 113;
 		stockLabel.ImeMode = System.Windows.Forms.ImeMode.NoControl;
@@ -489,11 +489,11 @@ public sealed partial class RecordEditForm3
 		stockLabel.TabIndex = 112;
 		stockLabel.Text = StringTable.GetString(-1790363965);
 		serialBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-		serialBox.SetLinkedControl(null);
+		serialBox.SetInitialText(null);
 		serialBox.SetRequired(false);
 		serialBox.Location = new System.Drawing.Point(10, 196);
 		serialBox.Name = StringTable.GetString(-1790084440);
-		serialBox.SetFieldName(string.Empty);
+		serialBox.SetDataKey(string.Empty);
 		serialBox.Size = new System.Drawing.Size(266, 21);
 		serialBox.TabIndex = 10;
 		serialBox.TextChanged += (object sender, System.EventArgs e) =>

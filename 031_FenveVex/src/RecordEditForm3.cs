@@ -45,11 +45,11 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		}
 		countLabel.Text = selectedItemsList.Items.Count.ToString();
 
-		serialBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 30L);
-		stockBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 200L);
-		barcodeBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 13L);
-		partNumberBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 30L);
-		notesBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 250L);
+		serialBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 30L);
+		stockBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 200L);
+		barcodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 13L);
+		partNumberBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 30L);
+		notesBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 250L);
 		priceUpDown.ConfigureRange(false, decimal.Zero, 10000000m);
 		quantityUpDown.ConfigureRange(false, decimal.One, 10000m);
 
@@ -78,11 +78,11 @@ public sealed partial class RecordEditForm3 : PersistentForm
 			{
 				manufacturerComboBox.SetCurrentKey(1L);
 			}
-			serialBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395132))));
-			stockBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395113))));
-			barcodeBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395179))));
-			partNumberBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395254))));
-			notesBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790397200))));
+			serialBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395132))));
+			stockBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395113))));
+			barcodeBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395179))));
+			partNumberBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395254))));
+			notesBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790397200))));
 			colorComboBox.SetCurrentKey(0L);
 			priceUpDown.SetDefault(ValueConverter.ToInt64(configStore.TryGet(StringTable.GetString(-1790395034)), 0L));
 			quantityUpDown.SetDefault(decimal.One);
@@ -99,11 +99,11 @@ public sealed partial class RecordEditForm3 : PersistentForm
 			record.LoadById(recordId);
 			typeComboBox.SetCurrentKey(record.EndDate);
 			manufacturerComboBox.SetCurrentKey(record.StartDate);
-			serialBox.SetValue(record.Title);
-			stockBox.SetValue(record.Description);
-			barcodeBox.SetValue(record.Reference);
-			partNumberBox.SetValue(record.Notes);
-			notesBox.SetValue(record.Unit);
+			serialBox.ResetValue(record.Title);
+			stockBox.ResetValue(record.Description);
+			barcodeBox.ResetValue(record.Reference);
+			partNumberBox.ResetValue(record.Notes);
+			notesBox.ResetValue(record.Unit);
 			colorComboBox.SetCurrentKey(record.Duration);
 			priceUpDown.SetDefault(record.Count);
 			quantityUpDown.SetDefault(record.Quantity);
@@ -139,7 +139,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		{
 			return;
 		}
-		if (!(manufacturerComboBox.ValidateSelection() && typeComboBox.ValidateSelection() && serialBox.IsInputValid()) || !colorComboBox.ValidateSelection())
+		if (!(manufacturerComboBox.ValidateSelection() && typeComboBox.ValidateSelection() && serialBox.IsValid()) || !colorComboBox.ValidateSelection())
 		{
 			return;
 		}

@@ -59,7 +59,7 @@ public sealed class RecordEditForm5 : PersistentForm
         // With no id, field values come from the caller's Values bag instead of the database.
         if (lngMixOutgoId == 0)
         {
-            TitleBox.SetText(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
+            TitleBox.ResetValue(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
             chkIsPrint.Checked = ValueConverter.ToBool(Values.Get("出札印字フラグ"));
             OptionThreeBox.Checked = ValueConverter.ToBool(Values.Get("内訳必要フラグ"));
             OptionFourBox.Checked = ValueConverter.ToBool(Values.Get("全額金額指定フラグ"));
@@ -68,7 +68,7 @@ public sealed class RecordEditForm5 : PersistentForm
         {
             moAlloc.Load(lngMixOutgoId);
 
-            TitleBox.SetText(moAlloc.Label);
+            TitleBox.ResetValue(moAlloc.Label);
             chkIsPrint.Checked = moAlloc.IsEnabled;
             OptionThreeBox.Checked = moAlloc.IsDefault;
             OptionFourBox.Checked = moAlloc.IsArchived;
@@ -99,7 +99,7 @@ public sealed class RecordEditForm5 : PersistentForm
                         + (strExclude != string.Empty ? StringTable.GetString(-1790397364) + strExclude : string.Empty);
         if (DBIO.CountRecords(ref DBIO.Connector, StringTable.GetString(-1790400714), strWhere, true) > 0)
         {
-            TitleBox.MarkDuplicate();
+            TitleBox.MarkInvalid();
         }
     }
 
@@ -191,13 +191,13 @@ public sealed class RecordEditForm5 : PersistentForm
         TitleBox.AcceptsReturn = true;
         TitleBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         TitleBox.BackColor = Color.FromArgb(225, 240, 255);
-        TitleBox.SetLinkedLabel(null);
-        TitleBox.SetNumericOnly(false);
+        TitleBox.SetInitialText(null);
+        TitleBox.SetForceHidden(false);
         TitleBox.SetRequired(true);
         TitleBox.Location = new Point(12, 26);
         TitleBox.MaxLength = 50;
         TitleBox.Name = StringTable.GetString(-1790062225);
-        TitleBox.SetFieldName(StringTable.GetString(-1790399734));
+        TitleBox.SetDataKey(StringTable.GetString(-1790399734));
         TitleBox.Size = new Size(340, 21);
         TitleBox.TabIndex = 1;
         TitleBox.TextChanged += new EventHandler(TitleBox_TextChanged);

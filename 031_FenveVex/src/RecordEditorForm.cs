@@ -121,8 +121,8 @@ public sealed class RecordEditorForm : PersistentForm
 
       modeSelector.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260395), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
-      nameBox.Setup(ValidatedTextBox2.InputKind.Text, true, 50L);
-      descriptionBox.Setup(ValidatedTextBox2.InputKind.Text, false, 1000L);
+      nameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
+      descriptionBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000L);
 
       addPositionButton.Top = removePositionButton.Top;
 
@@ -136,9 +136,9 @@ public sealed class RecordEditorForm : PersistentForm
          if (firstPart == string.Empty) includeAllCheck.Text += StringTable.GetString(-1790399151) + secondPart + StringTable.GetString(-1790397752);
          else includeAllCheck.Text += StringTable.GetString(-1790399151) + firstPart + StringTable.GetString(-1790260625) + secondPart + StringTable.GetString(-1790260618);
       }
-      titleBox.Setup(ValidatedTextBox2.InputKind.Text, false, 250L);
+      titleBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 250L);
 
-      noteBox.Setup(ValidatedTextBox2.InputKind.Text, false, 2000L);
+      noteBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 2000L);
 
       // Without this access check the OK button is disabled and saving is blocked.
       if (!MovementReports.IsOpen(140L)) okButton.Enabled = false;
@@ -150,10 +150,10 @@ public sealed class RecordEditorForm : PersistentForm
       if (recordId == 0)
       {
          modeSelector.SetCurrentKey(1L); // Задаем тип шаблона
-         nameBox.SetText(String.Empty); // Задаем название шаблона
+         nameBox.ResetValue(String.Empty); // Задаем название шаблона
          enabledCheck.Checked = true;
 
-         descriptionBox.SetText(String.Empty); // Задаем описание шаблона
+         descriptionBox.ResetValue(String.Empty); // Задаем описание шаблона
 
          // Only a new template takes the 10-90 default range, the first time kind 2 is chosen;
          // loaded templates keep their stored values.
@@ -161,8 +161,8 @@ public sealed class RecordEditorForm : PersistentForm
          allSourcesRadio.Checked = true;
          includeAllCheck.Checked = true;
 
-         titleBox.SetText(String.Empty);
-         noteBox.SetText(String.Empty);
+         titleBox.ResetValue(String.Empty);
+         noteBox.ResetValue(String.Empty);
       }
       else
       {
@@ -170,11 +170,11 @@ public sealed class RecordEditorForm : PersistentForm
 
          record.LoadById(recordId);
          modeSelector.SetCurrentKey(record.Status); // Задаем тип шаблона
-         nameBox.SetText(record.Title); // Задаем название шаблона
+         nameBox.ResetValue(record.Title); // Задаем название шаблона
          enabledCheck.Checked = record.Enabled;
 
 
-         descriptionBox.SetText(record.Owner); // Задаем описание шаблона
+         descriptionBox.ResetValue(record.Owner); // Задаем описание шаблона
 
          applyDefaultRange = false;
 
@@ -256,8 +256,8 @@ public sealed class RecordEditorForm : PersistentForm
          reader.Close();
          entriesGrid.ClearSelection();
 
-         titleBox.SetText(record.Reference);
-         noteBox.SetText(record.Location);
+         titleBox.ResetValue(record.Reference);
+         noteBox.ResetValue(record.Location);
 
          // Resetting the id after the linked rows are loaded makes SaveRecord treat the copy as
          // new, and NameChanged then checks the name against every template, including the source.
@@ -352,7 +352,7 @@ public sealed class RecordEditorForm : PersistentForm
       // handler even when the OK button is disabled.
       if (!MovementReports.IsOpen(140L) || !okButton.Enabled) return;
 
-      if (!modeSelector.ValidateSelection() || !nameBox.CheckInput()) return;
+      if (!modeSelector.ValidateSelection() || !nameBox.Validate()) return;
       // A range needs its start no greater than its end; the user is taken to the tab with the
       // error.
       if (modeSelector.GetSelectedKey() == 2 && firstPosition.Value > secondPosition.Value)
@@ -749,13 +749,13 @@ public sealed class RecordEditorForm : PersistentForm
       cancelButton.Text = StringTable.GetString(-1790274611);
 
       descriptionBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      descriptionBox.SetErrorLabel(null);
-      descriptionBox.SetUpperCase(false);
+      descriptionBox.SetInitialText(null);
+      descriptionBox.SetForceHidden(false);
       descriptionBox.Location = new Point(8, 170);
       descriptionBox.MaxLength = 1000;
       descriptionBox.Multiline = true;
       descriptionBox.Name = StringTable.GetString(-1790274833);
-      descriptionBox.SetPlaceholder(StringTable.GetString(-1790397200));
+      descriptionBox.SetDataKey(StringTable.GetString(-1790397200));
       descriptionBox.ScrollBars = ScrollBars.Vertical;
       descriptionBox.Size = new Size(657, 162);
       descriptionBox.TabIndex = 7;
@@ -775,11 +775,11 @@ public sealed class RecordEditorForm : PersistentForm
 
       nameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
       nameBox.BackColor = Color.White;
-      nameBox.SetErrorLabel(null);
-      nameBox.SetUpperCase(false);
+      nameBox.SetInitialText(null);
+      nameBox.SetForceHidden(false);
       nameBox.Location = new Point(8, 28);
       nameBox.Name = StringTable.GetString(-1790259540);
-      nameBox.SetPlaceholder(string.Empty);
+      nameBox.SetDataKey(string.Empty);
       nameBox.Size = new Size(310, 21);
       nameBox.TabIndex = 1;
       nameBox.TextChanged += new EventHandler(NameChanged);
@@ -1202,25 +1202,25 @@ public sealed class RecordEditorForm : PersistentForm
 
       noteBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
       noteBox.BackColor = Color.White;
-      noteBox.SetErrorLabel(null);
-      noteBox.SetUpperCase(false);
+      noteBox.SetInitialText(null);
+      noteBox.SetForceHidden(false);
       noteBox.Location = new Point(6, 80);
       noteBox.MaxLength = 2000;
       noteBox.Multiline = true;
       noteBox.Name = StringTable.GetString(-1790260936);
-      noteBox.SetPlaceholder(StringTable.GetString(-1790397200));
+      noteBox.SetDataKey(StringTable.GetString(-1790397200));
       noteBox.ScrollBars = ScrollBars.Vertical;
       noteBox.Size = new Size(659, 249);
       noteBox.TabIndex = 70;
 
       titleBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
       titleBox.BackColor = Color.White;
-      titleBox.SetErrorLabel(null);
-      titleBox.SetUpperCase(false);
+      titleBox.SetInitialText(null);
+      titleBox.SetForceHidden(false);
       titleBox.Location = new Point(6, 23);
       titleBox.MaxLength = 250;
       titleBox.Name = StringTable.GetString(-1790261097);
-      titleBox.SetPlaceholder(StringTable.GetString(-1790397200));
+      titleBox.SetDataKey(StringTable.GetString(-1790397200));
       titleBox.ScrollBars = ScrollBars.Vertical;
       titleBox.Size = new Size(659, 21);
       titleBox.TabIndex = 67;

@@ -53,12 +53,12 @@ public sealed class RecordEditorForm2 : PersistentForm
             if (equipmentId == 0L)
                 equipmentId = -1L;
             equipmentCombo.SetCurrentKey(equipmentId);
-            notesBox.SetText(Invoice.LoadNote(equipmentId));
+            notesBox.ResetValue(Invoice.LoadNote(equipmentId));
             datePicker.ResetValue(DateTime.Today);
         }
         else
         {
-            notesBox.SetText(Invoice.LoadNote(recordId));
+            notesBox.ResetValue(Invoice.LoadNote(recordId));
             if (equipmentId == 0L)
                 equipmentId = -1L;
             equipmentCombo.SetCurrentKey(equipmentId);
@@ -335,12 +335,12 @@ public sealed class RecordEditorForm2 : PersistentForm
         // txIdent
         searchBox.AcceptsReturn = true;
         searchBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        searchBox.SetValidator(null);
+        searchBox.SetInitialText(null);
         searchBox.SetRequired(false);
         searchBox.Location = new Point(6, 38);
         searchBox.MaxLength = 50;
         searchBox.Name = "txIdent";
-        searchBox.SetHintText(string.Empty);
+        searchBox.SetDataKey(string.Empty);
         searchBox.Size = new Size(100, 21);
         searchBox.TabIndex = 1;
         searchBox.TextChanged += new EventHandler(this.SearchBox_TextChanged);
@@ -396,13 +396,13 @@ public sealed class RecordEditorForm2 : PersistentForm
         datePicker.SetValue(new DateTime(2010, 8, 13, 12, 35, 11, 393));
         // txReason
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.SetValidator(null);
+        notesBox.SetInitialText(null);
         notesBox.SetRequired(false);
         notesBox.Location = new Point(12, 112);
         notesBox.MaxLength = 1000;
         notesBox.Multiline = true;
         notesBox.Name = "txReason";
-        notesBox.SetHintText(StringTable.GetString(-1790397200));
+        notesBox.SetDataKey(StringTable.GetString(-1790397200));
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(588, 132);
         notesBox.TabIndex = 25;

@@ -99,14 +99,14 @@ public sealed class RecordNavigatorForm : PersistentForm
         RecordDetail head = new RecordDetail().LoadById(this.currentId);
 
         // CreatedDate.Value throws if the loaded record has no date.
-        this.TextId.ltg(head.CreatedDate.Value.ToString(StringTable.GetString(-1790259464)));
-        this.TextTitle.ltg(head.Suffix);
-        this.TextSequence.ltg(head.Address);
+        this.TextId.ResetValue(head.CreatedDate.Value.ToString(StringTable.GetString(-1790259464)));
+        this.TextTitle.ResetValue(head.Suffix);
+        this.TextSequence.ResetValue(head.Address);
 
-        this.TextDescription.ltg(head.Label);
-        this.TextUpdated.ltg(head.Prefix);
-        this.TextLinked.ltg(head.City);
-        this.TextNotes.ltg(head.Notes);
+        this.TextDescription.ResetValue(head.Label);
+        this.TextUpdated.ResetValue(head.Prefix);
+        this.TextLinked.ResetValue(head.City);
+        this.TextNotes.ResetValue(head.Notes);
     }
 
     private void UpdateNavigation()
@@ -300,11 +300,11 @@ public sealed class RecordNavigatorForm : PersistentForm
         // 
         this.TextUpdated.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right))));
-        this.TextUpdated.lsm(null);
-        this.TextUpdated.lsc(false);
+        this.TextUpdated.SetInitialText(null);
+        this.TextUpdated.SetForceHidden(false);
         this.TextUpdated.Location = new System.Drawing.Point(11, 132);
         this.TextUpdated.Name = StringTable.GetString(-1790260833);
-        this.TextUpdated.lso(string.Empty);
+        this.TextUpdated.SetDataKey(string.Empty);
         this.TextUpdated.ReadOnly = true;
         this.TextUpdated.Size = new System.Drawing.Size(470, 21);
         this.TextUpdated.TabIndex = 9;
@@ -313,11 +313,11 @@ public sealed class RecordNavigatorForm : PersistentForm
         // 
         this.TextTitle.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right))));
-        this.TextTitle.lsm(null);
-        this.TextTitle.lsc(false);
+        this.TextTitle.SetInitialText(null);
+        this.TextTitle.SetForceHidden(false);
         this.TextTitle.Location = new System.Drawing.Point(146, 26);
         this.TextTitle.Name = StringTable.GetString(-1790260746);
-        this.TextTitle.lso(string.Empty);
+        this.TextTitle.SetDataKey(string.Empty);
         this.TextTitle.ReadOnly = true;
         this.TextTitle.Size = new System.Drawing.Size(335, 21);
         this.TextTitle.TabIndex = 3;
@@ -326,22 +326,22 @@ public sealed class RecordNavigatorForm : PersistentForm
         // 
         this.TextDescription.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right))));
-        this.TextDescription.lsm(null);
-        this.TextDescription.lsc(false);
+        this.TextDescription.SetInitialText(null);
+        this.TextDescription.SetForceHidden(false);
         this.TextDescription.Location = new System.Drawing.Point(146, 79);
         this.TextDescription.Name = StringTable.GetString(-1790260790);
-        this.TextDescription.lso(string.Empty);
+        this.TextDescription.SetDataKey(string.Empty);
         this.TextDescription.ReadOnly = true;
         this.TextDescription.Size = new System.Drawing.Size(335, 21);
         this.TextDescription.TabIndex = 7;
         // 
         // TextId
         // 
-        this.TextId.lsm(null);
-        this.TextId.lsc(false);
+        this.TextId.SetInitialText(null);
+        this.TextId.SetForceHidden(false);
         this.TextId.Location = new System.Drawing.Point(11, 26);
         this.TextId.Name = StringTable.GetString(-1790260955);
-        this.TextId.lso(string.Empty);
+        this.TextId.SetDataKey(string.Empty);
         this.TextId.ReadOnly = true;
         this.TextId.Size = new System.Drawing.Size(125, 21);
         this.TextId.TabIndex = 1;
@@ -351,12 +351,12 @@ public sealed class RecordNavigatorForm : PersistentForm
         this.TextNotes.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
             | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-        this.TextNotes.lsm(null);
-        this.TextNotes.lsc(false);
+        this.TextNotes.SetInitialText(null);
+        this.TextNotes.SetForceHidden(false);
         this.TextNotes.Location = new System.Drawing.Point(11, 238);
         this.TextNotes.Multiline = true;
         this.TextNotes.Name = StringTable.GetString(-1790260936);
-        this.TextNotes.lso(string.Empty);
+        this.TextNotes.SetDataKey(string.Empty);
         this.TextNotes.ReadOnly = true;
         this.TextNotes.ScrollBars = ScrollBars.Vertical;
         this.TextNotes.Size = new System.Drawing.Size(630, 175);
@@ -372,11 +372,11 @@ public sealed class RecordNavigatorForm : PersistentForm
         // 
         // TextSequence
         // 
-        this.TextSequence.lsm(null);
-        this.TextSequence.lsc(false);
+        this.TextSequence.SetInitialText(null);
+        this.TextSequence.SetForceHidden(false);
         this.TextSequence.Location = new System.Drawing.Point(11, 79);
         this.TextSequence.Name = StringTable.GetString(-1790260964);
-        this.TextSequence.lso(string.Empty);
+        this.TextSequence.SetDataKey(string.Empty);
         this.TextSequence.ReadOnly = true;
         this.TextSequence.Size = new System.Drawing.Size(125, 21);
         this.TextSequence.TabIndex = 5;
@@ -408,11 +408,11 @@ public sealed class RecordNavigatorForm : PersistentForm
         this.TextLinked.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
             | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-        this.TextLinked.lsm(null);
-        this.TextLinked.lsc(false);
+        this.TextLinked.SetInitialText(null);
+        this.TextLinked.SetForceHidden(false);
         this.TextLinked.Location = new System.Drawing.Point(11, 185);
         this.TextLinked.Name = StringTable.GetString(-1790261097);
-        this.TextLinked.lso(string.Empty);
+        this.TextLinked.SetDataKey(string.Empty);
         this.TextLinked.ReadOnly = true;
         this.TextLinked.ScrollBars = ScrollBars.Vertical;
         this.TextLinked.Size = new System.Drawing.Size(630, 21);

@@ -256,11 +256,11 @@ public sealed partial class RecordPickerDialog : PersistentForm
         //thirdFilterTextBox
         //
         this.thirdFilterTextBox.BackColor = System.Drawing.Color.White;
-        this.thirdFilterTextBox.lsm(null);
-        this.thirdFilterTextBox.lsc(false);
+        this.thirdFilterTextBox.SetInitialText(null);
+        this.thirdFilterTextBox.SetForceHidden(false);
         this.thirdFilterTextBox.Location = new System.Drawing.Point(10, 151);
         this.thirdFilterTextBox.Name = StringTable.GetString(-1790120031);
-        this.thirdFilterTextBox.lso(string.Empty);
+        this.thirdFilterTextBox.SetDataKey(string.Empty);
         this.thirdFilterTextBox.Size = new System.Drawing.Size(94, 21);
         this.thirdFilterTextBox.TabIndex = 11;
         this.thirdFilterTextBox.TextChanged += (object e, EventArgs f) =>
@@ -273,11 +273,11 @@ public sealed partial class RecordPickerDialog : PersistentForm
         //secondFilterTextBox
         //
         this.secondFilterTextBox.BackColor = System.Drawing.Color.White;
-        this.secondFilterTextBox.lsm(null);
-        this.secondFilterTextBox.lsc(false);
+        this.secondFilterTextBox.SetInitialText(null);
+        this.secondFilterTextBox.SetForceHidden(false);
         this.secondFilterTextBox.Location = new System.Drawing.Point(10, 95);
         this.secondFilterTextBox.Name = StringTable.GetString(-1790120115);
-        this.secondFilterTextBox.lso(string.Empty);
+        this.secondFilterTextBox.SetDataKey(string.Empty);
         this.secondFilterTextBox.Size = new System.Drawing.Size(94, 21);
         this.secondFilterTextBox.TabIndex = 6;
         this.secondFilterTextBox.TextChanged += new System.EventHandler(this.RefreshPrimaryItems);
@@ -285,11 +285,11 @@ public sealed partial class RecordPickerDialog : PersistentForm
         //firstFilterTextBox
         //
         this.firstFilterTextBox.BackColor = System.Drawing.Color.White;
-        this.firstFilterTextBox.lsm(null);
-        this.firstFilterTextBox.lsc(false);
+        this.firstFilterTextBox.SetInitialText(null);
+        this.firstFilterTextBox.SetForceHidden(false);
         this.firstFilterTextBox.Location = new System.Drawing.Point(10, 40);
         this.firstFilterTextBox.Name = StringTable.GetString(-1790120318);
-        this.firstFilterTextBox.lso(string.Empty);
+        this.firstFilterTextBox.SetDataKey(string.Empty);
         this.firstFilterTextBox.Size = new System.Drawing.Size(94, 21);
         this.firstFilterTextBox.TabIndex = 1;
         this.firstFilterTextBox.TextChanged += new System.EventHandler(this.RefreshCategories);
@@ -614,13 +614,13 @@ public sealed partial class RecordPickerDialog : PersistentForm
         //notesTextBox
         //
         this.notesTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        this.notesTextBox.lsm(null);
-        this.notesTextBox.lsc(false);
+        this.notesTextBox.SetInitialText(null);
+        this.notesTextBox.SetForceHidden(false);
         this.notesTextBox.Location = new System.Drawing.Point(3, 75);
         this.notesTextBox.MaxLength = 1000;
         this.notesTextBox.Multiline = true;
         this.notesTextBox.Name = StringTable.GetString(-1790274833);
-        this.notesTextBox.lso(StringTable.GetString(-1790397200));
+        this.notesTextBox.SetDataKey(StringTable.GetString(-1790397200));
         this.notesTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.notesTextBox.Size = new System.Drawing.Size(485, 299);
         this.notesTextBox.TabIndex = 3;
@@ -629,11 +629,11 @@ public sealed partial class RecordPickerDialog : PersistentForm
         //
         this.titleTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.titleTextBox.BackColor = System.Drawing.Color.White;
-        this.titleTextBox.lsm(null);
-        this.titleTextBox.lsc(false);
+        this.titleTextBox.SetInitialText(null);
+        this.titleTextBox.SetForceHidden(false);
         this.titleTextBox.Location = new System.Drawing.Point(3, 20);
         this.titleTextBox.Name = StringTable.GetString(-1790259540);
-        this.titleTextBox.lso(string.Empty);
+        this.titleTextBox.SetDataKey(string.Empty);
         this.titleTextBox.Size = new System.Drawing.Size(485, 21);
         this.titleTextBox.TabIndex = 1;
         this.titleTextBox.TextChanged += new System.EventHandler(this.titleTextBox_TextChanged);

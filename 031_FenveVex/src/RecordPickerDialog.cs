@@ -27,7 +27,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
         PrefPrimaryID = ValueConverter.ToInt64(ConfigStore.Get(StringTable.GetString(-1790379745)), 0L);
         PrefSecondaryID = ValueConverter.ToInt64(ConfigStore.Get(StringTable.GetString(-1790407702)), 0L);
         PrefItemID = ValueConverter.ToInt64(ConfigStore.Get(StringTable.GetString(-1790399767)), 0L);
-        titleTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50L);
+        titleTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
         categoryPicker.TableName = FilterBuilder.ApplyFilter(categoryPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
         categoryPicker.Reload(ref ExtControls.DBIO.upi);
         primaryComboBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
@@ -233,7 +233,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
         Item item = new Item();
         if (entryTabControl.SelectedTab != existingEntriesTab)
         {
-            if (!titleTextBox.lti())
+            if (!titleTextBox.Validate())
                 return;
             if (!ExtControls.DBIO.uum(titleTextBox, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), 0L, StringTable.GetString(-1790073793), string.Empty, false, ValidationMode.Notify))
                 return;

@@ -92,12 +92,12 @@ partial class RecordPickerDialog2
         this.SearchBox.AcceptsReturn = true;
         this.SearchBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
-        this.SearchBox.lsm(null);
-        this.SearchBox.lsc(false);
+        this.SearchBox.SetInitialText(null);
+        this.SearchBox.SetForceHidden(false);
         this.SearchBox.Location = new System.Drawing.Point(9, 76);
         this.SearchBox.MaxLength = 50;
         this.SearchBox.Name = StringTable.GetString(-1790304542);
-        this.SearchBox.lso(string.Empty);
+        this.SearchBox.SetDataKey(string.Empty);
         this.SearchBox.Size = new System.Drawing.Size(307, 21);
         this.SearchBox.TabIndex = 3;
         this.SearchBox.TextChanged += new System.EventHandler(this.MFilter_textChanged);

@@ -170,12 +170,12 @@ public sealed class RecordPickerForm2 : PersistentForm
 		searchBox.AcceptsReturn = true;
 		searchBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
 					| AnchorStyles.Right)));
-		searchBox.SetHighlightColor((Color?)null);
+		searchBox.SetInitialText(null);
 		searchBox.SetRequired(false);
 		searchBox.Location = new System.Drawing.Point(9, 77);
 		searchBox.MaxLength = 50;
 		searchBox.Name = StringTable.GetString(-1790304542);
-		searchBox.SetValidationPattern(string.Empty);
+		searchBox.SetInitialText(string.Empty);
 		searchBox.Size = new System.Drawing.Size(287, 21);
 		searchBox.TabIndex = 3;
 		searchBox.TextChanged += new EventHandler(this.SearchBox_TextChanged);

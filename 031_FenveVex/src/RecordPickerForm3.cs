@@ -276,12 +276,12 @@ public sealed class RecordPickerForm3 : PersistentForm
       //
       this.searchBox.AcceptsReturn = true;
       this.searchBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-      this.searchBox.SetErrorProvider(null);
+      this.searchBox.SetInitialText(null);
       this.searchBox.SetRequired(false);
       this.searchBox.Location = new Point(9, 79);
       this.searchBox.MaxLength = 50;
       this.searchBox.Name = StringTable.GetString(-1790304542);
-      this.searchBox.SetPlaceholder(string.Empty);
+      this.searchBox.SetDataKey(string.Empty);
       this.searchBox.Size = new Size(387, 21);
       this.searchBox.TabIndex = 3;
       this.searchBox.TextChanged += new EventHandler(this.SearchBox_TextChanged);

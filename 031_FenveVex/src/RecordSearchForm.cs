@@ -176,12 +176,12 @@ public sealed class RecordSearchForm : PersistentForm
         // 
         this.SearchBox.AcceptsReturn = true;
         this.SearchBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        this.SearchBox.SetValidationPattern(null);
+        this.SearchBox.SetInitialText(null);
         this.SearchBox.SetRequired(false);
         this.SearchBox.Location = new System.Drawing.Point(9, 80);
         this.SearchBox.MaxLength = 50;
         this.SearchBox.Name = StringTable.GetString(-1790304542);
-        this.SearchBox.SetWatermark(string.Empty);
+        this.SearchBox.SetDataKey(string.Empty);
         this.SearchBox.Size = new System.Drawing.Size(764, 21);
         this.SearchBox.TabIndex = 11;
         this.SearchBox.TextChanged += new System.EventHandler((object ff, EventArgs eg) => { this.mtdLoadGrid(); });

@@ -52,14 +52,14 @@ public sealed class RecordViewDialog : PersistentForm
         // Loads by recordId, so ReadRecordId must run first and each button must set recordId
         // before calling this; 0 is passed when no id was found.
         this.record.Load(this.recordId);
-        this.DateBox.ltg(this.record.MachineName);
-        this.SizeBox.ltg(PersonRecord.LookupAlternateCode(this.record.OwnerId));
-        this.TypeBox.ltg(PersonRecord.LookupSignature(this.record.OwnerId));
+        this.DateBox.ResetValue(this.record.MachineName);
+        this.SizeBox.ResetValue(PersonRecord.LookupAlternateCode(this.record.OwnerId));
+        this.TypeBox.ResetValue(PersonRecord.LookupSignature(this.record.OwnerId));
         // NameBox takes the document date as a short date in the current culture; Timestamp must
         // hold a value here.
-        this.NameBox.ltg(this.record.Timestamp.Value.ToString("d"));
-        this.NotesBox.ltg(this.record.Description);
-        this.IdBox.ltg(ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "OnOff.Name", (long) this.record.Kind, "OnOff.Code", "ID"));
+        this.NameBox.ResetValue(this.record.Timestamp.Value.ToString("d"));
+        this.NotesBox.ResetValue(this.record.Description);
+        this.IdBox.ResetValue(ExtControls.DBIO.usi(ref ExtControls.DBIO.upi, "OnOff.Name", (long) this.record.Kind, "OnOff.Code", "ID"));
     }
 
     private void CloseClicked(object sender, EventArgs e)
@@ -159,46 +159,46 @@ public sealed class RecordViewDialog : PersistentForm
             this.ShowRecord();
         };
         this.DateBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.DateBox.lsm(null);
-        this.DateBox.lsc(false);
+        this.DateBox.SetInitialText(null);
+        this.DateBox.SetForceHidden(false);
         this.DateBox.Location = new System.Drawing.Point(0x169, 0x4a);
         this.DateBox.Name = "TextBox5";
-        this.DateBox.lso(string.Empty);
+        this.DateBox.SetDataKey(string.Empty);
         this.DateBox.ReadOnly = true;
         this.DateBox.Size = new System.Drawing.Size(0x74, 0x15);
         this.DateBox.TabIndex = 9;
         this.IdBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.IdBox.lsm(null);
-        this.IdBox.lsc(false);
+        this.IdBox.SetInitialText(null);
+        this.IdBox.SetForceHidden(false);
         this.IdBox.Location = new System.Drawing.Point(0x92, 0x1a);
         this.IdBox.Name = "TextBox3";
-        this.IdBox.lso(string.Empty);
+        this.IdBox.SetDataKey(string.Empty);
         this.IdBox.ReadOnly = true;
         this.IdBox.Size = new System.Drawing.Size(0x14b, 0x15);
         this.IdBox.TabIndex = 3;
-        this.TypeBox.lsm(null);
-        this.TypeBox.lsc(false);
+        this.TypeBox.SetInitialText(null);
+        this.TypeBox.SetForceHidden(false);
         this.TypeBox.Location = new System.Drawing.Point(0x6c, 0x4a);
         this.TypeBox.Name = "TextBox2";
-        this.TypeBox.lso(string.Empty);
+        this.TypeBox.SetDataKey(string.Empty);
         this.TypeBox.ReadOnly = true;
         this.TypeBox.Size = new System.Drawing.Size(0xf4, 0x15);
         this.TypeBox.TabIndex = 7;
-        this.NameBox.lsm(null);
-        this.NameBox.lsc(false);
+        this.NameBox.SetInitialText(null);
+        this.NameBox.SetForceHidden(false);
         this.NameBox.Location = new System.Drawing.Point(11, 0x1a);
         this.NameBox.Name = "TextBox1";
-        this.NameBox.lso(string.Empty);
+        this.NameBox.SetDataKey(string.Empty);
         this.NameBox.ReadOnly = true;
         this.NameBox.Size = new System.Drawing.Size(0x7d, 0x15);
         this.NameBox.TabIndex = 1;
         this.NotesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        this.NotesBox.lsm(null);
-        this.NotesBox.lsc(false);
+        this.NotesBox.SetInitialText(null);
+        this.NotesBox.SetForceHidden(false);
         this.NotesBox.Location = new System.Drawing.Point(11, 0x7c);
         this.NotesBox.Multiline = true;
         this.NotesBox.Name = "TextBox4";
-        this.NotesBox.lso(string.Empty);
+        this.NotesBox.SetDataKey(string.Empty);
         this.NotesBox.ReadOnly = true;
         this.NotesBox.ScrollBars = ScrollBars.Vertical;
         this.NotesBox.Size = new System.Drawing.Size(630, 0xcb);
@@ -208,11 +208,11 @@ public sealed class RecordViewDialog : PersistentForm
         this.SizeLabel.Size = new System.Drawing.Size(0x58, 0x10);
         this.SizeLabel.TabIndex = 4;
         this.SizeLabel.Text = "№ документа";
-        this.SizeBox.lsm(null);
-        this.SizeBox.lsc(false);
+        this.SizeBox.SetInitialText(null);
+        this.SizeBox.SetForceHidden(false);
         this.SizeBox.Location = new System.Drawing.Point(11, 0x4a);
         this.SizeBox.Name = "TextBox4";
-        this.SizeBox.lso(string.Empty);
+        this.SizeBox.SetDataKey(string.Empty);
         this.SizeBox.ReadOnly = true;
         this.SizeBox.Size = new System.Drawing.Size(0x57, 0x15);
         this.SizeBox.TabIndex = 5;

@@ -49,7 +49,7 @@ public sealed class RegexTesterDialog : PersistentForm
 	{
 		// Opens the dialog at a position worked out from the mouse pointer.
 		base.Location = ControlHelpers.GetFormPosition(this, Control.MousePosition);
-		PatternBox.SetValue(EnteredPattern);
+		PatternBox.ResetValue(EnteredPattern);
 	}
 
 	/// <summary>
@@ -166,37 +166,37 @@ public sealed class RegexTesterDialog : PersistentForm
 		menuItem3.Text = StringTable.GetString(-1790126397);
 		PatternBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 		PatternBox.BackColor = Color.FromArgb(225, 240, 255);
-		PatternBox.SetValidationPattern(null);
+		PatternBox.SetInitialText(null);
 		PatternBox.SetRequired(false);
-		PatternBox.SetHighlightOnFocus(true);
+		PatternBox.SetShowClearButton(true);
 		PatternBox.Location = new Point(12, 33);
 		PatternBox.MaxLength = 100;
 		PatternBox.Name = StringTable.GetString(-1790126566);
-		PatternBox.SetPlaceholder(string.Empty);
+		PatternBox.SetDataKey(string.Empty);
 		PatternBox.Size = new Size(603, 21);
 		PatternBox.TabIndex = 1;
 		PatternBox.TextChanged += UpdateResult;
 		ResultBox.Anchor = (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
 		ResultBox.BackColor = Color.White;
-		ResultBox.SetValidationPattern(null);
+		ResultBox.SetInitialText(null);
 		ResultBox.SetRequired(false);
 		ResultBox.Location = new Point(12, 349);
 		ResultBox.MaxLength = 100;
 		ResultBox.Name = StringTable.GetString(-1790126483);
-		ResultBox.SetPlaceholder(string.Empty);
+		ResultBox.SetDataKey(string.Empty);
 		ResultBox.ReadOnly = true;
 		ResultBox.Size = new Size(603, 21);
 		ResultBox.TabIndex = 5;
 		SampleBox.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
 		SampleBox.BackColor = Color.FromArgb(225, 240, 255);
-		SampleBox.SetValidationPattern(null);
+		SampleBox.SetInitialText(null);
 		SampleBox.SetRequired(false);
-		SampleBox.SetHighlightOnFocus(true);
+		SampleBox.SetShowClearButton(true);
 		SampleBox.Location = new Point(12, 88);
 		SampleBox.MaxLength = 65535;
 		SampleBox.Multiline = true;
 		SampleBox.Name = StringTable.GetString(-1790126468);
-		SampleBox.SetPlaceholder(string.Empty);
+		SampleBox.SetDataKey(string.Empty);
 		SampleBox.ScrollBars = ScrollBars.Vertical;
 		SampleBox.Size = new Size(603, 230);
 		SampleBox.TabIndex = 3;

@@ -43,7 +43,7 @@ public sealed class ReportDialog : PersistentForm
 	// --------------------------------------------------------------------------------
 	private void Init()
 	{
-		SearchInput.ActivateInput(ValidatedTextBox2.InputKind.Text, true, 100L);
+		SearchInput.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 100L);
 	}
 
 	// --------------------------------------------------------------------------------
@@ -401,13 +401,13 @@ public sealed class ReportDialog : PersistentForm
 		// SearchInput
 		SearchInput.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		SearchInput.BackColor = Color.FromArgb(225, 240, 255);
-		SearchInput.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		SearchInput.SetValidator(null);
+		SearchInput.SetDataType(ValidatedTextBox2.InputKind.Text);
+		SearchInput.SetInitialText(null);
 		SearchInput.SetRequired(false);
 		SearchInput.Location = new Point(12, 31);
 		SearchInput.Name = StringTable.GetString(-1790261910);
-		SearchInput.SetDefaultText(string.Empty);
-		SearchInput.SetSelectAllOnFocus(true);
+		SearchInput.SetDataKey(string.Empty);
+		SearchInput.SetShowClearButton(true);
 		SearchInput.Size = new Size(473, 21);
 		SearchInput.TabIndex = 1;
 		SearchInput.TextChanged += new EventHandler((object sender, EventArgs e) =>

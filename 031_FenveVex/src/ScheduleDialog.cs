@@ -44,8 +44,8 @@ public sealed class ScheduleDialog : PersistentForm
         // The same caption is shown for a new record and for a correction.
         this.Text = (this.recordId == 0 || this.isCorrection) ? StringTable.GetString(-1790074397) : StringTable.GetString(-1790074460);
 
-        this.txtName.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 50);
-        this.txtDesc.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 1000);
+        this.txtName.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50);
+        this.txtDesc.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000);
 
         // Saving is allowed only while the check for 118 reports open; btnSave_Click checks it
         // again at click time.
@@ -59,14 +59,14 @@ public sealed class ScheduleDialog : PersistentForm
         // A zero id means a new record, so both boxes start empty.
         if (this.recordId == 0)
         {
-            this.txtName.ltg(string.Empty);
-            this.txtDesc.ltg(string.Empty);
+            this.txtName.ResetValue(string.Empty);
+            this.txtDesc.ResetValue(string.Empty);
         }
         else
         {
             this.item.Load(this.recordId);
-            this.txtName.ltg(this.item.Name);
-            this.txtDesc.ltg(this.item.inc);
+            this.txtName.ResetValue(this.item.Name);
+            this.txtDesc.ResetValue(this.item.inc);
             // Если корректировка, обнуляем ид записи
             if (this.isCorrection) this.recordId = 0;                                   
         }
@@ -77,7 +77,7 @@ public sealed class ScheduleDialog : PersistentForm
         // Repeated here because the shortcut handler calls this method directly, bypassing the
         // disabled button.
         if (!MovementReports.IsOpen(118) || !this.btnSave.Enabled) return;
-        if (!this.txtName.lti()) return;
+        if (!this.txtName.Validate()) return;
         // The record id is passed so the check can exclude the record being edited.
         if (!DBIO.uum(txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.ShowMessage)) return;
         item.Name = this.txtName.Text;
@@ -149,14 +149,14 @@ public sealed class ScheduleDialog : PersistentForm
         this.txtDesc.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) 
             | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-        this.txtDesc.lsk(ValidatedTextBox2.InputKind.Text);
-        this.txtDesc.lsm(null);
-        this.txtDesc.lsc(false);
+        this.txtDesc.SetDataType(ValidatedTextBox2.InputKind.Text);
+        this.txtDesc.SetInitialText(null);
+        this.txtDesc.SetForceHidden(false);
         this.txtDesc.Location = new System.Drawing.Point(12, 82);
         this.txtDesc.MaxLength = 1000;
         this.txtDesc.Multiline = true;
         this.txtDesc.Name = StringTable.GetString(-1790274833);
-        this.txtDesc.lso(StringTable.GetString(-1790397200));
+        this.txtDesc.SetDataKey(StringTable.GetString(-1790397200));
         this.txtDesc.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.txtDesc.Size = new System.Drawing.Size(398, 193);
         this.txtDesc.TabIndex = 7;
@@ -174,12 +174,12 @@ public sealed class ScheduleDialog : PersistentForm
         // 
         this.txtName.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
             | AnchorStyles.Right)));
-        this.txtName.lsk(ValidatedTextBox2.InputKind.Text);
-        this.txtName.lsm(null);
-        this.txtName.lsc(false);
+        this.txtName.SetDataType(ValidatedTextBox2.InputKind.Text);
+        this.txtName.SetInitialText(null);
+        this.txtName.SetForceHidden(false);
         this.txtName.Location = new System.Drawing.Point(12, 26);
         this.txtName.Name = StringTable.GetString(-1790259540);
-        this.txtName.lso(string.Empty);
+        this.txtName.SetDataKey(string.Empty);
         this.txtName.Size = new System.Drawing.Size(398, 21);
         this.txtName.TabIndex = 5;
         this.txtName.TextChanged += new System.EventHandler((object txtsender, EventArgs txte) =>

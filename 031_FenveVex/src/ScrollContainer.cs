@@ -134,10 +134,10 @@ public sealed partial class ScrollContainer : UserControl
     /// </summary>
     public void SetupLayout()
     {
-        this.sqlTextBox.Setup(ValidatedTextBox2.InputKind.Any, false, 10000L);
-        this.scriptTextBox.Setup(ValidatedTextBox2.InputKind.Any, false, 10000L);
-        this.filterTextBox.Setup(ValidatedTextBox2.InputKind.Any, false, 10000L);
-        this.commonTextBox.Setup(ValidatedTextBox2.InputKind.Any, false, 10000L);
+        this.sqlTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 10000L);
+        this.scriptTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 10000L);
+        this.filterTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 10000L);
+        this.commonTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 10000L);
         this.splitContainer.Panel1.Controls.Add(this.commonTextLabel);
         this.splitContainer.Panel1.Controls.Add(this.commonTextBox);
         this.splitContainer.Panel2.Controls.Add(this.messageBox);
@@ -148,7 +148,7 @@ public sealed partial class ScrollContainer : UserControl
         this.commonTextBox.Height = this.tabControl.Height - 17;
         this.messageBox.Location = this.resultGrid.Location;
         this.messageBox.Size = this.resultGrid.Size;
-        this.messageBox.SetReadOnly(true);
+        this.messageBox.ReadOnly = true;
         this.splitContainer.Panel2Collapsed = true;
         // Starts from an empty table, so the tab handler never binds a null result.
         this.lastResult = new DataTable();
@@ -157,9 +157,9 @@ public sealed partial class ScrollContainer : UserControl
 
     public void SetBoxesLoaded(string sqlText, string scriptText, string filterText)
     {
-        this.sqlTextBox.LoadText(sqlText);
-        this.scriptTextBox.LoadText(scriptText);
-        this.filterTextBox.LoadText(filterText);
+        this.sqlTextBox.ResetValue(sqlText);
+        this.scriptTextBox.ResetValue(scriptText);
+        this.filterTextBox.ResetValue(filterText);
         this.CheckCommonText();
     }
 
@@ -226,7 +226,7 @@ public sealed partial class ScrollContainer : UserControl
             // The shared box takes the sql box text, and setting Checked raises CheckedChanged
             // only if the box was unchecked. When it was already checked, the shared box keeps
             // what was loaded here.
-            this.commonTextBox.LoadText(this.sqlTextBox.Text);
+            this.commonTextBox.ResetValue(this.sqlTextBox.Text);
             this.commonTextCheckBox.Checked = true;
         }
     }
@@ -237,10 +237,10 @@ public sealed partial class ScrollContainer : UserControl
     /// </summary>
     private void ApplyEditable()
     {
-        this.sqlTextBox.SetEditable(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.Access);
-        this.scriptTextBox.SetEditable(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.SqlServer);
-        this.filterTextBox.SetEditable(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.PostgreSql);
-        this.commonTextBox.SetEditable(this.isEditable && this.commonTextCheckBox.Checked);
+        this.sqlTextBox.ReadOnly = !(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.Access);
+        this.scriptTextBox.ReadOnly = !(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.SqlServer);
+        this.filterTextBox.ReadOnly = !(this.isEditable && !this.commonTextCheckBox.Checked && this.databaseKind == DatabaseKind.PostgreSql);
+        this.commonTextBox.ReadOnly = !(this.isEditable && this.commonTextCheckBox.Checked);
     }
 
     private void runButton_Click(object sender, EventArgs e)
@@ -356,13 +356,13 @@ public sealed partial class ScrollContainer : UserControl
     /// </summary>
     private void ShowMessage(string text, MessageKind kind)
     {
-        this.messageBox.SetReadOnly(false);
-        this.messageBox.LoadText(text);
+        this.messageBox.ReadOnly = false;
+        this.messageBox.ResetValue(text);
         this.messageBox.Visible = true;
         this.messageBox.BackColor = kind == MessageKind.Error ? Palette.ErrorTint : Palette.WarningTint;
         this.resultGrid.Visible = false;
         this.splitContainer.Panel2Collapsed = false;
-        this.messageBox.SetReadOnly(true);
+        this.messageBox.ReadOnly = true;
     }
 
     private void HideMessage()
@@ -684,18 +684,18 @@ public sealed partial class ScrollContainer : UserControl
         //
         this.messageBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.messageBox.BackColor = Color.White;
-        this.messageBox.SetValidator(null);
+        this.messageBox.SetInitialText(null);
         this.messageBox.SetRequired(false);
         this.messageBox.Location = new Point(574, 175);
         this.messageBox.Margin = new Padding(3, 4, 3, 4);
         this.messageBox.Multiline = true;
         this.messageBox.Name = StringTable.GetString(-1789938969);
-        this.messageBox.SetHint(string.Empty);
+        this.messageBox.SetDataKey(string.Empty);
         this.messageBox.ScrollBars = ScrollBars.Vertical;
         this.messageBox.Size = new Size(35, 25);
         this.messageBox.TabIndex = 35;
         this.messageBox.Visible = false;
-        this.messageBox.SetClickCallback(new ValidatedTextBox2.ClickCallback((object sender, EventArgs e) =>
+        this.messageBox.AddStateChanged(new ValidatedTextBox2.ClickCallback((object sender, EventArgs e) =>
         {
             this.HideMessage();
             this.ClearSavedMessage();
@@ -706,14 +706,14 @@ public sealed partial class ScrollContainer : UserControl
         //
         this.commonTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.commonTextBox.BackColor = Color.FromArgb(225, 240, 255);
-        this.commonTextBox.SetValidator(null);
+        this.commonTextBox.SetInitialText(null);
         this.commonTextBox.SetRequired(false);
-        this.commonTextBox.SetEditable(true);
+        this.commonTextBox.ReadOnly = false;
         this.commonTextBox.Location = new Point(531, 175);
         this.commonTextBox.Margin = new Padding(3, 4, 3, 4);
         this.commonTextBox.Multiline = true;
         this.commonTextBox.Name = StringTable.GetString(-1789938954);
-        this.commonTextBox.SetHint(string.Empty);
+        this.commonTextBox.SetDataKey(string.Empty);
         this.commonTextBox.ScrollBars = ScrollBars.Vertical;
         this.commonTextBox.Size = new Size(35, 25);
         this.commonTextBox.TabIndex = 32;
@@ -723,13 +723,13 @@ public sealed partial class ScrollContainer : UserControl
         //
         this.sqlTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.sqlTextBox.BackColor = Color.FromArgb(225, 240, 255);
-        this.sqlTextBox.SetValidator(null);
+        this.sqlTextBox.SetInitialText(null);
         this.sqlTextBox.SetRequired(false);
-        this.sqlTextBox.SetEditable(true);
+        this.sqlTextBox.ReadOnly = false;
         this.sqlTextBox.Location = new Point(0, 2);
         this.sqlTextBox.Multiline = true;
         this.sqlTextBox.Name = StringTable.GetString(-1789938993);
-        this.sqlTextBox.SetHint(string.Empty);
+        this.sqlTextBox.SetDataKey(string.Empty);
         this.sqlTextBox.ScrollBars = ScrollBars.Vertical;
         this.sqlTextBox.Size = new Size(612, 59);
         this.sqlTextBox.TabIndex = 0;
@@ -738,12 +738,12 @@ public sealed partial class ScrollContainer : UserControl
         //
         this.scriptTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.scriptTextBox.BackColor = Color.White;
-        this.scriptTextBox.SetValidator(null);
+        this.scriptTextBox.SetInitialText(null);
         this.scriptTextBox.SetRequired(false);
         this.scriptTextBox.Location = new Point(0, 2);
         this.scriptTextBox.Multiline = true;
         this.scriptTextBox.Name = StringTable.GetString(-1789939165);
-        this.scriptTextBox.SetHint(string.Empty);
+        this.scriptTextBox.SetDataKey(string.Empty);
         this.scriptTextBox.ScrollBars = ScrollBars.Vertical;
         this.scriptTextBox.Size = new Size(612, 59);
         this.scriptTextBox.TabIndex = 0;
@@ -752,12 +752,12 @@ public sealed partial class ScrollContainer : UserControl
         //
         this.filterTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.filterTextBox.BackColor = Color.White;
-        this.filterTextBox.SetValidator(null);
+        this.filterTextBox.SetInitialText(null);
         this.filterTextBox.SetRequired(false);
         this.filterTextBox.Location = new Point(0, 2);
         this.filterTextBox.Multiline = true;
         this.filterTextBox.Name = StringTable.GetString(-1789939145);
-        this.filterTextBox.SetHint(string.Empty);
+        this.filterTextBox.SetDataKey(string.Empty);
         this.filterTextBox.ScrollBars = ScrollBars.Vertical;
         this.filterTextBox.Size = new Size(612, 59);
         this.filterTextBox.TabIndex = 1;

@@ -205,7 +205,7 @@ public sealed class FilePickerForm : System.Windows.Forms.Form {
 
     public FilePickerForm() {
         Initialize();
-        TextFilePath.__nbc48b187cac996720f368e39 (ValidatedTextBox2.InputKind.Text, true, 1000L);
+        TextFilePath.ApplyConstraints (ValidatedTextBox2.InputKind.Text, true, 1000L);
     }
 
     private void Form_Load(object sender, System.EventArgs e) {
@@ -218,7 +218,7 @@ public sealed class FilePickerForm : System.Windows.Forms.Form {
 
     private void SaveButton_Click(object sender, System.EventArgs e) {
         // If validation fails the dialog stays open and nothing is stored.
-        if (!TextFilePath.lti ())
+        if (!TextFilePath.Validate ())
             return ;
         SelectedPath = TextFilePath.Text;
         // Overwrite confirmation applies only in save mode. Answering No keeps the dialog open.
@@ -320,12 +320,12 @@ public sealed class FilePickerForm : System.Windows.Forms.Form {
                 | System.Windows.Forms.AnchorStyles.Left)
                 | System.Windows.Forms.AnchorStyles.Right);
         this.TextFilePath.BackColor = System.Drawing.Color.White;
-        this.TextFilePath.lsm(null);
-        this.TextFilePath.lsc (false);
+        this.TextFilePath.SetInitialText(null);
+        this.TextFilePath.SetForceHidden (false);
         this.TextFilePath.Location = new System.Drawing.Point(12, 26);
         this.TextFilePath.MaxLength = 255;
         this.TextFilePath.Name = StringTable.GetString(-1790275030);
-        this.TextFilePath.lso (string.Empty);
+        this.TextFilePath.SetDataKey (string.Empty);
         this.TextFilePath.Size = new System.Drawing.Size(507, 21);
         this.TextFilePath.TabIndex = 1;
 

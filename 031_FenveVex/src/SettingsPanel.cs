@@ -61,7 +61,7 @@ public sealed class SettingsPanel : UserControl
 			cbUploadToSite.Checked = AppSettings.MinimizeToTray();
 			// The folder group is usable only when the tray option is on.
 			groupBox5.Enabled = cbUploadToSite.Checked;
-      cbSubDir.sInit(AppSettings.BackupFolder());
+      cbSubDir.ResetValue(AppSettings.BackupFolder());
       // The starting values are kept so SaveChanges can write and log only what changed.
       initialChecked = cbUploadToSite.Checked;
       initialFolder = cbSubDir.Text;
@@ -83,15 +83,15 @@ public sealed class SettingsPanel : UserControl
 			}
 
 			//directory
-      if (cbSubDir.sCheckRecord())
+      if (cbSubDir.HasChanged())
       {
         AppSettings.BackupFolder(cbSubDir.Text);
         new DatabaseRecord(DatabaseRecord.RecordKind.Options, DatabaseRecord.RecordCategory.Changed).UpdateNote(
-                  StringTable.GetString(-1790013339) + TextFormatter.FormatChange("Каталог с файлами для импорта сайту", cbSubDir.Text, cbSubDir.sInitialValue()));
+                  StringTable.GetString(-1790013339) + TextFormatter.FormatChange("Каталог с файлами для импорта сайту", cbSubDir.Text, cbSubDir.GetInitialText()));
       }
 
     // True means at least one setting differed from its starting value.
-    return initialChecked != cbUploadToSite.Checked || cbSubDir.sCheckRecord();
+    return initialChecked != cbUploadToSite.Checked || cbSubDir.HasChanged();
   }
 
   public void EnsureLoaded()
@@ -163,11 +163,11 @@ public sealed class SettingsPanel : UserControl
         // 
         // cbSubDir
         // 
-        this.cbSubDir.sSetUndefined(null);
-        this.cbSubDir.sSetRequired(false);
+        this.cbSubDir.SetInitialText(null);
+        this.cbSubDir.SetRequired(false);
         this.cbSubDir.Location = new System.Drawing.Point(9, 23);
         this.cbSubDir.Name = "cbSubDir";
-        this.cbSubDir.sSetHint(string.Empty);
+        this.cbSubDir.SetDataKey(string.Empty);
         this.cbSubDir.Size = new System.Drawing.Size(579, 21);
         this.cbSubDir.TabIndex = 23;
         // 

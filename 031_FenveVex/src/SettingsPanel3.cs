@@ -85,7 +85,7 @@ var count = DBIO.ReadSettingLong(ref DBIO.Connection, StringTable.GetString(-178
 // control's 1 to 1000 range.
 if (count == 0)count = 5;
 countUpDown.SetDefault(count);
-pathTextBox.SetInitialValue(DBIO.ReadSettingString(ref DBIO.Connection, StringTable.GetString(-1789988813)));
+pathTextBox.ResetValue(DBIO.ReadSettingString(ref DBIO.Connection, StringTable.GetString(-1789988813)));
 optionCheckBox.Checked = DBIO.ReadSettingBool(ref DBIO.Connection, StringTable.GetString(-1789988859));
 var flags = DBIO.ReadSettingLong(ref DBIO.Connection, StringTable.GetString(-1789988837));
 // Each flag check box holds its bit mask in Tag, and the stored long is a bitwise OR of those
@@ -107,7 +107,7 @@ isLoaded = true;
 
 public bool HasChanges() {
 if (!isLoaded) return false;
-else if (savedOptionChecked != optionCheckBox.Checked || countUpDown.HasChangedFromDefault() || pathTextBox.IsModified() || savedFirstFlag != firstFlagCheckBox.Checked || savedSecondFlag != secondFlagCheckBox.Checked) return true;
+else if (savedOptionChecked != optionCheckBox.Checked || countUpDown.HasChangedFromDefault() || pathTextBox.HasChanged() || savedFirstFlag != firstFlagCheckBox.Checked || savedSecondFlag != secondFlagCheckBox.Checked) return true;
 else return false;
 }
 
@@ -314,11 +314,11 @@ browseButton.Click += browseButton_Click;
 // pathTextBox
 pathTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 pathTextBox.BackColor = System.Drawing.Color.White;
-pathTextBox.SetValidator(null);
-pathTextBox.SetStrictMode(false);
+pathTextBox.SetInitialText(null);
+pathTextBox.SetForceHidden(false);
 pathTextBox.Location = new System.Drawing.Point(6, 85);
 pathTextBox.Name = StringTable.GetString(-1789985288);
-pathTextBox.SetPlaceholder(string.Empty);
+pathTextBox.SetDataKey(string.Empty);
 pathTextBox.Size = new System.Drawing.Size(347, 21);
 pathTextBox.TabIndex = 3;
 // pathLabel

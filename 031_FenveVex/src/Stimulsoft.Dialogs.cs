@@ -28,7 +28,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 			operation.LoadById(operationId);
 			DatePicker.Value = operation.Date;
 			ItemSelector.LoadSelection(ref ExtControls.DBIO.upi, StringTable.GetString(-1790385636), operationId);
-			NoteBox.ltg(operation.Comment);
+			NoteBox.ResetValue(operation.Comment);
 			// Clearing the id after loading makes saving create a new operation from the copied
 			// values.
 			if (copyMode) operationId = 0x0;
@@ -116,13 +116,13 @@ public sealed class ItemEditForm2 : PersistentForm {
 		WarehouseButton.TabIndex = 0x5f;
 		WarehouseButton.Click += new System.EventHandler(WarehouseButton_Click);
 		NoteBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        NoteBox.lsk(ValidatedTextBox2.InputKind.Text);
-		NoteBox.lsm(null);
-		NoteBox.lsc(false);
+        NoteBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		NoteBox.SetInitialText(null);
+		NoteBox.SetForceHidden(false);
 		NoteBox.Location = new System.Drawing.Point(0xb, 0xa5);
 		NoteBox.Multiline = true;
 		NoteBox.Name = StringTable.GetString(-1790274833);
-		NoteBox.lso(string.Empty);
+		NoteBox.SetDataKey(string.Empty);
 		NoteBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		NoteBox.Size = new System.Drawing.Size(0x1d4, 79);
 		NoteBox.TabIndex = 90;

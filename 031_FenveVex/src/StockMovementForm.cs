@@ -960,12 +960,12 @@ public sealed class StockMovementForm : PersistentForm
         filterGroup.Text = StringTable.GetString(-1790268839);
         searchBox.AcceptsReturn = true;
         searchBox.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
-        searchBox.lsm(null);
-        searchBox.lsc(false);
+        searchBox.SetInitialText(null);
+        searchBox.SetForceHidden(false);
         searchBox.Location = new System.Drawing.Point(6, 38);
         searchBox.MaxLength = 50;
         searchBox.Name = StringTable.GetString(-1790310231);
-        searchBox.lso(string.Empty);
+        searchBox.SetDataKey(string.Empty);
         searchBox.Size = new System.Drawing.Size(100, 21);
         searchBox.TabIndex = 1;
         searchBox.TextChanged += new System.EventHandler(SearchBox_TextChanged);

@@ -870,12 +870,12 @@ public sealed class TransactionsForm : PersistentForm
 		long rowKind;
 		if (grid.SelectedRows.Count == 0)
 		{
-			detailsTextBox.ltg(string.Empty);
+			detailsTextBox.ResetValue(string.Empty);
 			rowKind = 0L;
 		}
 		else
 		{
-			detailsTextBox.ltg(ValueConverter.ToStringOrEmpty(grid.SelectedRows[0].Cells[StringTable.GetString(-1790108005)].Value));
+			detailsTextBox.ResetValue(ValueConverter.ToStringOrEmpty(grid.SelectedRows[0].Cells[StringTable.GetString(-1790108005)].Value));
 			rowKind = ValueConverter.ToInt64(grid.SelectedRows[0].Cells[StringTable.GetString(-1790108026)].Value, 0L);
 		}
 		openRepairButton.Visible = rowKind == 3;
@@ -1289,11 +1289,11 @@ public sealed class TransactionsForm : PersistentForm
 		filterGroupBox.Text = StringTable.GetString(-1790261933);
 		filterTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		filterTextBox.BackColor = System.Drawing.Color.White;
-		filterTextBox.lsm(null);
-		filterTextBox.lsc(false);
+		filterTextBox.SetInitialText(null);
+		filterTextBox.SetForceHidden(false);
 		filterTextBox.Location = new System.Drawing.Point(6, 20);
 		filterTextBox.Name = StringTable.GetString(-1790090138);
-		filterTextBox.lso(string.Empty);
+		filterTextBox.SetDataKey(string.Empty);
 		filterTextBox.Size = new System.Drawing.Size(202, 21);
 		filterTextBox.TabIndex = 0;
 		filterTextBox.TextChanged += delegate
@@ -1505,12 +1505,12 @@ public sealed class TransactionsForm : PersistentForm
 		};
 		detailsTextBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		detailsTextBox.BackColor = System.Drawing.Color.White;
-		detailsTextBox.lsm(null);
-		detailsTextBox.lsc(false);
+		detailsTextBox.SetInitialText(null);
+		detailsTextBox.SetForceHidden(false);
 		detailsTextBox.Location = new System.Drawing.Point(6, 320);
 		detailsTextBox.Multiline = true;
 		detailsTextBox.Name = StringTable.GetString(-1790090393);
-		detailsTextBox.lso(string.Empty);
+		detailsTextBox.SetDataKey(string.Empty);
 		detailsTextBox.ReadOnly = true;
 		detailsTextBox.ScrollBars = ScrollBars.Vertical;
 		detailsTextBox.Size = new System.Drawing.Size(866, 79);

@@ -283,11 +283,11 @@ public sealed class TransferForm : PersistentForm
         );
 
         bundleTypeCodeBox.BackColor = System.Drawing.Color.White;
-        bundleTypeCodeBox.SetLinkedControl(null);
+        bundleTypeCodeBox.SetInitialText(null);
         bundleTypeCodeBox.SetRequired(false);
         bundleTypeCodeBox.Location = new System.Drawing.Point(9, 20);
         bundleTypeCodeBox.Name = StringTable.GetString(-1790164999);
-        bundleTypeCodeBox.SetPattern("");
+        bundleTypeCodeBox.SetInitialText("");
         bundleTypeCodeBox.Size = new System.Drawing.Size(70, 21);
         bundleTypeCodeBox.TabIndex = 17;
         bundleTypeCodeBox.TextChanged += new EventHandler((sender, e) =>
@@ -414,11 +414,11 @@ public sealed class TransferForm : PersistentForm
         );
 
         targetTypeCodeBox.BackColor = System.Drawing.Color.White;
-        targetTypeCodeBox.SetLinkedControl(null);
+        targetTypeCodeBox.SetInitialText(null);
         targetTypeCodeBox.SetRequired(false);
         targetTypeCodeBox.Location = new System.Drawing.Point(9, 20);
         targetTypeCodeBox.Name = StringTable.GetString(-1790165260);
-        targetTypeCodeBox.SetPattern("");
+        targetTypeCodeBox.SetInitialText("");
         targetTypeCodeBox.Size = new System.Drawing.Size(70, 21);
         targetTypeCodeBox.TabIndex = 17;
         targetTypeCodeBox.TextChanged += new EventHandler((sender, e) =>

@@ -92,7 +92,7 @@ public sealed class TransferForm2 : PersistentForm
             sourcePicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
             targetPicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
 
-            notesBox.SetValue(dsData.Comment);
+            notesBox.ResetValue(dsData.Comment);
             // Copy mode: fields were filled from the existing move, and clearing the id makes OK
             // insert a new record.
             if (blNew) Id_store_move = 0;
@@ -244,13 +244,13 @@ public sealed class TransferForm2 : PersistentForm
         targetPickButton.Click += delegate { EntityEditor.EditEntityAndReload(EntityEditor.EntityKind.Склад, ref targetPicker); };
 
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-        notesBox.SetValidator(null);
+        notesBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        notesBox.SetInitialText(null);
         notesBox.SetRequired(false);
         notesBox.Location = new Point(12, 228);
         notesBox.Multiline = true;
         notesBox.Name = StringTable.GetString(-1790274833);
-        notesBox.SetOriginalText(string.Empty);
+        notesBox.SetInitialText(string.Empty);
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(468, 95);
         notesBox.TabIndex = 85;

@@ -52,7 +52,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
 
 	public string GetValue()
 	{
-        return this.txtStr.lsl();
+        return this.txtStr.Text;
 	}
 
 	/// <summary> 
@@ -77,7 +77,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
 
     public bool CheckInput()
 	{
-        return this.txtStr.ltc();
+        return this.txtStr.IsValid();
 	}
 
     /// <summary>
@@ -96,9 +96,9 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
     public void SetText(string text, string defaultText, string caption)
 	{
         this.lblErrorStr.Text = caption;
-        this.txtStr.ltg(text);
+        this.txtStr.ResetValue(text);
 
-        if (this.txtStr.Text == string.Empty) this.txtStr.ltg(defaultText);
+        if (this.txtStr.Text == string.Empty) this.txtStr.ResetValue(defaultText);
     }
 
 	#endregion
@@ -114,7 +114,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
 
         this.lvData.Clear();
 
-        this.txtStr.ltd();
+        this.txtStr.UpdateBackColor();
 
         //Делаем видимым список
         this.lvData.Visible = true;
@@ -128,7 +128,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
         //Проверяем строку на неверные символы
         if (CountKnown(tempStr, this.parameters) == 0)
         {
-            this.txtStr.ltf();
+            this.txtStr.MarkInvalid();
             //Скрываем список и делаем видимой ошибку
             this.lvData.Visible = false;
             this.txtErrorStrMess.Visible = true;
@@ -152,7 +152,7 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
             CountChar('{', tempStr) != CountChar('}', tempStr)
            )
         {
-            this.txtStr.ltf();
+            this.txtStr.MarkInvalid();
             //Скрываем список и делаем видимой ошибку
             this.lvData.Visible = false;
             this.txtErrorStrMess.Visible = true;

@@ -55,7 +55,7 @@ public sealed class WriteOffDialog : PersistentForm
             string _Third = StringTable.GetString(-1790153028);
             string _Query = TemplateText.SelectByFormat(ExtControls.DBIO.ServerType, _First, _Second, _Third);
             TitleLabel.Text = ExtControls.DBIO.QueryText(ref ExtControls.DBIO.Active, _Query + operationId.ToString(), StringTable.GetString(-1790408242));
-            NotesBox.SetValue(_Operation.Comment);
+            NotesBox.ResetValue(_Operation.Comment);
             operationDate = _Operation.Date;
             if (_Operation.Type == OperationType.StoreToWriteOff) fromObjectId = _Operation.FromObjectId;
             else QuantityBox.Enabled = false;
@@ -275,13 +275,13 @@ public sealed class WriteOffDialog : PersistentForm
         this.NotesBox.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
         | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right;
-        this.NotesBox.SetCaptionKeyword(null);
-        this.NotesBox.SetCaptionVisible(false);
+        this.NotesBox.SetInitialText(null);
+        this.NotesBox.SetForceHidden(false);
         this.NotesBox.Location = new System.Drawing.Point(10, 82);
         this.NotesBox.MaxLength = 1000;
         this.NotesBox.Multiline = true;
         this.NotesBox.Name = StringTable.GetString(-1790274833);
-        this.NotesBox.SetHint(string.Empty);
+        this.NotesBox.SetDataKey(string.Empty);
         this.NotesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.NotesBox.Size = new System.Drawing.Size(470, 115);
         this.NotesBox.TabIndex = 3;

@@ -85,7 +85,7 @@ public sealed class WriteOffForm : PersistentForm {
       // Convert.ToInt32 rounds the stored cost to the nearest whole number, with halves going to
       // the even number, so 12.5 shows as 12.
       DigitPanel.SetText(Convert.ToInt32(operation.Cost));
-      NotesBox.SetText(operation.Comment);
+      NotesBox.ResetValue(operation.Comment);
       // After a by-reference load the fields keep the source values but the id is reset, so saving
       // creates a new operation instead of overwriting the source.
       if (byReference) operationId = 0L;
@@ -221,13 +221,13 @@ public sealed class WriteOffForm : PersistentForm {
     // 
     SearchBox.AcceptsReturn = true;
     SearchBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-    SearchBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    SearchBox.SetValidator(null);
-    SearchBox.SetUpperCase(false);
+    SearchBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    SearchBox.SetInitialText(null);
+    SearchBox.SetForceHidden(false);
     SearchBox.Location = new Point(7, 42);
     SearchBox.MaxLength = 50;
     SearchBox.Name = "cmbMainNum";
-    SearchBox.SetDefaultText(string.Empty);
+    SearchBox.SetDataKey(string.Empty);
     SearchBox.Size = new Size(80, 21);
     SearchBox.TabIndex = 1;
     SearchBox.TextChanged += FilterChanged;
@@ -271,12 +271,12 @@ public sealed class WriteOffForm : PersistentForm {
     // 
     Digit1Box.Anchor = AnchorStyles.Top | AnchorStyles.Right;
     Digit1Box.BackColor = Color.FromArgb(200, 255, 200);
-    Digit1Box.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    Digit1Box.SetValidator(null);
-    Digit1Box.SetUpperCase(false);
+    Digit1Box.SetDataType(ValidatedTextBox2.InputKind.Text);
+    Digit1Box.SetInitialText(null);
+    Digit1Box.SetForceHidden(false);
     Digit1Box.Location = new Point(298, 7);
     Digit1Box.Name = "edtNum1";
-    Digit1Box.SetDefaultText(string.Empty);
+    Digit1Box.SetDataKey(string.Empty);
     Digit1Box.Size = new Size(38, 21);
     Digit1Box.TabIndex = 1;
     Digit1Box.Text = "0";
@@ -285,12 +285,12 @@ public sealed class WriteOffForm : PersistentForm {
     // 
     Digit2Box.Anchor = AnchorStyles.Top | AnchorStyles.Right;
     Digit2Box.BackColor = Color.FromArgb(200, 255, 200);
-    Digit2Box.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    Digit2Box.SetValidator(null);
-    Digit2Box.SetUpperCase(false);
+    Digit2Box.SetDataType(ValidatedTextBox2.InputKind.Text);
+    Digit2Box.SetInitialText(null);
+    Digit2Box.SetForceHidden(false);
     Digit2Box.Location = new Point(298, 7);
     Digit2Box.Name = "edtNum2";
-    Digit2Box.SetDefaultText(string.Empty);
+    Digit2Box.SetDataKey(string.Empty);
     Digit2Box.Size = new Size(38, 21);
     Digit2Box.TabIndex = 0;
     Digit2Box.Text = "0";
@@ -299,12 +299,12 @@ public sealed class WriteOffForm : PersistentForm {
     // 
     Digit3Box.Anchor = AnchorStyles.Top | AnchorStyles.Right;
     Digit3Box.BackColor = Color.FromArgb(200, 255, 200);
-    Digit3Box.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    Digit3Box.SetValidator(null);
-    Digit3Box.SetUpperCase(false);
+    Digit3Box.SetDataType(ValidatedTextBox2.InputKind.Text);
+    Digit3Box.SetInitialText(null);
+    Digit3Box.SetForceHidden(false);
     Digit3Box.Location = new Point(298, 7);
     Digit3Box.Name = "edtNum3";
-    Digit3Box.SetDefaultText(string.Empty);
+    Digit3Box.SetDataKey(string.Empty);
     Digit3Box.Size = new Size(38, 21);
     Digit3Box.TabIndex = 1;
     Digit3Box.Text = "0";
@@ -313,12 +313,12 @@ public sealed class WriteOffForm : PersistentForm {
     // 
     Digit4Box.Anchor = AnchorStyles.Top | AnchorStyles.Right;
     Digit4Box.BackColor = Color.FromArgb(200, 255, 200);
-    Digit4Box.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    Digit4Box.SetValidator(null);
-    Digit4Box.SetUpperCase(false);
+    Digit4Box.SetDataType(ValidatedTextBox2.InputKind.Text);
+    Digit4Box.SetInitialText(null);
+    Digit4Box.SetForceHidden(false);
     Digit4Box.Location = new Point(298, 7);
     Digit4Box.Name = "edtNum4";
-    Digit4Box.SetDefaultText(string.Empty);
+    Digit4Box.SetDataKey(string.Empty);
     Digit4Box.Size = new Size(38, 21);
     Digit4Box.TabIndex = 1;
     Digit4Box.Text = "0";
@@ -382,13 +382,13 @@ public sealed class WriteOffForm : PersistentForm {
     // edtComment
     // 
     NotesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-    NotesBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    NotesBox.SetValidator(null);
-    NotesBox.SetUpperCase(false);
+    NotesBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    NotesBox.SetInitialText(null);
+    NotesBox.SetForceHidden(false);
     NotesBox.Location = new Point(12, 216);
     NotesBox.Multiline = true;
     NotesBox.Name = "edtComment";
-    NotesBox.SetDefaultText(string.Empty);
+    NotesBox.SetDataKey(string.Empty);
     NotesBox.ScrollBars = ScrollBars.Vertical;
     NotesBox.Size = new Size(638, 161);
     NotesBox.TabIndex = 17;

@@ -52,7 +52,7 @@ public sealed class ItemSelectionForm : PersistentForm
 
         Text = m_lngRecordId != 0 && !m_blnCopyFlag ? StringTable.GetString(-1790005969) : StringTable.GetString(-1790005918);
 
-        nameBox.SetInput(ValidatedTextBox2.InputKind.Any, true, 50L);
+        nameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Any, true, 50L);
 
         initializeLeftList();
         initializeRightList();
@@ -67,14 +67,14 @@ public sealed class ItemSelectionForm : PersistentForm
     {
         if (m_lngRecordId == 0)
         {
-            nameBox.SetValue(ValueConverter.ToStringOrEmpty(options.Get(StringTable.GetString(-1790399734))));
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(options.Get(StringTable.GetString(-1790399734))));
             rightGrid.Rows[0].Cells[StringTable.GetString(-1790005927)].Value = true;
             leftGrid.Rows[0].Cells[StringTable.GetString(-1790006094)].Value = true;
         }
         else
         {
             record.Load(m_lngRecordId);
-            nameBox.SetValue(record.Name);
+            nameBox.ResetValue(record.Name);
 
             loadLeftSelections();
             loadRightSelections();
@@ -669,12 +669,12 @@ public sealed class ItemSelectionForm : PersistentForm
         //
         nameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         nameBox.BackColor = Color.FromArgb(225, 240, 255);
-        nameBox.SetNextControl(null);
-        nameBox.SetReadOnlyMode(false);
-        nameBox.SetAutoSelect(true);
+        nameBox.SetInitialText(null);
+        nameBox.ReadOnly = false;
+        nameBox.SetShowClearButton(true);
         nameBox.Location = new Point(11, 28);
         nameBox.Name = StringTable.GetString(-1790259540);
-        nameBox.SetFormat(string.Empty);
+        nameBox.SetInitialText(string.Empty);
         nameBox.Size = new Size(579, 21);
         nameBox.TabIndex = 1;
         nameBox.TextChanged += new EventHandler(nameBox_TextChanged);

@@ -195,10 +195,10 @@ public sealed class ParameterPanel2 : UserControl
                     // just past the reset button: with its width of 80, at 88; a default-width
                     // field then pushes the next one to 88 + 200 + 8 = 296.
                     left += this.textBoxes[index].Width + 8;
-                    this.textBoxes[index].Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
-                    this.textBoxes[index].SetMask(this.items[i].Mask);
+                    this.textBoxes[index].ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
+                    this.textBoxes[index].SetInitialText(this.items[i].Mask);
                     this.textBoxes[index].Text = this.items[i].Hint;
-                    this.textBoxes[index].RefreshAppearance();
+                    this.textBoxes[index].UpdateBackColor();
                     this.Controls.Add(this.textBoxes[index]);
                     // The handler is attached only after Text is set, so filling in the hint does
                     // not raise a change.
@@ -519,7 +519,7 @@ public sealed class ParameterPanel2 : UserControl
                 if (!this.isReadOnly)
                     this.RaiseValueChanged(this.items[ValueConverter.ToInt64(this.textBoxes[textIndex].Tag, 0L)].Id, this.items[ValueConverter.ToInt64(this.textBoxes[textIndex].Tag, 0L)].Mask);
                 this.textBoxes[textIndex].Text = this.items[ValueConverter.ToInt64(this.textBoxes[textIndex].Tag, 0L)].Mask;
-                this.textBoxes[textIndex].RefreshAppearance();
+                this.textBoxes[textIndex].UpdateBackColor();
             }
         }
 

@@ -20,7 +20,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
   void InitializeSearch()
   {
     this.Text= StringTable.GetString( -1790099715)+ TargetName+ StringTable.GetString( -1790099754);
-    SearchBox.Configure( ValidatedTextBox2.InputKind.Any,true,100);
+    SearchBox.ApplyConstraints( ValidatedTextBox2.InputKind.Any,true,100);
   }
   void SearchButton_Click( object sender, System.EventArgs args)
   {
@@ -313,12 +313,12 @@ public sealed class PickerForm2: System.Windows.Forms.Form
     HiddenTextColumn.ReadOnly=true;
     SearchBox.Anchor=System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
     SearchBox.BackColor=System.Drawing.Color.FromArgb( 225, 240, 255);
-    SearchBox.SetLinkedControl( null);
+    SearchBox.SetInitialText( null);
     SearchBox.SetRequired( false);
-    SearchBox.SetSelectOnFocus( true);
+    SearchBox.SetForceHidden( true);
     SearchBox.Location=new System.Drawing.Point( 6, 40);
     SearchBox.Name=StringTable.GetString( -1790261910);
-    SearchBox.SetPlaceholder( string.Empty);
+    SearchBox.SetDataKey( string.Empty);
     SearchBox.Size=new System.Drawing.Size( 488, 21);
     SearchBox.TabIndex=1;
     SearchBox.TextChanged+=SearchBox_TextChanged;

@@ -385,7 +385,7 @@ public sealed class EditEntryForm : PersistentForm
     // The form widens to fit the summary control, keeping 33 pixels for the borders and margin.
     if (SummaryLabel.Width > this.Width - 33 ) this.Width = SummaryLabel.Width + 33;
     targetObjectId = operation.ToObjectId;
-    NotesBox.ltg (operation.Comment );
+    NotesBox.ResetValue (operation.Comment );
     // Saving is disabled when the movement report period is not open.
     if (!MovementReports.IsOpen (-5L )) SaveButton.Enabled = false;
     ItemCombo.SetCurrentKey (targetObjectId );
@@ -488,13 +488,13 @@ public sealed class EditEntryForm : PersistentForm
     HeaderLabel.TabIndex = 2;
     HeaderLabel.Text = StringTable.GetString (-1790268839);
     NotesBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-    NotesBox.lsk(ValidatedTextBox2.InputKind.Any );
-    NotesBox.lsm (null);
-    NotesBox.lsc (false );
+    NotesBox.SetDataType(ValidatedTextBox2.InputKind.Any );
+    NotesBox.SetInitialText (null);
+    NotesBox.SetForceHidden (false );
     NotesBox.Location = new System.Drawing.Point (13, 194);
     NotesBox.Multiline = true;
     NotesBox.Name = StringTable.GetString (-1790274833);
-    NotesBox.lso (string.Empty);
+    NotesBox.SetDataKey (string.Empty);
     NotesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
     NotesBox.Size = new System.Drawing.Size (507, 104);
     NotesBox.TabIndex = 15;
@@ -559,13 +559,13 @@ public sealed class EditEntryForm : PersistentForm
     ItemCombo.TabIndex = 3;
     SearchBox.AcceptsReturn = true;
     SearchBox.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-    SearchBox.lsk(ValidatedTextBox2.InputKind.Any );
-    SearchBox.lsm (null);
-    SearchBox.lsc (false );
+    SearchBox.SetDataType(ValidatedTextBox2.InputKind.Any );
+    SearchBox.SetInitialText (null);
+    SearchBox.SetForceHidden (false );
     SearchBox.Location = new System.Drawing.Point (6, 39);
     SearchBox.MaxLength = 50;
     SearchBox.Name = StringTable.GetString (-1790310231);
-    SearchBox.lso (string.Empty);
+    SearchBox.SetDataKey (string.Empty);
     SearchBox.Size = new System.Drawing.Size (93, 21);
     SearchBox.TabIndex = 1;
     SearchBox.TextChanged += new System.EventHandler (SearchBox_TextChanged );

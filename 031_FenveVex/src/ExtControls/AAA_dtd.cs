@@ -59,7 +59,7 @@ public sealed partial class ItemEditDialog
             datePicker.Value = operation.Date;
             warehouseLookup.LoadSelection(ref ExtControls.DBIO.Connection, @"MF_StorageName", operationId);
             equipmentCombo.SetCurrentKey(operation.ToObjectId);
-            notesBox.SetValue(operation.Comment);
+            notesBox.ResetValue(operation.Comment);
             if (reserveMode)
             {
                 operationId = 0;

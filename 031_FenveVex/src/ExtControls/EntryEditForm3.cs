@@ -53,7 +53,7 @@ namespace ExtControls
 			entryId = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790397433)), 0L);
 			isCopy = ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545)));
 			repairId = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790383160)), 0L);
-			amountBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Double, false, 12);
+			amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Double, false, 12);
 			subjectBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			partyBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			employeeBox.Bind(ref DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
@@ -89,8 +89,8 @@ namespace ExtControls
 				subjectBox.SetCurrentKey(operation.FromObjectId);
 				partyBox.SetCurrentKey(operation.ToObjectId);
 				employeeBox.SetCurrentKey(operation.TargetStoreId);
-				commentBox.ltg(operation.Comment);
-				amountBox.ltg(operation.Quantity.ToString());
+				commentBox.ResetValue(operation.Comment);
+				amountBox.ResetValue(operation.Quantity.ToString());
 				// Clearing the id after the fields are filled makes the save path insert a new
 				// record instead of overwriting the source one.
 				if (isCopy)
@@ -122,8 +122,8 @@ namespace ExtControls
 			// field is not rejected.
 			if (amountBox.Text.Length == 0)
 				amountBox.Text = StringTable.GetString(-1790396692);
-			if (!amountBox.lsz()) {
-				amountBox.ltf();
+			if (!amountBox.IsValid()) {
+				amountBox.MarkInvalid();
 				MessageService.ShowInfo(StringTable.GetString(-1790306182));
 				return;
 			}
@@ -131,7 +131,7 @@ namespace ExtControls
 			// Parsing uses the current culture, so the decimal separator must match the user's
 			// locale.
 			if (!double.TryParse(amountBox.Text, out quantity)) {
-				amountBox.ltf();
+				amountBox.MarkInvalid();
 				MessageService.ShowInfo(StringTable.GetString(-1790306182));
 				return;
 			}
@@ -350,12 +350,12 @@ namespace ExtControls
 			// amountBox
 			amountBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			amountBox.BackColor = Color.White;
-			amountBox.lsk(ValidatedTextBox2.InputKind.Double);
-			amountBox.lsm(StringTable.GetString(-1790396692));
-			amountBox.lsc(false);
+			amountBox.SetDataType(ValidatedTextBox2.InputKind.Double);
+			amountBox.SetInitialText(StringTable.GetString(-1790396692));
+			amountBox.SetForceHidden(false);
 			amountBox.Location = new Point(325, 285);
 			amountBox.Name = StringTable.GetString(-1790305722);
-			amountBox.lso(string.Empty);
+			amountBox.SetDataKey(string.Empty);
 			amountBox.Size = new Size(155, 21);
 			amountBox.TabIndex = 87;
 			amountBox.Text = StringTable.GetString(-1790396692);
@@ -403,13 +403,13 @@ namespace ExtControls
 			subjectLabel.Text = StringTable.GetString(-1790370278);
 			// commentBox
 			commentBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			commentBox.lsk(ValidatedTextBox2.InputKind.Text);
-			commentBox.lsm(null);
-			commentBox.lsc(false);
+			commentBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+			commentBox.SetInitialText(null);
+			commentBox.SetForceHidden(false);
 			commentBox.Location = new Point(12, 340);
 			commentBox.Multiline = true;
 			commentBox.Name = StringTable.GetString(-1790274833);
-			commentBox.lso(string.Empty);
+			commentBox.SetDataKey(string.Empty);
 			commentBox.ScrollBars = ScrollBars.Vertical;
 			commentBox.Size = new Size(468, 118);
 			commentBox.TabIndex = 90;

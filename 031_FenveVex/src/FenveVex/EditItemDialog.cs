@@ -27,8 +27,8 @@ namespace FenveVex
 			this.ItemId = ValueConverter.ToInt64(this.config.Get(StringTable.GetString(-1790397433)), 0L);
 			this.tableName = StringTable.GetString(-1790377479);
 			this.Text = (this.ItemId == 0L) ? StringTable.GetString(-1790151866) : StringTable.GetString(-1790151833);
-			this.NameBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50L);
-			this.CommentBox.Configure(ValidatedTextBox2.InputKind.Text, false, 255L);
+			this.NameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
+			this.CommentBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 255L);
 			this.DeleteButton.Enabled = (this.ItemId != 0L);
 			this.ChooseButton.Enabled = (this.ItemId != 0L);
 		}
@@ -40,15 +40,15 @@ namespace FenveVex
 			{
 				// A new entry takes its starting values from the config bag; an existing one reads
 				// them from the stored record.
-				this.NameBox.SetText(ValueConverter.ToStringOrEmpty(this.config.Get(StringTable.GetString(-1790399734))));
-				this.CommentBox.SetText(ValueConverter.ToStringOrEmpty(this.config.Get(StringTable.GetString(-1790396810))));
+				this.NameBox.ResetValue(ValueConverter.ToStringOrEmpty(this.config.Get(StringTable.GetString(-1790399734))));
+				this.CommentBox.ResetValue(ValueConverter.ToStringOrEmpty(this.config.Get(StringTable.GetString(-1790396810))));
 				this.ActiveCheckBox.Checked = ValueConverter.ToBool(this.config.Get(StringTable.GetString(-1790377688)));
 			}
 			else
 			{
 				this.record.LoadById(this.ItemId);
-				this.NameBox.SetText(this.record.Code);
-				this.CommentBox.SetText(this.record.Notes);
+				this.NameBox.ResetValue(this.record.Code);
+				this.CommentBox.ResetValue(this.record.Notes);
 				this.ActiveCheckBox.Checked = this.record.IsActive;
 			}
 		}
@@ -120,7 +120,7 @@ namespace FenveVex
 			bool flag2 = DBIO.CountWhere(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(this.NameBox.Text) + StringTable.GetString(-1790401964) + ((text != string.Empty) ? (StringTable.GetString(-1790397364) + text) : string.Empty), true) > 0L;
 			if (flag2)
 			{
-				this.NameBox.ShowDuplicateWarning();
+				this.NameBox.MarkInvalid();
 			}
 		}
 
@@ -193,13 +193,13 @@ namespace FenveVex
 			this.NameLabel.Text = StringTable.GetString(-1790408648);
 			this.NameBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			this.NameBox.BackColor = Color.FromArgb(225, 240, 255);
-			this.NameBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-			this.NameBox.SetNextControl(null);
-			this.NameBox.SetUpperCase(false);
+			this.NameBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+			this.NameBox.SetInitialText(null);
+			this.NameBox.SetForceHidden(false);
 			this.NameBox.Location = new Point(11, 29);
 			this.NameBox.Name = StringTable.GetString(-1790259540);
-			this.NameBox.SetHint(string.Empty);
-			this.NameBox.SetMandatoryMark(true);
+			this.NameBox.SetDataKey(string.Empty);
+			this.NameBox.SetRequired(true);
 			this.NameBox.Size = new Size(554, 21);
 			this.NameBox.TabIndex = 15;
 			this.NameBox.TextChanged += new EventHandler(this.NameBox_TextChanged);
@@ -214,12 +214,12 @@ namespace FenveVex
 			this.ChooseButton.Click += new EventHandler(this.ChooseButton_Click);
 			this.CommentBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			this.CommentBox.BackColor = Color.White;
-			this.CommentBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-			this.CommentBox.SetNextControl(null);
-			this.CommentBox.SetUpperCase(false);
+			this.CommentBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+			this.CommentBox.SetInitialText(null);
+			this.CommentBox.SetForceHidden(false);
 			this.CommentBox.Location = new Point(9, 45);
 			this.CommentBox.Name = StringTable.GetString(-1790149195);
-			this.CommentBox.SetHint(string.Empty);
+			this.CommentBox.SetDataKey(string.Empty);
 			this.CommentBox.Size = new Size(539, 21);
 			this.CommentBox.TabIndex = 15;
 			this.CommentBox.TextChanged += new EventHandler(this.NameBox_TextChanged);

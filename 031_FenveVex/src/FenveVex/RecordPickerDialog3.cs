@@ -181,12 +181,12 @@ namespace FenveVex
 			this.SearchLabel.Text = StringTable.GetString(-1790013477);
 			this.SearchBox.AcceptsReturn = true;
 			this.SearchBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.SearchBox.SetNextControl(null);
-			this.SearchBox.SetUpperCase(false);
+			this.SearchBox.SetInitialText(null);
+			this.SearchBox.SetForceHidden(false);
 			this.SearchBox.Location = new Point(9, 77);
 			this.SearchBox.MaxLength = 50;
 			this.SearchBox.Name = StringTable.GetString(-1790304542);
-			this.SearchBox.SetHint(string.Empty);
+			this.SearchBox.SetDataKey(string.Empty);
 			this.SearchBox.Size = new Size(324, 21);
 			this.SearchBox.TabIndex = 3;
 			this.SearchBox.TextChanged += new EventHandler(this.SearchBox_TextChanged);
