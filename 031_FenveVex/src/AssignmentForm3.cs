@@ -77,7 +77,7 @@ public sealed class AssignmentForm3 : PersistentForm
     // ИНИЦИАЛИЗАЦИЯ КОМПОНЕНТОВ
     private void InitializeControls()
     {
-        RoomCombo.TableName(FilterBuilder.ApplyFilter(RoomCombo.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+        RoomCombo.TableName = FilterBuilder.ApplyFilter(RoomCombo.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
         RoomCombo.Reload(ref ExtControls.DBIO.Connection);
         DepartmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         EmployeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
@@ -1274,19 +1274,19 @@ public sealed class AssignmentForm3 : PersistentForm
         // 
         this.RoomCombo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                     | System.Windows.Forms.AnchorStyles.Right)));
-        this.RoomCombo.TableName(StringTable.GetString(-1790120009));
-        this.RoomCombo.HasEmptyEntry(true);
+        this.RoomCombo.TableName = StringTable.GetString(-1790120009);
+        this.RoomCombo.HasEmptyEntry = true;
         this.RoomCombo.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        this.RoomCombo.GroupColumn(StringTable.GetString(-1790300353));
-        this.RoomCombo.ValueColumn(StringTable.GetString(-1790399220));
-        this.RoomCombo.SelectedId(0L);
-        this.RoomCombo.IsRequired(true);
+        this.RoomCombo.GroupColumn = StringTable.GetString(-1790300353);
+        this.RoomCombo.ValueColumn = StringTable.GetString(-1790399220);
+        this.RoomCombo.SelectedId = 0L;
+        this.RoomCombo.IsRequired = true;
         this.RoomCombo.Location = new System.Drawing.Point(118, 27);
         this.RoomCombo.Margin = new System.Windows.Forms.Padding(0);
         this.RoomCombo.MinimumSize = new System.Drawing.Size(0, 27);
         this.RoomCombo.Name = StringTable.GetString(-1790120085);
-        this.RoomCombo.TextColumn(StringTable.GetString(-1790120067));
-        this.RoomCombo.FieldName(StringTable.GetString(-1790379565));
+        this.RoomCombo.TextColumn = StringTable.GetString(-1790120067);
+        this.RoomCombo.FieldName = StringTable.GetString(-1790379565);
         this.RoomCombo.Size = new System.Drawing.Size(321, 27);
         this.RoomCombo.TabIndex = 12;
         this.RoomCombo.Click += new System.EventHandler(this.RoomComboClick);

@@ -81,7 +81,7 @@ public sealed class BookingEditForm2 : PersistentForm
 
         // Проинициализировать переменные
         equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790057586), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220)); // Оборудование
-        roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+        roomPicker.TableName = FilterBuilder.ApplyFilter(roomPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
         roomPicker.Reload(ref ExtControls.DBIO.Connection);
         departmentCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220)); // Отдел
         employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790140465), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220)); // Сотрудник
@@ -882,19 +882,19 @@ public sealed class BookingEditForm2 : PersistentForm
         equipmentFilterLabel.Text = StringTable.GetString(-1790268839);
         // roomPicker
         roomPicker.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        roomPicker.TableName(StringTable.GetString(-1790120009));
-        roomPicker.HasEmptyEntry(true);
+        roomPicker.TableName = StringTable.GetString(-1790120009);
+        roomPicker.HasEmptyEntry = true;
         roomPicker.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-        roomPicker.GroupColumn(StringTable.GetString(-1790300353));
-        roomPicker.ValueColumn(StringTable.GetString(-1790399220));
-        roomPicker.SelectedId(0L);
-        roomPicker.IsRequired(true);
+        roomPicker.GroupColumn = StringTable.GetString(-1790300353);
+        roomPicker.ValueColumn = StringTable.GetString(-1790399220);
+        roomPicker.SelectedId = 0L;
+        roomPicker.IsRequired = true;
         roomPicker.Location = new System.Drawing.Point(111, 106);
         roomPicker.Margin = new System.Windows.Forms.Padding(0);
         roomPicker.MinimumSize = new System.Drawing.Size(0, 27);
         roomPicker.Name = StringTable.GetString(-1790120085);
-        roomPicker.TextColumn(StringTable.GetString(-1790120067));
-        roomPicker.FieldName(StringTable.GetString(-1790379565));
+        roomPicker.TextColumn = StringTable.GetString(-1790120067);
+        roomPicker.FieldName = StringTable.GetString(-1790379565);
         roomPicker.Size = new System.Drawing.Size(359, 27);
         roomPicker.TabIndex = 5;
         roomPicker.Click += new System.EventHandler(RoomPickerClick);

@@ -103,7 +103,7 @@ public sealed class ChargeDialog : PersistentForm
 			repairId = StockOperation.GetRepairId(operationId);
 		}
 		EquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.Handler), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		StoreSelector.TableName(FilterBuilder.ApplyFilter(StoreSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.Handler));
+		StoreSelector.TableName = FilterBuilder.ApplyFilter(StoreSelector.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.Handler);
 
 		ValueSlider.Configure(0, 100, 10);
 		StoreSelector.Reload(ref ExtControls.DBIO.MainConnection);
@@ -233,7 +233,7 @@ public sealed class ChargeDialog : PersistentForm
 			operation.Save();
 			// When an existing movement is edited, this subtracts one from a counter before the
 			// shared increment below adds one. A new movement only gets the increment.
-			SequenceCounter.UpsertCounter(operation.EmployeeId, StoreSelector.SelectedId(), -1L);
+			SequenceCounter.UpsertCounter(operation.EmployeeId, StoreSelector.SelectedId, -1L);
 		}
 		SequenceCounter.UpsertCounter(operation.EmployeeId, StoreSelector.GetSelectedId(), 1L);
 		// These refreshes use operation.Id, so they must run after TryCreate or Save has written
@@ -410,18 +410,18 @@ public sealed class ChargeDialog : PersistentForm
 		StoreSelector.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		StoreSelector.BackColor = System.Drawing.SystemColors.Control;
 		StoreSelector.Cursor = System.Windows.Forms.Cursors.Default;
-		StoreSelector.TableName(StringTable.GetString(-1790301061));
-		StoreSelector.HasEmptyEntry(true);
+		StoreSelector.TableName = StringTable.GetString(-1790301061);
+		StoreSelector.HasEmptyEntry = true;
 		StoreSelector.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		StoreSelector.GroupColumn(StringTable.GetString(-1790300353));
-		StoreSelector.ValueColumn(StringTable.GetString(-1790399220));
-		StoreSelector.SelectedId(0L);
+		StoreSelector.GroupColumn = StringTable.GetString(-1790300353);
+		StoreSelector.ValueColumn = StringTable.GetString(-1790399220);
+		StoreSelector.SelectedId = 0L;
 		StoreSelector.Location = new System.Drawing.Point(14, 212);
 		StoreSelector.Margin = new System.Windows.Forms.Padding(0);
 		StoreSelector.MinimumSize = new System.Drawing.Size(0, 27);
 		StoreSelector.Name = StringTable.GetString(-1790300400);
-		StoreSelector.TextColumn(StringTable.GetString(-1790300313));
-		StoreSelector.FieldName(StringTable.GetString(-1790426043));
+		StoreSelector.TextColumn = StringTable.GetString(-1790300313);
+		StoreSelector.FieldName = StringTable.GetString(-1790426043);
 		StoreSelector.Size = new System.Drawing.Size(609, 31);
 		StoreSelector.TabIndex = 82;
 		EquipmentCombo.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);

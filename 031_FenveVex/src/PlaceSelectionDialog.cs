@@ -101,7 +101,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		// Calling .Value throws if the parameter is missing or not a date, so the caller must
 		// always pass a date; the employee filter below depends on it.
 		recordDate = ValueConverter.ToNullableDateTime(Parameters.Get(StringTable.GetString(-1790379590))).Value;
-		roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+		roomPicker.TableName = FilterBuilder.ApplyFilter(roomPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
 		roomPicker.Reload(ref ExtControls.DBIO.upi);
 		departmentBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		employeeBox.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
@@ -485,19 +485,19 @@ public sealed class PlaceSelectionDialog : PersistentForm
             // 
             this.roomPicker.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.roomPicker.TableName(StringTable.GetString(-1790120009));
-            this.roomPicker.HasEmptyEntry(true);
+            this.roomPicker.TableName = StringTable.GetString(-1790120009);
+            this.roomPicker.HasEmptyEntry = true;
             this.roomPicker.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.roomPicker.GroupColumn(StringTable.GetString(-1790300353));
-            this.roomPicker.ValueColumn(StringTable.GetString(-1790399220));
-            this.roomPicker.SelectedId(0L);
-            this.roomPicker.IsRequired(true);
+            this.roomPicker.GroupColumn = StringTable.GetString(-1790300353);
+            this.roomPicker.ValueColumn = StringTable.GetString(-1790399220);
+            this.roomPicker.SelectedId = 0L;
+            this.roomPicker.IsRequired = true;
             this.roomPicker.Location = new System.Drawing.Point(13, 77);
             this.roomPicker.Margin = new System.Windows.Forms.Padding(0);
             this.roomPicker.MinimumSize = new System.Drawing.Size(0, 21);
             this.roomPicker.Name = StringTable.GetString(-1790120085);
-            this.roomPicker.TextColumn(StringTable.GetString(-1790120067));
-            this.roomPicker.FieldName(StringTable.GetString(-1790379565));
+            this.roomPicker.TextColumn = StringTable.GetString(-1790120067);
+            this.roomPicker.FieldName = StringTable.GetString(-1790379565);
             this.roomPicker.Size = new System.Drawing.Size(323, 23);
             this.roomPicker.TabIndex = 3;
             this.roomPicker.Click += new System.EventHandler(this.RoomPicker_Click);

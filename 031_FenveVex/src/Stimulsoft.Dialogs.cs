@@ -8,7 +8,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 		operationId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0x0);
 		copyMode = ValueConverter.ToBool(Settings.TryGet(StringTable.GetString(-1790379545)));
 		repairId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790383160)), 0x0);
-		ItemSelector.TableName(FilterBuilder.ApplyFilter(ItemSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+		ItemSelector.TableName = FilterBuilder.ApplyFilter(ItemSelector.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
 		ItemSelector.Reload(ref ExtControls.DBIO.upi);
 		// Copy mode is titled like a new entry because LoadData clears operationId once the source
 		// is loaded.
@@ -65,7 +65,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 			operation.Save();
 			// On edit, the previously selected store is credited back before the decrement below,
 			// so resaving does not count twice.
-			SequenceCounter.UpsertCounter(status, ItemSelector.SelectedId(), 0x1);
+			SequenceCounter.UpsertCounter(status, ItemSelector.SelectedId, 0x1);
 		}
 		// Runs for both paths: one piece leaves the selected store.
 		SequenceCounter.UpsertCounter(status, ItemSelector.GetSelectedId(), -0x1);
@@ -177,18 +177,18 @@ public sealed class ItemEditForm2 : PersistentForm {
 		ItemSelector.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		ItemSelector.BackColor = System.Drawing.SystemColors.Control;
 		ItemSelector.Cursor = System.Windows.Forms.Cursors.Default;
-		ItemSelector.TableName(StringTable.GetString(-1790301061));
-		ItemSelector.HasEmptyEntry(true);
+		ItemSelector.TableName = StringTable.GetString(-1790301061);
+		ItemSelector.HasEmptyEntry = true;
 		ItemSelector.Font = new System.Drawing.Font(StringTable.GetString(-1790405759), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		ItemSelector.GroupColumn(StringTable.GetString(-1790300353));
-		ItemSelector.ValueColumn(StringTable.GetString(-1790399220));
-		ItemSelector.SelectedId(0);
+		ItemSelector.GroupColumn = StringTable.GetString(-1790300353);
+		ItemSelector.ValueColumn = StringTable.GetString(-1790399220);
+		ItemSelector.SelectedId = 0;
 		ItemSelector.Location = new System.Drawing.Point(0xb, 0x73);
 		ItemSelector.Margin = new System.Windows.Forms.Padding(0);
 		ItemSelector.MinimumSize = new System.Drawing.Size(0, 0x1b);
 		ItemSelector.Name = StringTable.GetString(-1790284078);
-		ItemSelector.TextColumn(StringTable.GetString(-1790300313));
-		ItemSelector.FieldName(StringTable.GetString(-1790425997));
+		ItemSelector.TextColumn = StringTable.GetString(-1790300313);
+		ItemSelector.FieldName = StringTable.GetString(-1790425997);
 		ItemSelector.Size = new System.Drawing.Size(0x1b9, 0x1f);
 		ItemSelector.TabIndex = 0x57;
 		ItemLabel.AutoSize = true;

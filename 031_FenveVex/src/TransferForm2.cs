@@ -56,9 +56,9 @@ public sealed class TransferForm2 : PersistentForm
         if (Id_store_move != 0)
             Id_store = StockOperation.GetRepairId(Id_store_move);
 
-        sourcePicker.TableName(FilterBuilder.ApplyFilter(sourcePicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+        sourcePicker.TableName = FilterBuilder.ApplyFilter(sourcePicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
         sourcePicker.Reload(ref DBIO.Connection);
-        targetPicker.TableName(FilterBuilder.ApplyFilter(targetPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+        targetPicker.TableName = FilterBuilder.ApplyFilter(targetPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
         targetPicker.Reload(ref DBIO.Connection);
 
         // While the movement period is not open, OK stays disabled and the dialog can only be
@@ -163,8 +163,8 @@ public sealed class TransferForm2 : PersistentForm
             dsData.Save();
             // On edit, the counters for the previously stored target and source are reversed
             // first, and the new selection is applied below.
-            SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.SelectedId(), -1L);
-            SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.SelectedId(), 1L);
+            SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.SelectedId, -1L);
+            SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.SelectedId, 1L);
         }
         // Runs for both new and edited moves: the target gains one and the source loses one.
         SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.GetSelectedId(), 1L);
@@ -279,18 +279,18 @@ public sealed class TransferForm2 : PersistentForm
         targetPicker.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         targetPicker.BackColor = SystemColors.Control;
         targetPicker.Cursor = Cursors.Default;
-        targetPicker.TableName(StringTable.GetString(-1790301061));
-        targetPicker.HasEmptyEntry(true);
+        targetPicker.TableName = StringTable.GetString(-1790301061);
+        targetPicker.HasEmptyEntry = true;
         targetPicker.Font = new Font(StringTable.GetString(-1790406819), 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-        targetPicker.GroupColumn(StringTable.GetString(-1790300353));
-        targetPicker.ValueColumn(StringTable.GetString(-1790399220));
-        targetPicker.SelectedId(0L);
+        targetPicker.GroupColumn = StringTable.GetString(-1790300353);
+        targetPicker.ValueColumn = StringTable.GetString(-1790399220);
+        targetPicker.SelectedId = 0L;
         targetPicker.Location = new Point(12, 176);
         targetPicker.Margin = new Padding(0);
         targetPicker.MinimumSize = new Size(0, 27);
         targetPicker.Name = StringTable.GetString(-1790300400);
-        targetPicker.TextColumn(StringTable.GetString(-1790300313));
-        targetPicker.FieldName(StringTable.GetString(-1790426043));
+        targetPicker.TextColumn = StringTable.GetString(-1790300313);
+        targetPicker.FieldName = StringTable.GetString(-1790426043);
         targetPicker.Size = new Size(440, 31);
         targetPicker.TabIndex = 83;
 
@@ -337,18 +337,18 @@ public sealed class TransferForm2 : PersistentForm
         sourcePicker.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         sourcePicker.BackColor = SystemColors.Control;
         sourcePicker.Cursor = Cursors.Default;
-        sourcePicker.TableName(StringTable.GetString(-1790301061));
-        sourcePicker.HasEmptyEntry(true);
+        sourcePicker.TableName = StringTable.GetString(-1790301061);
+        sourcePicker.HasEmptyEntry = true;
         sourcePicker.Font = new Font(StringTable.GetString(-1790406819), 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-        sourcePicker.GroupColumn(StringTable.GetString(-1790300353));
-        sourcePicker.ValueColumn(StringTable.GetString(-1790399220));
-        sourcePicker.SelectedId(0L);
+        sourcePicker.GroupColumn = StringTable.GetString(-1790300353);
+        sourcePicker.ValueColumn = StringTable.GetString(-1790399220);
+        sourcePicker.SelectedId = 0L;
         sourcePicker.Location = new Point(12, 118);
         sourcePicker.Margin = new Padding(0);
         sourcePicker.MinimumSize = new Size(0, 27);
         sourcePicker.Name = StringTable.GetString(-1790284078);
-        sourcePicker.TextColumn(StringTable.GetString(-1790300313));
-        sourcePicker.FieldName(StringTable.GetString(-1790425997));
+        sourcePicker.TextColumn = StringTable.GetString(-1790300313);
+        sourcePicker.FieldName = StringTable.GetString(-1790425997);
         sourcePicker.Size = new Size(440, 31);
         sourcePicker.TabIndex = 81;
 

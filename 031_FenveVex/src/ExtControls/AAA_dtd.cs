@@ -21,7 +21,7 @@ public sealed partial class ItemEditDialog
             repairId = StockOperation.GetRepairId(operationId);
         }
         equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter($@"ID=={repairId}", @"500:30", @"250:50", AppSettings2.AppContext), true, true, true, @"EquipID", @"Name");
-        warehouseLookup.TableName(FilterBuilder.ApplyFilter(warehouseLookup.TableName(), @"500:30", string.Empty, AppSettings2.AppContext));
+        warehouseLookup.TableName = FilterBuilder.ApplyFilter(warehouseLookup.TableName, @"500:30", string.Empty, AppSettings2.AppContext);
         warehouseLookup.Reload(ref ExtControls.DBIO.Connection);
         if (operationId == 0 || reserveMode)
         {
@@ -135,7 +135,7 @@ public sealed partial class ItemEditDialog
         else
         {
             operation.Save();
-            SequenceCounter.UpsertCounter(operation.EmployeeId, warehouseLookup.SelectedId(), 1);
+            SequenceCounter.UpsertCounter(operation.EmployeeId, warehouseLookup.SelectedId, 1);
         }
         SequenceCounter.UpsertCounter(operation.EmployeeId, warehouseLookup.GetSelectedId(), -1);
         MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
