@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-[DesignerAttribute(typeof(SmtpSettingsControlDesigner))]
+[DesignerAttribute(typeof(ChildPanelDesigner))]
 public sealed class ResizableSplitPanel : UserControl
 {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
