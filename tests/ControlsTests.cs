@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class ControlsTests
+{
+    /// <summary>
+    /// Every window and user control of FenveVex in the build is made (resources, child controls,
+    /// designer code) without an exception. A class without a parameterless constructor gets its
+    /// shortest constructor with default arguments.
+    /// </summary>
+    [Fact]
+    public void EveryFormAndUserControlConstructs()
+    {
+        Type[] types = typeof(ValidatedTextBox2).Assembly.GetTypes()
+            .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t)))
+            .ToArray();
+        List<string> failures = new List<string>();
+        foreach (Type type in types)
+        {
+            ConstructorInfo constructor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .OrderBy(c => c.GetParameters().Length).FirstOrDefault();
+            if (constructor == null) continue;
+            object[] arguments = constructor.GetParameters()
+                .Select(p => p.ParameterType.IsByRef || !p.ParameterType.IsValueType ? null : Activator.CreateInstance(p.ParameterType)).ToArray();
+            try
+            {
+                ((Control)constructor.Invoke(arguments)).Dispose();
+            }
+            catch (TargetInvocationException e)
+            {
+                failures.Add(type.FullName + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+            }
+        }
+        Assert.True(types.Length > 0);
+        Assert.Empty(failures);
+    }
+
+    private sealed class TypedBox : ValidatedTextBox2
+    {
+        public bool Type(char c)
+        {
+            KeyPressEventArgs e = new KeyPressEventArgs(c);
+            OnKeyPress(e);
+            return !e.Handled;
+        }
+    }
+
+    /// <summary>
+    /// A Decimal box takes one decimal separator: a second '.' or ',' is refused, a digit is not.
+    /// </summary>
+    [Fact]
+    public void DecimalBoxRefusesSecondSeparator()
+    {
+        string separator = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+        using (TypedBox box = new TypedBox())
+        {
+            box.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 20);
+            box.Text = "12";
+            Assert.True(box.Type('.'));
+            box.Text = "12" + separator + "5";
+            Assert.False(box.Type('.'));
+            Assert.False(box.Type(','));
+            Assert.True(box.Type('7'));
+            Assert.True(box.IsValid());
+        }
+    }
+}
