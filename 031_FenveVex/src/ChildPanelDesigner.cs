@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms.Design;
+using ExtControls;
 
 /// <summary>
 /// Designer that exposes the top and bottom panels of a SplitPanelControl as separately editable
