@@ -245,7 +245,7 @@ namespace ExtControls
 			if (uxa) options = new ParameterSet2() { Id = JobId, Values = new long[] { uwy } };
 			string sql = FilterBuilder.ApplyFilter(job.Printer, job.Tray, string.Empty, options);
 			if (uzn.mainValue != string.Empty) sql = TemplateText.SetNamedParameter(sql, uzn.mainValue, string.Empty);
-			PropertyBag[] data = DBIO.SelectRows(ref connection, sql, false, true);
+			PropertyBag[] data = DBIO.ReadRecords(ref connection, sql, false, true);
 			if (data.Length > 0) BuildColumns(data[0]);
 			DataGridViewRow[] rows = new DataGridViewRow[data.Length];
 			for (int i = 0; i < data.Length; i++)
@@ -425,11 +425,23 @@ namespace ExtControls
 			{
 				if (item is ToolStripSeparator) continue;
 				int codeIndex = ArrayFilters.FindIndexByName(codeItems, item.Name);
-				bool allowed = (NameValidator == null || NameValidator(item.Name)) && codeIndex != -1 && codeItems[codeIndex].IsEnabled;
+				bool allowed = (NameValidator == null || NameValidator(item.Name)) && codeIndex != -1 && codeItems[codeIndex].bvs;
 				item.Tag = allowed ? MenuItemState.Normal : MenuItemState.Unaccessible;
 			}
 			ApplyMenuState(menu, !ReadOnly);
 			if (MenuPopup != null) MenuPopup(this, menu, true);
+		}
+
+		/// <summary>
+		/// A double click runs the topic's default item (Margin) of its double-click menu (Scaling).
+		/// </summary>
+		private void RunDefaultAction()
+		{
+			if (MenuHost == null) return;
+			ContextMenuStrip menu = MenuHost.GetContextMenu(job.Scaling);
+			if (menu == null) return;
+			ToolStripItem[] found = menu.Items.Find(job.Margin, true);
+			if (found.Length > 0 && found[0].Enabled) found[0].PerformClick();
 		}
 
 		private void InitializeComponent()
@@ -460,8 +472,10 @@ namespace ExtControls
 			grid.Sorted += (object sender, EventArgs e) => { uxc = grid.SortOrder; if (grid.SortedColumn != null) uxg = grid.SortedColumn.Index; };
 			grid.CellDoubleClick += (object sender, DataGridViewCellEventArgs e) =>
 			{
+				if (e.RowIndex < 0) return;
+				RunDefaultAction();
 				TableNotificationHandler handler = NotificationRaised;
-				if (e.RowIndex >= 0 && handler != null) handler(new RecordEventArgs() { RecordId = GetSelectedId(), ItemId = JobId });
+				if (handler != null) handler(new RecordEventArgs() { RecordId = GetSelectedId(), ItemId = JobId });
 			};
 			grid.CellValueChanged += (object sender, DataGridViewCellEventArgs e) =>
 			{
