@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,14 +27,24 @@ public class ControlsTests
             if (constructor == null) continue;
             object[] arguments = constructor.GetParameters()
                 .Select(p => p.ParameterType.IsByRef || !p.ParameterType.IsValueType ? null : Activator.CreateInstance(p.ParameterType)).ToArray();
-            try
+            string failure = null;
+            // Each window is made on its own thread, so one that opens a modal message while it is
+            // made is reported instead of stopping the run.
+            Thread thread = new Thread(() =>
             {
-                ((Control)constructor.Invoke(arguments)).Dispose();
-            }
-            catch (TargetInvocationException e)
-            {
-                failures.Add(type.FullName + ": " + e.InnerException.GetType().Name + ": " + e.InnerException.Message);
-            }
+                try
+                {
+                    ((Control)constructor.Invoke(arguments)).Dispose();
+                }
+                catch (TargetInvocationException e)
+                {
+                    failure = e.InnerException.GetType().Name + ": " + e.InnerException.Message;
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(20000)) failure = "not made within 20 s (a modal window?)";
+            if (failure != null) failures.Add(type.FullName + ": " + failure);
         }
         Assert.True(types.Length > 0);
         Assert.Empty(failures);
