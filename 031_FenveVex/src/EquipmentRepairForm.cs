@@ -226,7 +226,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			MessageService.ShowInfo(StringTable.GetString(-1790306182));
 			return;
 		}
-		// HasValidValue alone is not relied on; the text must also parse as a double, because it
+		// IsValid alone is not relied on; the text must also parse as a double, because it
 		// is later read with double.Parse.
 		if (double.TryParse(priceBox.Text, out var _))
 		{
