@@ -35,7 +35,7 @@ public sealed class FilterPanel : UserControl
     /// only trusted up to these counts, and BuildControls resets them before rebuilding.
     /// </summary>
     private long[] kindCounts = new long[11];
-    private OverlayTextBox[] textBoxes = new OverlayTextBox[0];
+    private LanguageTextBox[] textBoxes = new LanguageTextBox[0];
     private CaptionedComboBox[] lookupBoxes = new CaptionedComboBox[0];
     private CheckedListControl[] checkedLists = new CheckedListControl[0];
     private CaptionedComboBox[] monthBoxes = new CaptionedComboBox[0];
@@ -527,7 +527,7 @@ public sealed class FilterPanel : UserControl
     {
         int kindIndex = 0;
         int labelCount = 0;
-        ControlHelpers.RemoveControls<OverlayTextBox>(this.Controls, ref this.textBoxes);
+        ControlHelpers.RemoveControls<LanguageTextBox>(this.Controls, ref this.textBoxes);
         ControlHelpers.RemoveControls<Label>(this.Controls, ref this.labels);
         ControlHelpers.RemoveControls<CheckBox>(this.Controls, ref this.checkBoxes);
         ControlHelpers.RemoveControls<CaptionedComboBox>(this.Controls, ref this.lookupBoxes);
@@ -586,8 +586,8 @@ public sealed class FilterPanel : UserControl
             switch ((ControlKind)((int)this.items[itemIndex].btg))
             {
                 case ControlKind.exm:
-                    System.Array.Resize<OverlayTextBox>(ref this.textBoxes, kindIndex + 1);
-                    this.textBoxes[kindIndex] = new OverlayTextBox
+                    System.Array.Resize<LanguageTextBox>(ref this.textBoxes, kindIndex + 1);
+                    this.textBoxes[kindIndex] = new LanguageTextBox
                     {
                         Tag = itemIndex,
                         Visible = true,
@@ -599,12 +599,12 @@ public sealed class FilterPanel : UserControl
 
                     left += this.textBoxes[kindIndex].Width + 8;
                     this.textBoxes[kindIndex].Height += 2;
-                    this.textBoxes[kindIndex].SetFieldValue(ValidatedTextBox2.InputKind.phn, false, 50L);
+                    this.textBoxes[kindIndex].ApplyConstraints(ValidatedTextBox2.InputKind.phn, false, 50L);
                     // ApplyText receives the default value (btr) and Text the current value (bto).
                     // RefreshValue is called after both.
-                    this.textBoxes[kindIndex].ApplyText(this.items[itemIndex].btr);
+                    this.textBoxes[kindIndex].SetInitialText(this.items[itemIndex].btr);
                     this.textBoxes[kindIndex].Text = this.items[itemIndex].bto;
-                    this.textBoxes[kindIndex].RefreshValue();
+                    this.textBoxes[kindIndex].UpdateBackColor();
                     this.textBoxes[kindIndex].TextChanged += new System.EventHandler(this.OnControlChanged);
                     this.Controls.Add(this.textBoxes[kindIndex]);
                     break;
@@ -1226,7 +1226,7 @@ public sealed class FilterPanel : UserControl
                     this.StoreValue(this.items[(int)this.textBoxes[textIndex].Tag].bte, this.items[(int)this.textBoxes[textIndex].Tag].btr);
                 
                 this.textBoxes[textIndex].Text = this.items[(int)this.textBoxes[textIndex].Tag].btr;
-                this.textBoxes[textIndex].RefreshValue();
+                this.textBoxes[textIndex].UpdateBackColor();
             }
         }
 
@@ -1317,7 +1317,7 @@ public sealed class FilterPanel : UserControl
     {
         if (this.textBoxes != null)
         {
-            foreach (OverlayTextBox textBox in this.textBoxes)
+            foreach (LanguageTextBox textBox in this.textBoxes)
                 this.StoreValue(this.items[(int)textBox.Tag].bte, textBox.Text);
         }
 

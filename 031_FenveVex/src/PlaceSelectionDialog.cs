@@ -101,7 +101,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		// Calling .Value throws if the parameter is missing or not a date, so the caller must
 		// always pass a date; the employee filter below depends on it.
 		recordDate = ValueConverter.ToNullableDateTime(Parameters.Get(StringTable.GetString(-1790379590))).Value;
-		roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+		roomPicker.TableName = FilterBuilder.ApplyFilter(roomPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
 		roomPicker.Reload(ref ExtControls.DBIO.MainConnection);
 		departmentBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		employeeBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
@@ -157,8 +157,8 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		roomPicker.SetSelectedId(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379565)), 0L));
 		departmentBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379745)), 0L));
 		employeeBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790407702)), 0L));
-		placeNameBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
-		noteBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
+		placeNameBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
+		noteBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
 		isLoaded = true;
 	}
 
@@ -485,19 +485,19 @@ public sealed class PlaceSelectionDialog : PersistentForm
             // 
             this.roomPicker.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.roomPicker.TableName(StringTable.GetString(-1790120009));
-            this.roomPicker.HasEmptyEntry(true);
+            this.roomPicker.TableName = StringTable.GetString(-1790120009);
+            this.roomPicker.HasEmptyEntry = true;
             this.roomPicker.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.roomPicker.GroupColumn(StringTable.GetString(-1790300353));
-            this.roomPicker.ValueColumn(StringTable.GetString(-1790399220));
-            this.roomPicker.SelectedId(0L);
-            this.roomPicker.IsRequired(true);
+            this.roomPicker.GroupColumn = StringTable.GetString(-1790300353);
+            this.roomPicker.ValueColumn = StringTable.GetString(-1790399220);
+            this.roomPicker.SelectedId = 0L;
+            this.roomPicker.IsRequired = true;
             this.roomPicker.Location = new System.Drawing.Point(13, 77);
             this.roomPicker.Margin = new System.Windows.Forms.Padding(0);
             this.roomPicker.MinimumSize = new System.Drawing.Size(0, 21);
             this.roomPicker.Name = StringTable.GetString(-1790120085);
-            this.roomPicker.TextColumn(StringTable.GetString(-1790120067));
-            this.roomPicker.FieldName(StringTable.GetString(-1790379565));
+            this.roomPicker.TextColumn = StringTable.GetString(-1790120067);
+            this.roomPicker.FieldName = StringTable.GetString(-1790379565);
             this.roomPicker.Size = new System.Drawing.Size(323, 23);
             this.roomPicker.TabIndex = 3;
             this.roomPicker.Click += new System.EventHandler(this.RoomPicker_Click);
@@ -507,11 +507,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.placeNameBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.placeNameBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.placeNameBox.lsm(null);
-            this.placeNameBox.lsc(false);
+            this.placeNameBox.SetInitialText(null);
+            this.placeNameBox.SetForceHidden(false);
             this.placeNameBox.Location = new System.Drawing.Point(13, 297);
             this.placeNameBox.Name = StringTable.GetString(-1790129515);
-            this.placeNameBox.lso(string.Empty);
+            this.placeNameBox.SetDataKey(string.Empty);
             this.placeNameBox.Size = new System.Drawing.Size(353, 21);
             this.placeNameBox.TabIndex = 16;
             this.placeNameBox.TextChanged += new System.EventHandler(this.PlaceNameBox_TextChanged);
@@ -629,11 +629,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.noteBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.noteBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.noteBox.lsm(null);
-            this.noteBox.lsc(false);
+            this.noteBox.SetInitialText(null);
+            this.noteBox.SetForceHidden(false);
             this.noteBox.Location = new System.Drawing.Point(13, 242);
             this.noteBox.Name = StringTable.GetString(-1790069785);
-            this.noteBox.lso(string.Empty);
+            this.noteBox.SetDataKey(string.Empty);
             this.noteBox.Size = new System.Drawing.Size(353, 21);
             this.noteBox.TabIndex = 14;
             // 
