@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 using WebServices;
+using PSDBSimplePair = JalviVex.zenrivia.PSDBSimplePair;
 
 /// <summary>
 /// Reads SOAP-encoded replies, where any member or return value may arrive inline or as an href to

@@ -1,3 +1,5 @@
+using WebServices;
+
 namespace JalviVex.zenrivia {
     
     
