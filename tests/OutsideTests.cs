@@ -28,4 +28,25 @@ public partial class OutsideTests
             RegistryStore.DeleteSubKeyTree(key);
         }
     }
+
+    [Fact]
+    public void AppLoggerWritesEachEventToItsFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".log");
+        try
+        {
+            AppLogger.Configure(path, path + ".bak", "Poller");
+            AppLogger.WriteLog("Printer 1 did not answer", false);
+
+            string[] lines = File.ReadAllLines(path);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith("Poller\t", lines[0]);
+            Assert.Equal("Printer 1 did not answer", lines[1]);
+        }
+        finally
+        {
+            AppLogger.Configure(string.Empty, string.Empty, null);
+            File.Delete(path);
+        }
+    }
 }
