@@ -11,7 +11,7 @@ public class ControlsTests
     /// <summary>
     /// Every window and user control of FenveVex in the build is made (resources, child controls,
     /// designer code) without an exception. A class without a parameterless constructor gets its
-    /// shortest constructor with default arguments.
+    /// shortest constructor with empty arguments ("", empty arrays, default values, null).
     /// </summary>
     [Fact]
     public void EveryFormAndUserControlConstructs()
@@ -25,8 +25,7 @@ public class ControlsTests
             ConstructorInfo constructor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .OrderBy(c => c.GetParameters().Length).FirstOrDefault();
             if (constructor == null) continue;
-            object[] arguments = constructor.GetParameters()
-                .Select(p => p.ParameterType.IsByRef || !p.ParameterType.IsValueType ? null : Activator.CreateInstance(p.ParameterType)).ToArray();
+            object[] arguments = constructor.GetParameters().Select(p => EmptyValue(p.ParameterType)).ToArray();
             string failure = null;
             // Each window is made on its own thread, so one that opens a modal message while it is
             // made is reported instead of stopping the run.
@@ -48,6 +47,14 @@ public class ControlsTests
         }
         Assert.True(types.Length > 0);
         Assert.Empty(failures);
+    }
+
+    private static object EmptyValue(Type type)
+    {
+        if (type.IsByRef) type = type.GetElementType();
+        if (type == typeof(string)) return string.Empty;
+        if (type.IsArray) return Array.CreateInstance(type.GetElementType(), 0);
+        return type.IsValueType ? Activator.CreateInstance(type) : null;
     }
 
     private sealed class TypedBox : ValidatedTextBox2
