@@ -130,16 +130,16 @@ public sealed class DatabaseSettingsView : UserControl
 		{
 			tag2 = StringTable.GetString(-1790414679).Replace(StringTable.GetString(-1789999357), StringTable.GetString(-1789999343));
 		}
-		// Editors A and B share one field set and mapper, C and D another; Configure runs before
-		// LoadSetting for every editor.
-		readerEditorA.Configure(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
-		readerEditorB.Configure(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
-		readerEditorC.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
-		readerEditorD.Configure(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
-		readerEditorA.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorB.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
-		readerEditorC.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
-		readerEditorD.LoadSetting(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		// Editors A and B share one field set and mapper, C and D another; Setup runs before
+		// SetText for every editor.
+		readerEditorA.Setup(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
+		readerEditorB.Setup(DataSyncHelper.SourceFieldSet(), tag2, new RecordSync.RecordMapper(DataSyncHelper.ConvertSourceFieldSet));
+		readerEditorC.Setup(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
+		readerEditorD.Setup(DataSyncHelper.DefaultFieldSet(), tag, new RecordSync.RecordMapper(DataSyncHelper.ConvertFieldSet));
+		readerEditorA.SetText(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414495)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorB.SetText(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790414513)), StringTable.GetString(-1790414472), StringTable.GetString(-1790406667));
+		readerEditorC.SetText(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411313)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
+		readerEditorD.SetText(ExtControls.DBIO.ReadValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790411512)), StringTable.GetString(-1790411481), StringTable.GetString(-1790000235));
 		loaded = true;
 	}
 

@@ -80,6 +80,19 @@ public sealed class ValueEditor : System.Windows.Forms.UserControl
         return this.txtStr.IsValid();
 	}
 
+    public bool IsModified()
+    {
+        return this.txtStr.HasChanged();
+    }
+
+    /// <summary>
+    /// The text the box was loaded with by SetText.
+    /// </summary>
+    public string OriginalValue()
+    {
+        return this.txtStr.GetInitialText();
+    }
+
     /// <summary>
     /// Must be called before the first text change: TextChanged passes every fetched row through
     /// mapper and would fail on a null delegate.
