@@ -444,7 +444,7 @@ public sealed class ReportViewerForm2 : Form
 		});
 		KeyDown += new KeyEventHandler((sender, e) =>
 		{
-			if (e.KeyCode == Keys.Return) filterPanel.all.PerformClick();
+			if (e.KeyCode == Keys.Return) filterPanel.allButton.PerformClick();
 		});
 		ResumeLayout(false);
 	}
