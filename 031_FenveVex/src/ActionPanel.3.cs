@@ -246,7 +246,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     /// </summary>
     private void OnSetStatus126Click(object sender, EventArgs e)
     {
-        GetTable().vav(126, DBIO.usc(ref DBIO.upi, StringTable.GetString(-1790386122), GetTable().GetSelectedId(),
+        GetTable().vav(126, DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), GetTable().GetSelectedId(),
             StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
     }
 
@@ -837,7 +837,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
             logEntry.ownerId = GetTable().GetSelectedId();
-            logEntry.targetId = AppSettings2.AppContext.oyv;
+            logEntry.targetId = AppSettings2.AppContext.Id;
             if (!logEntry.Save())
             {
                 MessageService.ShowError(StringTable.GetString(-1790392453));
@@ -867,7 +867,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
             logEntry.ownerId = GetTable().MasterTable.GetSelectedId();
-            logEntry.targetId = AppSettings2.AppContext.oyv;
+            logEntry.targetId = AppSettings2.AppContext.Id;
             if (!logEntry.Save())
             {
                 MessageService.ShowError(StringTable.GetString(-1790392453));

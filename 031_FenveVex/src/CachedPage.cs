@@ -30,7 +30,7 @@ internal sealed class CachedPage {
         // The id is narrowed to int before it is kept, so ids beyond the int range do not survive
         // a load.
         Id = (int)id;
-        PropertyBag row = ExtControls.DBIO.ReadRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399220), true);
+        PropertyBag row = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399220), true);
         Sequence = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399861)), 0L);
         IsActive = ValueConverter.ToBool(row.Get(StringTable.GetString(-1790395357)));
         Revision = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790407846)), 0L);
@@ -53,7 +53,7 @@ internal sealed class CachedPage {
         record.Set(StringTable.GetString(-1790399734), Title);
         // When the connection option is set, the stored location is rebuilt from the revision name
         // and the title and does not use the Location field; otherwise the title alone is stored.
-        record.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.HasOption(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? Setting.LoadName(Revision) + StringTable.GetString(-1790345455) + Title : Title);
+        record.Set(StringTable.GetString(-1790345471), ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660)) ? Setting.LoadName(Revision) + StringTable.GetString(-1790345455) + Title : Title);
         record.Set(StringTable.GetString(-1790407702), UpdatedAt);
         record.Set(StringTable.GetString(-1790397200), Notes);
         return record;
@@ -93,7 +93,7 @@ internal sealed class CachedPage {
         // Only an unset id is replaced; a preset id is inserted as given.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.InsertRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
         // The creation log entry is written only after the insert succeeds.
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790360286) + BuildDiff(true));
         return saved;
@@ -108,7 +108,7 @@ internal sealed class CachedPage {
         long previousRevision;
         // The report and the stored revision are captured before the update overwrites the row.
         string report = BuildDiffReport(false, out previousRevision);
-        int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+        int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
         if (affected > 0) {
             // Rates are recalculated only when the revision actually changed, and only after at
             // least one row was updated.
@@ -129,20 +129,20 @@ internal sealed class CachedPage {
     /// rows.
     /// </summary>
     public bool MoveUp() {
-        long neighbourId = ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383964));
+        long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383964));
         bool moved = false;
         // A neighbour id of 0 means none was found; ids below the table minimum are rejected too.
         // Both bounds compare ids, not sequence values.
-        if (neighbourId >= GetMinSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
+        if (neighbourId >= GetMinSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
         if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376174));
         return moved;
     }
     public bool MoveDown() {
-        long neighbourId = ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383990));
+        long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + Sequence.ToString() + StringTable.GetString(-1790363719) + Revision.ToString(), StringTable.GetString(-1790383990));
         bool moved = false;
         // Mirrors MoveUp with the upper id bound; the page at the end of its revision stays where
         // it is.
-        if (neighbourId <= GetMaxSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapColumn(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
+        if (neighbourId <= GetMaxSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
         if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376127));
         return moved;
     }
@@ -151,7 +151,7 @@ internal sealed class CachedPage {
         // well as a failed update.
         if (IsActive) return false; else {
             IsActive = true;
-            int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+            int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
             if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375182));
             return affected > 0;
         }
@@ -160,56 +160,56 @@ internal sealed class CachedPage {
         // Already inactive returns false without writing or logging.
         if (!IsActive) return false; else {
             IsActive = false;
-            int affected = (int)ExtControls.DBIO.UpdateRow(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
+            int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
             if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375223));
             return affected > 0;
         }
     }
     public static bool GetIsActive(long id) {
-        return ExtControls.DBIO.ReadBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetBoolField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790395357), StringTable.GetString(-1790399220));
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
     }
     public static string GetTitle(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     public static string GetLocation(long id) {
-        return ExtControls.DBIO.ReadString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790345471), StringTable.GetString(-1790399220));
     }
     public static long GetRevision(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407846), StringTable.GetString(-1790399220));
     }
     public static long GetUpdatedAt(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790407702), StringTable.GetString(-1790399220));
     }
     public static long GetSequence(long id) {
-        return ExtControls.DBIO.ReadLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), id, StringTable.GetString(-1790399861), StringTable.GetString(-1790399220));
     }
     public static long FindIdByTitle(string condition) {
-        return ExtControls.DBIO.FindId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), condition, string.Empty);
+        return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), condition, string.Empty);
     }
     /// <summary>
     /// Despite the name this is the largest id in the table, cast to int.
     /// </summary>
     public static int GetMaxSequence() {
-        return (int)ExtControls.DBIO.MaxOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int GetMinSequence() {
-        return (int)ExtControls.DBIO.MinOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     /// <summary>
     /// Next id as reported by the database helper, cast to int; two callers reading it before
     /// either inserts can get the same value.
     /// </summary>
     public static int NextId() {
-        return (int)ExtControls.DBIO.NextOf(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), StringTable.GetString(-1790399220), string.Empty);
     }
     public static int CountAll() {
         return CountWhere(string.Empty);
     }
     public static int CountWhere(string condition) {
-        return (int)ExtControls.DBIO.CountRows(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), condition, true);
+        return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), condition, true);
     }
     /// <summary>
     /// One past the current index of the revision, e.g. a stored index of 4 gives 5.
@@ -218,10 +218,10 @@ internal sealed class CachedPage {
         return ReadIndex(revision) + 1L;
     }
     public static long ReadIndex(long revision) {
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
     }
     public static long ReadIndexTail(long revision) {
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
     }
     /// <summary>
     /// Same as ReadIndex but takes a page id and looks its revision up first, costing an extra
@@ -229,11 +229,11 @@ internal sealed class CachedPage {
     /// </summary>
     public static long ReadIndexOfRevision(long id) {
         long revision = GetRevision(id);
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359611), StringTable.GetString(-1790399861));
     }
     public static long ReadIndexOfRevisionTail(long id) {
         long revision = GetRevision(id);
-        return ExtControls.DBIO.QueryLong(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
+        return ExtControls.DBIO.GetLongScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790359663) + revision.ToString() + StringTable.GetString(-1790359773), StringTable.GetString(-1790399861));
     }
     public static void VacuumConnection(ref System.Data.Common.DbConnection connection) {
         VacuumWithBounds(ref connection, 0L, 0L);
@@ -243,7 +243,7 @@ internal sealed class CachedPage {
     /// two conditions are joined into one filter.
     /// </summary>
     public static void VacuumWithBounds(ref System.Data.Common.DbConnection connection, long fromId, long toId) {
-        bool useTemplate = ExtControls.DBIO.HasOption(ref connection, StringTable.GetString(-1790426660));
+        bool useTemplate = ExtControls.DBIO.GetSettingBool(ref connection, StringTable.GetString(-1790426660));
         string filter = string.Empty;
         string sql;
         if (!useTemplate) {
@@ -253,14 +253,14 @@ internal sealed class CachedPage {
             string secondVariant = StringTable.GetString(-1790359835);
             string thirdVariant = StringTable.GetString(-1790359955);
             // With the option set, the statement is picked per server type from three variants.
-            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ServerType, firstVariant, secondVariant, thirdVariant);
+            sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, firstVariant, secondVariant, thirdVariant);
         }
         if (fromId != 0L) filter = StringTable.GetString(-1790361097) + fromId.ToString();
         if (toId != 0L) filter = StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790361138) + toId.ToString(), StringTable.GetString(-1790397364));
         if (filter != string.Empty) sql = TemplateText.SetNamedParameter(sql, filter, string.Empty);
-        ExtControls.DBIO.Execute(ref connection, sql, true, null);
+        ExtControls.DBIO.ExecuteConnectionParams(ref connection, sql, true, null);
     }
     public static string[] GetAllLocations() {
-        return ExtControls.DBIO.QueryStrings(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790361309), StringTable.GetString(-1790345471), true);
+        return ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790361309), StringTable.GetString(-1790345471), true);
     }
 }

@@ -37,7 +37,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecords(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -51,7 +51,7 @@ public static class CommandHandlers
 
             // The first failed insert stops the loop and reports failure. Rows already inserted
             // for earlier IDs are not removed here.
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -60,7 +60,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecordsAlt(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -69,7 +69,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -78,7 +78,7 @@ public static class CommandHandlers
 
     public static bool SaveItemGroupRecordsBeta(DbCommand _conn)
     {
-        long[] spec_ids = DBIO.LoadIds(_conn,
+        long[] spec_ids = DBIO.ReadLongValuesCommand(_conn,
             StringTable.GetString(-1790313528), StringTable.GetString(-1790399220), true);
         foreach (long id in spec_ids)
         {
@@ -87,7 +87,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -109,7 +109,7 @@ public static class CommandHandlers
     {
         Dictionary<long, string> layouts = new Dictionary<long, string>();
         DbConnection db_conn = _conn.Connection;
-        DatabaseKind kind = DBIO.GetDatabaseKind(ref db_conn);
+        DatabaseKind kind = DBIO.GetProviderKind(ref db_conn);
 
         layouts[1] = BuildLayoutText(-1790313702, new DateTime(2006, 3, 11, 20, 52, 25), new DateTime(2006, 9, 1, 22, 33, 13), kind);
         layouts[2] = BuildLayoutText(-1790313927, new DateTime(2006, 3, 11, 20, 52, 26), new DateTime(2006, 9, 1, 22, 33, 9), kind);
@@ -131,9 +131,9 @@ public static class CommandHandlers
         layouts[18] = BuildLayoutText(-1790325849, new DateTime(2009, 8, 24, 20, 2, 56), new DateTime(2009, 8, 24, 20, 2, 56), kind);
         layouts[19] = BuildLayoutText(-1790325944, new DateTime(2009, 8, 30, 1, 48, 25), new DateTime(2009, 8, 30, 2, 2, 16), kind);
 
-        long[] print_layout_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790326189), StringTable.GetString(-1790399220), true);
+        long[] print_layout_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790326189), StringTable.GetString(-1790399220), true);
 
-        long printscetch_nf = DBIO.GetMaxValue(_conn, StringTable.GetString(-1790400680), StringTable.GetString(-1790399861), string.Empty, true);
+        long printscetch_nf = DBIO.GetNumericFieldByFilterCommand(_conn, StringTable.GetString(-1790400680), StringTable.GetString(-1790399861), string.Empty, true);
 
         foreach (long l in layouts.Keys)
         {
@@ -150,7 +150,7 @@ public static class CommandHandlers
 
                 // A statement that changes no rows aborts the whole step. Rows inserted before it
                 // stay unless the caller's transaction rolls them back.
-                if (DatabaseHelper.ExecuteCommandResult(ref _conn, buff, null).AffectedRows == 0)
+                if (DatabaseHelper.ExecuteCommandResult(ref _conn, buff, null).Code == 0)
                     return false;
             }
         }
@@ -186,7 +186,7 @@ public static class CommandHandlers
 
     public static bool RemoveRecordsByLinkedId(DbCommand _conn)
     {
-        long[] scetch_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
+        long[] scetch_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
 
         foreach (long scetch_id in scetch_ids)
         {
@@ -206,7 +206,7 @@ public static class CommandHandlers
     {
         // Writes one row per default group for ID -1 with flag 0, then one for ID -2 with flag 1.
         // Insert results are ignored, so this step always reports success.
-        long[] gp_ids = DBIO.Defaults.GetGroupIds();
+        long[] gp_ids = DBIO.Hooks.GetPendingIds();
         PropertyBag pars = new PropertyBag();
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
@@ -217,7 +217,7 @@ public static class CommandHandlers
             // from one group to the next.
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719),
+            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719),
                 pars, true);
         }
 
@@ -229,7 +229,7 @@ public static class CommandHandlers
         {
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
         }
 
         // Two extra rows for groups -100 and -101, both under ID -1 with flag 0.
@@ -237,20 +237,20 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }
 
     public static long[] LoadIdList(long key)
     {
-        string list = DBIO.Defaults.GetIdListText(key);
+        string list = DBIO.Hooks.GetLabelById(key);
         // Null or empty stored text yields an empty array, so callers loop zero times instead of
         // failing.
         if (string.IsNullOrEmpty(list))
@@ -276,7 +276,7 @@ public static class CommandHandlers
             values.Put(StringTable.GetString(-1790398194), id);
             values.Put(StringTable.GetString(-1790313675), flag);
             where.Put(StringTable.GetString(-1790398194), id);
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790313719), where, values, true);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790313719), where, values, true);
         }
     }
 
@@ -295,13 +295,13 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 1);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.InsertRecord(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }
@@ -312,19 +312,19 @@ public static class CommandHandlers
         DbConnection db_conn = _conn.Connection;
         // OleDb connections read the table list through their own loader. Other providers read it
         // through the command's transaction so the schema query runs in the same transaction.
-        if (DatabaseHelper.GetProvider(ref db_conn) == DatabaseKind.OleDb)
-            tables = PSDBTable.LoadOleDbTables((OleDbConnection)db_conn);
+        if (DatabaseHelper.GetProvider(ref db_conn) == DatabaseKind.Access)
+            tables = DBIO.LoadTableSchema((OleDbConnection)db_conn);
         else
-            tables = PSDBTable.LoadTables(ref db_conn, _conn.Transaction);
+            tables = DBIO.CreateEmptyTableList(ref db_conn);
 
         foreach (PSDBTable psdbTable in tables)
         {
             // Only the two named tables are altered. The name comparison ignores case, because
             // names read from the schema may differ in case from the stored names.
-            if (string.Compare(psdbTable.Name, StringTable.GetString(-1790323374), true) != 0 &&
-                string.Compare(psdbTable.Name, StringTable.GetString(-1790408609), true) != 0)
+            if (string.Compare(psdbTable.TableName, StringTable.GetString(-1790323374), true) != 0 &&
+                string.Compare(psdbTable.TableName, StringTable.GetString(-1790408609), true) != 0)
                 continue;
-            DatabaseHelper.ExecuteCommandResult(ref _conn, StringTable.GetString(-1790323533) + psdbTable.Name +
+            DatabaseHelper.ExecuteCommandResult(ref _conn, StringTable.GetString(-1790323533) + psdbTable.TableName +
                 StringTable.GetString(-1790323577) + psdbTable.KeyColumn + StringTable.GetString(-1790329728), null);
         }
         return true;
@@ -332,8 +332,8 @@ public static class CommandHandlers
 
     public static bool WriteCrossReferences(DbCommand _conn)
     {
-        long[] printsketch_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323487), StringTable.GetString(-1790399220), true);
-        long[] printlayout_ids = DBIO.LoadIds(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
+        long[] printsketch_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323487), StringTable.GetString(-1790399220), true);
+        long[] printlayout_ids = DBIO.ReadLongValuesCommand(_conn, StringTable.GetString(-1790323253), StringTable.GetString(-1790399220), true);
         foreach (long printsketch_id in printsketch_ids)
         {
             // Keys come from the stored ID list for this sketch. An empty or missing list gives an
@@ -343,7 +343,7 @@ public static class CommandHandlers
             {
                 // The flag is read once per layout and sketch pair, then copied onto every key in
                 // the list.
-                long ps_id = DBIO.QueryLong(_conn, StringTable.GetString(-1790323518) + l.ToString() +
+                long ps_id = DBIO.GetLongScalarCommand(_conn, StringTable.GetString(-1790323518) + l.ToString() +
                            StringTable.GetString(-1790323712) + printsketch_id.ToString(),
                            StringTable.GetString(-1790313675));
                 foreach (long key in keys)
@@ -356,7 +356,7 @@ public static class CommandHandlers
                     // Parameters are cleared before each update so values bound by the previous
                     // update on this shared command are not sent again.
                     _conn.Parameters.Clear();
-                    DBIO.UpdateRecords(_conn, StringTable.GetString(-1790313719), wvd, wvs, true);
+                    DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790313719), wvd, wvs, true);
                 }
 
             }
@@ -394,7 +394,7 @@ public static class CommandHandlers
 
     public static bool WriteFieldNameMappings(DbCommand _conn)
     {
-        PropertyBag[] invs = DBIO.LoadRecords(ref _conn, StringTable.GetString(-1790323681), false, false);
+        PropertyBag[] invs = DBIO.ReadRecordsCommand(ref _conn, StringTable.GetString(-1790323681), false, false);
         foreach (PropertyBag inv in invs)
         {
             PropertyBag pars = new PropertyBag();
@@ -405,10 +405,10 @@ public static class CommandHandlers
             SplitTaxIdField(inv, ws, -1790322779, -1790322772, -1790322758);
 
             _conn.Parameters.Clear();
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790386080), pars, ws, false);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790386080), pars, ws, false);
         }
 
-        PropertyBag[] invsnn = DBIO.LoadRecords(ref _conn, StringTable.GetString(-1790322804), false, false);
+        PropertyBag[] invsnn = DBIO.ReadRecordsCommand(ref _conn, StringTable.GetString(-1790322804), false, false);
         foreach (PropertyBag inv in invsnn)
         {
             PropertyBag pars = new PropertyBag();
@@ -421,7 +421,7 @@ public static class CommandHandlers
             SplitTaxIdField(inv, ws, -1790322877, -1790322868, -1790322852);
 
             _conn.Parameters.Clear();
-            DBIO.UpdateRecords(_conn, StringTable.GetString(-1790379876), pars, ws, false);
+            DBIO.ExecuteRecordWithFilterCommand(_conn, StringTable.GetString(-1790379876), pars, ws, false);
         }
 
         return true;

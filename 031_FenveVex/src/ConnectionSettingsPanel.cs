@@ -124,7 +124,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         if (connectionText.Length > 0)
             dbInfo.Parse(connectionText);
 
-        if (dbInfo.Kind == DatabaseKind.MdbFile) {
+        if (dbInfo.Kind == DatabaseKind.Access) {
             accdb_fn_tb.SetInitialText(dbInfo.BuildPath());
         } else if (dbInfo.Kind == DatabaseKind.SqlServer) {
             sqldb_srv_cb.Text = dbInfo.FolderPath;
@@ -329,7 +329,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Each successful save records the current time in the application status table, including
         // when nothing new was written.
-        ExtControls.DBIO.WriteInsensitive(ref ExtControls.DBIO.AppStatusTableName, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 
         return true;
     }
@@ -343,23 +343,23 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // This mirrors the live connection, not the stored one. Any kind other than file or SQL
         // Server fills the PostgreSQL fields.
-        if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.MdbFile) {
+        if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.Access) {
             testdb_rb.Checked = true;
-            accdb_fn_tb.Text = ExtControls.DBIO.CurrentInfo.BuildPath();
-        } else if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.SqlServer) {
+            accdb_fn_tb.Text = ExtControls.DBIO.ConnectionSettings.BuildPath();
+        } else if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.SqlServer) {
             persdb_rb.Checked = true;
-            sqldb_srv_cb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            sqldb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            sqldb_win_rb.Checked = ExtControls.DBIO.CurrentInfo.IsReadOnly;
-            sqldb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            sqldb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
+            sqldb_srv_cb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            sqldb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            sqldb_win_rb.Checked = ExtControls.DBIO.ConnectionSettings.IsReadOnly;
+            sqldb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            sqldb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
         } else {
             PgMode.Checked = true;
-            pgdb_server_tb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            pgdb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            pgdb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            pgdb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
-            pgdb_port_tb.Text = ExtControls.DBIO.CurrentInfo.Port.ToString();
+            pgdb_server_tb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            pgdb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            pgdb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            pgdb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
+            pgdb_port_tb.Text = ExtControls.DBIO.ConnectionSettings.Port.ToString();
         }
     }
 
@@ -450,7 +450,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         ResourceLocator info = new ResourceLocator();
         info.Kind = GetSelectedKind();
 
-        if (info.Kind == DatabaseKind.MdbFile)
+        if (info.Kind == DatabaseKind.Access)
             info.ParsePath(accdb_fn_tb.Text);
         else {
             info.FolderPath = persdb_rb.Checked ? sqldb_srv_cb.Text : pgdb_server_tb.Text;
@@ -467,7 +467,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
     DatabaseKind GetSelectedKind() {
         // The order decides priority: file, then SQL Server, and anything else is PostgreSQL.
-        return testdb_rb.Checked ? DatabaseKind.MdbFile : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
+        return testdb_rb.Checked ? DatabaseKind.Access : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
     }
 
     /// <summary>
@@ -489,10 +489,10 @@ public sealed class ConnectionSettingsPanel : UserControl {
             dbInfo.FileName = string.Empty;
         }
 
-        if (!ExtControls.DBIO.OpenConnection(ref conn, dbInfo, false, false).nWorkErrorCode || conn.State != ConnectionState.Open)
+        if (!ExtControls.DBIO.TryOpenConnection(ref conn, dbInfo, false, false).IsSuccess || conn.State != ConnectionState.Open)
             return false;
 
-        string[] databaseList = ExtControls.DBIO.ReadDatabaseList(ref conn, selectString, StringTable.GetString(-1789990659), true);
+        string[] databaseList = ExtControls.DBIO.ReadStringColumnWhere(ref conn, selectString, StringTable.GetString(-1789990659), true);
 
         if (databaseList != null && databaseList.Length > 0)
             cb.Items.AddRange(databaseList);

@@ -36,7 +36,7 @@ public static class DbStatusHelper
     public static Category2 QueryItemStatus(CodeItem[] arrIo, string strKey)
     {
         // Returns DBMiss when the connection is null, closed or broken, before any lookup.
-        if (!(DBIO.Connector != null && DBIO.Connector.State != ConnectionState.Closed) || DBIO.Connector.State == ConnectionState.Broken)
+        if (!(DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed) || DBIO.MainConnection.State == ConnectionState.Broken)
         {
             return Category2.DBMiss;
         }
@@ -49,19 +49,19 @@ public static class DbStatusHelper
             formId = arrIo[num].Id;
         }
         LinkRecord.KeyPair keyPair = default(LinkRecord.KeyPair);
-        keyPair.ItemId = AppSettings2.AppContext.ProgramId;
+        keyPair.ItemId = AppSettings2.AppContext.Id;
         keyPair.Key = formId;
         return LinkRecord.Resolve(keyPair);
     }
 
     public static Category2 QueryRootStatus()
     {
-        if (!(DBIO.Connector != null && DBIO.Connector.State != ConnectionState.Closed) || DBIO.Connector.State == ConnectionState.Broken)
+        if (!(DBIO.MainConnection != null && DBIO.MainConnection.State != ConnectionState.Closed) || DBIO.MainConnection.State == ConnectionState.Broken)
         {
             return Category2.DBMiss;
         }
         LinkRecord.KeyPair keyPair = default(LinkRecord.KeyPair);
-        keyPair.ItemId = AppSettings2.AppContext.ProgramId;
+        keyPair.ItemId = AppSettings2.AppContext.Id;
         // Unlike QueryItemStatus, this checks the fixed key 116 instead of a looked-up form id.
         keyPair.Key = 116;
         return LinkRecord.Resolve(keyPair);
@@ -69,12 +69,12 @@ public static class DbStatusHelper
 
     public static long CountRecordsById(long miId)
     {
-        return DBIO.GetSingle(ref DBIO.Connector, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
+        return DBIO.GetLongScalar(ref DBIO.MainConnection, "select 作成（画面４４用）from nodeselect where 他払出品目ID = " + miId.ToString() + StringTable.GetString(-1790405325), "cmdgetrecord");
     }
 
     public static bool HasAccessToId(long id)
     {
         // User id -1 is always refused, even when a matching record exists.
-        return RecordKey2.HasDuplicate(AppSettings2.AppContext.UserId, id) && !(AppSettings2.AppContext.UserId == -1);
+        return RecordKey2.HasDuplicate(AppSettings2.AppContext.Id, id) && !(AppSettings2.AppContext.Id == -1);
     }
 }
