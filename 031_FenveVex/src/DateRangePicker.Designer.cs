@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ExtControls;
+using static ItemCatalog;
 
 public sealed class DateRangePicker : UserControl
     {
@@ -100,9 +101,9 @@ public sealed class DateRangePicker : UserControl
             bool flag = false;
             for (int num = 0; num < this.savedSettings.Length; num++)
             {
-                if (this.savedSettings[num].Kind == 4L)
+                if (this.savedSettings[num].btg == 4L)
                 {
-                    this.savedSettings[num].Text = selection;
+                    this.savedSettings[num].bto = selection;
                     flag = true;
                     break;
                 }
@@ -112,8 +113,8 @@ public sealed class DateRangePicker : UserControl
             {
                 ArrayUtils.Append<CjItem>(ref this.savedSettings, new CjItem
                 {
-                    Text = selection,
-                    Kind = 4L
+                    bto = selection,
+                    btg = 4L
                 }, true);
             }
         }
@@ -168,9 +169,9 @@ public sealed class DateRangePicker : UserControl
             {
                 for (int num = 0; num < this.savedSettings.Length; num++)
                 {
-                    if (this.savedSettings[num].Kind == 4L)
+                    if (this.savedSettings[num].btg == 4L)
                     {
-                        text = this.savedSettings[num].Text;
+                        text = this.savedSettings[num].bto;
                         flag = true;
                     }
                 }

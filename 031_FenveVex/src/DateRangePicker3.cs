@@ -177,7 +177,7 @@ public sealed class DateRangePicker3 : UserControl
         {
             for (int i = 0; i < OverrideStore.Overrides.Length; i++)
             {
-                if (OverrideStore.Overrides[i].Kind == 4L && OverrideStore.Overrides[i].OwnerId == owner)
+                if (OverrideStore.Overrides[i].Kind == 4L && OverrideStore.Overrides[i].Key == owner)
                 {
                     saved = OverrideStore.Overrides[i].Value.ToLower();
                     found = true;
@@ -257,26 +257,26 @@ public sealed class DateRangePicker3 : UserControl
     {
         for (int i = 0; i < items.Length; i++)
         {
-            if (items[i].IsActive && items[i].GroupKey == selectionKey)
+            if (items[i].tdp && items[i].tdl == selectionKey)
             {
-                items[i].FilterClause = string.Empty;
-                string[] columns = StringUtils.SplitTrimmed(items[i].Columns, ',');
+                items[i].tdq = string.Empty;
+                string[] columns = StringUtils.SplitTrimmed(items[i].tdm, ',');
                 foreach (string column in columns)
                 {
                     ref var item = ref items[i];
-                    string previous = items[i].FilterClause;
+                    string previous = items[i].tdq;
                     var parts = new string[5] { column, StringTable.GetString(-1790049013), TemplateText.FormatDateOnly(fromPicker.GetCurrentValue().Value, ExtControls.DBIO.Dialect), StringTable.GetString(-1790397364), null };
                     System.DateTime end = toPicker.GetCurrentValue().Value;
                     end = end.Date;
                     end = end.AddDays(1.0);
                     parts[4] = TemplateText.FormatDateTime(end.AddSeconds(-1.0), ExtControls.DBIO.Dialect);
-                    item.FilterClause = StringUtils.JoinWithSeparator(previous, string.Concat(parts), StringTable.GetString(-1790039521));
+                    item.tdq = StringUtils.JoinWithSeparator(previous, string.Concat(parts), StringTable.GetString(-1790039521));
                 }
 
                 // When there is more than one column, the joined conditions are wrapped in an
                 // enclosing pair so they stay grouped inside a larger clause.
                 if (columns.Length > 1)
-                    items[i].FilterClause = StringTable.GetString(-1790423200) + items[i].FilterClause + StringTable.GetString(-1790397752);
+                    items[i].tdq = StringTable.GetString(-1790423200) + items[i].tdq + StringTable.GetString(-1790397752);
             }
         }
     }

@@ -196,11 +196,11 @@ public sealed class DbMetadataStore : ItemCatalog
                         if (report.ID == reportByTopic.ReportID)
                         {
                             RecordFile link = new RecordFile();
-                            link.TopicId = reportByTopic.TopicID;
-                            link.ReportId = reportByTopic.ReportID;
-                            link.ReportName = report.Name;
-                            link.ReportIcon = report.Icon;
-                            link.ReportPath = reportByTopic.FieldName;
+                            link.tmr = reportByTopic.TopicID;
+                            link.tms = reportByTopic.ReportID;
+                            link.tmt = report.Name;
+                            link.tmv = report.Icon;
+                            link.tmu = reportByTopic.FieldName;
                             ArrayUtils.Append(ref links, link, true);
                             break;
                         }

@@ -46,7 +46,7 @@ public static class DbStatusHelper
         // key.
         if (num != -1)
         {
-            formId = arrIo[num].Id;
+            formId = arrIo[num].bvk;
         }
         LinkRecord.KeyPair keyPair = default(LinkRecord.KeyPair);
         keyPair.ItemId = AppSettings2.AppContext.Id;

@@ -337,7 +337,7 @@ public sealed class HierarchyTreeView : UserControl
 				int codeIndex = ArrayFilters.FindIndexByName(codes, item.Name);
 				// An item shows only if the access filter allows it and an enabled code with the
 				// same name exists.
-				if (AccessFilter(item.Name) && codeIndex != -1 && codes[codeIndex].IsEnabled)
+				if (AccessFilter(item.Name) && codeIndex != -1 && codes[codeIndex].bvr)
 				{
 					item.Visible = true;
 					item.Tag = MenuItemState.Normal;

@@ -229,8 +229,8 @@ public sealed class IpRangeEditDialog : PersistentForm
         // занести в список добавленных
         ArrayUtils.Append(ref assignments, new AssignmentItem()
                        {
-                            ItemId = record.RecordId,
-                            KindId = 148,
+                            dnm = record.RecordId,
+                            dnn = 148,
                        }, false);
 
         // Закрываем окно.

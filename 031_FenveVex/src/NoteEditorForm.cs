@@ -26,7 +26,7 @@ public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode;
   if(recordId==0){document.Id=Document.NextId(); document.Create();} else document.Modify();
   // The saved record is appended to entries with type 11 so the caller can read back what was
   // created or changed.
-  ArrayUtils.Append(ref entries,new AssignmentItem(){ItemId=document.Id,TypeId=11},false); DialogResult=DialogResult.OK; Close();}
+  ArrayUtils.Append(ref entries,new AssignmentItem(){dnm=document.Id,dnn=11},false); DialogResult=DialogResult.OK; Close();}
  /// <summary>
  /// Runs the uniqueness check on every keystroke in input mode; the OK handler repeats it in save
  /// mode before writing.

@@ -122,11 +122,11 @@ public sealed class ParameterPanel : UserControl
             {
                 for (int i = 0; i < OverrideStore.Overrides.Length; i++)
                 {
-                    if (OverrideStore.Overrides[i].rfx == USER_ID &&
-                        fic_itms[j].btg == OverrideStore.Overrides[i].rfy &&
-                        fic_itms[j].bti == OverrideStore.Overrides[i].rfz)
+                    if (OverrideStore.Overrides[i].Key == USER_ID &&
+                        fic_itms[j].btg == OverrideStore.Overrides[i].Kind &&
+                        fic_itms[j].bti == OverrideStore.Overrides[i].Name)
                     {
-                        fic_itms[j].bto = OverrideStore.Overrides[i].rga; Found = true;
+                        fic_itms[j].bto = OverrideStore.Overrides[i].Value; Found = true;
                     }
                 }
             }

@@ -298,7 +298,7 @@ public sealed class RecordEditForm : PersistentForm
 			}
 			// Each saved id is added to savedRecords with type code 8 so the caller can see what
 			// this dialog stored.
-			ArrayUtils.Append(ref savedRecords, new AssignmentItem { Id = record.Id, TypeCode = 8L }, false);
+			ArrayUtils.Append(ref savedRecords, new AssignmentItem { dnm = record.Id, dnn = 8L }, false);
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}

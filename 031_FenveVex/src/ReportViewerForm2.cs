@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
+using static ItemCatalog;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Viewer;
 

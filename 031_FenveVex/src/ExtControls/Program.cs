@@ -1441,8 +1441,8 @@ namespace ExtControls
             {
                 if (i > 0)
                     line += separator;
-                object cell = row[entries[i].FieldName];
-                switch (entries[i].Kind)
+                object cell = row[entries[i].dch];
+                switch (entries[i].dcc)
                 {
                     case ReadMode.Integer:
                         if (cell == DBNull.Value)
