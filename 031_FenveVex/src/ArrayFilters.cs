@@ -96,7 +96,7 @@ public sealed class ArrayFilters
 				    bga = ValueConverter.ToInt32(job.GroupId, 0),
 				    bgb = ValueConverter.ToInt32(job.Pages, 0),
 				    bgc = job.Name,
-				    bfz = RowState.Unchanged,
+				    bfz = System.Data.DataRowState.Unchanged,
 				    bgd = job.Owner
 			    };
 			    ArrayUtils.Append<ExportRow>(ref result, row, false);
@@ -116,7 +116,7 @@ public sealed class ArrayFilters
 			    edk = ValueConverter.ToInt32(range.Start, 0),
 			    edm = ValueConverter.ToInt32(range.End, 0),
 			    edn = range.Label,
-			    edl = RowState.Unchanged
+			    edl = System.Data.DataRowState.Unchanged
 		    };
 		    ArrayUtils.Append<FormRow>(ref result, row, false);
 	    }
