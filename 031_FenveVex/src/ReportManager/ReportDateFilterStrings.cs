@@ -65,17 +65,17 @@ namespace ReportManager
                 return false;
             }
 
-            ID          = Pub.ConvertToLong(reader["ID"],          0);
+            ID          = ValueConverter.ToInt64(reader["ID"],          0);
 
-            ReportID    = Pub.ConvertToLong(reader["ReportID"],    0);
+            ReportID    = ValueConverter.ToInt64(reader["ReportID"],    0);
 
-            SQLQuery    = Pub.ConvertToString(reader["SQLQuery"]);
-            JetQuery    = Pub.ConvertToString(reader["JetQuery"]);
+            SQLQuery    = ValueConverter.ToStringOrEmpty(reader["SQLQuery"]);
+            JetQuery    = ValueConverter.ToStringOrEmpty(reader["JetQuery"]);
 
-            MaxDateName = Pub.ConvertToString(reader["MaxDateName"]);
-            MinDateName = Pub.ConvertToString(reader["MinDateName"]);
-            FieldName   = Pub.ConvertToString(reader["FieldName"]);
-            FilterField = Pub.ConvertToString(reader["FilterField"]);
+            MaxDateName = ValueConverter.ToStringOrEmpty(reader["MaxDateName"]);
+            MinDateName = ValueConverter.ToStringOrEmpty(reader["MinDateName"]);
+            FieldName   = ValueConverter.ToStringOrEmpty(reader["FieldName"]);
+            FilterField = ValueConverter.ToStringOrEmpty(reader["FilterField"]);
 
             return true;
         }

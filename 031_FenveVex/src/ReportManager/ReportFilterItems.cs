@@ -121,11 +121,11 @@ namespace ReportManager
                 if (reader["Name"]                  != DBNull.Value)  Name                    = reader["Name"].ToString();
                 if (reader["DefaultValue"]          != DBNull.Value)  DefaultValue            = reader["DefaultValue"].ToString();
                 
-                IsHaving                             = Pub.ConvertToBool(reader["IsHaving"]);
-                UseNullValue                         = Pub.ConvertToBool(reader["UseNullValue"]);
-                UseOrDelimiter                       = Pub.ConvertToBool(reader["UseOrDelimiter"]);
-                UseFilterValueWherePart              = Pub.ConvertToString(reader["UseFilterValueWherePart"]);
-                ReportFilterValue                    = Pub.ConvertToString(reader["ReportFilterValue"]);
+                IsHaving                             = ValueConverter.ToBool(reader["IsHaving"]);
+                UseNullValue                         = ValueConverter.ToBool(reader["UseNullValue"]);
+                UseOrDelimiter                       = ValueConverter.ToBool(reader["UseOrDelimiter"]);
+                UseFilterValueWherePart              = ValueConverter.ToStringOrEmpty(reader["UseFilterValueWherePart"]);
+                ReportFilterValue                    = ValueConverter.ToStringOrEmpty(reader["ReportFilterValue"]);
                 
                 // Width has the same rule as the ids: it must be non-null and within the int
                 // range.

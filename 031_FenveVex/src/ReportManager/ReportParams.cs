@@ -69,20 +69,20 @@ namespace ReportManager
                 return false;
             }
 
-            ID                 = Pub.ConvertToLong(reader["ID"], 0);
+            ID                 = ValueConverter.ToInt64(reader["ID"], 0);
 
-            ReportID           = Pub.ConvertToLong(reader["ReportID"], 0);     
-            TypeID             = Pub.ConvertToLong(reader["TypeID"], 0);
+            ReportID           = ValueConverter.ToInt64(reader["ReportID"], 0);     
+            TypeID             = ValueConverter.ToInt64(reader["TypeID"], 0);
 
-            FieldName          = Pub.ConvertToString(reader["FieldName"]);
-            ParamName          = Pub.ConvertToString(reader["ParamName"]);
+            FieldName          = ValueConverter.ToStringOrEmpty(reader["FieldName"]);
+            ParamName          = ValueConverter.ToStringOrEmpty(reader["ParamName"]);
 
-            SQLQuery           = Pub.ConvertToString(reader["SQLQuery"]);
-            JetQuery           = Pub.ConvertToString(reader["JetQuery"]);
+            SQLQuery           = ValueConverter.ToStringOrEmpty(reader["SQLQuery"]);
+            JetQuery           = ValueConverter.ToStringOrEmpty(reader["JetQuery"]);
 
-            FilterField        = Pub.ConvertToString(reader["FilterField"]);
-            DateFieldNames     = Pub.ConvertToString(reader["DateFieldNames"]);
-            UseReportWherePart = Pub.ConvertToBool(reader["UseReportWherePart"]);
+            FilterField        = ValueConverter.ToStringOrEmpty(reader["FilterField"]);
+            DateFieldNames     = ValueConverter.ToStringOrEmpty(reader["DateFieldNames"]);
+            UseReportWherePart = ValueConverter.ToBool(reader["UseReportWherePart"]);
 
             return true;
         }

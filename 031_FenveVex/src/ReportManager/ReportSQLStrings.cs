@@ -88,24 +88,24 @@ namespace ReportManager
                 return false;
             }
 
-            ID                       = Pub.ConvertToLong(reader["ID"], 0);
+            ID                       = ValueConverter.ToInt64(reader["ID"], 0);
 
-            ReportID                 = Pub.ConvertToLong(reader["ReportID"], 0);
+            ReportID                 = ValueConverter.ToInt64(reader["ReportID"], 0);
 
-            SQLQuery                 = Pub.ConvertToString(reader["SQLQuery"]);
-            JetQuery                 = Pub.ConvertToString(reader["JetQuery"]);
+            SQLQuery                 = ValueConverter.ToStringOrEmpty(reader["SQLQuery"]);
+            JetQuery                 = ValueConverter.ToStringOrEmpty(reader["JetQuery"]);
 
-            TableName                = Pub.ConvertToString(reader["TableName"]);
-            FilterField              = Pub.ConvertToString(reader["FilterField"]);
-            DateFieldNames           = Pub.ConvertToString(reader["DateFieldNames"]);
-            BranchesFields           = Pub.ConvertToString(reader["BranchesFields"]);
-            FilterFieldPositions     = Pub.ConvertToString(reader["FilterFieldPositions"]);
-            DateFilterPositions      = Pub.ConvertToString(reader["DateFilterPositions"]);
-            ReportWherePartPositions = Pub.ConvertToString(reader["ReportWherePartPositions"]);
-            FilterWherePartPositions = Pub.ConvertToString(reader["FilterWherePartPositions"]);
-            BranchWherePartPositions = Pub.ConvertToString(reader["BranchWherePartPositions"]);
-            UseReportWherePart       = Pub.ConvertToBool(reader["UseReportWherePart"]);
-            UseFilterWherePart       = Pub.ConvertToBool(reader["UseFilterWherePart"]);
+            TableName                = ValueConverter.ToStringOrEmpty(reader["TableName"]);
+            FilterField              = ValueConverter.ToStringOrEmpty(reader["FilterField"]);
+            DateFieldNames           = ValueConverter.ToStringOrEmpty(reader["DateFieldNames"]);
+            BranchesFields           = ValueConverter.ToStringOrEmpty(reader["BranchesFields"]);
+            FilterFieldPositions     = ValueConverter.ToStringOrEmpty(reader["FilterFieldPositions"]);
+            DateFilterPositions      = ValueConverter.ToStringOrEmpty(reader["DateFilterPositions"]);
+            ReportWherePartPositions = ValueConverter.ToStringOrEmpty(reader["ReportWherePartPositions"]);
+            FilterWherePartPositions = ValueConverter.ToStringOrEmpty(reader["FilterWherePartPositions"]);
+            BranchWherePartPositions = ValueConverter.ToStringOrEmpty(reader["BranchWherePartPositions"]);
+            UseReportWherePart       = ValueConverter.ToBool(reader["UseReportWherePart"]);
+            UseFilterWherePart       = ValueConverter.ToBool(reader["UseFilterWherePart"]);
 
             return true;
         }

@@ -72,20 +72,20 @@ namespace ReportManager
                 return false;
             }
 
-            ID = Pub.ConvertToLong(reader["ID"], 0);
+            ID = ValueConverter.ToInt64(reader["ID"], 0);
 
-            Name             = Pub.ConvertToString(reader["Name"]);
-            Path             = Pub.ConvertToString(reader["Path"]);
+            Name             = ValueConverter.ToStringOrEmpty(reader["Name"]);
+            Path             = ValueConverter.ToStringOrEmpty(reader["Path"]);
             // A null column keeps Icon null.
             if (reader["Icon"]          != DBNull.Value)   Icon             = (byte[])reader["Icon"];
             // Null becomes 0. Any other value goes through Convert.ToInt32, which throws outside
             // the int range, before widening to long.
             GroupID          = reader["GroupID"]          == DBNull.Value ? 0 : Convert.ToInt32(reader["GroupID"]);
             Priority         = reader["Priority"]         == DBNull.Value ? 0 : Convert.ToInt32(reader["Priority"]);
-            NameInGroup      = Pub.ConvertToString(reader["NameInGroup"]);
-            FilterID         = Pub.ConvertToLong(reader["FilterID"], 0);
-            IsIndividual     = Pub.ConvertToBool(reader["IsIndividual"]);   
-            Description      = Pub.ConvertToString(reader["Description"]);
+            NameInGroup      = ValueConverter.ToStringOrEmpty(reader["NameInGroup"]);
+            FilterID         = ValueConverter.ToInt64(reader["FilterID"], 0);
+            IsIndividual     = ValueConverter.ToBool(reader["IsIndividual"]);   
+            Description      = ValueConverter.ToStringOrEmpty(reader["Description"]);
 
             return true;
         }

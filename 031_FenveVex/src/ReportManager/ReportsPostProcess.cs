@@ -52,12 +52,12 @@ namespace ReportManager
                 return false;
             }
             
-            ID          = Pub.ConvertToLong(reader["ID"], 0);
-            ReportID    = Pub.ConvertToLong(reader["ReportID"], 0);
-            Priority    = Pub.ConvertToLong(reader["Priority"], 0);
+            ID          = ValueConverter.ToInt64(reader["ID"], 0);
+            ReportID    = ValueConverter.ToInt64(reader["ReportID"], 0);
+            Priority    = ValueConverter.ToInt64(reader["Priority"], 0);
             
-            SQLQuery    = Pub.ConvertToString(reader["SQLQuery"]);
-            JetQuery    = Pub.ConvertToString(reader["JetQuery"]);
+            SQLQuery    = ValueConverter.ToStringOrEmpty(reader["SQLQuery"]);
+            JetQuery    = ValueConverter.ToStringOrEmpty(reader["JetQuery"]);
             return true;
         }
     }

@@ -83,21 +83,21 @@ namespace ReportManager
                 return false;
             }
             
-            ID              = Pub.ConvertToLong(reader["ID"], 0);
-            ReportID        = Pub.ConvertToLong(reader["ReportID"], 0);
-            Priority        = Pub.ConvertToLong(reader["Priority"], 0);
+            ID              = ValueConverter.ToInt64(reader["ID"], 0);
+            ReportID        = ValueConverter.ToInt64(reader["ReportID"], 0);
+            Priority        = ValueConverter.ToInt64(reader["Priority"], 0);
             
-            SQLQuery        = Pub.ConvertToString(reader["SQLQuery"]);
-            JetQuery        = Pub.ConvertToString(reader["JetQuery"]);
-            Description     = Pub.ConvertToString(reader["Description"]);
-            DateFieldNames  = Pub.ConvertToString(reader["DateFieldNames"]);
-            BranchesFields  = Pub.ConvertToString(reader["BranchesFields"]);
+            SQLQuery        = ValueConverter.ToStringOrEmpty(reader["SQLQuery"]);
+            JetQuery        = ValueConverter.ToStringOrEmpty(reader["JetQuery"]);
+            Description     = ValueConverter.ToStringOrEmpty(reader["Description"]);
+            DateFieldNames  = ValueConverter.ToStringOrEmpty(reader["DateFieldNames"]);
+            BranchesFields  = ValueConverter.ToStringOrEmpty(reader["BranchesFields"]);
   
-            IsScript        = Pub.ConvertToBool(reader["IsScript"]);
-            FilterField           = Pub.ConvertToString(reader["FilterField"]);
-            FilterWherePartPositions = Pub.ConvertToString(reader["FilterWherePartPositions"]); 
-            UseFilterWherePart = Pub.ConvertToBool(reader["UseFilterWherePart"]);
-            UseReportWherePart = Pub.ConvertToBool(reader["UseReportWherePart"]);
+            IsScript        = ValueConverter.ToBool(reader["IsScript"]);
+            FilterField           = ValueConverter.ToStringOrEmpty(reader["FilterField"]);
+            FilterWherePartPositions = ValueConverter.ToStringOrEmpty(reader["FilterWherePartPositions"]); 
+            UseFilterWherePart = ValueConverter.ToBool(reader["UseFilterWherePart"]);
+            UseReportWherePart = ValueConverter.ToBool(reader["UseReportWherePart"]);
 
             return true;
         }

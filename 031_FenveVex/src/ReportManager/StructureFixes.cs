@@ -58,15 +58,15 @@ namespace ReportManager
                 return false;
             }
 
-            ID          = Pub.ConvertToLong(reader["ID"], 0);
-            Priority    = Pub.ConvertToLong(reader["Priority"], 0);
-            Version     = Pub.ConvertToLong(reader["Version"], 0);
+            ID          = ValueConverter.ToInt64(reader["ID"], 0);
+            Priority    = ValueConverter.ToInt64(reader["Priority"], 0);
+            Version     = ValueConverter.ToInt64(reader["Version"], 0);
 
-            FixText     = Pub.ConvertToString(reader["FixText"]);
-            SQLFixText  = Pub.ConvertToString(reader["SQLFixText"]);
+            FixText     = ValueConverter.ToStringOrEmpty(reader["FixText"]);
+            SQLFixText  = ValueConverter.ToStringOrEmpty(reader["SQLFixText"]);
 
-            IsSqlCeInit = Pub.ConvertToBool(reader["IsSqlCeInit"]);
-            IsScript    = Pub.ConvertToBool(reader["IsScript"]);
+            IsSqlCeInit = ValueConverter.ToBool(reader["IsSqlCeInit"]);
+            IsScript    = ValueConverter.ToBool(reader["IsScript"]);
 
             return true;
         }

@@ -48,8 +48,8 @@ namespace ReportManager
             // A null Name keeps the empty string from Clear.
             if (reader["Name"]           != DBNull.Value)   Name                 = reader["Name"].ToString();
 
-            IsSync         = Pub.ConvertToBool(reader["IsSync"]);
-            IsDescending   = Pub.ConvertToBool(reader["IsDescending"]);    
+            IsSync         = ValueConverter.ToBool(reader["IsSync"]);
+            IsDescending   = ValueConverter.ToBool(reader["IsDescending"]);    
 
             return true;
         }

@@ -66,17 +66,17 @@ namespace ReportManager
                 return false;
             }
             
-            ID         = Pub.ConvertToLong(reader["ID"], 0);
-            Priority   = Pub.ConvertToLong(reader["Priority"], 0);
-            TopicID    = Pub.ConvertToLong(reader["TopicID"], 0);
+            ID         = ValueConverter.ToInt64(reader["ID"], 0);
+            Priority   = ValueConverter.ToInt64(reader["Priority"], 0);
+            TopicID    = ValueConverter.ToInt64(reader["TopicID"], 0);
 
-            Name       = Pub.ConvertToString(reader["Name"]);
-            Field      = Pub.ConvertToString(reader["Field"]);
+            Name       = ValueConverter.ToStringOrEmpty(reader["Name"]);
+            Field      = ValueConverter.ToStringOrEmpty(reader["Field"]);
 
-            DataTypeID = Pub.ConvertToLong(reader["DataTypeID"], 0);
+            DataTypeID = ValueConverter.ToInt64(reader["DataTypeID"], 0);
 
-            IsHidden   = Pub.ConvertToBool(reader["IsHidden"]);
-            ShowMark   = Pub.ConvertToBool(reader["ShowMark"]);
+            IsHidden   = ValueConverter.ToBool(reader["IsHidden"]);
+            ShowMark   = ValueConverter.ToBool(reader["ShowMark"]);
 
             return true;
         }
