@@ -837,7 +837,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
             logEntry.ownerId = GetTable().uzt();
-            logEntry.targetId = AppSettings2.AppContext.Id;
+            logEntry.targetId = AppSettings2.AppContext.oyv;
             if (!logEntry.Save())
             {
                 MessageService.ShowError(StringTable.GetString(-1790392453));
@@ -867,7 +867,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
             logEntry.comment = noteDialog.NoteText;
             logEntry.isPosted = false;
             logEntry.ownerId = GetTable().uxd.uzt();
-            logEntry.targetId = AppSettings2.AppContext.Id;
+            logEntry.targetId = AppSettings2.AppContext.oyv;
             if (!logEntry.Save())
             {
                 MessageService.ShowError(StringTable.GetString(-1790392453));

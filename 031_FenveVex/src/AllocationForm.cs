@@ -29,7 +29,7 @@ public sealed class AllocationForm : PersistentForm
     public AllocationForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
     private void LoadSettings()
     {

@@ -58,7 +58,7 @@ public sealed class AssignmentDialog : PersistentForm {
 
 	public AssignmentDialog() {
 		InitializeComponent();
-		AttachState(ref global::ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref global::ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void InitializeControls() {

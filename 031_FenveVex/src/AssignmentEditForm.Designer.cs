@@ -54,7 +54,7 @@ public sealed class AssignmentEditForm : PersistentForm {
     // ============================================================================================
     // ============================================================================================
     public AssignmentEditForm() {
-        InitializeComponent(); AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+        InitializeComponent(); AttachState(ref DBIO.Connection, AppSettings2.AppContext.SessionId);
     }
 
 

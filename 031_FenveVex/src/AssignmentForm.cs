@@ -9,7 +9,7 @@ public sealed class AssignmentForm : PersistentForm
 	public AssignmentForm()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void OnFormLoad(object e, EventArgs f)

@@ -50,7 +50,7 @@ public sealed class AssignmentForm2:PersistentForm {
 
     public AssignmentForm2() {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection,AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection,AppSettings2.AppContext.SessionId);
     }
 
     /// <summary>

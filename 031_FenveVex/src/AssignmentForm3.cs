@@ -57,7 +57,7 @@ public sealed class AssignmentForm3 : PersistentForm
     public AssignmentForm3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     #region ProgramEvents

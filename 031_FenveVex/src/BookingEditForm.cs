@@ -43,7 +43,7 @@ public sealed class BookingEditForm : PersistentForm
 	public BookingEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.FormStateId);
 	}
 	/// <summary>
 	/// Order matters: values can only be loaded after the combos are bound, and the width is

@@ -65,7 +65,7 @@ public sealed class BookingEditForm2 : PersistentForm
         { // Конструктор...
         InitializeComponent();
         // Установка текущего соединения
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
         } // Конструктор End...
 
     private void InitializeForm()

@@ -41,7 +41,7 @@ public sealed class CartridgeEditForm : PersistentForm
     {
         InitializeComponent();
         // Form state is tied to the shared connection and the current user.
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
     #region Управление режимами формы
     /// <summary>

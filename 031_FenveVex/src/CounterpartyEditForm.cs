@@ -43,7 +43,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     public CounterpartyEditForm()
     {
         InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
     }
     private void RefreshCounterpartyClick(Object sender, System.EventArgs args)
     {

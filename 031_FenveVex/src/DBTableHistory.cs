@@ -280,7 +280,7 @@ public struct ProductEntry
 
     public string Unit;
 }
-public struct ParameterSet2
+public partial struct ParameterSet2
 {
     public long Id;
 

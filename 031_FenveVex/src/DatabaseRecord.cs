@@ -54,7 +54,7 @@ public sealed class DatabaseRecord
     }
 
     public DatabaseRecord(DatabaseRecord.RecordKind p_Kind, DatabaseRecord.RecordCategory p_Ctg)
-        :this(AppSettings2.AppContext.Id, p_Kind, p_Ctg)
+        :this(AppSettings2.AppContext.CurrentId, p_Kind, p_Ctg)
     {
     }
 

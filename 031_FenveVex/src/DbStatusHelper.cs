@@ -49,7 +49,7 @@ public static class DbStatusHelper
             formId = arrIo[num].bvk;
         }
         LinkRecord.KeyPair keyPair = default(LinkRecord.KeyPair);
-        keyPair.ItemId = AppSettings2.AppContext.Id;
+        keyPair.ItemId = AppSettings2.AppContext.ProgramId;
         keyPair.Key = formId;
         return LinkRecord.Resolve(keyPair);
     }
@@ -61,7 +61,7 @@ public static class DbStatusHelper
             return Category2.DBMiss;
         }
         LinkRecord.KeyPair keyPair = default(LinkRecord.KeyPair);
-        keyPair.ItemId = AppSettings2.AppContext.Id;
+        keyPair.ItemId = AppSettings2.AppContext.ProgramId;
         // Unlike QueryItemStatus, this checks the fixed key 116 instead of a looked-up form id.
         keyPair.Key = 116;
         return LinkRecord.Resolve(keyPair);
@@ -75,6 +75,6 @@ public static class DbStatusHelper
     public static bool HasAccessToId(long id)
     {
         // User id -1 is always refused, even when a matching record exists.
-        return RecordKey2.HasDuplicate(AppSettings2.AppContext.Id, id) && !(AppSettings2.AppContext.Id == -1);
+        return RecordKey2.HasDuplicate(AppSettings2.AppContext.UserId, id) && !(AppSettings2.AppContext.UserId == -1);
     }
 }

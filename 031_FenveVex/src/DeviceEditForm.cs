@@ -105,7 +105,7 @@ public sealed class DeviceEditForm : PersistentForm
     private int formatRowCount = 0;
     private long dragItemId = 0;
     private System.ComponentModel.IContainer components = null;
-    public DeviceEditForm() { InitializeComponent(); AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id); }
+    public DeviceEditForm() { InitializeComponent(); AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv); }
     /// <summary>
     /// Controls are bound before values are loaded, because LoadValues selects keys in the combos
     /// that SetupControls binds.

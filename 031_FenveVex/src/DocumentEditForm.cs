@@ -49,7 +49,7 @@ public sealed class DocumentEditForm : PersistentForm
 	public DocumentEditForm()
 	{
 		this.InitializeComponent();
-		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
 	}
 
         private void InitializeForm()

@@ -21,7 +21,7 @@ public sealed class EditDialog : PersistentForm
     public EditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
     }
 
     private void EditDialog_Load(object sender, EventArgs e)

@@ -27,7 +27,7 @@ public sealed class EntryEditDialog2 : PersistentForm
     public EntryEditDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
     private void OnFormLoad(object sender, System.EventArgs e)
     {

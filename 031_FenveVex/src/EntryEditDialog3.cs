@@ -72,7 +72,7 @@ public sealed class EntryEditDialog3 : PersistentForm
     public EntryEditDialog3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void LoadSettings()

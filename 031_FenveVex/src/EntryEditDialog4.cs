@@ -19,7 +19,7 @@ public sealed class EntryEditDialog4 : PersistentForm
     public EntryEditDialog4()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
     }
 
 

@@ -7,7 +7,7 @@ public sealed class EntryEditDialog6 : PersistentForm
 	{
 		
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 		
 	}
 	

@@ -23,7 +23,7 @@ public sealed class EntryEditDialog7 : PersistentForm
     public EntryEditDialog7()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
     }
 
     private void ReadSettings()

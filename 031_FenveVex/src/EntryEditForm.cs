@@ -33,7 +33,7 @@ public sealed class EntryEditForm : PersistentForm
     public EntryEditForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     //フォームロード時

@@ -84,7 +84,7 @@ public sealed class EntryEditorDialog : PersistentForm
         /* *
          * готовим параметры
          * */
-        AttachState(ref ExtControls.DBIO.shDB, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.shDB, AppSettings2.AppContext.UserId);
     }
 
     private void form_Load(object sender, EventArgs e)

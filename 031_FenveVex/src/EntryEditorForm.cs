@@ -19,7 +19,7 @@ public sealed class EntryEditorForm : PersistentForm
     public EntryEditorForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.defaultLoginUser);
 	}
 
     private void ReadSettings()

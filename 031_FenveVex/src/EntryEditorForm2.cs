@@ -41,7 +41,7 @@ public sealed class EntryEditorForm2 : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref ExtControls.DBIO.dbMain, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.dbMain, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>

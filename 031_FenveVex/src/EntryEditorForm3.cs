@@ -47,7 +47,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 	public EntryEditorForm3()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 	private void ReadArguments()
 	{

@@ -30,7 +30,7 @@ public sealed class EntryPickerDialog : PersistentForm
     public EntryPickerDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
     }
 
     private void EntryPickerDialog_Load(object sender, EventArgs e)

@@ -35,7 +35,7 @@ public sealed class EquipmentAssignmentForm : PersistentForm
 	public EquipmentAssignmentForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void LoadDocument()

@@ -33,7 +33,7 @@ public sealed class EquipmentEditDialog : PersistentForm
     {
         InitializeComponent();
         AttachState(ref DBIO.Connection,
-                    AppSettings2.AppContext.Id);
+                    AppSettings2.AppContext.SessionId);
     }
 
     private void LoadSettings()

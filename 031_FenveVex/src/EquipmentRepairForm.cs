@@ -81,7 +81,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 	public EquipmentRepairForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
 	}
 
 	private void OnFormLoad(object e, System.EventArgs f)

@@ -134,7 +134,7 @@ public sealed class ExpenseForm : PersistentForm
 	public ExpenseForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
 	}
 
 	#region Form events

@@ -2000,7 +2000,7 @@ public static class MovementReports
 	{
 		LinkRecord.KeyPair key;
 		key = default(LinkRecord.KeyPair);
-		key.ItemId = AppSettings2.AppContext.Id;
+		key.ItemId = AppSettings2.AppContext.StatusListId;
 		key.Key = id;
 		return LinkRecord.Resolve(key);
 	}

@@ -23,7 +23,7 @@ public sealed class FileInfoDialog : PersistentForm
     public FileInfoDialog()
     {
         InitializeComponent();
-        AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.cnnInet, AppSettings2.AppContext.defaultLoginUser);
     }
 
     private void FileInfoDialog_Load(object sender, EventArgs e)
@@ -48,7 +48,7 @@ public sealed class FileInfoDialog : PersistentForm
             SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseFileSize(ref DBIO.cnnInet, path, false);
         else
             SizeLabel.Text = StringTable.GetString(-1790114464);
-        ProcessControl.StopProcess(AppSettings2.AppContext.Id);
+        ProcessControl.StopProcess(AppSettings2.AppContext.ProcessId);
         FirstButton.Enabled = false;
         SecondButton.Enabled = false;
         ThirdButton.Enabled = false;

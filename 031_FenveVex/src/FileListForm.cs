@@ -49,7 +49,7 @@ public sealed class FileListForm : PersistentForm
     {
         InitializeComponent();
         // Ties the form's saved state to the destination database under the current app state id.
-        AttachState(ref ExtControls.DBIO.m_DestinationDb, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.m_DestinationDb, AppSettings2.AppContext.StateId);
     }
 
     private void FileListForm_Load(object sender, EventArgs e)

@@ -66,7 +66,7 @@ public sealed class FileScanForm : PersistentForm
     public FileScanForm()
     {
         InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     #region События

@@ -19,7 +19,7 @@ public sealed class FilterDeleteForm : PersistentForm
     public FilterDeleteForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeView()

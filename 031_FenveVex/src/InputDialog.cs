@@ -27,7 +27,7 @@ public sealed class InputDialog : PersistentForm
 		InitializeComponent();
 		// Runs after InitializeComponent so the persisted state attaches to controls that already
 		// exist.
-		AttachState(ref DBIO.Con, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.Con, AppSettings2.AppContext.CurrentUserId);
 	}
 
 	private void InputDialog_Load(object sender, System.EventArgs e)

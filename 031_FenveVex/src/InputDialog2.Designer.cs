@@ -23,7 +23,7 @@ public sealed class InputDialog2 : PersistentForm
     public InputDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
     }
 
     #endregion

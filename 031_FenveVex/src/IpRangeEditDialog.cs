@@ -39,7 +39,7 @@ public sealed class IpRangeEditDialog : PersistentForm
     {
         InitializeComponent();
         AttachState(ref DBIO.Connection,
-                    AppSettings2.AppContext.Id);
+                    AppSettings2.AppContext.SessionId);
     }
 
     private void IpRangeEditDialog_Load(object e, EventArgs f)

@@ -74,7 +74,7 @@ public sealed class ItemAssignmentForm : PersistentForm
  public ItemAssignmentForm()
  {
   InitializeComponent();
-  AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+  AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
  }
  private void InitializeControls()
  {

@@ -47,7 +47,7 @@ public sealed class ItemEditForm : PersistentForm
 		public ItemEditForm()
 		{
 			this.InitializeComponent();
-			base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+			base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
 		}
 
 		private void ItemEditForm_Load(object sender, EventArgs e)

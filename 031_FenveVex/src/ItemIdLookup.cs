@@ -41,7 +41,7 @@ public static class ItemIdLookup
         for (int i = 0; i < ids.Length; i++)
         {
             LinkRecord.KeyPair key = default(LinkRecord.KeyPair);
-            key.ItemId = AppSettings2.AppContext.Id;
+            key.ItemId = AppSettings2.AppContext.CurrentId;
             key.Key = ids[i];
             Category2 category = LinkRecord.Resolve(key);
             long[] linked = GetLinkedIds(ids[i], RecordKind.Item);

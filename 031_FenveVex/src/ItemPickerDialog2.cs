@@ -18,7 +18,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
     public ItemPickerDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void LoadTree()

@@ -28,7 +28,7 @@ public sealed class ItemPickerForm : PersistentForm
     {
         InitializeComponent();
         // Binds the form's persisted state to the shared connection and the current user.
-        AttachState(ref ExtControls.DBIO.dbConn, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.dbConn, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 	public ItemSelectionForm2()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void OnFormLoad(object e, EventArgs f)

@@ -44,7 +44,7 @@ public sealed class ItemSelectionForm3 : PersistentForm
     public ItemSelectionForm3()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connector, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.Connector, AppSettings2.AppContext.UserId);
     }
 
     void ItemSelectionForm3_Load(object sender, EventArgs e)

@@ -638,7 +638,7 @@ public sealed class LabelPrintForm : PersistentForm {
 
 	public LabelPrintForm() {
 		INITIALIZE_COMPONENT();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 	void FENTER(object sender, EventArgs e) {
 		Location = ControlHelpers.GetFormPosition(this, MousePosition);

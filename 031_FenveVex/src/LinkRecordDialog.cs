@@ -29,7 +29,7 @@ public sealed class LinkRecordDialog : PersistentForm
     public LinkRecordDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
     }
     private void LinkRecordDialog_Load(object sender, EventArgs e)
     {

@@ -62,7 +62,7 @@ public sealed class EditRecordForm :	PersistentForm {
 	internal System.Windows.Forms.Button cancelButton;
 	public EditRecordForm() {
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
 	}
 
 	//Настроить контролы формы
@@ -272,7 +272,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		//Конструтор формы
 		InitializeComponent();
 		//--- Код выполняется для всех форм -------
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
 	}
 
 	//События формы

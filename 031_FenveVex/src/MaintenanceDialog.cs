@@ -13,7 +13,7 @@ public sealed partial class MaintenanceDialog : PersistentForm
 	{
 		// Controls must exist before AttachState runs, so InitializeComponent comes first.
 		this.InitializeComponent();
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void FormLoad(object ASender, EventArgs AEvent)

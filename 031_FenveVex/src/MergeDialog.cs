@@ -12,7 +12,7 @@ public sealed class MergeDialog : PersistentForm {
 	public MergeDialog()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+		this.AttachState(ref DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
 	}
 
 	private void MergeDialog_Load(object e, EventArgs f)

@@ -181,7 +181,7 @@ public sealed class MovementEditForm : PersistentForm
     public MovementEditForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     /// <summary>
@@ -210,10 +210,10 @@ public sealed class MovementEditForm : PersistentForm
         addColumn.Text = StringTable.GetString(-1790256658);
         operationId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0L);
         selectedDocumentId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790398552)), 0L);
-        hasFullAccess = ExtControls.DBIO.HasAccess(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790407873), AppSettings2.AppContext.Id, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+        hasFullAccess = ExtControls.DBIO.HasAccess(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790407873), AppSettings2.AppContext.UserId, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
         if (!hasFullAccess)
         {
-            allowedGroups = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790256650) + AppSettings2.AppContext.Id.ToString() + StringTable.GetString(-1790256773),
+            allowedGroups = ExtControls.DBIO.QueryIds(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790256650) + AppSettings2.AppContext.UserId.ToString() + StringTable.GetString(-1790256773),
                 StringTable.GetString(-1790399220), true);
             // With no allowed groups the condition stays empty, and AddGroupQuantities and
             // AddGroupPieces return early, so an empty string is never spliced into their queries.

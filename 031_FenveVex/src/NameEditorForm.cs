@@ -9,7 +9,7 @@ public sealed partial class NameEditorForm : PersistentForm {
 
   public NameEditorForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
   }
 
   private void ReadParameters() {

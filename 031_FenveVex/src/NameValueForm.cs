@@ -20,7 +20,7 @@ public sealed class NameValueForm : PersistentForm {
 
   public NameValueForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
   }
 
   private void InitializeSettings() {

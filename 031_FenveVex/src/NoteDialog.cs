@@ -14,7 +14,7 @@ public sealed class NoteDialog: PersistentForm
 	public NoteDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
 	}
 
 	private void OnConfirm(object sender, System.EventArgs args)

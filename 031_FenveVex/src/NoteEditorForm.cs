@@ -9,7 +9,7 @@ using ExtControls;
 public sealed class NoteEditorForm:PersistentForm { long recordId; bool addMode; string tableName; ValidatedTextBox2 linksBox;
  internal Label bodyLabel; ValidatedTextBox2 nameBox; internal Button okButton; internal Button cancelButton;
  public PropertyBag settings=new PropertyBag(); public AssignmentItem[] entries=new AssignmentItem[0]; Document document=new Document(); System.ComponentModel.IContainer components=null;
- public NoteEditorForm(){InitializeComponent(); AttachState(ref DBIO.Connection,AppSettings2.AppContext.Id);}
+ public NoteEditorForm(){InitializeComponent(); AttachState(ref DBIO.Connection,AppSettings2.AppContext.StateId);}
  void OnFormLoad(object e,EventArgs f){Location=ControlHelpers.GetFormPosition(this,MousePosition); ReadSettings(); FillFields();}
  void ReadSettings(){recordId=ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790397433)),0L); addMode=ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545))); tableName=StringTable.GetString(-1790379763);
   Text=recordId!=0 && !addMode ? StringTable.GetString(-1790064067) : StringTable.GetString(-1790064002);

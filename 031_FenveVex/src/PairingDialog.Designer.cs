@@ -67,7 +67,7 @@ public sealed class PairingDialog : PersistentForm
 	public PairingDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void frmDaftarBrngKlmp_Load(object sender, EventArgs e)

@@ -34,7 +34,7 @@ public sealed class PeriodEditDialog : PersistentForm
     public PeriodEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
     }
 
 

@@ -46,7 +46,7 @@ public sealed class PickerForm : PersistentForm
     public PickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void CostIdForm_Load(object sender, EventArgs e)

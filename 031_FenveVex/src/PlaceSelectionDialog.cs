@@ -91,7 +91,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 	public PlaceSelectionDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	private void LoadSettings()

@@ -25,7 +25,7 @@ public sealed class ProgressDialog : PersistentForm
   public ProgressDialog()
   {
     InitializeComponent();
-    this.AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+    this.AttachState(ref DBIO.Connection, AppSettings2.AppContext.USERS);
   }
 
   //load

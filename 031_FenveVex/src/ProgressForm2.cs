@@ -18,7 +18,7 @@ public sealed class ProgressForm2 : PersistentForm
     ///<summary>Показва статус лента за изпълнение в потока</summary>
     public ProgressForm2(string VarTitle, string VarOldName, bool VarPushOld, long VarTokLen)
     {   InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
         toklen = VarTokLen;
         ncc1 = new SearchWorker(VarTitle, VarOldName, VarPushOld);
         // The worker reports from its own thread, so each handler moves its UI work to the form's

@@ -26,7 +26,7 @@ public sealed class RangeEditDialog : PersistentForm
 	public RangeEditDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>

@@ -44,7 +44,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 	public ReceiptEditDialog()
 	{
 		this.InitializeComponent();
-		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ public sealed class RecordComparisonDialog : PersistentForm
 	{
 		InitializeComponent();
 
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	void OnFormLoad(object sender, System.EventArgs e)

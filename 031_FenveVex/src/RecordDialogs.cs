@@ -10,7 +10,7 @@ public static class RecordDialogs
 
 	private static string GetCaption(long e)
 	{
-		return DBIO.utb(ref DBIO.upi, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.Id.ToString(), string.Empty);
+		return DBIO.utb(ref DBIO.upi, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
 	}
 
 	/// <summary>
@@ -21,11 +21,11 @@ public static class RecordDialogs
 	{
 		PropertyBag v = new PropertyBag();
 		v.Put(StringTable.GetString(-1790399220), e);
-		v.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.Id);
+		v.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.oyv);
 		PropertyBag g = new PropertyBag();
 		g.Put(StringTable.GetString(-1790399220), e);
 		g.Put(StringTable.GetString(-1790407752), f);
-		g.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.Id);
+		g.Put(StringTable.GetString(-1790407702), AppSettings2.AppContext.oyv);
 		DBIO.uub(ref DBIO.upi, StringTable.GetString(-1790408609), v, g, true);
 	}
 
@@ -44,7 +44,7 @@ public static class RecordDialogs
 	{
 		LinkRecord.KeyPair f;
 		f = new LinkRecord.KeyPair();
-		f.ItemId = AppSettings2.AppContext.Id;
+		f.ItemId = AppSettings2.AppContext.oyx;
 		f.Key = e;
 		return LinkRecord.Resolve(f);
 	}
@@ -59,7 +59,7 @@ public static class RecordDialogs
 		ContextInfo v;
 		v = new ContextInfo();
 		v.imt = AppSettings2.qbc();
-		v.imu = AppSettings2.AppContext.Id;
+		v.imu = AppSettings2.AppContext.oyv;
 		v.imm = (int) e;
 		v.imn = f;
 		ContextInfo g = v;
@@ -86,7 +86,7 @@ public static class RecordDialogs
 		// With nonzero flags every device sharing them qualifies, otherwise only the device with
 		// the exact id, and in both cases only if fully linked to the current item.
 		foreach (DeviceInfo i in AppSettings2.qay.ewl)
-			if ((g.iml != 0 && i.Flags == g.iml || g.iml == 0 && i.Id == g.imm) && LinkRecord.AllLinked(AppSettings2.AppContext.Id, i.Id))
+			if ((g.iml != 0 && i.Flags == g.iml || g.iml == 0 && i.Id == g.imm) && LinkRecord.AllLinked(AppSettings2.AppContext.oyx, i.Id))
 				ArrayUtils.Append<DeviceInfo>(ref h, i, false);
 		// An empty selection shows an error rather than opening an empty dialog.
 		if (h.Length == 0)

@@ -20,7 +20,7 @@ public sealed class RecordEditDialog : PersistentForm
     public RecordEditDialog()
     {
         this.InitializeComponent();
-        this.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        this.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     private void DialogLoad(object sender, EventArgs args)

@@ -44,7 +44,7 @@ public sealed class RecordEditDialog2 : PersistentForm
 	public RecordEditDialog2()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
 	}
 
 	/// <summary>

@@ -13,7 +13,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
     public RecordEditDialog3()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.oyv);
     }
 
     // Muat form dengan posisi sesuai mouse

@@ -14,7 +14,7 @@ public sealed class RecordEditDialog4: PersistentForm
 	public RecordEditDialog4(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	} //konstruktor
 	
 	
@@ -597,7 +597,7 @@ public sealed class EntryEditDialog5: PersistentForm
 	public EntryEditDialog5(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	} //konstruktor
 	
 	

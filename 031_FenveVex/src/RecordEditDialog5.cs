@@ -40,7 +40,7 @@ public RecordEditDialog5()
 {
     InitializeComponent();
 
-    AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+    AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 }
 private void Form_Load(object Sender, EventArgs Arg)
 {

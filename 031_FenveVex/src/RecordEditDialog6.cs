@@ -26,7 +26,7 @@ public sealed class RecordEditDialog6 : PersistentForm {
 
 	public RecordEditDialog6() {
 		InitializeComponent();
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>Подготовить форму (заголовок, списки)</summary>

@@ -43,7 +43,7 @@ public sealed class RecordEditDialog7 : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     #endregion

@@ -113,7 +113,7 @@ public sealed class RecordEditForm : PersistentForm
 	public RecordEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
 	}
 
 	private void RecordEditForm_Load(object e, EventArgs f)

@@ -39,7 +39,7 @@ public sealed class RecordEditForm2 : PersistentForm
 	{
 		InitializeComponent();
 		//----------------------------------------------
-		AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 		//----------------------------------------------
 	}
 	/// <summary>

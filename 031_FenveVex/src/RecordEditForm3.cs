@@ -6,7 +6,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 	public RecordEditForm3()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)

@@ -29,7 +29,7 @@ public sealed class RecordEditForm5 : PersistentForm
     public RecordEditForm5()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connector, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.Connector, AppSettings2.AppContext.UserId);
     }
 
     void RecordEditForm5_Load(object sender, EventArgs e)

@@ -84,7 +84,7 @@ public sealed class RecordEditorDialog : PersistentForm
 	public RecordEditorDialog()
 	{
 		this.InitializeComponent();
-		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		base.AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
 	}
 
 	/// <summary>

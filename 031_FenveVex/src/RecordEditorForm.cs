@@ -94,7 +94,7 @@ public sealed class RecordEditorForm : PersistentForm
 
       // This runs after InitializeComponent, so the controls exist when the form's state is
       // attached.
-      AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+      AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
    }
 
    // Событие при загрузке формы

@@ -20,7 +20,7 @@ public sealed class RecordEditorForm2 : PersistentForm
     public RecordEditorForm2()
     {
         InitializeComponent();
-        AttachState(ref Connection, AppSettings2.AppContext.Id);
+        AttachState(ref Connection, AppSettings2.AppContext.StateId);
     }
 
     /// <summary>

@@ -47,7 +47,7 @@ public sealed class RecordNavigatorForm : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
     #endregion
 

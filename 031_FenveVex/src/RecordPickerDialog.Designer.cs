@@ -57,7 +57,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
     public RecordPickerDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
     /// <summary>
     /// Clean up any resources being used.

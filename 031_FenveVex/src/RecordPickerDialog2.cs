@@ -10,7 +10,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
     public RecordPickerDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi,AppSettings2.AppContext.oyv);
     }
 
     // Muat form dengan posisi sesuai mouse

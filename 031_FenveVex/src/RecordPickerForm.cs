@@ -32,7 +32,7 @@ public sealed class RecordPickerForm : PersistentForm
     public RecordPickerForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void INIT()

@@ -23,7 +23,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 	{
 		InitializeComponent();
 
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
 
 		return;
 	}

@@ -37,7 +37,7 @@ public sealed class RecordPickerForm3 : PersistentForm
    public RecordPickerForm3()
    {
       InitializeComponent();
-      AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+      AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
    }
 
    protected override void Dispose(bool AIsDisposing)

@@ -36,7 +36,7 @@ public sealed class RecordSearchForm : PersistentForm
     public RecordSearchForm()
     {
         InitializeComponent();
-        this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+        this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.CurrentId);
     }
 
     /// <summary>Loadイベントハンドラ：フォーム初めて表示</summary>

@@ -29,7 +29,7 @@ public sealed class RecordViewDialog : PersistentForm
     public RecordViewDialog()
     {
         this.InitializeComponent();
-        this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        this.AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
     private void OnFormLoad(object sender, EventArgs e)

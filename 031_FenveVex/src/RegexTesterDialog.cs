@@ -42,7 +42,7 @@ public sealed class RegexTesterDialog : PersistentForm
 	public RegexTesterDialog()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.SessionId);
 	}
 
 	private void RegexTesterDialog_Load(object sender, EventArgs e)

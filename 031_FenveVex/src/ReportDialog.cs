@@ -35,7 +35,7 @@ public sealed class ReportDialog : PersistentForm
 	{
 		InitializeComponent();
 		// Restores the saved form state through the shared provider before the form is shown.
-		AttachState(ref ExtControls.DBIO.MyProvider, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MyProvider, AppSettings2.AppContext.FormStateId);
 	}
 
 	// --------------------------------------------------------------------------------

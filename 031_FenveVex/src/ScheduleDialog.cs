@@ -23,7 +23,7 @@ public sealed class ScheduleDialog : PersistentForm
 	public ScheduleDialog()
 	{
 		InitializeComponent();
-		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+		this.AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	#region Methods

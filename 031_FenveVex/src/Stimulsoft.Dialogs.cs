@@ -234,7 +234,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 	}	// void InitializeComponent()
 public ItemEditForm2() : base() {
 	InitializeComponent();
-	AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+	AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 }	// ItemEditForm2()
 long operationId;
 long repairId;

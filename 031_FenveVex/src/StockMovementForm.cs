@@ -109,7 +109,7 @@ public sealed class StockMovementForm : PersistentForm
     public StockMovementForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
     /// <summary>
     /// Appends one line of the timing report: total elapsed ms, then ms since the previous step,
@@ -487,12 +487,12 @@ public sealed class StockMovementForm : PersistentForm
         bool hasInfo2 = false;
         bool hasInfo3 = false;
         bool anyAvailable = false;
-        bool canChangeAll = ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790407873), AppSettings2.AppContext.Id, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
+        bool canChangeAll = ExtControls.DBIO.usa(ref ExtControls.DBIO.upi, StringTable.GetString(-1790407873), AppSettings2.AppContext.oyv, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
         long[] blockedStorages = new long[0];
         // Users without the change-all permission get the list of storages they may change. Rows
         // outside it are skipped when empty, and their buttons are drawn as disabled.
         if (!canChangeAll)
-            blockedStorages = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790299243) + AppSettings2.AppContext.Id.ToString(), StringTable.GetString(-1790399220), true);
+            blockedStorages = ExtControls.DBIO.urk(ref ExtControls.DBIO.upi, StringTable.GetString(-1790299243) + AppSettings2.AppContext.oyv.ToString(), StringTable.GetString(-1790399220), true);
         string condition;
         // The date condition's SQL text depends on the database kind.
         if (ExtControls.DBIO.upj == DatabaseKind.Access)

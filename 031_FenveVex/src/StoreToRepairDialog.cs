@@ -11,7 +11,7 @@ public sealed class StoreToRepairDialog : PersistentForm
 	public StoreToRepairDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
 	}
 
 

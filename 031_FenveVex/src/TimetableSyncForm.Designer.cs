@@ -82,7 +82,7 @@ public sealed class TimetableSyncForm : PersistentForm
     public TimetableSyncForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
     }
 
 

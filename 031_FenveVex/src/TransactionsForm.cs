@@ -133,7 +133,7 @@ public sealed class TransactionsForm : PersistentForm
 	private TransactionsForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>

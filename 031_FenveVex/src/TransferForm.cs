@@ -35,7 +35,7 @@ public sealed class TransferForm : PersistentForm
     public TransferForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     private void BindCombos()

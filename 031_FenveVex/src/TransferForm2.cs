@@ -37,7 +37,7 @@ public sealed class TransferForm2 : PersistentForm
     public TransferForm2()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     private void load_Deafults()

@@ -12,7 +12,7 @@ public sealed partial class TransferTargetForm : PersistentForm
     public TransferTargetForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
     }
 
     private void TransferTargetForm_Load(object sender, EventArgs e)

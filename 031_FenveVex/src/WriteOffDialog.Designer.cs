@@ -15,7 +15,7 @@ public sealed class WriteOffDialog : PersistentForm
     public WriteOffDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Active, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Active, AppSettings2.AppContext.UserId);
     }
 
     private void OnLoad(object sender, EventArgs e)

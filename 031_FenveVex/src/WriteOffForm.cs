@@ -43,7 +43,7 @@ public sealed class WriteOffForm : PersistentForm {
 
   public WriteOffForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
   }
 
   private void WriteOffForm_Load(object sender, EventArgs e) {

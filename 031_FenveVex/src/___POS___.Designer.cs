@@ -39,7 +39,7 @@ public sealed class ItemSelectionForm : PersistentForm
     public ItemSelectionForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.FormStateId);
     }
 
     ///--------------------------------------------------------------------

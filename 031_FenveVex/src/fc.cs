@@ -27,7 +27,7 @@ public sealed class ProgressForm3 : PersistentForm {
 		
     public ProgressForm3() {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
     }
 	
 	#endregion

@@ -349,7 +349,7 @@ public sealed class EditEntryForm : PersistentForm
   public EditEntryForm()
   {
     InitializeComponent ();
-    AttachState (ref ExtControls.DBIO.upi, AppSettings2.AppContext.Id );
+    AttachState (ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv );
   }
 
   /// <summary>

@@ -6,7 +6,7 @@ public sealed partial class ItemEditDialog
     public ItemEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
     }
     void InitializeData()
     {

@@ -46,7 +46,7 @@ namespace ExtControls
 		public EntryEditForm3()
 		{
 			InitializeComponent();
-			AttachState(ref DBIO.upi, AppSettings2.AppContext.Id);
+			AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
 		}
 		private void LoadParameters()
 		{

@@ -87,7 +87,7 @@ namespace FenveVex
 						// The id and creation fields are set only when no row was found, so an
 						// existing row keeps its own.
 						this.record.Id = CountryRecord.GetNextId();
-						this.record.Version = AppSettings2.AppContext.Id;
+						this.record.Version = AppSettings2.AppContext.UserId;
 						this.record.CreatedDate = new DateTime?(DateTime.Now);
 						this.record.Save();
 						this.ItemId = this.record.Id;

@@ -16,7 +16,7 @@ namespace FenveVex
 			this.InitializeComponent();
 			// The form state is tied to the current user on the main connection and set up before
 			// Load runs.
-			base.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+			base.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
 		}
 
 		private void RecordPickerDialog3_Load(object sender, EventArgs e)
