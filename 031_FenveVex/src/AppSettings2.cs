@@ -18,6 +18,7 @@ public static class AppSettings2
     public static bool IsDisabled = false;
     public static bool IsLocked = false;
     public static ParameterSet2 AppContext;
+    public static ParameterSet2 Handler { get { return AppContext; } }
     /// <summary>
     /// Starts as an empty array rather than null, so Length and loops work before anything is
     /// loaded.

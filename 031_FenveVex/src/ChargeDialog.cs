@@ -77,7 +77,7 @@ public sealed class ChargeDialog : PersistentForm
 	public ChargeDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.Handler.Id);
 	}
 
 	private void ChargeDialog_Load(object sender, EventArgs e)
@@ -102,8 +102,8 @@ public sealed class ChargeDialog : PersistentForm
 		{
 			repairId = StockOperation.GetRepairId(operationId);
 		}
-		EquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		StoreSelector.TableName(FilterBuilder.ApplyFilter(StoreSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
+		EquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.Handler), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		StoreSelector.TableName(FilterBuilder.ApplyFilter(StoreSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.Handler));
 
 		ValueSlider.Configure(0, 100, 10);
 		StoreSelector.Reload(ref ExtControls.DBIO.MainConnection);
@@ -138,7 +138,7 @@ public sealed class ChargeDialog : PersistentForm
 			}
 			ValueSlider.SetText(0);
 			StoreSelector.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
-			string filter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.AppContext, string.Empty);
+			string filter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.Handler, string.Empty);
 			// The store is preselected only when exactly one store matches the filter.
 			if (CachedPage.CountWhere(filter) == 1)
 			{

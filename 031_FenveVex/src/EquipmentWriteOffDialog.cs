@@ -46,7 +46,7 @@ public sealed class EquipmentWriteOffDialog : PersistentForm
   public EquipmentWriteOffDialog()
   {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.Handler.oyv);
   }
   protected override void Dispose(bool disposing)
   {

@@ -37,7 +37,7 @@ public sealed class PageSelectDialog : PersistentForm
         // Это обязательный вызов Windows Form Designer
         InitializeComponent();
         // Добавляем код конструктора после вызова InitializeComponent
-        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.UserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.Handler.UserId);
     }
 
     // Выполняются действия на форме

@@ -11,7 +11,7 @@ public sealed class StoreToRepairDialog : PersistentForm
 	public StoreToRepairDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.CurrentUserId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.Handler.CurrentUserId);
 	}
 
 
@@ -45,10 +45,10 @@ public sealed class StoreToRepairDialog : PersistentForm
 		repairId = ValueConverter.ToInt64(configStore.Get(StringTable.GetString(-1790383160)), 0L);
 
 		amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Денежный, false, 12L);
-		warehouseBox.TableName = FilterBuilder.ApplyFilter(warehouseBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
+		warehouseBox.TableName = FilterBuilder.ApplyFilter(warehouseBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.Handler);
 		warehouseBox.Reload(ref ExtControls.DBIO.MainConnection);
 		counterpartyBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.Handler), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
 		Text = operationId != 0L & !copyMode ? StringTable.GetString(-1790283922) : StringTable.GetString(-1790284159);
 		// An existing or copied operation supplies its own repair id, replacing the one passed in
@@ -68,7 +68,7 @@ public sealed class StoreToRepairDialog : PersistentForm
 			if (ProfileRecord2.CountAllRecords() == 2)
 				counterpartyBox.SelectKey(ProfileRecord2.CountRecords());
 			warehouseBox.SelectById(ValueConverter.ToInt64(configStore.TryGet(StringTable.GetString(-1790379908)), 0L));
-			string filter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.AppContext, string.Empty);
+			string filter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.Handler, string.Empty);
 			// A single warehouse matching the filter overrides the one remembered in configStore.
 			if (CachedPage.CountWhere(filter) == 1)
 				warehouseBox.SelectById(CachedPage.FindIdByTitle(filter));

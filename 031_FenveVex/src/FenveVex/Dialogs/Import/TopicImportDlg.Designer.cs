@@ -380,7 +380,7 @@ namespace FenveVex.Dialogs.Import
             this.btnProviderCfg.Click += new System.EventHandler((object sender, System.EventArgs e) =>
             {
                 if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790377479),
-                    StringTable.GetString(-1790363738) + AppSettings2.AppContext.UserId.ToString(), true) == 0L)
+                    StringTable.GetString(-1790363738) + AppSettings2.Handler.UserId.ToString(), true) == 0L)
                 {
                     edit_config(0L);
                 }

@@ -19,7 +19,7 @@ namespace FenveVex.Dialogs.Import
         public TopicImportDlg()
         {
             InitializeComponent();
-            AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
+            AttachState(ref DBIO.MainConnection, AppSettings2.Handler.UserId);
         }
 
         /// <summary>
