@@ -1,6 +1,7 @@
 /// <summary>
 /// The kind of a report filter item (CjItem.btg): the control FilterPanel and ParameterPanel
-/// build for it. 4 is the date range, which DateRangePicker handles; 0 is unused.
+/// build for it (ParameterPanel counts its controls per kind: 1 text, 2 lookup, 3 check box, 5 and
+/// 6 month lists, 7 checked list, 8 date). 4 is the date range, which DateRangePicker handles.
 /// </summary>
 public enum ControlKind
 {
