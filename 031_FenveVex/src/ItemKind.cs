@@ -1,2 +1,2 @@
-/// <summary>What an item price (ItemRecord) is for; stored as its type id.</summary>
-public enum ItemKind { Equipment, Cartrige }
+/// <summary>What an item price (ItemRecord) is for; stored as its type id (EquipmentAssignmentForm's switch takes them in this order).</summary>
+public enum ItemKind { Cartrige, Equipment }
