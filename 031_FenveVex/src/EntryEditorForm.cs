@@ -19,7 +19,7 @@ public sealed class EntryEditorForm : PersistentForm
     public EntryEditorForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.defaultLoginUser);
 	}
 
     private void ReadSettings()

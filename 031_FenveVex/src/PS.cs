@@ -39,7 +39,7 @@ public sealed class RecordEditForm4 : PersistentForm
 
     public RecordEditForm4()
     {   InitializeComponent();
-        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }   //RecordEditForm4
 
     /// <summary>
