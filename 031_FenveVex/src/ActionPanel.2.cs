@@ -52,12 +52,12 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     // count is reduced further down.
     StockOperation stockOperation = new StockOperation().LoadById(this.GetTable().GetSelectedId());
     EntryDialog2 entryDialog2 = new EntryDialog2();
-    entryDialog2.rig.iwf(StringTable.GetString(-1790386162), stockOperation.ToObjectId);
-    entryDialog2.rig.iwf(StringTable.GetString(-1790399010), stockOperation.EmployeeId);
-    entryDialog2.rig.iwf(StringTable.GetString(-1790379590), stockOperation.Date);
-    entryDialog2.rig.iwf(StringTable.GetString(-1790379638), stockOperation.FromObjectId);
+    entryDialog2.rig.Set(StringTable.GetString(-1790386162), stockOperation.ToObjectId);
+    entryDialog2.rig.Set(StringTable.GetString(-1790399010), stockOperation.EmployeeId);
+    entryDialog2.rig.Set(StringTable.GetString(-1790379590), stockOperation.Date);
+    entryDialog2.rig.Set(StringTable.GetString(-1790379638), stockOperation.FromObjectId);
     // The fixed value 2 is passed with the copied fields. Nothing else in this method uses it.
-    entryDialog2.rig.iwf(StringTable.GetString(-1790379624), 2);
+    entryDialog2.rig.Set(StringTable.GetString(-1790379624), 2);
 
     // The early return comes before any write, so cancelling leaves stock, ledger and repair data
     // unchanged.
@@ -120,7 +120,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditRecordClick(object e, EventArgs f) {
     EntryEditDialog5 entryEditDialog5 = new EntryEditDialog5();
-    entryEditDialog5.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    entryEditDialog5.settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryEditDialog5.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -134,7 +134,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
 
     // The detail field is prefilled only when JobId is 62. For any other value the form opens empty.
     if (this.GetTable().JobId == 62L) {
-      recordEditForm2.values.iwh(StringTable.GetString(-1790407846), this.GetTable().uwy);
+      recordEditForm2.values.Set(StringTable.GetString(-1790407846), this.GetTable().uwy);
     }
 
     if (recordEditForm2.ShowDialog() == DialogResult.OK) {
@@ -146,9 +146,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnCopyRecordClick(object e, EventArgs f) {
     RecordEditForm2 recordEditForm2 = new RecordEditForm2();
-    recordEditForm2.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditForm2.values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     // The same dialog with the flag set to true is what makes this a copy instead of a new record.
-    recordEditForm2.values.iwh(StringTable.GetString(-1790379545), true);
+    recordEditForm2.values.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -171,7 +171,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnAssignRecordClick(object e, EventArgs f) {
     RecordEditForm recordEditForm = new RecordEditForm();
-    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790379565), this.GetTable().GetSelectedId());
+    recordEditForm.fieldValues.Set(StringTable.GetString(-1790379565), this.GetTable().GetSelectedId());
 
     if (recordEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -182,8 +182,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendRecordClick(object e, EventArgs f) {
     RecordEditorDialog recordEditorDialog = new RecordEditorDialog();
-    recordEditorDialog.Record.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditorDialog.Record.iwh(StringTable.GetString(-1790397390), 1);
+    recordEditorDialog.Record.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditorDialog.Record.Set(StringTable.GetString(-1790397390), 1);
 
     if (recordEditorDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -200,8 +200,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnDuplicateRecordClick(object e, EventArgs f) {
     AssignmentForm assignmentForm = new AssignmentForm();
-    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    assignmentForm.Parameters.iwh(StringTable.GetString(-1790379545), true);
+    assignmentForm.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    assignmentForm.Parameters.Set(StringTable.GetString(-1790379545), true);
 
     if (assignmentForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -221,7 +221,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnReviewRecordClick(object e, EventArgs f) {
     AssignmentForm assignmentForm = new AssignmentForm();
-    assignmentForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    assignmentForm.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (assignmentForm.ShowDialog() == DialogResult.OK) {
       // This handler refreshes with vch, unlike the otherwise identical duplicate handler, which
@@ -244,8 +244,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditNoteClick(object e, EventArgs f) {
     IpRangeEditDialog ipRangeEditDialog = new IpRangeEditDialog();
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790379545), true);
+    ipRangeEditDialog.settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    ipRangeEditDialog.settings.Set(StringTable.GetString(-1790379545), true);
 
     if (ipRangeEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -256,8 +256,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnReplyNoteClick(object e, EventArgs f) {
     IpRangeEditDialog ipRangeEditDialog = new IpRangeEditDialog();
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    ipRangeEditDialog.settings.iwh(StringTable.GetString(-1790379718), true);
+    ipRangeEditDialog.settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    ipRangeEditDialog.settings.Set(StringTable.GetString(-1790379718), true);
 
     if (ipRangeEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vch();
@@ -269,7 +269,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   void OnOpenTaskClick(object e, EventArgs f) {
     RangeEditDialog rangeEditDialog = new RangeEditDialog();
     // The prefill comes from MasterTable, not from the table's own selected row.
-    rangeEditDialog.values.iwf(StringTable.GetString(-1790399848), this.GetTable().MasterTable.GetSelectedId());
+    rangeEditDialog.values.Set(StringTable.GetString(-1790399848), this.GetTable().MasterTable.GetSelectedId());
 
     if (rangeEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -280,8 +280,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditTaskClick(object e, EventArgs f) {
     RangeEditDialog rangeEditDialog = new RangeEditDialog();
-    rangeEditDialog.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    rangeEditDialog.values.iwh(StringTable.GetString(-1790379545), true);
+    rangeEditDialog.values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    rangeEditDialog.values.Set(StringTable.GetString(-1790379545), true);
 
     if (rangeEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -301,8 +301,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditAttachmentClick(object e, EventArgs f) {
     NoteEditorForm noteEditorForm = new NoteEditorForm();
-    noteEditorForm.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    noteEditorForm.settings.iwh(StringTable.GetString(-1790379545), true);
+    noteEditorForm.settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    noteEditorForm.settings.Set(StringTable.GetString(-1790379545), true);
 
     if (noteEditorForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -318,9 +318,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     // for the same MasterTable value.
     if (this.GetTable().uxa) {
       if (this.GetTable().JobId == 84L) {
-        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
+        assignmentEditForm.RecordSource.Set(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
       } else {
-        assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
+        assignmentEditForm.RecordSource.Set(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
       }
     }
 
@@ -333,8 +333,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditLinkClick(object e, EventArgs f) {
     AssignmentEditForm assignmentEditForm = new AssignmentEditForm();
-    assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    assignmentEditForm.RecordSource.iwh(StringTable.GetString(-1790379545), true);
+    assignmentEditForm.RecordSource.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    assignmentEditForm.RecordSource.Set(StringTable.GetString(-1790379545), true);
 
     if (assignmentEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -357,13 +357,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       // under different keys.
       switch (this.GetTable().JobId) {
         case 48L:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
+          entryDialog.Parameters.Set(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
           break;
         case 85L:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
+          entryDialog.Parameters.Set(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
           break;
         default:
-          entryDialog.Parameters.iwh(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
+          entryDialog.Parameters.Set(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
           break;
       }
     }
@@ -377,7 +377,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendReportClick(object e, EventArgs f) {
     EntryDialog entryDialog = new EntryDialog();
-    entryDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    entryDialog.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -395,7 +395,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     StockMovementForm stockMovementForm = new StockMovementForm();
 
     if (this.GetTable().uxa) {
-      stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
+      stockMovementForm.settings.Set(StringTable.GetString(-1790386162), this.GetTable().MasterTable.GetSelectedId());
     }
 
     if (stockMovementForm.ShowDialog() == DialogResult.OK) {
@@ -410,14 +410,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
 
     // JobId 55 is tested before uxa, so that case prefills the employee id even when uxa is false.
     if (this.GetTable().JobId == 55L) {
-      movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), StockOperation.GetEmployeeId(this.GetTable().MasterTable.GetSelectedId()));
+      movementEditForm.Settings.Set(StringTable.GetString(-1790398552), StockOperation.GetEmployeeId(this.GetTable().MasterTable.GetSelectedId()));
     } else if (this.GetTable().uxa) {
       if (this.GetTable().JobId == 52L) {
         // When JobId is 52, the value passed is the status that LedgerEntry2 looks up, not the MasterTable
         // id itself.
-        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), LedgerEntry2.GetStatus(this.GetTable().MasterTable.GetSelectedId()));
+        movementEditForm.Settings.Set(StringTable.GetString(-1790398552), LedgerEntry2.GetStatus(this.GetTable().MasterTable.GetSelectedId()));
       } else {
-        movementEditForm.Settings.iwf(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
+        movementEditForm.Settings.Set(StringTable.GetString(-1790398552), this.GetTable().MasterTable.GetSelectedId());
       }
     }
 
@@ -430,7 +430,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnSendContactClick(object e, EventArgs f) {
     MovementEditForm movementEditForm = new MovementEditForm();
-    movementEditForm.Settings.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    movementEditForm.Settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (movementEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -451,8 +451,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditSettingsClick(object e, EventArgs f) {
     RecordEditDialog7 recordEditDialog7 = new RecordEditDialog7();
-    recordEditDialog7.Config.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditDialog7.Config.iwh(StringTable.GetString(-1790379545), true);
+    recordEditDialog7.Config.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditDialog7.Config.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog7.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -473,7 +473,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnApplyFilterClick(object e, EventArgs f) {
     RecordEditDialog recordEditDialog = new RecordEditDialog();
-    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditDialog.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -484,7 +484,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenSortClick(object e, EventArgs f) {
     ItemPickerForm2 itemPickerForm2 = new ItemPickerForm2();
-    itemPickerForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    itemPickerForm2.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (itemPickerForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -495,8 +495,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditFilterClick(object e, EventArgs f) {
     RecordEditDialog recordEditDialog = new RecordEditDialog();
-    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditDialog.Parameters.iwh(StringTable.GetString(-1790379545), true);
+    recordEditDialog.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditDialog.Parameters.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -507,7 +507,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenLabelClick(object e, EventArgs f) {
     RecordPickerDialog2 recordPickerDialog2 = new RecordPickerDialog2();
-    recordPickerDialog2.Arguments.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordPickerDialog2.Arguments.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerDialog2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -518,8 +518,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditLabelClick(object e, EventArgs f) {
     RecordEditDialog3 recordEditDialog3 = new RecordEditDialog3();
-    recordEditDialog3.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditDialog3.Values.iwh(StringTable.GetString(-1790379545), true);
+    recordEditDialog3.Values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditDialog3.Values.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditDialog3.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -539,8 +539,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditScheduleClick(object e, EventArgs f) {
     NameValueForm nameValueForm = new NameValueForm();
-    nameValueForm.Preferences.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    nameValueForm.Preferences.iwh(StringTable.GetString(-1790379545), true);
+    nameValueForm.Preferences.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    nameValueForm.Preferences.Set(StringTable.GetString(-1790379545), true);
 
     if (nameValueForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -551,7 +551,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenScheduleClick(object e, EventArgs f) {
     RecordPickerForm2 recordPickerForm2 = new RecordPickerForm2();
-    recordPickerForm2.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordPickerForm2.Values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -562,7 +562,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnPurgeRecordsClick(object e, EventArgs f) {
     EntryEditDialog4 entryEditDialog4 = new EntryEditDialog4();
-    entryEditDialog4.values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    entryEditDialog4.values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (entryEditDialog4.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -584,7 +584,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenGroupClick(object e, EventArgs f) {
     RecordEditForm5 recordEditForm5 = new RecordEditForm5();
-    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditForm5.Values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordEditForm5.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -595,8 +595,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditGroupClick(object e, EventArgs f) {
     RecordEditForm5 recordEditForm5 = new RecordEditForm5();
-    recordEditForm5.Values.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditForm5.Values.iwh(StringTable.GetString(-1790379545), true);
+    recordEditForm5.Values.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditForm5.Values.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm5.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -616,7 +616,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenTagClick(object e, EventArgs f) {
     RecordPickerDialog3 recordPickerDialog3 = new RecordPickerDialog3();
-    recordPickerDialog3.config.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordPickerDialog3.config.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (recordPickerDialog3.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -627,8 +627,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditTagClick(object e, EventArgs f) {
     EditRecordForm editRecordForm = new EditRecordForm();
-    editRecordForm.recordData.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    editRecordForm.recordData.iwh(StringTable.GetString(-1790379545), true);
+    editRecordForm.recordData.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    editRecordForm.recordData.Set(StringTable.GetString(-1790379545), true);
 
     if (editRecordForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -652,7 +652,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     if (this.GetTable().uxa) {
       // The field key is taken from GetJob().Tray at run time instead of a fixed string, paired with
       // uwy.
-      recordEditForm.fieldValues.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
+      recordEditForm.fieldValues.Set(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (recordEditForm.ShowDialog() == DialogResult.OK) {
@@ -664,14 +664,14 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditOwnerClick(object e, EventArgs f) {
     RecordEditForm recordEditForm = new RecordEditForm();
-    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditForm.fieldValues.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (this.GetTable().uxa) {
-      recordEditForm.fieldValues.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
+      recordEditForm.fieldValues.Set(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     // The flag is set after the optional field, so it is always present whichever branch ran.
-    recordEditForm.fieldValues.iwh(StringTable.GetString(-1790379545), true);
+    recordEditForm.fieldValues.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -688,13 +688,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       // a RecordEntry2 for the combined display text.
       StoredRecord4 storedRecord4 = new StoredRecord4();
       storedRecord4.LoadById(this.GetTable().MasterTable.GetSelectedId());
-      recordEditForm3.configStore.iwh(StringTable.GetString(-1790379862), storedRecord4.Id);
-      recordEditForm3.configStore.iwh(StringTable.GetString(-1790395104), storedRecord4.RecordNumber);
+      recordEditForm3.configStore.Set(StringTable.GetString(-1790379862), storedRecord4.Id);
+      recordEditForm3.configStore.Set(StringTable.GetString(-1790395104), storedRecord4.RecordNumber);
       RecordEntry2 recordEntry2 = new RecordEntry2();
       recordEntry2.Load(storedRecord4.RecordNumber);
       // The display text is the entry name, a separator string and the record title, joined in
       // that order.
-      recordEditForm3.configStore.iwh(StringTable.GetString(-1790379902), recordEntry2.Name + StringTable.GetString(-1790408778) + storedRecord4.Title);
+      recordEditForm3.configStore.Set(StringTable.GetString(-1790379902), recordEntry2.Name + StringTable.GetString(-1790408778) + storedRecord4.Title);
     }
 
     if (recordEditForm3.ShowDialog() == DialogResult.OK) {
@@ -706,8 +706,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditPriceClick(object e, EventArgs f) {
     RecordEditForm3 recordEditForm3 = new RecordEditForm3();
-    recordEditForm3.configStore.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    recordEditForm3.configStore.iwh(StringTable.GetString(-1790379545), true);
+    recordEditForm3.configStore.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditForm3.configStore.Set(StringTable.GetString(-1790379545), true);
 
     if (recordEditForm3.ShowDialog() == DialogResult.OK) {
       this.GetTable().vck();
@@ -727,7 +727,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnOpenCategoryClick(object e, EventArgs f) {
     PickerForm pickerForm = new PickerForm();
-    pickerForm.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    pickerForm.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (pickerForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -761,7 +761,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditRegionClick(object e, EventArgs f) {
     DeviceEditForm deviceEditForm = new DeviceEditForm();
-    deviceEditForm.fieldValues.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    deviceEditForm.fieldValues.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (deviceEditForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -774,7 +774,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     EquipmentRecordForm equipmentRecordForm = new EquipmentRecordForm();
 
     if (this.GetTable().JobId == 83L) {
-      equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
+      equipmentRecordForm.settingsStore.Set(StringTable.GetString(-1790379693), this.GetTable().MasterTable.GetSelectedId());
     }
 
     if (equipmentRecordForm.ShowDialog() == DialogResult.OK) {
@@ -796,7 +796,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditBatchClick(object e, EventArgs f) {
     EquipmentRecordForm equipmentRecordForm = new EquipmentRecordForm();
-    equipmentRecordForm.settingsStore.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    equipmentRecordForm.settingsStore.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (equipmentRecordForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -825,7 +825,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     BookingEditForm2 bookingEditForm2 = new BookingEditForm2();
 
     if (this.GetTable().uxa) {
-      bookingEditForm2.Parameters.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
+      bookingEditForm2.Parameters.Set(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (bookingEditForm2.ShowDialog() == DialogResult.OK) {
@@ -846,10 +846,10 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditUnitClick(object e, EventArgs f) {
     BookingEditForm2 bookingEditForm2 = new BookingEditForm2();
-    bookingEditForm2.Parameters.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    bookingEditForm2.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
     if (this.GetTable().uxa) {
-      bookingEditForm2.Parameters.iwh(this.GetTable().GetJob().Tray, this.GetTable().uwy);
+      bookingEditForm2.Parameters.Set(this.GetTable().GetJob().Tray, this.GetTable().uwy);
     }
 
     if (bookingEditForm2.ShowDialog() == DialogResult.OK) {
@@ -861,9 +861,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnCreateCopyClick(object e, EventArgs f) {
     RecordEditorForm2 recordEditorForm2 = new RecordEditorForm2();
-    recordEditorForm2.settings.iwh(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    recordEditorForm2.settings.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
     // The selected row's GetSelectedId value is passed under two different keys.
-    recordEditorForm2.settings.iwh(StringTable.GetString(-1790386162), this.GetTable().GetSelectedId());
+    recordEditorForm2.settings.Set(StringTable.GetString(-1790386162), this.GetTable().GetSelectedId());
 
     if (recordEditorForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -883,12 +883,12 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       this.OnOpenExistingRecordClick(e, f);
     } else {
       WriteOffDialog writeOffDialog = new WriteOffDialog();
-      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+      writeOffDialog.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
       // The employee id is prefilled only when JobId is 58. The similar OnOpenEntryClick never adds
       // it.
       if (this.GetTable().JobId == 58L) {
-        writeOffDialog.Parameters.iwf(StringTable.GetString(-1790399010), StockOperation.GetEmployeeId(this.GetTable().GetSelectedId()));
+        writeOffDialog.Parameters.Set(StringTable.GetString(-1790399010), StockOperation.GetEmployeeId(this.GetTable().GetSelectedId()));
       }
 
       if (writeOffDialog.ShowDialog() == DialogResult.OK) {
@@ -926,10 +926,10 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnExportRecordClick(object e, EventArgs f) {
     StockMovementForm stockMovementForm = new StockMovementForm();
-    stockMovementForm.settings.iwh(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
+    stockMovementForm.settings.Set(StringTable.GetString(-1790398552), this.GetTable().GetSelectedId());
     // The second value is the result of a DBIO.uss lookup built from a fixed string plus the
     // selected row's GetSelectedId value.
-    stockMovementForm.settings.iwh(StringTable.GetString(-1790386162), DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790379937) + this.GetTable().GetSelectedId().ToString(), StringTable.GetString(-1790399220)));
+    stockMovementForm.settings.Set(StringTable.GetString(-1790386162), DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790379937) + this.GetTable().GetSelectedId().ToString(), StringTable.GetString(-1790399220)));
 
     if (stockMovementForm.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();
@@ -956,7 +956,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       }
     } else {
       WriteOffDialog writeOffDialog = new WriteOffDialog();
-      writeOffDialog.Parameters.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+      writeOffDialog.Parameters.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
 
       if (writeOffDialog.ShowDialog() == DialogResult.OK) {
         this.GetTable().vci();
@@ -968,8 +968,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
   }
   void OnEditEntryClick(object e, EventArgs f) {
     TransferForm2 transferForm2 = new TransferForm2();
-    transferForm2.valueBag.iwf(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
-    transferForm2.valueBag.iwf(StringTable.GetString(-1790379545), true);
+    transferForm2.valueBag.Set(StringTable.GetString(-1790397433), this.GetTable().GetSelectedId());
+    transferForm2.valueBag.Set(StringTable.GetString(-1790379545), true);
 
     if (transferForm2.ShowDialog() == DialogResult.OK) {
       this.GetTable().vci();

@@ -44,7 +44,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReferenceClick(object sender, EventArgs e)
     {
         EditDialog dialog = new EditDialog();
-        dialog.values.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.values.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -54,7 +54,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditContactClick(object sender, EventArgs e)
     {
         EntryPickerDialog dialog = new EntryPickerDialog();
-        dialog.Settings.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -74,7 +74,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else
         {
             AllocationForm form = new AllocationForm();
-            form.settings.iwh(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
+            form.settings.Set(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
             if (form.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             form.Dispose();
@@ -96,7 +96,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditRecordClick2(object sender, EventArgs e)
     {
         AllocationForm form = new AllocationForm();
-        form.settings.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -106,7 +106,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNoteClick2(object sender, EventArgs e)
     {
         StockMovementForm form = new StockMovementForm();
-        form.settings.iwf(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+        form.settings.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -124,8 +124,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (ledgerId != 0)
         {
             AssignmentForm3 assignmentForm = new AssignmentForm3();
-            assignmentForm.nop.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
-            assignmentForm.nop.iwh(StringTable.GetString(-1790399767), ledgerId);
+            assignmentForm.nop.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+            assignmentForm.nop.Set(StringTable.GetString(-1790399767), ledgerId);
             if (assignmentForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             assignmentForm.Dispose();
@@ -133,7 +133,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else
         {
             BookingEditForm2 bookingForm = new BookingEditForm2();
-            bookingForm.Parameters.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+            bookingForm.Parameters.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             if (bookingForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             bookingForm.Dispose();
@@ -152,12 +152,12 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         AssignmentEditForm form = new AssignmentEditForm();
         if (InvoiceRecord.Exists(GetTable().GetSelectedId()))
         {
-            form.RecordSource.iwf(StringTable.GetString(-1790397433), InvoiceRecord.GetLabel(GetTable().GetSelectedId()));
-            form.RecordSource.iwf(StringTable.GetString(-1790379283), true);
+            form.RecordSource.Set(StringTable.GetString(-1790397433), InvoiceRecord.GetLabel(GetTable().GetSelectedId()));
+            form.RecordSource.Set(StringTable.GetString(-1790379283), true);
         }
-        form.RecordSource.iwf(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+        form.RecordSource.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (GetTable().uxa)
-            form.RecordSource.iwh(GetTable().GetJob().Tray, GetTable().uwy);
+            form.RecordSource.Set(GetTable().GetJob().Tray, GetTable().uwy);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -170,8 +170,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (ledgerId != 0)
         {
             ItemSelectionForm2 selectionForm = new ItemSelectionForm2();
-            selectionForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
-            selectionForm.settings.iwh(StringTable.GetString(-1790399767), ledgerId);
+            selectionForm.settings.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+            selectionForm.settings.Set(StringTable.GetString(-1790399767), ledgerId);
             if (selectionForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             selectionForm.Dispose();
@@ -179,7 +179,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else
         {
             RecordEditorForm2 editorForm = new RecordEditorForm2();
-            editorForm.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+            editorForm.settings.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
             if (editorForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             editorForm.Dispose();
@@ -190,7 +190,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditPhoneClick(object sender, EventArgs e)
     {
         RecordPickerDialog dialog = new RecordPickerDialog();
-        dialog.ConfigStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.ConfigStore.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -224,7 +224,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditRecordAltClick(object sender, EventArgs e)
     {
         AllocationForm form = new AllocationForm();
-        form.settings.iwh(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+        form.settings.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -257,8 +257,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnNewScheduleClick(object sender, EventArgs e)
     {
         ScheduleDialog dialog = new ScheduleDialog();
-        dialog.btv.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.btv.iwh(StringTable.GetString(-1790379545), true);
+        dialog.btv.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.btv.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -297,9 +297,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (entry.OwnerId == 1)
         {
             MovementEditForm movementForm = new MovementEditForm();
-            movementForm.Settings.iwf(StringTable.GetString(-1790379908), entry.GroupId);
-            movementForm.Settings.iwf(StringTable.GetString(-1790398552), entry.Status);
-            movementForm.Settings.iwf(StringTable.GetString(-1790379545), true);
+            movementForm.Settings.Set(StringTable.GetString(-1790379908), entry.GroupId);
+            movementForm.Settings.Set(StringTable.GetString(-1790398552), entry.Status);
+            movementForm.Settings.Set(StringTable.GetString(-1790379545), true);
             if (movementForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             movementForm.Dispose();
@@ -307,8 +307,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 2)
         {
             ChargeDialog chargeDialog = new ChargeDialog();
-            chargeDialog.dka.iwf(StringTable.GetString(-1790393300), entry.GroupId);
-            chargeDialog.dka.iwf(StringTable.GetString(-1790383160), entry.Id);
+            chargeDialog.dka.Set(StringTable.GetString(-1790393300), entry.GroupId);
+            chargeDialog.dka.Set(StringTable.GetString(-1790383160), entry.Id);
             if (chargeDialog.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             chargeDialog.Dispose();
@@ -316,8 +316,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 3)
         {
             DocumentEditForm documentForm = new DocumentEditForm();
-            documentForm.Settings.iwf(StringTable.GetString(-1790393342), entry.GroupId);
-            documentForm.Settings.iwf(StringTable.GetString(-1790383160), entry.Id);
+            documentForm.Settings.Set(StringTable.GetString(-1790393342), entry.GroupId);
+            documentForm.Settings.Set(StringTable.GetString(-1790383160), entry.Id);
             if (documentForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             documentForm.Dispose();
@@ -335,8 +335,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (entry.OwnerId == 1)
         {
             ItemEditDialog itemDialog = new ItemEditDialog();
-            itemDialog.configStore.iwf(StringTable.GetString(-1790379908), entry.GroupId);
-            itemDialog.configStore.iwf(StringTable.GetString(-1790383160), entry.Id);
+            itemDialog.configStore.Set(StringTable.GetString(-1790379908), entry.GroupId);
+            itemDialog.configStore.Set(StringTable.GetString(-1790383160), entry.Id);
             if (itemDialog.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             itemDialog.Dispose();
@@ -344,8 +344,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 2)
         {
             BookingEditForm bookingForm = new BookingEditForm();
-            bookingForm.bookingStore.iwf(StringTable.GetString(-1790393300), entry.GroupId);
-            bookingForm.bookingStore.iwf(StringTable.GetString(-1790383160), entry.Id);
+            bookingForm.bookingStore.Set(StringTable.GetString(-1790393300), entry.GroupId);
+            bookingForm.bookingStore.Set(StringTable.GetString(-1790383160), entry.Id);
             if (bookingForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             bookingForm.Dispose();
@@ -353,8 +353,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 3)
         {
             RecordEditDialog4 recordDialog = new RecordEditDialog4();
-            recordDialog.settings.iwf(StringTable.GetString(-1790393342), entry.GroupId);
-            recordDialog.settings.iwf(StringTable.GetString(-1790383160), entry.Id);
+            recordDialog.settings.Set(StringTable.GetString(-1790393342), entry.GroupId);
+            recordDialog.settings.Set(StringTable.GetString(-1790383160), entry.Id);
             if (recordDialog.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             recordDialog.Dispose();
@@ -371,8 +371,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (entry.OwnerId == 1)
         {
             ItemEditForm2 itemForm = new ItemEditForm2();
-            itemForm.Settings.iwf(StringTable.GetString(-1790379908), entry.GroupId);
-            itemForm.Settings.iwf(StringTable.GetString(-1790383160), entry.Id);
+            itemForm.Settings.Set(StringTable.GetString(-1790379908), entry.GroupId);
+            itemForm.Settings.Set(StringTable.GetString(-1790383160), entry.Id);
             if (itemForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             itemForm.Dispose();
@@ -380,8 +380,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 2)
         {
             WriteOffForm writeOffForm = new WriteOffForm();
-            writeOffForm.Preferences.iwf(StringTable.GetString(-1790393300), entry.GroupId);
-            writeOffForm.Preferences.iwf(StringTable.GetString(-1790383160), entry.Id);
+            writeOffForm.Preferences.Set(StringTable.GetString(-1790393300), entry.GroupId);
+            writeOffForm.Preferences.Set(StringTable.GetString(-1790383160), entry.Id);
             if (writeOffForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             writeOffForm.Dispose();
@@ -389,8 +389,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 3)
         {
             ReceiptEditDialog receiptDialog = new ReceiptEditDialog();
-            receiptDialog.Parameters.iwf(StringTable.GetString(-1790393342), entry.GroupId);
-            receiptDialog.Parameters.iwf(StringTable.GetString(-1790383160), entry.Id);
+            receiptDialog.Parameters.Set(StringTable.GetString(-1790393342), entry.GroupId);
+            receiptDialog.Parameters.Set(StringTable.GetString(-1790383160), entry.Id);
             if (receiptDialog.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             receiptDialog.Dispose();
@@ -401,7 +401,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditGroupClick2(object sender, EventArgs e)
     {
         CounterpartyEditForm form = new CounterpartyEditForm();
-        form.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.Settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -411,7 +411,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditLinkClick2(object sender, EventArgs e)
     {
         PageListForm form = new PageListForm();
-        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.Config.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -448,8 +448,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditCreditClick(object sender, EventArgs e)
     {
         DocumentEditForm form = new DocumentEditForm();
-        form.Settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
-        form.Settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
+        form.Settings.Set(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        form.Settings.Set(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -459,8 +459,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditExtraClick(object sender, EventArgs e)
     {
         EntryEditForm3 form = new EntryEditForm3();
-        form.settings.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
-        form.settings.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
+        form.settings.Set(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        form.settings.Set(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -470,8 +470,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditServiceClick(object sender, EventArgs e)
     {
         ReceiptEditDialog dialog = new ReceiptEditDialog();
-        dialog.Parameters.iwf(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
-        dialog.Parameters.iwf(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
+        dialog.Parameters.Set(StringTable.GetString(-1790393342), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        dialog.Parameters.Set(StringTable.GetString(-1790383160), StockOperation.GetRepairId(GetTable().GetSelectedId()));
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -496,8 +496,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
             created = true;
         }
         BookingEditForm form = new BookingEditForm();
-        form.bookingStore.iwf(StringTable.GetString(-1790383160), repairId);
-        form.bookingStore.iwf(StringTable.GetString(-1790393300), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
+        form.bookingStore.Set(StringTable.GetString(-1790383160), repairId);
+        form.bookingStore.Set(StringTable.GetString(-1790393300), StockOperation.GetToObjectId(GetTable().GetSelectedId()));
         if (created || form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -533,8 +533,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNewRecordClick(object sender, EventArgs e)
     {
         RecordEditDialog2 dialog = new RecordEditDialog2();
-        dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.Record.iwf(StringTable.GetString(-1790379545), true);
+        dialog.Record.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Record.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -544,7 +544,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditStatusClick(object sender, EventArgs e)
     {
         EquipmentAssignmentForm form = new EquipmentAssignmentForm();
-        form.sessionStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.sessionStore.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -567,8 +567,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditScreenClick(object sender, EventArgs e)
     {
         CartridgeEditForm form = new CartridgeEditForm();
-        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        form.parameters.iwf(StringTable.GetString(-1790379545), true);
+        form.parameters.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.parameters.Set(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         form.Dispose();
@@ -578,7 +578,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditScreenSimpleClick(object sender, EventArgs e)
     {
         CartridgeEditForm form = new CartridgeEditForm();
-        form.parameters.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.parameters.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();
@@ -600,8 +600,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditAddressClick(object sender, EventArgs e)
     {
         EntryEditDialog dialog = new EntryEditDialog();
-        dialog.initialValues.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.initialValues.iwf(StringTable.GetString(-1790379545), true);
+        dialog.initialValues.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.initialValues.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -611,7 +611,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNoteEditClick(object sender, EventArgs e)
     {
         EntryEditDialog2 dialog = new EntryEditDialog2();
-        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().GetSelectedId());
+        dialog.configStore.Set(StringTable.GetString(-1790392398), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -621,8 +621,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditBatchClick2(object sender, EventArgs e)
     {
         NameEditorForm form = new NameEditorForm();
-        form.Config.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        form.Config.iwf(StringTable.GetString(-1790379545), true);
+        form.Config.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.Config.Set(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         form.Dispose();
@@ -632,8 +632,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog6 dialog = new RecordEditDialog6();
-        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.settings.iwf(StringTable.GetString(-1790379545), true);
+        dialog.settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.settings.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -650,7 +650,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnViewViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog6 dialog = new RecordEditDialog6();
-        dialog.settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -671,8 +671,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditNoteWithRefClick(object sender, EventArgs e)
     {
         EntryEditDialog2 dialog = new EntryEditDialog2();
-        dialog.configStore.iwf(StringTable.GetString(-1790392398), GetTable().MasterTable.GetSelectedId());
-        dialog.configStore.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.configStore.Set(StringTable.GetString(-1790392398), GetTable().MasterTable.GetSelectedId());
+        dialog.configStore.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -712,8 +712,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditPrintClick(object sender, EventArgs e)
     {
         ItemSelectionForm form = new ItemSelectionForm();
-        form.options.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        form.options.iwf(StringTable.GetString(-1790379545), true);
+        form.options.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        form.options.Set(StringTable.GetString(-1790379545), true);
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         form.Dispose();
@@ -730,8 +730,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditShipmentClick(object sender, EventArgs e)
     {
         EntryEditDialog7 dialog = new EntryEditDialog7();
-        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.Settings.iwf(StringTable.GetString(-1790379545), true);
+        dialog.Settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Settings.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -741,7 +741,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnViewShipmentClick(object sender, EventArgs e)
     {
         EntryEditDialog7 dialog = new EntryEditDialog7();
-        dialog.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -756,9 +756,9 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     {
         OrderDialog dialog = new OrderDialog();
         if (GetTable().JobId == 111)
-            dialog.tee.iwf(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
+            dialog.tee.Set(StringTable.GetString(-1790386162), GetTable().MasterTable.GetSelectedId());
         if (GetTable().JobId == 110)
-            dialog.tee.iwf(StringTable.GetString(-1790392361), GetTable().MasterTable.GetSelectedId());
+            dialog.tee.Set(StringTable.GetString(-1790392361), GetTable().MasterTable.GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -768,8 +768,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditOrderClick(object sender, EventArgs e)
     {
         OrderDialog dialog = new OrderDialog();
-        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.tee.iwf(StringTable.GetString(-1790379545), true);
+        dialog.tee.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.tee.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -786,7 +786,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnViewOrderClick(object sender, EventArgs e)
     {
         OrderDialog dialog = new OrderDialog();
-        dialog.tee.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.tee.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         dialog.Dispose();
@@ -891,8 +891,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReportViewerClick(object sender, EventArgs e)
     {
         RecordEditDialog5 dialog = new RecordEditDialog5();
-        dialog.Config.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.Config.iwh(StringTable.GetString(-1790379545), true);
+        dialog.Config.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Config.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -915,8 +915,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         RecordEditorDialog dialog = new RecordEditorDialog();
         if (GetTable().JobId == 121)
         {
-            dialog.Record.iwf(StringTable.GetString(-1790397433), GetTable().MasterTable.GetSelectedId());
-            dialog.Record.iwf(StringTable.GetString(-1790397390), 1);
+            dialog.Record.Set(StringTable.GetString(-1790397433), GetTable().MasterTable.GetSelectedId());
+            dialog.Record.Set(StringTable.GetString(-1790397390), 1);
         }
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
@@ -927,8 +927,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditReviewClick(object sender, EventArgs e)
     {
         RecordEditorDialog dialog = new RecordEditorDialog();
-        dialog.Record.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
-        dialog.Record.iwf(StringTable.GetString(-1790379545), true);
+        dialog.Record.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        dialog.Record.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -949,7 +949,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnEditContactEditClick(object sender, EventArgs e)
     {
         EntryEditorForm3 form = new EntryEditorForm3();
-        form.recordStore.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        form.recordStore.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (form.ShowDialog() == DialogResult.OK)
             GetTable().vci();
         form.Dispose();

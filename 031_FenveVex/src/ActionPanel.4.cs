@@ -13,8 +13,8 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditItem(object sender, EventArgs e)
     {
         RecordEditForm4 fmid = new RecordEditForm4();
-        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
-        fmid.StateBag.iwf(StringTable.GetString(-1790379545), true);
+        fmid.StateBag.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        fmid.StateBag.Set(StringTable.GetString(-1790379545), true);
         if (fmid.ShowDialog() == DialogResult.OK) GetTable().vck();
         fmid.Dispose();
         GC.Collect();
@@ -33,7 +33,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnViewItem(object sender, EventArgs e)
     {
         RecordEditForm4 fmid = new RecordEditForm4();
-        fmid.StateBag.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        fmid.StateBag.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (fmid.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmid.Dispose();
         GC.Collect();
@@ -42,9 +42,9 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditItemWithParent(object sender, EventArgs e)
     {
         EntryEditForm fmie = new EntryEditForm();
-        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
-        fmie.Preferences.iwf(StringTable.GetString(-1790394710), GetTable().MasterTable.GetSelectedId());
-        fmie.Preferences.iwf(StringTable.GetString(-1790379545), true);
+        fmie.Preferences.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        fmie.Preferences.Set(StringTable.GetString(-1790394710), GetTable().MasterTable.GetSelectedId());
+        fmie.Preferences.Set(StringTable.GetString(-1790379545), true);
         if (fmie.ShowDialog() == DialogResult.OK) GetTable().vck();
         fmie.Dispose();
         GC.Collect();
@@ -53,7 +53,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnViewItemWithParent(object sender, EventArgs e)
     {
         EntryEditForm fmie = new EntryEditForm();
-        fmie.Preferences.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        fmie.Preferences.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (fmie.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmie.Dispose();
         GC.Collect();
@@ -62,7 +62,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnShowDetails(object sender, EventArgs e)
     {
         TransferForm fmis = new TransferForm();
-        fmis.hot.iwf(StringTable.GetString(-1790394012), GetTable().MasterTable.GetSelectedId());
+        fmis.hot.Set(StringTable.GetString(-1790394012), GetTable().MasterTable.GetSelectedId());
         if (fmis.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmis.Dispose();
         GC.Collect();
@@ -107,8 +107,8 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
             return;
         }
         EntryEditDialog3 pi = new EntryEditDialog3();
-        pi.Settings.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
-        pi.Settings.iwf(StringTable.GetString(-1790379545), true);
+        pi.Settings.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        pi.Settings.Set(StringTable.GetString(-1790379545), true);
         if (pi.ShowDialog() == DialogResult.OK) GetTable().vck();
         pi.Dispose();
         GC.Collect();
@@ -125,7 +125,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnEditEntry(object sender, EventArgs e)
     {
         EntryEditDialog3 pud = new EntryEditDialog3();
-        pud.Settings.iwf(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
+        pud.Settings.Set(StringTable.GetString(-1790394107), GetTable().GetSelectedId());
         if (pud.ShowDialog() == DialogResult.OK) GetTable().vci();
         pud.Dispose();
         GC.Collect();
@@ -145,7 +145,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
             return;
         }
         ImportProgressForm fui = new ImportProgressForm();
-        fui.config.iwh(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        fui.config.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         // The list is refreshed whatever result the dialog returns.
         fui.ShowDialog();
         GetTable().vci();
@@ -166,7 +166,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnOpenFilter(object sender, EventArgs e)
     {
         ItemAssignmentForm pipd = new ItemAssignmentForm();
-        pipd.Settings.iwf(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        pipd.Settings.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
         if (pipd.ShowDialog() == DialogResult.OK) GetTable().vci();
         pipd.Dispose();
         GC.Collect();
