@@ -150,8 +150,8 @@ namespace SnmpHarvester {
             if (fill) {
                 // Reads the stamp columns by name, and the indexer throws if the query does not
                 // select them. Now is the fallback value handed over.
-                item.Added = DbValue.ToDateTimeOrDefault(reader[StringTable.Get(-1903151619)], System.DateTime.Now);
-                item.Updated = DbValue.ToDateTimeOrDefault(reader[StringTable.Get(-1903151639)], System.DateTime.Now);
+                item.Added = ValueConverter.ToDateTimeOrDefault(reader[StringTable.Get(-1903151619)], System.DateTime.Now);
+                item.Updated = ValueConverter.ToDateTimeOrDefault(reader[StringTable.Get(-1903151639)], System.DateTime.Now);
             }
             // False means no row was read, and the reader is then closed.
             return fill;
@@ -179,21 +179,21 @@ namespace SnmpHarvester {
                     // Matching is by exact, case-sensitive name. Columns with no matching field
                     // are ignored.
                     if (fi[j].Name != reader.GetName(i)) continue;
-                    if (fi[j].FieldType == typeof(string)) fi[j].SetValue(item, DbValue.ToText(reader[i]));
-                    else if (fi[j].FieldType == typeof(bool)) fi[j].SetValue(item, DbValue.ToBool(reader[i]));
-                    else if (fi[j].FieldType == typeof(double)) fi[j].SetValue(item, DbValue.ToDouble(reader[i], 0d));
-                    else if (fi[j].FieldType == typeof(float)) fi[j].SetValue(item, DbValue.ToFloat(reader[i], 0f));
-                    else if (fi[j].FieldType == typeof(long)) fi[j].SetValue(item, DbValue.ToLong(reader[i], 0L));
-                    else if (fi[j].FieldType == typeof(int)) fi[j].SetValue(item, DbValue.ToInt(reader[i], 0));
-                    else if (fi[j].FieldType == typeof(byte)) fi[j].SetValue(item, (byte)DbValue.ToInt(reader[i], 0));
-                    else if (fi[j].FieldType == typeof(byte[])) fi[j].SetValue(item, DbValue.ToBytes(reader[i]));
+                    if (fi[j].FieldType == typeof(string)) fi[j].SetValue(item, ValueConverter.ToStringOrEmpty(reader[i]));
+                    else if (fi[j].FieldType == typeof(bool)) fi[j].SetValue(item, ValueConverter.ToBool(reader[i]));
+                    else if (fi[j].FieldType == typeof(double)) fi[j].SetValue(item, ValueConverter.ToDouble(reader[i], 0d));
+                    else if (fi[j].FieldType == typeof(float)) fi[j].SetValue(item, ValueConverter.ToSingle(reader[i], 0f));
+                    else if (fi[j].FieldType == typeof(long)) fi[j].SetValue(item, ValueConverter.ToInt64(reader[i], 0L));
+                    else if (fi[j].FieldType == typeof(int)) fi[j].SetValue(item, ValueConverter.ToInt32(reader[i], 0));
+                    else if (fi[j].FieldType == typeof(byte)) fi[j].SetValue(item, (byte)ValueConverter.ToInt32(reader[i], 0));
+                    else if (fi[j].FieldType == typeof(byte[])) fi[j].SetValue(item, ValueConverter.ToByteArray(reader[i]));
                     else if (fi[j].FieldType == typeof(System.DateTime?)) {
                         // DBNull maps to null only for nullable dates. The other types go through
-                        // the DbValue converters with 0 or 0f as the fallback.
+                        // the ValueConverter converters with 0 or 0f as the fallback.
                         if (reader[i] == System.DBNull.Value) fi[j].SetValue(item, null);
-                        else fi[j].SetValue(item, DbValue.ToDateTime(reader[i]));
+                        else fi[j].SetValue(item, ValueConverter.ToDateTimeOrDefault(reader[i], System.DateTime.MinValue));
                     }
-                    else if (fi[j].FieldType == typeof(System.DateTime)) fi[j].SetValue(item, DbValue.ToDateTime(reader[i]));
+                    else if (fi[j].FieldType == typeof(System.DateTime)) fi[j].SetValue(item, ValueConverter.ToDateTimeOrDefault(reader[i], System.DateTime.MinValue));
                 }
             }
             // Returns true for any row read, even if no column matched a field.

@@ -81,28 +81,28 @@ namespace SnmpHarvester {
             }
             // Set explicitly because the field loop below never reaches properties. Both stamp
             // columns must be present, or the named indexer throws.
-            Added = DbValue.ToDateTimeOrDefault(reader[StringTable.Get(-1903151619)], System.DateTime.Now);
-            Updated = DbValue.ToDateTimeOrDefault(reader[StringTable.Get(-1903151639)], System.DateTime.Now);
+            Added = ValueConverter.ToDateTimeOrDefault(reader[StringTable.Get(-1903151619)], System.DateTime.Now);
+            Updated = ValueConverter.ToDateTimeOrDefault(reader[StringTable.Get(-1903151639)], System.DateTime.Now);
             // Matches public fields by exact column name. Extra columns are ignored.
             FieldInfo[] fi = typeof(ModelsXML).GetFields();
             for (int i = 0; i < reader.FieldCount; i++) {
                 for (int j = 0; j < fi.Length; j++) {
                     if (fi[j].Name != reader.GetName(i)) continue;
-                    if (fi[j].FieldType == typeof(string)) fi[j].SetValue(this, DbValue.ToText(reader[i]));
-                    else if (fi[j].FieldType == typeof(bool)) fi[j].SetValue(this, DbValue.ToBool(reader[i]));
-                    else if (fi[j].FieldType == typeof(double)) fi[j].SetValue(this, DbValue.ToDouble(reader[i], 0d));
-                    else if (fi[j].FieldType == typeof(float)) fi[j].SetValue(this, DbValue.ToFloat(reader[i], 0f));
-                    else if (fi[j].FieldType == typeof(long)) fi[j].SetValue(this, DbValue.ToLong(reader[i], 0L));
-                    else if (fi[j].FieldType == typeof(int)) fi[j].SetValue(this, DbValue.ToInt(reader[i], 0));
-                    else if (fi[j].FieldType == typeof(byte)) fi[j].SetValue(this, (byte)DbValue.ToInt(reader[i], 0));
-                    else if (fi[j].FieldType == typeof(byte[])) fi[j].SetValue(this, DbValue.ToBytes(reader[i]));
+                    if (fi[j].FieldType == typeof(string)) fi[j].SetValue(this, ValueConverter.ToStringOrEmpty(reader[i]));
+                    else if (fi[j].FieldType == typeof(bool)) fi[j].SetValue(this, ValueConverter.ToBool(reader[i]));
+                    else if (fi[j].FieldType == typeof(double)) fi[j].SetValue(this, ValueConverter.ToDouble(reader[i], 0d));
+                    else if (fi[j].FieldType == typeof(float)) fi[j].SetValue(this, ValueConverter.ToSingle(reader[i], 0f));
+                    else if (fi[j].FieldType == typeof(long)) fi[j].SetValue(this, ValueConverter.ToInt64(reader[i], 0L));
+                    else if (fi[j].FieldType == typeof(int)) fi[j].SetValue(this, ValueConverter.ToInt32(reader[i], 0));
+                    else if (fi[j].FieldType == typeof(byte)) fi[j].SetValue(this, (byte)ValueConverter.ToInt32(reader[i], 0));
+                    else if (fi[j].FieldType == typeof(byte[])) fi[j].SetValue(this, ValueConverter.ToByteArray(reader[i]));
                     else if (fi[j].FieldType == typeof(System.DateTime?)) {
                         // DBNull becomes null only for nullable dates. The other conversions fall
                         // back to 0.
                         if (reader[i] == System.DBNull.Value) fi[j].SetValue(this, null);
-                        else fi[j].SetValue(this, DbValue.ToDateTime(reader[i]));
+                        else fi[j].SetValue(this, ValueConverter.ToDateTimeOrDefault(reader[i], System.DateTime.MinValue));
                     }
-                    else if (fi[j].FieldType == typeof(System.DateTime)) fi[j].SetValue(this, DbValue.ToDateTime(reader[i]));
+                    else if (fi[j].FieldType == typeof(System.DateTime)) fi[j].SetValue(this, ValueConverter.ToDateTimeOrDefault(reader[i], System.DateTime.MinValue));
                 }
             }
             // True means a row was consumed, even if no column matched a field.

@@ -182,30 +182,30 @@ namespace ReportManager
             }
 
             // заполняем поля из результатов запроса
-            ID = DbValue.ToInt64(reader["Topics_ID"], 0); // ID
+            ID = ValueConverter.ToInt64(reader["Topics_ID"], 0); // ID
             // Column names carry the Topics_ prefix, so the query must name or alias its columns
             // to match. Reading a name the result set lacks makes the indexer fail.
-            Priority = DbValue.ToInt64(reader["Topics_Priority"], 0); // Priority
-            ParentID = DbValue.ToInt64(reader["Topics_ParentTopics_ID"], 0); // ParentID
-            Name = DbValue.ToText(reader["Topics_Name"]); // Name
-            TableName = DbValue.ToText(reader["Topics_TableName"]); // TableName
-            FilterField = DbValue.ToText(reader["Topics_FilterField"]); // FilterField
-            BranchWherePart = DbValue.ToText(reader["Topics_BranchWherePart"]); // BranchWherePart
-            WherePart = DbValue.ToText(reader["Topics_WherePart"]); // WherePart
-            JetQuery = DbValue.ToText(reader["Topics_JetQuery"]); // JetQuery
-            SQLQuery = DbValue.ToText(reader["Topics_SQLQuery"]); // SQLQuery
-            GlobalSearchFields = DbValue.ToText(reader["Topics_GlobalSearchFields"]); // GlobalSearchFields
-            VisibilitySupport = DbValue.ToBoolean(reader["Topics_VisibilitySupport"]); // VisibilitySupport
-            PrioritySupport = DbValue.ToBoolean(reader["Topics_PrioritySupport"]); // PrioritySupport
-            GroupFields = DbValue.ToText(reader["Topics_GroupFields"]); // GroupFields
-            MultiSelect = DbValue.ToBoolean(reader["Topics_MultiSelect"]); // MultiSelect
-            VisibleWhenNumericPrints = DbValue.ToBoolean(reader["Topics_VisibleWhenNumericPrints"]); // VisibleWhenNumericPrints
-            SortDisabled = DbValue.ToBoolean(reader["Topics_SortDisabled"]); // SortDisabled
-            NeedColor = DbValue.ToBoolean(reader["Topics_NeedColor"]); // NeedColor
-            ImageName = DbValue.ToText(reader["Topics_ImageName"]); // ImageName
-            ContextMenuName = DbValue.ToText(reader["Topics_ContextMenuName"]); // ContextMenuName
-            DoubleClickMenuName = DbValue.ToText(reader["Topics_DoubleClickMenuName"]); // DoubleClickMenuName
-            DefaultActionMenu = DbValue.ToText(reader["Topics_DefaultActionMenu"]); // DefaultActionMenu
+            Priority = ValueConverter.ToInt64(reader["Topics_Priority"], 0); // Priority
+            ParentID = ValueConverter.ToInt64(reader["Topics_ParentTopics_ID"], 0); // ParentID
+            Name = ValueConverter.ToStringOrEmpty(reader["Topics_Name"]); // Name
+            TableName = ValueConverter.ToStringOrEmpty(reader["Topics_TableName"]); // TableName
+            FilterField = ValueConverter.ToStringOrEmpty(reader["Topics_FilterField"]); // FilterField
+            BranchWherePart = ValueConverter.ToStringOrEmpty(reader["Topics_BranchWherePart"]); // BranchWherePart
+            WherePart = ValueConverter.ToStringOrEmpty(reader["Topics_WherePart"]); // WherePart
+            JetQuery = ValueConverter.ToStringOrEmpty(reader["Topics_JetQuery"]); // JetQuery
+            SQLQuery = ValueConverter.ToStringOrEmpty(reader["Topics_SQLQuery"]); // SQLQuery
+            GlobalSearchFields = ValueConverter.ToStringOrEmpty(reader["Topics_GlobalSearchFields"]); // GlobalSearchFields
+            VisibilitySupport = ValueConverter.ToBool(reader["Topics_VisibilitySupport"]); // VisibilitySupport
+            PrioritySupport = ValueConverter.ToBool(reader["Topics_PrioritySupport"]); // PrioritySupport
+            GroupFields = ValueConverter.ToStringOrEmpty(reader["Topics_GroupFields"]); // GroupFields
+            MultiSelect = ValueConverter.ToBool(reader["Topics_MultiSelect"]); // MultiSelect
+            VisibleWhenNumericPrints = ValueConverter.ToBool(reader["Topics_VisibleWhenNumericPrints"]); // VisibleWhenNumericPrints
+            SortDisabled = ValueConverter.ToBool(reader["Topics_SortDisabled"]); // SortDisabled
+            NeedColor = ValueConverter.ToBool(reader["Topics_NeedColor"]); // NeedColor
+            ImageName = ValueConverter.ToStringOrEmpty(reader["Topics_ImageName"]); // ImageName
+            ContextMenuName = ValueConverter.ToStringOrEmpty(reader["Topics_ContextMenuName"]); // ContextMenuName
+            DoubleClickMenuName = ValueConverter.ToStringOrEmpty(reader["Topics_DoubleClickMenuName"]); // DoubleClickMenuName
+            DefaultActionMenu = ValueConverter.ToStringOrEmpty(reader["Topics_DefaultActionMenu"]); // DefaultActionMenu
             // Any further rows are left unread for the caller.
             return true;
         }
