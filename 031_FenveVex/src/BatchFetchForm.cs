@@ -12,7 +12,7 @@ public sealed class BatchFetchForm : PersistentForm
     public BatchFetchForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeComponent()

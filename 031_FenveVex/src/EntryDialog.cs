@@ -14,7 +14,7 @@ public sealed class EntryDialog : PersistentForm
     public EntryDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeComponent()

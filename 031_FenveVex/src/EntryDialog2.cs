@@ -16,7 +16,7 @@ public sealed class EntryDialog2 : PersistentForm
     public EntryDialog2()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeComponent()

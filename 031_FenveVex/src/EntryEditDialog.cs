@@ -13,7 +13,7 @@ public sealed class EntryEditDialog : PersistentForm
     public EntryEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
 
     private void InitializeComponent()

@@ -57,7 +57,7 @@ internal static class Ledger
         string query2 = StringTable.GetString(-1790324058) + id + StringTable.GetString(-1790321512);
         string query3 = StringTable.GetString(-1790320873) + id + StringTable.GetString(-1790322357);
         string sql = TemplateText.SelectByFormat(ExtControls.DBIO.GetProviderKind(ref connection), query, query2, query3);
-        PropertyBag[] array = ExtControls.DBIO.urv(ref ExtControls.DBIO.MainConnection, sql);
+        PropertyBag[] array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, sql);
         for (int i = 0; i < array.Length; i++)
         {
             // Rows of any other type are ignored.
@@ -214,7 +214,7 @@ internal static class Ledger
         // With no revision, or no row for it, the starting share stays 0.
         if (num != 0L)
         {
-            array = ExtControls.DBIO.urv(ref connection, StringTable.GetString(-1790321874) + num + StringTable.GetString(-1790322017), false);
+            array = ExtControls.DBIO.ReadRecords(ref connection, StringTable.GetString(-1790321874) + num + StringTable.GetString(-1790322017), false);
             if (array.Length != 0)
             {
                 long num2 = ValueConverter.ToInt64(array[0].Get(StringTable.GetString(-1790395017)), 0L);
@@ -226,7 +226,7 @@ internal static class Ledger
         }
         // Row types 12/22/32 take a percentage of the share; 13/23/33 add to it and reset the
         // percentage. Other types are skipped.
-        array = ExtControls.DBIO.urv(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790321929) + id + StringTable.GetString(-1790368315));
+        array = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790321929) + id + StringTable.GetString(-1790368315));
         for (int i = 0; i < array.Length; i++)
         {
             switch (ValueConverter.ToInt64(array[i].Get(StringTable.GetString(-1790379954)), 0L))

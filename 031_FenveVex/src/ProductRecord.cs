@@ -88,7 +88,7 @@ public sealed class ProductRecord : ICloneable
 	/// </summary>
 	public void Load(DbConnection connection, long id)
 	{
-		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790274466) + id, ref connection);
+		DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790274466) + id, ref connection);
 		DbDataReader dbDataReader = null;
 		try
 		{
@@ -201,7 +201,7 @@ public sealed class ProductRecord : ICloneable
 	public static string GetNameById(long id)
 	{
 		string text = string.Empty;
-		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.MainConnection);
+		DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.MainConnection);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(command);
 		if (dbDataReader.Read())
 		{

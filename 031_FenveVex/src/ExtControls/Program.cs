@@ -41,7 +41,7 @@ namespace ExtControls
       DatabaseHelper.AddRenamedParameter(ref Cmd, ParName, Value, DBType, ref parsrt);
     }
 
-    public static System.Data.Common.DbCommand CreateCommand(string cmdText, ref System.Data.Common.DbConnection con, bool feedback)
+    public static System.Data.Common.DbCommand CreateCommand(string cmdText, ref System.Data.Common.DbConnection con, bool feedback = true)
     {
       try
       {
@@ -742,7 +742,7 @@ namespace ExtControls
         }
     }
 
-    public static PropertyBag[] ReadRecords(ref System.Data.Common.DbConnection con, string query, bool skipEmpty, bool feedback)
+    public static PropertyBag[] ReadRecords(ref System.Data.Common.DbConnection con, string query, bool skipEmpty = true, bool feedback = true)
     {
         System.Data.Common.DbCommand cmd = CreateCommand(query, ref con, true);
         return ReadRecordsCommand(ref cmd, query, skipEmpty, feedback);
