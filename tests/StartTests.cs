@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+	static readonly string ProgramDir = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+
+	/// <summary>
+	/// The README's start: FenveVex.exe under Mono opens its window and keeps running (the
+	/// connection settings wait for the user, since no database opens here) with nothing on stderr.
+	/// </summary>
+	[Fact]
+	public void ProgramStartsAndWaitsAtTheConnectionStep()
+	{
+		ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(ProgramDir, "FenveVex.exe") + "\"")
+		{
+			UseShellExecute = false,
+			RedirectStandardError = true,
+			WorkingDirectory = ProgramDir,
+		};
+		using (Process program = Process.Start(info))
+		{
+			bool exited = program.WaitForExit(8000);
+			if (!exited)
+				program.Kill();
+			string errors = program.StandardError.ReadToEnd();
+			Assert.False(exited, errors);
+			Assert.DoesNotContain("Exception", errors);
+		}
+	}
+
+	/// <summary>
+	/// MainForm's own start: its title is the one the single-instance check looks for; the splash
+	/// closes itself, the stored connection fails here, the connection settings show, and cancelling
+	/// them stops the start before the licence.
+	/// </summary>
+	[Fact]
+	public void StartStopsAtTheConnectionSettingsWhenNoDatabaseOpens()
+	{
+		bool result = true;
+		string[] seen = new string[0];
+		string title = null;
+		Thread ui = new Thread(() =>
+		{
+			MainForm form = new MainForm(false, false, false, false);
+			title = form.Text;
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer() { Interval = 500 };
+			closer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+					if (open != form && open.Modal && !(open is CountdownDialog))
+					{
+						seen = seen.Concat(new[] { open.Controls.Cast<Control>().Any(c => c is ConnectionSettingsPanel) ? "connection" : open.GetType().Name }).ToArray();
+						open.DialogResult = DialogResult.Cancel;
+					}
+			};
+			closer.Start();
+			result = form.Start();
+			closer.Stop();
+			form.Dispose();
+		});
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.Start();
+		Assert.True(ui.Join(60000));
+		Assert.Equal(AppSettings2.GetApplicationTitle(), title);
+		Assert.False(result);
+		Assert.Equal(new[] { "connection" }, seen);
+		Assert.True(ExtControls.DBIO.MainConnection == null || ExtControls.DBIO.MainConnection.State != System.Data.ConnectionState.Open);
+	}
+}
