@@ -43,7 +43,7 @@ public sealed class BookingEditForm : PersistentForm
 	public BookingEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.FormStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 	/// <summary>
 	/// Order matters: values can only be loaded after the combos are bound, and the width is
@@ -66,8 +66,8 @@ public sealed class BookingEditForm : PersistentForm
 			repairId = ValueConverter.ToInt64(bookingStore.Get(StringTable.GetString(-1790383160)), 0L);
 		else
 			repairId = StockOperation.GetRepairId(operationId);
-		secondaryEquipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		primaryEquipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		secondaryEquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		primaryEquipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 		quantityPanel.Configure(0, 100, 10);
 		if (operationId == 0L)
 			this.Text = StringTable.GetString(-1790307802);
@@ -105,7 +105,7 @@ public sealed class BookingEditForm : PersistentForm
 			quantityPanel.SetText(System.Convert.ToInt32(operation.Cost));
 			primaryEquipmentCombo.SetCurrentKey(operation.FromObjectId);
 			secondaryEquipmentCombo.SetCurrentKey(operation.ToObjectId);
-			notesBox.SetValue(operation.Comment);
+			notesBox.ResetValue(operation.Comment);
 			// The loaded values are kept as the template for the copy; only the id is cleared so
 			// that SaveClick creates a new record.
 			if (copyMode)
@@ -136,7 +136,7 @@ public sealed class BookingEditForm : PersistentForm
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
 		// The item list always carries the date condition from the picker, so changing the date
 		// reloads both lists even when the search box is empty.
-		primaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		primaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		// The list drops down only when the user typed in the box; reloads triggered by a date
 		// change pass the form as sender and leave it closed.
 		primaryEquipmentCombo.ShowDropDown(e == (object)primaryEquipmentSearch);
@@ -153,7 +153,7 @@ public sealed class BookingEditForm : PersistentForm
 		secondaryEquipmentCombo.DroppedDown = false;
 		if (!string.IsNullOrEmpty(filter))
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
-		secondaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		secondaryEquipmentCombo.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(datePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		secondaryEquipmentCombo.ShowDropDown(e == (object)secondaryEquipmentSearch);
 		if (secondaryEquipmentCombo.Items.Count > 0 && e is ValidatedTextBox2)
 			((ValidatedTextBox2)e).Cursor = Cursors.Default;
@@ -185,14 +185,14 @@ public sealed class BookingEditForm : PersistentForm
 		{
 			// Period and code check for this repair and date. Passing operationId lets an edited
 			// operation be validated against its own existing record.
-			if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, datePicker.Value, 22L, operationId, true))
+			if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, datePicker.Value, 22L, operationId, true))
 				return;
 			operation.RepairId = repairId;
 			operation.FromObjectId = primaryEquipmentCombo.GetSelectedKey();
 			operation.ToObjectId = secondaryEquipmentCombo.GetSelectedKey();
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Date = datePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.ToObjectId, operation.Date);
+			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
 			operation.Comment = notesBox.Text;
 			operation.Cost = quantityPanel.GetValue();
 			// operationId is zero both for a new booking and for a copy (LoadValues clears it in
@@ -213,17 +213,17 @@ public sealed class BookingEditForm : PersistentForm
 			// These refreshes run after the record is written so they read the saved values.
 			// Contract recalculation uses operation.EmployeeId, which must be set above before
 			// this point.
-			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-			DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-			ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.Connection, operation.EmployeeId);
-			StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.Connection, 0L, repairId);
-			Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+			DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+			ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
+			StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, repairId);
+			Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
 			// Both the receiving and the giving unit are recalculated, since a transfer changes
 			// the movements of each.
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, secondaryEquipmentCombo.GetSelectedKey());
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, primaryEquipmentCombo.GetSelectedKey());
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, secondaryEquipmentCombo.GetSelectedKey());
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, primaryEquipmentCombo.GetSelectedKey());
 			DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -327,13 +327,13 @@ public sealed class BookingEditForm : PersistentForm
 		secondaryLabel.Text = StringTable.GetString(-1790303731);
 		secondaryEquipmentSearch.AcceptsReturn = true;
 		secondaryEquipmentSearch.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		secondaryEquipmentSearch.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		secondaryEquipmentSearch.SetKeyPressHandler(null);
-		secondaryEquipmentSearch.SetReadOnlyFocusable(false);
+		secondaryEquipmentSearch.SetDataType(ValidatedTextBox2.InputKind.Any);
+		secondaryEquipmentSearch.SetInitialText(null);
+		secondaryEquipmentSearch.SetForceHidden(false);
 		secondaryEquipmentSearch.Location = new Point(6, 47);
 		secondaryEquipmentSearch.MaxLength = 50;
 		secondaryEquipmentSearch.Name = StringTable.GetString(-1790305205);
-		secondaryEquipmentSearch.SetPlaceholderText(string.Empty);
+		secondaryEquipmentSearch.SetDataKey(string.Empty);
 		secondaryEquipmentSearch.Size = new System.Drawing.Size(80, 21);
 		secondaryEquipmentSearch.TabIndex = 1;
 		secondaryEquipmentSearch.TextChanged += new System.EventHandler(SecondarySearchChanged);
@@ -358,12 +358,12 @@ public sealed class BookingEditForm : PersistentForm
 		reservationLabel.Text = StringTable.GetString(-1790304371);
 		quantityTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		quantityTextBox.BackColor = Color.FromArgb(200, 255, 200);
-		quantityTextBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		quantityTextBox.SetKeyPressHandler(null);
-		quantityTextBox.SetReadOnlyFocusable(false);
+		quantityTextBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		quantityTextBox.SetInitialText(null);
+		quantityTextBox.SetForceHidden(false);
 		quantityTextBox.Location = new Point(298, 7);
 		quantityTextBox.Name = StringTable.GetString(-1790304274);
-		quantityTextBox.SetPlaceholderText(string.Empty);
+		quantityTextBox.SetDataKey(string.Empty);
 		quantityTextBox.Size = new System.Drawing.Size(38, 21);
 		quantityTextBox.TabIndex = 0;
 		quantityTextBox.Text = StringTable.GetString(-1790396692);
@@ -394,12 +394,12 @@ public sealed class BookingEditForm : PersistentForm
 		quantityPanel.SetValue(0);
 		sliderTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		sliderTextBox.BackColor = Color.FromArgb(200, 255, 200);
-		sliderTextBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		sliderTextBox.SetKeyPressHandler(null);
-		sliderTextBox.SetReadOnlyFocusable(false);
+		sliderTextBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		sliderTextBox.SetInitialText(null);
+		sliderTextBox.SetForceHidden(false);
 		sliderTextBox.Location = new Point(298, 7);
 		sliderTextBox.Name = StringTable.GetString(-1790304457);
-		sliderTextBox.SetPlaceholderText(string.Empty);
+		sliderTextBox.SetDataKey(string.Empty);
 		sliderTextBox.Size = new System.Drawing.Size(38, 21);
 		sliderTextBox.TabIndex = 1;
 		sliderTextBox.Text = StringTable.GetString(-1790396692);
@@ -412,13 +412,13 @@ public sealed class BookingEditForm : PersistentForm
 		equipmentDetailsButton.UseVisualStyleBackColor = true;
 		equipmentDetailsButton.Click += new System.EventHandler(EquipmentDetailsClick);
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		notesBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		notesBox.SetKeyPressHandler(null);
-		notesBox.SetReadOnlyFocusable(false);
+		notesBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+		notesBox.SetInitialText(null);
+		notesBox.SetForceHidden(false);
 		notesBox.Location = new Point(11, 288);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetPlaceholderText(string.Empty);
+		notesBox.SetDataKey(string.Empty);
 		notesBox.ScrollBars = ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(648, 140);
 		notesBox.TabIndex = 21;
@@ -460,13 +460,13 @@ public sealed class BookingEditForm : PersistentForm
 		primaryEquipmentCombo.TabIndex = 3;
 		primaryEquipmentSearch.AcceptsReturn = true;
 		primaryEquipmentSearch.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		primaryEquipmentSearch.SetInputKind(ValidatedTextBox2.InputKind.Any);
-		primaryEquipmentSearch.SetKeyPressHandler(null);
-		primaryEquipmentSearch.SetReadOnlyFocusable(false);
+		primaryEquipmentSearch.SetDataType(ValidatedTextBox2.InputKind.Any);
+		primaryEquipmentSearch.SetInitialText(null);
+		primaryEquipmentSearch.SetForceHidden(false);
 		primaryEquipmentSearch.Location = new Point(6, 47);
 		primaryEquipmentSearch.MaxLength = 50;
 		primaryEquipmentSearch.Name = StringTable.GetString(-1790304542);
-		primaryEquipmentSearch.SetPlaceholderText(string.Empty);
+		primaryEquipmentSearch.SetDataKey(string.Empty);
 		primaryEquipmentSearch.Size = new System.Drawing.Size(80, 21);
 		primaryEquipmentSearch.TabIndex = 1;
 		primaryEquipmentSearch.TextChanged += new System.EventHandler(PrimarySearchChanged);

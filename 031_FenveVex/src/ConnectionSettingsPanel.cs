@@ -124,8 +124,8 @@ public sealed class ConnectionSettingsPanel : UserControl {
         if (connectionText.Length > 0)
             dbInfo.Parse(connectionText);
 
-        if (dbInfo.Kind == DatabaseKind.MdbFile) {
-            accdb_fn_tb.SetOriginalText(dbInfo.BuildPath());
+        if (dbInfo.Kind == DatabaseKind.Access) {
+            accdb_fn_tb.SetInitialText(dbInfo.BuildPath());
         } else if (dbInfo.Kind == DatabaseKind.SqlServer) {
             sqldb_srv_cb.Text = dbInfo.FolderPath;
             sqldb_db_cb.Text = dbInfo.FileName;
@@ -138,8 +138,8 @@ public sealed class ConnectionSettingsPanel : UserControl {
                 sqldb_win_rb.Checked = true;
             else {
                 sqldb_sql_rb.Checked = true;
-                sqldb_usr_tb.SetOriginalText(dbInfo.Title);
-                sqldb_pw_tb.SetOriginalText(dbInfo.Description);
+                sqldb_usr_tb.SetInitialText(dbInfo.Title);
+                sqldb_pw_tb.SetInitialText(dbInfo.Description);
             }
 
             persdb_rb.Checked = true;
@@ -147,9 +147,9 @@ public sealed class ConnectionSettingsPanel : UserControl {
             pgdb_server_tb.Text = dbInfo.FolderPath;
             pgdb_db_cb.Text = dbInfo.FileName;
             prevDBInfo_Pg = pgdb_db_cb.Text;
-            pgdb_usr_tb.SetOriginalText(dbInfo.Title);
-            pgdb_pw_tb.SetOriginalText(dbInfo.Description);
-            pgdb_port_tb.SetOriginalText(dbInfo.Port.ToString());
+            pgdb_usr_tb.SetInitialText(dbInfo.Title);
+            pgdb_pw_tb.SetInitialText(dbInfo.Description);
+            pgdb_port_tb.SetInitialText(dbInfo.Port.ToString());
             PgMode.Checked = true;
         }
 
@@ -199,19 +199,19 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Combo text is compared with the loaded value as well as the selection flag, because the
         // user can type a name without picking one.
-        if (accdb_fn_tb.IsModified() ||
+        if (accdb_fn_tb.HasChanged() ||
            sqldb_srv_cb.HasSelectionChanged() ||
            prevDBInfo_Srv != sqldb_srv_cb.Text ||
            sqldb_db_cb.HasSelectionChanged() ||
            prevDBInfo_Db != sqldb_db_cb.Text ||
-           sqldb_usr_tb.IsModified() ||
-           sqldb_pw_tb.IsModified() ||
-           pgdb_server_tb.IsModified() ||
+           sqldb_usr_tb.HasChanged() ||
+           sqldb_pw_tb.HasChanged() ||
+           pgdb_server_tb.HasChanged() ||
            pgdb_db_cb.HasSelectionChanged() ||
            prevDBInfo_Pg != pgdb_db_cb.Text ||
-           pgdb_usr_tb.IsModified() ||
-           pgdb_pw_tb.IsModified() ||
-           pgdb_port_tb.IsModified() ||
+           pgdb_usr_tb.HasChanged() ||
+           pgdb_pw_tb.HasChanged() ||
+           pgdb_port_tb.HasChanged() ||
            type != GetSelectedKind())
             return true;
 
@@ -231,7 +231,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
             return false;
 
         if (testdb_rb.Checked) {
-            if (!accdb_fn_tb.IsInput())
+            if (!accdb_fn_tb.Validate())
                 return false;
         } else if (persdb_rb.Checked) {
             if (!sqldb_srv_cb.ValidateSelection() || !sqldb_db_cb.ValidateSelection())
@@ -239,10 +239,10 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
             // The SQL user name is required only for SQL authentication. The password may be
             // empty.
-            if (true == sqldb_sql_rb.Checked && !sqldb_usr_tb.IsInput())
+            if (true == sqldb_sql_rb.Checked && !sqldb_usr_tb.Validate())
                 return false;
         } else {
-            if (!pgdb_server_tb.IsInput() || !pgdb_db_cb.ValidateSelection() || !pgdb_usr_tb.IsInput() || !pgdb_port_tb.IsInput())
+            if (!pgdb_server_tb.Validate() || !pgdb_db_cb.ValidateSelection() || !pgdb_usr_tb.Validate() || !pgdb_port_tb.Validate())
                 return false;
         }
 
@@ -329,7 +329,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // Each successful save records the current time in the application status table, including
         // when nothing new was written.
-        ExtControls.DBIO.WriteInsensitive(ref ExtControls.DBIO.AppStatusTableName, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 
         return true;
     }
@@ -343,23 +343,23 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
         // This mirrors the live connection, not the stored one. Any kind other than file or SQL
         // Server fills the PostgreSQL fields.
-        if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.MdbFile) {
+        if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.Access) {
             testdb_rb.Checked = true;
-            accdb_fn_tb.Text = ExtControls.DBIO.CurrentInfo.BuildPath();
-        } else if (ExtControls.DBIO.CurrentInfo.Kind == DatabaseKind.SqlServer) {
+            accdb_fn_tb.Text = ExtControls.DBIO.ConnectionSettings.BuildPath();
+        } else if (ExtControls.DBIO.ConnectionSettings.Kind == DatabaseKind.SqlServer) {
             persdb_rb.Checked = true;
-            sqldb_srv_cb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            sqldb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            sqldb_win_rb.Checked = ExtControls.DBIO.CurrentInfo.IsReadOnly;
-            sqldb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            sqldb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
+            sqldb_srv_cb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            sqldb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            sqldb_win_rb.Checked = ExtControls.DBIO.ConnectionSettings.IsReadOnly;
+            sqldb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            sqldb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
         } else {
             PgMode.Checked = true;
-            pgdb_server_tb.Text = ExtControls.DBIO.CurrentInfo.FolderPath;
-            pgdb_db_cb.Text = ExtControls.DBIO.CurrentInfo.FileName;
-            pgdb_usr_tb.Text = ExtControls.DBIO.CurrentInfo.Title;
-            pgdb_pw_tb.Text = ExtControls.DBIO.CurrentInfo.Description;
-            pgdb_port_tb.Text = ExtControls.DBIO.CurrentInfo.Port.ToString();
+            pgdb_server_tb.Text = ExtControls.DBIO.ConnectionSettings.FolderPath;
+            pgdb_db_cb.Text = ExtControls.DBIO.ConnectionSettings.FileName;
+            pgdb_usr_tb.Text = ExtControls.DBIO.ConnectionSettings.Title;
+            pgdb_pw_tb.Text = ExtControls.DBIO.ConnectionSettings.Description;
+            pgdb_port_tb.Text = ExtControls.DBIO.ConnectionSettings.Port.ToString();
         }
     }
 
@@ -372,7 +372,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
     }
 
     void OnDBTypeCheckedChanged() {
-        accdb_fn_tb.SetRequiredFlag(testdb_rb.Checked);
+        accdb_fn_tb.SetRequired(testdb_rb.Checked);
         accdb_gb.Enabled = testdb_rb.Checked;
         accdb_gb.Visible = testdb_rb.Checked;
 
@@ -383,24 +383,24 @@ public sealed class ConnectionSettingsPanel : UserControl {
         sqldb_auth_gb.Enabled = persdb_rb.Checked;
         sqldb_auth_gb.Visible = persdb_rb.Checked;
 
-        pgdb_server_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_server_tb.SetRequired(PgMode.Checked);
         pgdb_server_tb.Enabled = PgMode.Checked;
         pgdb_db_cb.SetRequiredFlag(PgMode.Checked);
         pgdb_gb.Enabled = PgMode.Checked;
         pgdb_gb.Visible = PgMode.Checked;
         pgdb_auth_gb.Enabled = PgMode.Checked;
         pgdb_auth_gb.Visible = PgMode.Checked;
-        pgdb_usr_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_usr_tb.SetRequired(PgMode.Checked);
         pgdb_usr_tb.Enabled = PgMode.Checked;
         pgdb_usr_lb.Enabled = PgMode.Checked;
         pgdb_pw_tb.Enabled = PgMode.Checked;
         pgdb_pw_lb.Enabled = PgMode.Checked;
-        pgdb_port_tb.SetRequiredFlag(PgMode.Checked);
+        pgdb_port_tb.SetRequired(PgMode.Checked);
         pgdb_port_tb.Enabled = PgMode.Checked;
     }
 
     void sqldb_OnSqlAuthenticationChanged(object sender, EventArgs e) {
-        sqldb_usr_tb.SetRequiredFlag(sqldb_sql_rb.Checked);
+        sqldb_usr_tb.SetRequired(sqldb_sql_rb.Checked);
         sqldb_usr_tb.Enabled = sqldb_sql_rb.Checked;
         sqldb_pw_tb.Enabled = sqldb_sql_rb.Checked;
         sqldb_usr_lb.Enabled = sqldb_sql_rb.Checked;
@@ -450,7 +450,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
         ResourceLocator info = new ResourceLocator();
         info.Kind = GetSelectedKind();
 
-        if (info.Kind == DatabaseKind.MdbFile)
+        if (info.Kind == DatabaseKind.Access)
             info.ParsePath(accdb_fn_tb.Text);
         else {
             info.FolderPath = persdb_rb.Checked ? sqldb_srv_cb.Text : pgdb_server_tb.Text;
@@ -467,7 +467,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
 
     DatabaseKind GetSelectedKind() {
         // The order decides priority: file, then SQL Server, and anything else is PostgreSQL.
-        return testdb_rb.Checked ? DatabaseKind.MdbFile : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
+        return testdb_rb.Checked ? DatabaseKind.Access : persdb_rb.Checked ? DatabaseKind.SqlServer : DatabaseKind.PostgreSql;
     }
 
     /// <summary>
@@ -489,10 +489,10 @@ public sealed class ConnectionSettingsPanel : UserControl {
             dbInfo.FileName = string.Empty;
         }
 
-        if (!ExtControls.DBIO.OpenConnection(ref conn, dbInfo, false, false).nWorkErrorCode || conn.State != ConnectionState.Open)
+        if (!ExtControls.DBIO.TryOpenConnection(ref conn, dbInfo, false, false).IsSuccess || conn.State != ConnectionState.Open)
             return false;
 
-        string[] databaseList = ExtControls.DBIO.ReadDatabaseList(ref conn, selectString, StringTable.GetString(-1789990659), true);
+        string[] databaseList = ExtControls.DBIO.ReadStringColumnWhere(ref conn, selectString, StringTable.GetString(-1789990659), true);
 
         if (databaseList != null && databaseList.Length > 0)
             cb.Items.AddRange(databaseList);
@@ -619,12 +619,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_pw_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_pw_tb.BackColor = System.Drawing.Color.White;
         this.pgdb_pw_tb.Enabled = false;
-        this.pgdb_pw_tb.SetImageName(null);
-        this.pgdb_pw_tb.SetNullable(false);
+        this.pgdb_pw_tb.SetInitialText(null);
+        this.pgdb_pw_tb.SetForceHidden(false);
         this.pgdb_pw_tb.Location = new System.Drawing.Point(6, 92);
         this.pgdb_pw_tb.MaxLength = 50;
         this.pgdb_pw_tb.Name = StringTable.GetString(-1789990887);
-        this.pgdb_pw_tb.SetPromptText(string.Empty);
+        this.pgdb_pw_tb.SetDataKey(string.Empty);
         this.pgdb_pw_tb.Size = new System.Drawing.Size(299, 21);
         this.pgdb_pw_tb.TabIndex = 3;
         this.pgdb_pw_tb.UseSystemPasswordChar = true;
@@ -634,12 +634,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_usr_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_usr_tb.BackColor = System.Drawing.Color.White;
         this.pgdb_usr_tb.Enabled = false;
-        this.pgdb_usr_tb.SetImageName(null);
-        this.pgdb_usr_tb.SetNullable(false);
+        this.pgdb_usr_tb.SetInitialText(null);
+        this.pgdb_usr_tb.SetForceHidden(false);
         this.pgdb_usr_tb.Location = new System.Drawing.Point(6, 44);
         this.pgdb_usr_tb.MaxLength = 50;
         this.pgdb_usr_tb.Name = StringTable.GetString(-1789990801);
-        this.pgdb_usr_tb.SetPromptText(string.Empty);
+        this.pgdb_usr_tb.SetDataKey(string.Empty);
         this.pgdb_usr_tb.Size = new System.Drawing.Size(299, 21);
         this.pgdb_usr_tb.TabIndex = 1;
         // 
@@ -685,12 +685,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.pgdb_server_tb.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         this.pgdb_server_tb.BackColor = Color.White;
         this.pgdb_server_tb.Enabled = false;
-        this.pgdb_server_tb.SetImageName(null);
-        this.pgdb_server_tb.SetNullable(false);
+        this.pgdb_server_tb.SetInitialText(null);
+        this.pgdb_server_tb.SetForceHidden(false);
         this.pgdb_server_tb.Location = new System.Drawing.Point(6, 44);
         this.pgdb_server_tb.MaxLength = 50;
         this.pgdb_server_tb.Name = StringTable.GetString(-1789989987);
-        this.pgdb_server_tb.SetPromptText(string.Empty);
+        this.pgdb_server_tb.SetDataKey(string.Empty);
         this.pgdb_server_tb.Size = new System.Drawing.Size(229, 21);
         this.pgdb_server_tb.TabIndex = 1;
         // 
@@ -698,14 +698,14 @@ public sealed class ConnectionSettingsPanel : UserControl {
         // 
         this.pgdb_port_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
         this.pgdb_port_tb.BackColor = System.Drawing.Color.White;
-        this.pgdb_port_tb.SetInputKind(ValidatedTextBox2.InputKind.Numeric);
+        this.pgdb_port_tb.SetDataType(ValidatedTextBox2.InputKind.Numeric);
         this.pgdb_port_tb.Enabled = false;
-        this.pgdb_port_tb.SetImageName(null);
-        this.pgdb_port_tb.SetNullable(false);
+        this.pgdb_port_tb.SetInitialText(null);
+        this.pgdb_port_tb.SetForceHidden(false);
         this.pgdb_port_tb.Location = new System.Drawing.Point(241, 44);
         this.pgdb_port_tb.MaxLength = 50;
         this.pgdb_port_tb.Name = StringTable.GetString(-1789989899);
-        this.pgdb_port_tb.SetPromptText(string.Empty);
+        this.pgdb_port_tb.SetDataKey(string.Empty);
         this.pgdb_port_tb.Size = new System.Drawing.Size(64, 21);
         this.pgdb_port_tb.TabIndex = 3;
         // 
@@ -818,12 +818,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.sqldb_pw_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.sqldb_pw_tb.BackColor = System.Drawing.Color.White;
         this.sqldb_pw_tb.Enabled = false;
-        this.sqldb_pw_tb.SetImageName(null);
-        this.sqldb_pw_tb.SetNullable(false);
+        this.sqldb_pw_tb.SetInitialText(null);
+        this.sqldb_pw_tb.SetForceHidden(false);
         this.sqldb_pw_tb.Location = new System.Drawing.Point(26, 129);
         this.sqldb_pw_tb.MaxLength = 50;
         this.sqldb_pw_tb.Name = StringTable.GetString(-1789990301);
-        this.sqldb_pw_tb.SetPromptText(string.Empty);
+        this.sqldb_pw_tb.SetDataKey(string.Empty);
         this.sqldb_pw_tb.Size = new System.Drawing.Size(279, 21);
         this.sqldb_pw_tb.TabIndex = 5;
         this.sqldb_pw_tb.UseSystemPasswordChar = true;
@@ -833,12 +833,12 @@ public sealed class ConnectionSettingsPanel : UserControl {
         this.sqldb_usr_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.sqldb_usr_tb.BackColor = System.Drawing.Color.White;
         this.sqldb_usr_tb.Enabled = false;
-        this.sqldb_usr_tb.SetImageName(null);
-        this.sqldb_usr_tb.SetNullable(false);
+        this.sqldb_usr_tb.SetInitialText(null);
+        this.sqldb_usr_tb.SetForceHidden(false);
         this.sqldb_usr_tb.Location = new System.Drawing.Point(26, 84);
         this.sqldb_usr_tb.MaxLength = 50;
         this.sqldb_usr_tb.Name = StringTable.GetString(-1789990280);
-        this.sqldb_usr_tb.SetPromptText(string.Empty);
+        this.sqldb_usr_tb.SetDataKey(string.Empty);
         this.sqldb_usr_tb.Size = new System.Drawing.Size(279, 21);
         this.sqldb_usr_tb.TabIndex = 3;
         // 
@@ -992,13 +992,13 @@ public sealed class ConnectionSettingsPanel : UserControl {
         // 
         this.accdb_fn_tb.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.accdb_fn_tb.BackColor = System.Drawing.Color.White;
-        this.accdb_fn_tb.SetImageName(null);
-        this.accdb_fn_tb.SetNullable(false);
+        this.accdb_fn_tb.SetInitialText(null);
+        this.accdb_fn_tb.SetForceHidden(false);
         this.accdb_fn_tb.Location = new System.Drawing.Point(6, 41);
         this.accdb_fn_tb.MaxLength = 255;
         this.accdb_fn_tb.Multiline = true;
         this.accdb_fn_tb.Name = StringTable.GetString(-1790275030);
-        this.accdb_fn_tb.SetPromptText(string.Empty);
+        this.accdb_fn_tb.SetDataKey(string.Empty);
         this.accdb_fn_tb.Size = new System.Drawing.Size(429, 61);
         this.accdb_fn_tb.TabIndex = 1;
         // 

@@ -43,7 +43,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     public CounterpartyEditForm()
     {
         InitializeComponent();
-        AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
     private void RefreshCounterpartyClick(Object sender, System.EventArgs args)
     {
@@ -60,11 +60,11 @@ public sealed class CounterpartyEditForm : PersistentForm
     }
     private void PrimaryTextChanged(Object sender, System.EventArgs args)
     {
-        DBIO.uum(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181060), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181060), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Silent);
     }
     private void SecondaryTextChanged(Object sender, System.EventArgs args)
     {
-        DBIO.uum(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181041), string.Empty, false, ValidationMode.Silent);
+        DBIO.ValidateTextInputWithPrompt(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181041), string.Empty, false, ValidationMode.Silent);
     }
     private void FormLoad(Object sender, System.EventArgs args)
     {
@@ -76,7 +76,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // A missing or unconvertible setting gives 0, which then loads and validates against id 0.
         counterpartyId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0L);
-        StatusCombo.Bind(ref DBIO.upi, StringTable.GetString(-1790181148), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        StatusCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790181148), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
     private void ApplyRevisionState()
     {
@@ -98,16 +98,16 @@ public sealed class CounterpartyEditForm : PersistentForm
     }
     private void LoadEntry()
     {
-        TitleLabel.Text = DBIO.utc(ref DBIO.upi, StringTable.GetString(-1790406977) + counterpartyId.ToString(), StringTable.GetString(-1790408242));
+        TitleLabel.Text = DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790406977) + counterpartyId.ToString(), StringTable.GetString(-1790408242));
         // A long title widens the form to fit, keeping 24 pixels of margin; 500 wide gives a form
         // width of 524.
         if (TitleLabel.Width > 476) { Width = TitleLabel.Width + 24; }
         entry.LoadById(counterpartyId);
-        PrimaryBox.ltg(entry.Title);
-        SecondaryBox.ltg(entry.Reference);
-        TaxNumberBox.ltg(entry.Description);
+        PrimaryBox.ResetValue(entry.Title);
+        SecondaryBox.ResetValue(entry.Reference);
+        TaxNumberBox.ResetValue(entry.Description);
         StatusCombo.SetCurrentKey(entry.Sequence);
-        NotesBox.ltg(entry.Remarks);
+        NotesBox.ResetValue(entry.Remarks);
         DateTime? postedDate = entry.PostedDate;
         // With no stored date the picker shows today but unticked, so saving keeps the date empty.
         if (postedDate == null)
@@ -131,18 +131,18 @@ public sealed class CounterpartyEditForm : PersistentForm
         if (!MovementReports.IsOpen(-5) || !SaveButton.Enabled) return;
         // Each strict check returns false to stop the save at the first code that fails; the order
         // decides which field the user is sent to first.
-        if (!DBIO.uum(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181344), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Strict)) return;
-        if (!DBIO.uum(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181297), string.Empty, false, ValidationMode.Strict)) return;
-        if (!DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(PrimaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351144), counterpartyId, StringTable.GetString(-1790181344), StringTable.GetString(-1790422913) + entry.Status.ToString(), false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(SecondaryBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790351258), counterpartyId, StringTable.GetString(-1790181297), string.Empty, false, ValidationMode.Strict)) return;
+        if (!DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Strict)) return;
         // This branch runs only when both codes are empty; equal non-empty codes fall through to
         // the save path.
         if (SecondaryBox.Text == PrimaryBox.Text && string.IsNullOrEmpty(SecondaryBox.Text))
         {
-            SecondaryBox.ltf();
-            PrimaryBox.ltf();
+            SecondaryBox.MarkInvalid();
+            PrimaryBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790180509));
-            SecondaryBox.ltd();
-            PrimaryBox.ltd();
+            SecondaryBox.UpdateBackColor();
+            PrimaryBox.UpdateBackColor();
         }
         else
         {
@@ -169,7 +169,7 @@ public sealed class CounterpartyEditForm : PersistentForm
             entry.PostedDate = DueDatePicker.GetCurrentValue();
             entry.Update();
             // Runs after Update so the refreshed snapshot reflects the values just written.
-            MovementReports.RefreshRepairSnapshot(ref DBIO.upi, counterpartyId);
+            MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, counterpartyId);
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -178,14 +178,14 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // An empty code is allowed and skips both the format check and the uniqueness check.
         if (TaxNumberBox.Text == string.Empty) return;
-        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
-        DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
+        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.MarkInvalid();
+        DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxNumberTextChanged(Object sender, System.EventArgs args)
     {
         if (TaxNumberBox.Text == string.Empty) return;
-        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.ltf();
-        DBIO.uum(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
+        if (!EanCodes.IsValidCode(TaxNumberBox.Text)) TaxNumberBox.MarkInvalid();
+        DBIO.ValidateTextInputWithPrompt(TaxNumberBox, StringTable.GetString(-1790393323), StringTable.GetString(-1790395179), counterpartyId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.Silent);
     }
     private void TaxLookupClick(Object sender, System.EventArgs args)
     {
@@ -201,7 +201,7 @@ public sealed class CounterpartyEditForm : PersistentForm
     {
         // The existing codes are loaded so the generated code does not collide with one already
         // stored.
-        string[] existing = DBIO.urq(ref DBIO.upi, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+        string[] existing = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
         TaxNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232216), ref existing);
     }
     protected override void Dispose(bool disposing)
@@ -362,13 +362,13 @@ public sealed class CounterpartyEditForm : PersistentForm
         NotesBox.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom)
                     | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        NotesBox.lsk(ValidatedTextBox2.InputKind.все);
-        NotesBox.lsm(null);
-        NotesBox.lsc(false);
+        NotesBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        NotesBox.SetInitialText(null);
+        NotesBox.SetForceHidden(false);
         NotesBox.Location = new System.Drawing.Point(12, 231);
         NotesBox.Multiline = true;
         NotesBox.Name = StringTable.GetString(-1790274833);
-        NotesBox.lso(string.Empty);
+        NotesBox.SetDataKey(string.Empty);
         NotesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         NotesBox.Size = new System.Drawing.Size(514, 106);
         NotesBox.TabIndex = 16;
@@ -404,12 +404,12 @@ public sealed class CounterpartyEditForm : PersistentForm
         //
         SecondaryBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        SecondaryBox.lsk(ValidatedTextBox2.InputKind.все);
-        SecondaryBox.lsm(null);
-        SecondaryBox.lsc(false);
+        SecondaryBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        SecondaryBox.SetInitialText(null);
+        SecondaryBox.SetForceHidden(false);
         SecondaryBox.Location = new System.Drawing.Point(12, 131);
         SecondaryBox.Name = StringTable.GetString(-1790178110);
-        SecondaryBox.lso(string.Empty);
+        SecondaryBox.SetDataKey(string.Empty);
         SecondaryBox.Size = new System.Drawing.Size(243, 21);
         SecondaryBox.TabIndex = 5;
         SecondaryBox.TextChanged += new EventHandler(SecondaryTextChanged);
@@ -418,12 +418,12 @@ public sealed class CounterpartyEditForm : PersistentForm
         //
         PrimaryBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        PrimaryBox.lsk(ValidatedTextBox2.InputKind.все);
-        PrimaryBox.lsm(null);
-        PrimaryBox.lsc(false);
+        PrimaryBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        PrimaryBox.SetInitialText(null);
+        PrimaryBox.SetForceHidden(false);
         PrimaryBox.Location = new System.Drawing.Point(12, 81);
         PrimaryBox.Name = StringTable.GetString(-1790178081);
-        PrimaryBox.lso(string.Empty);
+        PrimaryBox.SetDataKey(string.Empty);
         PrimaryBox.Size = new System.Drawing.Size(243, 21);
         PrimaryBox.TabIndex = 3;
         PrimaryBox.TextChanged += new EventHandler(PrimaryTextChanged);
@@ -433,13 +433,13 @@ public sealed class CounterpartyEditForm : PersistentForm
         TaxNumberBox.AcceptsReturn = true;
         TaxNumberBox.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        TaxNumberBox.lsk(ValidatedTextBox2.InputKind.все);
-        TaxNumberBox.lsm(null);
-        TaxNumberBox.lsc(false);
+        TaxNumberBox.SetDataType(ValidatedTextBox2.InputKind.все);
+        TaxNumberBox.SetInitialText(null);
+        TaxNumberBox.SetForceHidden(false);
         TaxNumberBox.Location = new System.Drawing.Point(12, 181);
         TaxNumberBox.MaxLength = 13;
         TaxNumberBox.Name = StringTable.GetString(-1790178249);
-        TaxNumberBox.lso(StringTable.GetString(-1790395179));
+        TaxNumberBox.SetDataKey(StringTable.GetString(-1790395179));
         TaxNumberBox.Size = new System.Drawing.Size(213, 21);
         TaxNumberBox.TabIndex = 7;
         TaxNumberBox.TextChanged += TaxNumberTextChanged;
@@ -492,7 +492,7 @@ public sealed class CounterpartyEditForm : PersistentForm
         nextCodeItem.Text = StringTable.GetString(-1790126272);
         nextCodeItem.Click += new EventHandler((object sender, System.EventArgs args) =>
         {
-            string[] existing = DBIO.urq(ref DBIO.upi, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
+            string[] existing = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232068), StringTable.GetString(-1790395179), true);
             TaxNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232216), ref existing);
         });
         //

@@ -24,7 +24,7 @@ public sealed class CountryRecord
             // Id is narrowed to int here, so an id above int.MaxValue is stored wrapped while the
             // full long is still passed to the lookup.
             this.Id = (int)id;
-            global::PropertyBag dataRow = DBIO.LoadRow(ref DBIO.Connection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
+            global::PropertyBag dataRow = DBIO.ReadRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790377479), id, StringTable.GetString(-1790399220), true);
             this.FillFromRecord(dataRow);
             return this;
         }
@@ -76,7 +76,7 @@ public sealed class CountryRecord
             }
 
             global::PropertyBag dataRow = this.ToRecord();
-            return DBIO.SaveRow(ref DBIO.Connection, StringTable.GetString(-1790377479), dataRow, true);
+            return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
         }
 
         /// <summary>
@@ -85,39 +85,39 @@ public sealed class CountryRecord
         /// </summary>
         public int Insert()
         {
-            return (int)DBIO.InsertRow(ref DBIO.Connection, StringTable.GetString(-1790377479), this.ToRecord(), StringTable.GetString(-1790399220), true);
+            return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790377479), this.ToRecord(), StringTable.GetString(-1790399220), true);
         }
 
         public bool Delete(bool confirm)
         {
-            return EntityEditor.ApplyChangeCore(DBIO.Connection, StringTable.GetString(-1790377479), this.Id, false, confirm);
+            return EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790377479), this.Id, false, confirm);
         }
 
         public static string FindNameOnConnection(ref DbConnection connection, long id)
         {
             // The value is read from the key column's partner in a different table name than the
             // one used for load and save.
-            return DBIO.LookupValue(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+            return DBIO.GetStringField(ref connection, StringTable.GetString(-1790401425), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         }
 
         public static string FindName(long id)
         {
-            return CountryRecord.FindNameOnConnection(ref DBIO.Connection, id);
+            return CountryRecord.FindNameOnConnection(ref DBIO.MainConnection, id);
         }
 
         public static int GetMaxId()
         {
-            return (int)DBIO.GetMaxValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetMinId()
         {
-            return (int)DBIO.GetMinValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int GetNextId()
         {
-            return (int)DBIO.GetNextValue(ref DBIO.Connection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
+            return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790377479), StringTable.GetString(-1790399220), string.Empty);
         }
 
         public static int CountAll()
@@ -128,7 +128,7 @@ public sealed class CountryRecord
 
         public static int CountWhere(string filter)
         {
-            return (int)DBIO.CountRows(ref DBIO.Connection, StringTable.GetString(-1790377479), filter, true);
+            return (int)DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790377479), filter, true);
         }
 
         public long Id;

@@ -16,12 +16,33 @@ public sealed class DatabaseRecord
     //--------------------
     public enum RecordKind : long
     {
-        Waiting = 1, Update = 2, Finish = 3
+        Waiting = 1, Update = 2, Finish = 3,
+        // what the entry is about, as the callers name it
+        StoredRecord, Activity, ImportStockProduct, Recipieces_WRITE, Options, Gudang, Settings,
+        Business, ImportProduct, Page, BEE_PAPER_INSERTV2, StockDocument, LogEntry, Job, ObjectSheet,
+        Rental, Document, Product, LogContactAsInformation, Ошибка, PrinterGroup, Person, Information,
+        ExitApp, ItemPrice, Users, M_USER, Informacia, Exchanger, Profile, Device, RecordKey2,
+        LedgerEntry2, Attribute, Record, Invoice, Audit, Printer, ucUser, Печать_Отчетов, DebtHead,
+        Ordering, LedgerEntry, Group, Entry, szTabelas, StockItem, AccountEntry, PriceListItem,
+        KeyValue, Products, PrintOrder, Schedule, Catalog, Report, DataImport, Item, Task
     }
 
     public enum RecordCategory : long
     {
-        Low = 1, High = 2, Emergency = 3
+        Low = 1, High = 2, Emergency = 3,
+        // what was done; the callers' names for the same action share one value
+        Added, Changed, Deleted, Archived, Locked, SecurityChange, Warning, Information, EXE_ENDED,
+        Оборудование, без_сохранения_последних_изменений,
+        Add = Added, Create = Added, Created = Added, Insert = Added, Inserted = Added, INSERT = Added,
+        Tambah = Added, prInserirRegistro = Added, Dbadded = Added, ItemAdded = Added,
+        OPravoVytvoreny = Added, Встр_списания_Зарегистрировать = Added,
+        Change = Changed, Edited = Changed, Modified = Changed, Modify = Changed, Update = Changed,
+        Updated = Changed, UPDATE = Changed, Ubah = Changed, Dbupdated = Changed, OPravoUpraveny = Changed,
+        EXE_UPDATTO = Changed, Save = Changed, Saved = Changed, Встр_списания_Редактирование_документа = Changed,
+        Delete = Deleted, DELETE = Deleted, Remove = Deleted, Removed = Deleted, Hapus = Deleted,
+        prExcluirRegistro = Deleted, prRemoverRegistro = Deleted, Dbdeleted = Deleted,
+        ItemDeleted = Deleted, ONapravoOdstranene = Deleted, EXE_DELETED = Deleted,
+        Встр_списания_Блокировка = Locked
     }
 
     #endregion
@@ -33,7 +54,7 @@ public sealed class DatabaseRecord
     }
 
     public DatabaseRecord(DatabaseRecord.RecordKind p_Kind, DatabaseRecord.RecordCategory p_Ctg)
-        :this(AppSettings2.AppContext.CurrentId, p_Kind, p_Ctg)
+        :this(AppSettings2.AppContext.Id, p_Kind, p_Ctg)
     {
     }
 
@@ -52,7 +73,7 @@ public sealed class DatabaseRecord
     /// <summary>1件取得</summary>
     public DatabaseRecord Load(long ID)
     {
-        PropertyBag drrSel = DBIO.SelectRow(ref DBIO.MainConnection, StringTable.GetString(-1790367319), string.Format(StringTable.GetString(-1790367304), ID), true);
+        PropertyBag drrSel = DBIO.ReadRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), string.Format(StringTable.GetString(-1790367304), ID), true);
         this.OwnerId = ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790407702)), 0L);
         this.Kind = (DatabaseRecord.RecordKind)ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790367351)), 0L);
         this.Category = (DatabaseRecord.RecordCategory)ValueConverter.ToInt64(drrSel.Get(StringTable.GetString(-1790367336)), 0L);
@@ -93,7 +114,7 @@ public sealed class DatabaseRecord
         this.Description = p_Desc;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public bool UpdateDescriptionWithPrefix(string p_Desc, string p_ErrMsg)
@@ -107,28 +128,28 @@ public sealed class DatabaseRecord
             + p_Desc + StringTable.GetString(-1790367565) + p_ErrMsg;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.Upsert(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public int CountRows()
     {
         if (!this.TableExists()) return 0;
-        return (int)DBIO.CountMatching(ref DBIO.MainConnection, StringTable.GetString(-1790367319), this.ToRecord(), StringTable.GetString(-1790399220), true);
+        return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790367319), this.ToRecord(), StringTable.GetString(-1790399220), true);
     }
 
     public static int GetCountAll()
     {
-        return (int)DBIO.SelectCount(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetPreviousOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetMaxId()
     {
-        return (int)DBIO.SelectMax(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int NewId()
     {
-        return (int)DBIO.SelectNextId(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
+        return (int)DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790367319), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public long FindIdByFilter(TableRow[] p_Filter)
@@ -137,7 +158,7 @@ public sealed class DatabaseRecord
         panel.SetItems(p_Filter);
         string strWhere = panel.BuildValueString(false, false, false);
         if (strWhere.Length > 0) strWhere += StringTable.GetString(-1790397364);
-        long intFound = DBIO.SelectInt64(ref DBIO.MainConnection, StringTable.GetString(-1790367555) + strWhere + StringTable.GetString(-1790367501) + this.Id.ToString(), StringTable.GetString(-1790367489));
+        long intFound = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790367555) + strWhere + StringTable.GetString(-1790367501) + this.Id.ToString(), StringTable.GetString(-1790367489));
         if (!(intFound > 0L)) intFound = this.Id;
         return intFound;
     }
@@ -148,7 +169,7 @@ public sealed class DatabaseRecord
         panel.SetItems(p_Filter);
         string strWhere = panel.BuildValueString(false, false, false);
         if (strWhere.Length > 0) strWhere += StringTable.GetString(-1790397364);
-        long intFound = DBIO.SelectInt64(ref DBIO.MainConnection, StringTable.GetString(-1790367542) + strWhere + StringTable.GetString(-1790367744) + this.Id.ToString(), StringTable.GetString(-1790367732));
+        long intFound = DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1790367542) + strWhere + StringTable.GetString(-1790367744) + this.Id.ToString(), StringTable.GetString(-1790367732));
         if (!(intFound > 0L)) intFound = this.Id;
         return intFound;
     }

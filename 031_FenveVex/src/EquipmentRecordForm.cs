@@ -124,28 +124,28 @@ public sealed class EquipmentRecordForm : PersistentForm
 		var text = StringTable.GetString(-1790081844);
 		string text2 = StringTable.GetString(-1790081335);
 		string text3 = StringTable.GetString(-1790082961);
-		string query = TemplateText.SelectByFormat(DBIO.DatabaseKind, text, text2, text3);
-		modelCombo.Bind(ref DBIO.Connection, query, true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string query = TemplateText.SelectByFormat(DBIO.ProviderKind, text, text2, text3);
+		modelCombo.Bind(ref DBIO.MainConnection, query, true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		text = StringTable.GetString(-1790079509) + equipmentId + StringTable.GetString(-1790242561);
 		text2 = StringTable.GetString(-1790079011) + equipmentId + StringTable.GetString(-1790080753);
 		text3 = string.Format(StringTable.GetString(-1790080891), equipmentId);
-		query = TemplateText.SelectByFormat(DBIO.DatabaseKind, text, text2, text3);
-		historyCombo.Bind(ref DBIO.Connection, query, false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		serviceNameBox.Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
-		inventoryNumberBox.Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
-		serialNumberBox.Configure(ValidatedTextBox2.InputKind.Text, false, 13L);
-		contractorCombo.Bind(ref DBIO.Connection, StringTable.GetString(-1790080389), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		query = TemplateText.SelectByFormat(DBIO.ProviderKind, text, text2, text3);
+		historyCombo.Bind(ref DBIO.MainConnection, query, false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		serviceNameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
+		inventoryNumberBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
+		serialNumberBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 13L);
+		contractorCombo.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790080389), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		startDatePicker.SetFormatOptions(false, false);
 		endDatePicker.SetFormatOptions(false, false);
-		quantityBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 12L);
-		codeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 17L);
-		primaryCodeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 80L);
-		secondaryCodeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 15L);
-		notesBox.Configure(ValidatedTextBox2.InputKind.Text, false, 1000L);
-		historySecondaryCodeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 15L);
-		historyCodeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 17L);
-		historyPrimaryCodeBox.Configure(ValidatedTextBox2.InputKind.Text, false, 80L);
-		historyServiceNameBox.Configure(ValidatedTextBox2.InputKind.Text, false, 50L);
+		quantityBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 12L);
+		codeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 17L);
+		primaryCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 80L);
+		secondaryCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 15L);
+		notesBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 1000L);
+		historySecondaryCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 15L);
+		historyCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 17L);
+		historyPrimaryCodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 80L);
+		historyServiceNameBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 50L);
 		// A new record cannot be started when more than 100 records exist. The save below refuses
 		// at 100, so both limits apply.
 		if (equipmentId == 0L)
@@ -156,8 +156,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 				Close();
 			}
 		}
-		useSecondaryCode = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380622));
-		usePrimaryCode = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380647));
+		useSecondaryCode = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380622));
+		usePrimaryCode = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380647));
 		primaryCodeBox.Visible = usePrimaryCode;
 		primaryCodeLabel.Visible = usePrimaryCode;
 		secondaryCodeBox.Visible = useSecondaryCode;
@@ -180,8 +180,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 			notesLabel.Top = codesGroup.Top;
 			notesBox.Top = codesGroup.Top + notesLabel.Height + 1;
 		}
-		secondaryCodeLocked = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380667));
-		primaryCodeLocked = DBIO.GetFlag(ref DBIO.Connection, StringTable.GetString(-1790380557));
+		secondaryCodeLocked = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380667));
+		primaryCodeLocked = DBIO.GetSettingBool(ref DBIO.MainConnection, StringTable.GetString(-1790380557));
 		// A locked code stays visible but cannot be edited; it changes only through EditCodes.
 		primaryCodeBox.Enabled = usePrimaryCode && !primaryCodeLocked;
 		primaryCodeLabel.Enabled = usePrimaryCode && !primaryCodeLocked;
@@ -279,7 +279,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			serialNumberBox.SetInitialText(equipmentRecord.Address);
 			notesBox.SetInitialText(equipmentRecord.Code);
 			contractorCombo.SetCurrentKey(equipmentRecord.Status);
-			historyCombo.SetCurrentKey(DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
+			historyCombo.SetCurrentKey(DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), equipmentId, StringTable.GetString(-1790399220), StringTable.GetString(-1790386162)));
 			if (usePrimaryCode && !isCopy)
 			{
 				primaryCodeBox.SetInitialText(equipmentRecord.Variant);
@@ -301,10 +301,10 @@ public sealed class EquipmentRecordForm : PersistentForm
 				// code fields are left blank above so they are not duplicated.
 				equipmentId = 0L;
 			}
-			DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.None);
-			DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790077757), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
 		}
 		if (equipmentId == 0L)
 		{
@@ -325,7 +325,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			return code;
 		}
 		string text = code;
-		string text2 = DBIO.GetSetting(ref DBIO.Connection, StringTable.GetString(-1790123032));
+		string text2 = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790123032));
 		if (text2 == StringTable.GetString(-1790077877) || text2 == StringTable.GetString(-1790270070) || text2 == StringTable.GetString(-1790269973) || text2 == StringTable.GetString(-1790270007))
 		{
 			// Every known separator is stripped first, so reformatting an already formatted code
@@ -360,7 +360,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			}
 		}
 		// Case conversion is a separate setting, applied whether or not separators were changed.
-		string text4 = DBIO.GetSetting(ref DBIO.Connection, StringTable.GetString(-1790123011));
+		string text4 = DBIO.GetSettingText(ref DBIO.MainConnection, StringTable.GetString(-1790123011));
 		if (text4 == StringTable.GetString(-1790270169))
 		{
 			text = text.ToUpper();
@@ -374,7 +374,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void FormatCodeBox(object sender, EventArgs e)
 	{
 		codeBox.Text = FormatCode(codeBox.Text);
-		DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
+		DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077948), StringTable.GetString(-1790070460), false, ValidationMode.None);
 	}
 	private void SaveClick(object sender, EventArgs e)
 	{
@@ -392,27 +392,27 @@ public sealed class EquipmentRecordForm : PersistentForm
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790181344), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790181344), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790181297), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790181297), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180416), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180416), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (usePrimaryCode && !DBIO.CheckUnique(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (usePrimaryCode && !DBIO.ValidateTextInputWithPrompt(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790077866), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (useSecondaryCode && !DBIO.CheckUnique(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (useSecondaryCode && !DBIO.ValidateTextInputWithPrompt(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790076991), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
-		if (!DBIO.CheckUnique(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077086), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
+		if (!DBIO.ValidateTextInputWithPrompt(codeBox, Invoice.TableName, StringTable.GetString(-1790353715), equipmentId, StringTable.GetString(-1790077086), StringTable.GetString(-1790070460), false, ValidationMode.Strict))
 		{
 			return;
 		}
@@ -496,7 +496,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			DateTime value2 = default(DateTime);
 			// A query result that is empty skips this check. A non-empty result must parse as a
 			// date or DateTime.Parse throws.
-			string text = DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
+			string text = DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790078920) + equipmentId + StringTable.GetString(-1790423814) + 12 + StringTable.GetString(-1790423854) + 22 + StringTable.GetString(-1790423854) + 32 + StringTable.GetString(-1790397752), StringTable.GetString(-1790339334));
 			if (!string.IsNullOrEmpty(text))
 			{
 				value2 = DateTime.Parse(text);
@@ -562,13 +562,13 @@ public sealed class EquipmentRecordForm : PersistentForm
 		// Recalculation runs only for an existing record whose history link changed.
 		if (historyCombo.HasSelectionChanged() && equipmentId != 0L)
 		{
-			ContractRecalculator.RecalculateByGroup(ref DBIO.Connection, equipmentId);
+			ContractRecalculator.RecalculateByGroup(ref DBIO.MainConnection, equipmentId);
 		}
 		// This timestamp setting is written whenever a history entry is involved in any way,
 		// including an unchanged link.
 		if (historyCombo.CurrentKey != 0L || historyCombo.HasSelectionChanged() || historyCombo.GetSelectedKey() != 0L)
 		{
-			DBIO.SetSetting(ref DBIO.Connection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
+			DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790259464)));
 		}
 		// With copy checked, a record with no history link opens a new booking dialog; a record
 		// that has one goes through the code editor instead.
@@ -748,7 +748,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		{
 			serialNumberBox.MarkInvalid();
 		}
-		DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+		DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 	}
 	private void SerialFromInventoryClick(object sender, EventArgs e)
 	{
@@ -767,7 +767,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void NextSerialClick(object sender, EventArgs e)
 	{
 		// Existing serial values are passed in so the generated code avoids them.
-		string[] items = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+		string[] items = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 		serialNumberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790232290), ref items);
 	}
 	private void AddOneMonthClick(object sender, EventArgs e)
@@ -797,10 +797,10 @@ public sealed class EquipmentRecordForm : PersistentForm
 	private void LoadHistoryValues()
 	{
 		long num = historyCombo.GetSelectedKey();
-		historySecondaryCodeBox.SetInitialText(DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
-		historyServiceNameBox.SetInitialText(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
-		historyCodeBox.SetInitialText(FormatCode(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
-		historyPrimaryCodeBox.SetInitialText(DBIO.QueryValue(ref DBIO.Connection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
+		historySecondaryCodeBox.SetInitialText(DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), num, StringTable.GetString(-1790322779), StringTable.GetString(-1790399220)));
+		historyServiceNameBox.SetInitialText(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 1, StringTable.GetString(-1790123159)));
+		historyCodeBox.SetInitialText(FormatCode(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 2, StringTable.GetString(-1790123159))));
+		historyPrimaryCodeBox.SetInitialText(DBIO.GetStringScalar(ref DBIO.MainConnection, StringTable.GetString(-1790123061) + num + StringTable.GetString(-1790127890) + 3, StringTable.GetString(-1790123159)));
 		// Pending copy items are rebuilt from scratch on each history load; the comparisons below
 		// add back only the fields that still differ.
 		pendingDiffItems.Clear();
@@ -817,7 +817,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		if (index == -1)
 		{
 			long typ = modelCombo.GetSelectedKey();
-			long num = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+			long num = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
 			bool f = (typ == 0L || num == 0L || typ == num) ? true : false;
 			ShowDifference(index, f, LocalizedResources.GetBitmap82());
 			return;
@@ -908,8 +908,8 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryAvailability()
 	{
-		long num = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
-		bool num2 = DBIO.GetFieldBool(ref DBIO.Connection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
+		long num = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790394561), StringTable.GetString(-1790399220));
+		bool num2 = DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790400714), num, StringTable.GetString(-1790394791), StringTable.GetString(-1790399220));
 		historyGroup.Enabled = num2;
 		historyIdentificationGroup.Enabled = num2;
 		historyCodesGroup.Enabled = num2;
@@ -1062,11 +1062,11 @@ public sealed class EquipmentRecordForm : PersistentForm
 	}
 	private void UpdateHistoryModelClick(object sender, EventArgs e)
 	{
-		string currentGroupName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string currentModelName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		long historyModelId = DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
-		string historyGroupName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790401334), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		string historyModelName = DBIO.GetFieldString(ref DBIO.Connection, StringTable.GetString(-1790400947), DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentGroupName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string currentModelName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), modelCombo.GetSelectedKey(), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		long historyModelId = DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220));
+		string historyGroupName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790401334), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), historyModelId, StringTable.GetString(-1790395104), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		string historyModelName = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400947), DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)), StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		if (MessageService.AskYesNoWarningWithCaption(StringTable.GetString(-1790075276) + historySecondaryCodeBox.Text + StringTable.GetString(-1790076437) + historyGroupName + StringTable.GetString(-1790408778) + historyModelName + StringTable.GetString(-1790076426) + currentGroupName + StringTable.GetString(-1790408778) + currentModelName + StringTable.GetString(-1790076473), StringTable.GetString(-1790150627)) != DialogResult.No)
 		{
 			Contact contact = new Contact();
@@ -1318,12 +1318,12 @@ public sealed class EquipmentRecordForm : PersistentForm
 		modelCombo.TabIndex = 3;
 		modelCombo.SelectedIndexChanged += new System.EventHandler(ModelSelectionChanged);
 		modelSearchBox.AcceptsReturn = true;
-		modelSearchBox.SetHintLabel(null);
-		modelSearchBox.SetAllowEmpty(false);
+		modelSearchBox.SetInitialText(null);
+		modelSearchBox.SetForceHidden(false);
 		modelSearchBox.Location = new System.Drawing.Point(8, 43);
 		modelSearchBox.MaxLength = 50;
 		modelSearchBox.Name = StringTable.GetString(-1790138101);
-		modelSearchBox.SetFieldName(string.Empty);
+		modelSearchBox.SetDataKey(string.Empty);
 		modelSearchBox.Size = new System.Drawing.Size(100, 21);
 		modelSearchBox.TabIndex = 1;
 		modelSearchBox.TextChanged += new System.EventHandler(ModelSearchTextChanged);
@@ -1422,7 +1422,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		randomSerialItem.Size = new System.Drawing.Size(356, 22);
 		randomSerialItem.Text = StringTable.GetString(-1790126397);
 		randomSerialItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			string[] items = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
+			string[] items = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790232151), StringTable.GetString(-1790395179), true);
 			serialNumberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790232290), ref items);
 		});
 		identificationGroup.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1459,25 +1459,25 @@ public sealed class EquipmentRecordForm : PersistentForm
 		serviceNameDiffButton.UseVisualStyleBackColor = true;
 		serviceNameDiffButton.Click += new System.EventHandler(ServiceNameDiffClick);
 		serviceNameBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		serviceNameBox.SetHintLabel(null);
-		serviceNameBox.SetAllowEmpty(false);
+		serviceNameBox.SetInitialText(null);
+		serviceNameBox.SetForceHidden(false);
 		serviceNameBox.Location = new System.Drawing.Point(8, 43);
 		serviceNameBox.Name = StringTable.GetString(-1790178081);
-		serviceNameBox.SetFieldName(StringTable.GetString(-1790351144));
+		serviceNameBox.SetDataKey(StringTable.GetString(-1790351144));
 		serviceNameBox.Size = new System.Drawing.Size(211, 21);
 		serviceNameBox.TabIndex = 1;
 		serviceNameBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serviceNameBox, Invoice.TableName, StringTable.GetString(-1790351144), equipmentId, StringTable.GetString(-1790223885), string.Empty, false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(serviceNameBox));
 		});
 		serialNumberBox.AcceptsReturn = true;
 		serialNumberBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-		serialNumberBox.SetHintLabel(null);
-		serialNumberBox.SetAllowEmpty(false);
+		serialNumberBox.SetInitialText(null);
+		serialNumberBox.SetForceHidden(false);
 		serialNumberBox.Location = new System.Drawing.Point(265, 43);
 		serialNumberBox.MaxLength = 13;
 		serialNumberBox.Name = StringTable.GetString(-1790178249);
-		serialNumberBox.SetFieldName(StringTable.GetString(-1790395179));
+		serialNumberBox.SetDataKey(StringTable.GetString(-1790395179));
 		serialNumberBox.Size = new System.Drawing.Size(231, 21);
 		serialNumberBox.TabIndex = 4;
 		serialNumberBox.TextChanged += new System.EventHandler(SerialNumberTextChanged);
@@ -1490,25 +1490,25 @@ public sealed class EquipmentRecordForm : PersistentForm
 			{
 				serialNumberBox.MarkInvalid();
 			}
-			DBIO.CheckUnique(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(serialNumberBox, Invoice.TableName, StringTable.GetString(-1790395179), equipmentId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 		});
 		inventoryNumberBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		inventoryNumberBox.SetHintLabel(null);
-		inventoryNumberBox.SetAllowEmpty(false);
+		inventoryNumberBox.SetInitialText(null);
+		inventoryNumberBox.SetForceHidden(false);
 		inventoryNumberBox.Location = new System.Drawing.Point(8, 94);
 		inventoryNumberBox.Name = StringTable.GetString(-1790178110);
-		inventoryNumberBox.SetFieldName(StringTable.GetString(-1790351258));
+		inventoryNumberBox.SetDataKey(StringTable.GetString(-1790351258));
 		inventoryNumberBox.Size = new System.Drawing.Size(241, 21);
 		inventoryNumberBox.TabIndex = 7;
 		inventoryNumberBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(inventoryNumberBox, Invoice.TableName, StringTable.GetString(-1790351258), equipmentId, StringTable.GetString(-1790224128), string.Empty, false, ValidationMode.None);
 		});
 		codeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-		codeBox.SetHintLabel(null);
-		codeBox.SetAllowEmpty(false);
+		codeBox.SetInitialText(null);
+		codeBox.SetForceHidden(false);
 		codeBox.Location = new System.Drawing.Point(265, 94);
 		codeBox.Name = StringTable.GetString(-1790075942);
-		codeBox.SetFieldName(StringTable.GetString(-1790353715));
+		codeBox.SetDataKey(StringTable.GetString(-1790353715));
 		codeBox.Size = new System.Drawing.Size(231, 21);
 		codeBox.TabIndex = 9;
 		codeBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
@@ -1532,12 +1532,12 @@ public sealed class EquipmentRecordForm : PersistentForm
 		contractGroup.TabIndex = 1;
 		contractGroup.TabStop = false;
 		contractGroup.Text = StringTable.GetString(-1790076099);
-		quantityBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-		quantityBox.SetHintLabel(null);
-		quantityBox.SetAllowEmpty(false);
+		quantityBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+		quantityBox.SetInitialText(null);
+		quantityBox.SetForceHidden(false);
 		quantityBox.Location = new System.Drawing.Point(323, 92);
 		quantityBox.Name = StringTable.GetString(-1790305722);
-		quantityBox.SetFieldName(string.Empty);
+		quantityBox.SetDataKey(string.Empty);
 		quantityBox.Size = new System.Drawing.Size(152, 21);
 		quantityBox.TabIndex = 9;
 		quantityBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -1611,39 +1611,39 @@ public sealed class EquipmentRecordForm : PersistentForm
 		primaryCodeDiffButton.UseVisualStyleBackColor = true;
 		primaryCodeDiffButton.Click += new System.EventHandler(PrimaryCodeDiffClick);
 		primaryCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		primaryCodeBox.SetHintLabel(null);
-		primaryCodeBox.SetAllowEmpty(false);
+		primaryCodeBox.SetInitialText(null);
+		primaryCodeBox.SetForceHidden(false);
 		primaryCodeBox.Location = new System.Drawing.Point(8, 43);
 		primaryCodeBox.MaxLength = 80;
 		primaryCodeBox.Name = StringTable.GetString(-1790069785);
-		primaryCodeBox.SetFieldName(StringTable.GetString(-1790351144));
+		primaryCodeBox.SetDataKey(StringTable.GetString(-1790351144));
 		primaryCodeBox.Size = new System.Drawing.Size(211, 21);
 		primaryCodeBox.TabIndex = 1;
 		primaryCodeBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(primaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322772), equipmentId, StringTable.GetString(-1790075440), StringTable.GetString(-1790070460), false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(primaryCodeBox));
 		});
 		secondaryCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-		secondaryCodeBox.SetHintLabel(null);
-		secondaryCodeBox.SetAllowEmpty(false);
+		secondaryCodeBox.SetInitialText(null);
+		secondaryCodeBox.SetForceHidden(false);
 		secondaryCodeBox.Location = new System.Drawing.Point(265, 43);
 		secondaryCodeBox.MaxLength = 15;
 		secondaryCodeBox.Name = StringTable.GetString(-1790129515);
-		secondaryCodeBox.SetFieldName(StringTable.GetString(-1790351258));
+		secondaryCodeBox.SetDataKey(StringTable.GetString(-1790351258));
 		secondaryCodeBox.Size = new System.Drawing.Size(231, 21);
 		secondaryCodeBox.TabIndex = 4;
 		secondaryCodeBox.TextChanged += new System.EventHandler((object sender, EventArgs e) => {
-			DBIO.CheckUnique(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(secondaryCodeBox, Invoice.TableName, StringTable.GetString(-1790322779), equipmentId, StringTable.GetString(-1790075619), StringTable.GetString(-1790070460), false, ValidationMode.None);
 			CompareField(currentBoxes.IndexOf(secondaryCodeBox));
 		});
 		notesBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		notesBox.BackColor = System.Drawing.Color.White;
-		notesBox.SetHintLabel(null);
-		notesBox.SetAllowEmpty(false);
+		notesBox.SetInitialText(null);
+		notesBox.SetForceHidden(false);
 		notesBox.Location = new System.Drawing.Point(6, 456);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetFieldName(StringTable.GetString(-1790397200));
+		notesBox.SetDataKey(StringTable.GetString(-1790397200));
 		notesBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(533, 48);
 		notesBox.TabIndex = 5;
@@ -1766,21 +1766,21 @@ public sealed class EquipmentRecordForm : PersistentForm
 		historySecondaryCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		historySecondaryCodeBox.BackColor = System.Drawing.Color.White;
 		historySecondaryCodeBox.Enabled = false;
-		historySecondaryCodeBox.SetHintLabel(null);
-		historySecondaryCodeBox.SetAllowEmpty(false);
+		historySecondaryCodeBox.SetInitialText(null);
+		historySecondaryCodeBox.SetForceHidden(false);
 		historySecondaryCodeBox.Location = new System.Drawing.Point(294, 43);
 		historySecondaryCodeBox.Name = StringTable.GetString(-1790057186);
-		historySecondaryCodeBox.SetFieldName(string.Empty);
+		historySecondaryCodeBox.SetDataKey(string.Empty);
 		historySecondaryCodeBox.Size = new System.Drawing.Size(201, 21);
 		historySecondaryCodeBox.TabIndex = 4;
 		historyPrimaryCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		historyPrimaryCodeBox.BackColor = System.Drawing.Color.White;
 		historyPrimaryCodeBox.Enabled = false;
-		historyPrimaryCodeBox.SetHintLabel(null);
-		historyPrimaryCodeBox.SetAllowEmpty(false);
+		historyPrimaryCodeBox.SetInitialText(null);
+		historyPrimaryCodeBox.SetForceHidden(false);
 		historyPrimaryCodeBox.Location = new System.Drawing.Point(8, 43);
 		historyPrimaryCodeBox.Name = StringTable.GetString(-1790057098);
-		historyPrimaryCodeBox.SetFieldName(string.Empty);
+		historyPrimaryCodeBox.SetDataKey(string.Empty);
 		historyPrimaryCodeBox.Size = new System.Drawing.Size(241, 21);
 		historyPrimaryCodeBox.TabIndex = 1;
 		serviceNameLabel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
@@ -1824,22 +1824,22 @@ public sealed class EquipmentRecordForm : PersistentForm
 		historyCodeBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		historyCodeBox.BackColor = System.Drawing.Color.White;
 		historyCodeBox.Enabled = false;
-		historyCodeBox.SetHintLabel(null);
-		historyCodeBox.SetAllowEmpty(false);
+		historyCodeBox.SetInitialText(null);
+		historyCodeBox.SetForceHidden(false);
 		historyCodeBox.Location = new System.Drawing.Point(294, 43);
 		historyCodeBox.Name = StringTable.GetString(-1790057233);
-		historyCodeBox.SetFieldName(string.Empty);
+		historyCodeBox.SetDataKey(string.Empty);
 		historyCodeBox.Size = new System.Drawing.Size(201, 21);
 		historyCodeBox.TabIndex = 4;
 		historyCodeBox.TextChanged += new System.EventHandler(FormatCodeBox);
 		historyServiceNameBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		historyServiceNameBox.BackColor = System.Drawing.Color.White;
 		historyServiceNameBox.Enabled = false;
-		historyServiceNameBox.SetHintLabel(null);
-		historyServiceNameBox.SetAllowEmpty(false);
+		historyServiceNameBox.SetInitialText(null);
+		historyServiceNameBox.SetForceHidden(false);
 		historyServiceNameBox.Location = new System.Drawing.Point(8, 43);
 		historyServiceNameBox.Name = StringTable.GetString(-1790057274);
-		historyServiceNameBox.SetFieldName(string.Empty);
+		historyServiceNameBox.SetDataKey(string.Empty);
 		historyServiceNameBox.Size = new System.Drawing.Size(241, 21);
 		historyServiceNameBox.TabIndex = 1;
 		lastServiceLabel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
@@ -1889,12 +1889,12 @@ public sealed class EquipmentRecordForm : PersistentForm
 		historyModelDiffButton.Click += new System.EventHandler(ModelDiffClick);
 		historySearchBox.AcceptsReturn = true;
 		historySearchBox.BackColor = System.Drawing.Color.White;
-		historySearchBox.SetHintLabel(null);
-		historySearchBox.SetAllowEmpty(false);
+		historySearchBox.SetInitialText(null);
+		historySearchBox.SetForceHidden(false);
 		historySearchBox.Location = new System.Drawing.Point(8, 43);
 		historySearchBox.MaxLength = 50;
 		historySearchBox.Name = StringTable.GetString(-1790056450);
-		historySearchBox.SetFieldName(string.Empty);
+		historySearchBox.SetDataKey(string.Empty);
 		historySearchBox.Size = new System.Drawing.Size(99, 21);
 		historySearchBox.TabIndex = 1;
 		historySearchBox.TextChanged += new System.EventHandler(HistorySearchTextChanged);
@@ -1933,7 +1933,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		selectHistoryModelItem.Size = new System.Drawing.Size(445, 22);
 		selectHistoryModelItem.Text = StringTable.GetString(-1790075744);
 		selectHistoryModelItem.Click += new System.EventHandler((object sender, EventArgs e) => {
-			modelCombo.SelectKey(DBIO.GetFieldLong(ref DBIO.Connection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
+			modelCombo.SelectKey(DBIO.GetLongField(ref DBIO.MainConnection, StringTable.GetString(-1790386122), historyCombo.GetSelectedKey(), StringTable.GetString(-1790399010), StringTable.GetString(-1790399220)));
 			LoadHistoryValues();
 		});
 		updateHistoryModelItem.Image = LocalizedResources.GetBitmap11();

@@ -29,7 +29,7 @@ public sealed class LinkRecordDialog : PersistentForm
     public LinkRecordDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.StateId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
     private void LinkRecordDialog_Load(object sender, EventArgs e)
     {
@@ -48,12 +48,12 @@ public sealed class LinkRecordDialog : PersistentForm
     }
     private void showTitle()
     {
-        TitleLabel.Text = ExtControls.DBIO.GetFieldValue(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        TitleLabel.Text = ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), mReceiptNo_1, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         fillResultsGrid();
     }
     private void fillResultsGrid()
     {
-        DbCommand tCommand = ExtControls.DBIO.CreateCommand(mSelectCommandText_Cash, ref ExtControls.DBIO.Connection, true);
+        DbCommand tCommand = ExtControls.DBIO.CreateCommand(mSelectCommandText_Cash, ref ExtControls.DBIO.MainConnection, true);
         DbDataReader tDataReader;
         try
         {
@@ -61,7 +61,7 @@ public sealed class LinkRecordDialog : PersistentForm
         }
         catch (Exception ex)
         {
-            ExtControls.DBIO.ReportException(ex, true, StringTable.GetString(-1790424059));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790424059));
             return;
         }
         // Rows are cleared only after the reader opens, so a failed query leaves the previous list
@@ -86,7 +86,7 @@ public sealed class LinkRecordDialog : PersistentForm
     }
     private void linkRecord(Int64 linkedId)
     {
-        DbCommand tCommand = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790013910) + linkedId.ToString() + StringTable.GetString(-1790013928) + mReceiptNo_1.ToString(), ref ExtControls.DBIO.Connection, true);
+        DbCommand tCommand = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790013910) + linkedId.ToString() + StringTable.GetString(-1790013928) + mReceiptNo_1.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(tCommand);
@@ -95,7 +95,7 @@ public sealed class LinkRecordDialog : PersistentForm
         {
             // Only DbException is caught here; other exceptions propagate to the click handler
             // before the refresh and close run.
-            ExtControls.DBIO.ReportException(ex, true, StringTable.GetString(-1790016305));
+            ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
         }
     }
     private void OkButton_Click(object sender, System.EventArgs e)
@@ -113,8 +113,8 @@ public sealed class LinkRecordDialog : PersistentForm
 
         // The refresh and sync run even when the link update failed and was reported, and the
         // dialog still closes with OK.
-        ExtControls.DBIO.UpdateRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
-        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.Connection);
+        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
+        DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
         DialogResult = DialogResult.OK;
         this.Close();
@@ -193,12 +193,12 @@ public sealed class LinkRecordDialog : PersistentForm
         //
         this.FilterBox.AcceptsReturn = true;
         this.FilterBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.FilterBox.SetValidationPattern(null);
+        this.FilterBox.SetInitialText(null);
         this.FilterBox.SetRequired(false);
         this.FilterBox.Location = new Point(9, 77);
         this.FilterBox.MaxLength = 50;
         this.FilterBox.Name = StringTable.GetString(-1790304542);
-        this.FilterBox.SetDefaultValue(string.Empty);
+        this.FilterBox.SetDataKey(string.Empty);
         this.FilterBox.Size = new Size(309, 21);
         this.FilterBox.TabIndex = 3;
         this.FilterBox.TextChanged += new EventHandler(this.FilterBox_TextChanged);

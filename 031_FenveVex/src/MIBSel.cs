@@ -62,7 +62,7 @@ public sealed class EditRecordForm :	PersistentForm {
 	internal System.Windows.Forms.Button cancelButton;
 	public EditRecordForm() {
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	//Настроить контролы формы
@@ -73,7 +73,7 @@ public sealed class EditRecordForm :	PersistentForm {
 
 		// Copy mode is titled like a new entry because it saves under a new id.
 		this.Text = recordId == 0L || copyMode ? StringTable.GetString(-1790097540) : StringTable.GetString(-1790097631);
-		valueBox.Configure(ValidatedTextBox2.InputKind.Text, true, 50L);
+		valueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 50L);
 
 		//Если режим чтения - запретить создание и сохранение записей
 		if(!MovementReports.IsOpen(-2L)) okButton.Enabled = false;
@@ -83,11 +83,11 @@ public sealed class EditRecordForm :	PersistentForm {
 	private void LoadValue() {
 		//Если создание новой записи - предложить значение по умолчанию
 		if(recordId == 0) {
-			valueBox.SetValue(ValueConverter.ToStringOrEmpty(recordData.Get(StringTable.GetString(-1790399734))));
+			valueBox.ResetValue(ValueConverter.ToStringOrEmpty(recordData.Get(StringTable.GetString(-1790399734))));
 			//Иначе - загрузить требуемую запись
 		} else {
 			entity.Load(recordId);
-			valueBox.SetValue(entity.Name);
+			valueBox.ResetValue(entity.Name);
 			// In copy mode the loaded name is kept but the id is cleared, so saving creates a new
 			// entry.
 			if(copyMode) recordId = 0L;
@@ -104,7 +104,7 @@ public sealed class EditRecordForm :	PersistentForm {
 		if(!valueBox.IsValid()) return;
 		// Uniqueness is checked again on save, since the input-time check alone does not block
 		// saving.
-		if(!ExtControls.DBIO.CheckUnique(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
+		if(!ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
 		false, ValidationMode.OnSave)) return;
 
 		//Сохранить данные
@@ -130,7 +130,7 @@ public sealed class EditRecordForm :	PersistentForm {
 
 	//Срабатывает при вводе
 	private void ValueBox_TextChanged(object sender, System.EventArgs e) {
-		ExtControls.DBIO.CheckUnique(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
+		ExtControls.DBIO.ValidateTextInputWithPrompt(valueBox, StringTable.GetString(-1790400808), StringTable.GetString(-1790399734), recordId, StringTable.GetString(-1790097765), string.Empty,
 		false, ValidationMode.OnInput);
 	}
 
@@ -162,13 +162,13 @@ public sealed class EditRecordForm :	PersistentForm {
 		this.valueBox.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 		| System.Windows.Forms.AnchorStyles.Right;
 		this.valueBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-		this.valueBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		this.valueBox.SetValidator(null);
-		this.valueBox.SetReadOnlyMode(false);
+		this.valueBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		this.valueBox.SetInitialText(null);
+		this.valueBox.ReadOnly = false;
 		this.valueBox.Location = new System.Drawing.Point(11, 29);
 		this.valueBox.Name = StringTable.GetString( -1790259540);
-		this.valueBox.SetHint(string.Empty);
-		this.valueBox.SetAutoTrim(true);
+		this.valueBox.SetDataKey(string.Empty);
+		this.valueBox.SetForceHidden(true);
 		this.valueBox.Size = new System.Drawing.Size(336, 21);
 		this.valueBox.TabIndex = 5;
 		this.valueBox.TextChanged += new System.EventHandler(this.ValueBox_TextChanged);
@@ -272,7 +272,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		//Конструтор формы
 		InitializeComponent();
 		//--- Код выполняется для всех форм -------
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	//События формы
@@ -305,7 +305,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 
 	//Загрузка списка объектов, которые требуется опрашивать
 	private void LoadLookups() {
-		PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790262610), false, true);
+		PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790262610), false, true);
 		this.lookups = new ItemProgressForm.LookupEntry[rows.Length];
 
 		for(int i = 0; i < this.lookups.Length; i++)
@@ -317,7 +317,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			MatchPatterns	= ValueConverter.ToStringOrEmpty(rows[i].Get(StringTable.GetString(-1790394741)))
 		};
 
-		string[] categories = ExtControls.DBIO.QueryColumn(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
+		string[] categories = ExtControls.DBIO.ReadStringColumnWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790259953), StringTable.GetString(-1790394694), true);
 		string filter = ArrayUtils.JoinWrapped(ref categories, StringTable.GetString(-1790397816), StringTable.GetString(-1790401964));
 		this.categoryIds = RecordEntry7.GetIdsByFilter(filter);
 
@@ -432,7 +432,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 			long categoryId = 0;
 			long match = -1;
 			string category = string.Empty;
-			PropertyBag[] rows = ExtControls.DBIO.QueryRecords(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
+			PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790260053) + this.categoryFilter + StringTable.GetString(-1790259996) +
 			this.items[index].ItemId.ToString(), false, true);
 
 			System.Collections.Generic.Dictionary<long, string> values = new System.Collections.Generic.Dictionary<long, string>();
@@ -488,7 +488,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		}
 
 		//Сообщить об окончании
-		this.items[index].State = ItemState.Done;
+		this.items[index].State = ItemState.Completed;
 		e.Result = workerId;
 	}
 
@@ -558,7 +558,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 		int active = 0;
 
 		for(int i = 0; i < this.items.Length; i++) {
-			if(this.items[i].State == ItemState.Done) done++;
+			if(this.items[i].State == ItemState.Completed) done++;
 			if(this.items[i].WorkerIndex != -1) active++;
 		}
 		// Active items are counted twice, once in total and once in the numerator. Example: 10

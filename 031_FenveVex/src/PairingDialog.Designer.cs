@@ -67,7 +67,7 @@ public sealed class PairingDialog : PersistentForm
 	public PairingDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void frmDaftarBrngKlmp_Load(object sender, EventArgs e)
@@ -117,7 +117,7 @@ public sealed class PairingDialog : PersistentForm
 		}
 
 		string sql = StringTable.GetString(-1790119544) + (filter != string.Empty ? StringTable.GetString(-1790119474) + filter + StringTable.GetString(-1790408778) : string.Empty) + StringTable.GetString(-1790119459);
-		DbCommand cmd = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+		DbCommand cmd = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader reader = DatabaseHelper.ExecuteReader(cmd);
 
 		SourceGrid.RowCount = 0;
@@ -163,8 +163,8 @@ public sealed class PairingDialog : PersistentForm
 		string sql1 = StringTable.GetString(-1790119570) + where + StringTable.GetString(-1790142406);
 		string sql2 = StringTable.GetString(-1790119101) + where + StringTable.GetString(-1790142406);
 		string sql3 = StringTable.GetString(-1790116615) + where + StringTable.GetString(-1790142406);
-		string sql = TemplateText.SelectByFormat(ExtControls.DBIO.upj, sql1, sql2, sql3);
-		DbCommand cmd = ExtControls.DBIO.upu(sql, ref ExtControls.DBIO.upi, true);
+		string sql = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, sql1, sql2, sql3);
+		DbCommand cmd = ExtControls.DBIO.CreateCommand(sql, ref ExtControls.DBIO.MainConnection, true);
 		DbDataReader reader = DatabaseHelper.ExecuteReader(cmd);
 
 		TargetGrid.RowCount = 0;
@@ -251,7 +251,7 @@ public sealed class PairingDialog : PersistentForm
 				contact.Load(mIdDtlArray[i]);
 				contact.Weight = mIdMasterArray[i];
 				count += contact.Insert();
-				ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.upi, mIdMasterArray[i]);
+				ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.MainConnection, mIdMasterArray[i]);
 			}
 			DialogResult = count > 0 ? DialogResult.OK : DialogResult.Cancel;
 		}
@@ -663,11 +663,11 @@ public sealed class PairingDialog : PersistentForm
 		this.clmItmKetrgn.ReadOnly = true;
 		
 		this.tbxFilterDtl.BackColor = Color.White;
-		tbxFilterDtl.lsm(null);
-		tbxFilterDtl.lsc(false);
+		tbxFilterDtl.SetInitialText(null);
+		tbxFilterDtl.SetForceHidden(false);
 		this.tbxFilterDtl.Location = new System.Drawing.Point(10, 42);
 		this.tbxFilterDtl.Name = "tbxFilterDtl2";
-		tbxFilterDtl.lso(string.Empty);
+		tbxFilterDtl.SetDataKey(string.Empty);
 		this.tbxFilterDtl.Size = new System.Drawing.Size(150, 21);
 		this.tbxFilterDtl.TabIndex = 4;
 		this.tbxFilterDtl.TextChanged += delegate {
@@ -697,11 +697,11 @@ public sealed class PairingDialog : PersistentForm
 		this.clmDtlIdxMkhwr.Name = StringTable.GetString(-1790123445);
 		this.clmDtlIdxMkhwr.ReadOnly = true;
 		this.tbxFilterDsho.BackColor = Color.White;
-		tbxFilterDsho.lsm(null);
-		tbxFilterDsho.lsc(false);
+		tbxFilterDsho.SetInitialText(null);
+		tbxFilterDsho.SetForceHidden(false);
 		this.tbxFilterDsho.Location = new System.Drawing.Point(10, 42);
 		this.tbxFilterDsho.Name = "tbxFilterDsho2";
-		tbxFilterDsho.lso(string.Empty);
+		tbxFilterDsho.SetDataKey(string.Empty);
 		this.tbxFilterDsho.Size = new System.Drawing.Size(150, 21);
 		this.tbxFilterDsho.TabIndex = 4;
 		this.tbxFilterDsho.TextChanged += new EventHandler(tbxFilterDsho_TextChanged);

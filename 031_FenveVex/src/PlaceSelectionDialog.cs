@@ -91,7 +91,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 	public PlaceSelectionDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void LoadSettings()
@@ -101,12 +101,12 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		// Calling .Value throws if the parameter is missing or not a date, so the caller must
 		// always pass a date; the employee filter below depends on it.
 		recordDate = ValueConverter.ToNullableDateTime(Parameters.Get(StringTable.GetString(-1790379590))).Value;
-		roomPicker.TableName(FilterBuilder.ApplyFilter(roomPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-		roomPicker.Reload(ref ExtControls.DBIO.upi);
-		departmentBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeBox.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.upj) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
-		noteEnabled = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790380647));
-		placeNameEnabled = ExtControls.DBIO.utv(ref ExtControls.DBIO.upi, StringTable.GetString(-1790380622));
+		roomPicker.TableName = FilterBuilder.ApplyFilter(roomPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
+		roomPicker.Reload(ref ExtControls.DBIO.MainConnection);
+		departmentBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790140492), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeBox.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790054444) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790216238) + TemplateText.FormatDateOnly(recordDate, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790054758), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790373572), StringTable.GetString(-1790399220));
+		noteEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647));
+		placeNameEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622));
 		long size = StoredRecord4.GetSize(recordId);
 		isArchived = false;
 		// A size of 0 means no stored record, so isArchived stays false and the note and place
@@ -146,7 +146,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 			string variantA = StringTable.GetString(-1790227611);
 			string variantB = StringTable.GetString(-1790224925);
 			string variantC = StringTable.GetString(-1790054857);
-			titleLabel.Text = ExtControls.DBIO.utc(ref ExtControls.DBIO.upi, TemplateText.SelectByFormat(ExtControls.DBIO.upj, variantA, variantB, variantC) + recordId.ToString(), StringTable.GetString(-1790399734));
+			titleLabel.Text = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, variantA, variantB, variantC) + recordId.ToString(), StringTable.GetString(-1790399734));
 		}
 		// Widens the form so the title keeps a 33 pixel margin, e.g. a 400 pixel title gives a
 		// width of 433.
@@ -157,8 +157,8 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		roomPicker.SetSelectedId(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379565)), 0L));
 		departmentBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790379745)), 0L));
 		employeeBox.SetCurrentKey(ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790407702)), 0L));
-		placeNameBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
-		noteBox.ltg(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
+		placeNameBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322779))));
+		noteBox.ResetValue(ValueConverter.ToStringOrEmpty(Parameters.Get(StringTable.GetString(-1790322772))));
 		isLoaded = true;
 	}
 
@@ -221,11 +221,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		}
 		// Checked with id 0 here, while the TextChanged check passes recordId; mode Item3 stops
 		// the save on failure.
-		if (!ExtControls.DBIO.uum(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), 0L, StringTable.GetString(-1790056226), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), 0L, StringTable.GetString(-1790056226), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.uum(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), 0L, StringTable.GetString(-1790056337), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(noteBox, Invoice.TableName, StringTable.GetString(-1790322772), 0L, StringTable.GetString(-1790056337), StringTable.GetString(-1790070460), false, ValidationMode.Item3))
 		{
 			return;
 		}
@@ -245,7 +245,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 
 	private void PlaceNameBox_TextChanged(object eggsender, EventArgs eggse)
 	{
-		ExtControls.DBIO.uum(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), recordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.Item1);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(placeNameBox, Invoice.TableName, StringTable.GetString(-1790322779), recordId, StringTable.GetString(-1790072011), StringTable.GetString(-1790070460), false, ValidationMode.Item1);
 	}
 
 	private void PlaceLookupButton_Click(object eggsender, EventArgs eggse)
@@ -314,7 +314,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		string filter = string.Empty;
 		if (departmentFilterCheck.Checked)
 		{
-			filter = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+			filter = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 		}
 		// The drop-down is closed before the items are replaced.
 		departmentBox.DroppedDown = false;
@@ -337,9 +337,9 @@ public sealed class PlaceSelectionDialog : PersistentForm
 		string filter = string.Empty;
 		if (roomFilterCheck.Checked)
 		{
-			filter = TemplateText.SelectByFormat(ExtControls.DBIO.upj, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+			filter = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
 		}
-		roomPicker.ReloadWithOrder(ref ExtControls.DBIO.upi, filter);
+		roomPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, filter);
 	}
 
 	protected override void Dispose(bool eggs)
@@ -485,19 +485,19 @@ public sealed class PlaceSelectionDialog : PersistentForm
             // 
             this.roomPicker.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.roomPicker.TableName(StringTable.GetString(-1790120009));
-            this.roomPicker.HasEmptyEntry(true);
+            this.roomPicker.TableName = StringTable.GetString(-1790120009);
+            this.roomPicker.HasEmptyEntry = true;
             this.roomPicker.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.roomPicker.GroupColumn(StringTable.GetString(-1790300353));
-            this.roomPicker.ValueColumn(StringTable.GetString(-1790399220));
-            this.roomPicker.SelectedId(0L);
-            this.roomPicker.IsRequired(true);
+            this.roomPicker.GroupColumn = StringTable.GetString(-1790300353);
+            this.roomPicker.ValueColumn = StringTable.GetString(-1790399220);
+            this.roomPicker.SelectedId = 0L;
+            this.roomPicker.IsRequired = true;
             this.roomPicker.Location = new System.Drawing.Point(13, 77);
             this.roomPicker.Margin = new System.Windows.Forms.Padding(0);
             this.roomPicker.MinimumSize = new System.Drawing.Size(0, 21);
             this.roomPicker.Name = StringTable.GetString(-1790120085);
-            this.roomPicker.TextColumn(StringTable.GetString(-1790120067));
-            this.roomPicker.FieldName(StringTable.GetString(-1790379565));
+            this.roomPicker.TextColumn = StringTable.GetString(-1790120067);
+            this.roomPicker.FieldName = StringTable.GetString(-1790379565);
             this.roomPicker.Size = new System.Drawing.Size(323, 23);
             this.roomPicker.TabIndex = 3;
             this.roomPicker.Click += new System.EventHandler(this.RoomPicker_Click);
@@ -507,11 +507,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.placeNameBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.placeNameBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.placeNameBox.lsm(null);
-            this.placeNameBox.lsc(false);
+            this.placeNameBox.SetInitialText(null);
+            this.placeNameBox.SetForceHidden(false);
             this.placeNameBox.Location = new System.Drawing.Point(13, 297);
             this.placeNameBox.Name = StringTable.GetString(-1790129515);
-            this.placeNameBox.lso(string.Empty);
+            this.placeNameBox.SetDataKey(string.Empty);
             this.placeNameBox.Size = new System.Drawing.Size(353, 21);
             this.placeNameBox.TabIndex = 16;
             this.placeNameBox.TextChanged += new System.EventHandler(this.PlaceNameBox_TextChanged);
@@ -629,11 +629,11 @@ public sealed class PlaceSelectionDialog : PersistentForm
             this.noteBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.noteBox.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.noteBox.lsm(null);
-            this.noteBox.lsc(false);
+            this.noteBox.SetInitialText(null);
+            this.noteBox.SetForceHidden(false);
             this.noteBox.Location = new System.Drawing.Point(13, 242);
             this.noteBox.Name = StringTable.GetString(-1790069785);
-            this.noteBox.lso(string.Empty);
+            this.noteBox.SetDataKey(string.Empty);
             this.noteBox.Size = new System.Drawing.Size(353, 21);
             this.noteBox.TabIndex = 14;
             // 

@@ -14,7 +14,7 @@ public sealed class RecordEditDialog4: PersistentForm
 	public RecordEditDialog4(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	} //konstruktor
 	
 	
@@ -78,8 +78,8 @@ public sealed class RecordEditDialog4: PersistentForm
 			this.repairId = StockOperation.GetRepairId(this.recordId);
 		} //else
 		
-		this.cmbCounterparty.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		this.cmbEquipment.Bind(ref ExtControls.DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + this.repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		this.cmbCounterparty.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		this.cmbEquipment.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790286443) + this.repairId.ToString() + StringTable.GetString(-1790286633), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
 		
 		// Cancel mode reuses the "new record" title, because saving it creates a new operation
 		// instead of changing the loaded one.
@@ -121,7 +121,7 @@ public sealed class RecordEditDialog4: PersistentForm
 			this.dtpDate.Value = this.operation.Date;
 			this.cmbCounterparty.SetCurrentKey(this.operation.FromObjectId);
 			this.cmbEquipment.SetCurrentKey(this.operation.ToObjectId);
-			this.txtNotes.ltg(this.operation.Comment);
+			this.txtNotes.ResetValue(this.operation.Comment);
 			
 			// In cancel mode the loaded values are kept but the id is cleared, so btnOk_Click
 			// takes the create branch and adds a new operation built from this one's values.
@@ -161,7 +161,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		if(!String.IsNullOrEmpty(filter))
 			filter = StringTable.GetString(-1790423200) + filter + StringTable.GetString(-1790397752);
 		
-		this.cmbEquipment.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(this.dtpDate.Value, ExtControls.DBIO.upj) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
+		this.cmbEquipment.LoadItems(StringUtils.JoinWithSeparator(filter, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(this.dtpDate.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		// The list drops open only when the user types in the filter box. The date picker calls
 		// this handler with the form as sender, so a date change reloads the list without opening
 		// it.
@@ -186,7 +186,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		if(!this.cmbEquipment.ValidateSelection())
 			return;
 		
-		if(!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.upi, this.repairId, this.dtpDate.Value, 32L, this.recordId, true))
+		if(!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, this.repairId, this.dtpDate.Value, 32L, this.recordId, true))
 			return;
 		
 		this.operation.FromObjectId = this.cmbCounterparty.GetSelectedKey();
@@ -194,7 +194,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		this.operation.RepairId = this.repairId;
 		this.operation.EmployeeId = LedgerEntry2.GetStatus(this.repairId);
 		this.operation.Date = this.dtpDate.Value;
-		this.operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.upi, this.operation.ToObjectId, this.operation.Date);
+		this.operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, this.operation.ToObjectId, this.operation.Date);
 		this.operation.Comment = this.txtNotes.Text;
 		this.operation.Cost = 100d;
 		
@@ -217,14 +217,14 @@ public sealed class RecordEditDialog4: PersistentForm
 		
 		// These refreshes depend on operation.Id and repairId, so they must run after the create
 		// or save above. The last one uses the same equipment key that was stored as ToObjectId.
-		MovementReports.UpdateMovementSource(ref ExtControls.DBIO.upi, this.operation.Id);
-		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, this.operation.Id);
-		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, this.repairId);
-		Ledger.ProcessSlot(ref ExtControls.DBIO.upi, this.repairId);
-		DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.upi, this.operation.EmployeeId);
-		ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.upi, this.operation.EmployeeId);
-		StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.upi, 0L, this.repairId);
-		MovementReports.RecalculateMovements(ref ExtControls.DBIO.upi, this.cmbEquipment.GetSelectedKey());
+		MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, this.operation.Id);
+		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, this.repairId);
+		Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, this.repairId);
+		DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
+		ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
+		StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, this.repairId);
+		MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, this.cmbEquipment.GetSelectedKey());
 		
 		DialogResult = DialogResult.OK;
 		Close();
@@ -342,13 +342,13 @@ public sealed class RecordEditDialog4: PersistentForm
 		// txtNotes
 		//
 		this.txtNotes.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		this.txtNotes.lsk(ValidatedTextBox2.InputKind.Any);
-		this.txtNotes.lsm(null);
-		this.txtNotes.lsc(false);
+		this.txtNotes.SetDataType(ValidatedTextBox2.InputKind.Any);
+		this.txtNotes.SetInitialText(null);
+		this.txtNotes.SetForceHidden(false);
 		this.txtNotes.Location = new System.Drawing.Point(13, 265);
 		this.txtNotes.Multiline = true;
 		this.txtNotes.Name = StringTable.GetString(-1790274833);
-		this.txtNotes.lso(System.String.Empty);
+		this.txtNotes.SetDataKey(System.String.Empty);
 		this.txtNotes.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtNotes.Size = new System.Drawing.Size(468, 105);
 		this.txtNotes.TabIndex = 85;
@@ -465,13 +465,13 @@ public sealed class RecordEditDialog4: PersistentForm
 		//
 		this.txtEquipmentFilter.AcceptsReturn = true;
 		this.txtEquipmentFilter.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
-		this.txtEquipmentFilter.lsk(ValidatedTextBox2.InputKind.Any);
-		this.txtEquipmentFilter.lsm(null);
-		this.txtEquipmentFilter.lsc(false);
+		this.txtEquipmentFilter.SetDataType(ValidatedTextBox2.InputKind.Any);
+		this.txtEquipmentFilter.SetInitialText(null);
+		this.txtEquipmentFilter.SetForceHidden(false);
 		this.txtEquipmentFilter.Location = new System.Drawing.Point(7, 41);
 		this.txtEquipmentFilter.MaxLength = 50;
 		this.txtEquipmentFilter.Name = StringTable.GetString(-1790305205);
-		this.txtEquipmentFilter.lso(System.String.Empty);
+		this.txtEquipmentFilter.SetDataKey(System.String.Empty);
 		this.txtEquipmentFilter.Size = new System.Drawing.Size(80, 21);
 		this.txtEquipmentFilter.TabIndex = 1;
 		this.txtEquipmentFilter.TextChanged += new System.EventHandler(this.txtEquipmentFilter_TextChanged);
@@ -597,7 +597,7 @@ public sealed class EntryEditDialog5: PersistentForm
 	public EntryEditDialog5(): base()
 	{
 		this.InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	} //konstruktor
 	
 	
@@ -639,9 +639,9 @@ public sealed class EntryEditDialog5: PersistentForm
 			this.Text = StringTable.GetString(-1790065071);
 		
 		// Sets the input kind, a flag and the length limits: 50, 200 and 1000 characters.
-		this.txtPrimary.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, true, 50L);
-		this.txtSecondary.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, false, 200L);
-		this.txtDescription.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Any, false, 1000L);
+		this.txtPrimary.ApplyConstraints(ValidatedTextBox2.InputKind.Any, true, 50L);
+		this.txtSecondary.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 200L);
+		this.txtDescription.ApplyConstraints(ValidatedTextBox2.InputKind.Any, false, 1000L);
 		
 		if(!MovementReports.IsOpen(5L))
 			this.btnOk.Enabled = false;
@@ -652,16 +652,16 @@ public sealed class EntryEditDialog5: PersistentForm
 		//Это добавление новой записи.
 		if(this.recordId == 0L)
 		{
-			this.txtPrimary.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790399734))));
-			this.txtSecondary.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790360668))));
-			this.txtDescription.ltg(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790397200))));
+			this.txtPrimary.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790399734))));
+			this.txtSecondary.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790360668))));
+			this.txtDescription.ResetValue(ValueConverter.ToStringOrEmpty(this.settings.Get(StringTable.GetString(-1790397200))));
 		} //if
 		else
 		{
 			this.setting.Load(this.recordId);
-			this.txtPrimary.ltg(this.setting.Name);
-			this.txtSecondary.ltg(this.setting.Description);
-			this.txtDescription.ltg(this.setting.Code);
+			this.txtPrimary.ResetValue(this.setting.Name);
+			this.txtSecondary.ResetValue(this.setting.Description);
+			this.txtDescription.ResetValue(this.setting.Code);
 			
 			// Clearing the id here sends btnOk_Click into the create branch.
 			if(this.onlyOne)
@@ -674,18 +674,18 @@ public sealed class EntryEditDialog5: PersistentForm
 		if(!MovementReports.IsOpen(5L) || !this.btnOk.Enabled )
 			return;
 		
-		if(!this.txtPrimary.lti())
+		if(!this.txtPrimary.Validate())
 			return;
 		
-		if(!this.txtSecondary.lti())
+		if(!this.txtSecondary.Validate())
 			return;
 		
-		if(!this.txtDescription.lti())
+		if(!this.txtDescription.Validate())
 			return;
 		
 		// The same check as in txtPrimary_TextChanged, but here it shows a message and stops the
 		// save, while typing only highlights the field.
-		if(!ExtControls.DBIO.uum(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.ShowMessage))
+		if(!ExtControls.DBIO.ValidateTextInputWithPrompt(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.ShowMessage))
 			return;
 		
 		this.setting.Name = this.txtPrimary.Text;
@@ -712,7 +712,7 @@ public sealed class EntryEditDialog5: PersistentForm
 	
 	private void txtPrimary_TextChanged(object _p1, System.EventArgs _p2)
 	{
-		ExtControls.DBIO.uum(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.Highlight);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(this.txtPrimary, StringTable.GetString(-1790379530), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790066237), System.String.Empty, false, ValidationMode.Highlight);
 	} //txtPrimary_TextChanged	TextChanged
 	
 	private void btnCancel_Click(object _p1, System.EventArgs _p2)
@@ -754,11 +754,11 @@ public sealed class EntryEditDialog5: PersistentForm
 		//
 		// txtSecondary
 		//
-		this.txtSecondary.lsm(null);
-		this.txtSecondary.lsc(false);
+		this.txtSecondary.SetInitialText(null);
+		this.txtSecondary.SetForceHidden(false);
 		this.txtSecondary.Location = new System.Drawing.Point(225, 28);
 		this.txtSecondary.Name = StringTable.GetString(-1790066410);
-		this.txtSecondary.lso(System.String.Empty);
+		this.txtSecondary.SetDataKey(System.String.Empty);
 		this.txtSecondary.Size = new System.Drawing.Size(306, 21);
 		this.txtSecondary.TabIndex = 60;
 		//
@@ -772,23 +772,23 @@ public sealed class EntryEditDialog5: PersistentForm
 		//
 		// txtPrimary
 		//
-		this.txtPrimary.lsm(null);
-		this.txtPrimary.lsc(false);
+		this.txtPrimary.SetInitialText(null);
+		this.txtPrimary.SetForceHidden(false);
 		this.txtPrimary.Location = new System.Drawing.Point(10, 28);
 		this.txtPrimary.Name = StringTable.GetString(-1790259540);
-		this.txtPrimary.lso(System.String.Empty);
+		this.txtPrimary.SetDataKey(System.String.Empty);
 		this.txtPrimary.Size = new System.Drawing.Size(197, 21);
 		this.txtPrimary.TabIndex = 58;
 		this.txtPrimary.TextChanged += new System.EventHandler(this.txtPrimary_TextChanged);
 		//
 		// txtDescription
 		//
-		this.txtDescription.lsm(null);
-		this.txtDescription.lsc(false);
+		this.txtDescription.SetInitialText(null);
+		this.txtDescription.SetForceHidden(false);
 		this.txtDescription.Location = new System.Drawing.Point(10, 79);
 		this.txtDescription.Multiline = true;
 		this.txtDescription.Name = StringTable.GetString(-1790274833);
-		this.txtDescription.lso(System.String.Empty);
+		this.txtDescription.SetDataKey(System.String.Empty);
 		this.txtDescription.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtDescription.Size = new System.Drawing.Size(522, 128);
 		this.txtDescription.TabIndex = 62;

@@ -113,7 +113,7 @@ public sealed class RecordEditForm : PersistentForm
 	public RecordEditForm()
 	{
 		InitializeComponent();
-		AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void RecordEditForm_Load(object e, EventArgs f)
@@ -133,10 +133,10 @@ public sealed class RecordEditForm : PersistentForm
 		// The edit title is used only for an existing record that is not being copied. New records
 		// and copies share the other title.
 		base.Text = ((recordId != 0L && !copyMode) ? StringTable.GetString(-1790059432) : StringTable.GetString(-1790058525));
-		positionBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790058720), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		departmentBox.Bind(ref DBIO.Connection, StringTable.GetString(-1790058740), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		positionBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790058720), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		departmentBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790058740), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		roomBox.TableName = FilterBuilder.ApplyFilter(roomBox.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
-		roomBox.Reload(ref DBIO.Connection);
+		roomBox.Reload(ref DBIO.MainConnection);
 		// Saving stays disabled unless the check for type 8 passes. SaveButton_Click repeats the
 		// same check.
 		if (!MovementReports.IsOpen(8L))
@@ -157,8 +157,8 @@ public sealed class RecordEditForm : PersistentForm
 			FilterPositions(this, new EventArgs());
 			FilterDepartments(this, new EventArgs());
 			FilterRooms(this, new EventArgs());
-			ControlHelpers.ApplyParameters(base.Controls, ref DBIO.Connection, fieldValues);
-			roomBox.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790407873), recordId);
+			ControlHelpers.ApplyParameters(base.Controls, ref DBIO.MainConnection, fieldValues);
+			roomBox.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790407873), recordId);
 			roomBox.SelectById(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379565)), 0L));
 			positionBox.SetCurrentKey(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379712)), 0L));
 			departmentBox.SetCurrentKey(ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790379745)), 0L));
@@ -176,7 +176,7 @@ public sealed class RecordEditForm : PersistentForm
 		// When the count is exactly one, clearing the checkbox raises CheckedChanged, which
 		// reloads the list through the handler. Otherwise the handler is called directly, so the
 		// list is loaded on either branch before the stored key is selected.
-		if (DBIO.CountWhere(ref DBIO.Connection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379664), StringTable.GetString(-1790407800) + record.Balance.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterPositionCheck.Checked = false;
 		}
@@ -184,7 +184,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterPositions(this, new EventArgs());
 		}
-		if (DBIO.CountWhere(ref DBIO.Connection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
+		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790379763), StringTable.GetString(-1790407800) + record.Quota.ToString() + StringTable.GetString(-1790256566), true) == 1L)
 		{
 			filterDepartmentCheck.Checked = false;
 		}
@@ -192,7 +192,7 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterDepartments(this, new EventArgs());
 		}
-		if (DBIO.CountByQuery(ref DBIO.Connection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
+		if (DBIO.CountRowsByQuery(ref DBIO.MainConnection, StringTable.GetString(-1790058630) + record.Limit.ToString(), true) == 1L)
 		{
 			filterRoomCheck.Checked = false;
 		}
@@ -200,25 +200,25 @@ public sealed class RecordEditForm : PersistentForm
 		{
 			FilterRooms(this, new EventArgs());
 		}
-		firstNameBox.SetValue(record.City);
-		contactBox.SetValue(record.Remarks);
-		notesBox.SetValue(record.Code);
-		positionCodeBox.SetValue(record.AddressLine1);
-		lastNameBox.SetValue(record.Phone);
-		middleNameBox.SetValue(record.Email);
-		patronymicBox.SetValue(record.Region);
-		extensionBox.SetValue(record.PostalCode);
-		codeBox.SetValue(record.Prefix);
-		shortNameBox.SetValue(record.LastName);
-		parentCodeBox.SetValue(record.FirstName);
-		mobileBox.SetValue(record.Website);
-		phoneBox.SetValue(record.Priority.ToString());
-		numberBox.SetValue(record.Reference);
+		firstNameBox.ResetValue(record.City);
+		contactBox.ResetValue(record.Remarks);
+		notesBox.ResetValue(record.Code);
+		positionCodeBox.ResetValue(record.AddressLine1);
+		lastNameBox.ResetValue(record.Phone);
+		middleNameBox.ResetValue(record.Email);
+		patronymicBox.ResetValue(record.Region);
+		extensionBox.ResetValue(record.PostalCode);
+		codeBox.ResetValue(record.Prefix);
+		shortNameBox.ResetValue(record.LastName);
+		parentCodeBox.ResetValue(record.FirstName);
+		mobileBox.ResetValue(record.Website);
+		phoneBox.ResetValue(record.Priority.ToString());
+		numberBox.ResetValue(record.Reference);
 		// The keys are set only after the lists are loaded above, so the stored values can match
 		// loaded items.
 		positionBox.SetCurrentKey(record.Balance);
 		departmentBox.SetCurrentKey(record.Quota);
-		roomBox.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790407873), recordId);
+		roomBox.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790407873), recordId);
 		ControlHelpers.BindDateTimePicker(ref optionalDatePicker, record.StartedOn, true, false);
 		ControlHelpers.BindDateTimePicker(ref endDatePicker, record.ModifiedOn, true, false);
 		ControlHelpers.BindDateTimePicker(ref startDatePicker, record.ExpiresOn, true, false);
@@ -254,10 +254,10 @@ public sealed class RecordEditForm : PersistentForm
 			// the user can correct it.
 			phoneBox.MarkInvalid();
 			MessageService.ShowInfo(StringTable.GetString(-1790058796));
-			phoneBox.MarkValid();
+			phoneBox.UpdateBackColor();
 			phoneBox.Focus();
 		}
-		else if (DBIO.CheckUnique(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.CheckUniqueValue(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
+		else if (DBIO.ValidateTextInput(phoneBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790264382), recordId, StringTable.GetString(-1790058997), false, true) && DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790058914), string.Empty, false, ValidationMode.Full))
 		{
 			// Date conflicts are looked up only for an existing record. An unchecked picker is
 			// passed as null rather than as its displayed date.
@@ -328,9 +328,9 @@ public sealed class RecordEditForm : PersistentForm
 		}
 		else
 		{
-			codeBox.MarkValid();
-			shortNameBox.MarkValid();
-			parentCodeBox.MarkValid();
+			codeBox.UpdateBackColor();
+			shortNameBox.UpdateBackColor();
+			parentCodeBox.UpdateBackColor();
 		}
 	}
 
@@ -349,7 +349,7 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterPositionCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 			}
 			positionBox.DroppedDown = false;
 			positionBox.LoadItems(empty, false, StringTable.GetString(-1790399734));
@@ -369,7 +369,7 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterDepartmentCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122299), StringTable.GetString(-1790122280), StringTable.GetString(-1790122433));
 			}
 			departmentBox.DroppedDown = false;
 			departmentBox.LoadItems(empty, false, StringTable.GetString(-1790399734));
@@ -387,9 +387,9 @@ public sealed class RecordEditForm : PersistentForm
 			string empty = string.Empty;
 			if (filterRoomCheck.Checked)
 			{
-				empty = TemplateText.SelectByFormat(DBIO.ServerKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
+				empty = TemplateText.SelectByFormat(DBIO.ProviderKind, StringTable.GetString(-1790122375), StringTable.GetString(-1790123602), StringTable.GetString(-1790123564));
 			}
-			roomBox.ReloadWithOrder(ref DBIO.Connection, empty);
+			roomBox.ReloadWithOrder(ref DBIO.MainConnection, empty);
 		}
 	}
 
@@ -410,7 +410,7 @@ public sealed class RecordEditForm : PersistentForm
 			{
 				numberBox.MarkInvalid();
 			}
-			DBIO.CheckUniqueValue(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
+			DBIO.ValidateTextInputWithPrompt(numberBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180783), string.Empty, false, ValidationMode.None);
 		}
 	}
 
@@ -438,13 +438,13 @@ public sealed class RecordEditForm : PersistentForm
 	private void NextCodeMenuItem_Click(object e, EventArgs f)
 	{
 		// All existing values of the column are read first so the generated code can avoid them.
-		string[] arr = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.NextSequentialCode(StringTable.GetString(-1790060093), ref arr);
 	}
 
 	private void RandomCodeMenuItem_Click(object e, EventArgs f)
 	{
-		string[] arr = DBIO.GetColumnValues(ref DBIO.Connection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
+		string[] arr = DBIO.ReadStringColumnWhere(ref DBIO.MainConnection, StringTable.GetString(-1790060414), StringTable.GetString(-1790395179), true);
 		numberBox.Text = EanCodes.RandomUniqueCode(StringTable.GetString(-1790060093), ref arr);
 	}
 
@@ -897,12 +897,12 @@ public sealed class RecordEditForm : PersistentForm
 		codeMenu.Size = new Size(343, 70);
 		numberBox.AcceptsReturn = true;
 		numberBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		numberBox.SetMask(null);
-		numberBox.SetAutoTrim(false);
+		numberBox.SetInitialText(null);
+		numberBox.SetForceHidden(false);
 		numberBox.Location = new Point(183, 358);
 		numberBox.MaxLength = 13;
 		numberBox.Name = StringTable.GetString(-1790178249);
-		numberBox.SetFieldName(StringTable.GetString(-1790395179));
+		numberBox.SetDataKey(StringTable.GetString(-1790395179));
 		numberBox.Size = new Size(150, 21);
 		numberBox.TabIndex = 45;
 		numberBox.TextChanged += (sender, args) =>
@@ -934,13 +934,13 @@ public sealed class RecordEditForm : PersistentForm
 		positionBox.TabIndex = 10;
 		notesBox.AcceptsReturn = true;
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		notesBox.SetMask(null);
-		notesBox.SetAutoTrim(false);
+		notesBox.SetInitialText(null);
+		notesBox.SetForceHidden(false);
 		notesBox.Location = new Point(13, 235);
 		notesBox.MaxLength = 1000;
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetFieldName(StringTable.GetString(-1790397200));
+		notesBox.SetDataKey(StringTable.GetString(-1790397200));
 		notesBox.ScrollBars = ScrollBars.Vertical;
 		notesBox.Size = new Size(838, 95);
 		notesBox.TabIndex = 41;
@@ -961,113 +961,113 @@ public sealed class RecordEditForm : PersistentForm
 		roomBox.TabIndex = 18;
 		contactBox.AcceptsReturn = true;
 		contactBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		contactBox.SetMask(null);
-		contactBox.SetAutoTrim(false);
+		contactBox.SetInitialText(null);
+		contactBox.SetForceHidden(false);
 		contactBox.Location = new Point(681, 180);
 		contactBox.MaxLength = 50;
 		contactBox.Name = StringTable.GetString(-1790062130);
-		contactBox.SetFieldName(StringTable.GetString(-1790366195));
+		contactBox.SetDataKey(StringTable.GetString(-1790366195));
 		contactBox.Size = new Size(170, 21);
 		contactBox.TabIndex = 39;
 		mobileBox.AcceptsReturn = true;
 		mobileBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		mobileBox.SetMask(null);
-		mobileBox.SetAutoTrim(false);
+		mobileBox.SetInitialText(null);
+		mobileBox.SetForceHidden(false);
 		mobileBox.Location = new Point(681, 131);
 		mobileBox.MaxLength = 50;
 		mobileBox.Name = StringTable.GetString(-1790106187);
-		mobileBox.SetFieldName(StringTable.GetString(-1790264330));
+		mobileBox.SetDataKey(StringTable.GetString(-1790264330));
 		mobileBox.Size = new Size(170, 21);
 		mobileBox.TabIndex = 37;
 		extensionBox.AcceptsReturn = true;
 		extensionBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		extensionBox.SetMask(null);
-		extensionBox.SetAutoTrim(false);
+		extensionBox.SetInitialText(null);
+		extensionBox.SetForceHidden(false);
 		extensionBox.Location = new Point(513, 131);
 		extensionBox.MaxLength = 50;
 		extensionBox.Name = StringTable.GetString(-1790106236);
-		extensionBox.SetFieldName(StringTable.GetString(-1790264433));
+		extensionBox.SetDataKey(StringTable.GetString(-1790264433));
 		extensionBox.Size = new Size(150, 21);
 		extensionBox.TabIndex = 29;
 		lastNameBox.AcceptsReturn = true;
 		lastNameBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		lastNameBox.SetMask(null);
-		lastNameBox.SetAutoTrim(false);
+		lastNameBox.SetInitialText(null);
+		lastNameBox.SetForceHidden(false);
 		lastNameBox.Location = new Point(681, 30);
 		lastNameBox.MaxLength = 50;
 		lastNameBox.Name = StringTable.GetString(-1790106211);
-		lastNameBox.SetFieldName(StringTable.GetString(-1790264351));
+		lastNameBox.SetDataKey(StringTable.GetString(-1790264351));
 		lastNameBox.Size = new Size(170, 21);
 		lastNameBox.TabIndex = 33;
 		firstNameBox.AcceptsReturn = true;
 		firstNameBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		firstNameBox.SetMask(null);
-		firstNameBox.SetAutoTrim(false);
+		firstNameBox.SetInitialText(null);
+		firstNameBox.SetForceHidden(false);
 		firstNameBox.Location = new Point(513, 30);
 		firstNameBox.MaxLength = 50;
 		firstNameBox.Name = StringTable.GetString(-1790106134);
-		firstNameBox.SetFieldName(StringTable.GetString(-1790264404));
+		firstNameBox.SetDataKey(StringTable.GetString(-1790264404));
 		firstNameBox.Size = new Size(150, 21);
 		firstNameBox.TabIndex = 25;
 		middleNameBox.AcceptsReturn = true;
 		middleNameBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		middleNameBox.SetMask(null);
-		middleNameBox.SetAutoTrim(false);
+		middleNameBox.SetInitialText(null);
+		middleNameBox.SetForceHidden(false);
 		middleNameBox.Location = new Point(681, 80);
 		middleNameBox.MaxLength = 50;
 		middleNameBox.Name = StringTable.GetString(-1790106175);
-		middleNameBox.SetFieldName(StringTable.GetString(-1790264341));
+		middleNameBox.SetDataKey(StringTable.GetString(-1790264341));
 		middleNameBox.Size = new Size(170, 21);
 		middleNameBox.TabIndex = 35;
 		positionCodeBox.AcceptsReturn = true;
 		positionCodeBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		positionCodeBox.SetMask(null);
-		positionCodeBox.SetAutoTrim(false);
+		positionCodeBox.SetInitialText(null);
+		positionCodeBox.SetForceHidden(false);
 		positionCodeBox.Location = new Point(513, 180);
 		positionCodeBox.MaxLength = 50;
 		positionCodeBox.Name = StringTable.GetString(-1790062283);
-		positionCodeBox.SetFieldName(StringTable.GetString(-1790267439));
+		positionCodeBox.SetDataKey(StringTable.GetString(-1790267439));
 		positionCodeBox.Size = new Size(150, 21);
 		positionCodeBox.TabIndex = 31;
 		phoneBox.AcceptsReturn = true;
 		phoneBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		phoneBox.SetMask(null);
-		phoneBox.SetAutoTrim(false);
+		phoneBox.SetInitialText(null);
+		phoneBox.SetForceHidden(false);
 		phoneBox.Location = new Point(13, 358);
 		phoneBox.MaxLength = 10;
 		phoneBox.Name = StringTable.GetString(-1790106157);
-		phoneBox.SetFieldName(StringTable.GetString(-1790264382));
+		phoneBox.SetDataKey(StringTable.GetString(-1790264382));
 		phoneBox.Size = new Size(150, 21);
 		phoneBox.TabIndex = 43;
 		patronymicBox.AcceptsReturn = true;
 		patronymicBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		patronymicBox.SetMask(null);
-		patronymicBox.SetAutoTrim(false);
+		patronymicBox.SetInitialText(null);
+		patronymicBox.SetForceHidden(false);
 		patronymicBox.Location = new Point(513, 80);
 		patronymicBox.MaxLength = 50;
 		patronymicBox.Name = StringTable.GetString(-1790106330);
-		patronymicBox.SetFieldName(StringTable.GetString(-1790264388));
+		patronymicBox.SetDataKey(StringTable.GetString(-1790264388));
 		patronymicBox.Size = new Size(150, 21);
 		patronymicBox.TabIndex = 27;
 		shortNameBox.AcceptsReturn = true;
-		shortNameBox.SetMask(null);
-		shortNameBox.SetAutoTrim(false);
+		shortNameBox.SetInitialText(null);
+		shortNameBox.SetForceHidden(false);
 		shortNameBox.Location = new Point(13, 131);
 		shortNameBox.MaxLength = 50;
 		shortNameBox.Name = StringTable.GetString(-1790062334);
-		shortNameBox.SetFieldName(StringTable.GetString(-1790267421));
+		shortNameBox.SetDataKey(StringTable.GetString(-1790267421));
 		shortNameBox.Size = new Size(150, 21);
 		shortNameBox.TabIndex = 5;
 		shortNameBox.TextChanged += new EventHandler(ShortNameBox_TextChanged);
 		parentCodeBox.AcceptsReturn = true;
 		parentCodeBox.BackColor = Color.FromArgb(225, 240, 255);
-		parentCodeBox.SetMask(null);
-		parentCodeBox.SetAutoTrim(false);
+		parentCodeBox.SetInitialText(null);
+		parentCodeBox.SetForceHidden(false);
 		parentCodeBox.SetRequired(true);
 		parentCodeBox.Location = new Point(13, 80);
 		parentCodeBox.MaxLength = 50;
 		parentCodeBox.Name = StringTable.GetString(-1790062312);
-		parentCodeBox.SetFieldName(StringTable.GetString(-1790267501));
+		parentCodeBox.SetDataKey(StringTable.GetString(-1790267501));
 		parentCodeBox.Size = new Size(150, 21);
 		parentCodeBox.TabIndex = 3;
 		parentCodeBox.TextChanged += (sender, args) =>
@@ -1075,12 +1075,12 @@ public sealed class RecordEditForm : PersistentForm
 			UpdateDuplicateHighlight();
 		};
 		codeBox.AcceptsReturn = true;
-		codeBox.SetMask(null);
-		codeBox.SetAutoTrim(false);
+		codeBox.SetInitialText(null);
+		codeBox.SetForceHidden(false);
 		codeBox.Location = new Point(13, 30);
 		codeBox.MaxLength = 50;
 		codeBox.Name = StringTable.GetString(-1790062225);
-		codeBox.SetFieldName(StringTable.GetString(-1790267406));
+		codeBox.SetDataKey(StringTable.GetString(-1790267406));
 		codeBox.Size = new Size(150, 21);
 		codeBox.TabIndex = 1;
 		codeBox.TextChanged += new EventHandler(CodeBox_TextChanged);

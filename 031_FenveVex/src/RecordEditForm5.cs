@@ -29,7 +29,7 @@ public sealed class RecordEditForm5 : PersistentForm
     public RecordEditForm5()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connector, AppSettings2.AppContext.UserId);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     void RecordEditForm5_Load(object sender, EventArgs e)
@@ -59,7 +59,7 @@ public sealed class RecordEditForm5 : PersistentForm
         // With no id, field values come from the caller's Values bag instead of the database.
         if (lngMixOutgoId == 0)
         {
-            TitleBox.SetText(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
+            TitleBox.ResetValue(ValueConverter.ToStringOrEmpty(Values.Get(StringTable.GetString(-1790399734))));
             chkIsPrint.Checked = ValueConverter.ToBool(Values.Get("出札印字フラグ"));
             OptionThreeBox.Checked = ValueConverter.ToBool(Values.Get("内訳必要フラグ"));
             OptionFourBox.Checked = ValueConverter.ToBool(Values.Get("全額金額指定フラグ"));
@@ -68,7 +68,7 @@ public sealed class RecordEditForm5 : PersistentForm
         {
             moAlloc.Load(lngMixOutgoId);
 
-            TitleBox.SetText(moAlloc.Label);
+            TitleBox.ResetValue(moAlloc.Label);
             chkIsPrint.Checked = moAlloc.IsEnabled;
             OptionThreeBox.Checked = moAlloc.IsDefault;
             OptionFourBox.Checked = moAlloc.IsArchived;
@@ -97,9 +97,9 @@ public sealed class RecordEditForm5 : PersistentForm
         }
         string strWhere = StringTable.GetString(-1790257525) + TemplateText.EscapeSpecialCharacters(TitleBox.Text) + StringTable.GetString(-1790401964)
                         + (strExclude != string.Empty ? StringTable.GetString(-1790397364) + strExclude : string.Empty);
-        if (DBIO.CountRecords(ref DBIO.Connector, StringTable.GetString(-1790400714), strWhere, true) > 0)
+        if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790400714), strWhere, true) > 0)
         {
-            TitleBox.MarkDuplicate();
+            TitleBox.MarkInvalid();
         }
     }
 
@@ -117,7 +117,7 @@ public sealed class RecordEditForm5 : PersistentForm
             return;
         }
         // 重複チェック
-        if (!DBIO.CheckRedundant(TitleBox, StringTable.GetString(-1790400714), StringTable.GetString(-1790399734), lngMixOutgoId, "このマッコー払出名は既に存在しています。", string.Empty, false, ValidationMode.Visible))
+        if (!DBIO.ValidateTextInputWithPrompt(TitleBox, StringTable.GetString(-1790400714), StringTable.GetString(-1790399734), lngMixOutgoId, "このマッコー払出名は既に存在しています。", string.Empty, false, ValidationMode.Visible))
         {
             return;
         }
@@ -138,7 +138,7 @@ public sealed class RecordEditForm5 : PersistentForm
         {
             moAlloc.UpdatedAt = new DateTime?(DateTime.Now);
             moAlloc.Delete(true, true);
-            DataSyncHelper.SyncSourceData(ref DBIO.Connector);
+            DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
         }
         DialogResult = DialogResult.OK;
         Close();
@@ -191,13 +191,13 @@ public sealed class RecordEditForm5 : PersistentForm
         TitleBox.AcceptsReturn = true;
         TitleBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         TitleBox.BackColor = Color.FromArgb(225, 240, 255);
-        TitleBox.SetLinkedLabel(null);
-        TitleBox.SetNumericOnly(false);
+        TitleBox.SetInitialText(null);
+        TitleBox.SetForceHidden(false);
         TitleBox.SetRequired(true);
         TitleBox.Location = new Point(12, 26);
         TitleBox.MaxLength = 50;
         TitleBox.Name = StringTable.GetString(-1790062225);
-        TitleBox.SetFieldName(StringTable.GetString(-1790399734));
+        TitleBox.SetDataKey(StringTable.GetString(-1790399734));
         TitleBox.Size = new Size(340, 21);
         TitleBox.TabIndex = 1;
         TitleBox.TextChanged += new EventHandler(TitleBox_TextChanged);

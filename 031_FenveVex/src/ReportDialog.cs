@@ -35,7 +35,7 @@ public sealed class ReportDialog : PersistentForm
 	{
 		InitializeComponent();
 		// Restores the saved form state through the shared provider before the form is shown.
-		AttachState(ref ExtControls.DBIO.MyProvider, AppSettings2.AppContext.FormStateId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	// --------------------------------------------------------------------------------
@@ -43,7 +43,7 @@ public sealed class ReportDialog : PersistentForm
 	// --------------------------------------------------------------------------------
 	private void Init()
 	{
-		SearchInput.ActivateInput(ValidatedTextBox2.InputKind.Text, true, 100L);
+		SearchInput.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 100L);
 	}
 
 	// --------------------------------------------------------------------------------
@@ -75,14 +75,14 @@ public sealed class ReportDialog : PersistentForm
 	private SortableRecord[] Get_AmLstBuff(long wk_genre)
 	{
 		SortableRecord[] itembuff = new SortableRecord[0];
-		string wk_strGr = ExtControls.DBIO.MyDataSource.GetGenreName(wk_genre);
-		string wk_text  = ExtControls.DBIO.MyDataSource.GetTextById(wk_genre);
+		string wk_strGr = ExtControls.DBIO.Hooks.GetNameById(wk_genre);
+		string wk_text  = ExtControls.DBIO.Hooks.GetTextById(wk_genre);
 		// The query is built per category from that category's own text and code, so each category
 		// can search different columns.
 		string wk_omtsr = TemplateText.BuildLinkGrid(SearchInput.Text, wk_text, StringTable.GetString(-1790397364), 0L);
-		string wk_strSQL= TemplateText.SetNamedParameter(ExtControls.DBIO.MyDataSource.GetCodeById(wk_genre), wk_omtsr, string.Empty);
-		wk_strSQL       = FilterBuilder.ApplyFilter(wk_strSQL, (ExtControls.DBIO.MyDataSource as ItemCatalog).GetItemTitle(wk_genre), (ExtControls.DBIO.MyDataSource as ItemCatalog).GetItemCode(wk_genre), AppSettings2.AppContext);
-		System.Data.Common.DbCommand WK_Com = ExtControls.DBIO.MakeDbCommand(wk_strSQL, ref ExtControls.DBIO.MyProvider, true);
+		string wk_strSQL= TemplateText.SetNamedParameter(ExtControls.DBIO.Hooks.GetCodeById(wk_genre), wk_omtsr, string.Empty);
+		wk_strSQL       = FilterBuilder.ApplyFilter(wk_strSQL, (ExtControls.DBIO.Hooks as ItemCatalog).GetItemTitle(wk_genre), (ExtControls.DBIO.Hooks as ItemCatalog).GetItemCode(wk_genre), AppSettings2.AppContext);
+		System.Data.Common.DbCommand WK_Com = ExtControls.DBIO.CreateCommand(wk_strSQL, ref ExtControls.DBIO.MainConnection, true);
 		System.Data.Common.DbDataReader Intfdr_w;
 		// A failed query shows the message and returns an empty list for this category only. The
 		// loop in the caller still searches the remaining categories.
@@ -92,7 +92,7 @@ public sealed class ReportDialog : PersistentForm
 		}
 		catch (Exception exfx)
 		{
-			ExtControls.DBIO.ExceptionMsg(exfx, true, StringTable.GetString(-1790424059));
+			ExtControls.DBIO.HandleError(exfx, true, StringTable.GetString(-1790424059));
 			return itembuff;
 		}
 
@@ -401,13 +401,13 @@ public sealed class ReportDialog : PersistentForm
 		// SearchInput
 		SearchInput.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		SearchInput.BackColor = Color.FromArgb(225, 240, 255);
-		SearchInput.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		SearchInput.SetValidator(null);
+		SearchInput.SetDataType(ValidatedTextBox2.InputKind.Text);
+		SearchInput.SetInitialText(null);
 		SearchInput.SetRequired(false);
 		SearchInput.Location = new Point(12, 31);
 		SearchInput.Name = StringTable.GetString(-1790261910);
-		SearchInput.SetDefaultText(string.Empty);
-		SearchInput.SetSelectAllOnFocus(true);
+		SearchInput.SetDataKey(string.Empty);
+		SearchInput.SetShowClearButton(true);
 		SearchInput.Size = new Size(473, 21);
 		SearchInput.TabIndex = 1;
 		SearchInput.TextChanged += new EventHandler((object sender, EventArgs e) =>
