@@ -5,6 +5,7 @@ using System.Net.Security;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -53,6 +54,28 @@ public partial class OutsideTests
         finally
         {
             AppLogger.Configure(string.Empty, string.Empty, null);
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void AppLogSetsUpLog4NetAndWritesTheMainFile()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".log");
+        try
+        {
+            AppLog.SetLogFilePath(path);
+            AppLog.SetLogLevel(LogLevel.Basic);
+            AppLog.WriteLog("Printer 1 did not answer", "Poller");
+
+            // The queue writes on its own thread.
+            for (int i = 0; i < 100 && !(File.Exists(path) && new FileInfo(path).Length > 0); i++) Thread.Sleep(50);
+            Assert.True(new FileInfo(path).Length > 0);
+        }
+        finally
+        {
+            AppLog.SetLogLevel(LogLevel.None);
+            AppLog.SetLogFilePath(null);
             File.Delete(path);
         }
     }
