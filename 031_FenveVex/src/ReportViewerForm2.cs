@@ -2,6 +2,7 @@ using System;
 using System.Data.Common;
 using System.Drawing;
 using System.Windows.Forms;
+using static ItemCatalog;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Viewer;
 
@@ -444,7 +445,7 @@ public sealed class ReportViewerForm2 : Form
 		});
 		KeyDown += new KeyEventHandler((sender, e) =>
 		{
-			if (e.KeyCode == Keys.Return) filterPanel.all.PerformClick();
+			if (e.KeyCode == Keys.Return) filterPanel.allButton.PerformClick();
 		});
 		ResumeLayout(false);
 	}
