@@ -124,8 +124,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         if (ledgerId != 0)
         {
             AssignmentForm3 assignmentForm = new AssignmentForm3();
-            assignmentForm.nop.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
-            assignmentForm.nop.Set(StringTable.GetString(-1790399767), ledgerId);
+            assignmentForm.Parameters.Set(StringTable.GetString(-1790386162), GetTable().GetSelectedId());
+            assignmentForm.Parameters.Set(StringTable.GetString(-1790399767), ledgerId);
             if (assignmentForm.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             assignmentForm.Dispose();
@@ -257,8 +257,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnNewScheduleClick(object sender, EventArgs e)
     {
         ScheduleDialog dialog = new ScheduleDialog();
-        dialog.btv.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
-        dialog.btv.Set(StringTable.GetString(-1790379545), true);
+        dialog.Parameters.Set(StringTable.GetString(-1790397433), GetTable().GetSelectedId());
+        dialog.Parameters.Set(StringTable.GetString(-1790379545), true);
         if (dialog.ShowDialog() == DialogResult.OK)
             GetTable().vck();
         dialog.Dispose();
@@ -307,8 +307,8 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
         else if (entry.OwnerId == 2)
         {
             ChargeDialog chargeDialog = new ChargeDialog();
-            chargeDialog.dka.Set(StringTable.GetString(-1790393300), entry.GroupId);
-            chargeDialog.dka.Set(StringTable.GetString(-1790383160), entry.Id);
+            chargeDialog.Settings.Set(StringTable.GetString(-1790393300), entry.GroupId);
+            chargeDialog.Settings.Set(StringTable.GetString(-1790383160), entry.Id);
             if (chargeDialog.ShowDialog() == DialogResult.OK)
                 GetTable().vci();
             chargeDialog.Dispose();

@@ -62,7 +62,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     private void OnShowDetails(object sender, EventArgs e)
     {
         TransferForm fmis = new TransferForm();
-        fmis.hot.Set(StringTable.GetString(-1790394012), GetTable().MasterTable.GetSelectedId());
+        fmis.Parameters.Set(StringTable.GetString(-1790394012), GetTable().MasterTable.GetSelectedId());
         if (fmis.ShowDialog() == DialogResult.OK) GetTable().vci();
         fmis.Dispose();
         GC.Collect();

@@ -322,8 +322,8 @@ public static class EntityEditor
         if(operation == OperationType.EquipmentToStore)
         {
             ChargeDialog dialog = new ChargeDialog();          
-            dialog.dka.Set("ид", recordId);
-            dialog.dka.Set("изменение",allowEdit);
+            dialog.Settings.Set("ид", recordId);
+            dialog.Settings.Set("изменение",allowEdit);
             if(dialog.ShowDialog()==DialogResult.OK)return true;
         }
         if(operation == OperationType.EquipmentToEquipment)
@@ -371,8 +371,8 @@ public static class EntityEditor
         if(operation == OperationType.StoreToRepair)
         {
             StoreToRepairDialog dialog = new StoreToRepairDialog();          
-            dialog.eqo.Set("ид", recordId);
-            dialog.eqo.Set("изменение",allowEdit);
+            dialog.configStore.Set("ид", recordId);
+            dialog.configStore.Set("изменение",allowEdit);
             if(dialog.ShowDialog()==DialogResult.OK)return true;
         }
         if(operation == OperationType.RepairToStore)

@@ -55,13 +55,13 @@ public sealed class LedgerEntry
     {
         // operate
         if (CountWhere(StringTable.GetString(-1790359291) + this.Amount.ToString() + StringTable.GetString(-1790359269) + this.Code.ToString() +
-            StringTable.GetString(-1790359181) + TemplateText.FormatDateTime(this.Timestamp, upj)) <= 0) return -1L;
+            StringTable.GetString(-1790359181) + TemplateText.FormatDateTime(this.Timestamp, ProviderKind)) <= 0) return -1L;
 
         // The count check first keeps this read from running when no row matches, and -1 is
         // returned instead.
-        return ust(ref upi, StringTable.GetString(-1790379369), StringTable.GetString(-1790426014), StringTable.GetString(-1790359291) + this.Amount.ToString() +
+        return GetLongScalarFiltered(ref MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790426014), StringTable.GetString(-1790359291) + this.Amount.ToString() +
             StringTable.GetString(-1790359269) + this.Code.ToString() + StringTable.GetString(-1790359181) + TemplateText.FormatDateTime(this.Timestamp,
-            upj), StringTable.GetString(-1790366459));
+            ProviderKind), StringTable.GetString(-1790366459));
     }
 
     /// <summary>
@@ -74,11 +74,11 @@ public sealed class LedgerEntry
     {
         // operate
         if (CountWhere(StringTable.GetString(-1790359291) + this.Amount.ToString() + StringTable.GetString(-1790359269) + this.Code.ToString() +
-            StringTable.GetString(-1790359217) + TemplateText.FormatDateTime(this.Timestamp, upj)) <= 0) return -1L;
+            StringTable.GetString(-1790359217) + TemplateText.FormatDateTime(this.Timestamp, ProviderKind)) <= 0) return -1L;
 
-        return ust(ref upi, StringTable.GetString(-1790379369), StringTable.GetString(-1790426014), StringTable.GetString(-1790359291) + this.Amount.ToString() +
+        return GetLongScalarFiltered(ref MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790426014), StringTable.GetString(-1790359291) + this.Amount.ToString() +
             StringTable.GetString(-1790359269) + this.Code.ToString() + StringTable.GetString(-1790359217) + TemplateText.FormatDateTime(this.Timestamp,
-            upj), StringTable.GetString(-1790359381));
+            ProviderKind), StringTable.GetString(-1790359381));
     }
 
     /// <summary>
@@ -144,7 +144,7 @@ public sealed class LedgerEntry
             new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790359507) + BuildSummary(true));
 
         // The return value shows whether the insert succeeded.
-        return uqk(ref upi, StringTable.GetString(-1790379369), values, true);
+        return UpdateTable(ref MainConnection, StringTable.GetString(-1790379369), values, true);
     }
 
     /// <summary>
@@ -172,7 +172,7 @@ public sealed class LedgerEntry
         string summary = BuildSummary(false);
 
         // operate
-        int result = (int)uqp(ref upi, StringTable.GetString(-1790379369), ToPropertyBag(),
+        int result = (int)UpdateRecordByKey(ref MainConnection, StringTable.GetString(-1790379369), ToPropertyBag(),
             StringTable.GetString(-1790399220), true);
 
         // SQL: Check result;
@@ -193,7 +193,7 @@ public sealed class LedgerEntry
         string summary = BuildSummary(false);
 
         // operate
-        bool succeeded = EntityEditor.ApplyChangeCore(upi, StringTable.GetString(-1790379369), this.Id, false, archive);
+        bool succeeded = EntityEditor.ApplyChangeCore(MainConnection, StringTable.GetString(-1790379369), this.Id, false, archive);
 
         // SQL: Check result;
         if (succeeded) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Archived).UpdateNote(StringTable.GetString(-1790358577) + summary);
@@ -208,7 +208,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static long ReadAmount(long id)
     {
-        return usc(ref upi, StringTable.GetString(-1790379369), id,
+        return GetLongField(ref MainConnection, StringTable.GetString(-1790379369), id,
             StringTable.GetString(-1790386162), StringTable.GetString(-1790399220));
     }
 
@@ -218,7 +218,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static long ReadCode(long id)
     {
-        return usc(ref upi, StringTable.GetString(-1790379369), id,
+        return GetLongField(ref MainConnection, StringTable.GetString(-1790379369), id,
             StringTable.GetString(-1790359468), StringTable.GetString(-1790399220));
     }
 
@@ -228,7 +228,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static long ReadCount(long id)
     {
-        return usc(ref upi, StringTable.GetString(-1790379369), id,
+        return GetLongField(ref MainConnection, StringTable.GetString(-1790379369), id,
             StringTable.GetString(-1790426014), StringTable.GetString(-1790399220));
     }
 
@@ -238,7 +238,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static DateTime ReadTimestamp(long id)
     {
-        return Convert.ToDateTime(use(ref upi, StringTable.GetString(-1790379369), id,
+        return Convert.ToDateTime(GetDateField(ref MainConnection, StringTable.GetString(-1790379369), id,
             StringTable.GetString(-1790366459), StringTable.GetString(-1790399220)));
     }
 
@@ -248,7 +248,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static int GetMinId()
     {
-        return (int)uth(ref upi, StringTable.GetString(-1790379369),
+        return (int)GetNextOrderValue(ref MainConnection, StringTable.GetString(-1790379369),
             StringTable.GetString(-1790399220), string.Empty);
     }
 
@@ -258,7 +258,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static int GetMaxId()
     {
-        return (int)uti(ref upi, StringTable.GetString(-1790379369),
+        return (int)GetPreviousOrderValue(ref MainConnection, StringTable.GetString(-1790379369),
             StringTable.GetString(-1790399220), string.Empty);
     }
 
@@ -269,7 +269,7 @@ public sealed class LedgerEntry
     public static int GetNextId()
     {
         // The result is cut to int, as in GetMinId and GetMaxId.
-        return (int)utg(ref upi, StringTable.GetString(-1790379369),
+        return (int)ComputeMoveStep(ref MainConnection, StringTable.GetString(-1790379369),
             StringTable.GetString(-1790399220), string.Empty);
     }
 
@@ -289,7 +289,7 @@ public sealed class LedgerEntry
     /// </summary>
     public static int CountWhere(string condition)
     {
-        return (int)ura(ref upi, StringTable.GetString(-1790379369),
+        return (int)CountRecords(ref MainConnection, StringTable.GetString(-1790379369),
             condition, true);
     }
 
@@ -300,15 +300,15 @@ public sealed class LedgerEntry
     public static RecordItem[] LoadItemsFor(long id)
     {
         // create
-        DbCommand command = upu(StringTable.GetString(-1790358670) + id.ToString() +
-            StringTable.GetString(-1790356007) + id.ToString() + StringTable.GetString(-1790356121), ref upi, true);
+        DbCommand command = CreateCommand(StringTable.GetString(-1790358670) + id.ToString() +
+            StringTable.GetString(-1790356007) + id.ToString() + StringTable.GetString(-1790356121), ref MainConnection, true);
 
         // SQL: Catch internal errors
         DbDataReader reader;
         // On failure the error is reported and an empty array is returned, so callers never get
         // null.
         try { reader = DatabaseHelper.ExecuteReader(command); }
-        catch (Exception ex) { uug(ex, true, StringTable.GetString(-1790369598)); return new RecordItem[0]; }
+        catch (Exception ex) { HandleError(ex, true, StringTable.GetString(-1790369598)); return new RecordItem[0]; }
 
         // read rows
         RecordItem[] items = new RecordItem[0];
@@ -341,14 +341,14 @@ public sealed class LedgerEntry
     public static RecordItem[] LoadItemsSince(long id, DateTime date)
     {
         // create
-        DbCommand command = upu(StringTable.GetString(-1790356343) + TemplateText.FormatDateOnly(date, upj) +
-            StringTable.GetString(-1790355462) + id.ToString() + StringTable.GetString(-1790355676), ref upi, true);
+        DbCommand command = CreateCommand(StringTable.GetString(-1790356343) + TemplateText.FormatDateOnly(date, ProviderKind) +
+            StringTable.GetString(-1790355462) + id.ToString() + StringTable.GetString(-1790355676), ref MainConnection, true);
 
         // SQL: Catch internal errors
         DbDataReader reader;
         // Errors behave as in LoadItemsFor: they are reported and an empty array is returned.
         try { reader = DatabaseHelper.ExecuteReader(command); }
-        catch (Exception ex) { uug(ex, true, StringTable.GetString(-1790369598)); return new RecordItem[0]; }
+        catch (Exception ex) { HandleError(ex, true, StringTable.GetString(-1790369598)); return new RecordItem[0]; }
 
         // read rows
         RecordItem[] items = new RecordItem[0];

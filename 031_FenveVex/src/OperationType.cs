@@ -15,5 +15,6 @@ public enum OperationType
 	RepairToStore = 31,
 	RepairToEquipment = 32,
 	RepairToRepair = 33,
-	RepairToWriteOff = 34
+	RepairToWriteOff = 34,
+	EquipmentFromInventor, StoreFromInventor, CheckoutProject, Disassembly, toCheckin, fromCheckin
 }

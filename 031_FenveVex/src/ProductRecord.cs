@@ -102,14 +102,14 @@ public sealed class ProductRecord : ICloneable
 		if (dbDataReader.Read())
 		{
 			Id = id;
-			CategoryId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395104)]);
-			SupplierId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395087)]);
-			RegionId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395063)]);
-			Amount = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395017)]);
+			CategoryId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395104)], 0L);
+			SupplierId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395087)], 0L);
+			RegionId = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395063)], 0L);
+			Amount = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395017)], 0L);
 			Title = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790399734)]);
 			Description = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790395132)]);
 			Notes = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790395179)]);
-			Rank = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395034)]);
+			Rank = ValueConverter.ToInt64(dbDataReader[StringTable.GetString(-1790395034)], 0L);
 			Slug = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790395254)]);
 			Reference = ValueConverter.ToStringOrEmpty(dbDataReader[StringTable.GetString(-1790397200)]);
 			IsLoaded = true;
@@ -130,10 +130,10 @@ public sealed class ProductRecord : ICloneable
 		PropertyBag record = ToRecord();
 		PropertyBag key = new PropertyBag();
 		key.Set(StringTable.GetString(-1790399220), record.Get(StringTable.GetString(-1790399220)));
-		ExtControls.DBIO.uub(ref connection, StringTable.GetString(-1790402103), key, record);
+		ExtControls.DBIO.UpsertRecord(ref connection, StringTable.GetString(-1790402103), key, record, true);
 		KeyValuePair<long, long>[] value = new KeyValuePair<long, long>[0];
 		// Links already stored for this id are kept without a further check.
-		KeyValuePair<long, long>[] array = ExtControls.DBIO.urs(ref connection, StringTable.GetString(-1790423662) + Id) ?? new KeyValuePair<long, long>[0];
+		KeyValuePair<long, long>[] array = ExtControls.DBIO.ReadKeyValuePairs(ref connection, StringTable.GetString(-1790423662) + Id, false, true) ?? new KeyValuePair<long, long>[0];
 		if (Links != null)
 		{
 			long num = 0L;
@@ -141,17 +141,17 @@ public sealed class ProductRecord : ICloneable
 			{
 				if (ArrayUtils.IndexOf(ref array, Links[num]) > -1)
 				{
-					ArrayUtils.Append(ref value, Links[num]);
+					ArrayUtils.Append(ref value, Links[num], false);
 				}
 				else if (StoredRecord4.CountMatching(ref connection, StringTable.GetString(-1790407800) + Links[num].Key) > 0)
 				{
-					ArrayUtils.Append(ref value, Links[num]);
+					ArrayUtils.Append(ref value, Links[num], false);
 				}
 				num++;
 			}
 		}
 		// The list built above replaces the stored links for this id.
-		ExtControls.DBIO.ExecuteWithIdList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value);
+		ExtControls.DBIO.ExecuteWithPairList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value, true);
 		DbMaintenance.ArchiveItemNow(ref connection, Id);
 	}
 
@@ -161,16 +161,16 @@ public sealed class ProductRecord : ICloneable
 	/// </summary>
 	public void Apply(PropertyBag bag)
 	{
-		Id = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790399220)));
+		Id = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790399220)), 0L);
 		Title = ValueConverter.ToStringOrEmpty(bag.TryGet(StringTable.GetString(-1790399734)));
-		CategoryId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395104)));
-		SupplierId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395087)));
-		RegionId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395063)));
-		Amount = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395017)));
+		CategoryId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395104)), 0L);
+		SupplierId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395087)), 0L);
+		RegionId = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395063)), 0L);
+		Amount = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395017)), 0L);
 		Slug = ValueConverter.ToStringOrEmpty(bag.TryGet(StringTable.GetString(-1790395254)));
 		Description = ValueConverter.ToStringOrEmpty(bag.TryGet(StringTable.GetString(-1790395132)));
 		Notes = ValueConverter.ToStringOrEmpty(bag.TryGet(StringTable.GetString(-1790395179)));
-		Rank = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395034)));
+		Rank = ValueConverter.ToInt64(bag.TryGet(StringTable.GetString(-1790395034)), 0L);
 		Reference = ValueConverter.ToStringOrEmpty(bag.TryGet(StringTable.GetString(-1790397200)));
 		IsLoaded = false;
 	}

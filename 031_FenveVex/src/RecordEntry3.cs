@@ -27,7 +27,7 @@ internal sealed class RecordEntry3
 	{
 		Id = id;
 
-		PropertyBag values = ExtControls.DBIO.LoadRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409805), id, StringTable.GetString(-1790399220), true);
+		PropertyBag values = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), id, StringTable.GetString(-1790399220), true);
 
 		Name = ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734)));
 		CategoryId = ValueConverter.ToInt64(values.Get(StringTable.GetString(-1790396571)), 0L);
@@ -72,17 +72,17 @@ internal sealed class RecordEntry3
 	/// <summary>Adds the row under its Id.</summary>
 	public bool Save(bool writeLog)
 	{
-		return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409805), ToValueBag(), true);
+		return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), ToValueBag(), true);
 	}
 
 	/// <summary>Writes the row over the one with its Id.</summary>
 	public int Insert(bool writeLog)
 	{
-		return (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790409805), ToValueBag(), StringTable.GetString(-1790399220), true);
+		return (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), ToValueBag(), StringTable.GetString(-1790399220), true);
 	}
 
 	public bool Delete(bool writeLog)
 	{
-		return EntityEditor.ApplyChangeCore(ExtControls.DBIO.Connection, StringTable.GetString(-1790409805), Id, false, writeLog);
+		return EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), Id, false, writeLog);
 	}
 }

@@ -15,6 +15,8 @@ public static class SnmpPoller {
   static BatchQueue<List<ChannelEntry>> resultQueue = new BatchQueue<List<ChannelEntry>>( 1, ProcessResults );
   public static bool SettingsLoaded = false;
   public static bool PoolSizeLoaded = false;
+  // Kinds 1 to 7 are days of the week; these three are the kinds EntryEditorForm3 fills for the other modes.
+  enum ScheduleKind { WorkdaysOnly = 8, WeekendOnly = 9, DaysOfMonth = 10 }
 
   public static bool IsMonitoringEnabled() {
     return monitoringEnabled;
@@ -277,7 +279,7 @@ public static class SnmpPoller {
       }
 
       if( error == string.Empty ) {
-        resolvedId = IdResolver.ResolveId( deviceId );
+        resolvedId = FenveVex.IdResolver.ResolveId( deviceId );
         if( resolvedId != 0 ) {
           resolvedName = DBIO.GetStringField( ref DBIO.MainConnection, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790345471 ), StringTable.GetString( -1790399220 ) );
           resolvedOwner = DBIO.GetLongField( ref DBIO.MainConnection, StringTable.GetString( -1790379554 ), resolvedId, StringTable.GetString( -1790407846 ), StringTable.GetString( -1790399220 ) );
@@ -495,7 +497,7 @@ public static class SnmpPoller {
     }
 
     foreach( List<PageInfo> group in groups.Values ) {
-      queue.bur( group );
+      queue.Enqueue( group );
     }
   }
 
@@ -537,7 +539,7 @@ public static class SnmpPoller {
 
       // Results go through the single-consumer resultQueue, which has a size of 1, so database
       // writes from all pollers run one batch at a time.
-      resultQueue.bur( results );
+      resultQueue.Enqueue( results );
     } finally {
       AppLog.WriteLog( StringTable.GetString( -1789943873 ), Thread.CurrentThread.Name );
     }
@@ -646,8 +648,8 @@ public static class SnmpPoller {
       // differs from the current one.
       if( PoolSize == 0 ) PoolSize = 5;
 
-      if( PoolSize != queue.buq() ) {
-        queue.bus( (int) PoolSize );
+      if( PoolSize != queue.ThreadCount() ) {
+        queue.SetThreadCount( (int) PoolSize );
         AppLog.WriteLog( StringTable.GetString( -1789925959 ), StringTable.GetString( -1789950299 ) );
       }
     }

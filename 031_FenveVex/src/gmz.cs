@@ -30,7 +30,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
   {
     SortableRecord[] found=new SortableRecord[0];
     SortableRecord[] part=new SortableRecord[0];
-    long[] kinds = ArrayFilters.CollectNonEmptyIds( AppSettings2.DataCache.DocumentKinds);
+    long[] kinds = ArrayFilters.CollectNonEmptyIds( AppSettings2.DataCache.GetAekList());
     ItemIdLookup.FilterIds( ref kinds, 1);
     foreach( long kind in kinds)
     {
@@ -116,7 +116,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
   void InputButton_Click( object sender, System.EventArgs args)
   {
     RecordEditForm3 form=new RecordEditForm3();
-    form.configStore.SetValue( StringTable.GetString( -1790318144), TargetName);
+    form.configStore.Set( StringTable.GetString( -1790318144), TargetName);
     if( form.ShowDialog() == System.Windows.Forms.DialogResult.OK)
     {
       DialogResult=System.Windows.Forms.DialogResult.OK;
@@ -137,8 +137,8 @@ public sealed class PickerForm2: System.Windows.Forms.Form
       if( ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790397107)].Value.ToString()== StringTable.GetString( -1790255997))
       {
         DeviceEditForm deviceForm=new DeviceEditForm();
-        deviceForm.fieldValues.SetValue( StringTable.GetString( -1790397433), ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790399220)].Value);
-        deviceForm.fieldValues.SetValue( StringTable.GetString( -1790318144), TargetName);
+        deviceForm.fieldValues.Set( StringTable.GetString( -1790397433), ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790399220)].Value);
+        deviceForm.fieldValues.Set( StringTable.GetString( -1790318144), TargetName);
         if( deviceForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
           DialogResult=System.Windows.Forms.DialogResult.OK;
@@ -148,8 +148,8 @@ public sealed class PickerForm2: System.Windows.Forms.Form
       if( ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790397107)].Value.ToString()== StringTable.GetString( -1790101116))
       {
         RecordEditForm3 recordForm=new RecordEditForm3();
-        recordForm.configStore.SetValue( StringTable.GetString( -1790397433), ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790399220)].Value);
-        recordForm.configStore.SetValue( StringTable.GetString( -1790318144), TargetName);
+        recordForm.configStore.Set( StringTable.GetString( -1790397433), ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790399220)].Value);
+        recordForm.configStore.Set( StringTable.GetString( -1790318144), TargetName);
         if( recordForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
           DialogResult=System.Windows.Forms.DialogResult.OK;
@@ -334,7 +334,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
       delegate( object sender, System.EventArgs args)
       {
         DeviceEditForm deviceForm=new DeviceEditForm();
-        deviceForm.fieldValues.SetValue( StringTable.GetString( -1790318144), TargetName);
+        deviceForm.fieldValues.Set( StringTable.GetString( -1790318144), TargetName);
         if( deviceForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
         {
           DialogResult=System.Windows.Forms.DialogResult.OK;
