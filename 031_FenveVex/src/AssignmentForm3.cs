@@ -85,8 +85,8 @@ public sealed class AssignmentForm3 : PersistentForm
         SecondValueBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 15L);
 
         // --+
-        keyEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
-        ownerEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
+        keyEnabled = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        ownerEnabled = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
         RecordsGrid.Columns[StringTable.GetString(-1790072714)].Visible = ownerEnabled;
         RecordsGrid.Columns[StringTable.GetString(-1790072759)].Visible = keyEnabled;
 

@@ -86,6 +86,15 @@ public sealed class PSDBTable
 {
     public string TableName = string.Empty;
     public List<HostOptions> lstColumns = new List<HostOptions>();
+
+    /// <summary>The column names, comma-separated, as one quoted text (UCSetup.RebuildTables).</summary>
+    public string ColumnList()
+    {
+        List<string> names = new List<string>();
+        foreach (HostOptions column in lstColumns)
+            names.Add(column.Label);
+        return "'" + string.Join(",", names) + "'";
+    }
 }
 
 public interface IDatabaseStore

@@ -1564,8 +1564,8 @@ public static class MovementReports
 		}
 		else
 		{
-			bool copyProduct = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
-			bool copyVariant = ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.FieldExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
+			bool copyProduct = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+			bool copyVariant = ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.GetSettingBool(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 			RecordEntry4 balance = new RecordEntry4().Load(balanceId);
 			equipment.CustomerId = balance.Writes;
 			equipment.Term = balance.MaxSize;
@@ -2239,8 +2239,8 @@ public static class MovementReports
 	{
 		if (!(repairId > 0L))
 		return;
-		System.DateTime? installDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790339459)) as System.DateTime?;
-		System.DateTime? removalDate = ExtControls.DBIO.GetStringScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339511), StringTable.GetString(-1790339459)) as System.DateTime?;
+		System.DateTime? installDate = ExtControls.DBIO.GetDateScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339564), StringTable.GetString(-1790339459)) as System.DateTime?;
+		System.DateTime? removalDate = ExtControls.DBIO.GetDateScalar(ref connection, StringTable.GetString(-1790339378) + repairId.ToString() + StringTable.GetString(-1790339511), StringTable.GetString(-1790339459)) as System.DateTime?;
 		if (!installDate.HasValue)
 		{
 			MovementReports.SetRepairRate(ref connection, repairId, 100d);

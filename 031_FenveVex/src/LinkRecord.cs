@@ -55,7 +55,7 @@ internal sealed class LinkRecord
 		{
 			// The key is mapped before both the cache lookup and the database query, so cache
 			// entries hold mapped keys.
-			pair.Key = DBIO.KeyMapper.MapKey(pair.Key);
+			pair.Key = DBIO.Hooks.GetValueById(pair.Key);
 			// Entries expire after 10 seconds but are never removed, so the cache only grows and
 			// stale duplicates remain.
 			foreach (CacheEntry cached in AppSettings2.CategoryCache)

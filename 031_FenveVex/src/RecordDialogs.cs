@@ -10,7 +10,7 @@ public static class RecordDialogs
 
 	private static string GetCaption(long e)
 	{
-		return DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
+		return DBIO.GetStringScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(-1790408609), StringTable.GetString(-1790407752), StringTable.GetString(-1790407800) + e.ToString() + StringTable.GetString(-1790407788) + AppSettings2.AppContext.oyv.ToString(), string.Empty);
 	}
 
 	/// <summary>
@@ -121,7 +121,7 @@ public static class RecordDialogs
 		AppSettings2.qay.ewn = DBIO.Hooks.GetActList();
 		AppSettings2.qay.ewo = DBIO.Hooks.GetCjList();
 		AppSettings2.qay.ewp = DBIO.Hooks.GetNamedReferences();
-		AppSettings2.qay.ewq = DBIO.Hooks.GetCompositeKey3List();
+		AppSettings2.qay.ewq = DBIO.Hooks.GetStringList();
 		// Set only after every settings list has been filled, so a failed version check leaves the
 		// flag false and loading is retried next time.
 		AppSettings2.qaz = true;

@@ -66,7 +66,7 @@ public sealed class ScheduleDialog : PersistentForm
         {
             this.item.Load(this.recordId);
             this.txtName.ResetValue(this.item.Name);
-            this.txtDesc.ResetValue(this.item.inc);
+            this.txtDesc.ResetValue(this.item.Content);
             // Если корректировка, обнуляем ид записи
             if (this.isCorrection) this.recordId = 0;                                   
         }
@@ -81,7 +81,7 @@ public sealed class ScheduleDialog : PersistentForm
         // The record id is passed so the check can exclude the record being edited.
         if (!DBIO.ValidateTextInputWithPrompt(txtName, StringTable.GetString(-1790393082), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790073628), string.Empty, false, ValidationMode.ShowMessage)) return;
         item.Name = this.txtName.Text;
-        item.inc = this.txtDesc.Text;
+        item.Content = this.txtDesc.Text;
         if (this.recordId == 0)
         {
             item.Id = Item.NextId();

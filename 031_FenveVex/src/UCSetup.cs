@@ -107,7 +107,7 @@ public abstract class SchemaInstallerBase
 
 			DbCommand dc=DBIO.CreateCommand(
 				" select * from _createTable('"+t.TableName+"' "
-				+","+t.uwb()+","+t.uwb()
+				+","+t.ColumnList()+","+t.ColumnList()
 				+StringTable.GetString(-1790045224)+DBIO.MainConnection.DataSource
 				+StringTable.GetString(-1790045411)+DBIO.DatabaseName
 				+StringTable.GetString(-1790045357)+t.TableName

@@ -65,7 +65,7 @@ public sealed class ProgressForm3 : PersistentForm {
                     rows[i].RecordId = documentIds[i];
                     // A row is flagged when the lookup of this field for the id returns null or
                     // empty. Only flagged rows are processed in the second pass.
-                    rows[i].IsMissing = String.IsNullOrEmpty(ExtControls.DBIO.LookupValue(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790399220), documentIds[i], true));
+                    rows[i].IsMissing = String.IsNullOrEmpty(ExtControls.DBIO.ValidateColumnRules(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790399220), documentIds[i], true));
                     if (rows[i].IsMissing) missingCount++;
                 }
                 else {
