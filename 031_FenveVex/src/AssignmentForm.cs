@@ -336,8 +336,8 @@ public sealed class AssignmentForm : PersistentForm
 					bool flag4 = this.recordId == 0L;
 					if (flag4)
 					{
-						this.record.pdf = CachedPage.NextId();
-						this.record.Sequence = this.record.pdf;
+						this.record.Id = CachedPage.NextId();
+						this.record.Sequence = this.record.Id;
 						this.record.Save();
 					}
 					else
@@ -348,7 +348,7 @@ public sealed class AssignmentForm : PersistentForm
 					// of module 15 was touched.
 					ArrayUtils.Append<AssignmentItem>(ref this.ModuleLinks, new AssignmentItem
 					{
-						dnm = this.record.pdf,
+						dnm = this.record.Id,
 						dnn = 15L
 					}, false);
 					// Links are rewritten only when the selected list differs from what was
@@ -357,9 +357,9 @@ public sealed class AssignmentForm : PersistentForm
 					bool flag5 = !ArrayUtils.SameElements<SortableRecord>(this.loadedItems, this.currentItems);
 					if (flag5)
 					{
-						ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.pdf.ToString(), false);
+						ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.Id.ToString(), false);
 						PropertyBag values = new PropertyBag();
-						values.Set(StringTable.GetString(-1790379638), this.record.pdf);
+						values.Set(StringTable.GetString(-1790379638), this.record.Id);
 						foreach (object obj in this.SelectedGrid.Rows)
 						{
 							DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;

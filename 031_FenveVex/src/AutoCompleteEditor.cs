@@ -273,7 +273,7 @@ public sealed class AutoCompleteEditor : UserControl
 	public void ApplyEntry(string e, bool f, string v)
 	{
 		// The label copies the reloaded text, so it must run after Reload.
-		list.Reload(ref DBIO.MainConnection, e, v);
+		list.LoadItems(ref DBIO.MainConnection, e, v);
 
 		this.displayLabel.Text = list.Text;
 

@@ -90,8 +90,8 @@ public sealed class BookingEditForm2 : PersistentForm
 
         // The serial number and the note are supported only when both of their columns exist in
         // the database. The group box is shown if either field is supported.
-        serialNumberEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
-        noteEnabled = ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.ColumnExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
+        serialNumberEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622)) && ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667));
+        noteEnabled = ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647)) && ExtControls.DBIO.TableExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557));
 
         noteBox.Visible = noteEnabled;
         noteLabel.Visible = noteEnabled;

@@ -86,6 +86,8 @@ public sealed class PSDBTable
 {
     public string TableName = string.Empty;
     public List<HostOptions> lstColumns = new List<HostOptions>();
+    // No loader reads the key from the schema: it is the id column the records key on.
+    public string KeyColumn = StringTable.GetString(-1790399220);
 }
 
 public interface IDatabaseStore

@@ -803,13 +803,13 @@ public sealed class EntryEditorDialog : PersistentForm
         {
             PlaceSelectionDialog placeDialog = new PlaceSelectionDialog();
 
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790379590), EntryDatePicker.GetCurrentValue());
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790399010), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399010)].Value, 0L));
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790379565), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379565)].Value, 0L));
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790407702), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790407702)].Value, 0L));
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790379745), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379745)].Value, 0L));
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790322779), row.Cells[StringTable.GetString(-1790322779)].Value);
-            placeDialog.Parameters.AddParam(StringTable.GetString(-1790322772), row.Cells[StringTable.GetString(-1790322772)].Value);
+            placeDialog.Parameters.Set(StringTable.GetString(-1790379590), EntryDatePicker.GetCurrentValue());
+            placeDialog.Parameters.Set(StringTable.GetString(-1790399010), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399010)].Value, 0L));
+            placeDialog.Parameters.Set(StringTable.GetString(-1790379565), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379565)].Value, 0L));
+            placeDialog.Parameters.Set(StringTable.GetString(-1790407702), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790407702)].Value, 0L));
+            placeDialog.Parameters.Set(StringTable.GetString(-1790379745), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379745)].Value, 0L));
+            placeDialog.Parameters.Set(StringTable.GetString(-1790322779), row.Cells[StringTable.GetString(-1790322779)].Value);
+            placeDialog.Parameters.Set(StringTable.GetString(-1790322772), row.Cells[StringTable.GetString(-1790322772)].Value);
 
             if (placeDialog.ShowDialog() == DialogResult.OK)
             {

@@ -55,7 +55,7 @@ public sealed class EntryEditorForm : PersistentForm
         string[] col;
         string buf = string.Empty;
 
-        col = DBIO.Caching.TargetSheetID_BDC();
+        col = DBIO.Hooks.GetKeyNames();
 
         foreach (string s in col)
             buf += s;
@@ -71,7 +71,7 @@ public sealed class EntryEditorForm : PersistentForm
 
     public static long[] GetIdsFor(long slctV)
     {
-        string tmp = DBIO.Caching.TargetObjectSheetID_GBDC(slctV);
+        string tmp = DBIO.Hooks.GetLabelById(slctV);
         if (string.IsNullOrEmpty(tmp))
             return new long[0];
         if (tmp.EndsWith("-"))
@@ -83,7 +83,7 @@ public sealed class EntryEditorForm : PersistentForm
     public static void AddLink(long slctV, long tSId, Category2 mode)
     {
         //for updating DataMap_Sheet & DataMap_Value
-        long tempID = DBIO.Caching.ID_DMap_SheetBDC(tSId);
+        long tempID = DBIO.Hooks.GetValueById(tSId);
         LinkRecord s = new LinkRecord();
         LinkRecord.KeyPair indx;
         indx = default(LinkRecord.KeyPair);

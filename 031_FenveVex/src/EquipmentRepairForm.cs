@@ -107,10 +107,10 @@ public sealed class EquipmentRepairForm : PersistentForm
 			repairId = StockOperation.GetRepairId(operationId);
 		}
 		Text = ((operationId == 0 || isCopy) ? StringTable.GetString(-1790305835) : StringTable.GetString(-1790304676));
-		priceBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
-		equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		contractorCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		priceBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 12L);
+		equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		contractorCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		durationPanel.Configure(0, 100, 10);
 		// When the movement report period is closed, the form still opens but saving is disabled;
 		// SaveOperation repeats this check.
@@ -194,7 +194,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		{
 			text = StringTable.GetString(-1790423200) + text + StringTable.GetString(-1790397752);
 		}
-		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), isClear: false, StringTable.GetString(-1790395236));
+		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), false, StringTable.GetString(-1790395236));
 		// The list opens only when the filter box raised the event, not when the date picker
 		// triggered a reload.
 		equipmentCombo.ShowDropDown(e == filterBox);
@@ -361,7 +361,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		firstUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
 		firstUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
 		firstUnitBox.SetInitialText(null);
-		firstUnitBox.SetRequired(isRequired: false);
+		firstUnitBox.SetRequired(false);
 		firstUnitBox.Location = new System.Drawing.Point(298, 7);
 		firstUnitBox.Name = StringTable.GetString(-1790304274);
 		firstUnitBox.SetDataKey(string.Empty);
@@ -372,7 +372,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		secondUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
 		secondUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
 		secondUnitBox.SetInitialText(null);
-		secondUnitBox.SetRequired(isRequired: false);
+		secondUnitBox.SetRequired(false);
 		secondUnitBox.Location = new System.Drawing.Point(298, 7);
 		secondUnitBox.Name = StringTable.GetString(-1790305425);
 		secondUnitBox.SetDataKey(string.Empty);
@@ -383,7 +383,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		thirdUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
 		thirdUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
 		thirdUnitBox.SetInitialText(null);
-		thirdUnitBox.SetRequired(isRequired: false);
+		thirdUnitBox.SetRequired(false);
 		thirdUnitBox.Location = new System.Drawing.Point(298, 7);
 		thirdUnitBox.Name = StringTable.GetString(-1790305471);
 		thirdUnitBox.SetDataKey(string.Empty);
@@ -422,7 +422,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		employeeCombo.DropDownWidth = 477;
 		employeeCombo.FlatStyle = FlatStyle.Flat;
 		employeeCombo.FormattingEnabled = true;
-		employeeCombo.SetRequiredFlag(isAutoComplete: false);
+		employeeCombo.SetRequiredFlag(false);
 		employeeCombo.Location = new System.Drawing.Point(10, 270);
 		employeeCombo.Margin = new System.Windows.Forms.Padding(0);
 		employeeCombo.MaxDropDownItems = 20;
@@ -449,7 +449,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		contractorCombo.DropDownWidth = 478;
 		contractorCombo.FlatStyle = FlatStyle.Flat;
 		contractorCombo.Font = new System.Drawing.Font(StringTable.GetString(-1790406819), 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
-		contractorCombo.SetRequiredFlag(isAutoComplete: false);
+		contractorCombo.SetRequiredFlag(false);
 		contractorCombo.Location = new System.Drawing.Point(10, 215);
 		contractorCombo.Margin = new System.Windows.Forms.Padding(0);
 		contractorCombo.Name = StringTable.GetString(-1790305756);
@@ -510,7 +510,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		notesBox.SetDataType(ValidatedTextBox2.InputKind.Text);
 		notesBox.SetInitialText(null);
-		notesBox.SetRequired(isRequired: false);
+		notesBox.SetRequired(false);
 		notesBox.Location = new System.Drawing.Point(10, 327);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
@@ -528,7 +528,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		priceBox.BackColor = System.Drawing.Color.White;
 		priceBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
 		priceBox.SetInitialText(StringTable.GetString(-1790396692));
-		priceBox.SetRequired(isRequired: false);
+		priceBox.SetRequired(false);
 		priceBox.Location = new System.Drawing.Point(544, 217);
 		priceBox.Name = StringTable.GetString(-1790305722);
 		priceBox.SetDataKey(string.Empty);
@@ -608,7 +608,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		filterBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 		filterBox.SetDataType(ValidatedTextBox2.InputKind.Text);
 		filterBox.SetInitialText(null);
-		filterBox.SetRequired(isRequired: false);
+		filterBox.SetRequired(false);
 		filterBox.Location = new System.Drawing.Point(7, 42);
 		filterBox.MaxLength = 50;
 		filterBox.Name = StringTable.GetString(-1790304542);
@@ -621,7 +621,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		equipmentCombo.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
 		equipmentCombo.DropDownWidth = 436;
 		equipmentCombo.FlatStyle = FlatStyle.Flat;
-		equipmentCombo.SetRequiredFlag(isAutoComplete: false);
+		equipmentCombo.SetRequiredFlag(false);
 		equipmentCombo.Location = new System.Drawing.Point(93, 41);
 		equipmentCombo.Margin = new System.Windows.Forms.Padding(0);
 		equipmentCombo.MaxDropDownItems = 12;

@@ -43,9 +43,9 @@ public sealed class FileInfoDialog : PersistentForm
             SizeLabel.Text = StringTable.GetString(-1790114364) + Math.Round(info.Length / 1024d / 1024d, 1).ToString() + StringTable.GetString(-1790404140);
         }
         else if (DBIO.ProviderKind == DatabaseKind.PostgreSql)
-            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseSize(ref DBIO.MainConnection, false);
+            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetBlankValue(ref DBIO.MainConnection, false);
         else if (DBIO.ProviderKind == DatabaseKind.SqlServer)
-            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetDatabaseFileSize(ref DBIO.MainConnection, path, false);
+            SizeLabel.Text = StringTable.GetString(-1790114513) + DBIO.GetBlankText(ref DBIO.MainConnection, path, false);
         else
             SizeLabel.Text = StringTable.GetString(-1790114464);
         ProcessControl.StopProcess(AppSettings2.AppContext.ProcessId);

@@ -131,8 +131,8 @@ public sealed class FileListForm : PersistentForm
     private void EditButton_Click(object sender, EventArgs e)
     {
         EditDialog2 _editDialog = new EditDialog2();
-        _editDialog.m_dgvTable = FileGrid;
-        _editDialog.m_filterNew = m_stringFilter;
+        _editDialog.Grid = FileGrid;
+        _editDialog.Query = m_stringFilter;
         _editDialog.Mode = EditDialog2.DialogMode.Apply;
         EditDialog2 _with = _editDialog;
         _with.ShowDialog();
@@ -149,8 +149,8 @@ public sealed class FileListForm : PersistentForm
     {
         m_stringFilter = TemplateText.SetNamedParameter(m_stringFilterOld, TemplateText.BuildLinkGrid(SearchTextBox.Text, StringTable.GetString(-1790162289), StringTable.GetString(-1790397364), 0L), string.Empty);
         EditDialog2 _editDialog = new EditDialog2();
-        _editDialog.m_dgvTable = FileGrid;
-        _editDialog.m_filterNew = m_stringFilter;
+        _editDialog.Grid = FileGrid;
+        _editDialog.Query = m_stringFilter;
         _editDialog.Mode = EditDialog2.DialogMode.Load;
         EditDialog2 _with = _editDialog;
         _with.ShowDialog();

@@ -128,11 +128,11 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 			this.progressBar.Maximum = System.Drawing.FontFamily.Families.Length;
 			this.fontLoader.RunWorkerAsync();
 		}
-		this.firstStripeUpDown.SetDefault((Decimal)AppSettings.ZoomPercent);
-		this.secondStripeUpDown.SetDefault((Decimal)AppSettings.VolumeLevel);
-		GridHelper.ApplyRowStripes(this.sampleGrid, AppSettings.ZoomPercent, AppSettings.VolumeLevel, false, false);
-		this.gridColorPanel.BackColor = AppSettings.HighlightColor;
-		this.treeColorPanel.BackColor = AppSettings.TextColor;
+		this.firstStripeUpDown.SetDefault((Decimal)AppSettings.ZoomPercent());
+		this.secondStripeUpDown.SetDefault((Decimal)AppSettings.VolumeLevel());
+		GridHelper.ApplyRowStripes(this.sampleGrid, AppSettings.ZoomPercent(), AppSettings.VolumeLevel(), false, false);
+		this.gridColorPanel.BackColor = AppSettings.HighlightColor();
+		this.treeColorPanel.BackColor = AppSettings.TextColor();
 		// The colours are recorded after being applied, so HasChanges compares the panels against
 		// what was loaded.
 		this.savedGridColor = this.gridColorPanel.BackColor;
@@ -156,18 +156,18 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 		else
 		{
 			GridHelper.ApplyRowStripes(this.sampleGrid, (int) this.firstStripeUpDown.Value, (int) this.secondStripeUpDown.Value, false, false);
-			AppSettings.ZoomPercent = (int) this.firstStripeUpDown.Value;
-			AppSettings.VolumeLevel = (int) this.secondStripeUpDown.Value;
+			AppSettings.ZoomPercent((int) this.firstStripeUpDown.Value);
+			AppSettings.VolumeLevel((int) this.secondStripeUpDown.Value);
 			// Font names, sizes and colours are written only once the font list exists, since the
 			// combos have no selection before then. Stripe values are saved either way.
 			if (this.fontsLoaded)
 			{
-				AppSettings.ThemeName = this.gridFontComboBox.SelectedItem.ToString();
-				AppSettings.FontSize = (float) System.Convert.ToDouble(this.gridFontSizeUpDown.Value);
-				AppSettings.FontName = this.treeFontComboBox.SelectedItem.ToString();
-				AppSettings.LineSpacing = (float) System.Convert.ToDouble(this.treeFontSizeUpDown.Value);
-				AppSettings.HighlightColor = this.gridColorPanel.BackColor;
-				AppSettings.TextColor = this.treeColorPanel.BackColor;
+				AppSettings.ThemeName(this.gridFontComboBox.SelectedItem.ToString());
+				AppSettings.FontSize((float) System.Convert.ToDouble(this.gridFontSizeUpDown.Value));
+				AppSettings.FontName(this.treeFontComboBox.SelectedItem.ToString());
+				AppSettings.LineSpacing((float) System.Convert.ToDouble(this.treeFontSizeUpDown.Value));
+				AppSettings.HighlightColor(this.gridColorPanel.BackColor);
+				AppSettings.TextColor(this.treeColorPanel.BackColor);
 			}
 			return true;
 		}
@@ -188,13 +188,13 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 			this.firstStripeUpDown.Value = 0;
 			this.secondStripeUpDown.Value = 0;
 			GridHelper.ApplyRowStripes(this.sampleGrid, (int) this.firstStripeUpDown.Value, (int) this.secondStripeUpDown.Value, false, false);
-			this.gridColorPanel.BackColor = AppSettings.DefaultHighlightColor;
-			this.treeColorPanel.BackColor = AppSettings.DefaultTextColor;
+			this.gridColorPanel.BackColor = AppSettings.DefaultHighlightColor();
+			this.treeColorPanel.BackColor = AppSettings.DefaultTextColor();
 		}
 	}
 	public void ConfigurePreview()
 	{
-		this.previewTree.SetNodeData(AppSettings2.DataCache.cgu, null, null);
+		this.previewTree.SetNodeData(AppSettings2.DataCache.GetAekList(), null, null);
 		this.previewTree.Connection = ExtControls.DBIO.MainConnection;
 		this.previewTree.Reload();
 	}
@@ -212,16 +212,16 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 	/// </summary>
 	public void RestoreSelections()
 	{
-		float size = AppSettings.LineSpacing;
+		float size = AppSettings.LineSpacing();
 		if (size == 0) size = (float) 9;
 		this.treeFontSizeUpDown.SetDefault((Decimal) ValueConverter.ToInt64(size, 0L));
-		size = AppSettings.FontSize;
+		size = AppSettings.FontSize();
 		if (size == 0) size = (float) 9;
 		this.gridFontSizeUpDown.SetDefault((Decimal) ValueConverter.ToInt64(size, 0L));
-		string treeFont = AppSettings.FontName;
+		string treeFont = AppSettings.FontName();
 		if (treeFont == string.Empty) treeFont = StringTable.GetString(-1790405759);
 		this.treeFontComboBox.SelectByText(treeFont);
-		string gridFont = AppSettings.ThemeName;
+		string gridFont = AppSettings.ThemeName();
 		if (gridFont == string.Empty) gridFont = StringTable.GetString(-1790405759);
 		this.gridFontComboBox.SelectByText(gridFont);
 	}

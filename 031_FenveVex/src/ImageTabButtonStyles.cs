@@ -18,6 +18,17 @@ public enum ImageDisplayMode
 	AutoNanedPanel
 }
 
+/// <summary>
+/// What TabContentPanel's caption label shows over the content: nothing, the modified notice, or
+/// the closed notice.
+/// </summary>
+public enum TabAppearance
+{
+	Empty,
+	Modifyed,
+	Closed
+}
+
 namespace MinoLia.Controls.TabManager
 {
 	/// <summary>

@@ -103,7 +103,7 @@ public sealed class IpRangeEditDialog : PersistentForm
             // When the scalar is 1, unchecking the box raises CheckedChanged and reloads the list.
             // Otherwise the list is reloaded directly. Either way the list is filled before the
             // key is set below.
-            if (DBIO.GetScalar(
+            if (DBIO.CountRecords(
                     ref DBIO.MainConnection,
                      StringTable.GetString(-1790379530),
                      StringTable.GetString(-1790407800) +

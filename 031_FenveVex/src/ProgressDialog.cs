@@ -240,4 +240,10 @@ public sealed class ProgressDialog : PersistentForm
 
   }
   //закрытый регион: конструктор компонентов формы
+
+  class ScanProgress
+  {
+    public int cTables;
+    public int cFields;
+  }
 }

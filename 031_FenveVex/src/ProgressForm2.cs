@@ -49,8 +49,8 @@ public sealed class ProgressForm2 : PersistentForm
 
     private void ZIUpdateProgress(object s, ProgressInfo e)
     {   BeginInvoke((MethodInvoker) (() =>
-        { pgb_track.Value = (int)(1000d * e.jov() / e.jow());
-            lbl_Msg.Text = string.Format(@"Изтеглени {0} KB от {1} KB", e.jov(), e.jow());
+        { pgb_track.Value = (int)(1000d * e.GetFirstValue() / e.GetSecondValue());
+            lbl_Msg.Text = string.Format(@"Изтеглени {0} KB от {1} KB", e.GetFirstValue(), e.GetSecondValue());
         }));       //bgIn
     }   //ZIUpdateProgress
 

@@ -171,7 +171,7 @@ public sealed class RecordEditorForm : PersistentForm
          record.LoadById(recordId);
          modeSelector.SetCurrentKey(record.Status); // Задаем тип шаблона
          nameBox.ResetValue(record.Title); // Задаем название шаблона
-         enabledCheck.Checked = record.Enabled;
+         enabledCheck.Checked = record.IsEnabled;
 
 
          descriptionBox.ResetValue(record.Owner); // Задаем описание шаблона
@@ -373,7 +373,7 @@ public sealed class RecordEditorForm : PersistentForm
       record.Reference = titleBox.Text;
       record.Location = noteBox.Text;
       record.ShowInList = allSourcesRadio.Checked;
-      record.Enabled = enabledCheck.Checked;
+      record.IsEnabled = enabledCheck.Checked;
       record.NotifyOnChange = includeAllCheck.Checked;
       record.Owner = descriptionBox.Text;
 

@@ -20,7 +20,7 @@ public sealed class RecordEditorForm2 : PersistentForm
     public RecordEditorForm2()
     {
         InitializeComponent();
-        AttachState(ref Connection, AppSettings2.AppContext.StateId);
+        AttachState(ref MainConnection, AppSettings2.AppContext.StateId);
     }
 
     /// <summary>
@@ -34,9 +34,9 @@ public sealed class RecordEditorForm2 : PersistentForm
         restoreMode = ValueConverter.ToBool(settings.TryGet("Восстановить"));
         equipmentId = ValueConverter.ToInt64(settings.TryGet(StringTable.GetString(-1790386162)), 0L);
         if ((recordId == 0L) | (restoreMode))
-            equipmentCombo.Bind(ref Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790055788), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+            equipmentCombo.Bind(ref MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790055788), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
         else
-            equipmentCombo.Bind(ref Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790057586), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+            equipmentCombo.Bind(ref MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790057586), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), true, true, true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
         // The caption is decided here, while recordId still holds its passed-in value.
         Text = recordId == 0L | restoreMode ? "Добавление ремонта" : "Просмотр ремонта";
         if (!MovementReports.IsOpen(44L))
@@ -118,7 +118,7 @@ public sealed class RecordEditorForm2 : PersistentForm
         // From here on the picker must hold a value, because .Value is read directly to format the
         // date. The checks above it let a null pick through, since tooEarly stays false when
         // either date is missing.
-        lastDate = InvoiceRecord.GetLastChanged(equipmentId, TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, Dialect));
+        lastDate = InvoiceRecord.GetLastChanged(equipmentId, TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ProviderKind));
         if (lastDate.HasValue)
         {
             current = datePicker.GetCurrentValue();
@@ -133,7 +133,7 @@ public sealed class RecordEditorForm2 : PersistentForm
             return;
         }
 
-        lastDate = InvoiceRecord.GetLastSynced(equipmentId, TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, Dialect));
+        lastDate = InvoiceRecord.GetLastSynced(equipmentId, TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ProviderKind));
         if (lastDate.HasValue)
         {
             current = datePicker.GetCurrentValue();
@@ -148,11 +148,11 @@ public sealed class RecordEditorForm2 : PersistentForm
             return;
         }
 
-        string fromDate = TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, Dialect);
+        string fromDate = TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ProviderKind);
         // Builds the final check from the equipment key and the formatted date. DBNull means no
         // matching row, so the save goes on. Any non-null result is converted and compared like
         // the earlier checks.
-        object latest = ExecuteScalar(ref Connection, StringTable.GetString(-1790071730) + equipmentId.ToString() + StringTable.GetString(-1790341336) + fromDate + StringTable.GetString(-1790423814) + "12" + StringTable.GetString(-1790423854) + "22" + StringTable.GetString(-1790423854) + "32" + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
+        object latest = GetDateScalar(ref MainConnection, StringTable.GetString(-1790071730) + equipmentId.ToString() + StringTable.GetString(-1790341336) + fromDate + StringTable.GetString(-1790423814) + "12" + StringTable.GetString(-1790423854) + "22" + StringTable.GetString(-1790423854) + "32" + StringTable.GetString(-1790397752), StringTable.GetString(-1790407688));
         if (latest != DBNull.Value)
         {
             DateTime latestDate = Convert.ToDateTime(latest);
@@ -193,7 +193,7 @@ public sealed class RecordEditorForm2 : PersistentForm
         e.ReportProgress(30);
         if (AccountEntry.GetLedgerIdByEntry(equipmentId) > 0L)
             AccountEntry.DeleteIfUnused(equipmentId);
-        if (CountRows(ref Connection, Invoice.TableName, string.Empty, false) > 102L)
+        if (CountRecords(ref MainConnection, Invoice.TableName, string.Empty, false) > 102L)
             Close();
         e.ReportProgress(70);
         Invoice invoice = new Invoice().Load(equipmentId);

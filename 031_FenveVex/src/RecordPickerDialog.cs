@@ -242,7 +242,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
             item.Amount = primaryComboBox.GetSelectedKey();
             item.Quantity = categoryPicker.GetSelectedId();
             item.Weight = secondaryComboBox.GetSelectedKey();
-            item.inc = notesTextBox.Text;
+            item.Content = notesTextBox.Text;
             item.Save();
         }
         else

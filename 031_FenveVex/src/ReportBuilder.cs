@@ -598,4 +598,12 @@ public sealed class ReportBuilder
             }
         }
     }
+
+    private sealed class SortKeyComparer : IComparer<AbkItem>
+    {
+        public int Compare(AbkItem x, AbkItem y)
+        {
+            return x.smr.CompareTo(y.smr);
+        }
+    }
 }

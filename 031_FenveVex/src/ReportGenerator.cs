@@ -63,7 +63,7 @@ public sealed class ReportGenerator
 
     public DbConnection connection;
     public bool hasDateVariables = false;
-    public DeviceInfo reportSettings = null;
+    public DeviceInfo reportSettings = default;
     public DateRangePicker dates = null;
     public FilterPanel idGenerator = null;
 
@@ -565,4 +565,10 @@ public sealed class ReportGenerator
         }
     }
     #endregion
+
+    private static class Selectors
+    {
+        public const string DATE_AFTER = "EndDate";
+        public const string DATE_BEFORE = "BeginDate";
+    }
 }

@@ -48,7 +48,7 @@ public sealed class ReportViewerForm : Form {
         // The set is sorted with ItemKeyComparer and the first entry becomes the selected report.
         // An empty set leaves the incoming selection unchanged.
         if (reportSet.Length > 0) {
-            System.Array.Sort<DeviceInfo>(reportSet, new ItemKeyComparer());
+            System.Array.Sort<DeviceInfo>(reportSet, new FenveVex.ItemKeyComparer());
             xRptSel.imm = reportSet[0].Id;
         }
         Main.SetDataSource(xPkg); // transfer whole package object
@@ -383,6 +383,35 @@ public sealed class ReportViewerForm : Form {
 
     #endregion
 
+}
+
+/// <summary>
+/// Shows progress while the builder runs its report on a worker thread, then shows the report and
+/// closes.
+/// </summary>
+public sealed class ProgressDialog2 : Form {
+    private ReportBuilder reportBuilder;
+    private ProgressBar progressBar = new ProgressBar();
+    private System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
+
+    public ProgressDialog2(ref ReportBuilder builder) {
+        reportBuilder = builder;
+        progressBar.Dock = DockStyle.Fill;
+        Controls.Add(progressBar);
+        ClientSize = new Size(173, 23);
+        FormBorderStyle = FormBorderStyle.FixedDialog;
+        ControlBox = false;
+        StartPosition = FormStartPosition.CenterScreen;
+        worker.WorkerReportsProgress = true;
+        worker.DoWork += delegate { reportBuilder.Run(worker); };
+        worker.ProgressChanged += delegate (object sender, System.ComponentModel.ProgressChangedEventArgs e) { progressBar.Value = e.ProgressPercentage; };
+        worker.RunWorkerCompleted += delegate {
+            Visible = false;
+            reportBuilder.ShowReport();
+            Close();
+        };
+        Shown += delegate { worker.RunWorkerAsync(); };
+    }
 }
 
 #pragma warning restore 1591

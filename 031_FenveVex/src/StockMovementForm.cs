@@ -1048,9 +1048,9 @@ public sealed class StockMovementForm : PersistentForm
             if (repairId == 0L)
                 return;
             ChargeDialog dialog = new ChargeDialog();
-            dialog.dka.Set(StringTable.GetString(-1790383160), repairId);
-            dialog.dka.Set(StringTable.GetString(-1790393300), equipmentCombo.GetSelectedKey());
-            dialog.dka.Set(StringTable.GetString(-1790379590), datePicker.Value);
+            dialog.Settings.Set(StringTable.GetString(-1790383160), repairId);
+            dialog.Settings.Set(StringTable.GetString(-1790393300), equipmentCombo.GetSelectedKey());
+            dialog.Settings.Set(StringTable.GetString(-1790379590), datePicker.Value);
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 rowsGrid.Rows[currentRowIndex].Cells[batchColumn.Index].Value = StringTable.GetString(-1790309911);

@@ -88,7 +88,7 @@ namespace FenveVex
 						// existing row keeps its own.
 						this.record.Id = CountryRecord.GetNextId();
 						this.record.Version = AppSettings2.AppContext.UserId;
-						this.record.CreatedDate = new DateTime?(DateTime.Now);
+						this.record.StartDate = new DateTime?(DateTime.Now);
 						this.record.Save();
 						this.ItemId = this.record.Id;
 					}
