@@ -38,7 +38,7 @@ public sealed class Crypto
         
         if (_deleteTmpDecompFile)         
         {               
-            if (FileHelper.IsStandardFormat(p_File))
+            if (FileHelper.IsStandardFormatFile(p_File))
             {                   
                 // File.Copy throws if the temporary file is left over from an earlier run, because
                 // overwrite is not allowed.

@@ -28,6 +28,6 @@ public sealed class TemplatedButtonColumn : DataGridViewButtonColumn
     public TemplatedButtonColumn()
     {
         // Uses the checkable cell as the template for new cells in this column.
-        CellTemplate = new DisabledAwareButtonCell();
+        CellTemplate = new CheckableButtonCell();
     }
 }
