@@ -386,7 +386,7 @@ namespace ExtCtrls
         /// <summary>
         /// совместные объекты
         /// </summary>
-        public SlotObjectLink[] ObjectLinks;
+        public RangePair[] ObjectLinks;
         /// <summary>
         /// дата добавления
         /// </summary>
