@@ -67,7 +67,7 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 	public void SetConnection(DbConnection value)
 	{
 		connection = value;
-        this.databaseKind = DbHelper.GetDatabaseKind(ref this.connection);
+        this.databaseKind = DatabaseHelper.GetProvider(ref this.connection);
 	}
 
 	public string GetTableName()
@@ -159,7 +159,7 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		else UpdateBackColor();
 	}
 
-	public void LoadFromRecords(DataRecord[] items, bool hide, string idColumn, string parentColumn, string textColumn, string imageColumn)
+	public void LoadFromRecords(PropertyBag[] items, bool hide, string idColumn, string parentColumn, string textColumn, string imageColumn)
 	{
 		// Tree nodes are not cleared here; LoadFromItems rebuilds them.
 		tableName = GetTableName();
@@ -180,7 +180,7 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		Array.Sort(current);
 		long[] initial = GetCheckedIds();
 		Array.Sort(initial);
-		return (!ArrayHelper.AreEqual(current, initial));
+		return (!ArrayUtils.ArraysEqual(current, initial));
 	}
 
 	public long GetSelectedId()
@@ -210,11 +210,11 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		foreach (TreeNode node in nodes)
 		{
 			if (node.Checked || !checkedOnly)
-				ArrayHelper.Append(ref result, ValueConverter.ToInt64(node.Tag, 0), false);
+				ArrayUtils.Append(ref result, ValueConverter.ToInt64(node.Tag, 0), false);
 			if (node.Nodes.Count > 0)
 			{
 				long[] childIds = CollectIds(node.Nodes, checkedOnly);
-				result = ArrayHelper.Concat(ref result, ref childIds, false);
+				result = ArrayUtils.Union(ref result, ref childIds, false);
 			}
 		}
 		return result;
@@ -239,12 +239,12 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		}
 	}
 
-	public void ApplyCounts(ArrayHelper.TagCount[] counts)
+	public void ApplyCounts(ArrayUtils.KeyAmount[] counts)
 	{
 		TreeNode node = null;
-		foreach (ArrayHelper.TagCount item in counts)
+		foreach (ArrayUtils.KeyAmount item in counts)
 		{
-			node = FindChild(Nodes, item.Id);
+			node = FindChild(Nodes, item.Key);
 			if (node != null)
 			{
 				// Any text from the first '(' on is treated as an earlier count suffix and
@@ -253,12 +253,12 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 				long count;
 				string suffix;
 
-                if (item.Count <= 0)
+                if (item.Amount <= 0)
                     suffix = "";
                 else
                 {
                     string prefix = StringResolver.GetString(-495909258);
-                    count = item.Count;
+                    count = item.Amount;
                     suffix = prefix + count.ToString() + StringResolver.GetString(-495889424);
                 }
 				if (bracket > 0)
@@ -279,14 +279,14 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		}
 	}
 
-	public void ApplyCount(ArrayHelper.TagCount item)
+	public void ApplyCount(ArrayUtils.KeyAmount item)
 	{
 		TreeNode node = null;
-		node = FindChild(Nodes, item.Id);
+		node = FindChild(Nodes, item.Key);
 		if (node != null)
 		{
 			int bracket = node.Text.IndexOf('(');
-			string suffix = item.Count > 0 ? StringResolver.GetString(-495909258) + item.Count.ToString() + StringResolver.GetString(-495889424) : "";
+			string suffix = item.Amount > 0 ? StringResolver.GetString(-495909258) + item.Amount.ToString() + StringResolver.GetString(-495889424) : "";
 			if (bracket > 0)
 			{
 				if (node.Text != node.Text.Substring(0, bracket - 1) + suffix)
@@ -372,17 +372,17 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 	public void LoadFromDatabase()
 	{
 		records.Clear();
-		string sql = DateFormatter.BuildQuery(tableName, filterClause, "");
+		string sql = TemplateText.ComposeTemplate(tableName, filterClause, "");
         DbCommand command;
         DbDataReader reader;
         try
         {
-            command = DbHelper.CreateCommand(ref connection, sql);
-            reader = DbHelper.ExecuteReader(command);
+            command = DatabaseHelper.CreateCommand(ref connection, sql);
+            reader = DatabaseHelper.ExecuteReader(command);
         }
         catch (Exception ex)
         {
-            DbHelper.HandleError(ex, true, StringResolver.GetString(-495879384));
+            ExtControls.DBIO.HandleError(ex, true, StringResolver.GetString(-495879384));
             this.Enabled = false;
             return;
         }
@@ -394,8 +394,8 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 			// every row a root.
 			if (idField != "") record.Id = ValueConverter.ToInt64(reader[idField], 0);
 			if (parentField != "") record.ParentId = ValueConverter.ToInt64(reader[parentField], 0);
-			if (textField != "") record.Text = ValueConverter.AsString(reader[textField]);
-			if (imageField != "") record.ImageKey = ValueConverter.AsString(reader[imageField]);
+			if (textField != "") record.Text = ValueConverter.ToStringOrEmpty(reader[textField]);
+			if (imageField != "") record.ImageKey = ValueConverter.ToStringOrEmpty(reader[imageField]);
 			records.Add(record);
 		}
 		reader.Close();
@@ -403,7 +403,7 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 		UpdateBackColor();
 	}
 
-	public void LoadFromItems(DataRecord[] items)
+	public void LoadFromItems(PropertyBag[] items)
 	{
 		records.Clear();
 		AddChildren(items, 0);
@@ -415,16 +415,16 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 	/// Adds only rows reachable from parent id 0, parents before children, so BuildNodes always
 	/// finds a parent already added; rows in a parent cycle are never reached.
 	/// </summary>
-	private void AddChildren(DataRecord[] items, long parentId)
+	private void AddChildren(PropertyBag[] items, long parentId)
 	{
-		foreach (DataRecord item in items)
+		foreach (PropertyBag item in items)
 		{
-			if (ValueConverter.ToInt64(item.GetValue(parentField), 0) != parentId) continue;
+			if (ValueConverter.ToInt64(item.Get(parentField), 0) != parentId) continue;
 			NodeRecord record = default(NodeRecord);
-			record.Id = ValueConverter.ToInt64(item.GetValue(idField), 0);
-			record.ParentId = ValueConverter.ToInt64(item.GetValue(parentField), 0);
-			record.Text = ValueConverter.AsString(item.GetValue(textField));
-			record.ImageKey = ValueConverter.AsString(item.GetValue(imageField));
+			record.Id = ValueConverter.ToInt64(item.Get(idField), 0);
+			record.ParentId = ValueConverter.ToInt64(item.Get(parentField), 0);
+			record.Text = ValueConverter.ToStringOrEmpty(item.Get(textField));
+			record.ImageKey = ValueConverter.ToStringOrEmpty(item.Get(imageField));
 			records.Add(record);
 			AddChildren(items, record.Id);
 		}
