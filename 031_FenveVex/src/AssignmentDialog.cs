@@ -58,16 +58,16 @@ public sealed class AssignmentDialog : PersistentForm {
 
 	public AssignmentDialog() {
 		InitializeComponent();
-		AttachState(ref global::ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref global::ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void InitializeControls() {
 		// A missing or unparsable id falls back to 0.
 		stockItemId = ValueConverter.ToInt64(Parameters.Get(StringTable.GetString(-1790397433)), 0L);
-		NameTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, true, 25L);
+		NameTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, true, 25L);
 		HeaderLabel.Text = PersonRecord.LookupSignature(stockItemId);
-		selectionComboBox.Bind(ref global::ExtControls.DBIO.upi, StringTable.GetString(-1790307102), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		keyList.SetConnection(global::ExtControls.DBIO.upi);
+		selectionComboBox.Bind(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790307102), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		keyList.SetConnection(global::ExtControls.DBIO.MainConnection);
 		keyList.Configure(StringTable.GetString(-1790307126), StringTable.GetString(-1790399861), false, false, StringTable.GetString(-1790399734));
 		keyList.LoadItemsByName(string.Empty, false);
 		// The OK and add buttons stay disabled unless the report check for -7 passes; OnOk repeats
@@ -81,7 +81,7 @@ public sealed class AssignmentDialog : PersistentForm {
 	private void LoadItem() {
 		stockItem.Load(stockItemId);
 		HeaderLabel.Text = PersonRecord.LookupSignature(stockItemId);
-		NameTextBox.ltg(stockItem.Code);
+		NameTextBox.ResetValue(stockItem.Code);
 		selectionComboBox.SetCurrentKey(stockItem.Quantity);
 		// When CountMatching returns exactly 1 and nothing is selected, the selection and add
 		// controls are locked.
@@ -148,7 +148,7 @@ public sealed class AssignmentDialog : PersistentForm {
 			return;
 		}
 
-		if (!global::ExtControls.DBIO.uum(NameTextBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790373619), stockItemId, StringTable.GetString(-1790307244), string.Empty, false, ValidationMode.Unique)) {
+		if (!global::ExtControls.DBIO.ValidateTextInputWithPrompt(NameTextBox, StringTable.GetString(-1790407873), StringTable.GetString(-1790373619), stockItemId, StringTable.GetString(-1790307244), string.Empty, false, ValidationMode.Unique)) {
 			return;
 		}
 
@@ -291,11 +291,11 @@ public sealed class AssignmentDialog : PersistentForm {
 		selectionComboBox.TabIndex = 4;
 		selectionComboBox.SelectedIndexChanged += OnSelectionChanged;
 		NameTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		NameTextBox.lsm(null);
-		NameTextBox.lsc(false);
+		NameTextBox.SetInitialText(null);
+		NameTextBox.SetForceHidden(false);
 		NameTextBox.Location = new global::System.Drawing.Point(12, 83);
 		NameTextBox.Name = StringTable.GetString(-1790306529);
-		NameTextBox.lso(string.Empty);
+		NameTextBox.SetDataKey(string.Empty);
 		NameTextBox.Size = new global::System.Drawing.Size(373, 21);
 		NameTextBox.TabIndex = 3;
 		NameTextBox.TextChanged += OnNameTextChanged;

@@ -21,7 +21,7 @@ public sealed class EditDialog : PersistentForm
     public EditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.SessionId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     private void EditDialog_Load(object sender, EventArgs e)
@@ -52,14 +52,14 @@ public sealed class EditDialog : PersistentForm
     {
         if (this.recordId == 0L)
         {
-            nameBox.SetValue(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
+            nameBox.ResetValue(ValueConverter.ToStringOrEmpty(values.Get(StringTable.GetString(-1790399734))));
         }
         else
         {
             // Loads the existing entry before a copy clears recordId, so a copy starts from the
             // source name but then takes the new-entry branch on OK.
             record.WithId(this.recordId);
-            nameBox.SetValue(record.recordName);
+            nameBox.ResetValue(record.recordName);
             if (this.copyAsNew)
                 this.recordId = 0L;
         }
@@ -73,7 +73,7 @@ public sealed class EditDialog : PersistentForm
             return;
         // Strict mode blocks saving on a duplicate name; the same check in TextChanged uses
         // Highlight mode and only marks the box while typing.
-        if (!ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Strict))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Strict))
             return;
 
         record.recordName = nameBox.Text;
@@ -93,7 +93,7 @@ public sealed class EditDialog : PersistentForm
 
     private void nameBox_TextChanged(object sender, EventArgs e)
     {
-        ExtControls.DBIO.CheckUnique(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Highlight);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Highlight);
     }
 
     protected override void Dispose(bool disposing)
@@ -127,13 +127,13 @@ public sealed class EditDialog : PersistentForm
         // 
         this.nameBox.AcceptsReturn = true;
         this.nameBox.BackColor = Color.FromArgb(225, 240, 255);
-        this.nameBox.SetBuddyLabel(null);
+        this.nameBox.SetInitialText(null);
         this.nameBox.SetRequired(false);
-        this.nameBox.SetAutoTrim(true);
+        this.nameBox.SetForceHidden(true);
         this.nameBox.Location = new Point(14, 29);
         this.nameBox.MaxLength = 50;
         this.nameBox.Name = StringTable.GetString(-1790259540);
-        this.nameBox.SetFieldName(StringTable.GetString(-1790399734));
+        this.nameBox.SetDataKey(StringTable.GetString(-1790399734));
         this.nameBox.Size = new Size(291, 21);
         this.nameBox.TabIndex = 5;
         this.nameBox.TextChanged += new EventHandler(this.nameBox_TextChanged);

@@ -33,7 +33,7 @@ public sealed class EntryEditForm : PersistentForm
     public EntryEditForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     //フォームロード時
@@ -56,7 +56,7 @@ public sealed class EntryEditForm : PersistentForm
         editId = ValueConverter.ToInt64(Preferences.TryGet(StringTable.GetString(-1790394107)), 0L);
         copyMode = ValueConverter.ToBool(Preferences.Get(StringTable.GetString(-1790379545)));
 
-        categoryBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790127663), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        categoryBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790127663), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
         // The title takes the second string only when editing an existing record. New entries and
         // copies get the first string.
@@ -73,16 +73,16 @@ public sealed class EntryEditForm : PersistentForm
         if (editId == 0L)
         {
             categoryBox.SetCurrentKey(1L);
-            nameBox.ltg(string.Empty);
-            noteBox.ltg(string.Empty);
+            nameBox.ResetValue(string.Empty);
+            noteBox.ResetValue(string.Empty);
             record.Amount = ValueConverter.ToInt64(Preferences.TryGet(StringTable.GetString(-1790394710)), 0L);
         }
         else
         {
             record.Load(editId);
             categoryBox.SetCurrentKey(record.Limit); //区分
-            nameBox.ltg(record.Code);
-            noteBox.ltg(record.Description);
+            nameBox.ResetValue(record.Code);
+            noteBox.ResetValue(record.Description);
 
             CheckBoxSaiban.Enabled = record.Limit == 1L;
             CheckBoxSaiban.Checked = record.Description != string.Empty;
@@ -132,7 +132,7 @@ public sealed class EntryEditForm : PersistentForm
         // and the owner record are kind 3 and the key is 7 to 10, 18 or 20.
         bool enabled = !((kind == 3L) && (ownerKind == 3L) && ((((key >= 7L) && (key <= 10L)) || (key == 18L)) || (key == 20L))) && (kind != 6L);
         nameBox.Enabled = enabled;
-        nameBox.lsq(enabled);
+        nameBox.SetShowClearButton(enabled);
         nameLabel.Enabled = enabled;
     }
 
@@ -149,14 +149,14 @@ public sealed class EntryEditForm : PersistentForm
         if (!categoryBox.ValidateSelection()) return;
 
         //NotNullチェック
-        if (!nameBox.lti())
+        if (!nameBox.Validate())
             return;
 
         // The duplicate check runs only for new entries, including copies, because copy mode has
         // already reset editId to 0.
         if (editId == 0L)
         {
-            if (ExtControls.DBIO.ura(ref ExtControls.DBIO.upi, StringTable.GetString(-1790409995), StringTable.GetString(-1790412142) + record.Amount.ToString() + StringTable.GetString(-1790127890) + categoryBox.GetSelectedKey().ToString(), false) > 0L) //存在チェック
+            if (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), StringTable.GetString(-1790412142) + record.Amount.ToString() + StringTable.GetString(-1790127890) + categoryBox.GetSelectedKey().ToString(), false) > 0L) //存在チェック
             {
                 MessageService.ShowError(StringTable.GetString(-1790127929));
                 return;
@@ -182,7 +182,7 @@ public sealed class EntryEditForm : PersistentForm
             record.SaveRecordAndCount(true, true);
 
         // The update timestamp is written only after a successful save.
-        ExtControls.DBIO.utr(ref ExtControls.DBIO.upi, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
+        ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), System.DateTime.Now.ToString(StringTable.GetString(-1790130194))); //処理成功の場合更新日時を更新
 
         DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();
@@ -352,11 +352,11 @@ public sealed class EntryEditForm : PersistentForm
         // searchBox
         // 
         this.searchBox.BackColor = System.Drawing.Color.White;
-        this.searchBox.lsm(null);
-        this.searchBox.lsc(false);
+        this.searchBox.SetInitialText(null);
+        this.searchBox.SetForceHidden(false);
         this.searchBox.Location = new System.Drawing.Point(12, 26);
         this.searchBox.Name = StringTable.GetString(-1790128043);
-        this.searchBox.lso(string.Empty);
+        this.searchBox.SetDataKey(string.Empty);
         this.searchBox.Size = new System.Drawing.Size(78, 21);
         this.searchBox.TabIndex = 1;
         this.searchBox.TextChanged += new System.EventHandler(this.SearchBox_TextChanged);
@@ -365,13 +365,13 @@ public sealed class EntryEditForm : PersistentForm
         // 
         this.nameBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.nameBox.BackColor = System.Drawing.Color.FromArgb(225, 240, 255);
-        this.nameBox.lsm(null);
-        this.nameBox.lsc(false);
-        this.nameBox.lsq(true);
+        this.nameBox.SetInitialText(null);
+        this.nameBox.SetForceHidden(false);
+        this.nameBox.SetShowClearButton(true);
         this.nameBox.Location = new System.Drawing.Point(12, 81);
         this.nameBox.MaxLength = 50;
         this.nameBox.Name = StringTable.GetString(-1790127194);
-        this.nameBox.lso(string.Empty);
+        this.nameBox.SetDataKey(string.Empty);
         this.nameBox.Size = new System.Drawing.Size(355, 21);
         this.nameBox.TabIndex = 5;
         // 
@@ -379,12 +379,12 @@ public sealed class EntryEditForm : PersistentForm
         // 
         this.noteBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
         this.noteBox.BackColor = System.Drawing.Color.White;
-        this.noteBox.lsm(null);
-        this.noteBox.lsc(false);
+        this.noteBox.SetInitialText(null);
+        this.noteBox.SetForceHidden(false);
         this.noteBox.Location = new System.Drawing.Point(12, 146);
         this.noteBox.MaxLength = 100;
         this.noteBox.Name = StringTable.GetString(-1790126566);
-        this.noteBox.lso(string.Empty);
+        this.noteBox.SetDataKey(string.Empty);
         this.noteBox.Size = new System.Drawing.Size(269, 21);
         this.noteBox.TabIndex = 7;
         // 

@@ -81,7 +81,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 	public EquipmentRepairForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void OnFormLoad(object e, System.EventArgs f)
@@ -107,10 +107,10 @@ public sealed class EquipmentRepairForm : PersistentForm
 			repairId = StockOperation.GetRepairId(operationId);
 		}
 		Text = ((operationId == 0 || isCopy) ? StringTable.GetString(-1790305835) : StringTable.GetString(-1790304676));
-		priceBox.ConfigureInput(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
-		equipmentCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
-		contractorCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		employeeCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		priceBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, isEmptyDataValue: false, 12L);
+		equipmentCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790308268) + repairId.ToString() + StringTable.GetString(-1790307692), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: true, enableAdd: true, enableEdit: true, StringTable.GetString(-1790395236), StringTable.GetString(-1790399220));
+		contractorCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790305972), isSorted: true, enableAdd: false, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		employeeCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), isSorted: false, enableAdd: true, enableEdit: true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 		durationPanel.Configure(0, 100, 10);
 		// When the movement report period is closed, the form still opens but saving is disabled;
 		// SaveOperation repeats this check.
@@ -141,7 +141,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			{
 				equipmentCombo.SelectIndex(1);
 			}
-			priceBox.SetValueText(StringTable.GetString(-1790396692));
+			priceBox.ResetValue(StringTable.GetString(-1790396692));
 		}
 		else
 		{
@@ -153,8 +153,8 @@ public sealed class EquipmentRepairForm : PersistentForm
 			// number here.
 			durationPanel.SetText(Convert.ToInt32(operation.Cost));
 			employeeCombo.SetCurrentKey(operation.TargetStoreId);
-			notesBox.SetValueText(operation.Comment);
-			priceBox.SetValueText(operation.Quantity.ToString());
+			notesBox.ResetValue(operation.Comment);
+			priceBox.ResetValue(operation.Quantity.ToString());
 			if (isCopy)
 			{
 				// A copy loads every field from the source operation and then clears the id, so
@@ -194,7 +194,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		{
 			text = StringTable.GetString(-1790423200) + text + StringTable.GetString(-1790397752);
 		}
-		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), isClear: false, StringTable.GetString(-1790395236));
+		equipmentCombo.LoadItems(StringUtils.JoinWithSeparator(text, StringTable.GetString(-1790305102) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752), StringTable.GetString(-1790397364)), isClear: false, StringTable.GetString(-1790395236));
 		// The list opens only when the filter box raised the event, not when the date picker
 		// triggered a reload.
 		equipmentCombo.ShowDropDown(e == filterBox);
@@ -210,7 +210,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		// Checks are ordered cheapest first and stop at the first failure; nothing is written
 		// unless all pass, including the period check on the date with operationId 0 for a new
 		// record.
-		if (!MovementReports.IsOpen(-5L) || !saveButton.Enabled || !equipmentCombo.ValidateSelection() || !contractorCombo.ValidateSelection() || !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, repairDatePicker.Value, 23L, operationId, true) || !durationPanel.IsValid())
+		if (!MovementReports.IsOpen(-5L) || !saveButton.Enabled || !equipmentCombo.ValidateSelection() || !contractorCombo.ValidateSelection() || !MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, repairDatePicker.Value, 23L, operationId, true) || !durationPanel.IsValid())
 		{
 			return;
 		}
@@ -220,13 +220,13 @@ public sealed class EquipmentRepairForm : PersistentForm
 		{
 			priceBox.Text = StringTable.GetString(-1790396692);
 		}
-		if (!priceBox.HasValidValue())
+		if (!priceBox.IsValid())
 		{
 			priceBox.MarkInvalid();
 			MessageService.ShowInfo(StringTable.GetString(-1790306182));
 			return;
 		}
-		// HasValidValue alone is not relied on; the text must also parse as a double, because it
+		// IsValid alone is not relied on; the text must also parse as a double, because it
 		// is later read with double.Parse.
 		if (double.TryParse(priceBox.Text, out var _))
 		{
@@ -236,7 +236,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			operation.RepairId = repairId;
 			operation.Comment = notesBox.Text;
 			operation.Date = repairDatePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.Connection, operation.FromObjectId, operation.Date);
+			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
 			operation.Quantity = double.Parse(priceBox.Text);
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Cost = durationPanel.GetValue();
@@ -256,11 +256,11 @@ public sealed class EquipmentRepairForm : PersistentForm
 			}
 			// These follow-up updates run only after the operation exists, keyed by its Id, and
 			// end with recalculating movements for the selected equipment.
-			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.Connection, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-			Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
-			MovementReports.RecalculateMovements(ref ExtControls.DBIO.Connection, equipmentCombo.GetSelectedKey());
+			MovementReports.UpdateMovementSource(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+			Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
+			MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
 			base.DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -359,34 +359,34 @@ public sealed class EquipmentRepairForm : PersistentForm
 		durationPanel.SetValue(0);
 		firstUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		firstUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		firstUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		firstUnitBox.SetEmptyValue(null);
+		firstUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		firstUnitBox.SetInitialText(null);
 		firstUnitBox.SetRequired(isRequired: false);
 		firstUnitBox.Location = new System.Drawing.Point(298, 7);
 		firstUnitBox.Name = StringTable.GetString(-1790304274);
-		firstUnitBox.SetHint(string.Empty);
+		firstUnitBox.SetDataKey(string.Empty);
 		firstUnitBox.Size = new System.Drawing.Size(38, 21);
 		firstUnitBox.TabIndex = 1;
 		firstUnitBox.Text = StringTable.GetString(-1790396692);
 		secondUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		secondUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		secondUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		secondUnitBox.SetEmptyValue(null);
+		secondUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		secondUnitBox.SetInitialText(null);
 		secondUnitBox.SetRequired(isRequired: false);
 		secondUnitBox.Location = new System.Drawing.Point(298, 7);
 		secondUnitBox.Name = StringTable.GetString(-1790305425);
-		secondUnitBox.SetHint(string.Empty);
+		secondUnitBox.SetDataKey(string.Empty);
 		secondUnitBox.Size = new System.Drawing.Size(38, 21);
 		secondUnitBox.TabIndex = 0;
 		secondUnitBox.Text = StringTable.GetString(-1790396692);
 		thirdUnitBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		thirdUnitBox.BackColor = System.Drawing.Color.FromArgb(200, 255, 200);
-		thirdUnitBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		thirdUnitBox.SetEmptyValue(null);
+		thirdUnitBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		thirdUnitBox.SetInitialText(null);
 		thirdUnitBox.SetRequired(isRequired: false);
 		thirdUnitBox.Location = new System.Drawing.Point(298, 7);
 		thirdUnitBox.Name = StringTable.GetString(-1790305471);
-		thirdUnitBox.SetHint(string.Empty);
+		thirdUnitBox.SetDataKey(string.Empty);
 		thirdUnitBox.Size = new System.Drawing.Size(38, 21);
 		thirdUnitBox.TabIndex = 1;
 		thirdUnitBox.Text = StringTable.GetString(-1790396692);
@@ -508,13 +508,13 @@ public sealed class EquipmentRepairForm : PersistentForm
 		cancelButton.TabIndex = 95;
 		cancelButton.Text = StringTable.GetString(-1790274611);
 		notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		notesBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		notesBox.SetEmptyValue(null);
+		notesBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		notesBox.SetInitialText(null);
 		notesBox.SetRequired(isRequired: false);
 		notesBox.Location = new System.Drawing.Point(10, 327);
 		notesBox.Multiline = true;
 		notesBox.Name = StringTable.GetString(-1790274833);
-		notesBox.SetHint(string.Empty);
+		notesBox.SetDataKey(string.Empty);
 		notesBox.ScrollBars = ScrollBars.Vertical;
 		notesBox.Size = new System.Drawing.Size(648, 100);
 		notesBox.TabIndex = 89;
@@ -526,12 +526,12 @@ public sealed class EquipmentRepairForm : PersistentForm
 		notesLabel.Text = StringTable.GetString(-1790305695);
 		priceBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		priceBox.BackColor = System.Drawing.Color.White;
-		priceBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-		priceBox.SetEmptyValue(StringTable.GetString(-1790396692));
+		priceBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+		priceBox.SetInitialText(StringTable.GetString(-1790396692));
 		priceBox.SetRequired(isRequired: false);
 		priceBox.Location = new System.Drawing.Point(544, 217);
 		priceBox.Name = StringTable.GetString(-1790305722);
-		priceBox.SetHint(string.Empty);
+		priceBox.SetDataKey(string.Empty);
 		priceBox.Size = new System.Drawing.Size(114, 21);
 		priceBox.TabIndex = 83;
 		priceBox.Text = StringTable.GetString(-1790396692);
@@ -560,7 +560,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 		repairDatePicker.TabIndex = 91;
 		repairDatePicker.ValueChanged += delegate(object sender, System.EventArgs args)
 		{
-			employeeCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.Dialect) + StringTable.GetString(-1790397752));
+			employeeCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(repairDatePicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752));
 			FilterEquipment(this, args);
 		};
 		equipmentIcon.Image = LocalizedResources.GetBitmap136();
@@ -606,13 +606,13 @@ public sealed class EquipmentRepairForm : PersistentForm
 		equipmentGroup.Text = StringTable.GetString(-1790304576);
 		filterBox.AcceptsReturn = true;
 		filterBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-		filterBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-		filterBox.SetEmptyValue(null);
+		filterBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		filterBox.SetInitialText(null);
 		filterBox.SetRequired(isRequired: false);
 		filterBox.Location = new System.Drawing.Point(7, 42);
 		filterBox.MaxLength = 50;
 		filterBox.Name = StringTable.GetString(-1790304542);
-		filterBox.SetHint(string.Empty);
+		filterBox.SetDataKey(string.Empty);
 		filterBox.Size = new System.Drawing.Size(80, 21);
 		filterBox.TabIndex = 1;
 		filterBox.TextChanged += FilterEquipment;

@@ -20,7 +20,7 @@ public sealed class NameValueForm : PersistentForm {
 
   public NameValueForm() {
     InitializeComponent();
-    AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
   }
 
   private void InitializeSettings() {
@@ -33,12 +33,12 @@ public sealed class NameValueForm : PersistentForm {
 
   private void LoadData() {
     if (recordId == 0L) {
-      NameBox.SetText(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"ShortName")));
-      ValueBox.SetText(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"FullName")));
+      NameBox.ResetValue(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"ShortName")));
+      ValueBox.ResetValue(ValueConverter.ToStringOrEmpty(Preferences.Get((string)"FullName")));
     } else {
       article.LoadById(recordId);
-      NameBox.SetText(article.Name);
-      ValueBox.SetText(article.Description);
+      NameBox.ResetValue(article.Name);
+      ValueBox.ResetValue(article.Description);
       // Clearing the id makes the copy save as a new group, and the uniqueness checks then compare
       // it against every row, including its source.
       if (byReference) recordId = 0L;
@@ -50,12 +50,12 @@ public sealed class NameValueForm : PersistentForm {
 
   private void SaveButton_Click(object sender, EventArgs e) {
     if (!MovementReports.IsOpen(-2L) || !SaveButton.Enabled) return;
-    if (!NameBox.ValidateInput()) return;
-    if (!ValueBox.ValidateInput()) return;
+    if (!NameBox.Validate()) return;
+    if (!ValueBox.Validate()) return;
     // The uniqueness check is repeated here with a message, because the TextChanged checks only
     // highlight the field and do not block saving.
-    if (!ExtControls.DBIO.CheckUnique(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.ShowMessage)) return;
-    if (!ExtControls.DBIO.CheckUnique(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.ShowMessage)) return;
+    if (!ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.ShowMessage)) return;
+    if (!ExtControls.DBIO.ValidateTextInputWithPrompt(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.ShowMessage)) return;
     article.Name = NameBox.Text;
     article.Description = ValueBox.Text;
     article.Modified = new DateTime?(DateTime.Now);
@@ -67,7 +67,7 @@ public sealed class NameValueForm : PersistentForm {
       article.Save(true, true);
     } else {
       article.Insert(true, false, true);
-      DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.Connection);
+      DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.MainConnection);
     }
     DialogResult = DialogResult.OK;
     Close();
@@ -75,11 +75,11 @@ public sealed class NameValueForm : PersistentForm {
 
   private void NameBox_TextChanged(object sender, EventArgs e) {
     // Runs on every keystroke and only highlights a duplicate short name; nothing is blocked here.
-    ExtControls.DBIO.CheckUnique(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.Highlight);
+    ExtControls.DBIO.ValidateTextInputWithPrompt(NameBox, "EquipType", "ShortName", recordId, "ShortName", string.Empty, false, ValidationMode.Highlight);
   }
 
   private void ValueBox_TextChanged(object sender, EventArgs e) {
-    ExtControls.DBIO.CheckUnique(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.Highlight);
+    ExtControls.DBIO.ValidateTextInputWithPrompt(ValueBox, "EquipType", "FullName", recordId, "FullName", string.Empty, false, ValidationMode.Highlight);
   }
 
   protected override void Dispose(bool disposing) {
@@ -132,12 +132,12 @@ public sealed class NameValueForm : PersistentForm {
     // 
     ValueBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
     ValueBox.BackColor = Color.FromArgb(225, 240, 255);
-    ValueBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    ValueBox.SetValidator(null);
-    ValueBox.SetUpperCase(false);
+    ValueBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    ValueBox.SetInitialText(null);
+    ValueBox.SetForceHidden(false);
     ValueBox.Location = new Point(13, 83);
     ValueBox.Name = "edtFullName";
-    ValueBox.SetDefaultText(string.Empty);
+    ValueBox.SetDataKey(string.Empty);
     ValueBox.SetRequired(true);
     ValueBox.Size = new Size(257, 21);
     ValueBox.TabIndex = 3;
@@ -156,12 +156,12 @@ public sealed class NameValueForm : PersistentForm {
     // 
     NameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
     NameBox.BackColor = Color.FromArgb(225, 240, 255);
-    NameBox.SetInputKind(ValidatedTextBox2.InputKind.Text);
-    NameBox.SetValidator(null);
-    NameBox.SetUpperCase(false);
+    NameBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+    NameBox.SetInitialText(null);
+    NameBox.SetForceHidden(false);
     NameBox.Location = new Point(13, 28);
     NameBox.Name = "edtShortName";
-    NameBox.SetDefaultText(string.Empty);
+    NameBox.SetDataKey(string.Empty);
     NameBox.SetRequired(true);
     NameBox.Size = new Size(257, 21);
     NameBox.TabIndex = 1;

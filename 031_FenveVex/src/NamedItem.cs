@@ -53,7 +53,7 @@ public sealed class NamedItem
     {
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), values, showErrors);
+        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), values, showErrors);
         if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790375516) + Describe(true));
         return saved;
     }
@@ -63,7 +63,7 @@ public sealed class NamedItem
     {
         string description = string.Empty;
         if (writeLog) description = Describe(false);
-        int updated = (int)ExtControls.DBIO.UpdateRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), ToValues(), StringTable.GetString(-1790399220), showErrors);
+        int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), ToValues(), StringTable.GetString(-1790399220), showErrors);
         if (updated > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790375469) + description);
         return updated;
     }
@@ -82,7 +82,7 @@ public sealed class NamedItem
     // Функция для вычисления имени группы принтеров
     public static string GetName(long id)
     {
-        return ExtControls.DBIO.GetString(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
     }
 
     public static NamedItem[] GetAll()
@@ -116,19 +116,19 @@ public sealed class NamedItem
     // Код нового объекта
     public static long GetMaxId()
     {
-        return ExtControls.DBIO.GetMaxId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Номер нового объекта
     public static int GetCount()
     {
-        return (int)ExtControls.DBIO.GetNextNumber(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов
     public static int GenerateId()
     {
-        return (int)ExtControls.DBIO.NewId(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), string.Empty);
     }
 
     // Количество объектов с пустым условием

@@ -34,7 +34,7 @@ public sealed class PeriodEditDialog : PersistentForm
     public PeriodEditDialog()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.CurrentUserId);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
 
@@ -49,11 +49,11 @@ public sealed class PeriodEditDialog : PersistentForm
     private void InitializeState()
     {
         operationId = ValueConverter.ToInt64(values.TryGet(StringTable.GetString(-1790397433)), 0L);
-        amountBox.Configure(ValidatedTextBox2.InputKind.Decimal, false, 12L);
-        firstCombo.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Decimal, false, 12L);
+        firstCombo.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790175837), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         // The employee list is filtered by application context; changing the start date reloads it
         // for the new date.
-        secondCombo.Bind(ref ExtControls.DBIO.Connection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+        secondCombo.Bind(ref ExtControls.DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790175850), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
         if (!MovementReports.IsOpen(-5L)) okButton.Enabled = false;
     }
 
@@ -63,8 +63,8 @@ public sealed class PeriodEditDialog : PersistentForm
         var operation = new StockOperation().LoadById(operationId);
         repairId = operation.RepairId;
         startPicker.Value = operation.Date;
-        amountBox.SetText(operation.Quantity.ToString());
-        commentBox.SetText(operation.Comment);
+        amountBox.ResetValue(operation.Quantity.ToString());
+        commentBox.ResetValue(operation.Comment);
         firstCombo.SetCurrentKey(operation.ToObjectId);
         secondCombo.SetCurrentKey(operation.TargetStoreId);
         // A nonzero Batch names the linked movement; with zero, the end date controls are hidden
@@ -93,9 +93,9 @@ public sealed class PeriodEditDialog : PersistentForm
         if (!firstCombo.ValidateSelection()) return;
         // An empty quantity is filled with the field's empty value before it is validated.
         if (amountBox.Text.Length == 0) amountBox.Text = StringTable.GetString(-1790396692);
-        if (!amountBox.IsValidNumber())
+        if (!amountBox.IsValid())
         {
-            amountBox.HighlightError();
+            amountBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790306182));
             return;
         }
@@ -104,14 +104,14 @@ public sealed class PeriodEditDialog : PersistentForm
         double quantity;
         if (!double.TryParse(amountBox.Text, out quantity))
         {
-            amountBox.HighlightError();
+            amountBox.MarkInvalid();
             MessageService.ShowInfo(StringTable.GetString(-1790306182));
             return;
         }
 
         // Both dates pass the period check before anything is written, so a rejected date leaves
         // both movements unchanged.
-        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, startPicker.Value, (int)StockOperation.GetOperationType(operationId), operationId, true)) return;
+        if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, startPicker.Value, (int)StockOperation.GetOperationType(operationId), operationId, true)) return;
         if (linkedOperationId > 0L)
         {
             // An end date earlier than the start date is refused.
@@ -121,7 +121,7 @@ public sealed class PeriodEditDialog : PersistentForm
                 return;
             }
 
-            if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.Connection, repairId, endPicker.Value, (int)StockOperation.GetOperationType(linkedOperationId), linkedOperationId, true)) return;
+            if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, endPicker.Value, (int)StockOperation.GetOperationType(linkedOperationId), linkedOperationId, true)) return;
         }
 
         var operation = new StockOperation().LoadById(operationId);
@@ -130,7 +130,7 @@ public sealed class PeriodEditDialog : PersistentForm
         operation.Date = startPicker.Value;
         // Reference points to the movement found on the day before the new date and is recomputed
         // on every save.
-        operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.Connection, repairId, operation.Date.AddDays(-1d));
+        operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, repairId, operation.Date.AddDays(-1d));
         operation.Quantity = quantity;
         operation.Comment = commentBox.Text;
         operation.Save();
@@ -146,8 +146,8 @@ public sealed class PeriodEditDialog : PersistentForm
 
         // The repair snapshot is rebuilt and then the ledger is run, after both movements are
         // saved.
-        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.Connection, repairId);
-        Ledger.ProcessSlot(ref ExtControls.DBIO.Connection, repairId);
+        MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+        Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
         DialogResult = DialogResult.OK;
         Close();
     }
@@ -285,12 +285,12 @@ public sealed class PeriodEditDialog : PersistentForm
         noteBox.Size = new System.Drawing.Size(568, 74);
         noteBox.TabIndex = 78;
         amountBox.BackColor = System.Drawing.Color.White;
-        amountBox.SetInputKind(ValidatedTextBox2.InputKind.Decimal);
-        amountBox.SetEmptyValue(StringTable.GetString(-1790396692));
-        amountBox.SetSelectOnFocus(false);
+        amountBox.SetDataType(ValidatedTextBox2.InputKind.Decimal);
+        amountBox.SetInitialText(StringTable.GetString(-1790396692));
+        amountBox.SetForceHidden(false);
         amountBox.Location = new System.Drawing.Point(281, 122);
         amountBox.Name = StringTable.GetString(-1790305722);
-        amountBox.SetPlaceholder(string.Empty);
+        amountBox.SetDataKey(string.Empty);
         amountBox.Size = new System.Drawing.Size(122, 21);
         amountBox.TabIndex = 87;
         amountBox.Text = StringTable.GetString(-1790396692);
@@ -315,12 +315,12 @@ public sealed class PeriodEditDialog : PersistentForm
         endPicker.Size = new System.Drawing.Size(107, 21);
         endPicker.TabIndex = 82;
         commentBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        commentBox.SetEmptyValue(null);
-        commentBox.SetSelectOnFocus(false);
+        commentBox.SetInitialText(null);
+        commentBox.SetForceHidden(false);
         commentBox.Location = new System.Drawing.Point(12, 232);
         commentBox.Multiline = true;
         commentBox.Name = StringTable.GetString(-1790274833);
-        commentBox.SetPlaceholder(string.Empty);
+        commentBox.SetDataKey(string.Empty);
         commentBox.ScrollBars = ScrollBars.Vertical;
         commentBox.Size = new System.Drawing.Size(568, 83);
         commentBox.TabIndex = 92;
@@ -357,7 +357,7 @@ public sealed class PeriodEditDialog : PersistentForm
         startPicker.Name = StringTable.GetString(-1790176249);
         startPicker.Size = new System.Drawing.Size(107, 21);
         startPicker.TabIndex = 80;
-        startPicker.ValueChanged += new System.EventHandler((object sender, System.EventArgs e) => { secondCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ServerKind) + StringTable.GetString(-1790397752)); });
+        startPicker.ValueChanged += new System.EventHandler((object sender, System.EventArgs e) => { secondCombo.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(startPicker.Value, ExtControls.DBIO.ProviderKind) + StringTable.GetString(-1790397752)); });
         AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
         AutoScaleMode = AutoScaleMode.Font;
         CancelButton = cancelButton;

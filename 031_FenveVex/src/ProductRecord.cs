@@ -96,7 +96,7 @@ public sealed class ProductRecord : ICloneable
 		}
 		catch (Exception ex)
 		{
-			ExtControls.DBIO.uug(ex, true, StringTable.GetString(-1790273656));
+			ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790273656));
 			return;
 		}
 		if (dbDataReader.Read())
@@ -151,7 +151,7 @@ public sealed class ProductRecord : ICloneable
 			}
 		}
 		// The list built above replaces the stored links for this id.
-		ExtControls.DBIO.uqs(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value);
+		ExtControls.DBIO.ExecuteWithIdList(ref connection, RelationRecord.TableName, StringTable.GetString(-1790398552), new KeyValuePair<string, string>(StringTable.GetString(-1790399010), StringTable.GetString(-1790394819)), Id, value);
 		DbMaintenance.ArchiveItemNow(ref connection, Id);
 	}
 
@@ -201,7 +201,7 @@ public sealed class ProductRecord : ICloneable
 	public static string GetNameById(long id)
 	{
 		string text = string.Empty;
-		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.upi);
+		DbCommand command = ExtControls.DBIO.upu(StringTable.GetString(-1790273695) + id, ref ExtControls.DBIO.MainConnection);
 		DbDataReader dbDataReader = DatabaseHelper.ExecuteReader(command);
 		if (dbDataReader.Read())
 		{

@@ -26,7 +26,7 @@ public sealed class RangeEditDialog : PersistentForm
 	public RangeEditDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	/// <summary>
@@ -35,7 +35,7 @@ public sealed class RangeEditDialog : PersistentForm
 	private void InitFields()
 	{
 		string sStp = "102";  // Партнер
-		categoryCombo.Bind(ref ExtControls.DBIO.upi, sStp, true, false, true, "txt", "");
+		categoryCombo.Bind(ref ExtControls.DBIO.MainConnection, sStp, true, false, true, "txt", "");
 		recordId = ValueConverter.ToInt64(values.Get("jit"), 0);
 		viewMode = ValueConverter.ToBool(values.Get("nst"));
 		Text = (recordId != 0 && !viewMode) ? "Просмотр транзакции" : "Подбор партнера";
@@ -51,17 +51,17 @@ public sealed class RangeEditDialog : PersistentForm
 		if (recordId == 0)
 		{
 			categoryCombo.SetCurrentKey(ValueConverter.ToInt64(values.Get("jis"), 0));
-			fOrg.ltg(ValueConverter.ToStringOrEmpty(values.Get("txt")));
-			fAdr.ltg(ValueConverter.ToStringOrEmpty(values.Get("psrRd")));
+			fOrg.ResetValue(ValueConverter.ToStringOrEmpty(values.Get("txt")));
+			fAdr.ResetValue(ValueConverter.ToStringOrEmpty(values.Get("psrRd")));
 		}
 		else
 		{
 			record.LoadById(recordId);
 			categoryCombo.SetCurrentKey(record.SortOrder);
-			fOrg.ltg(record.Title);
-			fDtb.ltg(record.Notes);
-			fDte.ltg(record.Reference);
-			fAdr.ltg(record.Description);
+			fOrg.ResetValue(record.Title);
+			fDtb.ResetValue(record.Notes);
+			fDte.ResetValue(record.Reference);
+			fAdr.ResetValue(record.Description);
 			// Resetting recordId makes OK store a new record instead of rewriting the one viewed.
 			if (viewMode) recordId = 0;  // Обнуляем в режиме просмотра
 		}
@@ -76,7 +76,7 @@ public sealed class RangeEditDialog : PersistentForm
 		long lNst = ValueConverter.IpToUInt32(fDtb.Text);
 		long lNen = ValueConverter.IpToUInt32(fDte.Text);
 		// По источнику надо проверить, что в этот период не была транзакция к тому же источнику
-		PropertyBag[] rRows = ExtControls.DBIO.urv(ref ExtControls.DBIO.upi, string.Format("SELECT * FROM psr_fPrHistory WHERE rts={0}", recordId), true, true);
+		PropertyBag[] rRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, string.Format("SELECT * FROM psr_fPrHistory WHERE rts={0}", recordId), true, true);
 		long lBgn;
 		long lEnd;
 		foreach (PropertyBag rRow in rRows)
@@ -95,7 +95,7 @@ public sealed class RangeEditDialog : PersistentForm
 				return;
 			}
 		}
-		PropertyBag rRowB = ExtControls.DBIO.utd(ref ExtControls.DBIO.upi, "SELECT psrBgn, psrEnd FROM psr_Orgs WHERE rts=", categoryCombo.GetSelectedKey(), "", true);
+		PropertyBag rRowB = ExtControls.DBIO.ReadRecordByKey(ref ExtControls.DBIO.MainConnection, "SELECT psrBgn, psrEnd FROM psr_Orgs WHERE rts=", categoryCombo.GetSelectedKey(), "", true);
 		long lPdb = ValueConverter.IpToUInt32(ValueConverter.ToStringOrEmpty(rRowB.Get("psrTdb")));
 		long lPde = ValueConverter.IpToUInt32(ValueConverter.ToStringOrEmpty(rRowB.Get("psrTde")));
 		// The new period must lie within the partner's own begin and end values.
@@ -211,14 +211,14 @@ public sealed class RangeEditDialog : PersistentForm
 		// 
 		fDte.AcceptsReturn = true;
 		fDte.BackColor = Color.FromArgb(225, 240, 255);
-		fDte.lsk(ValidatedTextBox2.InputKind.Date);
-		fDte.lsm(null);
-		fDte.lsc(false);
-		fDte.lsq(true);
+		fDte.SetDataType(ValidatedTextBox2.InputKind.Date);
+		fDte.SetInitialText(null);
+		fDte.SetForceHidden(false);
+		fDte.SetShowClearButton(true);
 		fDte.Location = new Point(164, 136);
 		fDte.MaxLength = 100;
 		fDte.Name = "fDte";
-		fDte.lso("txt");
+		fDte.SetDataKey("txt");
 		fDte.Size = new Size(145, 21);
 		fDte.TabIndex = 4;
 		fDte.Enter += (sender2, e2) =>
@@ -234,14 +234,14 @@ public sealed class RangeEditDialog : PersistentForm
 		// 
 		fDtb.AcceptsReturn = true;
 		fDtb.BackColor = Color.FromArgb(225, 240, 255);
-		fDtb.lsk(ValidatedTextBox2.InputKind.Date);
-		fDtb.lsm(null);
-		fDtb.lsc(false);
-		fDtb.lsq(true);
+		fDtb.SetDataType(ValidatedTextBox2.InputKind.Date);
+		fDtb.SetInitialText(null);
+		fDtb.SetForceHidden(false);
+		fDtb.SetShowClearButton(true);
 		fDtb.Location = new Point(8, 136);
 		fDtb.MaxLength = 100;
 		fDtb.Name = "fDtb";
-		fDtb.lso("txt");
+		fDtb.SetDataKey("txt");
 		fDtb.Size = new Size(145, 21);
 		fDtb.TabIndex = 3;
 		fDtb.TextChanged += (sender2, e) =>
@@ -278,13 +278,13 @@ public sealed class RangeEditDialog : PersistentForm
 		// fAdr
 		// 
 		fAdr.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-		fAdr.lsm(null);
-		fAdr.lsc(false);
+		fAdr.SetInitialText(null);
+		fAdr.SetForceHidden(false);
 		fAdr.Location = new Point(8, 191);
 		fAdr.MaxLength = 1000;
 		fAdr.Multiline = true;
 		fAdr.Name = "fAdr";
-		fAdr.lso("psrRd");
+		fAdr.SetDataKey("psrRd");
 		fAdr.ScrollBars = ScrollBars.Vertical;
 		fAdr.Size = new Size(301, 73);
 		fAdr.TabIndex = 5;
@@ -302,13 +302,13 @@ public sealed class RangeEditDialog : PersistentForm
 		fOrg.AcceptsReturn = true;
 		fOrg.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 		fOrg.BackColor = Color.FromArgb(225, 240, 255);
-		fOrg.lsm(null);
-		fOrg.lsc(false);
-		fOrg.lsq(true);
+		fOrg.SetInitialText(null);
+		fOrg.SetForceHidden(false);
+		fOrg.SetShowClearButton(true);
 		fOrg.Location = new Point(8, 81);
 		fOrg.MaxLength = 100;
 		fOrg.Name = "fOrg";
-		fOrg.lso("txt");
+		fOrg.SetDataKey("txt");
 		fOrg.Size = new Size(301, 21);
 		fOrg.TabIndex = 2;
 		// 

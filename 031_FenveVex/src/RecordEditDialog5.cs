@@ -40,7 +40,7 @@ public RecordEditDialog5()
 {
     InitializeComponent();
 
-    AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+    AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 }
 private void Form_Load(object Sender, EventArgs Arg)
 {
@@ -60,13 +60,13 @@ private void ЗагрузитьИД()
     // saving a new record.
     Text = (ИД == 0 || Добавить) ? StringTable.GetString(-1790088208) : StringTable.GetString(-1790088281);
 
-    templateComboBox.Bind(ref ExtControls.DBIO.upi, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+    templateComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790088387), true, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
     // Narrows the designer range of 1..1000 to 1..99 for copies and interval.
     copiesBox.ConfigureRange(true, decimal.One, new decimal(99));
     intervalBox.ConfigureRange(true, decimal.One, new decimal(99));
 
-    notesTextBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Text, false, 250L);
+    notesTextBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 250L);
 }
 private void ЗагрузитьДанныеПоИД()
 {
@@ -86,7 +86,7 @@ private void ЗагрузитьДанныеПоИД()
         leftBox.SetDefault(decimal.One);
         rightBox.SetDefault(decimal.One);
 
-        notesTextBox.ltg(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790397200))));
+        notesTextBox.ResetValue(ValueConverter.ToStringOrEmpty(Config.Get(StringTable.GetString(-1790397200))));
     }
     else
     {
@@ -104,7 +104,7 @@ private void ЗагрузитьДанныеПоИД()
         leftBox.SetDefault((decimal)_schedule.ScaleHigh / 10);
         rightBox.SetDefault((decimal)_schedule.ScaleMax / 10);
 
-        notesTextBox.ltg(_schedule.Note);
+        notesTextBox.ResetValue(_schedule.Note);
 
         // In copy mode the existing record's values stay loaded, but clearing ИД here makes the
         // save create a new record with a fresh Id and StartDate instead of overwriting the
@@ -232,12 +232,12 @@ private void InitializeComponent()
     // 
     this.notesTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
     this.notesTextBox.BackColor = System.Drawing.Color.White;
-    this.notesTextBox.lsm(null);
-    this.notesTextBox.lsc(false);
+    this.notesTextBox.SetInitialText(null);
+    this.notesTextBox.SetForceHidden(false);
     this.notesTextBox.Location = new System.Drawing.Point(11, 175);
     this.notesTextBox.Multiline = true;
     this.notesTextBox.Name = StringTable.GetString(-1790274833);
-    this.notesTextBox.lso(string.Empty);
+    this.notesTextBox.SetDataKey(string.Empty);
     this.notesTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
     this.notesTextBox.Size = new System.Drawing.Size(524, 49);
     this.notesTextBox.TabIndex = 7;

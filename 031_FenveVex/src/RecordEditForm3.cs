@@ -6,7 +6,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 	public RecordEditForm3()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.Connection, AppSettings2.AppContext.UserId);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 	}
 
 	private void OnFormLoad(object sender, EventArgs e)
@@ -25,31 +25,31 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		// other one.
 		Text = (recordId != 0L && !copyMode) ? StringTable.GetString(-1790085608) : StringTable.GetString(-1790086741);
 
-		typeComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086712), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-		manufacturerComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086856), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		typeComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086712), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		manufacturerComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086856), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 
-		DatabaseKind databaseKind = ExtControls.DBIO.GetDatabaseKind(ref ExtControls.DBIO.Connection);
+		DatabaseKind databaseKind = ExtControls.DBIO.GetProviderKind(ref ExtControls.DBIO.MainConnection);
 		// PostgreSQL uses different sources for colours and both model lists; the other fields
 		// bind the same way on every database.
 		if (databaseKind == DatabaseKind.PostgreSql)
 		{
-			colorComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086814), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			modelList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790087083), false, false, StringTable.GetString(-1790259905), false);
-			selectedItemsList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790083725), false, false, StringTable.GetString(-1790259905), false);
+			colorComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086814), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			modelList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790087083), false, false, StringTable.GetString(-1790259905), false);
+			selectedItemsList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790083725), false, false, StringTable.GetString(-1790259905), false);
 		}
 		else
 		{
-			colorComboBox.Bind(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086916), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			modelList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790086459), false, false, StringTable.GetString(-1790259905), false);
-			selectedItemsList.Initialize(ref ExtControls.DBIO.Connection, StringTable.GetString(-1790083988), false, false, StringTable.GetString(-1790259905), false);
+			colorComboBox.Bind(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086916), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			modelList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790086459), false, false, StringTable.GetString(-1790259905), false);
+			selectedItemsList.Initialize(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790083988), false, false, StringTable.GetString(-1790259905), false);
 		}
 		countLabel.Text = selectedItemsList.Items.Count.ToString();
 
-		serialBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 30L);
-		stockBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 200L);
-		barcodeBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 13L);
-		partNumberBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 30L);
-		notesBox.ConfigureInput(ValidatedTextBox2.InputKind.Text, false, 250L);
+		serialBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 30L);
+		stockBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 200L);
+		barcodeBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 13L);
+		partNumberBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 30L);
+		notesBox.ApplyConstraints(ValidatedTextBox2.InputKind.Text, false, 250L);
 		priceUpDown.ConfigureRange(false, decimal.Zero, 10000000m);
 		quantityUpDown.ConfigureRange(false, decimal.One, 10000m);
 
@@ -78,11 +78,11 @@ public sealed partial class RecordEditForm3 : PersistentForm
 			{
 				manufacturerComboBox.SetCurrentKey(1L);
 			}
-			serialBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395132))));
-			stockBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395113))));
-			barcodeBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395179))));
-			partNumberBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395254))));
-			notesBox.SetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790397200))));
+			serialBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395132))));
+			stockBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395113))));
+			barcodeBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395179))));
+			partNumberBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790395254))));
+			notesBox.ResetValue(ValueConverter.ToStringOrEmpty(configStore.TryGet(StringTable.GetString(-1790397200))));
 			colorComboBox.SetCurrentKey(0L);
 			priceUpDown.SetDefault(ValueConverter.ToInt64(configStore.TryGet(StringTable.GetString(-1790395034)), 0L));
 			quantityUpDown.SetDefault(decimal.One);
@@ -99,11 +99,11 @@ public sealed partial class RecordEditForm3 : PersistentForm
 			record.LoadById(recordId);
 			typeComboBox.SetCurrentKey(record.EndDate);
 			manufacturerComboBox.SetCurrentKey(record.StartDate);
-			serialBox.SetValue(record.Title);
-			stockBox.SetValue(record.Description);
-			barcodeBox.SetValue(record.Reference);
-			partNumberBox.SetValue(record.Notes);
-			notesBox.SetValue(record.Unit);
+			serialBox.ResetValue(record.Title);
+			stockBox.ResetValue(record.Description);
+			barcodeBox.ResetValue(record.Reference);
+			partNumberBox.ResetValue(record.Notes);
+			notesBox.ResetValue(record.Unit);
 			colorComboBox.SetCurrentKey(record.Duration);
 			priceUpDown.SetDefault(record.Count);
 			quantityUpDown.SetDefault(record.Quantity);
@@ -139,19 +139,19 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		{
 			return;
 		}
-		if (!(manufacturerComboBox.ValidateSelection() && typeComboBox.ValidateSelection() && serialBox.IsInputValid()) || !colorComboBox.ValidateSelection())
+		if (!(manufacturerComboBox.ValidateSelection() && typeComboBox.ValidateSelection() && serialBox.IsValid()) || !colorComboBox.ValidateSelection())
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790083257), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(serialBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395132), recordId, StringTable.GetString(-1790083257), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790083358), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(partNumberBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395254), recordId, StringTable.GetString(-1790083358), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
-		if (!ExtControls.DBIO.CheckUnique(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Message))
+		if (!ExtControls.DBIO.ValidateTextInputWithPrompt(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790180416), string.Empty, false, ValidationMode.Message))
 		{
 			return;
 		}
@@ -192,14 +192,14 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		// Relations, archive, totals and sync all key on savedRecordId, so they run only after the
 		// record itself has been written.
 		RelationRecord.ReplaceItems(savedRecordId, selectedItemsList.GetIds());
-		DbMaintenance.ArchiveItem(ref ExtControls.DBIO.Connection, savedRecordId, false);
-		DbMaintenance.RebuildTotalsFor(ref ExtControls.DBIO.Connection, savedRecordId);
-		DataSyncHelper.SyncDetail(ref ExtControls.DBIO.Connection, savedRecordId);
+		DbMaintenance.ArchiveItem(ref ExtControls.DBIO.MainConnection, savedRecordId, false);
+		DbMaintenance.RebuildTotalsFor(ref ExtControls.DBIO.MainConnection, savedRecordId);
+		DataSyncHelper.SyncDetail(ref ExtControls.DBIO.MainConnection, savedRecordId);
 		// Only an existing record whose quantity moved off its loaded default runs the ledger; new
 		// records and copies have recordId 0 and skip it.
 		if (quantityUpDown.HasChangedFromDefault() && recordId != 0L)
 		{
-			Ledger.ProcessAll(ref ExtControls.DBIO.Connection, recordId);
+			Ledger.ProcessAll(ref ExtControls.DBIO.MainConnection, recordId);
 		}
 		DialogResult = DialogResult.OK;
 		Close();
@@ -224,6 +224,6 @@ public sealed partial class RecordEditForm3 : PersistentForm
 
 	private void BarcodeTextChanged(object sender, EventArgs e)
 	{
-		ExtControls.DBIO.CheckUnique(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790084807), string.Empty, false, ValidationMode.Highlight);
+		ExtControls.DBIO.ValidateTextInputWithPrompt(barcodeBox, StringTable.GetString(-1790402103), StringTable.GetString(-1790395179), recordId, StringTable.GetString(-1790084807), string.Empty, false, ValidationMode.Highlight);
 	}
 }

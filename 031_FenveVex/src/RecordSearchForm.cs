@@ -36,7 +36,7 @@ public sealed class RecordSearchForm : PersistentForm
     public RecordSearchForm()
     {
         InitializeComponent();
-        this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.CurrentId);
+        this.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     /// <summary>Loadイベントハンドラ：フォーム初めて表示</summary>
@@ -58,7 +58,7 @@ public sealed class RecordSearchForm : PersistentForm
     void mtdShowTarget()
     {
         string strSQL = StringTable.GetString(-1790098518) + this.intTrgetID.ToString();
-        this.LabelTitle.Text = DBIO.SelectString(ref DBIO.MainConnection, strSQL, StringTable.GetString(-1790259905));
+        this.LabelTitle.Text = DBIO.GetStringScalar(ref DBIO.MainConnection, strSQL, StringTable.GetString(-1790259905));
         this.mtdLoadGrid();
     }
 
@@ -176,12 +176,12 @@ public sealed class RecordSearchForm : PersistentForm
         // 
         this.SearchBox.AcceptsReturn = true;
         this.SearchBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        this.SearchBox.SetValidationPattern(null);
+        this.SearchBox.SetInitialText(null);
         this.SearchBox.SetRequired(false);
         this.SearchBox.Location = new System.Drawing.Point(9, 80);
         this.SearchBox.MaxLength = 50;
         this.SearchBox.Name = StringTable.GetString(-1790304542);
-        this.SearchBox.SetWatermark(string.Empty);
+        this.SearchBox.SetDataKey(string.Empty);
         this.SearchBox.Size = new System.Drawing.Size(764, 21);
         this.SearchBox.TabIndex = 11;
         this.SearchBox.TextChanged += new System.EventHandler((object ff, EventArgs eg) => { this.mtdLoadGrid(); });

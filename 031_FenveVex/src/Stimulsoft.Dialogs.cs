@@ -8,8 +8,8 @@ public sealed class ItemEditForm2 : PersistentForm {
 		operationId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790397433)), 0x0);
 		copyMode = ValueConverter.ToBool(Settings.TryGet(StringTable.GetString(-1790379545)));
 		repairId = ValueConverter.ToInt64(Settings.TryGet(StringTable.GetString(-1790383160)), 0x0);
-		ItemSelector.TableName(FilterBuilder.ApplyFilter(ItemSelector.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-		ItemSelector.Reload(ref ExtControls.DBIO.upi);
+		ItemSelector.TableName = FilterBuilder.ApplyFilter(ItemSelector.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
+		ItemSelector.Reload(ref ExtControls.DBIO.MainConnection);
 		// Copy mode is titled like a new entry because LoadData clears operationId once the source
 		// is loaded.
 		if (operationId == 0x0 || copyMode) Text = StringTable.GetString(-1790285447); else Text = StringTable.GetString(-1790285640);
@@ -27,8 +27,8 @@ public sealed class ItemEditForm2 : PersistentForm {
 		} else {
 			operation.LoadById(operationId);
 			DatePicker.Value = operation.Date;
-			ItemSelector.LoadSelection(ref ExtControls.DBIO.upi, StringTable.GetString(-1790385636), operationId);
-			NoteBox.ltg(operation.Comment);
+			ItemSelector.LoadSelection(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790385636), operationId);
+			NoteBox.ResetValue(operation.Comment);
 			// Clearing the id after loading makes saving create a new operation from the copied
 			// values.
 			if (copyMode) operationId = 0x0;
@@ -42,7 +42,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 	void OkButton_Click(object e, EventArgs f) {
 		if (!MovementReports.IsOpen(-0x5) || !OkButton.Enabled) return;
 		if (!ItemSelector.Validate()) return;
-		if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.upi, repairId, DatePicker.Value, 0xe, operationId, true)) return;
+		if (!MovementReports.ValidateDigitCode(ref ExtControls.DBIO.MainConnection, repairId, DatePicker.Value, 0xe, operationId, true)) return;
 		long status = LedgerEntry2.GetStatus(repairId);
 		operation.RepairId = repairId;
 		operation.FromObjectId = ItemSelector.GetSelectedId();
@@ -50,7 +50,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 		operation.EmployeeId = status;
 		operation.Date = DatePicker.Value;
 		// The reference is looked up for the day before the write-off date.
-		operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.upi, repairId, operation.Date.AddDays(-0x1));
+		operation.Reference = StockOperation.FindIdOnDate(ref ExtControls.DBIO.MainConnection, repairId, operation.Date.AddDays(-0x1));
 		operation.Comment = NoteBox.Text;
 		operation.Cost = operation.CalculateRemainingPercent();
 		// Zero id means insert as a new store-to-write-off of one piece; otherwise the existing
@@ -65,15 +65,15 @@ public sealed class ItemEditForm2 : PersistentForm {
 			operation.Save();
 			// On edit, the previously selected store is credited back before the decrement below,
 			// so resaving does not count twice.
-			SequenceCounter.UpsertCounter(status, ItemSelector.SelectedId(), 0x1);
+			SequenceCounter.UpsertCounter(status, ItemSelector.SelectedId, 0x1);
 		}
 		// Runs for both paths: one piece leaves the selected store.
 		SequenceCounter.UpsertCounter(status, ItemSelector.GetSelectedId(), -0x1);
 		// Names, snapshot and ledger are refreshed after the operation and counters are written,
 		// so they read the saved state.
-		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.upi, operation.Id);
-		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.upi, repairId);
-		Ledger.ProcessSlot(ref ExtControls.DBIO.upi, repairId);
+		MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, operation.Id);
+		MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
+		Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
 		DialogResult = DialogResult.OK;
 		Close();
 	} // void OkButton_Click(object, EventArgs)
@@ -116,13 +116,13 @@ public sealed class ItemEditForm2 : PersistentForm {
 		WarehouseButton.TabIndex = 0x5f;
 		WarehouseButton.Click += new System.EventHandler(WarehouseButton_Click);
 		NoteBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        NoteBox.lsk(ValidatedTextBox2.InputKind.Text);
-		NoteBox.lsm(null);
-		NoteBox.lsc(false);
+        NoteBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+		NoteBox.SetInitialText(null);
+		NoteBox.SetForceHidden(false);
 		NoteBox.Location = new System.Drawing.Point(0xb, 0xa5);
 		NoteBox.Multiline = true;
 		NoteBox.Name = StringTable.GetString(-1790274833);
-		NoteBox.lso(string.Empty);
+		NoteBox.SetDataKey(string.Empty);
 		NoteBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 		NoteBox.Size = new System.Drawing.Size(0x1d4, 79);
 		NoteBox.TabIndex = 90;
@@ -177,18 +177,18 @@ public sealed class ItemEditForm2 : PersistentForm {
 		ItemSelector.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 		ItemSelector.BackColor = System.Drawing.SystemColors.Control;
 		ItemSelector.Cursor = System.Windows.Forms.Cursors.Default;
-		ItemSelector.TableName(StringTable.GetString(-1790301061));
-		ItemSelector.HasEmptyEntry(true);
+		ItemSelector.TableName = StringTable.GetString(-1790301061);
+		ItemSelector.HasEmptyEntry = true;
 		ItemSelector.Font = new System.Drawing.Font(StringTable.GetString(-1790405759), 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-		ItemSelector.GroupColumn(StringTable.GetString(-1790300353));
-		ItemSelector.ValueColumn(StringTable.GetString(-1790399220));
-		ItemSelector.SelectedId(0);
+		ItemSelector.GroupColumn = StringTable.GetString(-1790300353);
+		ItemSelector.ValueColumn = StringTable.GetString(-1790399220);
+		ItemSelector.SelectedId = 0;
 		ItemSelector.Location = new System.Drawing.Point(0xb, 0x73);
 		ItemSelector.Margin = new System.Windows.Forms.Padding(0);
 		ItemSelector.MinimumSize = new System.Drawing.Size(0, 0x1b);
 		ItemSelector.Name = StringTable.GetString(-1790284078);
-		ItemSelector.TextColumn(StringTable.GetString(-1790300313));
-		ItemSelector.FieldName(StringTable.GetString(-1790425997));
+		ItemSelector.TextColumn = StringTable.GetString(-1790300313);
+		ItemSelector.FieldName = StringTable.GetString(-1790425997);
 		ItemSelector.Size = new System.Drawing.Size(0x1b9, 0x1f);
 		ItemSelector.TabIndex = 0x57;
 		ItemLabel.AutoSize = true;
@@ -234,7 +234,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 	}	// void InitializeComponent()
 public ItemEditForm2() : base() {
 	InitializeComponent();
-	AttachState(ref ExtControls.DBIO.upi, AppSettings2.AppContext.oyv);
+	AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
 }	// ItemEditForm2()
 long operationId;
 long repairId;

@@ -37,7 +37,7 @@ public sealed class TransferForm2 : PersistentForm
     public TransferForm2()
     {
         InitializeComponent();
-        AttachState(ref DBIO.Connection, AppSettings2.AppContext.UserId);
+        AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
     }
 
     private void load_Deafults()
@@ -56,10 +56,10 @@ public sealed class TransferForm2 : PersistentForm
         if (Id_store_move != 0)
             Id_store = StockOperation.GetRepairId(Id_store_move);
 
-        sourcePicker.TableName(FilterBuilder.ApplyFilter(sourcePicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        sourcePicker.Reload(ref DBIO.Connection);
-        targetPicker.TableName(FilterBuilder.ApplyFilter(targetPicker.TableName(), StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext));
-        targetPicker.Reload(ref DBIO.Connection);
+        sourcePicker.TableName = FilterBuilder.ApplyFilter(sourcePicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
+        sourcePicker.Reload(ref DBIO.MainConnection);
+        targetPicker.TableName = FilterBuilder.ApplyFilter(targetPicker.TableName, StringTable.GetString(-1790256520), string.Empty, AppSettings2.AppContext);
+        targetPicker.Reload(ref DBIO.MainConnection);
 
         // While the movement period is not open, OK stays disabled and the dialog can only be
         // viewed.
@@ -71,9 +71,9 @@ public sealed class TransferForm2 : PersistentForm
         if (Id_store_move == 0)
         {
             datePicker.Value = DateTime.Today;
-            sourcePicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), 0L);
+            sourcePicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
             sourcePicker.SelectById(ValueConverter.ToInt64(valueBag.Get(StringTable.GetString(-1790379908)), 0L));
-            targetPicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), 0L);
+            targetPicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), 0L);
 
             string strStoreFilter = FilterBuilder.BuildFilterClause(StringTable.GetString(-1790407846), AppSettings2.AppContext, string.Empty);
             // With exactly one location visible under the filter, it is preselected as both source
@@ -89,10 +89,10 @@ public sealed class TransferForm2 : PersistentForm
             dsData.LoadById(Id_store_move);
             datePicker.Value = dsData.Date;
 
-            sourcePicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
-            targetPicker.LoadSelection(ref DBIO.Connection, StringTable.GetString(-1790385636), Id_store_move);
+            sourcePicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), Id_store_move);
+            targetPicker.LoadSelection(ref DBIO.MainConnection, StringTable.GetString(-1790385636), Id_store_move);
 
-            notesBox.SetValue(dsData.Comment);
+            notesBox.ResetValue(dsData.Comment);
             // Copy mode: fields were filled from the existing move, and clearing the id makes OK
             // insert a new record.
             if (blNew) Id_store_move = 0;
@@ -139,7 +139,7 @@ public sealed class TransferForm2 : PersistentForm
             return;
         }
 
-        if (!MovementReports.ValidateDigitCode(ref DBIO.Connection, Id_store, datePicker.Value, 11L, Id_store_move, true)) return;
+        if (!MovementReports.ValidateDigitCode(ref DBIO.MainConnection, Id_store, datePicker.Value, 11L, Id_store_move, true)) return;
 
         dsData.RepairId = Id_store;
         dsData.FromObjectId = sourcePicker.GetSelectedId();
@@ -147,7 +147,7 @@ public sealed class TransferForm2 : PersistentForm
         dsData.EmployeeId = LedgerEntry2.GetStatus(Id_store);
         dsData.Date = datePicker.Value;
         // The reference points to this item's operation on the previous day.
-        dsData.Reference = StockOperation.FindIdOnDate(ref DBIO.Connection, Id_store, dsData.Date.AddDays(-1d));
+        dsData.Reference = StockOperation.FindIdOnDate(ref DBIO.MainConnection, Id_store, dsData.Date.AddDays(-1d));
         dsData.Comment = notesBox.Text;
         dsData.Cost = dsData.CalculateRemainingPercent();
         if (Id_store_move == 0)
@@ -163,17 +163,17 @@ public sealed class TransferForm2 : PersistentForm
             dsData.Save();
             // On edit, the counters for the previously stored target and source are reversed
             // first, and the new selection is applied below.
-            SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.SelectedId(), -1L);
-            SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.SelectedId(), 1L);
+            SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.SelectedId, -1L);
+            SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.SelectedId, 1L);
         }
         // Runs for both new and edited moves: the target gains one and the source loses one.
         SequenceCounter.UpsertCounter(dsData.EmployeeId, targetPicker.GetSelectedId(), 1L);
         SequenceCounter.UpsertCounter(dsData.EmployeeId, sourcePicker.GetSelectedId(), -1L);
 
         // Snapshots are refreshed only after counters are written, so they see the final values.
-        MovementReports.UpdateDisplayNames(ref DBIO.Connection, dsData.Id);
-        MovementReports.RefreshRepairSnapshot(ref DBIO.Connection, Id_store);
-        Ledger.ProcessSlot(ref DBIO.Connection, Id_store);
+        MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, dsData.Id);
+        MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, Id_store);
+        Ledger.ProcessSlot(ref DBIO.MainConnection, Id_store);
 
         DialogResult = DialogResult.OK;
         Close();
@@ -244,13 +244,13 @@ public sealed class TransferForm2 : PersistentForm
         targetPickButton.Click += delegate { EntityEditor.EditEntityAndReload(EntityEditor.EntityKind.Склад, ref targetPicker); };
 
         notesBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        notesBox.SetInputKind(ValidatedTextBox2.InputKind.Any);
-        notesBox.SetValidator(null);
+        notesBox.SetDataType(ValidatedTextBox2.InputKind.Any);
+        notesBox.SetInitialText(null);
         notesBox.SetRequired(false);
         notesBox.Location = new Point(12, 228);
         notesBox.Multiline = true;
         notesBox.Name = StringTable.GetString(-1790274833);
-        notesBox.SetOriginalText(string.Empty);
+        notesBox.SetInitialText(string.Empty);
         notesBox.ScrollBars = ScrollBars.Vertical;
         notesBox.Size = new Size(468, 95);
         notesBox.TabIndex = 85;
@@ -279,18 +279,18 @@ public sealed class TransferForm2 : PersistentForm
         targetPicker.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         targetPicker.BackColor = SystemColors.Control;
         targetPicker.Cursor = Cursors.Default;
-        targetPicker.TableName(StringTable.GetString(-1790301061));
-        targetPicker.HasEmptyEntry(true);
+        targetPicker.TableName = StringTable.GetString(-1790301061);
+        targetPicker.HasEmptyEntry = true;
         targetPicker.Font = new Font(StringTable.GetString(-1790406819), 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-        targetPicker.GroupColumn(StringTable.GetString(-1790300353));
-        targetPicker.ValueColumn(StringTable.GetString(-1790399220));
-        targetPicker.SelectedId(0L);
+        targetPicker.GroupColumn = StringTable.GetString(-1790300353);
+        targetPicker.ValueColumn = StringTable.GetString(-1790399220);
+        targetPicker.SelectedId = 0L;
         targetPicker.Location = new Point(12, 176);
         targetPicker.Margin = new Padding(0);
         targetPicker.MinimumSize = new Size(0, 27);
         targetPicker.Name = StringTable.GetString(-1790300400);
-        targetPicker.TextColumn(StringTable.GetString(-1790300313));
-        targetPicker.FieldName(StringTable.GetString(-1790426043));
+        targetPicker.TextColumn = StringTable.GetString(-1790300313);
+        targetPicker.FieldName = StringTable.GetString(-1790426043);
         targetPicker.Size = new Size(440, 31);
         targetPicker.TabIndex = 83;
 
@@ -337,18 +337,18 @@ public sealed class TransferForm2 : PersistentForm
         sourcePicker.AutoSizeMode = AutoSizeMode.GrowAndShrink;
         sourcePicker.BackColor = SystemColors.Control;
         sourcePicker.Cursor = Cursors.Default;
-        sourcePicker.TableName(StringTable.GetString(-1790301061));
-        sourcePicker.HasEmptyEntry(true);
+        sourcePicker.TableName = StringTable.GetString(-1790301061);
+        sourcePicker.HasEmptyEntry = true;
         sourcePicker.Font = new Font(StringTable.GetString(-1790406819), 9f, FontStyle.Regular, GraphicsUnit.Point, 204);
-        sourcePicker.GroupColumn(StringTable.GetString(-1790300353));
-        sourcePicker.ValueColumn(StringTable.GetString(-1790399220));
-        sourcePicker.SelectedId(0L);
+        sourcePicker.GroupColumn = StringTable.GetString(-1790300353);
+        sourcePicker.ValueColumn = StringTable.GetString(-1790399220);
+        sourcePicker.SelectedId = 0L;
         sourcePicker.Location = new Point(12, 118);
         sourcePicker.Margin = new Padding(0);
         sourcePicker.MinimumSize = new Size(0, 27);
         sourcePicker.Name = StringTable.GetString(-1790284078);
-        sourcePicker.TextColumn(StringTable.GetString(-1790300313));
-        sourcePicker.FieldName(StringTable.GetString(-1790425997));
+        sourcePicker.TextColumn = StringTable.GetString(-1790300313);
+        sourcePicker.FieldName = StringTable.GetString(-1790425997);
         sourcePicker.Size = new Size(440, 31);
         sourcePicker.TabIndex = 81;
 

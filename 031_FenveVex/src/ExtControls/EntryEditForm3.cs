@@ -46,17 +46,17 @@ namespace ExtControls
 		public EntryEditForm3()
 		{
 			InitializeComponent();
-			AttachState(ref DBIO.upi, AppSettings2.AppContext.oyv);
+			AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
 		}
 		private void LoadParameters()
 		{
 			entryId = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790397433)), 0L);
 			isCopy = ValueConverter.ToBool(settings.Get(StringTable.GetString(-1790379545)));
 			repairId = ValueConverter.ToInt64(settings.Get(StringTable.GetString(-1790383160)), 0L);
-			amountBox.__nbc48b187cac996720f368e39(ValidatedTextBox2.InputKind.Double, false, 12);
-			subjectBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			partyBox.Bind(ref DBIO.upi, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
-			employeeBox.Bind(ref DBIO.upi, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			amountBox.ApplyConstraints(ValidatedTextBox2.InputKind.Double, false, 12);
+			subjectBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			partyBox.Bind(ref DBIO.MainConnection, StringTable.GetString(-1790287820), true, false, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			employeeBox.Bind(ref DBIO.MainConnection, FilterBuilder.ApplyFilter(StringTable.GetString(-1790306170), StringTable.GetString(-1790256520), StringTable.GetString(-1790301210), AppSettings2.AppContext), false, true, true, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			// An existing id without the copy flag opens in edit mode; a copy or a new entry uses
 			// the other title.
 			if (entryId != 0L && !isCopy)
@@ -89,8 +89,8 @@ namespace ExtControls
 				subjectBox.SetCurrentKey(operation.FromObjectId);
 				partyBox.SetCurrentKey(operation.ToObjectId);
 				employeeBox.SetCurrentKey(operation.TargetStoreId);
-				commentBox.ltg(operation.Comment);
-				amountBox.ltg(operation.Quantity.ToString());
+				commentBox.ResetValue(operation.Comment);
+				amountBox.ResetValue(operation.Quantity.ToString());
 				// Clearing the id after the fields are filled makes the save path insert a new
 				// record instead of overwriting the source one.
 				if (isCopy)
@@ -116,14 +116,14 @@ namespace ExtControls
 				return;
 			if (!partyBox.ValidateSelection())
 				return;
-			if (!MovementReports.ValidateDigitCode(ref DBIO.upi, repairId, datePicker.Value, 33L, entryId, true))
+			if (!MovementReports.ValidateDigitCode(ref DBIO.MainConnection, repairId, datePicker.Value, 33L, entryId, true))
 				return;
 			// An empty amount is replaced with the default text before validation, so a blank
 			// field is not rejected.
 			if (amountBox.Text.Length == 0)
 				amountBox.Text = StringTable.GetString(-1790396692);
-			if (!amountBox.lsz()) {
-				amountBox.ltf();
+			if (!amountBox.IsValid()) {
+				amountBox.MarkInvalid();
 				MessageService.ShowInfo(StringTable.GetString(-1790306182));
 				return;
 			}
@@ -131,7 +131,7 @@ namespace ExtControls
 			// Parsing uses the current culture, so the decimal separator must match the user's
 			// locale.
 			if (!double.TryParse(amountBox.Text, out quantity)) {
-				amountBox.ltf();
+				amountBox.MarkInvalid();
 				MessageService.ShowInfo(StringTable.GetString(-1790306182));
 				return;
 			}
@@ -142,7 +142,7 @@ namespace ExtControls
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Date = datePicker.Value;
 			// The reference is looked up on the day before the chosen date.
-			operation.Reference = StockOperation.FindIdOnDate(ref DBIO.upi, repairId, operation.Date.AddDays(-1d));
+			operation.Reference = StockOperation.FindIdOnDate(ref DBIO.MainConnection, repairId, operation.Date.AddDays(-1d));
 			operation.Comment = commentBox.Text;
 			operation.Quantity = quantity;
 			// The cost is computed from the operation after all other fields are set, so it must
@@ -161,10 +161,10 @@ namespace ExtControls
 			}
 			// These refreshes run after the record is written and use its id, so they must follow
 			// TryCreate or Save.
-			MovementReports.UpdateMovementSource(ref DBIO.upi, operation.Id);
-			MovementReports.UpdateDisplayNames(ref DBIO.upi, operation.Id);
-			MovementReports.RefreshRepairSnapshot(ref DBIO.upi, repairId);
-			Ledger.ProcessSlot(ref DBIO.upi, repairId);
+			MovementReports.UpdateMovementSource(ref DBIO.MainConnection, operation.Id);
+			MovementReports.UpdateDisplayNames(ref DBIO.MainConnection, operation.Id);
+			MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection, repairId);
+			Ledger.ProcessSlot(ref DBIO.MainConnection, repairId);
 			DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -180,7 +180,7 @@ namespace ExtControls
 		{
 			// The employee list is reloaded for the selected date, so changing the date can clear
 			// or change the available choices.
-			employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.upj) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.upj) + StringTable.GetString(-1790397752));
+			employeeBox.Reload(StringTable.GetString(-1790305357) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790305308) + TemplateText.FormatDateOnly(datePicker.Value, DBIO.ProviderKind) + StringTable.GetString(-1790397752));
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -350,12 +350,12 @@ namespace ExtControls
 			// amountBox
 			amountBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			amountBox.BackColor = Color.White;
-			amountBox.lsk(ValidatedTextBox2.InputKind.Double);
-			amountBox.lsm(StringTable.GetString(-1790396692));
-			amountBox.lsc(false);
+			amountBox.SetDataType(ValidatedTextBox2.InputKind.Double);
+			amountBox.SetInitialText(StringTable.GetString(-1790396692));
+			amountBox.SetForceHidden(false);
 			amountBox.Location = new Point(325, 285);
 			amountBox.Name = StringTable.GetString(-1790305722);
-			amountBox.lso(string.Empty);
+			amountBox.SetDataKey(string.Empty);
 			amountBox.Size = new Size(155, 21);
 			amountBox.TabIndex = 87;
 			amountBox.Text = StringTable.GetString(-1790396692);
@@ -403,13 +403,13 @@ namespace ExtControls
 			subjectLabel.Text = StringTable.GetString(-1790370278);
 			// commentBox
 			commentBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-			commentBox.lsk(ValidatedTextBox2.InputKind.Text);
-			commentBox.lsm(null);
-			commentBox.lsc(false);
+			commentBox.SetDataType(ValidatedTextBox2.InputKind.Text);
+			commentBox.SetInitialText(null);
+			commentBox.SetForceHidden(false);
 			commentBox.Location = new Point(12, 340);
 			commentBox.Multiline = true;
 			commentBox.Name = StringTable.GetString(-1790274833);
-			commentBox.lso(string.Empty);
+			commentBox.SetDataKey(string.Empty);
 			commentBox.ScrollBars = ScrollBars.Vertical;
 			commentBox.Size = new Size(468, 118);
 			commentBox.TabIndex = 90;

@@ -16,7 +16,7 @@ namespace FenveVex
 			this.InitializeComponent();
 			// The form state is tied to the current user on the main connection and set up before
 			// Load runs.
-			base.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.UserId);
+			base.AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
 		}
 
 		private void RecordPickerDialog3_Load(object sender, EventArgs e)
@@ -37,7 +37,7 @@ namespace FenveVex
 
 		private void LoadSummary()
 		{
-			this.SummaryLabel.Text = DBIO.GetNameById(ref DBIO.MainConnection, StringTable.GetString(-1790400714), this.parentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+			this.SummaryLabel.Text = DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790400714), this.parentId, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 			this.FillGrid();
 		}
 
@@ -108,7 +108,7 @@ namespace FenveVex
 				this.AssignRecord(num);
 				// After assigning, the parent row is touched and source data synced before the
 				// dialog reports OK.
-				DBIO.TouchRecords(ref DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790407800) + this.parentId.ToString(), true);
+				DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790407800) + this.parentId.ToString(), true);
 				DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
 				this.DialogResult = DialogResult.OK;
 				base.Close();
@@ -181,12 +181,12 @@ namespace FenveVex
 			this.SearchLabel.Text = StringTable.GetString(-1790013477);
 			this.SearchBox.AcceptsReturn = true;
 			this.SearchBox.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.SearchBox.SetNextControl(null);
-			this.SearchBox.SetUpperCase(false);
+			this.SearchBox.SetInitialText(null);
+			this.SearchBox.SetForceHidden(false);
 			this.SearchBox.Location = new Point(9, 77);
 			this.SearchBox.MaxLength = 50;
 			this.SearchBox.Name = StringTable.GetString(-1790304542);
-			this.SearchBox.SetHint(string.Empty);
+			this.SearchBox.SetDataKey(string.Empty);
 			this.SearchBox.Size = new Size(324, 21);
 			this.SearchBox.TabIndex = 3;
 			this.SearchBox.TextChanged += new EventHandler(this.SearchBox_TextChanged);
