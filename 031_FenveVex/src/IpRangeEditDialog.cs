@@ -39,7 +39,7 @@ public sealed class IpRangeEditDialog : PersistentForm
     {
         InitializeComponent();
         AttachState(ref DBIO.MainConnection,
-                    AppSettings2.AppContext.Id);
+                    AppSettings2.AppContext.SessionId);
     }
 
     private void IpRangeEditDialog_Load(object e, EventArgs f)
@@ -229,8 +229,8 @@ public sealed class IpRangeEditDialog : PersistentForm
         // занести в список добавленных
         ArrayUtils.Append(ref assignments, new AssignmentItem()
                        {
-                            ItemId = record.RecordId,
-                            KindId = 148,
+                            dnm = record.RecordId,
+                            dnn = 148,
                        }, false);
 
         // Закрываем окно.

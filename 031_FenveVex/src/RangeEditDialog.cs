@@ -26,7 +26,7 @@ public sealed class RangeEditDialog : PersistentForm
 	public RangeEditDialog()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>

@@ -39,7 +39,7 @@ public sealed class RecordEditForm2 : PersistentForm
 	{
 		InitializeComponent();
 		//----------------------------------------------
-		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref DBIO.MainConnection, AppSettings2.AppContext.oyv);
 		//----------------------------------------------
 	}
 	/// <summary>

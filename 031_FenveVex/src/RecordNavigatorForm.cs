@@ -47,7 +47,7 @@ public sealed class RecordNavigatorForm : PersistentForm
     {
         InitializeComponent();
 
-        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
     }
     #endregion
 

@@ -133,7 +133,7 @@ public sealed class TransactionsForm : PersistentForm
 	private TransactionsForm()
 	{
 		InitializeComponent();
-		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+		AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.oyv);
 	}
 
 	/// <summary>
@@ -229,27 +229,27 @@ public sealed class TransactionsForm : PersistentForm
 	{
 		return kind switch
 		{
-			MovementReports.ReportKind.UnknownType => StringTable.GetString(-1790110609), 
-			MovementReports.ReportKind.Income => StringTable.GetString(-1790109786), 
-			MovementReports.ReportKind.IncomeFromProject => StringTable.GetString(-1790109715), 
-			MovementReports.ReportKind.StoreTransfer => StringTable.GetString(-1790109836), 
-			MovementReports.ReportKind.IncomeFromEquipment => StringTable.GetString(-1790110013), 
-			MovementReports.ReportKind.IncomeFromWriteOff => StringTable.GetString(-1790110124), 
-			MovementReports.ReportKind.IncomeFromWriteOff2 => StringTable.GetString(-1790110124), 
-			MovementReports.ReportKind.MobileBillItemToRepair => StringTable.GetString(-1790111283), 
-			MovementReports.ReportKind.MobileBillItemIncome => StringTable.GetString(-1790111380), 
-			MovementReports.ReportKind.MobileBillItemWriteOff => StringTable.GetString(-1790111499), 
-			MovementReports.ReportKind.MobileBillItemTransfer => StringTable.GetString(-1790111678), 
-			MovementReports.ReportKind.SaleBillItemToRepair => StringTable.GetString(-1790110799), 
-			MovementReports.ReportKind.SaleBillItemWriteOff => StringTable.GetString(-1790110778), 
-			MovementReports.ReportKind.WriteOffToEquipment => StringTable.GetString(-1790110851), 
-			MovementReports.ReportKind.RepairToEquipment => StringTable.GetString(-1790110982), 
-			MovementReports.ReportKind.EquipmentToEquipment => StringTable.GetString(-1790111159), 
-			MovementReports.ReportKind.SaleBillItemTransferFromServer => StringTable.GetString(-1790108222), 
-			MovementReports.ReportKind.SaleBillItemTransferToServer => StringTable.GetString(-1790108307), 
-			MovementReports.ReportKind.SaleEquipmentTransfer => StringTable.GetString(-1790108520), 
-			MovementReports.ReportKind.PrometeyEquipmentTransfer => StringTable.GetString(-1790108599), 
-			MovementReports.ReportKind.RepairItemWriteOff => StringTable.GetString(-1790107852), 
+			MovementReports.ReportKind.MultiplePieces => StringTable.GetString(-1790110609), 
+			MovementReports.ReportKind.RepeatedInstall => StringTable.GetString(-1790109786), 
+			MovementReports.ReportKind.RepeatedRemoval => StringTable.GetString(-1790109715), 
+			MovementReports.ReportKind.PercentTooLow => StringTable.GetString(-1790109836), 
+			MovementReports.ReportKind.PercentUnknown => StringTable.GetString(-1790110013), 
+			MovementReports.ReportKind.RemovalWithoutInstall => StringTable.GetString(-1790110124), 
+			MovementReports.ReportKind.EmployeeChanged => StringTable.GetString(-1790110124), 
+			MovementReports.ReportKind.InstallWithoutRemoval => StringTable.GetString(-1790111283), 
+			MovementReports.ReportKind.RepairLink => StringTable.GetString(-1790111380), 
+			MovementReports.ReportKind.StoreAssignment => StringTable.GetString(-1790111499), 
+			MovementReports.ReportKind.EquipmentPair => StringTable.GetString(-1790111678), 
+			MovementReports.ReportKind.FlaggedRecord => StringTable.GetString(-1790110799), 
+			MovementReports.ReportKind.EquipmentLabel => StringTable.GetString(-1790110778), 
+			MovementReports.ReportKind.BatchLabel => StringTable.GetString(-1790110851), 
+			MovementReports.ReportKind.MovementLabel => StringTable.GetString(-1790110982), 
+			MovementReports.ReportKind.ReturnLabel => StringTable.GetString(-1790111159), 
+			MovementReports.ReportKind.PeriodLabel => StringTable.GetString(-1790108222), 
+			MovementReports.ReportKind.PeriodLabelOther => StringTable.GetString(-1790108307), 
+			MovementReports.ReportKind.TransferLabelOther => StringTable.GetString(-1790108520), 
+			MovementReports.ReportKind.TransferLabel => StringTable.GetString(-1790108599), 
+			MovementReports.ReportKind.Нет_остатка => StringTable.GetString(-1790107852), 
 			_ => StringTable.GetString(-1790335018), 
 		};
 	}

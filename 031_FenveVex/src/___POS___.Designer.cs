@@ -39,7 +39,7 @@ public sealed class ItemSelectionForm : PersistentForm
     public ItemSelectionForm()
     {
         InitializeComponent();
-        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.Id);
+        AttachState(ref ExtControls.DBIO.MainConnection, AppSettings2.AppContext.FormStateId);
     }
 
     ///--------------------------------------------------------------------
