@@ -15,6 +15,14 @@ public static class SnmpPoller {
   static BatchQueue<List<ChannelEntry>> resultQueue = new BatchQueue<List<ChannelEntry>>( 1, ProcessResults );
   public static bool SettingsLoaded = false;
   public static bool PoolSizeLoaded = false;
+  public static bool ConfigFileExists;
+
+  /// <summary>
+  /// The harvester clears a pending full scan once its schedule has loaded, before its worker starts.
+  /// </summary>
+  public static void ClearPending() {
+    ForceFullScan = false;
+  }
   // Kinds 1 to 7 are days of the week; these three are the kinds EntryEditorForm3 fills for the other modes.
   enum ScheduleKind { WorkdaysOnly = 8, WeekendOnly = 9, DaysOfMonth = 10 }
 
