@@ -153,8 +153,7 @@ public sealed class MainForm : Form
 	private bool ShowConnectionSettings()
 	{
 		ConnectionSettingsPanel panel = new ConnectionSettingsPanel();
-		panel.SetActive(true, askDatabaseName);
-		panel.LoadSettings();
+		panel.SetActive(true, true);
 		return ShowPanelDialog(panel, panel.ApplyChanges);
 	}
 
@@ -166,10 +165,10 @@ public sealed class MainForm : Form
 		using (Form dialog = new Form())
 		{
 			Button ok = new Button() { Text = StringTable.GetString(-1790275037), DialogResult = DialogResult.None, Dock = DockStyle.Bottom };
+			dialog.ClientSize = new Size(Math.Max(panel.Width, 300), panel.Height + ok.Height);
 			panel.Dock = DockStyle.Fill;
 			dialog.Controls.Add(panel);
 			dialog.Controls.Add(ok);
-			dialog.ClientSize = new Size(Math.Max(panel.Width, 300), panel.Height + ok.Height);
 			dialog.StartPosition = FormStartPosition.CenterParent;
 			dialog.Text = Text;
 			ok.Click += (sender, e) => { if (save()) dialog.DialogResult = DialogResult.OK; };
