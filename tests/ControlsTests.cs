@@ -10,7 +10,7 @@ public class ControlsTests
 {
     /// <summary>
     /// Every window and user control of FenveVex in the build is made (resources, child controls,
-    /// designer code) without an exception. A class without a parameterless constructor gets its
+    /// designer code, what it reads from an empty database) without an exception. A class without a parameterless constructor gets its
     /// shortest constructor with empty arguments ("", empty arrays, default values, null).
     /// </summary>
     [Fact]
@@ -20,6 +20,7 @@ public class ControlsTests
             .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && (typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t)))
             .ToArray();
         List<string> failures = new List<string>();
+        ExtControls.DBIO.MainConnection = new EmptyDatabase();
         foreach (Type type in types)
         {
             ConstructorInfo constructor = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
@@ -37,7 +38,7 @@ public class ControlsTests
                 }
                 catch (TargetInvocationException e)
                 {
-                    failure = e.InnerException.GetType().Name + ": " + e.InnerException.Message;
+                    failure = e.InnerException.GetType().Name + ": " + e.InnerException.Message + " " + (e.InnerException.StackTrace ?? string.Empty).Split('\n')[0].Trim();
                 }
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
@@ -46,7 +47,7 @@ public class ControlsTests
             if (failure != null) failures.Add(type.FullName + ": " + failure);
         }
         Assert.True(types.Length > 0);
-        Assert.Empty(failures);
+        Assert.True(failures.Count == 0, string.Join("\n", failures));
     }
 
     private static object EmptyValue(Type type)

@@ -17,10 +17,10 @@ for text in files.values():
     for m in re.finditer(r'\bclass\s+(\w+)', text):
         namespace.setdefault(m.group(1), ([n for p, n in spaces if p < m.start()] or [''])[-1])
 
-KEY = r'(?:StringTable\.GetString\((-?\d+)\)|"([^"]*)")'
-MANAGER = (r'ComponentResourceManager\(typeof\(([\w.]+)\)\)|new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\('
+KEY = r'(?:StringTable\.GetString\(\s*(-?\d+)\s*\)|"([^"]*)")'
+MANAGER = (r'ComponentResourceManager\s*\(\s*typeof\s*\(\s*([\w.]+)\s*\)\s*\)|new\s+(?:global::)?(?:System\.Resources\.)?ResourceManager\('
            + r'(?:' + KEY + r'|typeof\((\w+)\))')
-READ = r'(?:resources|ResourceManager|\))\.(GetObject|GetString)\(' + KEY
+READ = r'(?:resources|ResourceManager|\))\.(GetObject|GetString)\(\s*' + KEY
 bases = {'LocalizedResources': {}}
 for text in files.values():
     # A read belongs to the manager made last before it in the same file.
@@ -41,7 +41,7 @@ for text in files.values():
             before = text[max(0, m.start() - 160):m.start()].split(';')[-1].split('}')[-1]
             kind = 'Icon' if re.search(r'\bIcon\s*(\)|Get)', before) else 'Bitmap'
         bases[owner[-1]][key] = kind
-    for m in re.finditer(r'LocalizedResources\.Get(Bitmap|String)(\d+)\(\)', text):
+    for m in re.finditer(r'LocalizedResources\.Get(Bitmap|String)(\d+)\(\s*\)', text):
         bases['LocalizedResources'][m.group(1) + m.group(2)] = m.group(1) if m.group(1) == 'String' else 'Bitmap'
 
 def png(w, h):

@@ -541,7 +541,9 @@ public sealed class LookupComboBox : UserControl
         Size = new Size(188, 21);
         Resize += delegate(object sender, EventArgs e)
         {
-            dropDown.Width = searchCombo.Width;
+            // Mono scales the control inside InitializeComponent, before the constructor has made
+            // the drop-down.
+            if (dropDown != null) dropDown.Width = searchCombo.Width;
         };
         ResumeLayout(false);
 	}

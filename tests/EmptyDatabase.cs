@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Data.SqlClient;
+
+/// <summary>
+/// Test helper: an open database that holds no rows. Every query reads nothing, every scalar is
+/// null and every write changes nothing, so screens that read the database while they are made can
+/// be made without one (no database opens under Mono).
+/// </summary>
+sealed class EmptyDatabase : DbConnection
+{
+	public override string ConnectionString { get; set; } = string.Empty;
+	public override string Database => string.Empty;
+	public override string DataSource => string.Empty;
+	public override string ServerVersion => string.Empty;
+	public override ConnectionState State => ConnectionState.Open;
+	public override void ChangeDatabase(string databaseName) { }
+	public override void Close() { }
+	public override void Open() { }
+	protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
+	protected override DbCommand CreateDbCommand() => new EmptyCommand() { Connection = this };
+
+	sealed class EmptyCommand : DbCommand
+	{
+		readonly SqlCommand parameters = new SqlCommand();
+		public override string CommandText { get; set; }
+		public override int CommandTimeout { get; set; }
+		public override CommandType CommandType { get; set; }
+		public override bool DesignTimeVisible { get; set; }
+		public override UpdateRowSource UpdatedRowSource { get; set; }
+		protected override DbConnection DbConnection { get; set; }
+		protected override DbParameterCollection DbParameterCollection => parameters.Parameters;
+		protected override DbTransaction DbTransaction { get; set; }
+		public override void Cancel() { }
+		public override int ExecuteNonQuery() => 0;
+		public override object ExecuteScalar() => null;
+		public override void Prepare() { }
+		protected override DbParameter CreateDbParameter() => new SqlParameter();
+		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => new DataTableReader(new DataTable());
+	}
+}
