@@ -46,6 +46,7 @@ public class ControlsTests
             if (!thread.Join(20000)) failure = "not made within 20 s (a modal window?)";
             if (failure != null) failures.Add(type.FullName + ": " + failure);
         }
+        ExtControls.DBIO.MainConnection = null;
         Assert.True(types.Length > 0);
         Assert.True(failures.Count == 0, string.Join("\n", failures));
     }

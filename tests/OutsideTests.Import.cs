@@ -48,6 +48,8 @@ public partial class OutsideTests
         string path = WriteWorkbook(new[] { new[] { "Name", "Room" }, new[] { "Printer 1", "101" }, new[] { "Printer 2", "102" } });
         try
         {
+            // The dialog reads its saved window bounds while it is made.
+            ExtControls.DBIO.MainConnection = new EmptyDatabase();
             TopicImportDlg dialog = new TopicImportDlg();
             BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
             ((System.Windows.Forms.Control)typeof(TopicImportDlg).GetField("tbPath", flags).GetValue(dialog)).Text = path;
@@ -62,6 +64,7 @@ public partial class OutsideTests
         }
         finally
         {
+            ExtControls.DBIO.MainConnection = null;
             File.Delete(path);
         }
     }

@@ -6,6 +6,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+// The program's state is static (DBIO's connection, the log): the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class StartTests
 {
 	static readonly string ProgramDir = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
