@@ -159,7 +159,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
     /// </summary>
     private long GetCountLimit()
     {
-        long tmp = AppSettings2.qar;
+        long tmp = AppSettings2.MaxAttempts;
         return tmp;
     }
 
@@ -265,7 +265,7 @@ public sealed partial class ActionPanel : System.Windows.Forms.UserControl, IMen
             // Index 0 is whatever item sits first after the removals and the Add. This is not
             // necessarily the button just added, which goes to the end of the list.
             frptd.Designer.MainMenu.Items[StringTable.GetString(-1790390400)].SubItems[0].Click += new EventHandler(OnMenuItemClick);
-            frptd.Text = AppSettings2.qbc() + StringTable.GetString(-1790390274);
+            frptd.Text = AppSettings2.BuildPrimaryKey() + StringTable.GetString(-1790390274);
             frptd.Show();
         }
         catch (Exception e)

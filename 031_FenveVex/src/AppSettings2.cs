@@ -11,7 +11,7 @@ public static class AppSettings2
     public static string Label;
     public static long Timestamp = 0;
     public static long RetryLimit = 100;
-    public static long qar = 5;
+    public static long MaxAttempts = 5;
 
     public static string ReleaseNotes;
     public static string Owner;
@@ -24,15 +24,15 @@ public static class AppSettings2
     /// loaded.
     /// </summary>
     public static long[] ActiveIds = new long[0];
-    public static ParameterSet qay = default(ParameterSet);
-    public static bool qaz = false;
+    public static ParameterSet Snapshot = default(ParameterSet);
+    public static bool IsActive = false;
     public static CacheEntry[] CategoryCache = new CacheEntry[0];
     public static DataSource2 DataCache = null;
     /// <summary>
     /// Returns stored text followed by Prefix. Prefix is a writable public field, so reassigning it
     /// changes every key built afterwards.
     /// </summary>
-    public static string qbc()
+    public static string BuildPrimaryKey()
     {
         return StringTable.GetString(-1790422254) + Prefix;
     }

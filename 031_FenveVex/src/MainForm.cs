@@ -94,7 +94,7 @@ public sealed class MainForm : Form
 			return false;
 		// Without a valid licence the program keeps the free count of monitored devices.
 		if (LicenseManager.IsLicenseValid())
-			AppSettings2.qar = long.MaxValue;
+			AppSettings2.MaxAttempts = long.MaxValue;
 		DBIO.Hooks = new DbMetadataStore();
 		if (!DBIO.Hooks.IsConnected())
 		{

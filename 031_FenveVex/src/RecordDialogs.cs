@@ -58,14 +58,14 @@ public static class RecordDialogs
 	{
 		ContextInfo v;
 		v = new ContextInfo();
-		v.imt = AppSettings2.qbc();
+		v.imt = AppSettings2.BuildPrimaryKey();
 		v.imu = AppSettings2.AppContext.oyv;
 		v.imm = (int) e;
 		v.imn = f;
 		ContextInfo g = v;
 		
 		// Settings are loaded only once; if loading fails the dialog is not opened at all.
-		if (!AppSettings2.qaz)
+		if (!AppSettings2.IsActive)
 			if (!Initialize())
 				return;
 		g.imv = DBIO.GetBoolField(ref DBIO.MainConnection, StringTable.GetString(-1790407873), g.imu, StringTable.GetString(-1790407925), StringTable.GetString(-1790399220));
@@ -76,7 +76,7 @@ public static class RecordDialogs
 			g.imw = DBIO.ReadLongValues(ref DBIO.MainConnection, StringTable.GetString(-1790407837) + g.imu.ToString(), StringTable.GetString(-1790407846), true);
 		// The flags of the device matching the action code pick the group; if none matches the
 		// flags stay at their default.
-		foreach (DeviceInfo z1 in AppSettings2.qay.ewl)
+		foreach (DeviceInfo z1 in AppSettings2.Snapshot.ewl)
 			if (z1.Id == g.imm)
 			{
 				g.iml = z1.Flags;
@@ -85,7 +85,7 @@ public static class RecordDialogs
 		DeviceInfo[] h = new DeviceInfo[0];
 		// With nonzero flags every device sharing them qualifies, otherwise only the device with
 		// the exact id, and in both cases only if fully linked to the current item.
-		foreach (DeviceInfo i in AppSettings2.qay.ewl)
+		foreach (DeviceInfo i in AppSettings2.Snapshot.ewl)
 			if ((g.iml != 0 && i.Flags == g.iml || g.iml == 0 && i.Id == g.imm) && LinkRecord.AllLinked(AppSettings2.AppContext.oyx, i.Id))
 				ArrayUtils.Append<DeviceInfo>(ref h, i, false);
 		// An empty selection shows an error rather than opening an empty dialog.
@@ -97,7 +97,7 @@ public static class RecordDialogs
 		{
 			// The dialog gets its data through these callbacks, all bound to the current user and
 			// context from the settings.
-			ReportViewerForm	z = new ReportViewerForm(ref DBIO.MainConnection, g, AppSettings2.qay, new ReportBuilder.KeyFilter(ActionPanel.TryOpenReport), h);
+			ReportViewerForm	z = new ReportViewerForm(ref DBIO.MainConnection, g, AppSettings2.Snapshot, new ReportBuilder.KeyFilter(ActionPanel.TryOpenReport), h);
 			z.ObjectGetter = new ReportViewerForm.ObjectProvider(GetObject);
 			z.ValueHandler = new ReportViewerForm.ValueSetter(SetValue);
 			z.CaptionGetter = new ReportViewerForm.CaptionProvider(GetCaption);
@@ -116,15 +116,15 @@ public static class RecordDialogs
 			MessageService.ShowError(StringTable.GetString(-1790407988));
 			return false;
 		}
-		AppSettings2.qay.ewl = DBIO.Hooks.GetLlList();
-		AppSettings2.qay.ewm = DBIO.Hooks.GetAbkByKey(0);
-		AppSettings2.qay.ewn = DBIO.Hooks.GetActList();
-		AppSettings2.qay.ewo = DBIO.Hooks.GetCjList();
-		AppSettings2.qay.ewp = DBIO.Hooks.GetNamedReferences();
-		AppSettings2.qay.ewq = DBIO.Hooks.GetStringList();
+		AppSettings2.Snapshot.ewl = DBIO.Hooks.GetLlList();
+		AppSettings2.Snapshot.ewm = DBIO.Hooks.GetAbkByKey(0);
+		AppSettings2.Snapshot.ewn = DBIO.Hooks.GetActList();
+		AppSettings2.Snapshot.ewo = DBIO.Hooks.GetCjList();
+		AppSettings2.Snapshot.ewp = DBIO.Hooks.GetNamedReferences();
+		AppSettings2.Snapshot.ewq = DBIO.Hooks.GetStringList();
 		// Set only after every settings list has been filled, so a failed version check leaves the
 		// flag false and loading is retried next time.
-		AppSettings2.qaz = true;
+		AppSettings2.IsActive = true;
 		return true;
 	}
 }
