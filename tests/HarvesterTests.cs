@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -33,5 +34,43 @@ public partial class HarvesterTests
         Assert.False(LicenseVerifier.Verify(path, out info, out found, LicenseVerifier.ComputeHash(path)));
         Assert.True(found);
         Assert.Equal(0, info.ExtraSeats);
+    }
+
+    /// <summary>
+    /// The README's harvester start in its own process (Mono's OleDbConnection also throws from its
+    /// finalizer): the settings file turns the log on and names an Access file, and the start stops
+    /// where the database opens through OLE DB, before the licence check.
+    /// </summary>
+    [Fact]
+    public void HarvesterStartsLogsAndStopsAtTheDatabaseStep()
+    {
+        string dir = NewDirectory();
+        string log = Path.Combine(dir, "harvester.log");
+        File.WriteAllText(Path.Combine(dir, "db-495893869"), "");
+        File.WriteAllText(dir + "-495893609", "-495893623=" + log + ",-495893913=-1790157179,-495893922=-1790157179,-495893761=3,-495893842=" + dir.Replace('/', '\\') + "\\db-495893869");
+        ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(LicenseMonitor).Assembly.Location + "\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardError = true,
+            WorkingDirectory = dir,
+        };
+        info.EnvironmentVariables["MONO_IOMAP"] = "all";
+        try
+        {
+            using (Process harvester = Process.Start(info))
+            {
+                bool exited = harvester.WaitForExit(30000);
+                if (!exited)
+                    harvester.Kill();
+                string errors = harvester.StandardError.ReadToEnd();
+                Assert.True(exited, errors);
+                Assert.Contains("System.Exception: -495893292", errors);
+                Assert.True(File.Exists(log));
+            }
+        }
+        finally
+        {
+            File.Delete(dir + "-495893609");
+        }
     }
 }
