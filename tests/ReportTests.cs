@@ -1,6 +1,10 @@
 using System;
 using System.Data;
+using System.Data.Common;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Stimulsoft.Report;
 using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
@@ -59,5 +63,59 @@ public class ReportTests
         report.Render(false);
         StiText total = (StiText)report.GetType().GetField("Таблица1_Cell21").GetValue(report);
         Assert.Equal("300,50", total.TextValue);
+    }
+
+    /// <summary>
+    /// ReportGenerator loads its report part from StartupPath\reports\ by the settings' model name;
+    /// the report's own GetValue handlers then write the registered data into its cells.
+    /// </summary>
+    [Fact]
+    public void GeneratorLoadsTheReportNamedByItsSettingsAndTheCellsShowTheData()
+    {
+        using (ReportViewerForm2 form = new ReportViewerForm2())
+        {
+            ReportGenerator generator = new ReportGenerator();
+            generator.LoadSettings = id => new DeviceInfo { Model = "Contracts" };
+            generator.Initialize(form, new ReportInput());
+            generator.LoadReportTemplate();
+            DataSet data = new DataSet();
+            DataTable contracts = data.Tables.Add("Contracts");
+            contracts.Columns.Add("DateStamp", typeof(DateTime));
+            contracts.Rows.Add(new DateTime(2024, 3, 5));
+            StiReport report = form.GetReport();
+            report.RegData(data);
+            report.Render(false);
+            Assert.Equal("05.03.2024", ((StiText)report.GetType().GetField("Таблица1_Cell9").GetValue(report)).TextValue);
+        }
+    }
+
+    /// <summary>
+    /// The viewer window as the program opens it: shown, it builds and runs its report through the
+    /// progress window (generator, template, data, render) and shows the loaded report; then it closes.
+    /// </summary>
+    [Fact]
+    public void ViewerFormShowsItsLoadedReportAndCloses()
+    {
+        DbConnection connection = ExtControls.DBIO.MainConnection = new EmptyDatabase();
+        try
+        {
+            ReportViewerForm2 form = new ReportViewerForm2(ref connection, new ReportInput());
+            form.LoadHandler = id => new DeviceInfo { Model = "Contracts", Name = "Contracts" };
+            form.Show();
+            for (int i = 0; i < 1000 && (form.Text != "Contracts []" || Application.OpenForms.OfType<ProgressForm>().Any()); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.Equal("Contracts []", form.Text);
+            Assert.Equal("Reports.Отчет", form.GetReport().GetType().FullName);
+            Assert.True(form.Visible);
+            form.Close();
+            Assert.True(form.IsDisposed);
+        }
+        finally
+        {
+            ExtControls.DBIO.MainConnection = null;
+        }
     }
 }
