@@ -147,9 +147,10 @@ public static class SnmpPoller {
 
       // A row applies today when its kind is not one of the three day-restricted kinds, when
       // WeekendOnly falls on Saturday or Sunday, when WorkdaysOnly falls on a weekday, or when the
-      // kind's numeric value equals today's DayOfWeek value. The first row that applies wins, so
+      // kind's numeric value is today's day number (1 Monday ... 7 Sunday, as the schedule editor
+      // writes them). The first row that applies wins, so
       // row order from the query decides which schedule is used.
-      if( !( kind != ScheduleKind.DaysOfMonth && ( kind != ScheduleKind.WeekendOnly || now.DayOfWeek != DayOfWeek.Saturday && now.DayOfWeek != DayOfWeek.Sunday ) && ( kind != ScheduleKind.WorkdaysOnly || now.DayOfWeek == DayOfWeek.Saturday || now.DayOfWeek == DayOfWeek.Sunday ) ) || (int)kind == (int)now.DayOfWeek ) {
+      if( !( kind != ScheduleKind.DaysOfMonth && ( kind != ScheduleKind.WeekendOnly || now.DayOfWeek != DayOfWeek.Saturday && now.DayOfWeek != DayOfWeek.Sunday ) && ( kind != ScheduleKind.WorkdaysOnly || now.DayOfWeek == DayOfWeek.Saturday || now.DayOfWeek == DayOfWeek.Sunday ) ) || (int)kind == ( now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)now.DayOfWeek ) ) {
         next = candidate;
         interval = minutes;
         return;
