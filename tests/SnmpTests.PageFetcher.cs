@@ -92,6 +92,33 @@ public class SnmpPageFetcherTests
         }
     }
 
+    /// <summary>
+    /// The poll loop's answer to a time-out (code 13): the host is probed three times, counts as
+    /// unreachable, and the item gets no reading.
+    /// </summary>
+    [Fact]
+    public void PollerProbesTheHostAfterATimeOutAndStoresNoReading()
+    {
+        using (UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+        {
+            int timeout = PageFetcher.DefaultTimeout;
+            PageFetcher.DefaultTimeout = 50;
+            try
+            {
+                PageInfo item = new PageInfo() { Id = 1, Title = "127.0.0.1:" + ((IPEndPoint)silent.Client.LocalEndPoint).Port, Path = ".1.3.6.1.2.1.43.10.2.1.4.1.1", Summary = "public", Owner = SettingKind.Numerical, Status = SnmpVersion.Resource_0000 };
+                bool reachable = true;
+                ChannelEntry entry = SnmpPoller.PollItem(item, ref reachable, "test");
+                Assert.False(reachable);
+                Assert.Null(entry.Label);
+                Assert.Equal(SettingKind.Numerical, entry.Kind);
+            }
+            finally
+            {
+                PageFetcher.DefaultTimeout = timeout;
+            }
+        }
+    }
+
     [Fact]
     public void PrintStatusAndNumericalReadingsAreMapped()
     {
