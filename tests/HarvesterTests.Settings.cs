@@ -2,8 +2,14 @@ using System;
 using System.IO;
 using Xunit;
 
-public partial class HarvesterTests
+public partial class HarvesterTests : IDisposable
 {
+    // Logging is the program's static state: each test leaves it off for the tests after it.
+    public void Dispose()
+    {
+        AppLog.SetLogLevel(LogLevel.None);
+    }
+
     // The settings file is the working directory's path followed by a hidden name, and its keys and
     // true-words are hidden strings too: the stand-in tables give each id as text.
     static void ConfigureFrom(string dir, string text)

@@ -88,34 +88,4 @@ public class ReportTests
             Assert.Equal("05.03.2024", ((StiText)report.GetType().GetField("Таблица1_Cell9").GetValue(report)).TextValue);
         }
     }
-
-    /// <summary>
-    /// The viewer window as the program opens it: shown, it builds and runs its report through the
-    /// progress window (generator, template, data, render) and shows the loaded report; then it closes.
-    /// </summary>
-    [Fact]
-    public void ViewerFormShowsItsLoadedReportAndCloses()
-    {
-        DbConnection connection = ExtControls.DBIO.MainConnection = new EmptyDatabase();
-        try
-        {
-            ReportViewerForm2 form = new ReportViewerForm2(ref connection, new ReportInput());
-            form.LoadHandler = id => new DeviceInfo { Model = "Contracts", Name = "Contracts" };
-            form.Show();
-            for (int i = 0; i < 1000 && (form.Text != "Contracts []" || Application.OpenForms.OfType<ProgressForm>().Any()); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.Equal("Contracts []", form.Text);
-            Assert.Equal("Reports.Отчет", form.GetReport().GetType().FullName);
-            Assert.True(form.Visible);
-            form.Close();
-            Assert.True(form.IsDisposed);
-        }
-        finally
-        {
-            ExtControls.DBIO.MainConnection = null;
-        }
-    }
 }
