@@ -34,9 +34,10 @@ public class ScreensTests
 					open.DialogResult = DialogResult.Cancel;
 				}
 			};
-			// As MainForm.Start: the database, then the structure store (no structure file here).
+			// As MainForm.StartConnected: the database, then the structure file shipped beside the program.
 			ExtControls.DBIO.MainConnection = new EmptyDatabase();
-			ExtControls.DBIO.Hooks = new DbMetadataStore();
+			ExtControls.DBIO.Hooks = new DbMetadataStore() { SourceName = System.IO.Path.Combine(Application.StartupPath, MainForm.StructureFileName) };
+			ExtControls.DBIO.Hooks.IsConnected();
 			closer.Start();
 			try
 			{
@@ -86,9 +87,9 @@ public class ScreensTests
 	{
 		string[] expected =
 		{
-			// Left out, as they read the structure file, which doesn't exist here: settingsMenuItem
-			// (SettingsPanel.ApplyVisibility -> MovementReports.GetStatus -> DbMetadataStore.GetValueById)
-			// and topicImportMenuItem (TopicImportDlg's Load -> DbMetadataStore.GetAllItems).
+			// Left out: topicImportMenuItem, whose screen reads the structure's import rules on load and
+			// then opens its file dialog, whose filter is a hidden string (no valid filter here).
+			"settingsMenuItem TabControl", "infoMenuItem InfoDialog",
 			"connectionMenuItem ConnectionSettingsPanel", "fileListMenuItem FileListForm",
 			"filterDeleteMenuItem FilterDeleteForm", "maintenanceMenuItem MaintenanceDialog",
 			"searchMenuItem ReportDialog", "reportsMenuItem ReportViewerForm2", "labelsMenuItem LabelPrintForm",

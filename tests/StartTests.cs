@@ -75,4 +75,50 @@ public class StartTests
 		Assert.Equal(new[] { "connection" }, seen);
 		Assert.True(ExtControls.DBIO.MainConnection == null || ExtControls.DBIO.MainConnection.State != System.Data.ConnectionState.Open);
 	}
+
+	/// <summary>
+	/// The steps behind the connection, with the empty database handed in as the connection: the
+	/// licence (none here) leaves the free device count, the structure file shipped beside the
+	/// program loads, and the database check stops the start, since the database holds no version.
+	/// </summary>
+	[Fact]
+	public void StartBehindTheConnectionStopsAtTheDatabaseCheck()
+	{
+		bool result = true;
+		string[] seen = new string[0];
+		long freeCount = AppSettings2.MaxAttempts;
+		int topics = 0;
+		Thread ui = new Thread(() =>
+		{
+			MainForm form = new MainForm(false, false, false, false);
+			System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer() { Interval = 300 };
+			closer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
+				{
+					// The check runs in the background; its first row names the failure when done.
+					string failed = open.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t == "-1790254793");
+					if (open is SettingsForm && failed == null)
+						continue;
+					seen = seen.Concat(new[] { open.GetType().Name + (failed == null ? "" : " " + failed) }).ToArray();
+					open.Close();
+				}
+			};
+			closer.Start();
+			ExtControls.DBIO.MainConnection = new EmptyDatabase();
+			result = form.StartConnected();
+			closer.Stop();
+			topics = ExtControls.DBIO.Hooks.GetAekList().Length;
+			ExtControls.DBIO.MainConnection = null;
+			ExtControls.DBIO.Hooks = null;
+			form.Dispose();
+		});
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.Start();
+		Assert.True(ui.Join(60000));
+		Assert.False(result);
+		Assert.Equal(freeCount, AppSettings2.MaxAttempts);
+		Assert.Equal(1, topics);
+		Assert.Equal(new[] { "SettingsForm -1790254793" }, seen);
+	}
 }

@@ -13,7 +13,7 @@ public static class AppSettings2
     public static long RetryLimit = 100;
     public static long MaxAttempts = 5;
 
-    public static string ReleaseNotes;
+    public static string ReleaseNotes = string.Empty;
     public static string Owner;
     public static bool IsDisabled = false;
     public static bool IsLocked = false;

@@ -194,7 +194,7 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 	}
 	public void ConfigurePreview()
 	{
-		this.previewTree.SetNodeData(AppSettings2.DataCache.GetAekList(), null, null);
+		this.previewTree.SetNodeData(ExtControls.DBIO.Hooks.GetAekList(), null, null);
 		this.previewTree.Connection = ExtControls.DBIO.MainConnection;
 		this.previewTree.Reload();
 	}

@@ -59,11 +59,11 @@ public static class ItemIdLookup
     private static long[] GetLinkedIds(long id, RecordKind kind)
     {
         // With no link cache there are no links, so FilterIds then filters on category alone.
-        if (AppSettings2.DataCache.GetHkList() == null) return new long[0];
+        if (DBIO.Hooks.GetHkList() == null) return new long[0];
         long[] res = new long[0];
         // A link counts when its target matches the kind and its Order equals the id; the link's
         // own Id is collected.
-        foreach (ItemLink link in AppSettings2.DataCache.GetHkList()) if ((int)link.Target == (int)kind && link.Order == id) ArrayUtils.Append<long>(ref res, link.Id, false);
+        foreach (ItemLink link in DBIO.Hooks.GetHkList()) if ((int)link.Target == (int)kind && link.Order == id) ArrayUtils.Append<long>(ref res, link.Id, false);
         return res;
     } //End method
 } //End class

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using ExtControls;
 
@@ -12,6 +13,10 @@ using ExtControls;
 /// </summary>
 public sealed class MainForm : Form
 {
+	/// <summary>
+	/// The encrypted structure file (DbMetadataStore), shipped beside the program.
+	/// </summary>
+	public const string StructureFileName = "structure.dat";
 	private bool askServer;
 	private bool askDatabase;
 	private bool askDatabaseName;
@@ -90,12 +95,19 @@ public sealed class MainForm : Form
 	public bool Start()
 	{
 		ShowStartupDialog(true);
-		if (!Connect())
-			return false;
+		return Connect() && StartConnected();
+	}
+
+	/// <summary>
+	/// The steps behind the connection: the licence, the structure file beside the program, the
+	/// database check, the login and the body.
+	/// </summary>
+	public bool StartConnected()
+	{
 		// Without a valid licence the program keeps the free count of monitored devices.
 		if (LicenseManager.IsLicenseValid())
 			AppSettings2.MaxAttempts = long.MaxValue;
-		DBIO.Hooks = new DbMetadataStore();
+		DBIO.Hooks = new DbMetadataStore() { SourceName = Path.Combine(Application.StartupPath, StructureFileName) };
 		if (!DBIO.Hooks.IsConnected())
 		{
 			MessageService.ShowError(StringTable.GetString(-1790013222));
@@ -158,17 +170,24 @@ public sealed class MainForm : Form
 	}
 
 	/// <summary>
-	/// Hosts a settings panel in a dialog; OK runs save and closes only when it succeeds.
+	/// Hosts a settings panel in a dialog; OK runs save and closes only when it succeeds; the
+	/// defaults button, when given, puts back the pages' defaults.
 	/// </summary>
-	private bool ShowPanelDialog(Control panel, Func<bool> save)
+	private bool ShowPanelDialog(Control panel, Func<bool> save, Action reset = null)
 	{
 		using (Form dialog = new Form())
 		{
 			Button ok = new Button() { Text = StringTable.GetString(-1790275037), DialogResult = DialogResult.None, Dock = DockStyle.Bottom };
-			dialog.ClientSize = new Size(Math.Max(panel.Width, 300), panel.Height + ok.Height);
+			dialog.ClientSize = new Size(Math.Max(panel.Width, 300), panel.Height + ok.Height * (reset == null ? 1 : 2));
 			panel.Dock = DockStyle.Fill;
 			dialog.Controls.Add(panel);
 			dialog.Controls.Add(ok);
+			if (reset != null)
+			{
+				Button defaults = new Button() { Name = "defaultsButton", Text = StringTable.GetString(-1790159831), Dock = DockStyle.Bottom };
+				defaults.Click += (sender, e) => reset();
+				dialog.Controls.Add(defaults);
+			}
 			dialog.StartPosition = FormStartPosition.CenterParent;
 			dialog.Text = Text;
 			ok.Click += (sender, e) => { if (save()) dialog.DialogResult = DialogResult.OK; };
@@ -188,6 +207,7 @@ public sealed class MainForm : Form
 		workspace.SetConnection(ref DBIO.MainConnection);
 		workspace.SetQueryContext(AppSettings2.AppContext);
 		workspace.SetFonts(Font, Font);
+		workspace.IdFilter = ItemIdLookup.FilterIds;
 		if (!workspace.LoadData(source.GetAekList(), source.GetFaList(), source.GetAbeList(), source.GetCoList(), source.GetHuList(), actions, actions, refreshData))
 			return false;
 		workspace.ShowSelectedNode(workspace.SelectedId);
@@ -242,7 +262,8 @@ public sealed class MainForm : Form
 		ShowPanelDialog(pages, () =>
 			(!database.HasPendingEdits() || database.SaveEdits()) & general.SaveChanges() & security.SaveSettings()
 			& (!output.HasChanges() || output.SaveSettings()) & (!options.HasChanges() || options.SaveSettings())
-			& (!fonts.HasChanges() || fonts.ApplyChanges()));
+			& (!fonts.HasChanges() || fonts.ApplyChanges()),
+			() => { database.ResetEditors(); output.ResetDefaults(); options.ResetDefaults(); fonts.ResetDefaults(); });
 	}
 
 	private void OpenDialog(Form form)
@@ -284,6 +305,7 @@ public sealed class MainForm : Form
 		AddItem(reportMenuItem, "reportsMenuItem", (sender, e) => OpenDialog(new ReportViewerForm2()));
 		AddItem(reportMenuItem, "labelsMenuItem", (sender, e) => OpenDialog(new LabelPrintForm()));
 		AddItem(helpMenuItem, "aboutMenuItem", (sender, e) => OpenDialog(new AboutDialog()));
+		AddItem(helpMenuItem, "infoMenuItem", (sender, e) => OpenDialog(new FenveVex.InfoDialog()));
 		AddItem(helpMenuItem, "startupMenuItem", (sender, e) => ShowStartupDialog(false));
 		mainMenu.Items.AddRange(new ToolStripItem[] { fileMenuItem, viewMenuItem, editMenuItem, reportMenuItem, helpMenuItem });
 		statusStrip.Items.AddRange(new ToolStripItem[] { progressBar, statusLabel });

@@ -56,7 +56,7 @@ public sealed class ReportDialog : PersistentForm
 		SortableRecord[] itembuff = new SortableRecord[0];			//結果リスト(1ジャンルバッファ)
 		// Only non-empty selected ids are kept, then filtered again, so an empty selection
 		// produces an empty list and a count of zero.
-		long[] genre    = ArrayFilters.CollectNonEmptyIds(AppSettings2.DataCache.GetAekList());
+		long[] genre    = ArrayFilters.CollectNonEmptyIds(ExtControls.DBIO.Hooks.GetAekList());
 		ItemIdLookup.FilterIds(ref genre, 1L);
 		foreach (long wk_genre in genre)
 		{

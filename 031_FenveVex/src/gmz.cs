@@ -30,7 +30,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
   {
     SortableRecord[] found=new SortableRecord[0];
     SortableRecord[] part=new SortableRecord[0];
-    long[] kinds = ArrayFilters.CollectNonEmptyIds( AppSettings2.DataCache.GetAekList());
+    long[] kinds = ArrayFilters.CollectNonEmptyIds( DBIO.Hooks.GetAekList());
     ItemIdLookup.FilterIds( ref kinds, 1);
     foreach( long kind in kinds)
     {
