@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
@@ -6,10 +7,12 @@ using System.Data.SqlClient;
 /// <summary>
 /// Test helper: an open database that holds no rows. Every query reads nothing, every scalar is
 /// null and every write changes nothing, so screens that read the database while they are made can
-/// be made without one (no database opens under Mono).
+/// be made without one (no database opens under Mono). Settings, when given, answer the setting
+/// queries whose text names them (by the setting's token) in the settings' value column.
 /// </summary>
 sealed class EmptyDatabase : DbConnection
 {
+	public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
 	public override string ConnectionString { get; set; } = string.Empty;
 	public override string Database => string.Empty;
 	public override string DataSource => string.Empty;
@@ -37,6 +40,17 @@ sealed class EmptyDatabase : DbConnection
 		public override object ExecuteScalar() => null;
 		public override void Prepare() { }
 		protected override DbParameter CreateDbParameter() => new SqlParameter();
-		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => new DataTableReader(new DataTable());
+		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+		{
+			DataTable table = new DataTable();
+			foreach (KeyValuePair<string, string> setting in ((EmptyDatabase)DbConnection).Settings)
+				if (CommandText.Contains(setting.Key))
+				{
+					table.Columns.Add(StringTable.GetString(-1790018120));
+					table.Rows.Add(setting.Value);
+					break;
+				}
+			return new DataTableReader(table);
+		}
 	}
 }

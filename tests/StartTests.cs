@@ -77,17 +77,34 @@ public class StartTests
 	}
 
 	/// <summary>
-	/// The steps behind the connection, with the empty database handed in as the connection: the
-	/// licence (none here) leaves the free device count, the structure file shipped beside the
-	/// program loads, and the database check stops the start, since the database holds no version.
+	/// The steps behind the connection, with a database handed in as the connection: the licence
+	/// (none here) leaves the free device count and the structure file shipped beside the program
+	/// loads. A database that holds no version stops the start at the database check; one at the
+	/// program's version with recent syncs passes it, and then the login, with no user to sign in,
+	/// stops it.
 	/// </summary>
 	[Fact]
-	public void StartBehindTheConnectionStopsAtTheDatabaseCheck()
+	public void StartBehindTheConnectionStopsAtTheDatabaseCheckOrTheLogin()
+	{
+		Assert.Equal(new[] { "SettingsForm -1790254793" }, StartConnected(new EmptyDatabase()));
+		EmptyDatabase current = new EmptyDatabase();
+		current.Settings["-1790424815"] = AppSettings2.DatabaseVersion.ToString();
+		current.Settings["-1790424803"] = DateTime.Now.ToString();
+		current.Settings["-1790424719"] = DateTime.Now.ToString();
+		Assert.Equal(new[] { "SettingsForm -1790251217", "LoginForm" }, StartConnected(current));
+	}
+
+	/// <summary>
+	/// Runs MainForm.StartConnected on the database and names each window it opens (the database
+	/// check once its last row ends: the failure of the first, or the record sync's result), closing
+	/// it; the start must end false with the licence's count untouched and the structure's one topic.
+	/// </summary>
+	private static string[] StartConnected(EmptyDatabase database)
 	{
 		bool result = true;
+		int topics = 0;
 		string[] seen = new string[0];
 		long freeCount = AppSettings2.MaxAttempts;
-		int topics = 0;
 		Thread ui = new Thread(() =>
 		{
 			MainForm form = new MainForm(false, false, false, false);
@@ -96,16 +113,15 @@ public class StartTests
 			{
 				foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form && f.Modal).ToArray())
 				{
-					// The check runs in the background; its first row names the failure when done.
-					string failed = open.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t == "-1790254793");
-					if (open is SettingsForm && failed == null)
+					string ended = open.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t == "-1790254793" || t == "-1790251217");
+					if (open is SettingsForm && ended == null)
 						continue;
-					seen = seen.Concat(new[] { open.GetType().Name + (failed == null ? "" : " " + failed) }).ToArray();
+					seen = seen.Concat(new[] { open.GetType().Name + (ended == null ? "" : " " + ended) }).ToArray();
 					open.Close();
 				}
 			};
 			closer.Start();
-			ExtControls.DBIO.MainConnection = new EmptyDatabase();
+			ExtControls.DBIO.MainConnection = database;
 			result = form.StartConnected();
 			closer.Stop();
 			topics = ExtControls.DBIO.Hooks.GetAekList().Length;
@@ -119,6 +135,6 @@ public class StartTests
 		Assert.False(result);
 		Assert.Equal(freeCount, AppSettings2.MaxAttempts);
 		Assert.Equal(1, topics);
-		Assert.Equal(new[] { "SettingsForm -1790254793" }, seen);
+		return seen;
 	}
 }
