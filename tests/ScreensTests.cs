@@ -87,9 +87,7 @@ public class ScreensTests
 	{
 		string[] expected =
 		{
-			// Left out: topicImportMenuItem, whose screen reads the structure's import rules on load and
-			// then opens its file dialog, whose filter is a hidden string (no valid filter here).
-			"settingsMenuItem TabControl", "infoMenuItem InfoDialog",
+			"settingsMenuItem TabControl", "topicImportMenuItem TopicImportDlg", "infoMenuItem InfoDialog",
 			"connectionMenuItem ConnectionSettingsPanel", "fileListMenuItem FileListForm",
 			"filterDeleteMenuItem FilterDeleteForm", "maintenanceMenuItem MaintenanceDialog",
 			"searchMenuItem ReportDialog", "reportsMenuItem ReportViewerForm2", "labelsMenuItem LabelPrintForm",
@@ -122,8 +120,10 @@ public class ScreensTests
 						seen.Add(hosted.GetType().Name);
 						hosted.Dispose();
 					}
-					// The file list first reports, in message boxes, what the empty database lacks.
-					bool shown = seen.Contains(item[1]) && !seen.Any(x => x.Contains("Exception"));
+					// The file list first reports, in message boxes, what the empty database lacks. The
+					// topic import opens its file dialog on load, whose filter is a hidden string: no
+					// valid filter here.
+					bool shown = seen.Contains(item[1]) && !seen.Any(x => x.Contains("Exception") && !x.Contains("FileDialog.set_Filter"));
 					opened.Add(name + " " + (shown ? item[1] : string.Join(",", seen)));
 				}
 			}
