@@ -6,13 +6,15 @@ using System.Data.SqlClient;
 
 /// <summary>
 /// Test helper: an open database that holds no rows. Every query reads nothing, every scalar is
-/// null and every write changes nothing, so screens that read the database while they are made can
-/// be made without one (no database opens under Mono). Settings, when given, answer the setting
-/// queries whose text names them (by the setting's token) in the settings' value column.
+/// the one a test gives (null by default) and every write changes nothing, so screens that read
+/// the database while they are made can be made without one (no database opens under Mono).
+/// Settings, when given, answer the setting queries whose text names them (by the setting's token)
+/// in the settings' value column.
 /// </summary>
 sealed class EmptyDatabase : DbConnection
 {
 	public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+	public object Scalar;
 	public override string ConnectionString { get; set; } = string.Empty;
 	public override string Database => string.Empty;
 	public override string DataSource => string.Empty;
@@ -37,7 +39,7 @@ sealed class EmptyDatabase : DbConnection
 		protected override DbTransaction DbTransaction { get; set; }
 		public override void Cancel() { }
 		public override int ExecuteNonQuery() => 0;
-		public override object ExecuteScalar() => null;
+		public override object ExecuteScalar() => ((EmptyDatabase)DbConnection).Scalar;
 		public override void Prepare() { }
 		protected override DbParameter CreateDbParameter() => new SqlParameter();
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)

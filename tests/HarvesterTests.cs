@@ -1,6 +1,9 @@
 using System;
+using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using ExtControls;
 using Xunit;
 
 public partial class HarvesterTests
@@ -12,28 +15,28 @@ public partial class HarvesterTests
         return dir;
     }
 
+    /// <summary>
+    /// The start's licence check on a database that answers the monitored-device count: five
+    /// devices need no licence file; six with no licence file beside the program are refused.
+    /// </summary>
     [Fact]
-    public void LicenseVerifierRefusesAMissingFile()
+    public void CheckLicensePassesFiveDevicesAndRefusesSixWithoutALicenceFile()
     {
-        string path = Path.Combine(NewDirectory(), "licence");
-        LicenseVerifier.LicenseInfo info;
-        bool found;
-
-        Assert.False(LicenseVerifier.Verify(path, out info, out found, LicenseVerifier.ComputeHash(path)));
-        Assert.False(found);
-    }
-
-    [Fact]
-    public void LicenseVerifierRefusesAFileItCannotVerify()
-    {
-        string path = Path.Combine(NewDirectory(), "licence");
-        File.WriteAllText(path, "Kind=Full,ExpiryDate=2099-01-01,ExtraSeats=90");
-        LicenseVerifier.LicenseInfo info;
-        bool found;
-
-        Assert.False(LicenseVerifier.Verify(path, out info, out found, LicenseVerifier.ComputeHash(path)));
-        Assert.True(found);
-        Assert.Equal(0, info.ExtraSeats);
+        MethodInfo check = typeof(LicenseMonitor).GetMethod("CheckLicense", BindingFlags.NonPublic | BindingFlags.Instance);
+        DbConnection saved = DBIO.MainConnection;
+        EmptyDatabase database = new EmptyDatabase() { Scalar = 5L };
+        DBIO.MainConnection = database;
+        try
+        {
+            Assert.True((bool)check.Invoke(new LicenseMonitor(), null));
+            database.Scalar = 6L;
+            TargetInvocationException e = Assert.Throws<TargetInvocationException>(() => check.Invoke(new LicenseMonitor(), null));
+            Assert.Equal("-495892008", e.InnerException.Message);
+        }
+        finally
+        {
+            DBIO.MainConnection = saved;
+        }
     }
 
     /// <summary>

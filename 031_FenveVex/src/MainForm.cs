@@ -106,7 +106,7 @@ public sealed class MainForm : Form
 	{
 		// Without a valid licence the program keeps the free count of monitored devices.
 		if (LicenseManager.IsLicenseValid())
-			AppSettings2.MaxAttempts = long.MaxValue;
+			AppSettings2.MaxAttempts = int.MaxValue;
 		DBIO.Hooks = new DbMetadataStore() { SourceName = Path.Combine(Application.StartupPath, StructureFileName) };
 		if (!DBIO.Hooks.IsConnected())
 		{
