@@ -146,9 +146,9 @@ namespace Reports
 
         public void Таблица2_Cell3__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
         {
-        // When DateEnd is null the formatted date is empty and the text "{Contracts.DateEnd}" is
-        // appended instead of a date.
-        e.Value = ToString(sender, "Договор расторгнут: " + Format("{0:dd.MM.yyyy}", Contracts.DateEnd) + ((Contracts.DateEnd == null) ? "{" + "Contracts.DateEnd" + "}" : ""), true);
+        // An active contract has no end date, which DateEnd reads as the minimum date, so the
+        // caption is left without a date.
+        e.Value = ToString(sender, "Договор расторгнут: " + ((Contracts.DateEnd == System.DateTime.MinValue) ? "" : Format("{0:dd.MM.yyyy}", Contracts.DateEnd)), true);
         }
 
         public void Таблица2_Cell4__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
