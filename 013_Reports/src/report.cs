@@ -197,14 +197,20 @@ namespace Reports
 
 		public void Текст6__GetValue(object sender, StiGetValueEventArgs e)
 		{
-			// float.Parse uses the current culture and throws on null or non-numeric text. For
-			// example, "12.50" fails where the decimal separator is a comma.
-			e.Value = Текст6.TextFormat.Format(CheckExcelValue(sender, float.Parse(Cartriges.sum_price)));
+			// The amount is parsed with either a dot or a comma as the decimal separator, and
+			// empty text counts as zero.
+			e.Value = Текст6.TextFormat.Format(CheckExcelValue(sender, ParseAmount(Cartriges.sum_price)));
+		}
+
+		private static float ParseAmount(string text)
+		{
+			if (string.IsNullOrEmpty(text)) return 0f;
+			return float.Parse(text.Replace(',', '.'), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public void Текст3__GetValue(object sender, StiGetValueEventArgs e)
 		{
-			// The quantity is held as a string, so the same parse rules apply here.
+			// The quantity is held as a string and is parsed with the current culture.
 			e.Value = ToString(sender, float.Parse(Cartriges.items), true);
 		}
 
