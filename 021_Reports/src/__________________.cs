@@ -160,9 +160,9 @@ namespace Reports
 
 		public void Текст6__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
 		{
-			// Price is stored as a string and parsed with the current culture, so its decimal
-			// separator must match that culture. A null, empty or non-numeric price throws here.
-			e.Value = Текст6.TextFormat.Format(CheckExcelValue(sender, float.Parse(Cartriges.price)));
+			// Price is stored as a string and converted to decimal through ChangeType, the same
+			// way the footer total converts it.
+			e.Value = Текст6.TextFormat.Format(CheckExcelValue(sender, (decimal)StiReport.ChangeType(Cartriges.price, typeof(decimal), true)));
 		}
 
 
