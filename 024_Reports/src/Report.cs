@@ -489,13 +489,13 @@ namespace Reports
 			this.DataBand1.Name = "DataBand1";
 			this.DataBand1.Sort = new string[] {
         "ASC",
-        "modeltypes_name",
+        "modeltypesname",
         "ASC",
-        "printtypes_name",
+        "printtypesname",
         "ASC",
-        "vendors_name",
+        "vendorsname",
         "ASC",
-        "models_name"};
+        "modelsname"};
 			this.DataBand1.Border = new Stimulsoft.Base.Drawing.StiBorder(Stimulsoft.Base.Drawing.StiBorderSides.None, System.Drawing.Color.Black, 1, Stimulsoft.Base.Drawing.StiPenStyle.Solid, false, 4, new Stimulsoft.Base.Drawing.StiSolidBrush(System.Drawing.Color.Black), false);
 			this.DataBand1.Brush = new Stimulsoft.Base.Drawing.StiSolidBrush(System.Drawing.Color.Transparent);
 			this.DataBand1.BusinessObjectGuid = null;
