@@ -118,12 +118,12 @@ public sealed class AccrualCalculator
                                 long w1 = ExtCtrls.DBIO.eyx( cmd, StringResolver.cui( -495874592 ) + DateFormatter.ary( dt20, ExtCtrls.DBIO.evn ) + StringResolver.cui( -495875099 ) + nsz.ToString() + StringResolver.cui( -495875332 ), StringResolver.cui( -495874645 ) );
                                 long v1 = ExtCtrls.DBIO.eyx( cmd, StringResolver.cui( -495874661 ) + DateFormatter.ary( dt2, ExtCtrls.DBIO.evn ) + StringResolver.cui( -495875099 ) + nsz.ToString() + StringResolver.cui( -495875332 ), StringResolver.cui( -495874645 ) );
 
-                                if ( ( dt2.Date - dt21.Date ).Days != 0 )
+                                if ( ( dt2.Date - dt20.Date ).Days != 0 && ( dt20.Date - dt21.Date ).Days != 0 )
                                 {
-                                    // The operands are long, so each quotient is a whole number
-                                    // before it becomes a double.
-                                    double iz = ( v1 - w1 ) / ( dt2.Date - dt20.Date ).Days;
-                                    double iz1 = ( w1 - q1 ) / ( dt20.Date - dt21.Date ).Days;
+                                    // Each quotient is computed in double, so fractions of a
+                                    // day's rate are kept.
+                                    double iz = (double)( v1 - w1 ) / ( dt2.Date - dt20.Date ).Days;
+                                    double iz1 = (double)( w1 - q1 ) / ( dt20.Date - dt21.Date ).Days;
 
                                     double iz11 = 0;
                                     // A zero rate means zero is saved, which avoids dividing by
