@@ -426,7 +426,7 @@ public sealed class CheckableTreeView : System.Windows.Forms.TreeView
 			record.Text = ValueConverter.ToStringOrEmpty(item.Get(textField));
 			record.ImageKey = ValueConverter.ToStringOrEmpty(item.Get(imageField));
 			records.Add(record);
-			AddChildren(items, record.Id);
+			if (record.Id != record.ParentId) AddChildren(items, record.Id);
 		}
 	}
 
