@@ -206,13 +206,15 @@ public sealed class Crypto
         CryptoStream _cs = new CryptoStream(_fOut, rm.CreateDecryptor(key,iv), CryptoStreamMode.Read);
         StreamReader _sr = new StreamReader(_cs);
 
-        while (!_sr.EndOfStream)
+        while (true)
         {
             string _Filepath,_expectedHash;
             byte[] _actualHash;
 
             try
             {
+                if (_sr.EndOfStream)
+                    break;
                 _Filepath = _sr.ReadLine();
                 // An odd number of lines leaves the hash null, and FromBase64String then throws
                 // into the invalid-archive branch.
