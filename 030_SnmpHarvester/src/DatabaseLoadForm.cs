@@ -53,11 +53,18 @@ public sealed class DatabaseLoadForm : Form
             else
                 _txtLog.AppendText(StringResolver.Resolve(-495888105) + _elapsed.Hours.ToString() + StringResolver.Resolve(-495887938) + _elapsed.Minutes.ToString() + StringResolver.Resolve(-495887921) + _elapsed.Seconds.ToString() + StringResolver.Resolve(-495887963));
 
-            // Blocks the UI thread for 50 seconds before closing, so the form is unresponsive
+            // Waits 50 seconds before closing, using a timer so the form stays responsive
             // during that time.
-            System.Threading.Thread.Sleep(50000);
-            DialogResult = DialogResult.Yes;
-            Close();
+            Timer _closeTimer = new Timer();
+            _closeTimer.Interval = 50000;
+            _closeTimer.Tick += (s, a) =>
+            {
+                _closeTimer.Stop();
+                _closeTimer.Dispose();
+                DialogResult = DialogResult.Yes;
+                Close();
+            };
+            _closeTimer.Start();
         }
         else
         {
