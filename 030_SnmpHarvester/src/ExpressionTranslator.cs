@@ -1009,6 +1009,10 @@ public static class ExpressionTranslator
                 }
             }
 
+            // A construct still open at the end of input is kept as it was written.
+            if (collecting)
+                result.Text += pending + token;
+
             ++nestingLevel;
             return result;
         }
