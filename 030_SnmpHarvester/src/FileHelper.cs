@@ -31,10 +31,10 @@ public static class FileHelper
 
     public static string ReadTextFile(string file)
     {
-        // The BinaryReader uses UTF-8 here, not 1251. It asks for as many characters as the file
+        // The BinaryReader uses 1251, matching WriteTextFile. It asks for as many characters as the file
         // has bytes, and errors propagate to the caller.
         FileStream fs = new FileStream(file, FileMode.Open);
-        System.IO.BinaryReader sr = new System.IO.BinaryReader(fs);
+        System.IO.BinaryReader sr = new System.IO.BinaryReader(fs, Encoding.GetEncoding(1251));
         long len = fs.Length;
         char[] bytes = sr.ReadChars((int)len);
         sr.Close();
