@@ -72,6 +72,8 @@ public sealed class LicenseMonitor
 		worker = new Thread(delegate()
 		{
             Report(StringResolver.GetString(-495893722));
+			try
+			{
 			while (true)
 			{
 				// The worker reconnects when the connection is no longer open; a failure throws on
@@ -106,6 +108,11 @@ public sealed class LicenseMonitor
 						nextRun = SnmpPoller.GetEarliestNext(ref items);
 					}
 				Thread.Sleep(pollInterval);
+			}
+			}
+			catch (System.Exception ex)
+			{
+				AppLog.WriteLog(ex.Message, StringResolver.GetString(-495894168));
 			}
 		});
 		// A background thread, so it does not keep the process alive on exit.
