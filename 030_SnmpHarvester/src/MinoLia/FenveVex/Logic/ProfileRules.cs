@@ -1513,11 +1513,11 @@ namespace MinoLia.FenveVex.Logic
             this.models[i].ProbeValue = Lib.ToStr(records[i].Get(Strings.Get(-1903114037)));
             if (this.models[i].ModelKey.EndsWith(Strings.Get(-1903113926)) || this.models[i].ModelKey.EndsWith(Strings.Get(-1903113948)) || this.models[i].ModelKey.EndsWith(Strings.Get(-1903113938)) || this.models[i].ModelKey.EndsWith(Strings.Get(-1903113960)) || this.models[i].ModelKey.EndsWith(Strings.Get(-1903113982)))
             {
-               this.models[i].ModelKey = this.models[i].ModelKey.Substring(this.models[i].ModelKey.Length - 4);
+               this.models[i].ModelKey = this.models[i].ModelKey.Substring(0, this.models[i].ModelKey.Length - 4);
             }
             if (this.models[i].ModelKey.EndsWith(Strings.Get(-1903113972), StringComparison.OrdinalIgnoreCase))
             {
-               this.models[i].ModelKey = this.models[i].ModelKey.Substring(this.models[i].ModelKey.Length - 4);
+               this.models[i].ModelKey = this.models[i].ModelKey.Substring(0, this.models[i].ModelKey.Length - 4);
             }
             if (this.models[i].ModelKey.StartsWith(Strings.Get(-1903113863), StringComparison.OrdinalIgnoreCase) || this.models[i].ModelKey.StartsWith(Strings.Get(-1903113881), StringComparison.OrdinalIgnoreCase))
             {
