@@ -59,6 +59,13 @@ public sealed class ProgressForm : Form
 
     private void _worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            MessageBox.Show(this, e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogResult = DialogResult.Abort;
+            Close();
+            return;
+        }
         _progressBar.SetValue(100f);
         // Delays closing by the timer interval so the full bar stays visible briefly.
         _closeTimer.Start();
