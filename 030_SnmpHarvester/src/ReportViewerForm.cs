@@ -394,6 +394,8 @@ public sealed class ReportViewerForm : Form
     /// </summary>
     private void FormShown( object sender, EventArgs e )
     {
+        if ( parameters == null )
+            return;
         LoadReport();
         Application.DoEvents();
         ReloadReport();
