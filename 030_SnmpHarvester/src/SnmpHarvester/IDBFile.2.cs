@@ -9,16 +9,16 @@ namespace SnmpHarvester
     public class ProfileRulesXML : System.IComparable<ProfileRulesXML>, IDatedItem
     {
         /// <summary>
-        /// The constructor resets every field through IDBFile.ClearItem so that a freshly built or
+        /// The constructor resets every field through IDBFile.ClearItemWithDates so that a freshly built or
         /// deserialized rule starts from the same baseline, and XmlSerializer only overwrites the
         /// attributes actually present in the file, leaving the rest at the cleared values.
         /// </summary>
         public ProfileRulesXML()
         {
-            // This rule uses ClearItem rather than ClearItemWithDates even though it implements
-            // IDatedItem, so Added and Updated are left at their DateTime defaults here unless set
+            // This rule implements IDatedItem, so like the other dated records it uses
+            // ClearItemWithDates and Added and Updated get their initial values here unless set
             // later or read back from XML.
-            IDBFile.ClearItem<ProfileRulesXML>(this);
+            IDBFile.ClearItemWithDates<ProfileRulesXML>(this);
         }
         /// <summary>
         /// Идентификатор
