@@ -220,7 +220,7 @@ namespace SnmpHarvester {
                 else if (fi[i].FieldType == typeof(float)) fi[i].SetValue(obj, 0);
                 else if (fi[i].FieldType == typeof(long)) fi[i].SetValue(obj, 0);
                 else if (fi[i].FieldType == typeof(int)) fi[i].SetValue(obj, 0);
-                else if (fi[i].FieldType == typeof(byte)) fi[i].SetValue(obj, 0);
+                else if (fi[i].FieldType == typeof(byte)) fi[i].SetValue(obj, (byte)0);
                 else if (fi[i].FieldType == typeof(byte[])) fi[i].SetValue(obj, null);
                 else if (fi[i].FieldType == typeof(System.DateTime?)) fi[i].SetValue(obj, null);
                 else if (fi[i].FieldType == typeof(System.DateTime)) fi[i].SetValue(obj, System.DateTime.Now);
