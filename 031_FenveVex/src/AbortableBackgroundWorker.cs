@@ -39,8 +39,9 @@ public sealed class AbortableBackgroundWorker: BackgroundWorker
 		}
 		catch(ThreadAbortException)
 		{
-      // ResetAbort stops the abort from propagating out of OnDoWork.
-      Thread.ResetAbort();
+      // ResetAbort stops the abort from propagating out of OnDoWork, unless ForceCancel posts the
+      // completion itself, so the base class does not post it a second time.
+      if(!cancelled) Thread.ResetAbort();
 		}
 	}
 	
@@ -51,6 +52,7 @@ public sealed class AbortableBackgroundWorker: BackgroundWorker
 	
 		try
 		{
+			cancelled = true;
 	  	CancelAsync();
 			// A short spin gives cooperative cancellation a chance before the thread is aborted.
 			Thread.SpinWait(10);
