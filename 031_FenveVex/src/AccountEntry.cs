@@ -120,7 +120,7 @@ public sealed class AccountEntry
         bool moved = false;
         // A neighbour of 0 is taken to mean none was found, so nothing is swapped and false is
         // returned.
-        if (neighbour >= GetLastSequence() && neighbour != 0)
+        if (neighbour >= GetFirstSequence() && neighbour != 0)
         {
             PropertyBag current = new PropertyBag();
             current.Set(StringTable.GetString(EntryFieldKey), EntryId);
@@ -145,7 +145,7 @@ public sealed class AccountEntry
         long neighbour = DBIO.GetLongScalarFiltered(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFieldKey), StringTable.GetString(-1790383944) + Period.ToString() + StringTable.GetString(-1790377212) + LedgerId.ToString(), StringTable.GetString(-1790383990));
         bool moved = false;
         // As in MoveUp, a result of 0 leaves the order unchanged and returns false.
-        if (neighbour <= GetFirstSequence() && neighbour != 0)
+        if (neighbour <= GetLastSequence() && neighbour != 0)
         {
             PropertyBag current = new PropertyBag();
             current.Set(StringTable.GetString(EntryFieldKey), EntryId);
