@@ -183,7 +183,7 @@ public static class AppLogger
         writer.WriteLine(emitterId + "\t" + DateTime.Now.ToString("dd.MM.yyyy\tHH:mm:ss.fff") + "\t" + Environment.MachineName + "\t" + code.ToString());
         writer.WriteLine(exception.Message);
         writer.WriteLine("----------------------------");
-        writer.WriteLine(new System.Diagnostics.StackTrace());
+        writer.WriteLine(exception.StackTrace);
         CloseLogWriter(writer);
 
     }    //log the error specification once to file
@@ -200,7 +200,7 @@ public static class AppLogger
         command.Parameters.Add("?", OleDbType.VarChar).Value = emitterId;                 //the logging class or library id
         command.Parameters.Add("?", OleDbType.VarChar).Value = code;             //application specific
         command.Parameters.Add("?", OleDbType.VarChar).Value = exception.Message;     //application specific
-        command.Parameters.Add("?", OleDbType.VarChar).Value = new System.Diagnostics.StackTrace(true).ToString();  //application specific
+        command.Parameters.Add("?", OleDbType.VarChar).Value = exception.StackTrace ?? string.Empty;  //application specific
 
         try { command.ExecuteNonQuery(); }
         catch (Exception ex) { ex.GetType(); }      //log to table
