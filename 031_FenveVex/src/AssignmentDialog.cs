@@ -85,7 +85,7 @@ public sealed class AssignmentDialog : PersistentForm {
 		selectionComboBox.SetCurrentKey(stockItem.Quantity);
 		// When CountMatching returns exactly 1 and nothing is selected, the selection and add
 		// controls are locked.
-		if (StockItem.CountMatching(StringTable.GetString(-1790307282)) == 1 && selectionComboBox.GetSelectedKey() == -1) {
+		if (StockItem.CountMatching(StringTable.GetString(-1790307282)) == 1 && selectionComboBox.GetSelectedKey() == 0L) {
 			selectionComboBox.Enabled = false;
 			addButton.Enabled = false;
 		}
