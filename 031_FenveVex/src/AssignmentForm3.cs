@@ -416,6 +416,7 @@ public sealed class AssignmentForm3 : PersistentForm
                 e.ReportProgress(processed * 100 / selectedCount);
 
                 // --+
+                entry = new RecordEntry4();
                 entry.Id = RecordEntry4.NextId();
                 entry.Date = targetDate;
                 entry.Number = rows[index].RecordId;
