@@ -14,6 +14,8 @@ public sealed class BatchQueue<T0> : System.IDisposable
 
     private int startedCount = 0;
 
+    private bool stopped = false;
+
     public BatchQueue(int threadCount, System.Action<T0> action)
     {
         this.action = action;
@@ -52,7 +54,7 @@ public sealed class BatchQueue<T0> : System.IDisposable
     public void SetThreadCount(int count)
     {
         // Removing list entries does not stop the threads: each one exits at its next loop once
-        // its name is not below the new count.
+        // it is no longer in the list.
         if (this.ThreadCount() > count) this.threads.RemoveRange(count, this.ThreadCount() - count);
         else this.StartThreads(count - this.ThreadCount());
     }
@@ -64,8 +66,13 @@ public sealed class BatchQueue<T0> : System.IDisposable
     private void Stop()
     {
         this.threads.Clear();
+        lock (this.syncRoot)
+        {
+            this.stopped = true;
+            Monitor.PulseAll(this.syncRoot);
+        }
         object tempObj = null;
-        for (int i = 0; i < this.startedCount; i++) this.Enqueue((T0)tempObj);
+        if (!typeof(T0).IsValueType) for (int i = 0; i < this.startedCount; i++) this.Enqueue((T0)tempObj);
     }
 
     /// <summary>
@@ -92,15 +99,16 @@ public sealed class BatchQueue<T0> : System.IDisposable
     {
         while (true)
         {
-			// Если номер потока больше чем задано потоков
-			if (System.Convert.ToInt32(Thread.CurrentThread.Name) >= ThreadCount()) return;
+			// Если поток исключён из списка потоков
+			if (!this.threads.Contains(Thread.CurrentThread)) return;
 
             T0 tempItem;
             // Захватываем объект
             lock (this.syncRoot)
             {
                 // Ждём пока очередь подготовит данные
-                while (this.items.Count == 0) Monitor.Wait(this.syncRoot);
+                while (this.items.Count == 0 && !this.stopped) Monitor.Wait(this.syncRoot);
+                if (this.items.Count == 0) return;
                 // Берём данные из очереди
                 tempItem = this.items.Dequeue();
             }
