@@ -231,6 +231,8 @@ public sealed class BracketTextBox : ValidatedTextBox
             findCount++;
         }
 
+        if (!Tag.Success) return -1;
+
         // The ID is taken to start 3 characters into the tag and to end 1 character before its
         // end.
         int tagIndex = Tag.Index + 3;
@@ -842,17 +844,17 @@ public sealed class BracketTextBox : ValidatedTextBox
         // ends in each one.
         while (oldPos >= 0 && newPos >= 0)
         {
-            if (newPos == changeStart || oldPos == changeStart)
-            {
-                oldEnd = oldPos;
-                newEnd = newPos;
-                break;
-            }
-
             if (oldText[oldPos] != newText[newPos])
             {
                 oldEnd = oldPos + 1;
                 newEnd = newPos + 1;
+                break;
+            }
+
+            if (newPos == changeStart || oldPos == changeStart)
+            {
+                oldEnd = oldPos;
+                newEnd = newPos;
                 break;
             }
 
