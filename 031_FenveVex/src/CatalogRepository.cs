@@ -1417,7 +1417,7 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		// Other sizes make CreateEncryptor throw before anything is written.
 		CryptoStream cryptoStream = new CryptoStream(fileStream, rijndael.CreateEncryptor(key, iv), CryptoStreamMode.Write);
 		StreamWriter streamWriter = new StreamWriter(cryptoStream);
-		// An exception during serialization is caught, and the streams below are still closed. The
+		// An exception during serialization closes the streams and is passed on to the caller. The
 		// file then holds whatever was encrypted up to that point.
 		try
 		{
@@ -1425,6 +1425,10 @@ public sealed class CatalogRepository : ItemCatalog, IDatabaseStore
 		}
 		catch (Exception)
 		{
+			streamWriter.Close();
+			cryptoStream.Close();
+			fileStream.Close();
+			throw;
 		}
 		// Close order matters. Closing the writer flushes the text, closing the CryptoStream
 		// writes the final padded block, and the file is closed last. Closing the file first would
