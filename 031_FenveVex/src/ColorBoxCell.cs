@@ -21,5 +21,7 @@ public sealed class ColorBoxCell : DataGridViewTextBoxCell {
 		Rectangle rectangle = new Rectangle(cellBounds.X + 6, cellBounds.Y + 4, cellBounds.Width - 12 - 1, cellBounds.Height - 8 - 2);
 		graphics.FillRectangle(brush, rectangle);
 		graphics.DrawRectangle(pen, rectangle);
+		brush.Dispose();
+		pen.Dispose();
 	}
 }
