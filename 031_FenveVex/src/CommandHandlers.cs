@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 
 using System.Text;
+using System.Text.RegularExpressions;
 
 using System.Windows.Forms;
 
@@ -368,7 +369,7 @@ public static class CommandHandlers
     private static void SplitTaxIdField(PropertyBag inv, PropertyBag ws, int idKey, int nameKey, int fullKey)
     {
         string inn = ValueConverter.ToStringOrEmpty(inv.Get(StringTable.GetString(idKey)));
-        string innonly = StringUtils.ExtractIPv4Address(inn);
+        string innonly = Regex.Match(inn, "\\d+").Value;
         // Fewer than seven extracted characters counts as "no ID found". The whole text is then
         // kept as the name and the ID column is blanked, so no value is lost.
         if (innonly.Length < 7)
