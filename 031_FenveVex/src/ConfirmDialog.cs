@@ -38,7 +38,7 @@ public sealed class ConfirmDialog : Form
         yesButton.Top = messageLabel.Bottom + 20;
         noButton.Top = messageLabel.Bottom + 20;
         rememberCheckBox.Top = messageLabel.Bottom + 22;
-        Height = yesButton.Bottom + 5;
+        Height = yesButton.Bottom + 5 + (Height - ClientSize.Height);
     }
 
     private void NoButton_Click(object sender, EventArgs e)
