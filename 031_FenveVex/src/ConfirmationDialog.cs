@@ -31,7 +31,7 @@ public sealed class ConfirmationDialog : Form {
 		Width = messageLabel.Right + (20);
 		dontAskCheckBox.Top = messageLabel.Bottom + (22);
 		okButton.Top = dontAskCheckBox.Bottom + (5);
-		Height = okButton.Bottom + (15);
+		ClientSize = new Size(ClientSize.Width, okButton.Bottom + (15));
 	}
 
 	private void OnOkClick(object sender, EventArgs e) {
