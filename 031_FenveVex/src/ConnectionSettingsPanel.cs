@@ -125,7 +125,7 @@ public sealed class ConnectionSettingsPanel : UserControl {
             dbInfo.Parse(connectionText);
 
         if (dbInfo.Kind == DatabaseKind.Access) {
-            accdb_fn_tb.SetInitialText(dbInfo.BuildPath());
+            accdb_fn_tb.ResetValue(dbInfo.BuildPath());
         } else if (dbInfo.Kind == DatabaseKind.SqlServer) {
             sqldb_srv_cb.Text = dbInfo.FolderPath;
             sqldb_db_cb.Text = dbInfo.FileName;
@@ -138,18 +138,18 @@ public sealed class ConnectionSettingsPanel : UserControl {
                 sqldb_win_rb.Checked = true;
             else {
                 sqldb_sql_rb.Checked = true;
-                sqldb_usr_tb.SetInitialText(dbInfo.Title);
-                sqldb_pw_tb.SetInitialText(dbInfo.Description);
+                sqldb_usr_tb.ResetValue(dbInfo.Title);
+                sqldb_pw_tb.ResetValue(dbInfo.Description);
             }
 
             persdb_rb.Checked = true;
         } else if (dbInfo.Kind == DatabaseKind.PostgreSql) {
-            pgdb_server_tb.Text = dbInfo.FolderPath;
+            pgdb_server_tb.ResetValue(dbInfo.FolderPath);
             pgdb_db_cb.Text = dbInfo.FileName;
             prevDBInfo_Pg = pgdb_db_cb.Text;
-            pgdb_usr_tb.SetInitialText(dbInfo.Title);
-            pgdb_pw_tb.SetInitialText(dbInfo.Description);
-            pgdb_port_tb.SetInitialText(dbInfo.Port.ToString());
+            pgdb_usr_tb.ResetValue(dbInfo.Title);
+            pgdb_pw_tb.ResetValue(dbInfo.Description);
+            pgdb_port_tb.ResetValue(dbInfo.Port.ToString());
             PgMode.Checked = true;
         }
 
