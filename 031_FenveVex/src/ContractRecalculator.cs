@@ -95,16 +95,12 @@ public sealed class ContractRecalculator
 				var onReading = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789940374) + TemplateText.FormatDateTime(onDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
 				var afterReading = DBIO.GetLongScalarCommand(command, StringTable.GetString(-1789940557) + TemplateText.FormatDateTime(afterDate, DBIO.ProviderKind) + StringTable.GetString(-1789942950) + counterId.ToString() + StringTable.GetString(-1789943174), StringTable.GetString(-1790123159));
 
-				if ((afterDate.Date - beforeDate.Date).Days != 0)
+				if ((afterDate.Date - onDate.Date).Days != 0 && (onDate.Date - beforeDate.Date).Days != 0)
 				{
-					// Integer division: the reading difference is divided as a long before it
-					// becomes a double, so 7 units over 2 days gives 3, not 3.5. If the counter
-					// has no reading between the operation day and the next one, onDate and
-					// afterDate fall on the same day and this divides by zero.
-					double dailyAfter = (afterReading - onReading) / (afterDate.Date - onDate.Date).Days;
-					// This divides by zero when beforeDate and onDate fall on the same day, even
-					// though the guard above passed on the full before-to-after span.
-					double dailyBefore = (onReading - beforeReading) / (onDate.Date - beforeDate.Date).Days;
+					// The reading difference is divided as a double, so 7 units over 2 days
+					// gives 3.5.
+					double dailyAfter = (double)(afterReading - onReading) / (afterDate.Date - onDate.Date).Days;
+					double dailyBefore = (double)(onReading - beforeReading) / (onDate.Date - beforeDate.Date).Days;
 					double adjustedRate = 0;
 					// Scales the historical average by the ratio of counter speed before and after
 					// the operation. For example, an average of 4 with 30/day before and 60/day
