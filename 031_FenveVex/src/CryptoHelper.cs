@@ -23,7 +23,11 @@ public static class CryptoHelper {
     public static byte[] DecryptBytes (byte[] encrypted_data, string password) {
       BinaryReader br = new BinaryReader (decrypt_stream (encrypted_data,
         password));
-      return br .ReadBytes (( int ) br .BaseStream.Length);
+      MemoryStream ms = new MemoryStream ();
+      byte[] chunk;
+      while ((chunk = br .ReadBytes (4096)) .Length > 0) ms .Write (chunk, 0, chunk .Length);
+      br .Close ();
+      return ms .ToArray ();
     }
 
     public static string DecryptText (string encrypted_text, string password) {
@@ -61,6 +65,7 @@ public static class CryptoHelper {
       HashAlgorithm m5h = new MD5CryptoServiceProvider ();
       byte[] content = new byte [fs .Length];
       fs .Read (content, 0, (int) fs .Length);
+      fs .Close ();
       byte[] hash = m5h .ComputeHash (content);
       return BitConverter.ToString (hash) .Replace (StringTable.GetString (-1790384343), "");
     }
