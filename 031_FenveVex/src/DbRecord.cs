@@ -138,6 +138,7 @@ public sealed class DbRecord
 		StartDate = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395104)), 0L);
 		EndDate = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395087)), 0L);
 		Duration = ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790395063)), 0L);
+		Code = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790399734)));
 		Title = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790395132)));
 		Description = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790395113)));
 		Reference = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString(-1790395179)));
