@@ -189,9 +189,9 @@ public sealed class DbRecord2
 
     public static long FindIdByCode(string code)
     {
-        // code is formatted straight into the condition text, so its content becomes part of the
-        // query.
-        string s = string.Format(StringTable.GetString(-1790362982), code);
+        // Single quotes in code are doubled before it is formatted into the condition text, so its
+        // content stays a literal value.
+        string s = string.Format(StringTable.GetString(-1790362982), (code ?? string.Empty).Replace("'", "''"));
         return ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, "sss_debt_head", StringTable.GetString(-1790399220), s, string.Empty);
     }
 
