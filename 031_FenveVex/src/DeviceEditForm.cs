@@ -1636,6 +1636,8 @@ public sealed class DeviceEditForm : PersistentForm
     this.itemsGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
     this.itemsGrid.Size = new System.Drawing.Size(441, 107);
     this.itemsGrid.TabIndex = 21;
+    this.itemsGrid.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.ItemsGridCellBeginEdit);
+    this.itemsGrid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.ItemsGridCellValueChanged);
     // itemSelectColumn
     this.itemSelectColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCellsExceptHeader;
     this.itemSelectColumn.HeaderText = string.Empty;
