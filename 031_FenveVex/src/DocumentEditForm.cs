@@ -179,7 +179,7 @@ public sealed class DocumentEditForm : PersistentForm
                                 this.operation.Type = OperationType.RepairToStore;
                                 this.operation.ExternalId = this.operation.Id;
                                 this.operation.Pieces = 1L;
-                                this.operation.TryCreate();
+                                if (!this.operation.TryCreate()) return;
                             }
                             else
                             {
