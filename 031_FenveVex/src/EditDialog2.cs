@@ -48,7 +48,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
     /// </summary>
     private void LoadRows()
     {
-        ExistingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Muls", "PLU", true);
+        ExistingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Docs", "PLU", true);
         // ExistingTimes is indexed by the position found in ExistingIds, so both reads must return
         // their values in matching order and count.
         ExistingTimes = ExtControls.DBIO.ReadDateValues(ref ExtControls.DBIO.MainConnection, "Docs", "STATUS", true);
@@ -175,7 +175,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
     {
         long[] ids;
         ids = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Muls", "PLU", true);
-        if (!(Array.LastIndexOf<long>(ids, e) < 0)) return;
+        if (ids != null && !(Array.LastIndexOf<long>(ids, e) < 0)) return;
         PropertyBag invoice;
         invoice = new PropertyBag();
         invoice.Put("PLU", e);
@@ -249,7 +249,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
 
         long count = 0;
 
-        this.ExistingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Muls", "PLU", true);
+        this.ExistingIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Docs", "PLU", true);
         this.ExistingTimes = ExtControls.DBIO.ReadDateValues(ref ExtControls.DBIO.MainConnection, "Docs", "STATUS", true);
 
 
@@ -263,7 +263,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
 
                 // The key lists are re-read before each copy, so a row inserted for an earlier
                 // grid row is seen and not inserted a second time.
-                LinkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "Muls", "PLU", true);
+                LinkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "GOODS", "PLU", true);
 
                 this.CopyGoods(DbRecord.GetStartDateById(ref ExtControls.DBIO.BackupConnection, id));
                 this.ItemIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, "FISCALPRINTERARTICUL", "PLU", true);
