@@ -141,7 +141,7 @@ public sealed class SelectionComboBox : ComboBox
 		{
 			result = false;
 		}
-		else if (this.keys[this.SelectedIndex] != 0L)
+		else if (this.keys[this.SelectedIndex] == 0L || this.keys[this.SelectedIndex] == Sentinels.GetUnsetValue())
 		{
 			result = false;
 		}
