@@ -57,10 +57,6 @@ public sealed class EntryEditDialog4 : PersistentForm
             // record instead of overwriting the source.
             if (copyMode) recordId = 0L;
         }
-
-        // Any positive id left after copy handling means an existing record, and for it OK stays
-        // disabled.
-        if (recordId > 0L) okButton.Enabled = false;
     }
 
 
