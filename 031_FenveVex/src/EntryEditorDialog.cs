@@ -921,7 +921,7 @@ public sealed class EntryEditorDialog : PersistentForm
             ValueConverter.ToInt64(EntryGrid.Rows[index1].Cells[StringTable.GetString(-1790395017)].Value, 0L);
 
         EntryGrid.Rows[index1].Cells[StringTable.GetString(-1790232251)].Value =
-            ValueConverter.ToInt64(EntryGrid.Rows[index1].Cells[StringTable.GetString(-1790321886)].Value, 0L) *
+            ValueConverter.ToDouble(EntryGrid.Rows[index1].Cells[StringTable.GetString(-1790321886)].Value, 0D) *
             ValueConverter.ToInt64(EntryGrid.Rows[index1].Cells[StringTable.GetString(-1790232206)].Value, 0L);
 
         // Removed last, after index1 has read everything it needs from this row.
@@ -966,7 +966,7 @@ public sealed class EntryEditorDialog : PersistentForm
                     : ValueConverter.ToInt64(EntryGrid.Rows[counter].Cells[StringTable.GetString(-1790395017)].Value, 0L);
 
             EntryGrid.Rows[counter].Cells[StringTable.GetString(-1790232251)].Value =
-                ValueConverter.ToInt64(EntryGrid.Rows[counter].Cells[StringTable.GetString(-1790321886)].Value, 0L);
+                ValueConverter.ToDouble(EntryGrid.Rows[counter].Cells[StringTable.GetString(-1790321886)].Value, 0D);
 
             counter++;
         } while (counter < EntryGrid.RowCount - 1);
