@@ -74,8 +74,8 @@ public sealed class EntryEditorForm : PersistentForm
         string tmp = DBIO.Hooks.GetLabelById(slctV);
         if (string.IsNullOrEmpty(tmp))
             return new long[0];
-        if (tmp.EndsWith("-"))
-            tmp = tmp.Remove(tmp.LastIndexOf("-"));
+        if (tmp.EndsWith(";"))
+            tmp = tmp.Remove(tmp.LastIndexOf(";"));
         string[] tID = tmp.Split(new[] { ';' });
         return ArrayUtils.ParseLongs(tID);
     }
