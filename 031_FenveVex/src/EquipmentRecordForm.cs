@@ -880,11 +880,17 @@ public sealed class EquipmentRecordForm : PersistentForm
 			historyCombo.Size = new System.Drawing.Size(historyModelDiffButton.Location.X - historyCombo.Location.X - 6, historyCombo.Size.Height);
 			modelDiffButton.Image = img;
 			historyModelDiffButton.Image = img;
-			// The model items are added without a duplicate check, and this method runs for -1 on
-			// every model or history change. pendingDiffItems is cleared only in
+			// The model items are added only when not already pending, because this method runs for
+			// -1 on every model or history change. pendingDiffItems is cleared only in
 			// LoadHistoryValues.
-			pendingDiffItems.Add(selectHistoryModelItem);
-			pendingDiffItems.Add(updateHistoryModelItem);
+			if (!pendingDiffItems.Contains(selectHistoryModelItem))
+			{
+				pendingDiffItems.Add(selectHistoryModelItem);
+			}
+			if (!pendingDiffItems.Contains(updateHistoryModelItem))
+			{
+				pendingDiffItems.Add(updateHistoryModelItem);
+			}
 		}
 		else
 		{
