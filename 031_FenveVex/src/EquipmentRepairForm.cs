@@ -248,7 +248,10 @@ public sealed class EquipmentRepairForm : PersistentForm
 				operation.ExternalId = operation.Id;
 				operation.Type = OperationType.EquipmentToRepair;
 				operation.Pieces = 1L;
-				operation.TryCreate();
+				if (!operation.TryCreate())
+				{
+					return;
+				}
 			}
 			else
 			{
