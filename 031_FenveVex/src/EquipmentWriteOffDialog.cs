@@ -427,6 +427,7 @@ public sealed class EquipmentWriteOffDialog : PersistentForm
           rows[index].IsSelected = array[i].IsSelected;
           rows[index].ScheduledDate = array[i].ScheduledDate;
           rows[index].ReturnDate = array[i].ReturnDate;
+          rows[index].ModelId = array[i].ModelId;
           rows[index].Description = array[i].Description;
           rows[index].CostCenterId = array[i].CostCenterId;
         }
@@ -434,7 +435,7 @@ public sealed class EquipmentWriteOffDialog : PersistentForm
     }
     bool hasComment = false;
     bool hasMemo = false;
-    // Only rows with a scheduled date get a grid row.
+    // Every row gets a grid row; the date cell stays empty when there is no scheduled date.
     for (int j = 0; j < rows.Length; j++)
     {
       if (rows[j].ScheduledDate.HasValue)
@@ -448,6 +449,10 @@ public sealed class EquipmentWriteOffDialog : PersistentForm
         {
           hasMemo = true;
         }
+      }
+      else
+      {
+        ItemsGrid.Rows.Add(rows[j].EquipmentId, rows[j].RecordId, true, string.Empty, rows[j].Description, string.Empty, string.Empty, rows[j].CostCenterId, string.Empty);
       }
     }
     ItemsGrid.Columns[StringTable.GetString(-1790351144)].Visible = hasComment;
