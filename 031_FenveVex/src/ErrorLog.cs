@@ -227,6 +227,8 @@ public static class ErrorLog
         if (!IsConnected || connection == null) return;
         OleDbCommand cmd = connection.CreateCommand();
         cmd.CommandText = StringTable.GetString(-1790034607);
+        try
+        {
         cmd.Parameters.Add(StringTable.GetString(-1790034752), OleDbType.Integer).Value = NextLogId();
         cmd.Parameters.Add(StringTable.GetString(-1790034742), OleDbType.DBTimeStamp).Value = DateTime.Now;
         cmd.Parameters.Add(StringTable.GetString(-1790034911), OleDbType.VarChar).Value = Environment.MachineName;
@@ -236,8 +238,6 @@ public static class ErrorLog
         // either five or six parameters.
         if (procAdditionalInfo) cmd.Parameters.Add(StringTable.GetString(-1790034924), OleDbType.VarChar).Value = new System.Diagnostics.StackTrace(true).ToString();
 
-        try
-        {
             cmd.ExecuteNonQuery();
         }
         catch
@@ -295,9 +295,8 @@ public static class ErrorLog
 												System.Environment.MachineName + StringTable.GetString(-1790034842) + procLN.ToString());
         tempStream.WriteLine(procEX.Message);
         tempStream.WriteLine(StringTable.GetString(-1790034828));
-        // The trace is of this logging call, not of procEX; the exception's own stack is not
-        // written.
-        tempStream.WriteLine(new System.Diagnostics.StackTrace());
+        // The exception's own stack trace is written.
+        tempStream.WriteLine(procEX.StackTrace);
 
         CloseWriter(tempStream);
     }
@@ -308,6 +307,8 @@ public static class ErrorLog
         if (!IsConnected || connection == null) return;
         OleDbCommand cmd = connection.CreateCommand();
         cmd.CommandText = StringTable.GetString(-1790034878);
+        try
+        {
         cmd.Parameters.Add(StringTable.GetString(-1790034752), OleDbType.Integer).Value = NextErrorId();
         cmd.Parameters.Add(StringTable.GetString(-1790034742), OleDbType.DBTimeStamp).Value = DateTime.Now;
         cmd.Parameters.Add(StringTable.GetString(-1790034911), OleDbType.VarChar).Value = Environment.MachineName;
@@ -315,10 +316,8 @@ public static class ErrorLog
         // procT is never used; both writers stamp DateTime.Now, so callers cannot set the time.
         cmd.Parameters.Add(StringTable.GetString(-1790033981), OleDbType.VarChar).Value = procLN;
         cmd.Parameters.Add(StringTable.GetString(-1790033966), OleDbType.VarChar).Value = procEX.Message;
-        cmd.Parameters.Add(StringTable.GetString(-1790034924), OleDbType.VarChar).Value = new System.Diagnostics.StackTrace(true).ToString();
+        cmd.Parameters.Add(StringTable.GetString(-1790034924), OleDbType.VarChar).Value = procEX.StackTrace ?? string.Empty;
 
-        try
-        {
             cmd.ExecuteNonQuery();
         }
         catch (Exception exc)
