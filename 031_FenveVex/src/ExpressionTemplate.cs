@@ -298,13 +298,9 @@ public sealed class ExpressionTemplate {
 
 	public void Parse(string sExpr, bool bEscape) {
 		expression = StringTable.GetString(-1790329720) + sExpr + StringTable.GetString(-1790329728);
-		if (!bEscape) {
-			return;
-		}
-
 		// The escape step inserts text after each opening bracket and before each closing bracket;
 		// i++ skips the closing bracket that the insert shifted forward.
-		for (int i = 0; i < expression.Length; i++) {
+		for (int i = 0; bEscape && i < expression.Length; i++) {
 			if (expression[i] == '{') {
 				expression = expression.Insert(i + 1, StringTable.GetString(-1790329720));
 			} else if (expression[i] == '(') {
