@@ -1536,6 +1536,8 @@ namespace ExtControls
         catch (Exception ex)
         {
             message = StringUtils.JoinWithSeparator(message, ex.Message, StringTable.GetString(-1790400107));
+            Marshal.ReleaseComObject(engine);
+            return false;
         }
         Marshal.ReleaseComObject(engine);
         return true;
@@ -1652,7 +1654,7 @@ namespace ExtControls
     {
         if (cell.Value == null || cell.Value.ToString() == string.Empty)
             return true;
-        if (CountRecords(ref MainConnection, tableName, column + StringTable.GetString(-1790019570) + cell.Value?.ToString() + StringTable.GetString(-1790269087) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019560) : string.Empty), true) == 0L)
+        if (CountRecords(ref MainConnection, tableName, column + StringTable.GetString(-1790019570) + cell.Value?.ToString().Replace("'", "''") + StringTable.GetString(-1790269087) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019560) : string.Empty), true) == 0L)
             return true;
         cell.Selected = false;
         cell.DataGridView.Rows[cell.RowIndex].DefaultCellStyle.BackColor = Palette.ErrorTint;
