@@ -108,7 +108,7 @@ namespace ExtControls
 		{
 			splitterPanel.Visible = true;
 			bottomPanel.Visible = true;
-			topPanel.Dock = DockStyle.Left;
+			topPanel.Dock = DockStyle.Top;
 			ApplySplitRatio();
 		}
 		public void ShowBottomOnly()
