@@ -945,6 +945,7 @@ namespace FenveVex.Dialogs.Import
                             }
 
                             long nRowId = 0L;
+                            rw = new PropertyBag();
                             if (row_has_required_values(localUri, ref dtSrcId, prRowCounter))
                                 rw = build_row(localUri, ref dtSrcId, prRowCounter);
                             else if (m_SelectedValues.ContainsKey(localUri))
@@ -1242,7 +1243,9 @@ namespace FenveVex.Dialogs.Import
             write_import_log();
             m_bImportInProgress = false;
             progressBar.Visible = false;
-            statusLabel.Text = StringTable.GetString(-1790163688);
+            statusLabel.Text = e.Error != null ? e.Error.Message : StringTable.GetString(-1790163688);
+            if (e.Error != null)
+                sbImportWarnings.AppendLine(e.Error.Message);
             // отдать сообщения о результатах импорта
             if (sbImportMessages.Length + sbImportWarnings.Length > 0)
             {
