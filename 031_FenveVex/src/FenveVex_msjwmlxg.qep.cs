@@ -462,6 +462,7 @@ public static class MovementReports
 				operation.RepairId = ValueConverter.ToInt64(reader[StringTable.GetString(-1790383160)], 0L);
 				operation.Id = ValueConverter.ToInt64(reader[StringTable.GetString(-1790399220)], 0L);
 				operation.Cost = ValueConverter.ToDouble(reader[StringTable.GetString(-1790336507)], 0d);
+				operation.Pieces = ValueConverter.ToInt64(reader[StringTable.GetString(-1790426014)], 0L);
 				ArrayUtils.Append<StockOperation>(ref operations, operation, false);
 			}
 			reader.Close();
@@ -1438,6 +1439,7 @@ public static class MovementReports
 							{
 								parts[index] = parts[index] + StringTable.GetString(-1790384057) + remainder;
 							}
+							break;
 						}
 						else if (index == parts.Length - 1)
 						System.Array.Resize<string>(ref parts, (int)index + 2);
