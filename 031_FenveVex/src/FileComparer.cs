@@ -47,9 +47,12 @@ public static class FileComparer
 	{
 		try
 		{
-			StreamWriter writer = new StreamWriter(outputFile);
-			writer.Write(CryptoHelper.RsaSignText(text, CryptoHelper.LoadRsaKey(keySource, keyPassword)));
-			writer.Close();
+			string signature = CryptoHelper.RsaSignText(text, CryptoHelper.LoadRsaKey(keySource, keyPassword));
+			using (StreamWriter writer = new StreamWriter(outputFile))
+			{
+				writer.Write(signature);
+				writer.Close();
+			}
 		}
 		catch (Exception ex)
 		{
