@@ -37,10 +37,10 @@ public static class FileHelper
 
 	public static string ReadText(string eggsPath)
 	{
-		// Reads with the UTF-8 default of BinaryReader, not code page 1251 as WriteText uses, so
-		// non-ASCII text written there may not read back the same. Exceptions are not caught here.
+		// Reads with code page 1251, as WriteText uses, so text written there reads back the
+		// same. Exceptions are not caught here.
 		FileStream fs = new FileStream(eggsPath, FileMode.Open);
-		BinaryReader br = new BinaryReader(fs);
+		BinaryReader br = new BinaryReader(fs, Encoding.GetEncoding(1251));
 		long numBytes = fs.Length;
 		// Asks for as many chars as the file has bytes; this is an upper bound, since ReadChars
 		// stops at end of stream.
