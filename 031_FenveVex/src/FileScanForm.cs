@@ -15,8 +15,8 @@ using ExtControls;
 public sealed class FileScanForm : PersistentForm
 {
     /// <summary>
-    /// Per-file state shared between the UI thread and one background worker. Pending is 0 after a
-    /// file is checked and -1 while it is being prepared or when it is missing. WorkerIndex is -1
+    /// Per-file state shared between the UI thread and one background worker. Pending is 0 after an
+    /// empty file is checked and -1 while it is being prepared, once processed or when missing. WorkerIndex is -1
     /// when no worker holds the item.
     /// </summary>
     private struct FileItem
@@ -205,7 +205,7 @@ public sealed class FileScanForm : PersistentForm
                         // idle and already checked.
                         workers[workerIndex].RunWorkerCompleted += new RunWorkerCompletedEventHandler((worker, completed) =>
                         {
-                            if (completed != null && completed.Result != null && !stopped)
+                            if (completed != null && completed.Error == null && completed.Result != null && !stopped)
                             {
                                 int completedIndex = FindItemByWorker((int)completed.Result);
                                 if (completedIndex != -1)
@@ -219,7 +219,7 @@ public sealed class FileScanForm : PersistentForm
                                     // Returns as soon as any item is still running or has Pending
                                     // == 0. An item with Pending == 0 has been checked but not
                                     // counted as done, so the form closes only when every item has
-                                    // Pending == -1, which is the missing-file case.
+                                    // Pending == -1, which is the processed or missing-file case.
                                     for (int check = 0; check < items.Length; check++) if (items[check].WorkerIndex != -1 || items[check].Pending == 0) return;
                                     stopped = true;
                                     closeTimer.Start();
@@ -284,7 +284,7 @@ public sealed class FileScanForm : PersistentForm
             else
             {
                 items[itemIndex].StatusText = "Подготовлено";
-                items[itemIndex].Pending = 0;
+                items[itemIndex].Pending = -1;
             }
             ReportWorkerProgress(workerIndex);
             if (isValid == false)
@@ -295,7 +295,7 @@ public sealed class FileScanForm : PersistentForm
             string headerNumber = string.Empty;
             string code = string.Empty;
             string value = string.Empty;
-            string separator = string.Empty;
+            string separator = @"\t";
             byte[] hash = null;
             int counter = 0;
             bool isContinuation = false;
@@ -361,12 +361,15 @@ public sealed class FileScanForm : PersistentForm
                 // A code not seen before gets the next id after the maximum known id. It is cached
                 // only when the save succeeds, so a failed save will use a fresh id the next time
                 // the same code appears.
-                if (!codeIds.TryGetValue(code, out codeId))
+                lock (codeIds)
                 {
-                    maxCodeId++;
-                    codeId = maxCodeId;
-                    RecordEntry7 entry = new RecordEntry7 { RecordId = codeId, Code = code };
-                    if (entry.Save()) codeIds.Add(code, codeId);
+                    if (!codeIds.TryGetValue(code, out codeId))
+                    {
+                        maxCodeId++;
+                        codeId = maxCodeId;
+                        RecordEntry7 entry = new RecordEntry7 { RecordId = codeId, Code = code };
+                        if (entry.Save()) codeIds.Add(code, codeId);
+                    }
                 }
                 // Each code id is stored once per file. Later lines with the same code are
                 // ignored.
