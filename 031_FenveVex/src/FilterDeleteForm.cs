@@ -157,7 +157,7 @@ public sealed class FilterDeleteForm : PersistentForm
     {
         // Only clicks on the check column toggle a row. The grid is edit-by-code, so this handler
         // is the only place the value changes.
-        if (!(e.ColumnIndex == checkColumn.Index)) return;
+        if (!(e.ColumnIndex == checkColumn.Index) || e.RowIndex < 0) return;
 
         resultGrid.Rows[e.RowIndex].Cells[StringTable.GetString(-1790164381)].Value
             = !ValueConverter.ToBool(resultGrid.Rows[e.RowIndex].Cells[StringTable.GetString(-1790164381)].Value);
@@ -1112,6 +1112,7 @@ public sealed class FilterDeleteForm : PersistentForm
             }
 
             LoadRows();
+            if (processWorker.CancellationPending) e.Cancel = true;
         };
         processWorker.ProgressChanged += WorkerProgressChanged;
         processWorker.RunWorkerCompleted += (sender, e) =>
@@ -1144,6 +1145,7 @@ public sealed class FilterDeleteForm : PersistentForm
         deleteWorker.DoWork += (sender, e) =>
         {
             if (selectedIds.Length != 0) ProcessSelected();
+            if (deleteWorker.CancellationPending) e.Cancel = true;
         };
         deleteWorker.ProgressChanged += WorkerProgressChanged;
         deleteWorker.RunWorkerCompleted += (sender, e) =>
