@@ -280,7 +280,7 @@ public sealed class FontSettingsControl : System.Windows.Forms.UserControl
 	/// </summary>
 	private void OnFontLoaderProgress(object sender, ProgressChangedEventArgs e)
 	{
-		for (int i = this.treeFontComboBox.Items.Count; i < this.fontNames.Length; i++)
+		for (int i = this.treeFontComboBox.Items.Count; this.fontNames != null && i < this.fontNames.Length; i++)
 		{
 			this.gridFontComboBox.AddItem(this.fontNames[i], i);
 			this.treeFontComboBox.AddItem(this.fontNames[i], i);
