@@ -520,7 +520,7 @@ public static partial class GridHelper
         {
             bool match = true;
             foreach (string columnName in values.Items.Keys)
-                if (row.Cells[columnName].Value.ToString().ToLower() != values.Get(columnName).ToString().ToLower())
+                if (row.Cells[columnName].Value == null || row.Cells[columnName].Value.ToString().ToLower() != values.Get(columnName).ToString().ToLower())
                     match = false;
             if (match == true) return row;
         }
