@@ -312,11 +312,13 @@ public sealed class HierarchyTreeView : UserControl
 	private void AttachMenuHandlers()
 	{
 		if (Tree.ContextMenuStrip == null) return;
-		// Only items tagged 1 get the click handler. Each call adds handlers again, so they pile
-		// up on a reused menu.
+		// Only items tagged 1 get the click handler. Each call removes handlers before adding
+		// them, so a reused menu holds each handler once.
 		for (int i = 0; i < Tree.ContextMenuStrip.Items.Count; i++)
-			if (Convert.ToInt32(Tree.ContextMenuStrip.Items[i].Tag) == 1) Tree.ContextMenuStrip.Items[i].Click += new EventHandler(MenuItem_Click);
+			if (Convert.ToInt32(Tree.ContextMenuStrip.Items[i].Tag) == 1) { Tree.ContextMenuStrip.Items[i].Click -= new EventHandler(MenuItem_Click); Tree.ContextMenuStrip.Items[i].Click += new EventHandler(MenuItem_Click); }
+		Tree.ContextMenuStrip.Click -= new EventHandler(ContextMenu_Click);
 		Tree.ContextMenuStrip.Click += new EventHandler(ContextMenu_Click);
+		Tree.ContextMenuStrip.Closed -= new ToolStripDropDownClosedEventHandler(ContextMenu_Closed);
 		Tree.ContextMenuStrip.Closed += new ToolStripDropDownClosedEventHandler(ContextMenu_Closed);
 	}
 
