@@ -39,9 +39,9 @@ public static class IconUtil
         System.Windows.Forms.ImageList imgList = new System.Windows.Forms.ImageList();
         imgList.ColorDepth=System.Windows.Forms.ColorDepth.Depth32Bit;
 
-        // Only the current culture's resources are read, without falling back to parent cultures,
-        // so images stored only in the neutral set are not loaded.
-        System.Collections.IDictionaryEnumerator renum=resources.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture,false,true).GetEnumerator();
+        // The current culture's resource set is loaded if needed, falling back to parent cultures
+        // when it has no resources of its own.
+        System.Collections.IDictionaryEnumerator renum=resources.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture,true,true).GetEnumerator();
         while (renum.MoveNext())
             if (renum.Value is System.Drawing.Image)
                 imgList.Images.Add(renum.Key.ToString(),(System.Drawing.Image)renum.Value);
