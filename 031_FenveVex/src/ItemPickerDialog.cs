@@ -47,7 +47,9 @@ public sealed class ItemPickerDialog : PersistentForm
     private void __CommonSearch_Load(object sender, EventArgs e)
     {
         __SetLoaded();
+        string preset = SelectedDisplay;
         __FilterSelection(string.Empty);
+        SelectedDisplay = preset;
 
         // The dialog is centred on the anchor rectangle, e.g. anchor (100,100) of size 400x300
         // with a 306x456 dialog gives (147,22).
@@ -78,8 +80,7 @@ public sealed class ItemPickerDialog : PersistentForm
     /// </summary>
     private void __FilterSelection(string term)
     {
-        // The search words are compared against lowercased display text but are not lowercased
-        // themselves, so a word with capitals never matches.
+        // The search words are lowercased and compared against lowercased display text.
         string[] mod = StringUtils.SplitTrimmed(term, ' ');
 
         //Remember the current selection
@@ -90,7 +91,7 @@ public sealed class ItemPickerDialog : PersistentForm
         {
             bool include = true;
             // Every word must appear in the display text, and an empty search lists every row.
-            for (int i = 0; i < mod.Length; i++) if (!item.Items[DisplayField].ToString().ToLower().Contains(mod[i])) //If the item does NOT contain the phrase entered in the textbox
+            for (int i = 0; i < mod.Length; i++) if (!item.Items[DisplayField].ToString().ToLower().Contains(mod[i].ToLower())) //If the item does NOT contain the phrase entered in the textbox
                 {
                     include = false;
                     break;
