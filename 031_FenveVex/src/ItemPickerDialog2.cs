@@ -36,7 +36,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
     {
         linkedIds = ExtControls.DBIO.ReadLongValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790398002) + groupId, StringTable.GetString(-1790398194), true);
         treeView.SetCheckedIds(linkedIds); treeView.CheckNodesById(linkedIds);
-        if (groupId <= 0) okButton.Enabled = MovementReports.IsOpen(menuId); else okButton.Enabled = false;
+        if (groupId > 0) okButton.Enabled = MovementReports.IsOpen(menuId); else okButton.Enabled = false;
     }
     private void OkClick(object e, EventArgs f)
     {
