@@ -360,7 +360,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 			this.selectAllCheckBox.CheckState = ((num == this.rows.Length) ? CheckState.Checked : CheckState.Indeterminate);
 		}
 		this.editButton.Enabled = (this.itemGrid.CurrentCell != null && this.itemGrid.CurrentCell.RowIndex >= 0);
-		this.processButton.Enabled = (MovementReports.IsOpen(43L) && num > 0);
+		this.processButton.Enabled = (MovementReports.IsOpen(44L) && num > 0);
 	}
 
 	private void OnSelectionChanged(object e, EventArgs f)
