@@ -781,9 +781,9 @@ public sealed class LabelPrintForm : PersistentForm {
 			
 			// The kind code is stored in the hidden column of each row. The report filler later
 			// uses it to pick which record type to load.
-			if (FFUNCTION_TN.Checked) filter_type = 8L;
+			if (FFUNCTION_TN.Checked) filter_type = 6L;
 			if (FFUNCTION_VN.Checked) filter_type = 4L;
-			if (FFUNCTION_PN.Checked) filter_type = 6L;
+			if (FFUNCTION_PN.Checked) filter_type = 8L;
 			
 			sourceGrid.Rows.Add(new object[] {sticker_id, filter_type.ToString(), sticker_title, sticker_info});
 		}
