@@ -140,6 +140,7 @@ public sealed class LanguageTextBox : ValidatedTextBox2
         // A white or InfoTint background leaves the panel transparent. Any other color is copied
         // so the overlay matches the box.
         overlayPanel.BackColor = this.BackColor == Color.White || this.BackColor == Palette.InfoTint ? Color.Transparent : this.BackColor;
+        overlayTextLabel.Font = this.Font;
         overlayTextLabel.Location = new System.Drawing.Point(textOffsetX, textOffsetY);
         overlayTextLabel.TextAlign = ContentAlignment.TopLeft;
         overlayTextLabel.Size = this.Size;
