@@ -267,14 +267,14 @@ internal static class Ledger
             result.Remaining = 0.0;
         }
         StockOperation operation = new StockOperation().LoadById(ValueConverter.ToInt64(row.Get(StringTable.GetString(-1790399220)), 0L));
-        // When the stored quantity already equals the computed part, nothing is saved and false is
-        // returned, which makes the slot's result false.
+        // When the stored quantity already equals the computed part, nothing is saved and true is
+        // returned.
         if (operation.Quantity != num2)
         {
             operation.Quantity = num2;
             return operation.Save(ref connection, false) > 0;
         }
-        return false;
+        return true;
     }
     /// <summary>
     /// Adds the row total to the share and restores the full 100 percent for the rows that follow.
