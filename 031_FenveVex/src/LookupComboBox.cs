@@ -218,12 +218,12 @@ public sealed class LookupComboBox : UserControl
 
 	public void RefreshEnabledState()
 	{
-		this.Enabled = items.Count != 0 && (items.Count != 1 || !this.HasEmptyEntry);
+		this.Enabled = items.Count != 0;
 
 		if (this.Enabled)
 		{
 			if (this.HasEmptyEntry)
-				this.SelectById(items[1].Id);
+				this.SelectById(items[0].Id);
 			else
 				this.SelectById(items[0].Id);
 		}
