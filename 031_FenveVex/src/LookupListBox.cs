@@ -181,15 +181,15 @@ public sealed partial class LookupListBox : ListBox
 
     public void SelectById(long Id)
     {
-        var _TheValue = SelectedIndex;
+        var _Found = false;
         for (int i = 0; i < srcValues.Length; i++)
         {
-            if (srcValues[i] == Id) SelectedIndex = i;
+            if (srcValues[i] == Id) { SelectedIndex = i; _Found = true; }
         }
-        // If no match moved the selection, it falls back to index 0, which is the empty entry when
-        // one is shown. An id matching the current item also lands here.
-        if (_TheValue == SelectedIndex)
-            SelectedIndex = 0;
+        // If no id matched, the selection falls back to index 0 when the empty entry is shown,
+        // otherwise to no selection.
+        if (!_Found)
+            SelectedIndex = (ShowEmptyItem && Items.Count > 0) ? 0 : -1;
         UpdateAppearance();
     }
 
