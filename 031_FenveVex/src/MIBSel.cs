@@ -436,9 +436,9 @@ public sealed class ItemProgressForm :	PersistentForm {
 			this.items[index].ItemId.ToString(), false, true);
 
 			System.Collections.Generic.Dictionary<long, string> values = new System.Collections.Generic.Dictionary<long, string>();
-			// A printer row whose attribute id repeats makes Dictionary.Add throw; rows with an
-			// unparsable id all land under key 0 and collide the same way.
-			foreach(PropertyBag row in rows) values.Add(ValueConverter.ToInt64(row.Get(StringTable.GetString( -1790369272)), 0L), ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString( -1790369260))).Trim());
+			// A printer row whose attribute id repeats overwrites the earlier value; rows with an
+			// unparsable id all land under key 0 the same way.
+			foreach(PropertyBag row in rows) values[ValueConverter.ToInt64(row.Get(StringTable.GetString( -1790369272)), 0L)] = ValueConverter.ToStringOrEmpty(row.Get(StringTable.GetString( -1790369260))).Trim();
 
 			//Сравнить полученный списки со списком категорий
 			for(int i = 0; i < lookups.Length && match == -1; i++) {
@@ -523,7 +523,7 @@ public sealed class ItemProgressForm :	PersistentForm {
 
 	//Завершение задачи
 	private void Worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
-		if(e == null || e.Result == null || this.closing) return;
+		if(e == null || e.Error != null || e.Result == null || this.closing) return;
 
 		//Определить индекс задачи по Id фонового оператора
 		int index = FindItemByWorker((int)e.Result);
