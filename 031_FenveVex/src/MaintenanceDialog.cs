@@ -368,9 +368,9 @@ public sealed partial class MaintenanceDialog : PersistentForm
 		StartButton.Click += new EventHandler((object sender, EventArgs args) => {
 			resultCount = 0;
 			allRecords = allRecordsCheckBox.Checked;
-			includeManageTable = clearStatusCheckBox.Checked;
+			includeManageTable = clearManageCheckBox.Checked;
 			includeOutputTable = clearOutputCheckBox.Checked;
-			includeStatusTable = clearManageCheckBox.Checked;
+			includeStatusTable = clearStatusCheckBox.Checked;
 			if(sequentialModeRadio.Checked == true)
 				mode = ComparisonMode.Sequential;
 			else if(randomModeRadio.Checked == true)
