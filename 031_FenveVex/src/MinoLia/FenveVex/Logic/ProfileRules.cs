@@ -154,6 +154,7 @@ namespace MinoLia.FenveVex.Logic {
                         if (iValue < 0) { break; }
                         value = ControlName(ref Controls, Tag.RequirementIdProperty);
                         newInvoiceID = RequirementId(ref Controls, value + cl.BackTrashElements + iValue.ToString());
+                        result = true;
                         break;
                     default: break;
                 }
@@ -618,19 +619,19 @@ namespace MinoLia.FenveVex.Logic {
                 // the scan after each removal, although the loop's increment then skips the first
                 // entry.
                 if (p1.StartsWith(badBegins[iBB] + Environment.NewLine, StringComparison.OrdinalIgnoreCase)) {
-                    p1 = p1.Substring(badBegins[iBB].Length + 1);
+                    p1 = p1.Substring(badBegins[iBB].Length + Environment.NewLine.Length);
                     iBB = 0;
                 }
             }
             badBegins = new string[] { cl.FROM };
             for (int iBB = 0; iBB < badBegins.Length; iBB++) {
                 int idx = p1.IndexOf(Environment.NewLine + badBegins[iBB] + Environment.NewLine, StringComparison.OrdinalIgnoreCase);
-                if (idx >= 0) { p1 = p1.Substring(0, idx) + p1.Substring(idx + badBegins[iBB].Length + 1); }
+                if (idx >= 0) { p1 = p1.Substring(0, idx) + p1.Substring(idx + badBegins[iBB].Length + Environment.NewLine.Length); }
             }
             badBegins = new string[] { cl.INTO, cl.TABLE, cl.FUNCTION, cl.PROCEDURE, cl.TRIGGER, cl.FROM, cl.VIEW };
             for (int iBB = 0; iBB < badBegins.Length; iBB++) {
                 if (p1.EndsWith(Environment.NewLine + badBegins[iBB], StringComparison.OrdinalIgnoreCase)) {
-                    p1 = p1.Substring(0, p1.Length - badBegins[iBB].Length - 1);
+                    p1 = p1.Substring(0, p1.Length - badBegins[iBB].Length - Environment.NewLine.Length);
                     iBB = 0;
                 }
             }
@@ -661,13 +662,13 @@ namespace MinoLia.FenveVex.Logic {
                     string[] arr = rules[iR].TruProfiles.Split('~');
                     foreach (string s in arr) {
                         // An entry with the wildcard suffix acts as a case-insensitive prefix once
-                        // its trailing '*' are removed. Other entries are compared against the
-                        // whole TruProfiles string.
+                        // its trailing '*' are removed. Other entries must equal the buffer,
+                        // ignoring case.
                         if (s.EndsWith(cl.TruProfileWO_Name)) {
                             string s1 = s.TrimEnd('*');
                             if (s1.Length == 0 || sTruProfile.Length < s1.Length) { continue; }
                             if (!sTruProfile.StartsWith(s1, StringComparison.OrdinalIgnoreCase)) { continue; }
-                        } else { if (!string.Equals(sTruProfile, rules[iR].TruProfiles, StringComparison.OrdinalIgnoreCase)) { continue; } }
+                        } else { if (!string.Equals(sTruProfile, s, StringComparison.OrdinalIgnoreCase)) { continue; } }
                         return rules[iR].Id;
                     }
                 }
