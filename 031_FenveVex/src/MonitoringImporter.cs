@@ -121,6 +121,9 @@ public static class MonitoringImporter
 
 	private static void LoadProfileSensors(FenveVex.Dialogs.Monitoring.Profile profile, Int64 profile_id)
 	{
+		if (profile.sensor == null)	// Profile without sensors
+			return;
+
 		foreach (FenveVex.Dialogs.Monitoring.ProfileSensor profileSensor in profile.sensor)
 		{
 			if (String.IsNullOrEmpty(profileSensor.name))	// Not name sensor
