@@ -283,9 +283,9 @@ public sealed class MovementEditForm : PersistentForm
             else
                 DocumentFilterChanged(this, new EventArgs());
             documentCombo.SelectKey(selectedDocumentId);
-            // Without a preselected document the combo stays disabled, and RefreshRows does
+            // The combo is enabled whenever the list has items, and RefreshRows does
             // nothing until a key is chosen.
-            documentCombo.Enabled = selectedDocumentId != 0L;
+            documentCombo.Enabled = documentCombo.Items.Count > 0;
             datePicker.Value = DateTime.Today;
             itemLookup.SetSelectedId(0L);
         }
