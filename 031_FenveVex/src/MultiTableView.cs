@@ -280,7 +280,7 @@ public sealed partial class MultiTableView : UserControl
     public void SetColumnDefinitions(TableRow[] e)
     {
         this.rows = e;
-        this.MainTable.SetColumnDefinitions(this.rows);
+        this.MainTable.SetColumnDefinitions(ArrayFilters.FilterBySubject(this.rows, this.MainTable.JobId));
         // New column definitions apply only to the main table, and its columns are rebuilt right
         // away.
         this.MainTable.RebuildColumns();
