@@ -44,8 +44,8 @@ public sealed class NameValueForm : PersistentForm {
       if (byReference) recordId = 0L;
     }
     // Only an edit of an existing record that is not a copy reaches this point with a positive id,
-    // and then saving is disabled.
-    if (recordId > 0L) SaveButton.Enabled = false;
+    // and then saving follows the open-period check.
+    if (recordId > 0L) SaveButton.Enabled = MovementReports.IsOpen(-2L);
   }
 
   private void SaveButton_Click(object sender, EventArgs e) {
