@@ -58,7 +58,7 @@ public static class NetworkClient
     private static bool ValidateServerCertificate(Object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate,
         System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors errors)
     {
-        if (errors == SslPolicyErrors.None || errors == SslPolicyErrors.RemoteCertificateChainErrors)
+        if (errors == SslPolicyErrors.None)
             return true;
         return false;
     }
@@ -71,11 +71,11 @@ public static class NetworkClient
         try
         {
             int bytesRead;
+            Decoder decoder = Encoding.UTF8.GetDecoder();
 
             do
             {
                 bytesRead = stream.Read(buffer, 0, buffer.Length);
-                Decoder decoder = Encoding.UTF8.GetDecoder();
                 char[] chars = new char[decoder.GetCharCount(buffer, 0, bytesRead)];
                 decoder.GetChars(buffer, 0, bytesRead, chars, 0);
                 message.Append(chars);
