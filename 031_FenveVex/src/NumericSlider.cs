@@ -297,7 +297,15 @@ public sealed class NumericSlider : UserControl
         txtValue.TabIndex = 1;
         txtValue.TextChanged += (sender, e) =>
         {
-            if (__IsWithinRange()) trackBar.Value = Convert.ToInt32(txtValue.Text);
+            if (__IsWithinRange())
+            {
+                int newValue = Convert.ToInt32(txtValue.Text);
+                if (trackBar.Value != newValue)
+                {
+                    trackBar.Value = newValue;
+                    RaiseValueChanged();
+                }
+            }
         };
         // 
         // NumericSlider
