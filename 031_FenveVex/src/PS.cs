@@ -73,12 +73,7 @@ public sealed class RecordEditForm4 : PersistentForm
                 recordId = 0;
             }
         }   //else if (recordId == 0)
-        // The result is the same whichever order these two checks run in, because either one can
-        // only turn saving off.
         if (!MovementReports.IsOpen(123)) SaveButton.Enabled = false;
-        // Any positive recordId left at this point means an existing record in edit mode, and
-        // saving it is turned off here.
-        if (recordId > 0) SaveButton.Enabled = false;
     }   //UpdateUI
 
     private void txe_Value_TextChanged(object sender, EventArgs e)
@@ -104,7 +99,7 @@ public sealed class RecordEditForm4 : PersistentForm
         // handed the same next id.
         if (recordId == 0)
         {   lvb1.Id = DataRecord2.GetNextId();
-            lvb1.TrySave(true, true, true);
+            if (!lvb1.TrySave(true, true, true)) return;
             // Runs only after the insert, so that lvb1.Id already holds the new id when the
             // source's records are moved to it.
             if (isReadOnly) DataRecord2.SetOwnerForRecords(sourceId, lvb1.Id);
