@@ -150,7 +150,7 @@ public sealed class ParameterPanel : UserControl
                         fic_itms[j].bto = (DateTime.Today.Year + DateTime.Today.Month * 10000).ToString();
                         break;
                     case 6:
-                        fic_itms[j].bto = (DateTime.Today.Year + (DateTime.Today.Month - 6) * 10000).ToString();
+                        fic_itms[j].bto = (DateTime.Today.AddMonths(-6).Year + DateTime.Today.AddMonths(-6).Month * 10000).ToString();
                         break;
                     default:
                         fic_itms[j].bto = fic_itms[j].btr;
@@ -305,7 +305,7 @@ public sealed class ParameterPanel : UserControl
     }
     public void OnLookupSelected(object sender, EventArgs e)
     {
-        RefreshDependentControls(fic_itms[(int)(sender as CaptionedComboBox).Tag].bte);
+        RefreshDependentControls(fic_itms[(int)(sender as Control).Tag].bte);
         OnControlChanged(sender, e);
 
     }
@@ -325,6 +325,8 @@ public sealed class ParameterPanel : UserControl
 
         for (int i = 0; i < fic_count.Length; i++)
             fic_count[i] = 0;
+        UsrCboNo = new long[0];
+        UsrCboChildNo = new long[0];
 
         if (fic_itms == null) return;
 
@@ -686,6 +688,7 @@ public sealed class ParameterPanel : UserControl
         }
         for (i = 0; i < fic_count[8]; i++)
         {
+            if (!UsrCboD[i].GetCurrentValue().HasValue) continue;
             for (int j = 0; j < ItemToCompare.Length; j++)
             {
 
@@ -874,7 +877,7 @@ public sealed class ParameterPanel : UserControl
         {
             foreach (NullableDatePicker vobj in UsrCboD)
             {
-                if (vobj.GetCurrentValue().Value != DateTime.Today)
+                if (vobj.GetCurrentValue().HasValue && vobj.GetCurrentValue().Value != DateTime.Today)
                     ValueChange_Save(fic_itms[(int)vobj.Tag].bte, vobj.GetCurrentValue().Value.ToString(StringTable.GetString(-1790341502)));
                 else
                     ValueChange_Save(fic_itms[(int)vobj.Tag].bte, string.Empty);
