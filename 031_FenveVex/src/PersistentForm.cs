@@ -82,8 +82,9 @@ public class PersistentForm : Form
 		PropertyBag lkValueHashtable = new PropertyBag();
 		lkValueHashtable.Set(StringTable.GetString(-1790399734), Name);
 		lkValueHashtable.Set(StringTable.GetString(-1790407702), lkRequestID);
-		lkValueHashtable.Set(StringTable.GetString(-1790396704), Size.Width);
-		lkValueHashtable.Set(StringTable.GetString(-1790396779), Size.Height);
+		Size lkSaveSize = (WindowState == FormWindowState.Normal) ? Size : RestoreBounds.Size;
+		lkValueHashtable.Set(StringTable.GetString(-1790396704), lkSaveSize.Width);
+		lkValueHashtable.Set(StringTable.GetString(-1790396779), lkSaveSize.Height);
 		DatabaseHelper.UpsertRecord(ref lkoDBConnection, StringTable.GetString(-1789941736), lkKeyHashtable, lkValueHashtable, false);
 	}
 	private void lkFormInitialization()
