@@ -67,7 +67,7 @@ public sealed class ChangeRecord
 		else
 		{
 			// The stored row is reloaded to show old against new values.
-			ChangeRecord abi = new ChangeRecord().Load(Id);
+			ChangeRecord abi = new ChangeRecord().Load(Id) ?? new ChangeRecord();
 			sb.AppendLine(TextFormatter.FormatChange("SnmpOid=", DataRecord2.GetNameById(Amount), DataRecord2.GetNameById(abi.Amount)));
 			sb.AppendLine(TextFormatter.FormatChange("SnmpValue=", DbRecord2.GetTitle(Limit), DbRecord2.GetTitle(abi.Limit)));
 			sb.AppendLine(TextFormatter.FormatChange("SnmpCreate", Code, abi.Code));
