@@ -49,6 +49,13 @@ public sealed class ProgressDialog3: Form
     /// <summary>RunWorkerCompletedハンドラ</summary>
     private void bgwHWInfo_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
     {
+        if (e.Error != null)
+        {
+            MessageBox.Show(this, e.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            this.DialogResult = DialogResult.Abort;
+            this.Close();
+            return;
+        }
         this._CntBarUp.SetPrimaryValue(100F);
         this.timer1.Start();
     }
