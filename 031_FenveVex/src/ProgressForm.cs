@@ -31,6 +31,12 @@ public sealed class ProgressForm : Form
         // not cover it.
         progressBar.Value = 100;
         Visible = false;
+        if (e.Error != null)
+        {
+            MessageBox.Show(e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            Close();
+            return;
+        }
         reportGenerator.ShowReport();
         Close();
     }
