@@ -1244,7 +1244,7 @@ public static partial class QueryTranslator
                     blockDepth--;
                 // The ending token is kept in the argument, so TranslateClause receives the
                 // construct complete with its closing part.
-                if (!(token == StringTable.GetString(-1790397752) && parenDepth == 0) && !(token.ToLower() == StringTable.GetString(-1789996273) && blockDepth == 0) && token.ToLower() != StringTable.GetString(-1789996430) && token.ToLower() != StringTable.GetString(-1789996420))
+                if (!(token == StringTable.GetString(-1790397752) && parenDepth == 0 && blockDepth == 0) && !(token.ToLower() == StringTable.GetString(-1789996273) && blockDepth == 0 && parenDepth == 0) && token.ToLower() != StringTable.GetString(-1789996430) && token.ToLower() != StringTable.GetString(-1789996420))
                 {
                     argument += token;
 
