@@ -112,7 +112,7 @@ private void ЗагрузитьДанныеПоИД()
         if (Добавить) ИД = 0;
     }
 
-    if (ИД > 0)     okButton.Enabled            = false;
+    if (ИД > 0)     okButton.Enabled            = true;
     templateComboBox.Enabled = false;
 }
 // ------------------------------------------------------------------------
