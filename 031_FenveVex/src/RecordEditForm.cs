@@ -339,7 +339,7 @@ public sealed class RecordEditForm : PersistentForm
 	/// </summary>
 	private bool IsDuplicate()
 	{
-		return PersonRecord.Exists(codeBox.Text, parentCodeBox.Text, shortNameBox.Text, record.Id);
+		return PersonRecord.Exists(codeBox.Text, parentCodeBox.Text, shortNameBox.Text, recordId);
 	}
 
 	private void FilterPositions(object e, EventArgs f)
