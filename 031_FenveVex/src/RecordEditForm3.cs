@@ -182,7 +182,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		record.IsActive = activeCheckBox.Checked;
 		if (recordId == 0L)
 		{
-			record.RecordId = DbRecord.NewId();
+			record.RecordId = savedRecordId;
 			record.Save(true, true, true);
 		}
 		else
