@@ -75,7 +75,7 @@ public static class RecordSync
 		String personnelAdaptivePathFilter;
 		// Both provider branches build the same filter text.
 		if (ExtControls.DBIO.GetProviderKind(ref c) == DatabaseKind.PostgreSql)
-			personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, " ", 0L, 0L) + "));"; else personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, " ", 0L, 0L) + "));";
+			personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, ",", 0L, 0L) + "));"; else personnelAdaptivePathFilter = " WHERE (%cfg% IN (" + nameId + ")) AND (usrId IN (" + StringUtils.JoinElements<long>(path, ",", 0L, 0L) + "));";
 		// The filter is appended to parentFilter, so parentFilter must end where a WHERE clause
 		// may follow.
 		PropertyBag[] orders = ExtControls.DBIO.ReadRecords(ref c, parentFilter + personnelAdaptivePathFilter, true, true);
