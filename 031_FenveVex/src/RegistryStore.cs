@@ -159,9 +159,9 @@ public static class RegistryStore
         {
             return 0L;
         }
-        // Read as a 32-bit value and then widened, so a stored number outside the int range throws
-        // instead of returning a long.
-        return Convert.ToInt32(currentKey.GetValue(sname, 0));
+        // Read as a 64-bit value, so a stored number outside the int range is still returned as a
+        // long.
+        return Convert.ToInt64(currentKey.GetValue(sname, 0));
     }
 
     public static long? GetNullableLong(string sname)
@@ -171,8 +171,8 @@ public static class RegistryStore
             return new Nullable<long>();
         }
         object obj2 = currentKey.GetValue(sname, null);
-        // Same 32-bit limit as GetLong, even though the result is a long.
-        Nullable<long> nullable = obj2 != null ? new Nullable<long>((long)Convert.ToInt32(obj2)) : new Nullable<long>();
+        // Read as a 64-bit value, the same as GetLong.
+        Nullable<long> nullable = obj2 != null ? new Nullable<long>(Convert.ToInt64(obj2)) : new Nullable<long>();
         return nullable;
     }
 
