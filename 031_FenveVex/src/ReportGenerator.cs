@@ -238,6 +238,9 @@ public sealed class ReportGenerator
         foreach (AbkItem source in dataSources) ArrayUtils.Append(ref sourceIds, source.smi, false);
         actions = GetActions(sourceIds);
         actionCopies = ArrayUtils.CloneArray(actions);
+        LoadComponents();
+        LoadReportItems();
+        LoadTables();
         // Date variables are applied only when GetCount is above zero for this report.
         if (GetCount(input.nix) > 0)
         {
