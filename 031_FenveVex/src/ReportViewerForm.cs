@@ -234,6 +234,7 @@ public sealed class ReportViewerForm : Form {
     // get date period that is going to be filtered
     private void displayDatePicker(long grp, long def) {
         // Collects the bounds of every type-4 item in the group, appending them to PgfDate.
+        PgfDate = new System.DateTime[0];
         foreach (CjItem bar in Xpackage.ewo) {
             if (bar.btf != grp || bar.btg != 4) continue;
             string crt = bar.btn;
