@@ -55,8 +55,8 @@ public sealed class ResourceLocator
             posb = value.LastIndexOf("\\");
             posl = value.LastIndexOf(";");
             // For server kinds the backslash is dropped from the folder. With no backslash, posb
-            // is -1 and Substring throws.
-            this.FolderPath = value.Substring(0, posb).TrimStart();
+            // is -1, so the folder is empty.
+            this.FolderPath = value.Substring(0, Math.Max(posb, 0)).TrimStart();
 
             // A semicolon counts as a port separator only when it comes after the last backslash.
             if (posl > posb)
