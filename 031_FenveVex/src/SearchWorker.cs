@@ -148,7 +148,7 @@ public sealed class SearchWorker
                 {
                     textNow = PageFetcher.SNMPGets(connectionString, strNow, schemaName, ignoreCommonProblems);
                 }
-                catch (Exception) { }
+                catch (Exception) { textNow = null; }
             }
             irec++;
             if (textNow == null)
