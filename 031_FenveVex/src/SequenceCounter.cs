@@ -31,9 +31,9 @@ public static class SequenceCounter
 		// write are separate calls, so concurrent callers can lose an increment.
 		if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1789941809) + secondKey.ToString(), true) > 0)
 		{
-			// The new value is the amount plus the current value from GetNextSequence. For
+			// The new value is the amount plus the current value read for this exact key pair. For
 			// example, a stored 5 plus an amount of 3 gives 8.
-			values.Put(StringTable.GetString(-1790426014), amount + GetNextSequence(firstKey, secondKey));
+			values.Put(StringTable.GetString(-1790426014), amount + DBIO.GetLongScalar(ref DBIO.MainConnection, StringTable.GetString(-1789941872) + StringTable.GetString(-1790349531) + StringTable.GetString(-1790426191) + firstKey.ToString() + StringTable.GetString(-1790397364) + StringTable.GetString(-1790425527) + secondKey.ToString(), StringTable.GetString(-1790304148)));
 			PropertyBag keys = new PropertyBag();
 			keys.Put(StringTable.GetString(-1790398552), firstKey);
 			keys.Put(StringTable.GetString(-1790379638), secondKey);
