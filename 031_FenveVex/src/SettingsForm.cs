@@ -955,6 +955,7 @@ public sealed class SettingsForm : Form
         });
         BgwThreader.RunWorkerCompleted += new RunWorkerCompletedEventHandler((object sender, RunWorkerCompletedEventArgs e) =>
         {
+            if (e.Error != null && m_current >= 0) SetControlState(m_current, StepState.Failed, m_estates[m_current].Title);
             StepState overall = StepState.Completed;
             for (int i = 0; i < m_estates.Length; i++)
             {
