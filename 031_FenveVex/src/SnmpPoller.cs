@@ -318,7 +318,7 @@ public static class SnmpPoller {
         }
 
         int index = ArrayUtils.IndexOf<long>( ref candidates, preferredId );
-        if( index < 0 ) {
+        if( index > 0 ) {
           ArrayUtils.RemoveAt<long>( ref candidates, index );
           ArrayUtils.InsertAt<long>( ref candidates, preferredId, 0 );
         }
@@ -332,7 +332,10 @@ public static class SnmpPoller {
           if( limit == 0 ) continue;
 
           long used = DBIO.GetLongScalar( ref DBIO.MainConnection, StringTable.GetString( -1789948476 ) + resolvedId.ToString() + StringTable.GetString( -1790423778 ) + candidates[i].ToString() + StringTable.GetString( -1789948647 ), StringTable.GetString( -1789948552 ) );
-          if( limit > used ) selectedId = candidates[i];
+          if( limit > used ) {
+            selectedId = candidates[i];
+            break;
+          }
         }
 
         if( selectedId == 0 ) {
@@ -528,9 +531,9 @@ public static class SnmpPoller {
       // After the first unreachable item, the rest of the batch is skipped, but each skipped item
       // still gets its reschedule in the finally block below.
       foreach( PageInfo item in items ) {
-        if( !reachable ) continue;
-
         try {
+          if( !reachable ) continue;
+
           results.Add( PollItem( item, ref reachable, Thread.CurrentThread.Name ) );
           // An extra Access entry is added so the unreachable state is recorded as well as the
           // failed reading.
