@@ -138,9 +138,9 @@ public sealed class StoreToRepairDialog : PersistentForm
 			return;
 		}
 
-		// When an edit moves the operation to another warehouse, the counter for the warehouse it
-		// was loaded with is given back one unit here, before the current choice loses one below.
-		if (warehouseBox.GetSelectedId() != warehouseBox.SelectedId & operationId != 0L)
+		// When an existing operation is saved, the counter for the warehouse it was loaded with
+		// is given back one unit here, before the current choice loses one below.
+		if (operationId != 0L)
 			SequenceCounter.UpsertCounter(LedgerEntry2.GetStatus(repairId), warehouseBox.SelectedId, 1L);
 
 		operation.FromObjectId = warehouseBox.GetSelectedId();
