@@ -60,9 +60,8 @@ internal sealed class StoredRecord2
 		// Missing or unconvertible numbers become zero and missing text becomes an empty string,
 		// so a partial row still loads.
 		Amount = ValueConverter.ToInt64(e.Get(StringTable.GetString(-1790394195)), 0);
-		// Reading .Value assumes the date column is never null; a null date throws instead of
-		// falling back to a default.
-		Date = ValueConverter.ToNullableDateTime(e.Get(StringTable.GetString(-1790366459))).Value;
+		// A null or missing date falls back to the default date value instead of throwing.
+		Date = ValueConverter.ToNullableDateTime(e.Get(StringTable.GetString(-1790366459))).GetValueOrDefault();
 		Name = ValueConverter.ToStringOrEmpty(e.Get(StringTable.GetString(-1790366439)));
 		Code = ValueConverter.ToStringOrEmpty(e.Get(StringTable.GetString(-1790390885)));
 		Title = ValueConverter.ToStringOrEmpty(e.Get(StringTable.GetString(-1790366362)));
