@@ -142,7 +142,7 @@ font)
 	{
 		// A throwaway Control supplies a Graphics for measuring when no on-screen control is at
 		// hand.
-		var control = new System.Windows.Forms.Control();
+		using (var control = new System.Windows.Forms.Control())
 		return MeasureTextWidthOnControl(text,
 		font, control);
 	}
@@ -158,10 +158,11 @@ font, System.Windows.Forms.Control
 control)
 	{
 		if (text.Length==0)return 0;
-		return (int)control.CreateGraphics().MeasureString(
-		text, font, new System.Drawing.PointF(0, 0),
-		new System.Drawing.StringFormat(
-		System.Drawing.StringFormatFlags.MeasureTrailingSpaces)).Width;
+		using (var graphics = control.CreateGraphics())
+		using (var format = new System.Drawing.StringFormat(
+		System.Drawing.StringFormatFlags.MeasureTrailingSpaces))
+		return (int)graphics.MeasureString(
+		text, font, new System.Drawing.PointF(0, 0), format).Width;
 	}
 
 	public static int MeasureTextWidthOnGraphics(
@@ -189,6 +190,8 @@ comboBox)
 		var index = 0;
 		var maxExtra = 0;
 		var graphics = comboBox.CreateGraphics();
+		try
+		{
 		while (index < comboBox.Items.Count)
 		{
 			var extra = MeasureTextWidthOnGraphics(
@@ -197,6 +200,11 @@ comboBox)
 			comboBox.Font, ref graphics)-comboBox.Width;
 			if (extra > maxExtra) maxExtra = extra;
 			index++;
+		}
+		}
+		finally
+		{
+			graphics.Dispose();
 		}
 		if (maxExtra < 0) maxExtra = 0;
 		return maxExtra;
@@ -445,7 +453,7 @@ separator)
 			do
 			{
 				found = lines[i].ToLower().IndexOf(separator.ToLower(), start);
-				if (found > 0)
+				if (found >= 0 && separator.Length > 0)
 				{
 					ArrayUtils.Append<string>(ref result, lines[i].Substring(start, found - start), false);
 					start = found + separator.Length;
@@ -454,7 +462,7 @@ separator)
 				{
 					ArrayUtils.Append<string>(ref result, lines[i].Substring(start), false);
 				}
-			} while (found > 0);
+			} while (found >= 0 && separator.Length > 0);
 		}
 		return result;
 	}
@@ -644,9 +652,9 @@ replacement)
 			var lower = text.ToLower();
 			var found = lower.IndexOf(search.ToLower(), start);
 			if (found == -1) return text;
-			// Math.Max(1, ...) keeps the scan moving when the replacement is null or empty, which
+			// Math.Max keeps the scan moving when both search and replacement are empty, which
 			// would otherwise find the same position forever.
-			start = found + Math.Max(1, (replacement ?? string.Empty).Length);
+			start = found + Math.Max(search.Length == 0 ? 1 : 0, (replacement ?? string.Empty).Length);
 			text = text.Substring(0, found) + replacement +
 			text.Substring(found + search.Length);
 		}
@@ -812,7 +820,7 @@ target)
 string 
 code)
 	{
-		if (!IsIntegerText(code)) return false;
+		if (!IsIntegerText(code) || !ContainsOnlyChars(code, "0123456789")) return false;
 		if (code.Contains(StringTable.GetString(-1790384343)))
 			return false;
 		else
