@@ -54,6 +54,8 @@ public static class TemplateText {
             string lower = text.ToLower();
             for (int i = 0; i < occurrence; i++)
                 position = lower.IndexOf(StringTable.GetString(-1789993617), position + 1);
+            if (position < 0)
+                position = 0;
             int orderIndex = lower.IndexOf(StringTable.GetString(-1790039406), position);
             int groupIndex = lower.IndexOf(StringTable.GetString(-1790039325), position);
             int end = Math.Min(orderIndex > 0 ? orderIndex : text.Length, (groupIndex > 0 && groupIndex > position) ? groupIndex : text.Length);
@@ -67,19 +69,20 @@ public static class TemplateText {
         }
         if (order != string.Empty) {
             string lower = text.ToLower();
+            position = 0;
             for (int i = 0; i < occurrence; i++)
                 position = lower.IndexOf(StringTable.GetString(-1789993730), position + 1);
             int next = 0;
             for (int k = 0; k < occurrence; k++)
-                next = lower.IndexOf(StringTable.GetString(-1790039351), next);
+                next = next < 0 ? -1 : lower.IndexOf(StringTable.GetString(-1790039351), k == 0 ? 0 : next + 1);
             int orderIndex = lower.IndexOf(StringTable.GetString(-1790039406), position);
             if (orderIndex < position)
                 orderIndex = 0;
             int end = next < 0 ? 0 : next - 1;
             end = orderIndex > 0 ? end > orderIndex ? orderIndex - 1 : end : text.Length;
             if (position > 0) {
-                string existing = text.Substring(position + 6, end - position + 7);
-                text = text.Substring(0, position + 6) + StringTable.GetString(-1790423200) + existing + StringTable.GetString(-1790039312) + order + StringTable.GetString(-1790397752) + text.Substring(position);
+                string existing = text.Substring(position + 6, end - position - 6);
+                text = text.Substring(0, position + 6) + StringTable.GetString(-1790423200) + existing + StringTable.GetString(-1790039312) + order + StringTable.GetString(-1790397752) + text.Substring(end);
             } else
                 text = text.Substring(0, end) + StringTable.GetString(-1790039342) + order + text.Substring(end);
         }
@@ -185,6 +188,8 @@ public static class TemplateText {
                 if (term == string.Empty) {
                     continue;
                 }
+                string previous = condition;
+                condition = string.Empty;
                 foreach (string field in fieldList) {
                     if (mode == 0L || mode == 3L)
                         condition = StringUtils.JoinWithSeparator(condition, field + StringTable.GetString(-1790039440) + EscapeSpecialCharacters(term) + StringTable.GetString(-1790039487), StringTable.GetString(-1790039521));
@@ -195,6 +200,7 @@ public static class TemplateText {
                 }
                 if (!string.IsNullOrEmpty(condition) && part.StartsWith(StringTable.GetString(-1790039448)))
                     condition = StringTable.GetString(-1790039466) + condition + StringTable.GetString(-1790397752);
+                condition = StringUtils.JoinWithSeparator(previous, condition, StringTable.GetString(-1790039521));
             }
             if (fieldList.Length > 1 && condition != string.Empty)
                 condition = StringTable.GetString(-1790423200) + condition + StringTable.GetString(-1790397752);
@@ -367,7 +373,7 @@ public static class TemplateText {
                             break;
                         }
                     }
-                    if (depth == 0)
+                    if (depth >= 0)
                         end = statements[index].Length;
                     if (end > position) {
                         string remainder = statements[index].Substring(0, position) + statements[index].Substring(end);
@@ -384,7 +390,9 @@ public static class TemplateText {
             string lower = StringUtils.StripQuotes(statements[index]).ToLower();
             string tables = string.Empty;
             if (lower.StartsWith(StringTable.GetString(-1789993498))) {
-                position = statements[index].IndexOf(StringTable.GetString(-1790039366)) + 5;
+                position = statements[index].IndexOf(StringTable.GetString(-1790039366));
+                if (position >= 0)
+                    position += 5;
                 end = statements[index].IndexOf(StringTable.GetString(-1790036794));
                 if (end < 0)
                     end = statements[index].IndexOf(StringTable.GetString(-1790036782));
