@@ -1559,7 +1559,11 @@ public sealed class TransactionsForm : PersistentForm
 		};
 		loadWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs args)
 		{
-			if (args.Cancelled)
+			if (args.Error != null)
+			{
+				statusLabel.Text = args.Error.Message;
+			}
+			else if (args.Cancelled)
 			{
 				statusLabel.Text = StringTable.GetString(-1790109623);
 			}
@@ -1580,6 +1584,10 @@ public sealed class TransactionsForm : PersistentForm
 			progressBar.Visible = false;
 			cancelButton.Visible = false;
 			PositionCancelButton();
+			if (args.Error != null)
+			{
+				MessageService.ShowErrorWithCaption(args.Error.Message, StringTable.GetString(-1790109659));
+			}
 		};
 		cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 		cancelButton.Location = new System.Drawing.Point(221, 495);
