@@ -78,7 +78,7 @@ public sealed class TransferForm : PersistentForm
         {
             // Every bundle row is created with false in the select column, so the cast only fails
             // if some other code puts null or a non-bool value in that cell.
-            if ((bool)row.Cells[StringTable.GetString(-1790168466)].Value)
+            if ((bool)row.Cells[StringTable.GetString(-1790165085)].Value)
             {
                 ++selectedCount;
                 document.Load(ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790123426)].Value, 0));
@@ -106,7 +106,7 @@ public sealed class TransferForm : PersistentForm
                         processed = true;
                         // Ticks are cleared only on rows that saved; rows that failed or were
                         // skipped stay ticked so the user can see them.
-                        row.Cells[StringTable.GetString(-1790168466)].Value = false;
+                        row.Cells[StringTable.GetString(-1790165085)].Value = false;
                     }
                 }
             }
