@@ -417,10 +417,10 @@ public class ValidatedTextBox : TextBox
     public void LoadFromRow(PropertyBag row)
     {
         object value = row.TryGet(this.GetDbValue());
-        // DB nulls and missing keys leave the current value as it is instead of clearing it.
-        if (value == System.DBNull.Value || value == null)
+        // Missing keys leave the current value as it is; DB nulls clear it.
+        if (value == null)
             return;
-        this.SetValue(value.ToString());
+        this.SetValue(value == System.DBNull.Value ? string.Empty : value.ToString());
     }
     public bool CheckRequired()
     {
