@@ -274,10 +274,11 @@ public partial class ValidatedTextBox2 : TextBox
 				return (value != string.Empty && StringUtils.IsIntegerText(value) && Convert.ToInt64(value) >= 0 && Convert.ToInt64(value) <= UInt32.MaxValue);
 			case ValidatedTextBox2.InputKind.UInt64:
 				//UInt64
-				return (value != string.Empty && StringUtils.IsIntegerText(value) && !value.Contains(".") && Convert.ToUInt64(value) >= 0 && Convert.ToUInt64(value) <= UInt64.MaxValue);
+				ulong uint64Value;
+				return (value != string.Empty && StringUtils.IsIntegerText(value) && !value.Contains(".") && ulong.TryParse(value, out uint64Value));
 			case ValidatedTextBox2.InputKind.Email:
 				//Email
-				return (value != string.Empty && StringUtils.IsValidCheckDigits(value.Trim()));
+				return (value != string.Empty && StringUtils.IsEmailAddress(value.Trim()));
 			case ValidatedTextBox2.InputKind.GoogleAccount:
 				//Pseudo Google adwords
 				return StringUtils.IsEmailAddress(value);
