@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -125,9 +126,8 @@ public sealed class ValueConverter
         // Dots become commas so both decimal separators are handled the same way, regardless of
         // culture.
         string rw = значение.ToString().Replace('.', ',');
-        // Text that passes the integer check is returned through ToInt32, so integers beyond int
-        // range fall back to 0.
-        if (!rw.Contains(StringTable.GetString(-1790397816)) && StringUtils.IsIntegerText(rw)) return ToInt32(rw, 0);
+        // Text that passes the integer check is returned through ToInt64.
+        if (!rw.Contains(StringTable.GetString(-1790397816)) && StringUtils.IsIntegerText(rw)) return ToInt64(rw, 0);
         int ii = rw.IndexOf(',');
         if (ii < 0) return значениеПоУмолчанию;
         string rw1 = rw.Substring(0, ii);
@@ -136,10 +136,10 @@ public sealed class ValueConverter
         if (!StringUtils.IsIntegerText(rw2)) return значениеПоУмолчанию;
         double rw3 = ToInt32(rw1, 0);
         // The fraction is its digits divided by 10 to their count: "3,25" gives 3 + 25/100 = 3.25.
-        double rw4 = ToInt32(rw2, 0) / Math.Pow(10d, rw2.Length);
+        double rw4 = double.TryParse("0." + rw2, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out double rw5) ? rw5 : ToInt32(rw2, 0) / Math.Pow(10d, rw2.Length);
         // The sign of the integer part is copied onto the fraction, so "-3,25" gives -3.25; "-0,5"
-        // has integer part 0 and comes out as +0.5.
-        if (rw3 < 0) rw4 = -1 * rw4;
+        // has integer part 0 and comes out as -0.5.
+        if (rw1.TrimStart().StartsWith("-", StringComparison.Ordinal)) rw4 = -1 * rw4;
         return rw3 + rw4;
     }
     /// <summary>  преобразование к типу float </summary>
@@ -156,7 +156,7 @@ public sealed class ValueConverter
         if (!StringUtils.IsIntegerText(rw2)) return значениеПоУмолчанию;
         float rw3 = ToInt32(rw1, 0);
         float rw4 = (float)(ToInt32(rw2, 0) / Math.Pow(10d, rw2.Length));
-        if (rw3 < 0) rw4 = -1 * rw4;
+        if (rw1.TrimStart().StartsWith("-", StringComparison.Ordinal)) rw4 = -1 * rw4;
         return rw3 + rw4;
     }
     /// <summary> Получить целое из double </summary>
