@@ -106,6 +106,10 @@ public sealed class ProgressForm3 : PersistentForm {
         };
 
         worker.RunWorkerCompleted += (e, f) => {
+            if (f.Error != null) {
+                MessageBox.Show(this, f.Error.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                finished = true;
+            }
             // This runs only after the check pass. The form is hidden so that the confirmation
             // boxes are not covered by it.
             if (!finished && checkPhase) {
