@@ -280,7 +280,7 @@ public sealed class ParameterPanel2 : UserControl
             this.refreshTimer.Interval = 500;
             this.refreshTimer.Tick += (sender, args) =>
             {
-                this.refreshTimer.Stop();
+                ((System.Windows.Forms.Timer)sender).Stop();
                 this.OnTimerTick(sender, args);
             };
             this.suppressEvents = false;
