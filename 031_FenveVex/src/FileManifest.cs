@@ -160,11 +160,12 @@ public sealed class FileManifest
 		Rijndael rijndael = Rijndael.Create();
 		CryptoStream cryptoStream = new CryptoStream(manifestStream, rijndael.CreateDecryptor(key, iv), CryptoStreamMode.Read);
 		StreamReader reader = new StreamReader(cryptoStream);
-		while (!reader.EndOfStream)
+		while (true)
 		{
 			string fileName, encodedHash;
 			try
 			{
+				if (reader.EndOfStream) break;
 				fileName = reader.ReadLine();
 				encodedHash = reader.ReadLine();
 			}
