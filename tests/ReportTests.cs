@@ -10,7 +10,7 @@ using Stimulsoft.Report.Components;
 using Stimulsoft.Report.Dictionary;
 using Xunit;
 
-public class ReportTests
+public partial class ReportTests
 {
     // The report parts as copied beside FenveVex (031_FenveVex/bin/Debug) by their projects.
     static readonly string StartupPath = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../031_FenveVex/bin/Debug"));
