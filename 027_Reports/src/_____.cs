@@ -476,11 +476,9 @@ namespace Reports
         
         public void Текст10__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
         {
-            // Repairs.price arrives as a string and is turned into a number with float.Parse,
-            // which uses the current culture. A value that does not parse, such as one with the
-            // wrong decimal separator, raises FormatException, and a null value raises
-            // ArgumentNullException, during rendering.
-            e.Value = this.Текст10.TextFormat.Format(this.CheckExcelValue(sender, float.Parse(this.Repairs.price)));
+            // Repairs.price arrives as a string and is converted to decimal through ChangeType,
+            // the same way the section total converts it.
+            e.Value = this.Текст10.TextFormat.Format(this.CheckExcelValue(sender, (decimal)StiReport.ChangeType(this.Repairs.price, typeof(decimal), true)));
         }
         
         public void Текст11__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
@@ -551,10 +549,9 @@ namespace Reports
         
         public void Текст46__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
         {
-            // ItemsRepairs.price is a string, as in the equipment-servicing band. float.Parse
-            // follows the current culture's separator and throws when the text is not a number or
-            // is null.
-            e.Value = this.Текст46.TextFormat.Format(this.CheckExcelValue(sender, float.Parse(this.ItemsRepairs.price)));
+            // ItemsRepairs.price is a string, as in the equipment-servicing band, and is converted
+            // the same way.
+            e.Value = this.Текст46.TextFormat.Format(this.CheckExcelValue(sender, (decimal)StiReport.ChangeType(this.ItemsRepairs.price, typeof(decimal), true)));
         }
         
         public void Текст48__GetValue(object sender, Stimulsoft.Report.Events.StiGetValueEventArgs e)
@@ -718,7 +715,7 @@ namespace Reports
         }
         
         /// <summary>
-        /// Repairs.price is passed to CalcItem without the float.Parse used for display, so the
+        /// Repairs.price is passed to CalcItem as the raw text, so the
         /// decimal sum service converts the raw value itself.
         /// </summary>
         public void Данные2__Rendering(object sender, System.EventArgs e)
