@@ -48,7 +48,7 @@ public sealed class YesNoCheckDialog : Form
 		yesButton.Top = messageLabel.Bottom + 20;
 		noButton.Top = messageLabel.Bottom + 20;
 		rememberCheckBox.Top = messageLabel.Bottom + 22;
-		base.Height = yesButton.Bottom + 5;
+		base.Height = yesButton.Bottom + 5 + (base.Height - base.ClientSize.Height);
 	}
 
 	/// <summary>
