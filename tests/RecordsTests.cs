@@ -2,7 +2,7 @@ using Xunit;
 
 // Records that FenveVex builds now; the tests of records whose files are still left out of its
 // build (README: "Left out of the build") come with those files.
-public class RecordsTests
+public partial class RecordsTests
 {
     public RecordsTests()
     {
