@@ -2,7 +2,7 @@ using Xunit;
 
 // The data layer's rules (issue 3). Hidden strings come back as their ids (StringTable stand-in),
 // so inputs that must hit a hidden keyword or prefix are built from the same table.
-public class DataLayerTests
+public partial class DataLayerTests
 {
     [Fact]
     public void TranslateQuotesMixedCaseIdentifiersForPostgreSqlOnly()
