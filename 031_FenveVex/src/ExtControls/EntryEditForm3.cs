@@ -155,7 +155,7 @@ namespace ExtControls
 				operation.Type = OperationType.RepairToRepair;
 				operation.ExternalId = operation.Id;
 				operation.Pieces = 1L;
-				operation.TryCreate();
+				if (!operation.TryCreate()) return;
 			} else {
 				operation.Save();
 			}
