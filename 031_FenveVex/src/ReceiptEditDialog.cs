@@ -159,7 +159,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 			this.operation.Type = OperationType.RepairToWriteOff;
 			this.operation.Pieces = 1L;
 			this.operation.ExternalId = this.operation.Id;
-			this.operation.TryCreate();
+			if (!this.operation.TryCreate()) return;
 		}
 		else
 		{
