@@ -6,7 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-public class ControlsTests
+public partial class ControlsTests
 {
     /// <summary>
     /// Every window and user control of FenveVex in the build is made (resources, child controls,
