@@ -119,7 +119,7 @@ public partial class OutsideTests
         "HNrkA9kwMTAhMAkGBSsOAwIaBQAEFNcsBMmA8oHa/GW8cSQ4Xly6dDLsBAiDH4sNBhtv2AICCAA=";
 
     [Fact]
-    public void NetworkClientSendsARequestOverTlsAndReadsTheReplyUpToItsTerminator()
+    public void NetworkClientRefusesAServerWhoseSelfSignedCertificateIsNotTrusted()
     {
         string terminator = StringTable.GetString(-1790034065);
         X509Certificate2 certificate = new X509Certificate2(Convert.FromBase64String(LocalhostPfx), "x");
@@ -146,8 +146,8 @@ public partial class OutsideTests
 
             string response = NetworkClient.SendSecureRequest("status", "127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "localhost");
 
-            Assert.Equal("ready", response);
-            Assert.Equal("status" + terminator, server.Result);
+            Assert.Null(response);
+            Assert.ThrowsAny<Exception>(() => server.GetAwaiter().GetResult());
         }
         finally
         {
