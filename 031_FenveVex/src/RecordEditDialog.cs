@@ -56,9 +56,6 @@ public sealed class RecordEditDialog : PersistentForm
             // entry.
             if (this.isCopy) this.recordId = 0;
         }
-
-        // An existing entry that is not a copy still has a positive id here, so OK stays disabled.
-        if (this.recordId > 0) this.OkButton.Enabled = false;
     }
 
     private void OkButton_Click(object sender, EventArgs args)
