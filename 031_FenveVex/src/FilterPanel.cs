@@ -514,7 +514,7 @@ public sealed class FilterPanel : UserControl
     /// </summary>
     public void OnLookupChanged(object sender, System.EventArgs args)
     {
-        this.RefreshDependents(this.items[(int)(sender as CaptionedComboBox).Tag].bte);
+        this.RefreshDependents(this.items[(int)(sender as System.Windows.Forms.Control).Tag].bte);
         this.OnControlChanged(sender, args);
     }
 
