@@ -5,7 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-public class ScreensTests
+public partial class ScreensTests
 {
 	/// <summary>
 	/// Runs the action on a STA thread with the empty database open, while a timer names and
