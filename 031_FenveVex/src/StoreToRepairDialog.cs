@@ -164,7 +164,7 @@ public sealed class StoreToRepairDialog : PersistentForm
 			operation.ExternalId = operation.Id;
 			operation.Pieces = 1L;
 
-			operation.TryCreate();
+			if (!operation.TryCreate()) return;
 		}
 		else
 		{
