@@ -207,7 +207,7 @@ public sealed class RecordEditDialog4: PersistentForm
 			this.operation.ExternalId = this.operation.Id;
 			this.operation.Pieces = 1L;
 			
-			this.operation.TryCreate();
+			if (!this.operation.TryCreate()) return;
 		} //if
 		else
 		{
