@@ -406,8 +406,13 @@ public sealed class ProgressDialog2 : Form {
         worker.WorkerReportsProgress = true;
         worker.DoWork += delegate { reportBuilder.Run(worker); };
         worker.ProgressChanged += delegate (object sender, System.ComponentModel.ProgressChangedEventArgs e) { progressBar.Value = e.ProgressPercentage; };
-        worker.RunWorkerCompleted += delegate {
+        worker.RunWorkerCompleted += delegate (object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
             Visible = false;
+            if (e.Error != null) {
+                MessageBox.Show(e.Error.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Close();
+                return;
+            }
             reportBuilder.ShowReport();
             Close();
         };
