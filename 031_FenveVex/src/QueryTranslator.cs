@@ -1360,6 +1360,9 @@ public static partial class QueryTranslator
                 argument = string.Empty;
             }
         }
+        // A construct still open at the end of input is kept as it was written.
+        if (collecting)
+            result.Output += argument + token;
         return result;
     }
 
