@@ -582,7 +582,7 @@ namespace FenveVex.Dialogs.Import
                                   DataGridViewCellMouseEventArgs e)
         {
             if (!cbTable.Enabled) return;
-            if (!(e.ColumnIndex == EditMapping.Index))
+            if (!(e.ColumnIndex == EditMapping.Index) || e.RowIndex < 0)
                 return;
             clickedIndex = e.RowIndex;
             cmsMapped.Show(Control.MousePosition);
@@ -592,7 +592,7 @@ namespace FenveVex.Dialogs.Import
                                   DataGridViewCellMouseEventArgs e)
         {
             if (!cbTable.Enabled) return;
-            if (!(e.ColumnIndex == DisplayMember.Index))
+            if (!(e.ColumnIndex == DisplayMember.Index) || e.RowIndex < 0)
                 return;
             cmsResults_click(e.RowIndex);
         }
