@@ -3,7 +3,7 @@ using System.IO;
 using ExtControls;
 using Xunit;
 
-// TryOpenConnection (issue 3); waits for FenveVex to build ExtControls/Program.cs.
+// DBIO.TryOpenConnection, the data layer's connection check.
 public class DataLayerConnectionTests
 {
     [Fact]

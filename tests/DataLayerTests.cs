@@ -1,6 +1,6 @@
 using Xunit;
 
-// The data layer's rules (issue 3). Hidden strings come back as their ids (StringTable stand-in),
+// The data layer's rules. Hidden strings come back as their ids (StringTable stand-in),
 // so inputs that must hit a hidden keyword or prefix are built from the same table.
 public partial class DataLayerTests
 {

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 using Xunit;
 
 /// <summary>
-/// Issue 11: the parts of FenveVex that read or write outside the program.
+/// The parts of FenveVex that read or write outside the program.
 /// </summary>
 public partial class OutsideTests
 {

@@ -61,7 +61,7 @@ public partial class ScreensTests
 	}
 
 	/// <summary>
-	/// Issue 6: ActionPanel's own strip item opens its screen through its handler (the sort
+	/// ActionPanel's own strip item opens its screen through its handler (the sort
 	/// picker for the table's selected row).
 	/// </summary>
 	[Fact]
@@ -79,7 +79,7 @@ public partial class ScreensTests
 	}
 
 	/// <summary>
-	/// Issue 7: each item of MainForm's own menu opens its screen (modal ones are cancelled; the
+	/// Each item of MainForm's own menu opens its screen (modal ones are cancelled; the
 	/// file list opens beside it; the filter screen is hosted inside it) with nothing thrown.
 	/// </summary>
 	[Fact]
