@@ -1,5 +1,5 @@
 /// <summary>
-/// One row of the table fc.cs deletes Contact rows from and SnmpPoller polls printers by: it links
+/// One row of the table ProgressForm3 deletes Contact rows from and SnmpPoller polls printers by: it links
 /// a model (Points) to an equipment row (Weight). Columns are those the callers name: the model and
 /// equipment link as EquipmentRecordForm reads them, the code as EntryEditDialog3 checks it, the
 /// notes as SnmpPoller reads them. LastName, Email, Level, IsBlocked and Notes stand in memory only:

@@ -89,7 +89,7 @@ public sealed class PSDBTable
     // No loader reads the key from the schema: it is the id column the records key on.
     public string KeyColumn = StringTable.GetString(-1790399220);
 
-    /// <summary>The column names, comma-separated, as one quoted text (UCSetup.RebuildTables).</summary>
+    /// <summary>The column names, comma-separated, as one quoted text (SchemaInstallerBase.RebuildTables).</summary>
     public string ColumnList()
     {
         List<string> names = new List<string>();

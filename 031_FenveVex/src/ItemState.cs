@@ -1,2 +1,2 @@
-/// <summary>State of one item of a scan (FileScanForm, MIBSel); 0 until it is done.</summary>
+/// <summary>State of one item of a scan (FileScanForm, ItemProgressForm); 0 until it is done.</summary>
 public enum ItemState { Completed = 1 }
