@@ -141,10 +141,10 @@ public struct OperationResult
 {
     public int Code;
     /// <summary>
-    /// Code and Succeeded are separate fields, so nothing here keeps them consistent with each
+    /// Code and Failed are separate fields, so nothing here keeps them consistent with each
     /// other or with Error.
     /// </summary>
-    public bool Succeeded;
+    public bool Failed;
 
     public string Message;
     public System.Exception Error;

@@ -130,7 +130,7 @@ public static class DatabaseHelper
     catch (Exception ex)
     {
       result.Code = 0;
-      result.Succeeded = true;
+      result.Failed = true;
       result.Message = ex.Message;
       result.Error = ex;
       return result;

@@ -319,11 +319,11 @@ public sealed partial class ScrollContainer : UserControl
                     }
                     catch (Exception ex)
                     {
-                        outcome.Succeeded = true;
+                        outcome.Failed = true;
                         outcome.Message = ex.Message;
                     }
 
-                    if (outcome.Succeeded)
+                    if (outcome.Failed)
                         this.ShowError(StringTable.GetString(-1789938262) + outcome.Message);
                     else if (kind == LinkKind.Insert)
                         this.ShowMessage(StringTable.GetString(-1789939429) + outcome.Code.ToString() + StringTable.GetString(-1789939540), MessageKind.Error);

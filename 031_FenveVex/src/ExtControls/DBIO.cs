@@ -233,7 +233,7 @@ namespace ExtControls
     public static long ExecuteCommandParams(ref System.Data.Common.DbCommand cmd, string cmdText, bool feedback, System.Data.Common.DbParameter[] p)
     {
         OperationResult funcRes = DatabaseHelper.ExecuteCommandResult(ref cmd, cmdText, p);
-        if (funcRes.Succeeded)
+        if (funcRes.Failed)
         {
             HandleError(funcRes.Error, feedback, StringTable.GetString(-1790021209));
             return -1L;
@@ -244,7 +244,7 @@ namespace ExtControls
     public static long ExecuteConnectionParams(ref System.Data.Common.DbConnection con, string cmdText, bool feedback, System.Data.Common.DbParameter[] p)
     {
         OperationResult funcRes = DatabaseHelper.ExecuteProcedure(ref con, cmdText, p);
-        if (funcRes.Succeeded)
+        if (funcRes.Failed)
         {
             HandleError(funcRes.Error, feedback, StringTable.GetString(-1790021209));
             return -1L;
