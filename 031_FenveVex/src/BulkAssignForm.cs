@@ -465,7 +465,7 @@ public sealed class BulkAssignForm : PersistentForm
                 // The group is set last, after the sort values are computed for the record.
                 record.Set(KeyColumn, this.targetComboBox.GetSelectedKey());
 
-                if (!DatabaseHelper.UpdateRecord(ref Connection, TableName, record, false))
+                if (!DatabaseHelper.InsertRecord(ref Connection, TableName, record, false))
                 {
                     // A failed row stays checked and the loop goes on with the next one, so one
                     // failure does not stop the batch.

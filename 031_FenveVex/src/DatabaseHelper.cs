@@ -155,13 +155,13 @@ public static class DatabaseHelper
     return count;
   }
 
-  public static bool UpdateRecordWithCommand(ref DbCommand command, string table, PropertyBag record, bool stamp)
+  public static bool InsertRecordWithCommand(ref DbCommand command, string table, PropertyBag record, bool stamp)
   {
     DbConnection connection = command.Connection;
-    return UpdateRecord(ref connection, table, record, stamp);
+    return InsertRecord(ref connection, table, record, stamp);
   }
 
-  public static bool UpdateRecord(ref DbConnection connection, string table, PropertyBag record, bool stamp)
+  public static bool InsertRecord(ref DbConnection connection, string table, PropertyBag record, bool stamp)
   {
     if (stamp)
     {
@@ -319,7 +319,7 @@ public static class DatabaseHelper
       record.Clear();
       record.Put(itemField, itemId);
       record.Put(ownerField, ownerId);
-      UpdateRecord(ref connection, table, record, stamp);
+      InsertRecord(ref connection, table, record, stamp);
     }
     return 0L;
   }
@@ -338,7 +338,7 @@ public static class DatabaseHelper
       record.Set(pairFields.Key, pair.Key);
       record.Set(pairFields.Value, pair.Value);
       record.Set(ownerField, ownerId);
-      UpdateRecord(ref connection, table, record, stamp);
+      InsertRecord(ref connection, table, record, stamp);
     }
     return 0L;
   }
@@ -1186,7 +1186,7 @@ public static class DatabaseHelper
   public static long UpsertRecord(ref DbConnection connection, string table, PropertyBag keys, PropertyBag values, bool stamp)
   {
     long count = UpdateMatching(ref connection, table, keys, values, stamp);
-    if (count == 0L && UpdateRecord(ref connection, table, values, stamp))
+    if (count == 0L && InsertRecord(ref connection, table, values, stamp))
       return 1L;
     return count;
   }

@@ -266,7 +266,7 @@ namespace ExtControls
         bool ok;
         try
         {
-            ok = DatabaseHelper.UpdateRecord(ref con, tableName, values, tracked);
+            ok = DatabaseHelper.InsertRecord(ref con, tableName, values, tracked);
         }
         catch (Exception ex)
         {
