@@ -314,7 +314,7 @@ namespace ExtControls
         return ok;
     }
 
-    public static bool DeleteRecord(ref System.Data.Common.DbConnection con, string tableName, PropertyBag values, bool feedback)
+    public static bool InsertRecordTimestamped(ref System.Data.Common.DbConnection con, string tableName, PropertyBag values, bool feedback)
     {
         bool tracked = false;
         if (Hooks != null)
