@@ -103,7 +103,7 @@ public sealed class AccountEntry
     /// </summary>
     public bool Save()
     {
-        bool succ = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), true);
+        bool succ = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), true);
         // The audit entry is written only after a successful insert.
         if (succ) new DatabaseRecord(DatabaseRecord.RecordKind.AccountEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790377019) + BuildChangeSummary(true));
         return succ;

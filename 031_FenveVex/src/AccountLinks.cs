@@ -74,7 +74,7 @@ public static class AccountLinks
         tempPars.Set(StringTable.GetString(-1790398552), (object)accountId);
         tempPars.Set(StringTable.GetString(-1790319386), (object)itemId);
         tempPars.Set(StringTable.GetString(-1790426014), (object)linkId);
-        DBIO.UpdateTable(ref DBIO.MainConnection, tableName, tempPars, true);
+        DBIO.InsertRecord(ref DBIO.MainConnection, tableName, tempPars, true);
     }
 
     public static void Remove(long accountId, long itemId)

@@ -636,7 +636,7 @@ public sealed class RecordModel
         // A new record gets its id from NextId on first save.
         if (recordId == Sentinels.GetUnsetValue()) recordId = NextId();
         PropertyBag values = ToPropertyBag();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), values, update);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), values, update);
         if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790269111) + Describe(true));
         return saved;
     }

@@ -79,7 +79,7 @@ public sealed class Article
         if (Id==Sentinels.GetUnsetValue()) Id=NewId();
 
         PropertyBag yu=getClone(false);
-        bool isSukses=ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),yu,_dtl);
+        bool isSukses=ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),yu,_dtl);
         // The non-short-circuit & still evaluates isSukses and tunggal and only logs when both are
         // true; single saves are logged, batch saves are not.
         if (isSukses & tunggal)

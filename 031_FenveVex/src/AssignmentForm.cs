@@ -373,7 +373,7 @@ public sealed class AssignmentForm : PersistentForm
 								// Each row's kind and id pair is deleted before it is inserted, so
 								// re-adding an existing pair leaves one row, not two.
 								ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105744) + values.Get(StringTable.GetString(-1790397390))?.ToString() + StringTable.GetString(-1790105702) + values.Get(StringTable.GetString(-1790397433))?.ToString(), false);
-								ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), values, false);
+								ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), values, false);
 							}
 						}
 					}

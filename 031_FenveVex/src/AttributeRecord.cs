@@ -45,7 +45,7 @@ internal sealed class AttributeRecord {
         string report = BuildReport(true);
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
         // Non-short-circuit &: both sides are plain bools, so the result equals &&.
         if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790365153) + report);
         return saved;

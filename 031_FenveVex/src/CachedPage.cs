@@ -93,7 +93,7 @@ internal sealed class CachedPage {
         // Only an unset id is replaced; a preset id is inserted as given.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
         // The creation log entry is written only after the insert succeeds.
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790360286) + BuildDiff(true));
         return saved;

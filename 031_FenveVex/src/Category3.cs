@@ -65,7 +65,7 @@ public sealed class Category3
         }
 
         PropertyBag yu=ToValues();
-        bool isSukses=ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),yu,true);
+        bool isSukses=ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),yu,true);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Tambah).UpdateNote(StringTable.GetString(-1790346065)+this.DescribeChange(true));
         return isSukses;

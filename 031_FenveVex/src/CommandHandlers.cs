@@ -52,7 +52,7 @@ public static class CommandHandlers
 
             // The first failed insert stops the loop and reports failure. Rows already inserted
             // for earlier IDs are not removed here.
-            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -70,7 +70,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -88,7 +88,7 @@ public static class CommandHandlers
             pars.Set(StringTable.GetString(-1790399767), id);
             pars.Set(StringTable.GetString(-1790313675), id == -2 ? 1 : id == -1 ? 0 : 2);
 
-            if (!DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
+            if (!DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true))
                 return false;
         }
 
@@ -218,7 +218,7 @@ public static class CommandHandlers
             // from one group to the next.
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719),
+            DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719),
                 pars, true);
         }
 
@@ -230,7 +230,7 @@ public static class CommandHandlers
         {
             pars.Remove(StringTable.GetString(-1790398194));
             pars.Put(StringTable.GetString(-1790398194), l);
-            DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
+            DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
         }
 
         // Two extra rows for groups -100 and -101, both under ID -1 with flag 0.
@@ -238,13 +238,13 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -1);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }
@@ -296,13 +296,13 @@ public static class CommandHandlers
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 0);
         pars.Put(StringTable.GetString(-1790398194), -100);
-        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         pars.Clear();
         pars.Put(StringTable.GetString(-1790399767), -2);
         pars.Put(StringTable.GetString(-1790313675), 1);
         pars.Put(StringTable.GetString(-1790398194), -101);
-        DBIO.UpdateTableWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
+        DBIO.InsertRecordWithCommand(ref _conn, StringTable.GetString(-1790313719), pars, true);
 
         return true;
     }

@@ -55,7 +55,7 @@ public sealed class Contact
     /// <summary>Adds the row under its Id (the caller takes it from NextId first).</summary>
     public bool Save()
     {
-        return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), true);
+        return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), true);
     }
 
     /// <summary>Writes the row over the one with its Id.</summary>

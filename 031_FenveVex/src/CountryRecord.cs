@@ -76,7 +76,7 @@ public sealed class CountryRecord
             }
 
             global::PropertyBag dataRow = this.ToRecord();
-            return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
+            return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790377479), dataRow, true);
         }
 
         /// <summary>

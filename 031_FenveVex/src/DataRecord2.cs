@@ -111,7 +111,7 @@ public sealed class DataRecord2
         PropertyBag row = ToRow();
         if (updateDate)
             UpdatedAt = DateTime.Now;
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", row, option);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", row, option);
         // The change log entry is written only when the insert succeeded.
         if (saved && logChanges)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Add).UpdateNote(StringTable.GetString(-1790362737) + BuildChangeSummary(true));
@@ -203,7 +203,7 @@ public sealed class DataRecord2
             row.Set(StringTable.GetString(-1790394710), ownerId);
             // The result is true if at least one copy was inserted, and false when there are no
             // rows.
-            if (ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), row, true))
+            if (ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409995), row, true))
                 result = true;
         }
         return result;

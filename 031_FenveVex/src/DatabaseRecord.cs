@@ -114,7 +114,7 @@ public sealed class DatabaseRecord
         this.Description = p_Desc;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public bool UpdateDescriptionWithPrefix(string p_Desc, string p_ErrMsg)
@@ -128,7 +128,7 @@ public sealed class DatabaseRecord
             + p_Desc + StringTable.GetString(-1790367565) + p_ErrMsg;
         thisLib.Set(StringTable.GetString(-1790397200), this.Description);
 
-        return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
+        return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
     public int CountRows()

@@ -77,7 +77,7 @@ public static class DbMaintenance
                 row.Put(StringTable.GetString(-1790398552), itemId);
                 row.Put(StringTable.GetString(-1790379638), storeIds[index]);
                 row.Put(StringTable.GetString(-1790426014), total);
-                ExtControls.DBIO.UpdateTable(ref connection, StringTable.GetString(-1790425110), row, true);
+                ExtControls.DBIO.InsertRecord(ref connection, StringTable.GetString(-1790425110), row, true);
             }
         }
     }

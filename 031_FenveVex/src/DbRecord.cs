@@ -174,7 +174,7 @@ public sealed class DbRecord
 			CreatedAt = DateTime.Now;
 		}
 		PropertyBag values = ToPropertyBag();
-		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, silent);
+		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, silent);
 		if (saved && writeLog)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365432) + BuildSummary(true));
 		return saved;

@@ -124,7 +124,7 @@ public sealed class DbRecord2
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = GetNextId();
 
         PropertyBag tbl = ToValueRecord(false);
-        bool k = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "sss_debt_head", tbl, option);
+        bool k = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "sss_debt_head", tbl, option);
 
         // The single & evaluates both operands, but both are plain bools, so the result matches
         // &&.

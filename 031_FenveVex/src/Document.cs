@@ -62,7 +62,7 @@ internal sealed class Document {
         // is inserted as it is.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         PropertyBag rw = ToBag();
-        bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790379763), rw, true);
+        bool ret = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790379763), rw, true);
         // The insert is logged only when the write succeeded.
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790372958)+Describe(true));
         return ret;
@@ -214,7 +214,7 @@ public sealed class Product {
         if (Id == Sentinels.GetUnsetValue())
             Id = NextId();
         PropertyBag rw = ToBag();
-        bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790369373), rw, fkCheck);
+        bool ret = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790369373), rw, fkCheck);
         // Logging happens only when the write succeeded and hasHtml is true. The non-short-circuit
         // & gives the same result for two bools.
         if (ret & hasHtml)

@@ -163,7 +163,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
         goods.Put("PLU", e);
         goods.Put("BARCODE", ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.BackupConnection, "GOODS", e, "BARCODE", "PLU"));
 
-        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "GOODS", goods, true);
+        ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "GOODS", goods, true);
 
     }
 
@@ -187,7 +187,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
         invoice.Put("SALE_TIME", ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.BackupConnection, "Invoice", e, "SALE_TIME", "PLU"));
         invoice.Put("ACTIVE", ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.BackupConnection, "Invoice", e, "ACTIVE", "PLU"));
         invoice.Put("STATUS", ExtControls.DBIO.GetDateField(ref ExtControls.DBIO.BackupConnection, "Invoice", e, "STATUS", "PLU"));
-        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "Invoice", invoice, true);
+        ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "Invoice", invoice, true);
         //Mulds
         PropertyBag[] rows;
         rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.BackupConnection, "select * from Mulds where Doc = " + e.ToString(), false, true);
@@ -197,7 +197,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
             target.Put("PRICE", source.Get("PRICE"));
             target.Put("PLU", source.Get("PLU"));
             target.Put("QTY", source.Get("QTY"));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "Mulds", target, true);
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "Mulds", target, true);
         }
     }
 
@@ -210,7 +210,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
         article.Put("PLU", e);
         article.Put("BARCODE", ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.BackupConnection, "FISCALPRINTERARTICUL", e, "BARCODE", "PLU"));
 
-        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "FISCALPRINTERARTICUL", article, true);
+        ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "FISCALPRINTERARTICUL", article, true);
 
     }
 
@@ -231,7 +231,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
         parm.Put("NOEXCISE", ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.BackupConnection, "FISCALPRINTERARTICULPARM", e, "NOEXCISE", "PLU"));
         parm.Put("SALE_TIME", ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.BackupConnection, "FISCALPRINTERARTICULPARM", e, "SALE_TIME", "PLU"));
 
-        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "FISCALPRINTERARTICULPARM", parm, true);
+        ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "FISCALPRINTERARTICULPARM", parm, true);
 
     }
 
@@ -308,7 +308,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
                 }
                 else
                 {
-                    ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "Docs", document, true);
+                    ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "Docs", document, true);
 
                 }
                 // Counts every ticked row, whether or not any price differed; this is the number

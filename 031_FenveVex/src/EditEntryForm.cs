@@ -178,7 +178,7 @@ public sealed class ActivityRecord
     // saved through this method before Insert or Delete can address it.
     if (RecordId == Sentinels.GetUnsetValue ()) RecordId = NextRecordId ();
     PropertyBag values = ToValueSet ();
-    bool saved = ExtControls.DBIO.UpdateTable (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), values, true );
+    bool saved = ExtControls.DBIO.InsertRecord (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), values, true );
     // A log note is written only when the database write reports success.
     if (saved) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Added ).UpdateNote (StringTable.GetString (-1790267713) + BuildReport (true));
     return saved;

@@ -68,7 +68,7 @@ public abstract class EntityBase
     public bool Save()
     {
         return
-            ExtControls.DBIO.UpdateTable(
+            ExtControls.DBIO.InsertRecord(
                 ref ExtControls.DBIO.MainConnection,
                 TableName,
                 ToRow(),

@@ -64,7 +64,7 @@ public sealed class EntityRecord
         // record can be saved without a separate insert.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag col = SetParams();
-        bool ret = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
+        bool ret = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
         // The note is written only when the update succeeds and logging is requested, and it uses
         // the insert-style summary without the old name.
         if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).UpdateNote("기초정보 저장>" + BuildSummary(true));

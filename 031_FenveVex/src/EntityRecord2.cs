@@ -71,7 +71,7 @@ public sealed class EntityRecord2
 		// sentinel.
 		if (Id == Sentinels.GetUnsetValue()) Id = NextId();
 		PropertyBag record = ToPropertyBag();
-		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790400630), record, afterupl);
+		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790400630), record, afterupl);
 
 		// The insert note is written only when the row was stored and logging was asked for.
 		if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266633) + BuildSummary(true));

@@ -302,7 +302,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 				rowValues.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(rw.Cells[StringTable.GetString(-1790131005)].Value)));
 				rowValues.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(rw.Cells[StringTable.GetString(-1790357967)].Value, 0L));
 				// Each grid row is inserted as its own record tied to entry.Id.
-				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), rowValues, true);
+				ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), rowValues, true);
 			}
 		}
 		// A timestamp is written after every save.

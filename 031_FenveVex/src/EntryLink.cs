@@ -62,7 +62,7 @@ public sealed class EntryLink {
 			}
 		}
 
-		return global::ExtControls.DBIO.UpdateTable(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), parameters, true);
+		return global::ExtControls.DBIO.InsertRecord(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), parameters, true);
 	}
 
 	private PropertyBag BuildParameters() {

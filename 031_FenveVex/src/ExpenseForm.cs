@@ -1563,12 +1563,12 @@ public sealed class ExpenseForm : PersistentForm
 			record.Set(StringTable.GetString(-1790321886), ValueConverter.ToDouble(cells[StringTable.GetString(-1790238008) + categoryId.ToString()].Value, 0.0));
 			record.Set(StringTable.GetString(-1790398552), cells[StringTable.GetString(-1790398552)].Value);
 			record.Set(StringTable.GetString(-1790426014), sideCells[StringTable.GetString(-1790237869)].Value);
-			DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790284994), record, true);
+			DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790284994), record, true);
 		}
 		PropertyBag header = new PropertyBag();
 		header.Set(StringTable.GetString(-1790399220), id);
 		header.Set(StringTable.GetString(-1790379590), DateTime.Today);
-		DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
+		DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
 		return id;
 	}
 
@@ -1639,7 +1639,7 @@ public sealed class ExpenseForm : PersistentForm
 				header.Set(StringTable.GetString(-1790379590), DateTime.Today);
 				header.Set(StringTable.GetString(-1790397200), string.Empty);
 				header.Set(StringTable.GetString(-1790379624), StringTable.GetString(-1790266328));
-				DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
+				DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393228), header, true);
 				added++;
 			}
 			if (Array.IndexOf<long>(skipped, categoryId) >= 0)

@@ -448,7 +448,7 @@ public sealed class FilterDeleteForm : PersistentForm
             values.Put(StringTable.GetString(-1790394819), member.Get(StringTable.GetString(-1790394819)));
             values.Put(StringTable.GetString(-1790396571), member.Get(StringTable.GetString(-1790396571)));
             values.Put(StringTable.GetString(-1790397433), member.Get(StringTable.GetString(-1790397433)));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection,
                 StringTable.GetString(-1790409897), values, true);
         }
     }
@@ -486,7 +486,7 @@ public sealed class FilterDeleteForm : PersistentForm
                     StringTable.GetString(-1790412142) + categoryId + StringTable.GetString(-1790127890) + linkedId,
                     true);
                 link.Set(StringTable.GetString(-1790399220), ChangeRecord.MaxId());
-                ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection,
+                ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790409995), link, true);
             }
         }
@@ -495,7 +495,7 @@ public sealed class FilterDeleteForm : PersistentForm
     private bool CopyRecord(string table, long id)
     {
         var record = ExtControls.DBIO.ReadRecord(ref ExtControls.DBIO.BackupConnection, table, StringTable.GetString(-1790407800) + id, true);
-        return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, table, record, true);
+        return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, table, record, true);
     }
 
     private void ProcessSelected()
@@ -555,7 +555,7 @@ public sealed class FilterDeleteForm : PersistentForm
 
             else
             {
-                ExtControls.DBIO.UpdateTable(
+                ExtControls.DBIO.InsertRecord(
                     ref ExtControls.DBIO.MainConnection,
                     StringTable.GetString(-1790400947), record,
                     true);
@@ -615,7 +615,7 @@ public sealed class FilterDeleteForm : PersistentForm
                     record.Remove(StringTable.GetString(-1790395041));
                     if (!childExists)
                     {
-                        ExtControls.DBIO.UpdateTable(
+                        ExtControls.DBIO.InsertRecord(
                             ref ExtControls.DBIO.MainConnection,
                             StringTable.GetString(-1790402103), record,
                             true);

@@ -101,7 +101,7 @@ internal sealed class RecordEntry5
     {
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790345445) + Describe(true));
         return saved;
     }

@@ -100,7 +100,7 @@ public sealed class Invoice
     /// <summary>Adds the row under its Id (the callers take it from MaxId first).</summary>
     public bool Save()
     {
-        return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), true);
+        return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), true);
     }
 
     /// <summary>Writes the row over the one with its Id.</summary>

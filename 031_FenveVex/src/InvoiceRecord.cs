@@ -56,7 +56,7 @@ public sealed class InvoiceRecord
     if (this.Id == Sentinels.GetUnsetValue())
       this.Id = InvoiceRecord.NextId();
     PropertyBag e = this.ToRow();
-    bool flag = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, e, true);
+    bool flag = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, e, true);
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Updated);

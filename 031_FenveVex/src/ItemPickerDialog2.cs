@@ -60,7 +60,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
             foreach (long a in oa)
             {
                 om.Set(StringTable.GetString(-1790398194), a);
-                ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), om, true);
+                ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), om, true);
             }
         }
         ResultId = groupId;

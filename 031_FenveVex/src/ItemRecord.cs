@@ -100,7 +100,7 @@ public sealed class ItemRecord
 
 		var prm = BuildParameters();
 
-		var e = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393263), prm, true);
+		var e = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393263), prm, true);
 
 		// The create entry is logged only when the insert succeeds.
 		if (e) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Create).UpdateNote(StringTable.GetString(-1790265903) + BuildReport(true));

@@ -101,7 +101,7 @@ public static class JobStore
 		// The note is written only when the insert reports success, so a failed insert leaves no
 		// audit entry.
 		PropertyBag values = CreateRecord(invoiceId, recordId);
-		if (DBIO.UpdateTable(ref DBIO.MainConnection, qryTableName, values, true))
+		if (DBIO.InsertRecord(ref DBIO.MainConnection, qryTableName, values, true))
 			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790353475) + BuildJobDescription(invoiceId, recordId));
 	}
 

@@ -95,7 +95,7 @@ internal sealed class JournalEntry
         // Ghi tra về kết quả
         PropertyBag rw = ToFields();
 
-        bool vNoMsg = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", rw, true);
+        bool vNoMsg = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", rw, true);
         // The audit note is written only when the write reports success.
         if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_ENDED).UpdateNote("Đăng ký biểu mẫu: " + Describe(true));
         return vNoMsg;

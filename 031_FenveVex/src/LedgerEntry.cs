@@ -144,7 +144,7 @@ public sealed class LedgerEntry
             new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790359507) + BuildSummary(true));
 
         // The return value shows whether the insert succeeded.
-        return UpdateTable(ref MainConnection, StringTable.GetString(-1790379369), values, true);
+        return InsertRecord(ref MainConnection, StringTable.GetString(-1790379369), values, true);
     }
 
     /// <summary>

@@ -183,7 +183,7 @@ internal sealed class LedgerEntry2
 
         var row  = ToRecord();
 
-        bool ret = DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), row, true );
+        bool ret = DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), row, true );
 
         if( ret )
             new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Insert ).UpdateNote( StringTable.GetString( -1790350546 ) + Describe( true ) );

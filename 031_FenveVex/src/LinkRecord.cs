@@ -155,7 +155,7 @@ internal sealed class LinkRecord
 	public bool Insert()
 	{
 		PropertyBag values = ToPropertyBag();
-		var inserted = DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
+		var inserted = DBIO.InsertRecord(ref DBIO.MainConnection, TableName, values, true);
 		if (inserted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790368969) + BuildReport(true));
 		// The cache is updated even when the insert fails. The stored key here is not passed
 		// through MapKey, unlike Resolve.

@@ -62,7 +62,7 @@ public sealed class LogEntry
         // The stored timestamp is always the moment of saving, not the createdAt set in the
         // constructor.
         bag.Set(StringTable.GetString(-1790393975), DateTime.Now);
-        bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, tableName, bag, true);
+        bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, tableName, bag, true);
         // An audit note is written only when the insert succeeds.
         if (saved)
             new DatabaseRecord(DatabaseRecord.RecordKind.LogEntry, DatabaseRecord.RecordCategory.Insert)

@@ -129,7 +129,7 @@ public sealed class MergeDialog : PersistentForm {
 					PropertyBag bag = new PropertyBag();
 					bag.Put(StringTable.GetString(-1790359468), id);
 					bag.Put(StringTable.GetString(-1790399010), this.leftRecord.RecordId);
-					DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790355770), bag, true);
+					DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790355770), bag, true);
 					commands[0] = StringTable.GetString(-1790092382);
 					// targetIds[0] is used here, so this branch relies on the left record having
 					// at least one link, which the surrounding check guarantees.
@@ -143,7 +143,7 @@ public sealed class MergeDialog : PersistentForm {
 					PropertyBag newBag = new PropertyBag();
 					newBag.Put(StringTable.GetString(-1790359468), id);
 					newBag.Put(StringTable.GetString(-1790399010), this.leftRecord.RecordId);
-					DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790355770), newBag, true);
+					DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790355770), newBag, true);
 					commands[0] = StringTable.GetString(-1790092382);
 					commands[1] = StringTable.GetString(-1790007881) + this.leftRecord.RecordId.ToString() + StringTable.GetString(-1790008147);
 					commands[2] = StringTable.GetString(-1790008074) + id.ToString() + StringTable.GetString(-1790092734);

@@ -53,7 +53,7 @@ public sealed class NamedItem
     {
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), values, showErrors);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), values, showErrors);
         if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790375516) + Describe(true));
         return saved;
     }

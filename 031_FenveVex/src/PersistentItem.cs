@@ -130,7 +130,7 @@ internal sealed class PersistentItem {
 		// A new item is described field by field without reading the database, because there is no
 		// stored row to compare against.
 		string description = this.DescribeChanges(true);
-		bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.ToRow(), true);
+		bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.ToRow(), true);
 		if(saved) {
 			if(this.Parts.Length > 0) {
 				PropertyBag partRow = new PropertyBag();
@@ -142,7 +142,7 @@ internal sealed class PersistentItem {
 					partRow.Set(StringTable.GetString(-1790397107), this.Parts[i].ItemId);
 					partRow.Set(StringTable.GetString(-1790397259), this.Parts[i].ItemName);
 					partRow.Set(StringTable.GetString(-1790397959), this.Parts[i].ItemValue);
-					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
+					ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
 				}
 			}
 
@@ -152,7 +152,7 @@ internal sealed class PersistentItem {
 
 				foreach(long linkedId in this.LinkedIds) {
 					linkRow.Set(StringTable.GetString(-1790398194), linkedId);
-					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
+					ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
 				}
 			}
 
@@ -184,7 +184,7 @@ internal sealed class PersistentItem {
 					partRow.Set(StringTable.GetString(-1790397107), this.Parts[i].ItemId);
 					partRow.Set(StringTable.GetString(-1790397259), this.Parts[i].ItemName);
 					partRow.Set(StringTable.GetString(-1790397959), this.Parts[i].ItemValue);
-					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
+					ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), partRow, true);
 				}
 			}
 
@@ -197,7 +197,7 @@ internal sealed class PersistentItem {
 
 				foreach(long linkedId in this.LinkedIds) {
 					linkRow.Set(StringTable.GetString(-1790398194), linkedId);
-					ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
+					ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), linkRow, true);
 				}
 			}
 

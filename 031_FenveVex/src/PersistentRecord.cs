@@ -54,7 +54,7 @@ sealed class PersistentRecord
     // The field set is built after the id is assigned, so the row is written with the new id.
     PropertyBag sqlWork = vsqlGetSql();
 
-    bool ret = DBIO.UpdateTable(ref DBIO.MainConnection,
+    bool ret = DBIO.InsertRecord(ref DBIO.MainConnection,
         "Users", sqlWork, true);
 
     // The log note is written only when the insert succeeded.

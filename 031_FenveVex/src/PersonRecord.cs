@@ -240,7 +240,7 @@ internal sealed class PersonRecord
         PropertyBag data = ToRow();
 
         bool saved =
-            ExtControls.DBIO.UpdateTable(
+            ExtControls.DBIO.InsertRecord(
                 ref ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 data,

@@ -83,7 +83,7 @@ public sealed class ChangeRecord
 		// A new item gets its id from MaxId before the values are written.
 		if (Id == Sentinels.GetUnsetValue()) Id = MaxId();
 		PropertyBag vd = ToValues();
-		bool ret = DBIO.UpdateTable(ref DBIO.MainConnection, "sch.PriceListItem", vd, force);
+		bool ret = DBIO.InsertRecord(ref DBIO.MainConnection, "sch.PriceListItem", vd, force);
 		if (ret && ShowLog)
 			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Insert).UpdateNote("Создание записи #Новое# "+ Describe(true));
 		return ret;

@@ -66,7 +66,7 @@ public sealed class Product2
         // that row.
         if (Id == Sentinels.GetUnsetValue()) Id = GetNextId();
         PropertyBag _Row = ToDictionary();
-        bool _Ok = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
+        bool _Ok = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
         // The change note is written only when the replace succeeded, so a failed save leaves no
         // log entry.
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790267905) + BuildChangeLog(true));

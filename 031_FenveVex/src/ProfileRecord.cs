@@ -49,7 +49,7 @@ public sealed class ProfileRecord {
     public bool Save () {
       if (Id == Sentinels.GetUnsetValue ()) Id = FindFreeId ();
       PropertyBag pe = ToParameters ();
-      bool result = DBIO.UpdateTable (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pe, true);
+      bool result = DBIO.InsertRecord (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pe, true);
       if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Insert) .UpdateNote (StringTable.GetString (-1790267358) + Describe (true));
       return result;
     }

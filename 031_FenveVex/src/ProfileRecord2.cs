@@ -35,7 +35,7 @@ public sealed class ProfileRecord2 {
     public bool Save() {
         if (Id == Sentinels.GetUnsetValue()) Id = NextIdValue();
         PropertyBag record = ToRecord();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), record, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), record, true);
         // The creation entry is logged only after the insert succeeds.
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790270989) + BuildReport(true));
         return saved;

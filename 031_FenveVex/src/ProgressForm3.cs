@@ -574,7 +574,7 @@ internal sealed class Item {
         // existing id.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag f = ToValues();
-        bool v = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), f, true);
+        bool v = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), f, true);
         
         // The change log entry is written only when the insert succeeded.
         if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoVytvoreny).UpdateNote(StringTable.GetString(-1790377624) + this.Describe(true));

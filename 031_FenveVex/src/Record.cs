@@ -61,7 +61,7 @@ internal sealed class Record
         // Only a sentinel Id gets a fresh one. Any other Id is inserted as it stands.
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = GenerateId();
         PropertyBag parameters = this.BuildParameters();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), parameters, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), parameters, true);
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790363127) + this.DescribeChange(true));
         return saved;
     }

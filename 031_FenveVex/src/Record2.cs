@@ -131,7 +131,7 @@ public sealed class Record2
 		// The log entry is written before the insert, so it is recorded even when the insert then
 		// fails.
 		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Зарегистрировать).UpdateNote(StringTable.GetString(-1790345852) + BuildDescription(true , RawData));
-		return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790392535), HeaderRow, true);
+		return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790392535), HeaderRow, true);
 	}
 	public int Update(string RawINFO)
 	{

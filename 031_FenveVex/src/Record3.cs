@@ -143,7 +143,7 @@ public sealed class Record3
 		// The id is reserved before the values are built because ToPropertyBag reads Id.
 		if (Id == Sentinels.GetUnsetValue()) Id = NextIdForUpdate();
 		var values = ToPropertyBag();
-		var saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790393228), values, true);
+		var saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393228), values, true);
 		// The audit note is written only when the insert succeeds.
 		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266938) + BuildReport(true));
 		return saved;

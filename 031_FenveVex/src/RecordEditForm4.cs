@@ -329,7 +329,7 @@ public sealed class DataRecord
     public bool SaveRecord(bool LogOn, bool Year_iId)
     {   if (RecordId == Sentinels.GetUnsetValue()) RecordId = GetNewId();
         var q1 = BuffKy ();
-        var z1 = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790379731), q1, Year_iId);
+        var z1 = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790379731), q1, Year_iId);
         if (z1 && LogOn)
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365895) + BuildSummary(true));
         return z1;

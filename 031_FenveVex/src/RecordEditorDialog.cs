@@ -424,7 +424,7 @@ public sealed class RecordEditorDialog : PersistentForm
 				line.Put(StringTable.GetString(-1790395156), ValueConverter.ToStringOrEmpty(dataGridViewRow.Cells[StringTable.GetString(-1790050728)].Value));
 				line.Put(StringTable.GetString(-1790383160), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790051941)].Value, 0L));
 				line.Put(StringTable.GetString(-1790348569), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790050475)].Value, 0L));
-				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line, true);
+				ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line, true);
 			}
 		}
 		foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in this.SummaryGrid.Rows)
@@ -442,7 +442,7 @@ public sealed class RecordEditorDialog : PersistentForm
 				line2.Put(StringTable.GetString(-1790395156), ValueConverter.ToStringOrEmpty(dataGridViewRow2.Cells[StringTable.GetString(-1790050512)].Value));
 				line2.Put(StringTable.GetString(-1790383160), ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051866)].Value, 0L));
 				line2.Put(StringTable.GetString(-1790348569), 5);
-				ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line2, true);
+				ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), line2, true);
 			}
 		}
 		base.DialogResult = System.Windows.Forms.DialogResult.OK;

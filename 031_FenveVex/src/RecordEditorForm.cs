@@ -422,7 +422,7 @@ public sealed class RecordEditorForm : PersistentForm
             if (!drd.Visible) continue;
             del.Set(StringTable.GetString(-1790397390), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790396571)].Value, 0L));
             del.Set(StringTable.GetString(-1790397433), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790399220)].Value, 0L));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), del, false);
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), del, false);
          }
       }
 
@@ -439,7 +439,7 @@ public sealed class RecordEditorForm : PersistentForm
             col.Set(StringTable.GetString(-1790407702), ValueConverter.ToInt64(drd.Cells[StringTable.GetString(-1790407702)].Value, 0L));
             col.Set(StringTable.GetString(-1790366151), ValueConverter.ToStringOrEmpty(drd.Cells[StringTable.GetString(-1790366151)].Value));
             col.Set(StringTable.GetString(-1790366195), ValueConverter.ToStringOrEmpty(drd.Cells[StringTable.GetString(-1790366195)].Value));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), col, false);
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), col, false);
          }
       }
 

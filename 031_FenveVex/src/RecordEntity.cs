@@ -110,7 +110,7 @@ public sealed class RecordEntity
     {
         if (RecordId == Sentinels.GetUnsetValue()) RecordId = GetNextId();
         PropertyBag data = GetLinkedTable();
-        bool result = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), data, nolog);
+        bool result = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), data, nolog);
         // The change note is written only after a successful write, and only when trace is set.
         if (result && trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790268671) + BuildChangeReport(true));
         return result;

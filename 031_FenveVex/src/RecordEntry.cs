@@ -53,7 +53,7 @@ public sealed class RecordEntry
         if (this.recordId == Sentinels.GetUnsetValue())
             this.recordId = RecordEntry.GenerateId();
         PropertyBag bag = this.ToPropertyBag();
-        bool flag = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), bag, showErrors);
+        bool flag = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), bag, showErrors);
         // The non-short-circuit & still gives true only when the write succeeded and a note was
         // asked for.
         if (flag & writeNote)

@@ -64,7 +64,7 @@ public sealed class RecordEntry2
         if (Id == Sentinels.GetUnsetValue())
             Id = NextId();
         PropertyBag values = ToPropertyBag();
-        bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, "DB_OSheet", values, useTransaction);
+        bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, "DB_OSheet", values, useTransaction);
         if (saved & writeLog)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790274163) + BuildReport(true));
         return saved;

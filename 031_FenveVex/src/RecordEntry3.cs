@@ -72,7 +72,7 @@ internal sealed class RecordEntry3
 	/// <summary>Adds the row under its Id.</summary>
 	public bool Save(bool writeLog)
 	{
-		return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), ToValueBag(), true);
+		return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), ToValueBag(), true);
 	}
 
 	/// <summary>Writes the row over the one with its Id.</summary>

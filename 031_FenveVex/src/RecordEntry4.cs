@@ -77,7 +77,7 @@ public sealed class RecordEntry4
     {
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag row = this.ToRow();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), row, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), row, true);
         // Non-short-circuit & means Describe is only used for the note when both flags are true,
         // but both operands are always evaluated; the note is written only after the insert
         // reports success.

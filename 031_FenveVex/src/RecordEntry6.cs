@@ -128,7 +128,7 @@ internal sealed class RecordEntry6
 			Id = NextId();
 
 		PropertyBag values = ToValueBag();
-		bool result = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), values, true);
+		bool result = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), values, true);
 
 		if (result && writeLog)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Added)).UpdateNote(StringTable.GetString(-1790374089) + report);

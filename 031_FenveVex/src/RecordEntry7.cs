@@ -62,7 +62,7 @@ internal sealed class RecordEntry7
 			this.RecordId = GetNextId();
 
 		PropertyBag dt = ToConfig();
-		bool success = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790366280), dt, true);
+		bool success = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790366280), dt, true);
 
 		return success;
 	}

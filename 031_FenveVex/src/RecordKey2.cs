@@ -29,7 +29,7 @@ public sealed class RecordKey2
 
         // The insert is written to the shared connection DBIO.upi, which the ref lets the DBIO
         // call replace.
-        bool ret = DBIO.UpdateTable( ref DBIO.MainConnection, tableName, row, true );
+        bool ret = DBIO.InsertRecord( ref DBIO.MainConnection, tableName, row, true );
 
         // An audit note is written only when the insert reports success, so a failed save leaves
         // no trace in the log.

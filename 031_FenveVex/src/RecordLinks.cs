@@ -80,7 +80,7 @@ public static class RecordLinks
 		PropertyBag l = new PropertyBag();
 		l.Set(StringTable.GetString(-1790386162), firstId);
 		l.Set(StringTable.GetString(-1790319386), secondId);
-		DBIO.UpdateTable(ref DBIO.MainConnection, RecordLinks.tableName, l, true);
+		DBIO.InsertRecord(ref DBIO.MainConnection, RecordLinks.tableName, l, true);
 	}
 
 	public static void UpdateLink(long firstId, long secondId)

@@ -67,7 +67,7 @@ internal sealed class RecordModel2
         // same object rewrites the same row.
         if (Id == Sentinels.GetUnsetValue()) Id = NextId();
         var row = ToPropertyBag();
-        var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), row, true);
+        var saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), row, true);
         return saved;
     }
 

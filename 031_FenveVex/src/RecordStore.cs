@@ -226,7 +226,7 @@ public static class RecordStore
         values.Set(StringTable.GetString(-1790399010), first);
         values.Set(StringTable.GetString(-1790319386), second);
         values.Set(StringTable.GetString(-1790426014), third);
-        ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, tableName, values, true);
+        ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, tableName, values, true);
     }
 
     /// <summary>

@@ -81,7 +81,7 @@ public static class RecordStore2
     public static void SaveRecord(long activityId, long recordId)
     {
         PropertyBag dataList = CreateRecordData(activityId, recordId);
-        if (ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, tableName, dataList, true))
+        if (ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, tableName, dataList, true))
         {
             // The log note is written only when the insert reports success.
             new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemAdded).UpdateNote(StringTable.GetString(-1790270823) + BuildSummary(activityId, recordId));

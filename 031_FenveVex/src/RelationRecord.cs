@@ -75,7 +75,7 @@ public sealed class RelationRecord
     public bool Save(bool trace, bool nolog)
     {
         // The trace flag is accepted but not used here.
-        return DBIO.UpdateTable(ref DBIO.MainConnection, TableName, GetLinkedTable(), nolog);
+        return DBIO.InsertRecord(ref DBIO.MainConnection, TableName, GetLinkedTable(), nolog);
     }
     private PropertyBag GetLinkedTable()
     {
@@ -180,7 +180,7 @@ public sealed class RelationRecord
                 values.Put(StringTable.GetString(-1790398552), targetOwnerId);
                 values.Put(StringTable.GetString(-1790399010), row.Get(StringTable.GetString(-1790399010)));
                 values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
+                DBIO.InsertRecord(ref DBIO.MainConnection, TableName, values, true);
             }
         }
         return allMoved;
@@ -224,7 +224,7 @@ public sealed class RelationRecord
                 values.Put(StringTable.GetString(-1790399010), targetItemId);
                 values.Put(StringTable.GetString(-1790398552), row.Get(StringTable.GetString(-1790398552)));
                 values.Put(StringTable.GetString(-1790394819), row.Get(StringTable.GetString(-1790394819)));
-                DBIO.UpdateTable(ref DBIO.MainConnection, TableName, values, true);
+                DBIO.InsertRecord(ref DBIO.MainConnection, TableName, values, true);
             }
         }
         return allMoved;

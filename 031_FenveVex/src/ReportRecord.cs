@@ -155,7 +155,7 @@ public sealed class ReportRecord
 			Id = GenerateId();
 
 		PropertyBag wk_Record          = ToRecord(false);
-		bool wk_Update                 = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
+		bool wk_Update                 = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_Record, RunModeStrs);
 		// The statement keyed by Id runs before the range rows are written. The range rows are
 		// then written one per entry of Ranges, in array order.
 		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
@@ -165,7 +165,7 @@ public sealed class ReportRecord
 			wk_Record.Set(StringTable.GetString(-1790394819), (object)Id);
 			wk_Record.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			wk_Record.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), wk_Record, true);
+			ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), wk_Record, true);
 		}
 
 		// The note is written only when the save reported success and logging was requested.
@@ -196,7 +196,7 @@ public sealed class ReportRecord
 			SDR.Set(StringTable.GetString(-1790394819), (object)Id);
 			SDR.Set(StringTable.GetString(-1790396571), (object)wk_ct.Start);
 			SDR.Set(StringTable.GetString(-1790397433), (object)wk_ct.End);
-			ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), SDR, true);
+			ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), SDR, true);
 		}
 		if (rst > 0 & uChangeRireki)
 		{

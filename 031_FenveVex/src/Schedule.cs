@@ -123,7 +123,7 @@ public sealed class Schedule
 		if (Id == Sentinels.GetUnsetValue())
 			Id = NextId();
 		PropertyBag record = ToRecord(false);
-		bool saved = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790410065), record, event_enabled);
+		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790410065), record, event_enabled);
 		if (saved && log)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790375840) + Describe(true));
 		return saved;

@@ -42,7 +42,7 @@ public static class SequenceCounter
 		else
 		{
 			values.Put(StringTable.GetString(-1790426014), amount);
-			return DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790425110), values, true);
+			return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790425110), values, true);
 		}
 	}
 }

@@ -532,7 +532,7 @@ public sealed class SettingsForm : Form
                     else Writer.Set(reader.GetName(i), reader[i]);
                 }
 
-                if (DBIO.UpdateTable(ref connection, arg.TableName, Writer, true))
+                if (DBIO.InsertRecord(ref connection, arg.TableName, Writer, true))
                 {
                     imCounter++;
                     // For example, 250 copied rows out of 1000 reports 250, which is shown as 25%.
@@ -682,7 +682,7 @@ public sealed class SettingsForm : Form
                         values.Set(StringTable.GetString(-1790397458), action.tdn);
                         values.Set(StringTable.GetString(-1790397504), action.tdo);
                         values.Set(StringTable.GetString(-1790397488), action.tdp);
-                        DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790409845), values, true);
+                        DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409845), values, true);
                     }
 
                 ArrayUtils.RemoveAt<long>(ref staleDetailIds, Array.IndexOf<long>(staleDetailIds, detail.Id));

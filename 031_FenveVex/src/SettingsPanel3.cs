@@ -483,7 +483,7 @@ public bool Save(bool writeLog, bool force ) {
 // A record still holding the unset sentinel gets the next free id before it is written.
 if (Id == Sentinels.GetUnsetValue()) Id = NextId();
 var row = ToPropertyBag();
-var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), row, force);
+var saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), row, force);
 // The creation log is written only when the insert succeeded and logging was asked for.
 if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790366504) + DescribeChanges(true));
 return saved;

@@ -214,12 +214,12 @@ public static class SnmpPoller {
 
     // The current-value table holds one row per workstation and instance pair and is inserted or
     // updated in place.
-    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), sample, false );
+    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString(), false ) == 0 ) DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), sample, false );
     else DBIO.ExecuteRecordWithFilter( ref DBIO.MainConnection, StringTable.GetString( -1790412057 ), key, sample, false );
 
     // The history table is checked for a row at the current timestamp. Only in that case is the
     // timestamp added to the update key, so history keeps one row per moment.
-    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString() + StringTable.GetString( -1790067897 ) + TemplateText.FormatDateTime( DateTime.Now, DBIO.ProviderKind ), false ) == 0 ) DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), sample, false ); else {
+    if( DBIO.CountRecords( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), StringTable.GetString( -1790412091 ) + workstationId.ToString() + StringTable.GetString( -1790127890 ) + instanceId.ToString() + StringTable.GetString( -1790067897 ) + TemplateText.FormatDateTime( DateTime.Now, DBIO.ProviderKind ), false ) == 0 ) DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), sample, false ); else {
       key.Set( StringTable.GetString( -1790366459 ), sample.Get( StringTable.GetString( -1790366459 ) ) );
       DBIO.ExecuteRecordWithFilter( ref DBIO.MainConnection, StringTable.GetString( -1790425634 ), key, sample, false );
     }
@@ -379,7 +379,7 @@ public static class SnmpPoller {
         // Only after a successful insert are the counter adjusted by -1 and the contract
         // recalculated, and only then is created set, which selects the success log entry and mail
         // text.
-        if( DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), row, true ) ) {
+        if( DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790385636 ), row, true ) ) {
           SequenceCounter.UpsertCounter( selectedId, resolvedId, -1L );
           ContractRecalculator.RecalculateById( ref DBIO.MainConnection, ValueConverter.ToInt64( row.Get( StringTable.GetString( -1790399220 ) ), 0L ) );
           created = true;
@@ -396,7 +396,7 @@ public static class SnmpPoller {
         row.Set( StringTable.GetString( -1790367336 ), 1 );
         row.Set( StringTable.GetString( -1790367251 ), Environment.MachineName );
         row.Set( StringTable.GetString( -1790397200 ), StringTable.GetString( -1789949639 ) + DateTime.Today.ToString( StringTable.GetString( -1790341502 ) ) + StringTable.GetString( -1789949042 ) + selectedName + StringTable.GetString( -1789948945 ) + resolvedName + StringTable.GetString( -1789948972 ) + deviceName + StringTable.GetString( -1789949177 ) );
-        DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
+        DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
       } else if( IsLoggingEnabled() && IsAlertingEnabled() && error != string.Empty ) {
         row.Clear();
         row.Set( StringTable.GetString( -1790399220 ), DBIO.ComputeMoveStep( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), StringTable.GetString( -1790399220 ), string.Empty ) );
@@ -405,7 +405,7 @@ public static class SnmpPoller {
         row.Set( StringTable.GetString( -1790367336 ), 9 );
         row.Set( StringTable.GetString( -1790367251 ), Environment.MachineName );
         row.Set( StringTable.GetString( -1790397200 ), StringTable.GetString( -1789949278 ) + error + StringTable.GetString( -1789946467 ) + DateTime.Today.ToString( StringTable.GetString( -1790341502 ) ) + StringTable.GetString( -1789949042 ) + selectedName + StringTable.GetString( -1789948945 ) + resolvedName + StringTable.GetString( -1789948972 ) + deviceName + StringTable.GetString( -1789946548 ) );
-        DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
+        DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790367319 ), row, true );
       }
     }
 
@@ -473,7 +473,7 @@ public static class SnmpPoller {
     entry.Set( StringTable.GetString( -1790366151 ), schema );
     entry.Set( StringTable.GetString( -1790366183 ), title );
     entry.Set( StringTable.GetString( -1790366100 ), body );
-    DBIO.UpdateTable( ref DBIO.MainConnection, StringTable.GetString( -1790365996 ), entry, false );
+    DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790365996 ), entry, false );
   }
 
   static string ExpandTemplate( string template, PropertyBag values ) {

@@ -160,7 +160,7 @@ internal sealed class StockItem
     public bool Save()
     {
         PropertyBag record = ToRecord();
-        bool success = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(TableKey), record, true);
+        bool success = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(TableKey), record, true);
         // The audit entry is written only after a successful insert, so a failed insert leaves no
         // log line.
         if (success) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790368969) + BuildChangeSummary(true));

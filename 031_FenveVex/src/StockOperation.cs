@@ -187,7 +187,7 @@ internal sealed class StockOperation {
     public bool TryCreate() {
         // The full record from ToRecord is inserted, including the current Id. The log entry uses
         // the full description, because there is no stored row to compare against yet.
-        bool added = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ToRecord(), true);
+        bool added = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ToRecord(), true);
 
         if (added) {
             new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbadded).UpdateNote(StringTable.GetString(-1790371273) + BuildDescription(true));

@@ -70,7 +70,7 @@ public sealed class StoreRecord {
 		// The audit note is written before the save call, so it is logged even when SaveRow
 		// returns false.
 		new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Save).UpdateNote("Guardar FenveVexBusiness:" + BuildReport(true));
-		return ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", listOrder, true);
+		return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", listOrder, true);
 	}
 	public int Delete() {
 		// The report is built before the row is written, so it compares against the values stored

@@ -106,7 +106,7 @@ internal sealed class StoredRecord
 		if(this.Id==(Sentinels.GetUnsetValue())) Id=((int)AllocateId());
 		var row = this.ToRow();
 		// The audit note is written only when the row write reports success.
-		var saved = DBIO.UpdateTable(ref DBIO.MainConnection,StringTable.GetString(-1790392414), row, true);
+		var saved = DBIO.InsertRecord(ref DBIO.MainConnection,StringTable.GetString(-1790392414), row, true);
 		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790358002)+DescribeChanges(true));
 		return saved;
 	}

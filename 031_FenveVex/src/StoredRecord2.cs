@@ -97,7 +97,7 @@ internal sealed class StoredRecord2
 			Id = NextId();
 
 		PropertyBag f = ToRow();
-		bool v = DBIO.UpdateTable(ref DBIO.MainConnection, StringTable.GetString(-1790425351), f, true);
+		bool v = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790425351), f, true);
 		return v;
 	}
 

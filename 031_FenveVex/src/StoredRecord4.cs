@@ -262,7 +262,7 @@ public sealed class StoredRecord4
             UpdatedAt = System.DateTime.Now;
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, updateOption);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, updateOption);
         // The non-short-circuit & still evaluates both operands. Because both are plain bools that
         // have already been computed, this behaves the same as &&. A log entry is written only
         // when the update succeeded and the caller asked for logging.
@@ -585,7 +585,7 @@ internal sealed class TaskRecord
             Id = GetNextId();
         }
         PropertyBag values = ToValues();
-        bool saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
+        bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
         if (saved)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Update).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), DescribeChanges(true));

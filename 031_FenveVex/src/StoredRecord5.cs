@@ -82,7 +82,7 @@ internal sealed class StoredRecord5
         if (Id == Sentinels.GetUnsetValue())
             Id = (long)StoredRecord5.GenerateNextId();
         PropertyBag record = ToRecord();
-        var saved = ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), record, true);
+        var saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), record, true);
         return saved;
     }
 

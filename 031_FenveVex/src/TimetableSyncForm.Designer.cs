@@ -368,7 +368,7 @@ public sealed class TimetableSyncForm : PersistentForm
             values.Set(StringTable.GetString(-1790130957), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790131099)].Value)));
             values.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790131084)].Value)));
             values.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790131131)].Value, 0L));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
         }
 
         foreach (DataGridViewRow row in TargetGrid.Rows)
@@ -380,7 +380,7 @@ public sealed class TimetableSyncForm : PersistentForm
             values.Set(StringTable.GetString(-1790130957), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790130272)].Value)));
             values.Set(StringTable.GetString(-1790131005), ValueConverter.ToTimeSpan(ValueConverter.ToNullableDateTime(row.Cells[StringTable.GetString(-1790130253)].Value)));
             values.Set(StringTable.GetString(-1790357967), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790130304)].Value, 0L));
-            ExtControls.DBIO.UpdateTable(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
+            ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), values, true);
         }
 
         ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130290), DateTime.Now.ToString(StringTable.GetString(-1790130194)));

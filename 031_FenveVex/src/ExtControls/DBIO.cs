@@ -252,13 +252,13 @@ namespace ExtControls
         return funcRes.Code;
     }
 
-    public static bool UpdateTableWithCommand(ref System.Data.Common.DbCommand cmd, string tableName, PropertyBag values, bool feedback)
+    public static bool InsertRecordWithCommand(ref System.Data.Common.DbCommand cmd, string tableName, PropertyBag values, bool feedback)
     {
         System.Data.Common.DbConnection con = cmd.Connection;
-        return UpdateTable(ref con, tableName, values, feedback);
+        return InsertRecord(ref con, tableName, values, feedback);
     }
 
-    public static bool UpdateTable(ref System.Data.Common.DbConnection con, string tableName, PropertyBag values, bool feedback)
+    public static bool InsertRecord(ref System.Data.Common.DbConnection con, string tableName, PropertyBag values, bool feedback)
     {
         bool tracked = false;
         if (Hooks != null)
@@ -1394,7 +1394,7 @@ namespace ExtControls
     public static long UpsertRecord(ref System.Data.Common.DbConnection con, string tableName, PropertyBag filter, PropertyBag values, bool feedback)
     {
         long count = ExecuteRecordWithFilter(ref con, tableName, filter, values, feedback);
-        if (count == 0L && UpdateTable(ref con, tableName, values, feedback))
+        if (count == 0L && InsertRecord(ref con, tableName, values, feedback))
             return 1L;
         return count;
     }

@@ -848,7 +848,7 @@ namespace FenveVex.Dialogs.Import
                         if (bGlue) rw.Set(StringTable.GetString(-1790399861),
                             DBIO.GetNumericFieldByFilter(ref DBIO.MainConnection, scjid, StringTable.GetString(-1790399861), string.Empty, true) + 1L);
 
-                        if (DBIO.UpdateTable(ref DBIO.MainConnection, scjid, rw, true))
+                        if (DBIO.InsertRecord(ref DBIO.MainConnection, scjid, rw, true))
                         {
                             strVals[m_Data[ctr][localUri].ToLower()] = rowId;
                             m_InsertedRows.Add(dc.Weight, rowId);
@@ -987,7 +987,7 @@ namespace FenveVex.Dialogs.Import
                                 if (bGlue) rw.Set(StringTable.GetString(-1790399861),
                                     DBIO.GetNumericFieldByFilter(ref DBIO.MainConnection, scjid, StringTable.GetString(-1790399861), string.Empty, true) + 1L);
                                 prepare_row(ref rw, scjid);
-                                if (DBIO.UpdateTable(ref DBIO.MainConnection, scjid, rw, true))
+                                if (DBIO.InsertRecord(ref DBIO.MainConnection, scjid, rw, true))
                                 {
                                     after_row_saved(scjid, rw);
                                     m_InsertedRows.Add(TablePath[skipLevelsCntr], rowId);
