@@ -191,7 +191,7 @@ public sealed class AccountEntry
         // The ledger id is read before the delete, because once the row is gone it can no longer
         // be looked up.
         long ledgerId = GetLedgerIdByEntry(entryId);
-        long deleted = DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
+        long deleted = DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
         // When this was the ledger's last entry, the ledger item is cleared and deleted as well.
         if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), true) == 0)
         {

@@ -79,11 +79,11 @@ public static class AccountLinks
 
     public static void Remove(long accountId, long itemId)
     {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426191) + accountId.ToString() + StringTable.GetString(-1790393897) + itemId.ToString(), true);
     }
     public static void RemoveByAccount(long accountId)
     {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + accountId.ToString(), true);
     }
 
     public static bool HasDuplicates(long accountId, long itemId)

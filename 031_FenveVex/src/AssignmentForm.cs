@@ -357,7 +357,7 @@ public sealed class AssignmentForm : PersistentForm
 					bool flag5 = !ArrayUtils.SameElements<SortableRecord>(this.loadedItems, this.currentItems);
 					if (flag5)
 					{
-						ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.Id.ToString(), false);
+						ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790425527) + this.record.Id.ToString(), false);
 						PropertyBag values = new PropertyBag();
 						values.Set(StringTable.GetString(-1790379638), this.record.Id);
 						foreach (object obj in this.SelectedGrid.Rows)
@@ -372,7 +372,7 @@ public sealed class AssignmentForm : PersistentForm
 								values.Set(StringTable.GetString(-1790397433), ValueConverter.ToInt64(dataGridViewRow.Cells[StringTable.GetString(-1790120536)].Value, 0L));
 								// Each row's kind and id pair is deleted before it is inserted, so
 								// re-adding an existing pair leaves one row, not two.
-								ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105744) + values.Get(StringTable.GetString(-1790397390))?.ToString() + StringTable.GetString(-1790105702) + values.Get(StringTable.GetString(-1790397433))?.ToString(), false);
+								ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), StringTable.GetString(-1790105744) + values.Get(StringTable.GetString(-1790397390))?.ToString() + StringTable.GetString(-1790105702) + values.Get(StringTable.GetString(-1790397433))?.ToString(), false);
 								ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790106537), values, false);
 							}
 						}

@@ -50,7 +50,7 @@ public static class DbMaintenance
 
         // All existing total rows for the item are deleted first, so the loop below writes the
         // complete set and stores that now total 0 drop out.
-        ExtControls.DBIO.CountRecordsWhere(ref connection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + itemId.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref connection, StringTable.GetString(-1790425110), StringTable.GetString(-1790426191) + itemId.ToString(), true);
 
         PropertyBag row = new PropertyBag();
 
@@ -214,7 +214,7 @@ public static class DbMaintenance
             // match stay.
             if (StoredRecord4.CountMatching(StringTable.GetString(-1790407800) + linkedId.ToString()) == 0)
             {
-                ExtControls.DBIO.CountRecordsWhere(ref connection, RelationRecord.TableName, StringTable.GetString(-1790426191) + itemId.ToString() + StringTable.GetString(-1790423778) + linkedId.ToString(), true);
+                ExtControls.DBIO.DeleteWhere(ref connection, RelationRecord.TableName, StringTable.GetString(-1790426191) + itemId.ToString() + StringTable.GetString(-1790423778) + linkedId.ToString(), true);
             }
         }
 

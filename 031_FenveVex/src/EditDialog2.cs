@@ -345,7 +345,7 @@ public sealed partial class EditDialog2 : System.Windows.Forms.Form
                     // A zero price from main leads to deleting the main MULS row for this document
                     // and PLU before the relation is saved with the backup price.
                     if (mainPrice == 0)
-                        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, RelationRecord.TableName, "DELETE FROM MULS WHERE DOC = " + docId.ToString() + " AND PLU = " + id.ToString(), true);
+                        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, RelationRecord.TableName, "DELETE FROM MULS WHERE DOC = " + docId.ToString() + " AND PLU = " + id.ToString(), true);
 
                     RelationRecord relation = new RelationRecord();
                     relation.ItemId = docId;

@@ -68,7 +68,7 @@ public static class EntityEditor
             JobStore.RemoveJobGroup(recordId);
             RecordStore2.DeleteByParent(recordId);
         }
-        if(tableName=="слоты")DBIO.CountRecordsWhere(ref connection,"слоты_основные",@"ид_слота="+recordId.ToString(),true);
+        if(tableName=="слоты")DBIO.DeleteWhere(ref connection,"слоты_основные",@"ид_слота="+recordId.ToString(),true);
         if(tableName=="сотрудники_контрагентов")
         {
             if(askConfirmation&&RecordStore2.LoadChildKeys(recordId).Length!=0)if(MessageService.AskYesNoWithCaption("контрагент используется в таблице "+"сотрудники"+"!","внимание!")==DialogResult.No)return false;
@@ -77,24 +77,24 @@ public static class EntityEditor
         // The cost account must be captured before the row is deleted. The cleanup after the
         // delete uses it to rebuild totals and the ledger.
         if(tableName==StringTable.GetString(-1790393323))costAccountId = DBIO.GetLongField(ref connection,tableName,recordId,"счет_затрат","Ид");
-        if(tableName=="производитель")DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790393263),"ид_производителя="+recordId.ToString(),true);
-        if(tableName==StringTable.GetString(-1790394094))DBIO.CountRecordsWhere(ref connection,"формат_печати_значения","ид_формата_печати="+recordId.ToString(),true);
-        if(tableName==StringTable.GetString(-1790379731))DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790379731),"ид_типа_печати="+recordId.ToString(),true);
-        if(tableName=="таблица_с_шаблонами")DBIO.CountRecordsWhere(ref connection,"тип_фильтра_значения","ид_типа_фильтра="+recordId.ToString(),true);
+        if(tableName=="производитель")DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790393263),"ид_производителя="+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790394094))DBIO.DeleteWhere(ref connection,"формат_печати_значения","ид_формата_печати="+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790379731))DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790379731),"ид_типа_печати="+recordId.ToString(),true);
+        if(tableName=="таблица_с_шаблонами")DBIO.DeleteWhere(ref connection,"тип_фильтра_значения","ид_типа_фильтра="+recordId.ToString(),true);
         if(tableName=="касса")
         {
             // For a cash desk, the user is warned only if turnover rows exist. Income and turnover
             // rows for it are removed in either case.
             if(askConfirmation&&DBIO.CountRecords(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
-            DBIO.CountRecordsWhere(ref connection,"касса_доходы","ид_кассы="+recordId.ToString(),true);
-            DBIO.CountRecordsWhere(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"касса_доходы","ид_кассы="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"касса_оборотка","ид_кассы="+recordId.ToString(),true);
         }
         if(tableName=="переводы")
         {
             // Transfers touch only cash rows with связь=1 that point at this document.
             if(askConfirmation&&DBIO.CountRecords(ref connection,"касса_оборотка","связь=1"+" and "+"ид_документа="+recordId.ToString(),true)>0)if(MessageService.AskYesNoWithCaption("Это поле связанно с документом! Вы уверены?","внимание!")==DialogResult.No)return false;
-            DBIO.CountRecordsWhere(ref connection,"касса_доходы","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
-            DBIO.CountRecordsWhere(ref connection,"касса_оборотка","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"касса_доходы","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"касса_оборотка","связь=1"+" and "+@"ид_документа="+recordId.ToString(),true);
         }
         if(tableName=="приход_материалов")
         {
@@ -104,7 +104,7 @@ public static class EntityEditor
             recipientId = DBIO.GetLongField(ref connection,tableName,recordId,"фирма_получатель","Ид");
             // This deletes every receipt for the same recipient dated on or before this one,
             // including the receipt itself.
-            DBIO.CountRecordsWhere(ref connection,tableName,@"дата<="+TemplateText.FormatDateOnly(receiptDate,DBIO.ProviderKind)+" and "+@"фирма_получатель="+recipientId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,tableName,@"дата<="+TemplateText.FormatDateOnly(receiptDate,DBIO.ProviderKind)+" and "+@"фирма_получатель="+recipientId.ToString(),true);
         }
         if(tableName==Invoice.TableName)costAccountId = DBIO.GetLongScalarFiltered(ref connection,tableName,"счет_затрат",filter,string.Empty);
 
@@ -178,7 +178,7 @@ public static class EntityEditor
         if(tableName=="модель_картриджа")
         {
             RelationRecord.DeleteByOwner(recordId);
-            DBIO.CountRecordsWhere(ref connection,"счета_затрат_группы",@"ид_группы="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"счета_затрат_группы",@"ид_группы="+recordId.ToString(),true);
         }
         if(tableName=="роли_доступа")
         {
@@ -193,7 +193,7 @@ public static class EntityEditor
             matchValues.Put("ид_модели",recordId);
 
             DBIO.ExecuteRecordWithFilter(ref connection,"сотрудники",matchValues,resetValues,true);  
-            DBIO.CountRecordsWhere(ref connection,LinkRecord.TableName,@"ид_модели="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,LinkRecord.TableName,@"ид_модели="+recordId.ToString(),true);
         }
         long balanceId =0;
         long itemNumber =0;
@@ -206,13 +206,13 @@ public static class EntityEditor
         }      
         if(tableName==StringTable.GetString(-1790409788))
         { 
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
         }
         if(tableName==StringTable.GetString(-1790409805))
         {
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
         }
-        if(tableName==StringTable.GetString(-1790425366))DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790425351),StringTable.GetString(-1790425403)+recordId.ToString(),true);
+        if(tableName==StringTable.GetString(-1790425366))DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790425351),StringTable.GetString(-1790425403)+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790425351))
         {
             DBIO.RecordExists(ref connection,StringTable.GetString(-1790425388),StringTable.GetString(-1790425563),recordId,false);
@@ -263,17 +263,17 @@ public static class EntityEditor
         }
         if(tableName==Invoice.TableName)DbMaintenance.ArchiveChildItems(ref connection,costAccountId);
         if(tableName==Invoice.TableName)DBIO.ExecuteConnectionParams(ref connection,@"ид_хранения="+recordId.ToString(),true,null);
-        if(tableName=="склад")DBIO.CountRecordsWhere(ref connection,"счета_затрат_группы","общие_настройки"+recordId.ToString(),true);
+        if(tableName=="склад")DBIO.DeleteWhere(ref connection,"счета_затрат_группы","общие_настройки"+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790392535))
         {
-            DBIO.CountRecordsWhere(ref connection,"роли_доступа_к_панелям","ид_роли="+recordId.ToString(),true);
-            DBIO.CountRecordsWhere(ref connection,"пользователям_присвоены_роли","ид_роли="+recordId.ToString(),true);
-            DBIO.CountRecordsWhere(ref connection,"роль_доступа_по_подразделениям","ид_роли="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"роли_доступа_к_панелям","ид_роли="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"пользователям_присвоены_роли","ид_роли="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,"роль_доступа_по_подразделениям","ид_роли="+recordId.ToString(),true);
             LogEntry.Delete(recordId);
         }
         if(tableName=="филиалы")
         {
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426631),"логотип_компании="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790426631),"логотип_компании="+recordId.ToString(),true);
             // This counts branches after the delete. When exactly one is left, the user is told to
             // restart, related rows are cleared, the database is compacted and the app exits
             // without saving recent changes.
@@ -289,16 +289,16 @@ public static class EntityEditor
 
         if(tableName==StringTable.GetString(-1790409788))
         {
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма="+recordId.ToString(),true);
         }
         if(tableName==StringTable.GetString(-1790409805))
         {
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790409845),@"ид_печ_механизма_кому="+recordId.ToString(),true);  
         }
         if(tableName==StringTable.GetString(-1790427004))
         {
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426987),StringTable.GetString(-1790426903)+recordId.ToString(),true);
-            DBIO.CountRecordsWhere(ref connection,StringTable.GetString(-1790426885),StringTable.GetString(-1790426903)+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790426987),StringTable.GetString(-1790426903)+recordId.ToString(),true);
+            DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790426885),StringTable.GetString(-1790426903)+recordId.ToString(),true);
         }
         return true;
     }

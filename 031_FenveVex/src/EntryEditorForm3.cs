@@ -288,7 +288,7 @@ public sealed class EntryEditorForm3 : PersistentForm
 		}
 		// All stored notification rows for this entry are deleted first. If notifications are
 		// turned off, nothing is re-inserted, which leaves the entry with none.
-		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790124111) + entry.Id.ToString(), true);
+		ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790124111) + entry.Id.ToString(), true);
 		if (!ChkSchedDisableNotifs.Checked)
 		{
 			PropertyBag rowValues = new PropertyBag();

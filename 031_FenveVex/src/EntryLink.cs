@@ -87,11 +87,11 @@ public sealed class EntryLink {
 		long[] taxIds = Invoice.FindTaxIds(SourceId);
 		if (taxIds != null) {
 			for (long num = 0L; num < taxIds.LongLength; num++) {
-				global::ExtControls.DBIO.CountRecordsWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + taxIds[num] + StringTable.GetString(-1790359269) + TargetId, true);
+				global::ExtControls.DBIO.DeleteWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790331233) + taxIds[num] + StringTable.GetString(-1790359269) + TargetId, true);
 			}
 		}
 
-		long deleted = global::ExtControls.DBIO.CountRecordsWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + SourceId + StringTable.GetString(-1790359269) + TargetId, true);
+		long deleted = global::ExtControls.DBIO.DeleteWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + SourceId + StringTable.GetString(-1790359269) + TargetId, true);
 		if (deleted > 0) {
 			new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790355942) + BuildSummary(true));
 		}

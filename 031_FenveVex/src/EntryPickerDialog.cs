@@ -143,7 +143,7 @@ public sealed class EntryPickerDialog : PersistentForm
                 MoveReferences(targetId);
                 // The source entry is deleted only after its references are moved, so no records
                 // point at a missing entry.
-                ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
+                ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
                 DialogResult = DialogResult.OK;
                 Close();
             }

@@ -157,8 +157,8 @@ public sealed class ExpenseForm : PersistentForm
 
 	private void ClearTables()
 	{
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790385365), true);
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790284994), StringTable.GetString(-1790285033), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790385365), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790284994), StringTable.GetString(-1790285033), true);
 	}
 
 	/// <summary>
@@ -1623,8 +1623,8 @@ public sealed class ExpenseForm : PersistentForm
 					}
 					else
 					{
-						DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790235411) + existing.ToString(), true);
-						DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790235402) + existing.ToString(), true);
+						DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790235411) + existing.ToString(), true);
+						DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790393263), StringTable.GetString(-1790235402) + existing.ToString(), true);
 					}
 				}
 				ArrayUtils.Append<long>(ref handled, categoryId, false);

@@ -303,7 +303,7 @@ public sealed class FileScanForm : PersistentForm
             if (isSync)
             {
                 recordId = items[itemIndex].Key;
-                DBIO.CountRecordsWhere(ref DBIO.MainConnection, "transient_data.wf_resp_card", "wf_id = " + recordId, true);
+                DBIO.DeleteWhere(ref DBIO.MainConnection, "transient_data.wf_resp_card", "wf_id = " + recordId, true);
             }
             else
             {

@@ -667,7 +667,7 @@ public sealed class FilterDeleteForm : PersistentForm
                         CopyGroup(sourceGroup);
                         // When the working database has no group for the pair, any old relation
                         // row is deleted first, so that Save writes a single row.
-                        if (targetGroup == 0) ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection,
+                        if (targetGroup == 0) ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection,
                             RelationRecord.TableName,
                             StringTable.GetString(-1790422913) + linkedId + StringTable.GetString(-1790364935) +
                             childId, true);

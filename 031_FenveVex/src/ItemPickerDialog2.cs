@@ -49,7 +49,7 @@ public sealed class ItemPickerDialog2 : PersistentForm
         // Existing links for the group are deleted before the checked entries are inserted, so
         // confirming replaces the stored set instead of adding to it. The delete is skipped when
         // nothing was linked at load.
-        if (linkedIds.Length > 0) ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + groupId.ToString(), true);
+        if (linkedIds.Length > 0) ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + groupId.ToString(), true);
         long[] oa = treeView.GetCheckedNodeIds();
         if (oa.Length > 0)
         {

@@ -128,7 +128,7 @@ public sealed class ItemPickerForm2: PersistentForm
 		SetDefaultPrice(pcardid);
 		// After the write the counterparty record and the data sources are refreshed so other
 		// views show the new default.
-		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, "Печ_Контрагент", "Id="+parentId.ToString(), true);
+		ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, "Печ_Контрагент", "Id="+parentId.ToString(), true);
 		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 		DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.MainConnection);
   	DialogResult = DialogResult.OK;

@@ -117,7 +117,7 @@ public static class JobStore
 	{
 		// The note is written only when at least one row was removed, so deleting a link that does
 		// not exist logs nothing.
-		if (DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
+		if (DBIO.DeleteWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790353655) + BuildJobDescription(invoiceId, recordId));
 	}
 
@@ -126,12 +126,12 @@ public static class JobStore
 	/// </summary>
 	public static void RemoveJob(Int64 invoiceId)
 	{
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString(), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString(), true);
 	}
 
 	public static void RemoveJobGroup(Int64 groupId)
 	{
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790353738) + groupId.ToString(), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790353738) + groupId.ToString(), true);
 	}
 
 	public static bool JobExists(Int64 invoiceId, Int64 recordId)

@@ -173,7 +173,7 @@ internal sealed class LinkRecord
 	public bool Remove(bool force)
 	{
 		string changes = BuildReport(false);
-		var removed = DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, ToKey(), true) > 0L;
+		var removed = DBIO.DeleteWhere(ref DBIO.MainConnection, TableName, ToKey(), true) > 0L;
 		if (removed) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790368942) + changes);
 		return removed;
 	}

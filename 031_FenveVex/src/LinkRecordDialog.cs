@@ -113,7 +113,7 @@ public sealed class LinkRecordDialog : PersistentForm
 
         // The refresh and sync run even when the link update failed and was reported, and the
         // dialog still closes with OK.
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400680), StringTable.GetString(-1790407800) + mReceiptNo_1.ToString(), true);
         DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
         DialogResult = DialogResult.OK;

@@ -72,6 +72,6 @@ public sealed class LogEntry
 
     public static void Delete(long id)
     {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790348097), StringTable.GetString(-1790426703) + id.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790348097), StringTable.GetString(-1790426703) + id.ToString(), true);
     }
 }

@@ -221,7 +221,7 @@ public sealed class MergeDialog : PersistentForm {
 		// MergeLinks runs after the owner and item remapping and before the duplicate's link rows
 		// are deleted on the next line, so it still sees the right record's links.
 		this.MergeLinks();
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + this.rightRecord.RecordId.ToString(), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + this.rightRecord.RecordId.ToString(), true);
 		DataSyncHelper.SyncRecord(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		// Movements are recalculated for every id linked to the kept record, because the merge may
 		// have combined stock history from both records.

@@ -851,7 +851,7 @@ public static class MovementReports
 	/// </summary>
 	public static void RecalculateMovements(ref System.Data.Common.DbConnection connection, long equipmentId)
 	{
-		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
+		ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
 		long modelId = Invoice.LoadQuantityWith(ref connection, equipmentId);
 		System.Collections.Generic.Dictionary<long, long> limits = new System.Collections.Generic.Dictionary<long, long>();
 		// The notes hold "slot:limit" pairs separated by ';'. For example, "5:100;7:200" gives
@@ -1044,7 +1044,7 @@ public static class MovementReports
 	/// </summary>
 	public static void RecalculateMovementsCommand(System.Data.Common.DbCommand command, long equipmentId)
 	{
-		ExtControls.DBIO.CountRecordsWhereCommand(command, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
+		ExtControls.DBIO.DeleteWhereCommand(command, StringTable.GetString(-1790331253), StringTable.GetString(-1790331233) + equipmentId.ToString(), true);
 		long modelId = Invoice.LoadQuantityCommand(command, equipmentId);
 		System.Collections.Generic.Dictionary<long, long> limits = new System.Collections.Generic.Dictionary<long, long>();
 		string notes = ExtControls.DBIO.GetStringFieldCommand(command, StringTable.GetString(-1790400947), modelId, StringTable.GetString(-1790394537), StringTable.GetString(-1790399220));

@@ -175,7 +175,7 @@ internal sealed class PersistentItem {
 			// Existing part rows for this id are removed before the current Parts are inserted.
 			// Without this, a replace would add duplicates on top of the old parts. The removal
 			// runs even when Parts is empty, which clears all parts.
-			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			if(this.Parts.Length > 0) {
 				PropertyBag partRow = new PropertyBag();
 				partRow.Set(StringTable.GetString(-1790397276), this.GetId());
@@ -190,7 +190,7 @@ internal sealed class PersistentItem {
 
 			// Links are cleared and rewritten in the same way as parts, so LinkedIds fully
 			// replaces the stored set.
-			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409827), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			if(this.LinkedIds.Length > 0) {
 				PropertyBag linkRow = new PropertyBag();
 				linkRow.Set(StringTable.GetString(-1790397276), this.GetId());
@@ -217,7 +217,7 @@ internal sealed class PersistentItem {
 		// succeeds, whatever the value of writeLog.
 		bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
 		if(deleted) {
-			ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
+			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)3L).UpdateNote(StringTable.GetString(-1790275372) + description);
 		}
 

@@ -411,7 +411,7 @@ public sealed class RecordEditorForm : PersistentForm
       {
          // All old source rows for this template are deleted and the visible grid rows are
          // reinserted, so additions and removals need no separate tracking.
-         ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
+         ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426987), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
          PropertyBag del = new PropertyBag();
          del.Set(StringTable.GetString(-1790366168), record.Id);
          // Grid rows and currentPages are kept in the same order by AddPageRow and the
@@ -430,7 +430,7 @@ public sealed class RecordEditorForm : PersistentForm
       // id.
       if (!ArrayUtils.SameElements<VersionKey>(originalEntries, currentEntries))
       {
-         ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
+         ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426885), StringTable.GetString(-1790426903) + record.Id.ToString(), false);
          PropertyBag col = new PropertyBag();
          col.Set(StringTable.GetString(-1790366168), record.Id);
          foreach (System.Windows.Forms.DataGridViewRow drd in entriesGrid.Rows)

@@ -65,7 +65,7 @@ public sealed class RecordKey2
         // The condition matches one exact pair; both ids are joined into the text as plain
         // numbers.
         var condition = StringTable.GetString( -1790363738 ) + PrimaryId.ToString() + StringTable.GetString( -1790363719 ) + SecondaryId.ToString();
-        long count    = DBIO.CountRecordsWhere( ref DBIO.MainConnection, tableName, condition, true );
+        long count    = DBIO.DeleteWhere( ref DBIO.MainConnection, tableName, condition, true );
 
         // The delete note is logged only if at least one row was removed, and the method returns
         // false when no pair matched.

@@ -85,12 +85,12 @@ public static class RecordLinks
 
 	public static void UpdateLink(long firstId, long secondId)
 	{
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true);
 	}
 
 	public static void DeleteLink(long id)
 	{
-		DBIO.CountRecordsWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
+		DBIO.DeleteWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
 	}
 
 	/// <summary>

@@ -106,7 +106,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         setItemRegister(kodeStorage);
         // After assigning, the storage record is touched and the source data is synchronised
         // before the dialog closes.
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790401425),StringTable.GetString(-1790407800)+prnStorageId.ToString(),true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790401425),StringTable.GetString(-1790407800)+prnStorageId.ToString(),true);
         DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
         DialogResult=System.Windows.Forms.DialogResult.OK;

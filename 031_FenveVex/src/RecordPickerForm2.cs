@@ -103,7 +103,7 @@ public sealed class RecordPickerForm2 : PersistentForm
 
 		AssignRecord(selectedId);
 
-		ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790407800) + ownerId.ToString(), true);
+		ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400630), StringTable.GetString(-1790407800) + ownerId.ToString(), true);
 		DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
 
 		DialogResult = DialogResult.OK;

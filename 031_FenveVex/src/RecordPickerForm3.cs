@@ -151,7 +151,7 @@ public sealed class RecordPickerForm3 : PersistentForm
       this.DeleteRecords(FieldValuePrice);
 
       // Записать в журнал перезаписи
-      DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790407800) + recordId, true);
+      DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400808), StringTable.GetString(-1790407800) + recordId, true);
 
       // Синхронизировать связанные данные
       DataSyncHelper.SyncDetails(ref DBIO.MainConnection, OverwriteIDs);

@@ -234,12 +234,12 @@ public static class RecordStore
     /// </summary>
     public static void DeleteBetween(long first, long second)
     {
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true);
     }
 
     public static void DeleteById(long id)
     {
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790426703) + id.ToString(), true);
     }
 
     public static bool ExistsBetween(long first, long second)

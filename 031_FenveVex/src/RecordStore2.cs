@@ -94,7 +94,7 @@ public static class RecordStore2
         string logRec = BuildSummary(activityId, recordId);
         // The note is logged only if at least one row was removed, so deleting a pair that does
         // not exist writes no log entry.
-        if (ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
+        if (ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
         {
             new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemDeleted).UpdateNote(StringTable.GetString(-1790270946) + logRec);
         }
@@ -105,11 +105,11 @@ public static class RecordStore2
     /// </summary>
     public static void DeleteByOwner(long activityId)
     {
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString(), true);
     }
 
     public static void DeleteByParent(long parentId)
     {
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790353738) + parentId.ToString(), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790353738) + parentId.ToString(), true);
     }
 }

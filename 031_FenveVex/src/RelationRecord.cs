@@ -87,11 +87,11 @@ public sealed class RelationRecord
     }
     public static void DeleteByOwner(Int64 ownerId)
     {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790426191) + ownerId.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790426191) + ownerId.ToString(), true);
     }
     public static void DeleteByItem(Int64 itemId)
     {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790422913) + itemId.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, TableName, StringTable.GetString(-1790422913) + itemId.ToString(), true);
     }
     /// <summary>
     /// Makes the owner's links equal to itemIds: unlisted links are deleted, new ones are added
@@ -123,7 +123,7 @@ public sealed class RelationRecord
         // All removed ids go in one delete statement joined into a list, and it runs only when
         // there is something to remove.
         if (removed.Length != 0)
-            DBIO.CountRecordsWhere(ref DBIO.MainConnection, TableName,
+            DBIO.DeleteWhere(ref DBIO.MainConnection, TableName,
                 StringTable.GetString(-1790426191) + ownerId.ToString() + StringTable.GetString(-1790364852)
                 + StringUtils.JoinElements<Int64>(removed, StringTable.GetString(-1790384057), 0L, 0L)
                 + StringTable.GetString(-1790397752), true);

@@ -670,7 +670,7 @@ public sealed class SettingsForm : Form
 
                 // The action rows of a detail are deleted and then written again from the source
                 // actions, so the latest source set always replaces the old one.
-                DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790250581) + detail.Id.ToString(), false);
+                DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790250581) + detail.Id.ToString(), false);
 
                 PropertyBag values = new PropertyBag();
                 foreach (ActItem action in actions)
@@ -724,7 +724,7 @@ public sealed class SettingsForm : Form
         foreach (long id in staleItemIds)
         {
             DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
-            DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
+            DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
         }
         foreach (long id in staleEntryIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
         foreach (long id in staleDetailIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);

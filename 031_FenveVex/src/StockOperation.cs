@@ -823,7 +823,7 @@ internal sealed class StockOperation {
     /// ID
     /// </param>
     public static void DeleteRecord(long id) {
-        DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + id.ToString(), true);
+        DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790385636), StringTable.GetString(-1790385554) + id.ToString(), true);
     }
 
     public static long FindIdByNumber(ref DbConnection connection, long number) {

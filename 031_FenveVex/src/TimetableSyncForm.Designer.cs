@@ -357,7 +357,7 @@ public sealed class TimetableSyncForm : PersistentForm
             return;
         }
 
-        ExtControls.DBIO.CountRecordsWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790130991), true);
+        ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790130852), StringTable.GetString(-1790130991), true);
         PropertyBag values = new PropertyBag();
         foreach (DataGridViewRow row in SourceGrid.Rows)
         {

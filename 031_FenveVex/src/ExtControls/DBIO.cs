@@ -413,16 +413,16 @@ namespace ExtControls
 
     public static bool RecordExists(ref System.Data.Common.DbConnection con, string tableName, string column, object value, bool feedback)
     {
-        return CountRecordsWhere(ref con, tableName, column + StringTable.GetString(-1790427103) + (value != null ? value.ToString() : null), feedback) == 1L;
+        return DeleteWhere(ref con, tableName, column + StringTable.GetString(-1790427103) + (value != null ? value.ToString() : null), feedback) == 1L;
     }
 
-    public static long CountRecordsWhere(ref System.Data.Common.DbConnection con, string tableName, string filter, bool feedback)
+    public static long DeleteWhere(ref System.Data.Common.DbConnection con, string tableName, string filter, bool feedback)
     {
         System.Data.Common.DbCommand cmd = CreateCommand(string.Empty, ref con, true);
-        return CountRecordsWhereCommand(cmd, tableName, filter, feedback);
+        return DeleteWhereCommand(cmd, tableName, filter, feedback);
     }
 
-    public static long CountRecordsWhereCommand(System.Data.Common.DbCommand cmd, string tableName, string filter, bool feedback)
+    public static long DeleteWhereCommand(System.Data.Common.DbCommand cmd, string tableName, string filter, bool feedback)
     {
         long count;
         try

@@ -108,7 +108,7 @@ namespace FenveVex
 				this.AssignRecord(num);
 				// After assigning, the parent row is touched and source data synced before the
 				// dialog reports OK.
-				DBIO.CountRecordsWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790407800) + this.parentId.ToString(), true);
+				DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790400714), StringTable.GetString(-1790407800) + this.parentId.ToString(), true);
 				DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
 				this.DialogResult = DialogResult.OK;
 				base.Close();
