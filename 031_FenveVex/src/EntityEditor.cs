@@ -215,14 +215,14 @@ public static class EntityEditor
         if(tableName==StringTable.GetString(-1790425366))DBIO.DeleteWhere(ref connection,StringTable.GetString(-1790425351),StringTable.GetString(-1790425403)+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790425351))
         {
-            DBIO.RecordExists(ref connection,StringTable.GetString(-1790425388),StringTable.GetString(-1790425563),recordId,false);
-            DBIO.RecordExists(ref connection,StringTable.GetString(-1790425552),StringTable.GetString(-1790425563),recordId,false);
+            DBIO.DeleteRecord(ref connection,StringTable.GetString(-1790425388),StringTable.GetString(-1790425563),recordId,false);
+            DBIO.DeleteRecord(ref connection,StringTable.GetString(-1790425552),StringTable.GetString(-1790425563),recordId,false);
         }
 
         // This is the main delete. Every value the later blocks use (cost account, batch,
         // operation type, item number, balance id) must be read above this line, because the row
         // no longer exists afterwards.
-        DBIO.RecordExists(ref connection,tableName,"Ид",recordId,true);
+        DBIO.DeleteRecord(ref connection,tableName,"Ид",recordId,true);
 
         // Order matters here: the record is removed first, then totals are rebuilt, then usage
         // stats, contract figures and the ledger are recomputed from those totals.

@@ -451,8 +451,8 @@ public sealed class ReportRecord
 			// The rsa rows are deleted only after every note has been rewritten. The relation rows
 			// are then pointed to rsb, and owner pairs are saved last so that they see the new
 			// links.
-			ExtControls.DBIO.RecordExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
-			ExtControls.DBIO.RecordExists(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
+			ExtControls.DBIO.DeleteRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409897), StringTable.GetString(-1790394819), (object)rsa, true);
+			ExtControls.DBIO.DeleteRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), (object)rsa, true);
 			PropertyBag wk_where    = new PropertyBag();
 			wk_where.Set(StringTable.GetString(-1790394819), (object)rsa);
 			PropertyBag wk_value    = new PropertyBag();

@@ -723,13 +723,13 @@ public sealed class SettingsForm : Form
         // Stale items also lose their dependent rows in the action table.
         foreach (long id in staleItemIds)
         {
-            DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
+            DBIO.DeleteRecord(ref DBIO.MainConnection, StringTable.GetString(-1790410672), StringTable.GetString(-1790399220), id, false);
             DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(-1790409845), StringTable.GetString(-1790425312) + id.ToString(), false);
         }
-        foreach (long id in staleEntryIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleDetailIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleNamedIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
-        foreach (long id in staleAttributeIds) DBIO.RecordExists(ref DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleEntryIds) DBIO.DeleteRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409805), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleDetailIds) DBIO.DeleteRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleNamedIds) DBIO.DeleteRecord(ref DBIO.MainConnection, StringTable.GetString(-1790409768), StringTable.GetString(-1790399220), id, false);
+        foreach (long id in staleAttributeIds) DBIO.DeleteRecord(ref DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), id, false);
 
         // The sync date is written only after the whole mirror finishes, so an interrupted run is
         // detected again next start.

@@ -519,7 +519,7 @@ internal sealed class StockOperation {
         else {
             // The direct path does not inspect how many rows were removed. deleted is set to true
             // whenever the call returns, so the log entry is written even if no row matched Id.
-            DBIO.RecordExists(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), Id, true);
+            DBIO.DeleteRecord(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790399220), Id, true);
             deleted = true;
         }
 

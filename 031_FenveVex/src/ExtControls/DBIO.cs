@@ -411,7 +411,7 @@ namespace ExtControls
         return count;
     }
 
-    public static bool RecordExists(ref System.Data.Common.DbConnection con, string tableName, string column, object value, bool feedback)
+    public static bool DeleteRecord(ref System.Data.Common.DbConnection con, string tableName, string column, object value, bool feedback)
     {
         return DeleteWhere(ref con, tableName, column + StringTable.GetString(-1790427103) + (value != null ? value.ToString() : null), feedback) == 1L;
     }

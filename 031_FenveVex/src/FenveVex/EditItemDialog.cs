@@ -245,7 +245,7 @@ namespace FenveVex
 			this.DeleteButton.TextImageRelation = TextImageRelation.ImageBeforeText;
 			this.DeleteButton.Click += delegate(object sender, EventArgs e)
 			{
-				DBIO.RecordExists(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
+				DBIO.DeleteRecord(ref DBIO.MainConnection, this.tableName, StringTable.GetString(-1790399220), this.ItemId, true);
 				this.ResultText = this.NameBox.Text;
 				this.DialogResult = DialogResult.No;
 				base.Close();
