@@ -12,7 +12,7 @@ public static class DbMaintenance
         long[] itemIds = ExtControls.DBIO.ReadLongValues(ref connection, StringTable.GetString(-1790427095), StringTable.GetString(-1790399010), true);
         // The whole totals table is emptied before the rebuild, so any item that fails below ends
         // up with no total rows at all.
-        ExtControls.DBIO.GetRowCount(ref connection, StringTable.GetString(-1790425110), true);
+        ExtControls.DBIO.DeleteAllRows(ref connection, StringTable.GetString(-1790425110), true);
 
         return RebuildTotalsForIds(ref connection, itemIds, showErrors);
     }

@@ -464,7 +464,7 @@ namespace ExtControls
         return problems == string.Empty ? string.Empty : StringTable.GetString(-1790020671) + problems;
     }
 
-    public static long GetRowCount(ref System.Data.Common.DbConnection con, string tableName, bool feedback)
+    public static long DeleteAllRows(ref System.Data.Common.DbConnection con, string tableName, bool feedback)
     {
         long count;
         try
