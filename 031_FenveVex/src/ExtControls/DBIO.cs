@@ -59,7 +59,7 @@ namespace ExtControls
       return new OleDbDataAdapter(cmdText, (OleDbConnection)con);
     }
 
-    public static bool TestConnectionString(string FileName)
+    public static bool CreateDatabaseFile(string FileName)
     {
         bool ret;
         try
