@@ -658,7 +658,7 @@ public sealed class RecordModel
     {
         // The description is captured before deletion, while the stored row can still be read.
         string description = Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), recordId, false, log);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), recordId, false, log);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790269433) + description);
         return deleted;
     }

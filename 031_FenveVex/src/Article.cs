@@ -104,7 +104,7 @@ public sealed class Article
     public bool SetArchived(bool _dtl)
     {
         string debug=this.DescribeChange(false);
-        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,false,_dtl);
+        bool isSukses=EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,false,_dtl);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790358102)+debug);
         return isSukses;

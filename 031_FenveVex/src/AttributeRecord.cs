@@ -60,7 +60,7 @@ internal sealed class AttributeRecord {
     public bool Delete(bool log) {
         // Captured before deleting, while the stored row can still be read.
         string report = BuildReport(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), Id, false, log);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), Id, false, log);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790362147) + report);
         return deleted;
     }

@@ -120,7 +120,7 @@ internal sealed class CachedPage {
     public bool Delete(bool log) {
         // The report is built before deleting, while the stored row can still be read.
         string report = BuildDiff(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), Id, false, log);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), Id, false, log);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790360448) + report);
         return deleted;
     }

@@ -89,7 +89,7 @@ public sealed class Category3
         string debug=this.DescribeChange(false);
         // The change description is taken first, while the row's previous values can still be
         // read.
-        bool isSukses=EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),Id,false,tanpaZugtransaktion);
+        bool isSukses=EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),Id,false,tanpaZugtransaktion);
         if (isSukses)
             new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790346143)+debug);
         return isSukses;

@@ -66,7 +66,7 @@ public sealed class Contact
 
     public bool Delete(bool askConfirmation)
     {
-        return EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
+        return EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
     }
 
     public static int NextId()

@@ -90,7 +90,7 @@ public sealed class CountryRecord
 
         public bool Delete(bool confirm)
         {
-            return EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790377479), this.Id, false, confirm);
+            return EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790377479), this.Id, false, confirm);
         }
 
         public static string FindNameOnConnection(ref DbConnection connection, long id)

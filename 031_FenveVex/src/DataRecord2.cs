@@ -141,7 +141,7 @@ public sealed class DataRecord2
     {
         // Summary is taken before the delete, while the row can still be loaded.
         string summary = BuildChangeSummary(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", Id, false, option);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", Id, false, option);
         if (deleted)
             new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790362811) + summary);
         return deleted;

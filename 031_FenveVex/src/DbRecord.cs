@@ -184,7 +184,7 @@ public sealed class DbRecord
 	{
 		// The summary is built before the change, while the stored row can still be read.
 		string summary = BuildSummary(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790402103), RecordId, false, silent);
+		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790402103), RecordId, false, silent);
 		if (deleted)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790365565) + summary);
 		return deleted;

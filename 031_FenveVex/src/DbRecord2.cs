@@ -154,7 +154,7 @@ public sealed class DbRecord2
         // The description is captured while the row still exists; after the delete, Load would
         // find nothing to compare against.
         string txt = this.Describe(false);
-        bool k = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "sss_debt_head", this.Id, false, option);
+        bool k = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "sss_debt_head", this.Id, false, option);
 
         if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376888) + txt);
 

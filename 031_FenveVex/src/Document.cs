@@ -72,7 +72,7 @@ internal sealed class Document {
         // The snapshot is taken before deleting, because afterwards there is no stored row to
         // compare against.
         string msg = Describe(false);
-        bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790379763), Id, false, justVisibility);
+        bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790379763), Id, false, justVisibility);
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372877)+msg);
         return ret;
     }
@@ -236,7 +236,7 @@ public sealed class Product {
 
     public bool Delete(bool proceedAsIs) {
         string msg = Describe(false);
-        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), Id, false, proceedAsIs);
+        bool ret = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), Id, false, proceedAsIs);
         if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790369415)+msg);
         return ret;
     }

@@ -201,7 +201,7 @@ public sealed class ActivityRecord
     // Built before deleting, since after the row is gone the stored copy can no longer be loaded
     // for the report.
     string report = BuildReport (false);
-    bool deleted = EntityEditor.ApplyChangeCore (ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), RecordId, false, force);
+    bool deleted = EntityEditor.DeleteRecordCore (ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), RecordId, false, force);
     if (deleted) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Deleted ).UpdateNote (StringTable.GetString (-1790269023) + report);
     return deleted;
   }

@@ -9,14 +9,14 @@ public static class EntityEditor
     /// <summary>
     /// Deletes with the standard prompts, treating the record as a primary, not linked, record.
     /// </summary>
-    public static bool ApplyChange(DbConnection connection, string tableName, long recordId) => ApplyChangeWithOption(connection,tableName,recordId,false);
-    public static bool ApplyChangeWithOption(DbConnection connection, string tableName, long recordId, bool isLinkedRecord) => ApplyChangeCore(connection,tableName,recordId,isLinkedRecord,true);
+    public static bool DeleteRecord(DbConnection connection, string tableName, long recordId) => DeleteRecordWithOption(connection,tableName,recordId,false);
+    public static bool DeleteRecordWithOption(DbConnection connection, string tableName, long recordId, bool isLinkedRecord) => DeleteRecordCore(connection,tableName,recordId,isLinkedRecord,true);
     /// <summary>
     /// Deletes a record of the given table after checks and optional prompts, cleaning up linked
     /// rows before and after the main delete. Returns false whenever the user declines or a check
     /// blocks it, and true otherwise.
     /// </summary>
-    public static bool ApplyChangeCore(DbConnection connection, string tableName, long recordId, bool isLinkedRecord, bool askConfirmation)
+    public static bool DeleteRecordCore(DbConnection connection, string tableName, long recordId, bool isLinkedRecord, bool askConfirmation)
     {
         // When the check on the logo table passes, the ids linked to the table are filtered. If
         // none remain after filtering, deletion is refused.
@@ -239,7 +239,7 @@ public static class EntityEditor
             // This recursion runs at most one level deep. It passes isLinkedRecord as true, so the
             // nested call never reads a batch of its own, and it passes askConfirmation as false,
             // so deleting the batch row asks nothing more.
-            if(batchId>0)ApplyChangeCore(connection,tableName,batchId,true,false);
+            if(batchId>0)DeleteRecordCore(connection,tableName,batchId,true,false);
             // Only code 1 rebuilds the totals, matching the quantity-based debit taken above.
             if(operationType==1)DbMaintenance.RebuildTotalsFor(ref connection,costAccountId);
             MovementReports.RefreshRepairSnapshot(ref DBIO.MainConnection,baseDocumentId);

@@ -94,7 +94,7 @@ public sealed class EntityRecord
         // Taken before the delete, while the row can still be read for the old name.
         string lText = BuildSummary(false);
 
-        bool ret = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "rpt_added_master", this.Id, false, isTrans);
+        bool ret = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "rpt_added_master", this.Id, false, isTrans);
         if (ret == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.DELETE).UpdateNote("기초정보 저장>" + lText);
         return ret;
     }

@@ -97,7 +97,7 @@ public sealed class EntityRecord2
 		// The summary must be taken before deletion, because it reloads the stored row to compare
 		// labels.
 		string S = BuildSummary(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790400630), Id, false, log);
+		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790400630), Id, false, log);
 		// The delete note is written whenever deletion succeeds, regardless of the log flag passed
 		// in.
 		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790263895) + S);

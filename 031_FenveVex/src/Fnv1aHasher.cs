@@ -133,7 +133,7 @@ internal sealed class RecordEntry5
     public bool Archive(bool confirm)
     {
         string description = Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), this.Id, false, confirm);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), this.Id, false, confirm);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790345531) + description);
         return deleted;
     }

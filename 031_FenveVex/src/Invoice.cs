@@ -116,7 +116,7 @@ public sealed class Invoice
 
     public bool Remove(bool askConfirmation)
     {
-        return EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
+        return EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
     }
 
     public static string LoadReference(long id)

@@ -134,7 +134,7 @@ public sealed class InvoiceRecord
   public bool Delete(bool p_bOnlyLog)
   {
     string str1 = this.BuildSummary(false);
-    bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, this.Id, false, p_bOnlyLog);
+    bool flag = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, this.Id, false, p_bOnlyLog);
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Deleted);

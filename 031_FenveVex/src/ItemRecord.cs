@@ -148,7 +148,7 @@ public sealed class ItemRecord
 		// The summary is taken before removal, while the stored row can still be read.
 		string msg = BuildReport(false);
 
-		bool e = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790393263), this.RecordId, false, force);
+		bool e = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790393263), this.RecordId, false, force);
 
 		if (e)
 			new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Remove).UpdateNote(StringTable.GetString(-1790266225) + msg);

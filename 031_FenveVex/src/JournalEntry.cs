@@ -137,7 +137,7 @@ internal sealed class JournalEntry
         // change is applied.
         string SqlStr = Describe(false);
 
-        bool vNoMsg = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", Id, false, qbMsg);
+        bool vNoMsg = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", Id, false, qbMsg);
 
         if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_DELETED).UpdateNote("Xóa biểu mẫu: " + SqlStr);
         return vNoMsg;

@@ -193,7 +193,7 @@ public sealed class LedgerEntry
         string summary = BuildSummary(false);
 
         // operate
-        bool succeeded = EntityEditor.ApplyChangeCore(MainConnection, StringTable.GetString(-1790379369), this.Id, false, archive);
+        bool succeeded = EntityEditor.DeleteRecordCore(MainConnection, StringTable.GetString(-1790379369), this.Id, false, archive);
 
         // SQL: Check result;
         if (succeeded) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Archived).UpdateNote(StringTable.GetString(-1790358577) + summary);

@@ -226,7 +226,7 @@ internal sealed class LedgerEntry2
         string changes = Describe( false );
         // The permanent flag is passed through to EntityEditor, which decides between removing the
         // row and keeping it.
-        bool ret       = EntityEditor.ApplyChangeCore( DBIO.MainConnection, StringTable.GetString( -1790393323 ), Id, false, permanent );
+        bool ret       = EntityEditor.DeleteRecordCore( DBIO.MainConnection, StringTable.GetString( -1790393323 ), Id, false, permanent );
 
         if( ret )
             new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Delete ).UpdateNote( StringTable.GetString( -1790350624 ) + changes );

@@ -72,7 +72,7 @@ public sealed class NamedItem
     public bool Delete(bool confirm)
     {
         string description = Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), Id, false, confirm);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), Id, false, confirm);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790375554) + description);
         return deleted;
     }

@@ -213,9 +213,9 @@ internal sealed class PersistentItem {
 		// The description is captured while the row still exists, because the load inside
 		// DescribeChanges needs it.
 		string description = this.DescribeChanges(false);
-		// writeLog is passed on to ApplyChangeCore. The note below is written whenever the delete
+		// writeLog is passed on to DeleteRecordCore. The note below is written whenever the delete
 		// succeeds, whatever the value of writeLog.
-		bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
+		bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
 		if(deleted) {
 			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
 			new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)3L).UpdateNote(StringTable.GetString(-1790275372) + description);

@@ -70,7 +70,7 @@ sealed class PersistentRecord
     // values.
     string s = BuildSummary(false);
 
-    bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "Users", recordId, false, losStateOnly);
+    bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "Users", recordId, false, losStateOnly);
 
     if (ret)
       new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Removed).UpdateNote("<<Удаление>>" + s);

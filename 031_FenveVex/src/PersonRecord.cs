@@ -305,7 +305,7 @@ internal sealed class PersonRecord
         string changes = BuildReport(false);
 
         bool done =
-            EntityEditor.ApplyChangeCore(
+            EntityEditor.DeleteRecordCore(
                 ExtControls.DBIO.MainConnection,
                 "vspl_devolucion",
                 Id,

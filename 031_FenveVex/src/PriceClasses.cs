@@ -108,7 +108,7 @@ public sealed class ChangeRecord
 	{
 		// The description is built before deletion, while the row still exists.
 		string msg = Describe(false);
-		bool ret = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "sch.PriceListItem", Id, false, ShowLog);
+		bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "sch.PriceListItem", Id, false, ShowLog);
 		if (ret)
 			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Delete).UpdateNote("Удаление записи #Было# " + msg);
 		return ret;

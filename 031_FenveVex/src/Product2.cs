@@ -88,7 +88,7 @@ public sealed class Product2
         // Built before deleting, because afterwards the stored name can no longer be read for the
         // old-versus-new text.
         string _Describe = BuildChangeLog(false);
-        bool _Ok = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, false, NotifyEvent);
+        bool _Ok = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, false, NotifyEvent);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790268259) + _Describe);
         return _Ok;
     }

@@ -63,7 +63,7 @@ public sealed class ProfileRecord {
 
     public bool Delete (bool force_delete) {
       string old_info = Describe (false);
-      bool resul = EntityEditor.ApplyChangeCore (DBIO.MainConnection, StringTable.GetString (-1790379664), Id, false, force_delete);
+      bool resul = EntityEditor.DeleteRecordCore (DBIO.MainConnection, StringTable.GetString (-1790379664), Id, false, force_delete);
       if (resul) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Delete) .UpdateNote (StringTable.GetString (-1790266484) + old_info);
       return resul;
     }

@@ -43,7 +43,7 @@ public sealed class ProfileRecord2 {
     public bool Delete(bool log) {
         // Captured before deleting, while the stored row can still be read.
         string report = BuildReport(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), Id, false, log);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), Id, false, log);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790271222) + report);
         return deleted;
     }

@@ -602,9 +602,9 @@ internal sealed class Item {
     public bool RemoveRecord(bool e) {
         // Captured before the change, while the stored row still exists to compare against.
         string f = this.Describe(false);
-        // The bool argument is passed straight through as the last parameter of ApplyChangeCore.
+        // The bool argument is passed straight through as the last parameter of DeleteRecordCore.
         // ProgressForm3 calls this with false.
-        bool v = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), this.Id, false, e);
+        bool v = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), this.Id, false, e);
         
         if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.ONapravoOdstranene).UpdateNote(StringTable.GetString(-1790377774) + f);
 

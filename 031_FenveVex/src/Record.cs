@@ -91,7 +91,7 @@ internal sealed class Record
     {
         // The old values are described before deleting, since the row cannot be read afterwards.
         string change = this.DescribeChange(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.Id, false, confirm);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.Id, false, confirm);
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376489) + change);
         return deleted;
     }

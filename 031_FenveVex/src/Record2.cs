@@ -148,7 +148,7 @@ public sealed class Record2
 		string Info = BuildDescription(false, string.Empty);
 		// Logged only when the change succeeds; the description is built beforehand from the
 		// stored row.
-		bool DocStatus = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790392535), Id, false, LockAttempt);
+		bool DocStatus = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790392535), Id, false, LockAttempt);
 		if (DocStatus)	new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Блокировка).UpdateNote(StringTable.GetString(-1790345886) + Info);
 		return DocStatus;
 	}

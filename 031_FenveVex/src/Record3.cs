@@ -163,7 +163,7 @@ public sealed class Record3
 	{
 		// Built before the delete, since the stored row cannot be read afterwards.
 		string changes = BuildReport(false);
-		var deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790393228), Id, false, force);
+		var deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790393228), Id, false, force);
 		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790267228) + changes);
 		return deleted;
 	}

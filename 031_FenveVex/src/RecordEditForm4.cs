@@ -352,7 +352,7 @@ public sealed class DataRecord
 
     public bool DeleteRecord (bool Year_iId)
     {   string ViewStr = BuildSummary(false);
-        bool z1 = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790379731), RecordId, false, Year_iId);
+        bool z1 = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790379731), RecordId, false, Year_iId);
         if (z1)
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790366065) + ViewStr);
         return z1;

@@ -144,7 +144,7 @@ public sealed class RecordEntity
 
         string msg = this.BuildChangeReport(false);
 
-        bool res = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), this.RecordId, false, trace);
+        bool res = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), this.RecordId, false, trace);
         // Unlike Delete, this note is written on success regardless of the trace flag.
         if (res) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790268725) + msg);
         return res;

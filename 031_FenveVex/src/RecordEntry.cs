@@ -77,7 +77,7 @@ public sealed class RecordEntry
     {
         // The summary is built before the change, for the same reason as in Delete.
         string text = this.BuildSummary(false);
-        bool flag = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
+        bool flag = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
         if (flag)
             new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prRemoverRegistro).UpdateNote(StringTable.GetString(-1790357430) + text);
         return flag;

@@ -84,7 +84,7 @@ public sealed class RecordEntry2
     public bool Delete(bool writeLog)
     {
         string before = BuildReport(false);
-        bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, "DB_OSheet", Id, false, writeLog);
+        bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "DB_OSheet", Id, false, writeLog);
         if (deleted)
             new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790274233) + before);
         return deleted;

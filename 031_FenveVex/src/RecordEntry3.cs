@@ -83,6 +83,6 @@ internal sealed class RecordEntry3
 
 	public bool Delete(bool writeLog)
 	{
-		return EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), Id, false, writeLog);
+		return EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), Id, false, writeLog);
 	}
 }

@@ -202,9 +202,9 @@ public sealed class RecordEntry4
     public bool Delete(bool log)
     {
         string before = this.Describe(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), this.Id, false, log);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), this.Id, false, log);
         // Logs whenever the delete succeeds, whatever log is, because log is only passed on to
-        // ApplyChangeCore and not checked here.
+        // DeleteRecordCore and not checked here.
         if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790369882) + before);
         return deleted;
     }

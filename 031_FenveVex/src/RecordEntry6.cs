@@ -158,7 +158,7 @@ internal sealed class RecordEntry6
 	public bool Delete(bool writeLog)
 	{
 		string report = BuildReport(false);
-		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), Id, false, writeLog);
+		bool result = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), Id, false, writeLog);
 
 		if (result)
 			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Deleted)).UpdateNote(StringTable.GetString(-1790374151) + report);

@@ -81,7 +81,7 @@ internal sealed class RecordEntry7
 
 	public bool Delete(bool doCheckInclusion)
 	{
-		bool success = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790366280), this.RecordId, false, doCheckInclusion);
+		bool success = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790366280), this.RecordId, false, doCheckInclusion);
 		return success;
 	}
 

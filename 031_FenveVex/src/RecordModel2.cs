@@ -89,7 +89,7 @@ internal sealed class RecordModel2
 
     public bool Delete(bool confirm)
     {
-        var deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), Id, false, confirm);
+        var deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), Id, false, confirm);
         return deleted;
     }
 

@@ -213,7 +213,7 @@ public sealed class ReportRecord
 		// built even when no note is wanted.
 		string wk_strChangeText         = DescribeChanges(false);
 
-		bool rst               = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
+		bool rst               = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
 		// This statement runs whether or not the delete succeeded.
 		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		if (rst)

@@ -143,7 +143,7 @@ public sealed class Schedule
 	public bool Delete(bool event_enabled)
 	{
 		String description = Describe(false);
-		bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790410065), Id, false, event_enabled);
+		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790410065), Id, false, event_enabled);
 		if (deleted)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790375134) + description);
 		return deleted;

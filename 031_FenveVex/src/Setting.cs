@@ -59,7 +59,7 @@ public sealed class Setting
 
     public bool Remove(bool askConfirmation)
     {
-        return EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
+        return EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, TableName, Id, false, askConfirmation);
     }
 
     public static string LoadName(long id)

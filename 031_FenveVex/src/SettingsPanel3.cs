@@ -502,7 +502,7 @@ return count;
 public bool Lock(bool value) {
 // Captured before the change is applied so the log compares against the row as it was.
 string changes = DescribeChanges(false);
-var done = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), Id, false, value);
+var done = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), Id, false, value);
 if (done) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Locked).UpdateNote(StringTable.GetString(-1790365798) + changes);
 return done;
 }

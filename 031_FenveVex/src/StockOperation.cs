@@ -514,7 +514,7 @@ internal sealed class StockOperation {
         // flag. The description and log entry are written only when that result is true. This path
         // always uses the shared connection, not the connection passed in.
         if (viaEditor) {
-            deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
+            deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
         }
         else {
             // The direct path does not inspect how many rows were removed. deleted is set to true
@@ -540,7 +540,7 @@ internal sealed class StockOperation {
         // As in Store, the description must be built while the stored row can still be loaded. The
         // editor call below may remove or alter it.
         string description = BuildDescription(false);
-        bool deleted = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
+        bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
 
         if (deleted) {
             new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).UpdateNote(StringTable.GetString(-1790352704) + description);

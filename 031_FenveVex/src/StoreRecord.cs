@@ -85,7 +85,7 @@ public sealed class StoreRecord {
 		// The report is taken before the change is applied, while the stored row can still be
 		// read.
 		System.String text = BuildReport(false);
-		bool result = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, "FenveVexBusiness", this.Id, false, log);
+		bool result = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "FenveVexBusiness", this.Id, false, log);
 		if (result)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Remove).UpdateNote("Eliminar FenveVexBusiness:" + text);
 		return result;

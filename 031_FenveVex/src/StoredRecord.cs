@@ -127,7 +127,7 @@ internal sealed class StoredRecord
 	{
 		// This is captured before the archive flag changes, for the same reason as in Remove.
 		var changes = this.DescribeChanges(false);
-		var done = EntityEditor.ApplyChangeCore(DBIO.MainConnection,StringTable.GetString(-1790392414),Id,false,archive);
+		var done = EntityEditor.DeleteRecordCore(DBIO.MainConnection,StringTable.GetString(-1790392414),Id,false,archive);
 		if(done) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord,DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790359052)+changes);
 		return done;
 	}

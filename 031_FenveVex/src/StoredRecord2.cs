@@ -125,7 +125,7 @@ internal sealed class StoredRecord2
 
 	public bool Exists(bool e)
 	{
-		bool f = EntityEditor.ApplyChangeCore(DBIO.MainConnection, StringTable.GetString(-1790425351), Id, false, e);
+		bool f = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790425351), Id, false, e);
 		return f;
 	}
 

@@ -278,7 +278,7 @@ public sealed class StoredRecord4
         // The summary has to be built before the delete runs, because DescribeChanges(false)
         // reloads the stored row and that row is gone afterwards.
         string description = DescribeChanges(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), Id, false, deleteOption);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), Id, false, deleteOption);
         if (deleted)
         {
             new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372833) + description);
@@ -612,7 +612,7 @@ internal sealed class TaskRecord
     public bool Delete(bool deleteOption)
     {
         string description = DescribeChanges(false);
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), Id, false, deleteOption);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), Id, false, deleteOption);
         if (deleted)
         {
             new DatabaseRecord(RecordKind.Task, RecordCategory.Delete).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), description);

@@ -97,7 +97,7 @@ internal sealed class StoredRecord5
     public bool DeleteRecord(bool permanent)
     {
         // The permanent flag is passed through to choose the kind of delete.
-        bool deleted = EntityEditor.ApplyChangeCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), Id, false, permanent);
+        bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), Id, false, permanent);
         return deleted;
     }
 
