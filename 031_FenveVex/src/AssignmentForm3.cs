@@ -680,7 +680,7 @@ public sealed class AssignmentForm3 : PersistentForm
         PropertyBag bag = new PropertyBag();
         bag.Set(StringTable.GetString(-1790379565), RoomCombo.GetSelectedId());
         bag.Set(StringTable.GetString(-1790379745), DepartmentCombo.GetSelectedKey());
-        bool flag = EntityEditor.EditEntityAndLog(EntityEditor.EntityKind.Сотрудник, ref EmployeeCombo, ref bag, StringTable.GetString(-1790379745));
+        bool flag = EntityEditor.EditEntityAndFilter(EntityEditor.EntityKind.Сотрудник, ref EmployeeCombo, ref bag, StringTable.GetString(-1790379745));
         if (i != RecordEntry5.CountAll())
             RoomCombo.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, string.Empty);
         if (j != Document.Count())

@@ -463,7 +463,7 @@ public sealed class BookingEditForm2 : PersistentForm
         values.Set(StringTable.GetString(-1790379565), roomPicker.GetSelectedId());
         values.Set(StringTable.GetString(-1790379745), departmentCombo.GetSelectedKey());
 
-        bool edited = EntityEditor.EditEntityAndLog(EntityEditor.EntityKind.Сотрудник, ref employeeCombo, ref values, StringTable.GetString(-1790379745));
+        bool edited = EntityEditor.EditEntityAndFilter(EntityEditor.EntityKind.Сотрудник, ref employeeCombo, ref values, StringTable.GetString(-1790379745));
 
         if (roomCount != RecordEntry5.CountAll())
             roomPicker.ReloadWithOrder(ref ExtControls.DBIO.MainConnection, string.Empty);

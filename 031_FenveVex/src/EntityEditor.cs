@@ -779,7 +779,7 @@ public static class EntityEditor
     /// the new row's value in filterColumn, and the dialog result is returned even when nothing was
     /// added.
     /// </summary>
-    public static bool EditEntityAndLog(EntityKind kind, ref SelectionComboBox combo, ref PropertyBag values, string filterColumn)
+    public static bool EditEntityAndFilter(EntityKind kind, ref SelectionComboBox combo, ref PropertyBag values, string filterColumn)
     {
         string tableName = EntityEditor.GetTableName(kind);
 

@@ -285,7 +285,7 @@ public sealed class PlaceSelectionDialog : PersistentForm
 	{
 		PropertyBag bag = new PropertyBag();
 		bag.Set(StringTable.GetString(-1790379745), departmentBox.GetSelectedKey());
-		if (!EntityEditor.EditEntityAndLog(EntityEditor.EntityKind.Сотрудник, ref employeeBox, ref bag, StringTable.GetString(-1790379745)))
+		if (!EntityEditor.EditEntityAndFilter(EntityEditor.EntityKind.Сотрудник, ref employeeBox, ref bag, StringTable.GetString(-1790379745)))
 		{
 			return;
 		}
