@@ -83,7 +83,7 @@ public static class RecordLinks
 		DBIO.InsertRecord(ref DBIO.MainConnection, RecordLinks.tableName, l, true);
 	}
 
-	public static void UpdateLink(long firstId, long secondId)
+	public static void DeleteLink(long firstId, long secondId)
 	{
 		DBIO.DeleteWhere(ref DBIO.MainConnection, RecordLinks.tableName, StringTable.GetString(-1790331233) + firstId.ToString() + StringTable.GetString(-1790393897) + secondId.ToString(), true);
 	}
