@@ -264,7 +264,7 @@ public sealed class LicenseMonitor
 			AppLog.WriteLog(StringResolver.GetString(-495893353) +
 				settings.BuildPath() +
 				StringResolver.GetString(-495893369), StringResolver.GetString(-495894168));
-			DBIO.SetProviderKind(DBIO.ProviderKind);
+			DBIO.ReleasePool(DBIO.ProviderKind);
 			System.GC.Collect();
 			throw new System.Exception(string.Format
 				(StringResolver.GetString(-495892704),
@@ -347,7 +347,7 @@ public sealed class LicenseMonitor
     {
         if (DBIO.MainConnection == null) return;
         DBIO.CloseConnection(ref DBIO.MainConnection);
-        DBIO.SetProviderKind(DBIO.ProviderKind);
+        DBIO.ReleasePool(DBIO.ProviderKind);
         System.GC.Collect();
     }
 

@@ -498,7 +498,7 @@ public static class DbMaintenance
         // The connection is closed and its pool cleared before copying, so the database file is
         // not held open during the copy.
         ExtControls.DBIO.CloseConnection(ref connection);
-        ExtControls.DBIO.SetProviderKind(ExtControls.DBIO.GetProviderKind(ref connection));
+        ExtControls.DBIO.ReleasePool(ExtControls.DBIO.GetProviderKind(ref connection));
         BackupTo(folder);
 
         // The connection is reopened from the stored settings even when the copy fails, and that

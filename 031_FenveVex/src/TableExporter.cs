@@ -186,7 +186,7 @@ public sealed class TableExporter {
         return false;
       }
       DBIO.CloseConnection (ref out_connection);
-      DBIO.SetProviderKind (DatabaseKind.Access);
+      DBIO.ReleasePool (DatabaseKind.Access);
       System.GC .Collect ();
       return true;
     }

@@ -31,7 +31,7 @@ namespace ExtControls
       return DatabaseHelper.GetProvider(ref con);
     }
 
-    public static void SetProviderKind(DatabaseKind DBType)
+    public static void ReleasePool(DatabaseKind DBType)
     {
       DatabaseHelper.ReleasePool(DBType);
     }
@@ -1510,7 +1510,7 @@ namespace ExtControls
     public static bool CompactRepairDatabase(string fileName, DatabaseKind kind, string provider, string password, out string message)
     {
         message = string.Empty;
-        SetProviderKind(kind);
+        ReleasePool(kind);
         string tempPath = Path.GetTempPath();
         if (kind != DatabaseKind.Access)
             return false;
