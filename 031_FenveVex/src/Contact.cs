@@ -59,7 +59,7 @@ public sealed class Contact
     }
 
     /// <summary>Writes the row over the one with its Id.</summary>
-    public int Insert()
+    public int Update()
     {
         return (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), StringTable.GetString(-1790399220), true);
     }

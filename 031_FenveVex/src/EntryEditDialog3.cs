@@ -279,7 +279,7 @@ public sealed class EntryEditDialog3 : PersistentForm
         }
         else
         {
-            Data.Insert();
+            Data.Update();
         }
         // When the linked source changes, both groups are recalculated: the one from the combo's
         // CurrentKey and the one just stored in Weight. Zero keys are skipped.

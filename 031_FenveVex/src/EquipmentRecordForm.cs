@@ -734,7 +734,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		contact.Load(prodid);
 		contact.Weight = selparamdevid;
 		// The contact's Weight stores the linked equipment id; zero unlinks it.
-		contact.Insert();
+		contact.Update();
 	}
 	private void SerialNumberTextChanged(object sender, EventArgs e)
 	{
@@ -1080,7 +1080,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 			// This sets the linked history entry's model to the current model and then reloads the
 			// history list.
 			contact.Points = modelCombo.GetSelectedKey();
-			contact.Insert();
+			contact.Update();
 			FilterHistory();
 		}
 	}

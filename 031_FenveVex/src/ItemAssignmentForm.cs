@@ -564,7 +564,7 @@ public sealed class ItemAssignmentForm : PersistentForm
      invoice.Unit = address;
      invoice.Save();
      contact.Weight = invoice.Id;
-     contact.Insert();
+     contact.Update();
      if (AssignCheckBox.Checked)
      {
       entry.Id = RecordEntry4.NextId();

@@ -250,7 +250,7 @@ public sealed class PairingDialog : PersistentForm
 				Contact contact = new Contact();
 				contact.Load(mIdDtlArray[i]);
 				contact.Weight = mIdMasterArray[i];
-				count += contact.Insert();
+				count += contact.Update();
 				ContractRecalculator.RecalculateByGroup(ref ExtControls.DBIO.MainConnection, mIdMasterArray[i]);
 			}
 			DialogResult = count > 0 ? DialogResult.OK : DialogResult.Cancel;
