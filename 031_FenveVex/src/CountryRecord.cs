@@ -63,8 +63,8 @@ public sealed class CountryRecord
         }
 
         /// <summary>
-        /// Only an unset Id gets a new key. Calling Save on a loaded record keeps its Id and saves
-        /// over that row.
+        /// Only an unset Id gets a new key. Calling Save on a loaded record keeps its Id and inserts
+        /// a row under it.
         /// </summary>
         public bool Save()
         {
@@ -80,10 +80,10 @@ public sealed class CountryRecord
         }
 
         /// <summary>
-        /// Unlike Save, this leaves Id untouched. The key the store returns comes back only as the
-        /// result.
+        /// Unlike Save, this leaves Id untouched and writes over the row with its Id; the number of
+        /// rows updated comes back as the result.
         /// </summary>
-        public int Insert()
+        public int Update()
         {
             return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790377479), this.ToRecord(), StringTable.GetString(-1790399220), true);
         }

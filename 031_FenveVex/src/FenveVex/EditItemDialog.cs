@@ -94,7 +94,7 @@ namespace FenveVex
 					}
 					else
 					{
-						this.record.Insert();
+						this.record.Update();
 					}
 					// ResultText carries the saved name back to the caller, with OK for save, Yes
 					// for choose and No for delete.
