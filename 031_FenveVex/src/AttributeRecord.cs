@@ -50,7 +50,7 @@ internal sealed class AttributeRecord {
         if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790365153) + report);
         return saved;
     }
-    public int Insert(bool log) {
+    public int Update(bool log) {
         string report = BuildReport(false);
         int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
         // Logged only when at least one row changed and logging was requested.

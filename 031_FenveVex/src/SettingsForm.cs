@@ -716,7 +716,7 @@ public sealed class SettingsForm : Form
             attribute.Title = reference.Name;
             attribute.Notes = string.Empty;
             if (isNew) attribute.Save(false);
-            else attribute.Insert(false);
+            else attribute.Update(false);
             ArrayUtils.RemoveAt<long>(ref staleAttributeIds, Array.IndexOf<long>(staleAttributeIds, attribute.Id));
         }
 
