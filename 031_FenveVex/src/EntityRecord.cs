@@ -65,20 +65,20 @@ public sealed class EntityRecord
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = NextId();
         PropertyBag col = SetParams();
         bool ret = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
-        // The note is written only when the update succeeds and logging is requested, and it uses
+        // The note is written only when the insert succeeds and logging is requested, and it uses
         // the insert-style summary without the old name.
         if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).UpdateNote("기초정보 저장>" + BuildSummary(true));
         return ret;
     }
 
-    public int Insert(bool isLog, bool isTrans)
+    public int Update(bool isLog, bool isTrans)
     {
         string lText = string.Empty;
-        // The summary is built before the insert because it reads the stored row, which changes
+        // The summary is built before the update because it reads the stored row, which changes
         // afterwards.
         if (isLog == true) lText = BuildSummary(false);
         int ret = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "rpt_added_master", SetParams(), "pk_added_master", isTrans);
-        // Child details are synced and the note written only when the insert reports at least one
+        // Child details are synced and the note written only when the update reports at least one
         // affected row.
         if (ret > 0)
         {

@@ -121,7 +121,7 @@ public sealed class EditRecordForm :	PersistentForm {
 			// Editing closes the current entry's validity at the present moment before inserting
 			// it.
 			entity.ValidTo = new System.Nullable<System.DateTime>(System.DateTime.Now);
-			entity.Insert(true, true);
+			entity.Update(true, true);
 		}
 
 		DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -807,7 +807,7 @@ public sealed class SettingsForm : Form
         }
         foreach (EntityRecord record in contracts)
         {
-            if (mode == RunMode.Import || record.Insert(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
