@@ -78,7 +78,7 @@ public sealed class EntityRecord2
 
 		return saved;
 	}
-	public int SaveAndCount(bool log, bool afterupl)
+	public int Update(bool log, bool afterupl)
 	{
 		string sLog = string.Empty;
 		// The summary is built before the update so the old label is read from the database while

@@ -80,7 +80,7 @@ public sealed class EntryEditDialog4 : PersistentForm
         }
         else
         {
-            record.SaveAndCount(true, true);
+            record.Update(true, true);
             // Sync runs only after updating an existing record, not after an insert.
             DataSyncHelper.SyncSourceData(ref ExtControls.DBIO.MainConnection);
         }

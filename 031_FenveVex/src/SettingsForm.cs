@@ -839,7 +839,7 @@ public sealed class SettingsForm : Form
         }
         foreach (EntityRecord2 record in reminders)
         {
-            if (mode == RunMode.Import || record.SaveAndCount(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
