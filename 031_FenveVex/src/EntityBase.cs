@@ -76,7 +76,7 @@ public abstract class EntityBase
     } // Save
 
 
-    public int Remove()
+    public int Update()
     {
         return
             (int)ExtControls.DBIO.UpdateRecordByKey(
@@ -85,7 +85,7 @@ public abstract class EntityBase
                 ToRow(),
                 "IndexID",
                 true);
-    } // Remove
+    } // Update
 
 
     public System.Nullable<System.DateTime> ReadValidFrom(long id)
