@@ -547,7 +547,7 @@ public sealed class EquipmentRecordForm : PersistentForm
 		}
 		else
 		{
-			equipmentRecord.Insert();
+			equipmentRecord.Update();
 		}
 		// CurrentKey is the history entry linked when the form loaded. If the selection changed,
 		// that entry is unlinked first, and then the newly selected one is linked below.

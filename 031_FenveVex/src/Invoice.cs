@@ -104,12 +104,12 @@ public sealed class Invoice
     }
 
     /// <summary>Writes the row over the one with its Id.</summary>
-    public int Insert()
+    public int Update()
     {
-        return SaveWith(ref ExtControls.DBIO.MainConnection);
+        return UpdateWith(ref ExtControls.DBIO.MainConnection);
     }
 
-    public int SaveWith(ref DbConnection connection)
+    public int UpdateWith(ref DbConnection connection)
     {
         return (int)ExtControls.DBIO.UpdateRecordByKey(ref connection, TableName, ToValues(), StringTable.GetString(-1790399220), true);
     }
@@ -284,7 +284,7 @@ public sealed class Invoice
     /// Rewrites every stored code (Unit) in the separator and letter case the settings panel has
     /// just chosen, the way EquipmentRecordForm.FormatCode writes one; returns how many rows changed.
     /// </summary>
-    public static long ComputeChecksum(string separatorMode, string caseMode)
+    public static long ReformatCodes(string separatorMode, string caseMode)
     {
         long changed = 0L;
         PropertyBag[] rows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, TemplateText.ComposeTemplate(TableName, string.Empty, string.Empty), false, true);

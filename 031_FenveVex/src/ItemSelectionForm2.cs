@@ -251,7 +251,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 						Invoice invoice = new Invoice().Load(this.rows[j].Id);
 						invoice.PaidOn = new DateTime?(this.processDate);
 						invoice.Note = this.processNote;
-						invoice.Insert();
+						invoice.Update();
 						v.ReportProgress((num2 * 100 + 80) / num);
 						// The count runs only up to index j. So it reaches GroupLimit only on the
 						// last ticked row of a fully ticked group, and the item is removed once.

@@ -1577,7 +1577,7 @@ public static class MovementReports
 			if (copyVariant)
 			equipment.Variant = balance.Owner;
 		}
-		equipment.SaveWith(ref connection);
+		equipment.UpdateWith(ref connection);
 	}
 	
 	public static System.Collections.Generic.List<long> GetEquipmentIds(long id)

@@ -199,7 +199,7 @@ public sealed class RecordEditorForm2 : PersistentForm
         Invoice invoice = new Invoice().Load(equipmentId);
         invoice.PaidOn = selectedDate;
         invoice.Note = notesBox.Text;
-        invoice.Insert();
+        invoice.Update();
     }
 
     private bool ConfirmAssignment()

@@ -158,7 +158,7 @@ public sealed class SettingsPanel2 : System.Windows.Forms.UserControl
 		}
 		if (muExtra2Description != NewExtra2 || muPrintQOrder != NewPrintQOrder)
 		{
-			if (Invoice.ComputeChecksum(NewExtra2, NewPrintQOrder) > 0L)
+			if (Invoice.ReformatCodes(NewExtra2, NewPrintQOrder) > 0L)
 			{
 				return true;
 			}
