@@ -236,7 +236,7 @@ public sealed class AssignmentEditForm : PersistentForm {
                     record.Id = InvoiceRecord.NextId();
                     record.Save();
                 } else {
-                    record.InsertDefault();
+                    record.Update();
                 }
 
                 MovementReports.DeleteLedgerEntry(ref DBIO.MainConnection, equipmentBox.GetSelectedKey());

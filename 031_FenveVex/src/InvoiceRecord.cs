@@ -116,7 +116,7 @@ public sealed class InvoiceRecord
     return bag;
   }
 
-  public int Insert(ref DbConnection p_pConn)
+  public int Update(ref DbConnection p_pConn)
   {
     string str1 = this.BuildSummary(false);
     int num = (int) ExtControls.DBIO.UpdateRecordByKey(ref p_pConn, InvoiceRecord.TableName, this.ToRow(), StringTable.GetString(-1790399220), true);
@@ -129,7 +129,7 @@ public sealed class InvoiceRecord
     return num;
   }
 
-  public int InsertDefault() => this.Insert(ref ExtControls.DBIO.MainConnection);
+  public int Update() => this.Update(ref ExtControls.DBIO.MainConnection);
 
   public bool Delete(bool p_bOnlyLog)
   {

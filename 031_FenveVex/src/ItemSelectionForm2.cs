@@ -240,7 +240,7 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 						{
 							InvoiceRecord invoiceRecord = new InvoiceRecord().Load(InvoiceRecord.GetLabel(this.rows[j].Id));
 							invoiceRecord.ToDate = this.dateFilter.GetCurrentValue();
-							invoiceRecord.InsertDefault();
+							invoiceRecord.Update();
 						}
 						v.ReportProgress((num2 * 100 + 30) / num);
 						if (this.rows[j].GroupId != 0)

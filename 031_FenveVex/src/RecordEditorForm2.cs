@@ -187,7 +187,7 @@ public sealed class RecordEditorForm2 : PersistentForm
             // is stored.
             record = new InvoiceRecord().Load(InvoiceRecord.GetLabel(equipmentId));
             record.ToDate = selectedDate;
-            record.InsertDefault();
+            record.Update();
         }
         // Progress goes 30 then 70, and the invoice is written last.
         e.ReportProgress(30);
