@@ -190,12 +190,12 @@ public sealed class DbRecord
 		return deleted;
 	}
 
-	public int InsertRecord()
+	public int Update()
 	{
 		string summary = BuildSummary(false);
 		PropertyBag values = ToPropertyBag();
 		values.Set(StringTable.GetString(-1790395346), DateTime.Now);
-		// The returned id is narrowed to int. A result of zero or less is treated as failure, and
+		// The returned row count is narrowed to int. A result of zero or less is treated as failure, and
 		// no log entry is written.
 		int id = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
 		if (id > 0)

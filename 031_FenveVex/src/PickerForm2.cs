@@ -171,7 +171,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
         DbRecord dbRecord=new DbRecord();
         dbRecord.LoadById( id);
         dbRecord.Reference=TargetName;
-        dbRecord.InsertRecord();
+        dbRecord.Update();
       }
       DialogResult=System.Windows.Forms.DialogResult.OK;
       Close();

@@ -172,7 +172,7 @@ public sealed class RecordComparisonDialog : PersistentForm
 		if (ValueGrid.Rows[8].Cells[1].Style.BackColor == Palette.SuccessTint && ValueGrid.Rows[8].Cells[2].Style.BackColor == Palette.SuccessTint) record.Unit = StringUtils.JoinWithSeparator(FirstSnapshot.Reference, SecondSnapshot.Reference, StringTable.GetString(-1790408778)); else
 		if (ValueGrid.Rows[8].Cells[1].Style.BackColor == Palette.SuccessTint) record.Unit = FirstSnapshot.Reference; else record.Unit = SecondSnapshot.Reference;
 
-		record.InsertRecord();
+		record.Update();
 
 		RelationRecord.ReattachItems(FirstSnapshot.Id, SecondSnapshot.Id);
 		DataSyncHelper.SyncDetail(ref DBIO.MainConnection, FirstSnapshot.Id);

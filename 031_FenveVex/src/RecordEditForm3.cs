@@ -187,7 +187,7 @@ public sealed partial class RecordEditForm3 : PersistentForm
 		}
 		else
 		{
-			record.InsertRecord();
+			record.Update();
 		}
 		// Relations, archive, totals and sync all key on savedRecordId, so they run only after the
 		// record itself has been written.
