@@ -640,7 +640,7 @@ public sealed class RecordModel
         if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790269111) + Describe(true));
         return saved;
     }
-    public int Insert(bool log, bool update)
+    public int Update(bool log, bool update)
     {
         string description = string.Empty;
         // The description is taken before the write, so the log compares against the values stored

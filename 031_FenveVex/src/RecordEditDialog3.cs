@@ -85,7 +85,7 @@ public sealed partial class RecordEditDialog3:PersistentForm
         }
         else
         {
-            store.Insert(true,true);
+            store.Update(true,true);
         }
 
         DialogResult=System.Windows.Forms.DialogResult.OK;

@@ -827,7 +827,7 @@ public sealed class SettingsForm : Form
         }
         foreach (RecordModel record in seasons)
         {
-            if (mode == RunMode.Import || record.Insert(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
