@@ -175,7 +175,7 @@ public sealed class ActivityRecord
   public bool Save()
   {
     // A record still holding the unset sentinel gets a fresh id here, so a new record must be
-    // saved through this method before Insert or Delete can address it.
+    // saved through this method before Update or Delete can address it.
     if (RecordId == Sentinels.GetUnsetValue ()) RecordId = NextRecordId ();
     PropertyBag values = ToValueSet ();
     bool saved = ExtControls.DBIO.InsertRecord (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), values, true );
@@ -184,7 +184,7 @@ public sealed class ActivityRecord
     return saved;
   }
 
-  public int Insert()
+  public int Update()
   {
     // The report is built before the update call because afterwards the stored row already holds
     // the new values and every line would show no change.
@@ -223,7 +223,7 @@ public sealed class ActivityRecord
   public void Refresh()
   {
     Summary = ComposeName ();
-    Insert ();
+    Update ();
   }
 
   public static string LoadCategory(long id)

@@ -115,7 +115,7 @@ public sealed class RecordEditDialog6 : PersistentForm {
 			record.RecordId = ActivityRecord.NextRecordId();
 			record.Save();
 		} else {
-			record.Insert();
+			record.Update();
 		}
 
 		record.Refresh();
