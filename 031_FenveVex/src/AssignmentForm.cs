@@ -342,7 +342,7 @@ public sealed class AssignmentForm : PersistentForm
 					}
 					else
 					{
-						this.record.Insert();
+						this.record.Update();
 					}
 					// The caller reads ModuleLinks after the dialog closes to learn which record
 					// of module 15 was touched.

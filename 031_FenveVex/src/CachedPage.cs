@@ -98,13 +98,13 @@ internal sealed class CachedPage {
         if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790360286) + BuildDiff(true));
         return saved;
     }
-    public int Insert() {
-        return InsertAndLog(true);
+    public int Update() {
+        return UpdateAndLog(true);
     }
     /// <summary>
-    /// Despite the name this updates the existing row by id; it never adds one.
+    /// Updates the existing row by id; it never adds one.
     /// </summary>
-    public int InsertAndLog(bool log) {
+    public int UpdateAndLog(bool log) {
         long previousRevision;
         // The report and the stored revision are captured before the update overwrites the row.
         string report = BuildDiffReport(false, out previousRevision);
