@@ -72,7 +72,7 @@ public sealed class Category3
     }
 
     // Edit
-    public int Delete()
+    public int Update()
     {
         // The description is captured before the update runs; afterwards the database would
         // already hold the new values and show no change.
@@ -84,7 +84,7 @@ public sealed class Category3
     }
 
     // Hapus
-    public bool SetArchived(bool tanpaZugtransaktion)
+    public bool Delete(bool tanpaZugtransaktion)
     {
         string debug=this.DescribeChange(false);
         // The change description is taken first, while the row's previous values can still be

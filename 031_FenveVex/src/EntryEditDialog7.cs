@@ -72,7 +72,7 @@ public sealed class EntryEditDialog7 : PersistentForm
         }
         else
         {
-            category.Delete();
+            category.Update();
         }
         DialogResult = DialogResult.OK;
         Close();

@@ -347,7 +347,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790392382)) {
             Category3 dx = new Category3();
             dx.LoadById(e);
-            f = dx.SetArchived(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790392535)) {
             Record2 dx = new Record2();
