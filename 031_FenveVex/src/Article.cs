@@ -88,7 +88,7 @@ public sealed class Article
     }
 
     // Edit
-    public int Insert(bool tunggal,bool userSkip,bool _dtl)
+    public int Update(bool tunggal,bool userSkip,bool _dtl)
     {
         string tetap=string.Empty;
         // The before/after description costs an extra database read, so it is only built for
@@ -101,7 +101,7 @@ public sealed class Article
     }
 
     // Hapus
-    public bool SetArchived(bool _dtl)
+    public bool Delete(bool _dtl)
     {
         string debug=this.DescribeChange(false);
         bool isSukses=EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,false,_dtl);

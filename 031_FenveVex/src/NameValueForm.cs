@@ -66,7 +66,7 @@ public sealed class NameValueForm : PersistentForm {
       article.Created = new DateTime?(DateTime.Now);
       article.Save(true, true);
     } else {
-      article.Insert(true, false, true);
+      article.Update(true, false, true);
       DataSyncHelper.SyncDetailSource(ref ExtControls.DBIO.MainConnection);
     }
     DialogResult = DialogResult.OK;

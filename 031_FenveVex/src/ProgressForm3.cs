@@ -252,7 +252,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790400680)) {
             Article dx = new Article();
             dx.LoadById(e);
-            f = dx.SetArchived(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790400630)) {
             EntityRecord2 dx = new EntityRecord2();

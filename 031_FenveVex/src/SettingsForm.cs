@@ -801,7 +801,7 @@ public sealed class SettingsForm : Form
         {
             // In Import mode every record is saved. Otherwise Save runs only when the first call
             // returns 0.
-            if (mode == RunMode.Import || record.Insert(false, true, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, true, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
