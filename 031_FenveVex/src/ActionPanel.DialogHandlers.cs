@@ -588,7 +588,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveProfileClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790393263)))
-            if (new ItemRecord().LoadRecord(GetTable().GetSelectedId()).ArchiveRecord(true))
+            if (new ItemRecord().LoadRecord(GetTable().GetSelectedId()).DeleteRecord(true))
                 GetTable().vcl();
     }
 

@@ -214,7 +214,7 @@ public sealed class AssignmentForm2:PersistentForm {
         record.LoadRecord(recordId);
         record.Rate= price;
         record.Level+= count;
-        if( record.DeleteRecord() == 0) {
+        if( record.UpdateRecord() == 0) {
             MessageService.ShowError(StringTable.GetString(-1790240436));
             return false;
         } else

@@ -187,7 +187,7 @@ public sealed class CartridgeEditForm : PersistentForm
                     record.Rate = Convert.ToDouble(this.amountBox.Text);
                     record.Level = Convert.ToInt32(this.quantityUpDown.Value);
                     record.Quantity = ownerId;
-                    record.DeleteRecord();
+                    record.UpdateRecord();
                     break;
                 }
         }

@@ -136,7 +136,7 @@ public sealed class EquipmentEditDialog : PersistentForm
                 record.RecordId = ItemRecord.GetNextId();
                 record.SaveRecord();
             }
-            else record.DeleteRecord();
+            else record.UpdateRecord();
 
             this.DialogResult = DialogResult.OK;
             this.Close();

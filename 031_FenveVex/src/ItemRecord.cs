@@ -127,14 +127,13 @@ public sealed class ItemRecord
 		return prm;
 	}
 
-	public int DeleteRecord()
+	public int UpdateRecord()
 	{
 		// The summary is built first so it still compares with the values stored before the
 		// update.
 		var msg = BuildReport(false);
 
-		// Despite its name, this updates the row keyed by the id column, and the log entry is
-		// filed as a modification.
+		// This updates the row keyed by the id column, and the log entry is filed as a modification.
 		var e = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
 
 		// The log entry is written only when at least one row was changed.
@@ -143,7 +142,7 @@ public sealed class ItemRecord
 		return e;
 	}
 
-	public bool ArchiveRecord(bool force)
+	public bool DeleteRecord(bool force)
 	{
 		// The summary is taken before removal, while the stored row can still be read.
 		string msg = BuildReport(false);

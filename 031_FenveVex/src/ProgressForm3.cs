@@ -312,7 +312,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790393263)) {
             ItemRecord dx = new ItemRecord();
             dx.LoadRecord(e);
-            f = dx.ArchiveRecord(false);
+            f = dx.DeleteRecord(false);
         }
         if (tableName == StringTable.GetString(-1790392414)) {
             StoredRecord dx = new StoredRecord();
