@@ -942,7 +942,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveTaskClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790394094)))
-            if (new JournalEntry().Load(GetTable().GetSelectedId()).Unlink(true))
+            if (new JournalEntry().Load(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 

@@ -101,12 +101,12 @@ internal sealed class JournalEntry
         return vNoMsg;
     }
 
-    public int Delete()
+    public int Update()
     {
-        return DeleteAndLog(true);
+        return UpdateAndLog(true);
     }
 
-    public int DeleteAndLog(bool qbMsg)
+    public int UpdateAndLog(bool qbMsg)
     {
         long vXQQut;
 
@@ -131,7 +131,7 @@ internal sealed class JournalEntry
         return paf;
     }
 
-    public bool Unlink(bool qbMsg)
+    public bool Delete(bool qbMsg)
     {
         // The description is built first, so it still reflects the record as it was before the
         // change is applied.

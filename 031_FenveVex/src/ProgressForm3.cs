@@ -367,7 +367,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790394094)) {
             JournalEntry dx = new JournalEntry();
             dx.Load(e);
-            f = dx.Unlink(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790410083)) {
             DbRecord2 dx = new DbRecord2();

@@ -404,7 +404,7 @@ public sealed class RecordEditorDialog : PersistentForm
 		{
 			// The stored lines for this entry are deleted before every current row is inserted
 			// again, so lines removed in the grid do not survive a save.
-			this.entry.Delete();
+			this.entry.Update();
 			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790411942) + this.entryId.ToString(), true);
 		}
 		// A single counter numbers code lines first and then summary lines. For example, 3 codes
