@@ -89,7 +89,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveDeleteCheckClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790379369)))
-            if (new LedgerEntry().LoadFrom(GetTable().GetSelectedId()).Archive(true))
+            if (new LedgerEntry().LoadFrom(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 

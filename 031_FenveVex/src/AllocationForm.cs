@@ -296,7 +296,7 @@ public sealed class AllocationForm : PersistentForm
                     existingEntry.Timestamp = date;
                     existingEntry.Count = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790426014)].Value, 0L);
                     existingEntry.Amount = ownerId;
-                    existingEntry.Delete();
+                    existingEntry.Update();
                 }
             }
             DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -162,11 +162,11 @@ public sealed class LedgerEntry
     }
 
     /// <summary>
-    /// [DELETE]
-    /// Deletes the registry of the self-class instance.
-    /// Additionaly, logs the deleted registry.
+    /// [UPDATE]
+    /// Updates the registry of the self-class instance by its id.
+    /// Additionaly, logs the registry (filed as deleted).
     /// </summary>
-    public int Delete()
+    public int Update()
     {
         // take summary
         string summary = BuildSummary(false);
@@ -183,11 +183,11 @@ public sealed class LedgerEntry
     }
 
     /// <summary>
-    /// [UPDATE]
-    /// Archives the registry of the self-class instance.
-    /// Additionaly, logs the archived registry.
+    /// [DELETE]
+    /// Deletes the registry of the self-class instance.
+    /// Additionaly, logs the registry (filed as archived).
     /// </summary>
-    public bool Archive(bool archive)
+    public bool Delete(bool archive)
     {
         // take summary
         string summary = BuildSummary(false);

@@ -302,7 +302,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790379369)) {
             LedgerEntry dx = new LedgerEntry();
             dx.LoadFrom(e);
-            f = dx.Archive(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790393228)) {
             Record3 dx = new Record3();
