@@ -165,7 +165,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     }
 
     // vcl runs only when Archive reports success. A failed archive leaves the table as it is.
-    if (new RecordEntry5().Load(this.GetTable().GetSelectedId()).Archive(true)) {
+    if (new RecordEntry5().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }

@@ -107,12 +107,12 @@ internal sealed class RecordEntry5
     }
 
     // Обновление группы принтера в базе данных
-    public int Remove()
+    public int Update()
     {
-        return this.RemoveRecord(true);
+        return this.Update(true);
     }
 
-    public int RemoveRecord(bool writeLog)
+    public int Update(bool writeLog)
     {
         string description;
         long previousAmount;
@@ -130,7 +130,7 @@ internal sealed class RecordEntry5
     }
 
     // Удаление группы принтера из базы данных
-    public bool Archive(bool confirm)
+    public bool Delete(bool confirm)
     {
         string description = Describe(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), this.Id, false, confirm);

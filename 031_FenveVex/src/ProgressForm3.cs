@@ -195,7 +195,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790379577)) {
             RecordEntry5 dx = new RecordEntry5();
             dx.Load(e);
-            f = dx.Archive(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790379554)) {
             CachedPage dx = new CachedPage();

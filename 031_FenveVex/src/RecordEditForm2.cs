@@ -141,7 +141,7 @@ public sealed class RecordEditForm2 : PersistentForm
 		}
 		//======================================================================
 		else 
-			Note.Remove();
+			Note.Update();
 		//--------------------------
 		ArrayUtils.Append<AssignmentItem>(ref results, new AssignmentItem {dnm = Note.Id, dnn = 7L}, false);
 		//--------------------------
