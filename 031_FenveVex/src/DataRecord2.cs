@@ -191,7 +191,7 @@ public sealed class DataRecord2
         return (int)ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", filter, true);
     }
 
-    public static bool SetOwnerForRecords(long sourceId, long ownerId)
+    public static bool CopyRecordsToOwner(long sourceId, long ownerId)
     {
         bool result = false;
         // Each row read for sourceId is copied, not moved.

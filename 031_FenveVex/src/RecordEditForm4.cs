@@ -101,8 +101,8 @@ public sealed class RecordEditForm4 : PersistentForm
         {   lvb1.Id = DataRecord2.GetNextId();
             if (!lvb1.TrySave(true, true, true)) return;
             // Runs only after the insert, so that lvb1.Id already holds the new id when the
-            // source's records are moved to it.
-            if (isReadOnly) DataRecord2.SetOwnerForRecords(sourceId, lvb1.Id);
+            // source's records are copied to it.
+            if (isReadOnly) DataRecord2.CopyRecordsToOwner(sourceId, lvb1.Id);
         }   //if (recordId == 0)
         else
         {   lvb1.SaveRecords(true, true, true);
