@@ -117,7 +117,7 @@ public sealed class DatabaseRecord
         return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
-    public bool UpdateDescriptionWithPrefix(string p_Desc, string p_ErrMsg)
+    public bool InsertDescriptionWithPrefix(string p_Desc, string p_ErrMsg)
     {
         if (!this.TableExists()) return true;
         PropertyBag thisLib = this.ToRecord();
@@ -131,7 +131,7 @@ public sealed class DatabaseRecord
         return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790367319), thisLib, true);
     }
 
-    public int CountRows()
+    public int Update()
     {
         if (!this.TableExists()) return 0;
         return (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790367319), this.ToRecord(), StringTable.GetString(-1790399220), true);

@@ -588,7 +588,7 @@ internal sealed class TaskRecord
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), values, true);
         if (saved)
         {
-            new DatabaseRecord(RecordKind.Task, RecordCategory.Update).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), DescribeChanges(true));
+            new DatabaseRecord(RecordKind.Task, RecordCategory.Update).InsertDescriptionWithPrefix(StringTable.GetString(-1790346539), DescribeChanges(true));
         }
         return saved;
     }
@@ -604,7 +604,7 @@ internal sealed class TaskRecord
         int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), ToValues(), StringTable.GetString(-1790399220), true);
         if (newId > 0 & writeLog)
         {
-            new DatabaseRecord(RecordKind.Task, RecordCategory.Insert).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
+            new DatabaseRecord(RecordKind.Task, RecordCategory.Insert).InsertDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
         }
         return newId;
     }
@@ -615,7 +615,7 @@ internal sealed class TaskRecord
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), Id, false, deleteOption);
         if (deleted)
         {
-            new DatabaseRecord(RecordKind.Task, RecordCategory.Delete).UpdateDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
+            new DatabaseRecord(RecordKind.Task, RecordCategory.Delete).InsertDescriptionWithPrefix(StringTable.GetString(-1790346539), description);
         }
         return deleted;
     }
