@@ -105,7 +105,7 @@ public sealed class AccountEntry
     {
         bool succ = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), true);
         // The audit entry is written only after a successful insert.
-        if (succ) new DatabaseRecord(DatabaseRecord.RecordKind.AccountEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790377019) + BuildChangeSummary(true));
+        if (succ) new DatabaseRecord(DatabaseRecord.RecordKind.AccountEntry, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790377019) + BuildChangeSummary(true));
         return succ;
     } //End method
 

@@ -637,7 +637,7 @@ public sealed class RecordModel
         if (recordId == Sentinels.GetUnsetValue()) recordId = NextId();
         PropertyBag values = ToPropertyBag();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), values, update);
-        if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790269111) + Describe(true));
+        if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790269111) + Describe(true));
         return saved;
     }
     public int Update(bool log, bool update)
@@ -650,7 +650,7 @@ public sealed class RecordModel
         if (count > 0)
         {
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindDiscountIds(recordId));
-            if (log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790269210) + description);
+            if (log) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Edited).InsertNote(StringTable.GetString(-1790269210) + description);
         }
         return count;
     }
@@ -659,7 +659,7 @@ public sealed class RecordModel
         // The description is captured before deletion, while the stored row can still be read.
         string description = Describe(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790401425), recordId, false, log);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790269433) + description);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Exchanger, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790269433) + description);
         return deleted;
     }
     public static string GetName(ref System.Data.Common.DbConnection connection, long id)

@@ -83,7 +83,7 @@ public sealed class Article
         // The non-short-circuit & still evaluates isSukses and tunggal and only logs when both are
         // true; single saves are logged, batch saves are not.
         if (isSukses & tunggal)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Tambah).UpdateNote(StringTable.GetString(-1790360840)+this.DescribeChange(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Tambah).InsertNote(StringTable.GetString(-1790360840)+this.DescribeChange(true));
         return isSukses;
     }
 
@@ -96,7 +96,7 @@ public sealed class Article
         if (tunggal) tetap=this.DescribeChange(false);
         int rowAffected=(int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),this.getClone(userSkip),StringTable.GetString(-1790399220),_dtl);
         if (rowAffected>0 & tunggal)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790361069)+tetap);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790361069)+tetap);
         return rowAffected;
     }
 
@@ -106,7 +106,7 @@ public sealed class Article
         string debug=this.DescribeChange(false);
         bool isSukses=EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),Id,false,_dtl);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790358102)+debug);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Hapus).InsertNote(StringTable.GetString(-1790358102)+debug);
         return isSukses;
     }
 
@@ -121,7 +121,7 @@ public sealed class Article
         if (getMaxID>=MinPosition())
             isSukses=ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),getMaxID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376174));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376174));
         return isSukses;
     }
 
@@ -136,7 +136,7 @@ public sealed class Article
         if (getMinID<=MaxPosition())
             isSukses=ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790400680),getMinID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376127));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Printer,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790358079)+Name+StringTable.GetString(-1790376127));
         return isSukses;
     }
 

@@ -47,21 +47,21 @@ internal sealed class AttributeRecord {
         PropertyBag record = ToRecord();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), record, true);
         // Non-short-circuit &: both sides are plain bools, so the result equals &&.
-        if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790365153) + report);
+        if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790365153) + report);
         return saved;
     }
     public int Update(bool log) {
         string report = BuildReport(false);
         int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), ToRecord(), StringTable.GetString(-1790399220), true);
         // Logged only when at least one row changed and logging was requested.
-        if (affected > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790362180) + report);
+        if (affected > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790362180) + report);
         return affected;
     }
     public bool Delete(bool log) {
         // Captured before deleting, while the stored row can still be read.
         string report = BuildReport(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), Id, false, log);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790362147) + report);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Attribute, DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790362147) + report);
         return deleted;
     }
     public static string GetTitle(long id) {

@@ -95,7 +95,7 @@ internal sealed class CachedPage {
         PropertyBag record = ToRecord();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), record, true);
         // The creation log entry is written only after the insert succeeds.
-        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790360286) + BuildDiff(true));
+        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790360286) + BuildDiff(true));
         return saved;
     }
     public int Update() {
@@ -113,7 +113,7 @@ internal sealed class CachedPage {
             // Rates are recalculated only when the revision actually changed, and only after at
             // least one row was updated.
             if (previousRevision != Revision) MovementReports.RecalculateAllRates(ref ExtControls.DBIO.MainConnection);
-            if (log) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360205) + report);
+            if (log) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790360205) + report);
         }
         return affected;
     }
@@ -121,7 +121,7 @@ internal sealed class CachedPage {
         // The report is built before deleting, while the stored row can still be read.
         string report = BuildDiff(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), Id, false, log);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790360448) + report);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790360448) + report);
         return deleted;
     }
     /// <summary>
@@ -134,7 +134,7 @@ internal sealed class CachedPage {
         // A neighbour id of 0 means none was found; ids below the table minimum are rejected too.
         // Both bounds compare ids, not sequence values.
         if (neighbourId >= GetMinSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
-        if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376174));
+        if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376174));
         return moved;
     }
     public bool MoveDown() {
@@ -143,7 +143,7 @@ internal sealed class CachedPage {
         // Mirrors MoveUp with the upper id bound; the page at the end of its revision stays where
         // it is.
         if (neighbourId <= GetMaxSequence() && neighbourId != 0L) moved = ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), neighbourId, Id, StringTable.GetString(-1790399861), true);
-        if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376127));
+        if (moved) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790360371) + Title + StringTable.GetString(-1790376127));
         return moved;
     }
     public bool Activate() {
@@ -152,7 +152,7 @@ internal sealed class CachedPage {
         if (IsActive) return false; else {
             IsActive = true;
             int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
-            if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375182));
+            if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375182));
             return affected > 0;
         }
     }
@@ -161,7 +161,7 @@ internal sealed class CachedPage {
         if (!IsActive) return false; else {
             IsActive = false;
             int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379554), ToRecord(), StringTable.GetString(-1790399220), true);
-            if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375223));
+            if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Page, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790360464) + Title + StringTable.GetString(-1790375223));
             return affected > 0;
         }
     }

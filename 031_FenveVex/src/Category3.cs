@@ -67,7 +67,7 @@ public sealed class Category3
         PropertyBag yu=ToValues();
         bool isSukses=ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),yu,true);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Tambah).UpdateNote(StringTable.GetString(-1790346065)+this.DescribeChange(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Tambah).InsertNote(StringTable.GetString(-1790346065)+this.DescribeChange(true));
         return isSukses;
     }
 
@@ -79,7 +79,7 @@ public sealed class Category3
         string debug=this.DescribeChange(false);
         int rowAffected=(int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),this.ToValues(),StringTable.GetString(-1790399220),true);
         if (rowAffected>0)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790346042)+debug);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790346042)+debug);
         return rowAffected;
     }
 
@@ -91,7 +91,7 @@ public sealed class Category3
         // read.
         bool isSukses=EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),Id,false,tanpaZugtransaktion);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Hapus).UpdateNote(StringTable.GetString(-1790346143)+debug);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Hapus).InsertNote(StringTable.GetString(-1790346143)+debug);
         return isSukses;
     }
 
@@ -105,7 +105,7 @@ public sealed class Category3
         bool isSukses=getMaxID>=MinPosition()
          && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),getMaxID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376174));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376174));
         return isSukses;
     }
 
@@ -119,7 +119,7 @@ public sealed class Category3
         bool isSukses=getMinID<=MaxPosition()
          && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790392382),getMinID,Id,StringTable.GetString(-1790399861),true);
         if (isSukses)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).UpdateNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376127));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Gudang,DatabaseRecord.RecordCategory.Ubah).InsertNote(StringTable.GetString(-1790345340)+Title+StringTable.GetString(-1790376127));
         return isSukses;
     }
 

@@ -114,7 +114,7 @@ public sealed class DataRecord2
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", row, option);
         // The change log entry is written only when the insert succeeded.
         if (saved && logChanges)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Add).UpdateNote(StringTable.GetString(-1790362737) + BuildChangeSummary(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Add).InsertNote(StringTable.GetString(-1790362737) + BuildChangeSummary(true));
         return saved;
     }
 
@@ -133,7 +133,7 @@ public sealed class DataRecord2
         int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", ToRow(), "id", option);
         // No log entry is written when zero rows were affected.
         if (count > 0 && logChanges)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790362840) + summary);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790362840) + summary);
         return count;
     }
 
@@ -143,7 +143,7 @@ public sealed class DataRecord2
         string summary = BuildChangeSummary(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", Id, false, option);
         if (deleted)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790362811) + summary);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790362811) + summary);
         return deleted;
     }
 

@@ -106,7 +106,7 @@ public sealed class DatabaseRecord
         return DBIO.TableExists(ref DBIO.MainConnection, StringTable.GetString(-1790404032));
     }
 
-    public bool UpdateNote(string p_Desc)
+    public bool InsertNote(string p_Desc)
     {
         if (!this.TableExists()) return true;
         PropertyBag thisLib = this.ToRecord();

@@ -191,25 +191,25 @@ public sealed class DatabaseSettingsView : UserControl
 		{
 			// The change is logged with both the new text and OriginalValue before the write, then
 			// the related data is resynced after it.
-			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000162), readerEditorA.Text, readerEditorA.OriginalValue()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000162), readerEditorA.Text, readerEditorA.OriginalValue()));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414495), readerEditorA.Text);
 			DataSyncHelper.SyncSourceLookup(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorB.IsValid() && readerEditorB.IsModified())
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000273), readerEditorB.Text, readerEditorB.OriginalValue()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000273), readerEditorB.Text, readerEditorB.OriginalValue()));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790414513), readerEditorB.Text);
 			DataSyncHelper.SyncSourceAux(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorC.IsValid() && readerEditorC.IsModified())
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000454), readerEditorC.Text, readerEditorC.OriginalValue()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000454), readerEditorC.Text, readerEditorC.OriginalValue()));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411313), readerEditorC.Text);
 			DataSyncHelper.SyncDetailNames(ref ExtControls.DBIO.MainConnection);
 		}
 		if (readerEditorD.IsValid() && readerEditorD.IsModified())
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000393), readerEditorD.Text, readerEditorD.OriginalValue()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Warning).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790000393), readerEditorD.Text, readerEditorD.OriginalValue()));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411512), readerEditorD.Text);
 			DataSyncHelper.SyncDetailAux(ref ExtControls.DBIO.MainConnection);
 		}

@@ -176,7 +176,7 @@ public sealed class DbRecord
 		PropertyBag values = ToPropertyBag();
 		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, silent);
 		if (saved && writeLog)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365432) + BuildSummary(true));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790365432) + BuildSummary(true));
 		return saved;
 	}
 
@@ -186,7 +186,7 @@ public sealed class DbRecord
 		string summary = BuildSummary(false);
 		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790402103), RecordId, false, silent);
 		if (deleted)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790365565) + summary);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790365565) + summary);
 		return deleted;
 	}
 
@@ -199,7 +199,7 @@ public sealed class DbRecord
 		// no log entry is written.
 		int id = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790402103), values, StringTable.GetString(-1790399220), true);
 		if (id > 0)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790365642) + summary);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790365642) + summary);
 		return id;
 	}
 

@@ -128,7 +128,7 @@ public sealed class DbRecord2
 
         // The single & evaluates both operands, but both are plain bools, so the result matches
         // &&.
-        if ((k & writeLog)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790376814) + Describe(true));
+        if ((k & writeLog)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790376814) + Describe(true));
 
         return k;
     }
@@ -144,7 +144,7 @@ public sealed class DbRecord2
         // changed.
         int k = Convert.ToInt32(ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "sss_debt_head", ToValueRecord(skipRevision), StringTable.GetString(-1790399220), option));
 
-        if ((k > 0 & writeLog)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790376913) + txt);
+        if ((k > 0 & writeLog)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790376913) + txt);
 
         return k;
     }
@@ -156,7 +156,7 @@ public sealed class DbRecord2
         string txt = this.Describe(false);
         bool k = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "sss_debt_head", this.Id, false, option);
 
-        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376888) + txt);
+        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.DebtHead, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790376888) + txt);
 
         return k;
     }
@@ -171,7 +171,7 @@ public sealed class DbRecord2
         // The && short-circuits, so no swap is attempted when the bound check fails.
         bool k = i >= GetMinId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, "sss_debt_head", i, this.Id, "doc_code", true);
 
-        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376174));
+        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376174));
 
         return k;
     }
@@ -182,7 +182,7 @@ public sealed class DbRecord2
         // Mirrors MoveToPrevious, checking against the largest id instead.
         bool k = i <= GetMaxId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, "sss_debt_head", i, this.Id, "doc_code", true);
 
-        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376127));
+        if ((k)) new DatabaseRecord(DatabaseRecord.RecordKind.Ordering, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790375967) + Title + StringTable.GetString(-1790376127));
 
         return k;
     }

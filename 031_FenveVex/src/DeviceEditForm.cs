@@ -356,7 +356,7 @@ public sealed class DeviceEditForm : PersistentForm
         if (log.Length > 0)
         {
             log.Insert(0, string.Format(StringTable.GetString(-1790093561), StoredRecord4.BuildSearchText(record.Id)));
-            new DatabaseRecord(DatabaseRecord.RecordKind.Ошибка, DatabaseRecord.RecordCategory.Оборудование).UpdateNote(log.ToString());
+            new DatabaseRecord(DatabaseRecord.RecordKind.Ошибка, DatabaseRecord.RecordCategory.Оборудование).InsertNote(log.ToString());
         }
         foreach (long taxId in taxIds) MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, taxId);
         if (oldItemIds.Length != 0) DbMaintenance.ArchiveItemsList(ref ExtControls.DBIO.MainConnection, oldItemIds, true);

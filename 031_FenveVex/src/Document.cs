@@ -64,7 +64,7 @@ internal sealed class Document {
         PropertyBag rw = ToBag();
         bool ret = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790379763), rw, true);
         // The insert is logged only when the write succeeded.
-        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790372958)+Describe(true));
+        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790372958)+Describe(true));
         return ret;
     }
 
@@ -73,7 +73,7 @@ internal sealed class Document {
         // compare against.
         string msg = Describe(false);
         bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790379763), Id, false, justVisibility);
-        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372877)+msg);
+        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790372877)+msg);
         return ret;
     }
 
@@ -95,7 +95,7 @@ internal sealed class Document {
             // After a successful update, the invoice lines found for this document's Id are synced
             // as well.
             DataSyncHelper.SyncRecords(ref DBIO.MainConnection, Invoice.FindLineIds(Id));
-            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373060)+msg);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790373060)+msg);
         }
         return cwt;
     }
@@ -107,7 +107,7 @@ internal sealed class Document {
         IsPosted = true;
         int cwt = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
         if (cwt > 0)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375182));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375182));
         // True only when at least one row was updated.
         return cwt > 0;
     }
@@ -118,7 +118,7 @@ internal sealed class Document {
         IsPosted = false;
         int cwt = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379763), ToBag(), StringTable.GetString(-1790399220), true);
         if (cwt > 0)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375223));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Document, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790373043)+Title+StringTable.GetString(-1790375223));
         return cwt > 0;
     }
 
@@ -218,7 +218,7 @@ public sealed class Product {
         // Logging happens only when the write succeeded and hasHtml is true. The non-short-circuit
         // & gives the same result for two bools.
         if (ret & hasHtml)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790369353)+Describe(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790369353)+Describe(true));
         return ret;
     }
 
@@ -230,14 +230,14 @@ public sealed class Product {
             bkp = Describe(false);
         int cwt = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790369373), ToBag(), StringTable.GetString(-1790399220), fkCheck);
         if (cwt > 0 & hasHtml)
-            new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790369322)+bkp);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790369322)+bkp);
         return cwt;
     }
 
     public bool Delete(bool proceedAsIs) {
         string msg = Describe(false);
         bool ret = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369373), Id, false, proceedAsIs);
-        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790369415)+msg);
+        if (ret) new DatabaseRecord(DatabaseRecord.RecordKind.Product, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790369415)+msg);
         return ret;
     }
 

@@ -180,7 +180,7 @@ public sealed class ActivityRecord
     PropertyBag values = ToValueSet ();
     bool saved = ExtControls.DBIO.InsertRecord (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), values, true );
     // A log note is written only when the database write reports success.
-    if (saved) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Added ).UpdateNote (StringTable.GetString (-1790267713) + BuildReport (true));
+    if (saved) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Added ).InsertNote (StringTable.GetString (-1790267713) + BuildReport (true));
     return saved;
   }
 
@@ -192,7 +192,7 @@ public sealed class ActivityRecord
     int affected = (int)ExtControls.DBIO.UpdateRecordByKey (ref ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), ToValueSet (), StringTable.GetString (-1790399220), true );
     // Only a positive affected-row count produces a change note; zero rows updated leaves no log
     // entry.
-    if (affected > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Changed ).UpdateNote (StringTable.GetString (-1790267858) + report);
+    if (affected > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Changed ).InsertNote (StringTable.GetString (-1790267858) + report);
     return affected;
   }
 
@@ -202,7 +202,7 @@ public sealed class ActivityRecord
     // for the report.
     string report = BuildReport (false);
     bool deleted = EntityEditor.DeleteRecordCore (ExtControls.DBIO.MainConnection, StringTable.GetString (-1790392417), RecordId, false, force);
-    if (deleted) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Deleted ).UpdateNote (StringTable.GetString (-1790269023) + report);
+    if (deleted) new DatabaseRecord (DatabaseRecord.RecordKind.Activity, DatabaseRecord.RecordCategory.Deleted ).InsertNote (StringTable.GetString (-1790269023) + report);
     return deleted;
   }
 

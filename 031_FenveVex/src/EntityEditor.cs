@@ -283,7 +283,7 @@ public static class EntityEditor
                 DBIO.UpdateSettingValue(ref connection,"Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.","Программа была перезапущена!");
                 RecordEntry5.DeleteAll(ref connection);
                 CachedPage.VacuumConnection(ref connection);
-                new DatabaseRecord(DatabaseRecord.RecordKind.ExitApp, DatabaseRecord.RecordCategory.без_сохранения_последних_изменений).UpdateNote("Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.");
+                new DatabaseRecord(DatabaseRecord.RecordKind.ExitApp, DatabaseRecord.RecordCategory.без_сохранения_последних_изменений).InsertNote("Вы ввели последнюю строку, требующую синхронизации. После сохранения необходимо перезапустить программу так как будут автоматически переписаны нужные таблицы.");
             }            
         }
 

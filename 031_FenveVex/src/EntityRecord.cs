@@ -67,7 +67,7 @@ public sealed class EntityRecord
         bool ret = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "rpt_added_master", col, isTrans);
         // The note is written only when the insert succeeds and logging is requested, and it uses
         // the insert-style summary without the old name.
-        if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).UpdateNote("기초정보 저장>" + BuildSummary(true));
+        if (ret == true && isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.UPDATE).InsertNote("기초정보 저장>" + BuildSummary(true));
         return ret;
     }
 
@@ -84,7 +84,7 @@ public sealed class EntityRecord
         {
             DataSyncHelper.SyncDetails(ref ExtControls.DBIO.MainConnection, DbRecord.GetChildIds(Id));
 
-            if (isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.INSERT).UpdateNote("기초정보 저장>" + lText);
+            if (isLog == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.INSERT).InsertNote("기초정보 저장>" + lText);
         }
         return ret;
     }
@@ -95,7 +95,7 @@ public sealed class EntityRecord
         string lText = BuildSummary(false);
 
         bool ret = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "rpt_added_master", this.Id, false, isTrans);
-        if (ret == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.DELETE).UpdateNote("기초정보 저장>" + lText);
+        if (ret == true) new DatabaseRecord(DatabaseRecord.RecordKind.M_USER, DatabaseRecord.RecordCategory.DELETE).InsertNote("기초정보 저장>" + lText);
         return ret;
     }
 

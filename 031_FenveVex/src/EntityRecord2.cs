@@ -74,7 +74,7 @@ public sealed class EntityRecord2
 		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790400630), record, afterupl);
 
 		// The insert note is written only when the row was stored and logging was asked for.
-		if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266633) + BuildSummary(true));
+		if (saved && log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790266633) + BuildSummary(true));
 
 		return saved;
 	}
@@ -88,7 +88,7 @@ public sealed class EntityRecord2
 
 		// The non-short-circuit & still tests r first in effect, since both operands are plain
 		// values; no note is written when no row changed.
-		if (r > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790266866) + sLog);
+		if (r > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790266866) + sLog);
 		return r;
 	}
 
@@ -100,7 +100,7 @@ public sealed class EntityRecord2
 		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790400630), Id, false, log);
 		// The delete note is written whenever deletion succeeds, regardless of the log flag passed
 		// in.
-		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790263895) + S);
+		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrintOrder, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790263895) + S);
 
 		return deleted;
 	}

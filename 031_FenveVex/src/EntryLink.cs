@@ -29,7 +29,7 @@ public sealed class EntryLink {
 	/// </summary>
 	public bool Synchronize() {
 		PropertyBag parameters = BuildParameters();
-		new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790355710) + BuildSummary(true));
+		new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790355710) + BuildSummary(true));
 		long[] taxIds = Invoice.FindTaxIds(SourceId);
 		if (taxIds != null) {
 			for (long num = 0L; num < taxIds.LongLength; num++) {
@@ -93,7 +93,7 @@ public sealed class EntryLink {
 
 		long deleted = global::ExtControls.DBIO.DeleteWhere(ref global::ExtControls.DBIO.MainConnection, StringTable.GetString(-1790355770), StringTable.GetString(-1790422913) + SourceId + StringTable.GetString(-1790359269) + TargetId, true);
 		if (deleted > 0) {
-			new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790355942) + BuildSummary(true));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Entry, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790355942) + BuildSummary(true));
 		}
 
 		return deleted > 0;

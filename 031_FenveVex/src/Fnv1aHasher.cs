@@ -102,7 +102,7 @@ internal sealed class RecordEntry5
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), values, true);
-        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790345445) + Describe(true));
+        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790345445) + Describe(true));
         return saved;
     }
 
@@ -123,7 +123,7 @@ internal sealed class RecordEntry5
         {
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindPaymentIds(Id));
             if (previousAmount != Amount) MovementReports.RecalculateAllRates(ref ExtControls.DBIO.MainConnection);
-            if (writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345554) + description);
+            if (writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790345554) + description);
         }
 
         return updated;
@@ -134,7 +134,7 @@ internal sealed class RecordEntry5
     {
         string description = Describe(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), this.Id, false, confirm);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790345531) + description);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790345531) + description);
         return deleted;
     }
 
@@ -144,7 +144,7 @@ internal sealed class RecordEntry5
         if (IsEnabled) return false;
         IsEnabled = true;
         int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
-        if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375182));
+        if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375182));
         return updated > 0;
     }
 
@@ -154,7 +154,7 @@ internal sealed class RecordEntry5
         if (!IsEnabled) return false;
         IsEnabled = false;
         int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379577), ToValues(), StringTable.GetString(-1790399220), true);
-        if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375223));
+        if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.PrinterGroup, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790345708) + Name + StringTable.GetString(-1790375223));
         return updated > 0;
     }
     #endregion

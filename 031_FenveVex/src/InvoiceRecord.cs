@@ -60,7 +60,7 @@ public sealed class InvoiceRecord
     if (flag)
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Updated);
-      log.UpdateNote(StringTable.GetString(-1790370063) + this.BuildSummary(true));
+      log.InsertNote(StringTable.GetString(-1790370063) + this.BuildSummary(true));
     }
     return flag;
   }
@@ -124,7 +124,7 @@ public sealed class InvoiceRecord
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Inserted);
       string str2 = StringTable.GetString(-1790371354) + str1;
-      log.UpdateNote(str2);
+      log.InsertNote(str2);
     }
     return num;
   }
@@ -139,7 +139,7 @@ public sealed class InvoiceRecord
     {
       DatabaseRecord log = new DatabaseRecord(DatabaseRecord.RecordKind.Invoice, DatabaseRecord.RecordCategory.Deleted);
       string str2 = StringTable.GetString(-1790371565) + str1;
-      log.UpdateNote(str2);
+      log.InsertNote(str2);
     }
     return flag;
   }

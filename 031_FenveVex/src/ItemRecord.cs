@@ -103,7 +103,7 @@ public sealed class ItemRecord
 		var e = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393263), prm, true);
 
 		// The create entry is logged only when the insert succeeds.
-		if (e) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Create).UpdateNote(StringTable.GetString(-1790265903) + BuildReport(true));
+		if (e) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Create).InsertNote(StringTable.GetString(-1790265903) + BuildReport(true));
 
 		return e;
 	}
@@ -137,7 +137,7 @@ public sealed class ItemRecord
 		var e = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393263), BuildParameters(), StringTable.GetString(-1790399220), true);
 
 		// The log entry is written only when at least one row was changed.
-		if (e > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Modify).UpdateNote(StringTable.GetString(-1790266002) + msg);
+		if (e > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Modify).InsertNote(StringTable.GetString(-1790266002) + msg);
 
 		return e;
 	}
@@ -150,7 +150,7 @@ public sealed class ItemRecord
 		bool e = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790393263), this.RecordId, false, force);
 
 		if (e)
-			new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Remove).UpdateNote(StringTable.GetString(-1790266225) + msg);
+			new DatabaseRecord(DatabaseRecord.RecordKind.ItemPrice, DatabaseRecord.RecordCategory.Remove).InsertNote(StringTable.GetString(-1790266225) + msg);
 
 		return e;
 	}

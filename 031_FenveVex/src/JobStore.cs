@@ -102,7 +102,7 @@ public static class JobStore
 		// audit entry.
 		PropertyBag values = CreateRecord(invoiceId, recordId);
 		if (DBIO.InsertRecord(ref DBIO.MainConnection, qryTableName, values, true))
-			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790353475) + BuildJobDescription(invoiceId, recordId));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790353475) + BuildJobDescription(invoiceId, recordId));
 	}
 
 	private static PropertyBag CreateRecord(Int64 invoiceId, Int64 recordId)
@@ -118,7 +118,7 @@ public static class JobStore
 		// The note is written only when at least one row was removed, so deleting a link that does
 		// not exist logs nothing.
 		if (DBIO.DeleteWhere(ref DBIO.MainConnection, qryTableName, StringTable.GetString(-1790331233) + invoiceId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790353655) + BuildJobDescription(invoiceId, recordId));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Job, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790353655) + BuildJobDescription(invoiceId, recordId));
 	}
 
 	/// <summary>

@@ -97,7 +97,7 @@ internal sealed class JournalEntry
 
         bool vNoMsg = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", rw, true);
         // The audit note is written only when the write reports success.
-        if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_ENDED).UpdateNote("Đăng ký biểu mẫu: " + Describe(true));
+        if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_ENDED).InsertNote("Đăng ký biểu mẫu: " + Describe(true));
         return vNoMsg;
     }
 
@@ -125,7 +125,7 @@ internal sealed class JournalEntry
             if (vXQQut != Amount) MovementReports.RecalculateAllRates(ref ExtControls.DBIO.MainConnection);
 
             // Thông điệp
-            if (qbMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_UPDATTO).UpdateNote("Cập nhật biểu mẫu: " + SqlStr);
+            if (qbMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_UPDATTO).InsertNote("Cập nhật biểu mẫu: " + SqlStr);
         }
 
         return paf;
@@ -139,7 +139,7 @@ internal sealed class JournalEntry
 
         bool vNoMsg = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "GRV_IBDOCDT", Id, false, qbMsg);
 
-        if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_DELETED).UpdateNote("Xóa biểu mẫu: " + SqlStr);
+        if (vNoMsg) new DatabaseRecord(DatabaseRecord.RecordKind.BEE_PAPER_INSERTV2, DatabaseRecord.RecordCategory.EXE_DELETED).InsertNote("Xóa biểu mẫu: " + SqlStr);
         return vNoMsg;
     }
     public static long LookupIdByNumber(long cod)

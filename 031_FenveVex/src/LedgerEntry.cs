@@ -141,7 +141,7 @@ public sealed class LedgerEntry
 
         // The note is written before the insert, so it exists even if the insert fails.
         if (writeLog)
-            new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790359507) + BuildSummary(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790359507) + BuildSummary(true));
 
         // The return value shows whether the insert succeeded.
         return InsertRecord(ref MainConnection, StringTable.GetString(-1790379369), values, true);
@@ -176,7 +176,7 @@ public sealed class LedgerEntry
             StringTable.GetString(-1790399220), true);
 
         // SQL: Check result;
-        if (result > 0) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790358620) + summary);
+        if (result > 0) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790358620) + summary);
 
         // done
         return result;
@@ -196,7 +196,7 @@ public sealed class LedgerEntry
         bool succeeded = EntityEditor.DeleteRecordCore(MainConnection, StringTable.GetString(-1790379369), this.Id, false, archive);
 
         // SQL: Check result;
-        if (succeeded) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Archived).UpdateNote(StringTable.GetString(-1790358577) + summary);
+        if (succeeded) new DatabaseRecord(DatabaseRecord.RecordKind.LedgerEntry, DatabaseRecord.RecordCategory.Archived).InsertNote(StringTable.GetString(-1790358577) + summary);
 
         // done
         return succeeded;

@@ -186,7 +186,7 @@ internal sealed class LedgerEntry2
         bool ret = DBIO.InsertRecord( ref DBIO.MainConnection, StringTable.GetString( -1790393323 ), row, true );
 
         if( ret )
-            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Insert ).UpdateNote( StringTable.GetString( -1790350546 ) + Describe( true ) );
+            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Insert ).InsertNote( StringTable.GetString( -1790350546 ) + Describe( true ) );
 
         return ret;
     }
@@ -215,7 +215,7 @@ internal sealed class LedgerEntry2
 
         // Nothing is logged when writeLog is false or no row was changed.
         if( count>0 && writeLog )
-            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Update ).UpdateNote( StringTable.GetString( -1790350519 ) + changes );
+            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Update ).InsertNote( StringTable.GetString( -1790350519 ) + changes );
 
         return count;
     }
@@ -229,7 +229,7 @@ internal sealed class LedgerEntry2
         bool ret       = EntityEditor.DeleteRecordCore( DBIO.MainConnection, StringTable.GetString( -1790393323 ), Id, false, permanent );
 
         if( ret )
-            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Delete ).UpdateNote( StringTable.GetString( -1790350624 ) + changes );
+            new DatabaseRecord( DatabaseRecord.RecordKind.LedgerEntry2, DatabaseRecord.RecordCategory.Delete ).InsertNote( StringTable.GetString( -1790350624 ) + changes );
 
         return ret;
     }

@@ -156,7 +156,7 @@ internal sealed class LinkRecord
 	{
 		PropertyBag values = ToPropertyBag();
 		var inserted = DBIO.InsertRecord(ref DBIO.MainConnection, TableName, values, true);
-		if (inserted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790368969) + BuildReport(true));
+		if (inserted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790368969) + BuildReport(true));
 		// The cache is updated even when the insert fails. The stored key here is not passed
 		// through MapKey, unlike Resolve.
 		ref CacheEntry[] cache = ref AppSettings2.CategoryCache;
@@ -174,7 +174,7 @@ internal sealed class LinkRecord
 	{
 		string changes = BuildReport(false);
 		var removed = DBIO.DeleteWhere(ref DBIO.MainConnection, TableName, ToKey(), true) > 0L;
-		if (removed) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790368942) + changes);
+		if (removed) new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790368942) + changes);
 		return removed;
 	}
 
@@ -208,7 +208,7 @@ internal sealed class LinkRecord
 		var updated = (int)DBIO.ExecuteRecordWithFilter(ref DBIO.MainConnection, TableName, match, ToPropertyBag(), true);
 		if (updated > 0)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790369043) + changes);
+			new DatabaseRecord(DatabaseRecord.RecordKind.ImportStockProduct, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790369043) + changes);
 		}
 		return updated;
 	}

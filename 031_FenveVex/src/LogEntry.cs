@@ -66,7 +66,7 @@ public sealed class LogEntry
         // An audit note is written only when the insert succeeds.
         if (saved)
             new DatabaseRecord(DatabaseRecord.RecordKind.LogEntry, DatabaseRecord.RecordCategory.Insert)
-                .UpdateNote(StringTable.GetString(-1790348016) + BuildReport(true));
+                .InsertNote(StringTable.GetString(-1790348016) + BuildReport(true));
         return saved;
     }
 

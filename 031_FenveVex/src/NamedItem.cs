@@ -54,7 +54,7 @@ public sealed class NamedItem
         if (Id == Sentinels.GetUnsetValue()) Id = GenerateId();
         PropertyBag values = ToValues();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), values, showErrors);
-        if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790375516) + Describe(true));
+        if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790375516) + Describe(true));
         return saved;
     }
 
@@ -64,7 +64,7 @@ public sealed class NamedItem
         string description = string.Empty;
         if (writeLog) description = Describe(false);
         int updated = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), ToValues(), StringTable.GetString(-1790399220), showErrors);
-        if (updated > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790375469) + description);
+        if (updated > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790375469) + description);
         return updated;
     }
 
@@ -73,7 +73,7 @@ public sealed class NamedItem
     {
         string description = Describe(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409768), Id, false, confirm);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790375554) + description);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Group, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790375554) + description);
         return deleted;
     }
     #endregion

@@ -72,24 +72,24 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		{
 			if (limitCheck.Checked)
 				ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790013350), limitCheck.Checked, startupLimit));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790013350), limitCheck.Checked, startupLimit));
 			if (!limitCheck.Checked)
 				ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404032), limitCheck.Checked.ToString());
 		}
 		if (txtDis.HasChangedFromDefault())
 		{
 			// The audit records the new value followed by the loaded default, truncated to long.
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatLongChange(StringTable.GetString(-1790012443), (long)txtDis.Value, (long)txtDis.defaultValue));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatLongChange(StringTable.GetString(-1790012443), (long)txtDis.Value, (long)txtDis.defaultValue));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405766), txtDis.Value.ToString());
 		}
 		if (startupPrimary != primaryCheck.Checked)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012454), primaryCheck.Checked, startupPrimary));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012454), primaryCheck.Checked, startupPrimary));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790404695), primaryCheck.Checked.ToString());
 		}
 		if (startupSecondary != secondaryCheck.Checked)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012573), secondaryCheck.Checked, startupSecondary));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012573), secondaryCheck.Checked, startupSecondary));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426660), secondaryCheck.Checked.ToString());
 			// Either direction of this change deletes every RecordEntry5 row and then compacts the
 			// database. The data cannot be restored.
@@ -98,17 +98,17 @@ public sealed partial class OptionsPanel2 : System.Windows.Forms.UserControl
 		}
 		if (startupMain != mainCheck.Checked)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012768), mainCheck.Checked, startupMain));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012768), mainCheck.Checked, startupMain));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405207), mainCheck.Checked.ToString());
 		}
 		if (startupSub != subCheck.Checked)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012769), subCheck.Checked, startupSub));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1790012769), subCheck.Checked, startupSub));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405573), subCheck.Checked.ToString());
 		}
 		if (ckKeyboard.HasChanged())
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790012884), ckKeyboard.Text, ckKeyboard.GetInitialText()));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Audit, DatabaseRecord.RecordCategory.SecurityChange).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1790012884), ckKeyboard.Text, ckKeyboard.GetInitialText()));
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790405622), ckKeyboard.Text);
 		}
 		// The snapshots are not refreshed, so HasChanges still reports true until LoadSettings

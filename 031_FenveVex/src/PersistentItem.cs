@@ -159,7 +159,7 @@ internal sealed class PersistentItem {
 			if(writeLog) {
 				// The log entry is written only after the main row has been saved. A failed save
 				// leaves no audit note.
-				new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)1L).UpdateNote(StringTable.GetString(-1790275210) + description);
+				new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)1L).InsertNote(StringTable.GetString(-1790275210) + description);
 			}
 		}
 
@@ -202,7 +202,7 @@ internal sealed class PersistentItem {
 			}
 
 			if(writeLog) {
-				new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)2L).UpdateNote(StringTable.GetString(-1790275449) + description);
+				new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)2L).InsertNote(StringTable.GetString(-1790275449) + description);
 			}
 		}
 
@@ -218,7 +218,7 @@ internal sealed class PersistentItem {
 		bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410672), this.GetId(), false, writeLog);
 		if(deleted) {
 			ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409746), StringTable.GetString(-1790384120) + this.GetId().ToString(), true);
-			new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)3L).UpdateNote(StringTable.GetString(-1790275372) + description);
+			new DatabaseRecord((DatabaseRecord.RecordKind)60L, (DatabaseRecord.RecordCategory)3L).InsertNote(StringTable.GetString(-1790275372) + description);
 		}
 
 		return deleted;

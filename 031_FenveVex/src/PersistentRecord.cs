@@ -59,7 +59,7 @@ sealed class PersistentRecord
 
     // The log note is written only when the insert succeeded.
     if (ret)
-      new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Added).UpdateNote("<<Изменение>>" + BuildSummary(true));
+      new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Added).InsertNote("<<Изменение>>" + BuildSummary(true));
 
     return ret;
   }
@@ -73,7 +73,7 @@ sealed class PersistentRecord
     bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "Users", recordId, false, losStateOnly);
 
     if (ret)
-      new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Removed).UpdateNote("<<Удаление>>" + s);
+      new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Removed).InsertNote("<<Удаление>>" + s);
 
     return ret;
   }
@@ -99,7 +99,7 @@ sealed class PersistentRecord
     // Only a positive row count writes a log note; zero or a failure leaves no trail.
     if (ret > 0)
       new DatabaseRecord(DatabaseRecord.RecordKind.Users, DatabaseRecord.RecordCategory.Changed)
-        .UpdateNote("<<Удаление записей>> " + s);
+        .InsertNote("<<Удаление записей>> " + s);
     return ret;
   }
 

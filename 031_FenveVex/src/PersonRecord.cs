@@ -248,7 +248,7 @@ internal sealed class PersonRecord
 
         if (saved)
             new DatabaseRecord(DatabaseRecord.RecordKind.Person, DatabaseRecord.RecordCategory.Saved)
-                .UpdateNote(StringTable.GetString(-1790264781) + BuildReport(true));
+                .InsertNote(StringTable.GetString(-1790264781) + BuildReport(true));
 
         return saved;
     } // Save
@@ -289,7 +289,7 @@ internal sealed class PersonRecord
 
             if (log)
                 new DatabaseRecord(DatabaseRecord.RecordKind.Person, DatabaseRecord.RecordCategory.Removed)
-                    .UpdateNote(StringTable.GetString(-1790264760) + changes);
+                    .InsertNote(StringTable.GetString(-1790264760) + changes);
         }
 
         return affected;
@@ -314,7 +314,7 @@ internal sealed class PersonRecord
 
         if (done)
             new DatabaseRecord(DatabaseRecord.RecordKind.Person, DatabaseRecord.RecordCategory.Archived)
-                .UpdateNote(StringTable.GetString(-1790278175) + changes);
+                .InsertNote(StringTable.GetString(-1790278175) + changes);
 
         return done;
     } // Archive

@@ -85,7 +85,7 @@ public sealed class ChangeRecord
 		PropertyBag vd = ToValues();
 		bool ret = DBIO.InsertRecord(ref DBIO.MainConnection, "sch.PriceListItem", vd, force);
 		if (ret && ShowLog)
-			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Insert).UpdateNote("Создание записи #Новое# "+ Describe(true));
+			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Insert).InsertNote("Создание записи #Новое# "+ Describe(true));
 		return ret;
 	}
 
@@ -98,7 +98,7 @@ public sealed class ChangeRecord
 		if (ShowLog) msg_old = Describe(false);
 		int i = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, "sch.PriceListItem", ToValues(), "Parent", force);
 		if (i > 0 & ShowLog)
-			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Update).UpdateNote("Создание записи #Было# " + msg_old);
+			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Update).InsertNote("Создание записи #Было# " + msg_old);
 		return i;
 	}
 
@@ -110,7 +110,7 @@ public sealed class ChangeRecord
 		string msg = Describe(false);
 		bool ret = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "sch.PriceListItem", Id, false, ShowLog);
 		if (ret)
-			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Delete).UpdateNote("Удаление записи #Было# " + msg);
+			new DatabaseRecord(DatabaseRecord.RecordKind.PriceListItem, DatabaseRecord.RecordCategory.Delete).InsertNote("Удаление записи #Было# " + msg);
 		return ret;
 	}
 

@@ -69,7 +69,7 @@ public sealed class Product2
         bool _Ok = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _Row, true);
         // The change note is written only when the replace succeeded, so a failed save leaves no
         // log entry.
-        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Edited).UpdateNote(StringTable.GetString(-1790267905) + BuildChangeLog(true));
+        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Edited).InsertNote(StringTable.GetString(-1790267905) + BuildChangeLog(true));
         return _Ok;
     }
 
@@ -79,7 +79,7 @@ public sealed class Product2
         // pre-insert row.
         string _Describe = BuildChangeLog(false);
         int _Id = (int) ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
-        if (_Id > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268052) + _Describe);
+        if (_Id > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790268052) + _Describe);
         return _Id;
     }
 
@@ -89,7 +89,7 @@ public sealed class Product2
         // old-versus-new text.
         string _Describe = BuildChangeLog(false);
         bool _Ok = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), Id, false, NotifyEvent);
-        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790268259) + _Describe);
+        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790268259) + _Describe);
         return _Ok;
     }
 
@@ -101,7 +101,7 @@ public sealed class Product2
         // The short-circuit skips the swap when the neighbour id falls below the table's minimum
         // id, for example when no neighbour was found.
         bool _Ok = _NeighbourId >= GetMinPosition() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
-        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376174));
+        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376174));
         return _Ok;
     }
 
@@ -109,7 +109,7 @@ public sealed class Product2
     {
         long _NeighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
         bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
-        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376127));
+        if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376127));
         return _Ok;
     }
 

@@ -50,35 +50,35 @@ public sealed class ProfileRecord {
       if (Id == Sentinels.GetUnsetValue ()) Id = FindFreeId ();
       PropertyBag pe = ToParameters ();
       bool result = DBIO.InsertRecord (ref DBIO.MainConnection, StringTable.GetString (-1790379664), pe, true);
-      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Insert) .UpdateNote (StringTable.GetString (-1790267358) + Describe (true));
+      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Insert) .InsertNote (StringTable.GetString (-1790267358) + Describe (true));
       return result;
     }
 
     public int Update () {
       string new_info = Describe (false);
       int resul = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
-      if (resul > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790267271) + new_info);
+      if (resul > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .InsertNote (StringTable.GetString (-1790267271) + new_info);
       return resul;
     }
 
     public bool Delete (bool force_delete) {
       string old_info = Describe (false);
       bool resul = EntityEditor.DeleteRecordCore (DBIO.MainConnection, StringTable.GetString (-1790379664), Id, false, force_delete);
-      if (resul) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Delete) .UpdateNote (StringTable.GetString (-1790266484) + old_info);
+      if (resul) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Delete) .InsertNote (StringTable.GetString (-1790266484) + old_info);
       return resul;
     }
 
     public bool MoveUp () {
       long old_position = DBIO.GetLongScalarFiltered (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345292) + Value.ToString (), StringTable.GetString (-1790383964));
       bool result = old_position >= MinRank () && DBIO.SwapOrderValues (ref DBIO.MainConnection, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
-      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376174));
+      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .InsertNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376174));
       return result;
     }
 
     public bool MoveDown () {
       long old_position = DBIO.GetLongScalarFiltered (ref DBIO.MainConnection, StringTable.GetString (-1790379664), StringTable.GetString (-1790399220), StringTable.GetString (-1790345423) + Value.ToString (), StringTable.GetString (-1790383990));
       bool result = old_position <= MaxRank () && DBIO.SwapOrderValues (ref DBIO.MainConnection, StringTable.GetString (-1790379664), old_position, Id, StringTable.GetString (-1790399861), true);
-      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376127));
+      if (result) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .InsertNote (StringTable.GetString (-1790266401) + Label + StringTable.GetString (-1790376127));
       return result;
     }
 
@@ -86,7 +86,7 @@ public sealed class ProfileRecord {
       if (IsLocked) return false;
       IsLocked = true;
       int result = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
-      if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375182));
+      if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .InsertNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375182));
       return result > 0;
     }
 
@@ -94,7 +94,7 @@ public sealed class ProfileRecord {
       if (!IsLocked) return false;
       IsLocked = false;
       int result = (int) DBIO.UpdateRecordByKey (ref DBIO.MainConnection, StringTable.GetString (-1790379664), ToParameters (), StringTable.GetString (-1790399220), true);
-      if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .UpdateNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375223));
+      if (result > 0) new DatabaseRecord (DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Update) .InsertNote (StringTable.GetString (-1790266546) + Label + StringTable.GetString (-1790375223));
       return result > 0;
     }
 

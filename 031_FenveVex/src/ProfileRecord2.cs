@@ -37,14 +37,14 @@ public sealed class ProfileRecord2 {
         PropertyBag record = ToRecord();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), record, true);
         // The creation entry is logged only after the insert succeeds.
-        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790270989) + BuildReport(true));
+        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790270989) + BuildReport(true));
         return saved;
     }
     public bool Delete(bool log) {
         // Captured before deleting, while the stored row can still be read.
         string report = BuildReport(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), Id, false, log);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790271222) + report);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Profile, DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790271222) + report);
         return deleted;
     }
     private PropertyBag ToRecord() {
@@ -88,7 +88,7 @@ public sealed class ProfileRecord2 {
     public int Insert() {
         string report = BuildReport(false);
         int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), ToRecord(), StringTable.GetString(-1790399220), true);
-        if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Device, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790271432) + report);
+        if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Device, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790271432) + report);
         return affected;
     }
     /// <summary>

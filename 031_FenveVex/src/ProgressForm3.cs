@@ -577,7 +577,7 @@ internal sealed class Item {
         bool v = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), f, true);
         
         // The change log entry is written only when the insert succeeded.
-        if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoVytvoreny).UpdateNote(StringTable.GetString(-1790377624) + this.Describe(true));
+        if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoVytvoreny).InsertNote(StringTable.GetString(-1790377624) + this.Describe(true));
 
         return v;
     }
@@ -594,7 +594,7 @@ internal sealed class Item {
         
         // The non-short-circuit & evaluates both sides. The log entry is written only when rows
         // were affected and logging was requested.
-        if (v > 0 & e) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoUpraveny).UpdateNote(StringTable.GetString(-1790377793) + f);
+        if (v > 0 & e) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.OPravoUpraveny).InsertNote(StringTable.GetString(-1790377793) + f);
 
         return v;
     }
@@ -606,7 +606,7 @@ internal sealed class Item {
         // ProgressForm3 calls this with false.
         bool v = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790393082), this.Id, false, e);
         
-        if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.ONapravoOdstranene).UpdateNote(StringTable.GetString(-1790377774) + f);
+        if (v) new DatabaseRecord(DatabaseRecord.RecordKind.Informacia, DatabaseRecord.RecordCategory.ONapravoOdstranene).InsertNote(StringTable.GetString(-1790377774) + f);
 
         return v;
     }

@@ -62,7 +62,7 @@ internal sealed class Record
         if (this.Id == Sentinels.GetUnsetValue()) this.Id = GenerateId();
         PropertyBag parameters = this.BuildParameters();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), parameters, true);
-        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790363127) + this.DescribeChange(true));
+        if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790363127) + this.DescribeChange(true));
         return saved;
     }
 
@@ -81,7 +81,7 @@ internal sealed class Record
         int result = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.BuildParameters(), StringTable.GetString(-1790399220), true);
         if (result > 0)
         {
-            if (writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790376530) + change);
+            if (writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790376530) + change);
         }
 
         return result;
@@ -92,7 +92,7 @@ internal sealed class Record
         // The old values are described before deleting, since the row cannot be read afterwards.
         string change = this.DescribeChange(false);
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.Id, false, confirm);
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790376489) + change);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Record, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790376489) + change);
         return deleted;
     }
 

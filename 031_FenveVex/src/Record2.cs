@@ -130,7 +130,7 @@ public sealed class Record2
 		PropertyBag HeaderRow = ToRow();
 		// The log entry is written before the insert, so it is recorded even when the insert then
 		// fails.
-		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Зарегистрировать).UpdateNote(StringTable.GetString(-1790345852) + BuildDescription(true , RawData));
+		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Зарегистрировать).InsertNote(StringTable.GetString(-1790345852) + BuildDescription(true , RawData));
 		return DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790392535), HeaderRow, true);
 	}
 	public int Update(string RawINFO)
@@ -140,7 +140,7 @@ public sealed class Record2
 		string Info = BuildDescription(false , RawINFO);
 		int ActID = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790392535), ToRow(), StringTable.GetString(-1790399220), true);
 		// Logged only when the update returns a positive id.
-		if (ActID > 0)		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Редактирование_документа).UpdateNote(StringTable.GetString(-1790345771) + Info);
+		if (ActID > 0)		new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Редактирование_документа).InsertNote(StringTable.GetString(-1790345771) + Info);
 		return ActID;
 	}
 	public bool Delete(bool LockAttempt)
@@ -149,7 +149,7 @@ public sealed class Record2
 		// Logged only when the change succeeds; the description is built beforehand from the
 		// stored row.
 		bool DocStatus = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790392535), Id, false, LockAttempt);
-		if (DocStatus)	new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Блокировка).UpdateNote(StringTable.GetString(-1790345886) + Info);
+		if (DocStatus)	new DatabaseRecord(DatabaseRecord.RecordKind.Печать_Отчетов , DatabaseRecord.RecordCategory.Встр_списания_Блокировка).InsertNote(StringTable.GetString(-1790345886) + Info);
 		return DocStatus;
 	}
 	public static long GetTotalCount()

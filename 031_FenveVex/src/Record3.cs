@@ -145,7 +145,7 @@ public sealed class Record3
 		var values = ToPropertyBag();
 		var saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790393228), values, true);
 		// The audit note is written only when the insert succeeds.
-		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790266938) + BuildReport(true));
+		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790266938) + BuildReport(true));
 		return saved;
 	}
 
@@ -155,7 +155,7 @@ public sealed class Record3
 		// The report is built before the update, while the stored row still holds the old values.
 		string changes = BuildReport(false);
 		int updated = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790393228), ToPropertyBag(), StringTable.GetString(-1790399220), true);
-		if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790267113) + changes);
+		if (updated > 0) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790267113) + changes);
 		return updated;
 	}
 
@@ -164,7 +164,7 @@ public sealed class Record3
 		// Built before the delete, since the stored row cannot be read afterwards.
 		string changes = BuildReport(false);
 		var deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790393228), Id, false, force);
-		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790267228) + changes);
+		if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.ImportProduct, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790267228) + changes);
 		return deleted;
 	}
 

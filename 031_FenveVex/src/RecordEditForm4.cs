@@ -331,7 +331,7 @@ public sealed class DataRecord
         var q1 = BuffKy ();
         var z1 = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790379731), q1, Year_iId);
         if (z1 && LogOn)
-            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790365895) + BuildSummary(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790365895) + BuildSummary(true));
         return z1;
     }   //SaveRecord
 
@@ -346,7 +346,7 @@ public sealed class DataRecord
         // triggers the change note.
         int z1 = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379731), BuffKy(), StringTable.GetString(-1790399220), Year_iId);
         if (z1 > 0 && LogOn) 
-            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790365886) + ViewStr);
+            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790365886) + ViewStr);
         return z1;
     }   //InsertRecord
 
@@ -354,7 +354,7 @@ public sealed class DataRecord
     {   string ViewStr = BuildSummary(false);
         bool z1 = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790379731), RecordId, false, Year_iId);
         if (z1)
-            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790366065) + ViewStr);
+            new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790366065) + ViewStr);
         return z1;
     }   //DeleteRecord
 

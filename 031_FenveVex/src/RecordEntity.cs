@@ -112,7 +112,7 @@ public sealed class RecordEntity
         PropertyBag data = GetLinkedTable();
         bool result = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), data, nolog);
         // The change note is written only after a successful write, and only when trace is set.
-        if (result && trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790268671) + BuildChangeReport(true));
+        if (result && trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790268671) + BuildChangeReport(true));
         return result;
     }
     /// <summary>
@@ -131,7 +131,7 @@ public sealed class RecordEntity
             // Keeps records found through Invoice.FindRefundIds for this id in step once the
             // change is written.
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindRefundIds(this.RecordId));
-            if (trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790268764) + msg);
+            if (trace) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790268764) + msg);
         }
         return res;
     }
@@ -146,7 +146,7 @@ public sealed class RecordEntity
 
         bool res = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), this.RecordId, false, trace);
         // Unlike Delete, this note is written on success regardless of the trace flag.
-        if (res) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790268725) + msg);
+        if (res) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790268725) + msg);
         return res;
 
     }

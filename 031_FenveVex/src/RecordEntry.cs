@@ -57,7 +57,7 @@ public sealed class RecordEntry
         // The non-short-circuit & still gives true only when the write succeeded and a note was
         // asked for.
         if (flag & writeNote)
-            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prInserirRegistro).UpdateNote(StringTable.GetString(-1790357276) + this.BuildSummary(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prInserirRegistro).InsertNote(StringTable.GetString(-1790357276) + this.BuildSummary(true));
         return flag;
     }
 
@@ -69,7 +69,7 @@ public sealed class RecordEntry
             text = this.BuildSummary(false);
         int num = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.ToPropertyBag(), StringTable.GetString(-1790399220), showErrors);
         if (num > 0 & writeNote)
-            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prExcluirRegistro).UpdateNote(StringTable.GetString(-1790357447) + text);
+            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prExcluirRegistro).InsertNote(StringTable.GetString(-1790357447) + text);
         return num;
     }
 
@@ -79,7 +79,7 @@ public sealed class RecordEntry
         string text = this.BuildSummary(false);
         bool flag = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
         if (flag)
-            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prRemoverRegistro).UpdateNote(StringTable.GetString(-1790357430) + text);
+            new DatabaseRecord(DatabaseRecord.RecordKind.szTabelas, DatabaseRecord.RecordCategory.prRemoverRegistro).InsertNote(StringTable.GetString(-1790357430) + text);
         return flag;
     }
 

@@ -66,7 +66,7 @@ public sealed class RecordEntry2
         PropertyBag values = ToPropertyBag();
         bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, "DB_OSheet", values, useTransaction);
         if (saved & writeLog)
-            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790274163) + BuildReport(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790274163) + BuildReport(true));
         return saved;
     }
 
@@ -77,7 +77,7 @@ public sealed class RecordEntry2
             before = BuildReport(false);
         int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, "DB_OSheet", ToPropertyBag(), "OS_ID", useTransaction);
         if (count > 0 & writeLog)
-            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790274264) + before);
+            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790274264) + before);
         return count;
     }
 
@@ -86,7 +86,7 @@ public sealed class RecordEntry2
         string before = BuildReport(false);
         bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, "DB_OSheet", Id, false, writeLog);
         if (deleted)
-            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790274233) + before);
+            new DatabaseRecord(DatabaseRecord.RecordKind.ObjectSheet, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790274233) + before);
         return deleted;
     }
 

@@ -81,7 +81,7 @@ public sealed class RecordEntry4
         // Non-short-circuit & means Describe is only used for the note when both flags are true,
         // but both operands are always evaluated; the note is written only after the insert
         // reports success.
-        if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790373352) + this.Describe(true));
+        if (saved & log) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790373352) + this.Describe(true));
         return saved;
     }
 
@@ -180,7 +180,7 @@ public sealed class RecordEntry4
         int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref connection, StringTable.GetString(-1790379876), this.ToRow(), StringTable.GetString(-1790399220), true);
         // Logs only when at least one row was updated and logging is on; a zero count, such as an
         // Id that does not exist, writes no log entry.
-        if (count > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Updated).UpdateNote(StringTable.GetString(-1790370763) + before);
+        if (count > 0 & log) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Updated).InsertNote(StringTable.GetString(-1790370763) + before);
         return count;
     }
 
@@ -205,7 +205,7 @@ public sealed class RecordEntry4
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), this.Id, false, log);
         // Logs whenever the delete succeeds, whatever log is, because log is only passed on to
         // DeleteRecordCore and not checked here.
-        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790369882) + before);
+        if (deleted) new DatabaseRecord(DatabaseRecord.RecordKind.Rental, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790369882) + before);
         return deleted;
     }
 

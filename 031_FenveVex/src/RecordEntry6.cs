@@ -131,7 +131,7 @@ internal sealed class RecordEntry6
 		bool result = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), values, true);
 
 		if (result && writeLog)
-			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Added)).UpdateNote(StringTable.GetString(-1790374089) + report);
+			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Added)).InsertNote(StringTable.GetString(-1790374089) + report);
 
 		return result;
 	}
@@ -146,7 +146,7 @@ internal sealed class RecordEntry6
 		int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);
 
 		if (count > 0 & writeLog)
-			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Changed)).UpdateNote(StringTable.GetString(-1790374058) + report);
+			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Changed)).InsertNote(StringTable.GetString(-1790374058) + report);
 
 		return count;
 	}
@@ -161,7 +161,7 @@ internal sealed class RecordEntry6
 		bool result = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), Id, false, writeLog);
 
 		if (result)
-			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Deleted)).UpdateNote(StringTable.GetString(-1790374151) + report);
+			(new DatabaseRecord(DatabaseRecord.RecordKind.StockDocument, DatabaseRecord.RecordCategory.Deleted)).InsertNote(StringTable.GetString(-1790374151) + report);
 
 		return result;
 	}

@@ -34,7 +34,7 @@ public sealed class RecordKey2
         // An audit note is written only when the insert reports success, so a failed save leaves
         // no trace in the log.
         if( ret )
-            new DatabaseRecord( DatabaseRecord.RecordKind.RecordKey2, DatabaseRecord.RecordCategory.Insert ).UpdateNote( StringTable.GetString( -1790364639 ) + DescribeValues() );
+            new DatabaseRecord( DatabaseRecord.RecordKind.RecordKey2, DatabaseRecord.RecordCategory.Insert ).InsertNote( StringTable.GetString( -1790364639 ) + DescribeValues() );
 
         return ret;
     }
@@ -70,7 +70,7 @@ public sealed class RecordKey2
         // The delete note is logged only if at least one row was removed, and the method returns
         // false when no pair matched.
         if( count>0 )
-            new DatabaseRecord( DatabaseRecord.RecordKind.RecordKey2, DatabaseRecord.RecordCategory.Delete ).UpdateNote( StringTable.GetString( -1790363762 ) + DescribeValues() );
+            new DatabaseRecord( DatabaseRecord.RecordKind.RecordKey2, DatabaseRecord.RecordCategory.Delete ).InsertNote( StringTable.GetString( -1790363762 ) + DescribeValues() );
 
         return count>0;
     }

@@ -84,7 +84,7 @@ public static class RecordStore2
         if (ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, tableName, dataList, true))
         {
             // The log note is written only when the insert reports success.
-            new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemAdded).UpdateNote(StringTable.GetString(-1790270823) + BuildSummary(activityId, recordId));
+            new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemAdded).InsertNote(StringTable.GetString(-1790270823) + BuildSummary(activityId, recordId));
         }
     }
 
@@ -96,7 +96,7 @@ public static class RecordStore2
         // not exist writes no log entry.
         if (ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790363738) + activityId.ToString() + StringTable.GetString(-1790353618) + recordId.ToString(), true) > 0)
         {
-            new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemDeleted).UpdateNote(StringTable.GetString(-1790270946) + logRec);
+            new DatabaseRecord(DatabaseRecord.RecordKind.Information, DatabaseRecord.RecordCategory.ItemDeleted).InsertNote(StringTable.GetString(-1790270946) + logRec);
         }
     }
 

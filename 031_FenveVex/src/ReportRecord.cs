@@ -171,7 +171,7 @@ public sealed class ReportRecord
 		// The note is written only when the save reported success and logging was requested.
 		if (wk_Update & uChangeRireki)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Saved).UpdateNote(StringTable.GetString(-1790264114) + DescribeChanges(true));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Saved).InsertNote(StringTable.GetString(-1790264114) + DescribeChanges(true));
 		}
 		return wk_Update;
 	}
@@ -200,7 +200,7 @@ public sealed class ReportRecord
 		}
 		if (rst > 0 & uChangeRireki)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790264291) + wk_strChangeText);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790264291) + wk_strChangeText);
 		}
 		return rst;
 	}
@@ -218,7 +218,7 @@ public sealed class ReportRecord
 		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		if (rst)
 		{
-			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790263384) + wk_strChangeText);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790263384) + wk_strChangeText);
 		}
 		return rst;
 	}
@@ -232,7 +232,7 @@ public sealed class ReportRecord
 		// attempted when the neighbour's id is below the smallest id in the table.
 		bool rst            = wk_target >= GetMinSortOrder() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376174));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376174));
 		return rst;
 	}
 	// --------------------------------------------------------------------------------
@@ -245,7 +245,7 @@ public sealed class ReportRecord
 		// the table.
 		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376127));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376127));
 		return rst;
 	}
 	// --------------------------------------------------------------------------------

@@ -125,7 +125,7 @@ public sealed class Schedule
 		PropertyBag record = ToRecord(false);
 		bool saved = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790410065), record, event_enabled);
 		if (saved && log)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790375840) + Describe(true));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Insert).InsertNote(StringTable.GetString(-1790375840) + Describe(true));
 		return saved;
 	}
 
@@ -136,7 +136,7 @@ public sealed class Schedule
 			description = Describe(false);
 		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(skipSuspended), StringTable.GetString(-1790399220), event_enabled);
 		if (count > 0 && log)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375037) + description);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790375037) + description);
 		return count;
 	}
 
@@ -145,7 +145,7 @@ public sealed class Schedule
 		String description = Describe(false);
 		bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790410065), Id, false, event_enabled);
 		if (deleted)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790375134) + description);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790375134) + description);
 		return deleted;
 	}
 
@@ -161,7 +161,7 @@ public sealed class Schedule
 		Suspended = true;
 		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
 		if (count > 0)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375182));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375182));
 		return count > 0;
 	}
 
@@ -173,7 +173,7 @@ public sealed class Schedule
 		Suspended = false;
 		int count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790410065), ToRecord(false), StringTable.GetString(-1790399220), true);
 		if (count > 0)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).UpdateNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375223));
+			new DatabaseRecord(DatabaseRecord.RecordKind.Schedule, DatabaseRecord.RecordCategory.Update).InsertNote(StringTable.GetString(-1790375103) + Name + StringTable.GetString(-1790375223));
 		return count > 0;
 	}
 

@@ -78,7 +78,7 @@ public sealed class SettingsPanel : UserControl
 			if (initialChecked != cbUploadToSite.Checked)
 			{
 				AppSettings.MinimizeToTray(cbUploadToSite.Checked);
-				new DatabaseRecord(DatabaseRecord.RecordKind.Options, DatabaseRecord.RecordCategory.Changed).UpdateNote(
+				new DatabaseRecord(DatabaseRecord.RecordKind.Options, DatabaseRecord.RecordCategory.Changed).InsertNote(
 					StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange("Контролировать новые одобренные накладные и экспортировать на сайт", cbUploadToSite.Checked, initialChecked));
 			}
 
@@ -86,7 +86,7 @@ public sealed class SettingsPanel : UserControl
       if (cbSubDir.HasChanged())
       {
         AppSettings.BackupFolder(cbSubDir.Text);
-        new DatabaseRecord(DatabaseRecord.RecordKind.Options, DatabaseRecord.RecordCategory.Changed).UpdateNote(
+        new DatabaseRecord(DatabaseRecord.RecordKind.Options, DatabaseRecord.RecordCategory.Changed).InsertNote(
                   StringTable.GetString(-1790013339) + TextFormatter.FormatChange("Каталог с файлами для импорта сайту", cbSubDir.Text, cbSubDir.GetInitialText()));
       }
 

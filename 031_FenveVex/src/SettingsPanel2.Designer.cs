@@ -122,39 +122,39 @@ public sealed class SettingsPanel2 : System.Windows.Forms.UserControl
 		if (muShowPrice != ckb_ShowPrice.Checked)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380622), ckb_ShowPrice.Checked.ToString());
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991264), ckb_ShowPrice.Checked, muShowPrice));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991264), ckb_ShowPrice.Checked, muShowPrice));
 		}
 		//ShowPrintQueue
 		if (muShowPrintQ != ckb_ShowPrintQ.Checked)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380667), ckb_ShowPrintQ.Checked.ToString());
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991265), ckb_ShowPrintQ.Checked, muShowPrintQ));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991265), ckb_ShowPrintQ.Checked, muShowPrintQ));
 		}
 		//ShowReceipt
 		if (muShowReceipt != ckb_ShowReceipt.Checked)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380647), ckb_ShowReceipt.Checked.ToString());
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991380), ckb_ShowReceipt.Checked, muShowReceipt));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991380), ckb_ShowReceipt.Checked, muShowReceipt));
 		}
 		//Extra2 req
 		if (muExtra2Required != ckb_Extra2Required.Checked)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790380557), ckb_Extra2Required.Checked.ToString());
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991309), ckb_Extra2Required.Checked, muExtra2Required));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789991309), ckb_Extra2Required.Checked, muExtra2Required));
 		}
 		//Extra2 desc
 		string NewExtra2 = SelectedExtra2Descript();
 		if (muExtra2Description != NewExtra2)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123032), NewExtra2);
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1789992572), DescriptValue(NewExtra2), DescriptValue(muExtra2Description)));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1789992572), DescriptValue(NewExtra2), DescriptValue(muExtra2Description)));
 		}
 		//Print Q order
 		string NewPrintQOrder = SelectedPrintQOrder();
 		if (muPrintQOrder != NewPrintQOrder)
 		{
 			ExtControls.DBIO.UpdateSettingValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790123011), NewPrintQOrder);
-			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1789992497), DescriptValue(NewPrintQOrder), DescriptValue(muPrintQOrder)));
+			new DatabaseRecord(DatabaseRecord.RecordKind.ucUser, DatabaseRecord.RecordCategory.Change).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatChange(StringTable.GetString(-1789992497), DescriptValue(NewPrintQOrder), DescriptValue(muPrintQOrder)));
 		}
 		if (muExtra2Description != NewExtra2 || muPrintQOrder != NewPrintQOrder)
 		{

@@ -122,7 +122,7 @@ if (!isLoaded) return false;
 else {
 // Only a changed option is logged and written; the log entry carries the new and old values.
 if (savedOptionChecked != optionCheckBox.Checked) {
-new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789988760), optionCheckBox.Checked, savedOptionChecked));
+new DatabaseRecord(DatabaseRecord.RecordKind.Settings, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790013339) + TextFormatter.FormatBoolChange(StringTable.GetString(-1789988760), optionCheckBox.Checked, savedOptionChecked));
 DBIO.UpdateSettingValue(ref DBIO.MainConnection, StringTable.GetString(-1789988859), optionCheckBox.Checked.ToString());
 }
 if (savedFirstFlag != firstFlagCheckBox.Checked || savedSecondFlag != secondFlagCheckBox.Checked) {
@@ -485,7 +485,7 @@ if (Id == Sentinels.GetUnsetValue()) Id = NextId();
 var row = ToPropertyBag();
 var saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), row, force);
 // The creation log is written only when the insert succeeded and logging was asked for.
-if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Created).UpdateNote(StringTable.GetString(-1790366504) + DescribeChanges(true));
+if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Created).InsertNote(StringTable.GetString(-1790366504) + DescribeChanges(true));
 return saved;
 }
 
@@ -495,7 +495,7 @@ var changes = string.Empty;
 // to compare against.
 if (writeLog) changes = DescribeChanges(false);
 var count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790379731), ToPropertyBag(), StringTable.GetString(-1790399220), force);
-if (count > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Modified).UpdateNote(StringTable.GetString(-1790366597) + changes);
+if (count > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790366597) + changes);
 return count;
 }
 
@@ -503,7 +503,7 @@ public bool Lock(bool value) {
 // Captured before the change is applied so the log compares against the row as it was.
 string changes = DescribeChanges(false);
 var done = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), Id, false, value);
-if (done) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Locked).UpdateNote(StringTable.GetString(-1790365798) + changes);
+if (done) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, DatabaseRecord.RecordCategory.Locked).InsertNote(StringTable.GetString(-1790365798) + changes);
 return done;
 }
 

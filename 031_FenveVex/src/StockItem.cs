@@ -163,7 +163,7 @@ internal sealed class StockItem
         bool success = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(TableKey), record, true);
         // The audit entry is written only after a successful insert, so a failed insert leaves no
         // log line.
-        if (success) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790368969) + BuildChangeSummary(true));
+        if (success) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790368969) + BuildChangeSummary(true));
         return success;
     } //End method
 
@@ -192,7 +192,7 @@ internal sealed class StockItem
             // Invoice.FindItemIds runs after the row is gone, so it finds whatever still refers to
             // this Id.
             DataSyncHelper.SyncRecords(ref DBIO.MainConnection, Invoice.FindItemIds(Id));
-            if (addLog) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Deleted).UpdateNote(StringTable.GetString(-1790369043) + diff);
+            if (addLog) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790369043) + diff);
         }
         return index;
     } //End method

@@ -190,7 +190,7 @@ internal sealed class StockOperation {
         bool added = DBIO.InsertRecord(ref DBIO.MainConnection, StringTable.GetString(-1790385636), ToRecord(), true);
 
         if (added) {
-            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbadded).UpdateNote(StringTable.GetString(-1790371273) + BuildDescription(true));
+            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbadded).InsertNote(StringTable.GetString(-1790371273) + BuildDescription(true));
         }
 
         return added;
@@ -437,7 +437,7 @@ internal sealed class StockOperation {
         // updated has already been computed. A log entry is written only when at least one row
         // changed and the caller asked for registration. Passing register as false saves silently.
         if (updated > 0 & register) {
-            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbupdated).UpdateNote(StringTable.GetString(-1790352390) + description);
+            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbupdated).InsertNote(StringTable.GetString(-1790352390) + description);
         }
 
         return updated;
@@ -524,7 +524,7 @@ internal sealed class StockOperation {
         }
 
         if (deleted) {
-            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).UpdateNote(StringTable.GetString(-1790352575) + description);
+            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).InsertNote(StringTable.GetString(-1790352575) + description);
         }
 
         return deleted;
@@ -543,7 +543,7 @@ internal sealed class StockOperation {
         bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
 
         if (deleted) {
-            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).UpdateNote(StringTable.GetString(-1790352704) + description);
+            new DatabaseRecord(DatabaseRecord.RecordKind.LogContactAsInformation, DatabaseRecord.RecordCategory.Dbdeleted).InsertNote(StringTable.GetString(-1790352704) + description);
         }
 
         return deleted;

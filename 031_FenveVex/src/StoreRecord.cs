@@ -69,7 +69,7 @@ public sealed class StoreRecord {
 		PropertyBag listOrder = ToRecord();
 		// The audit note is written before the save call, so it is logged even when SaveRow
 		// returns false.
-		new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Save).UpdateNote("Guardar FenveVexBusiness:" + BuildReport(true));
+		new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Save).InsertNote("Guardar FenveVexBusiness:" + BuildReport(true));
 		return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", listOrder, true);
 	}
 	public int Delete() {
@@ -78,7 +78,7 @@ public sealed class StoreRecord {
 		string logMessage = BuildReport(false);
 		int num = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", ToRecord(), "psb_Id", true);
 		if (num > 0)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Add).UpdateNote("Agrgar FenveVexBusiness:" + logMessage);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Add).InsertNote("Agrgar FenveVexBusiness:" + logMessage);
 		return num;
 	}
 	public bool Archive(bool log) {
@@ -87,7 +87,7 @@ public sealed class StoreRecord {
 		System.String text = BuildReport(false);
 		bool result = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, "FenveVexBusiness", this.Id, false, log);
 		if (result)
-			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Remove).UpdateNote("Eliminar FenveVexBusiness:" + text);
+			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Remove).InsertNote("Eliminar FenveVexBusiness:" + text);
 		return result;
 	}
 	public static long ReadNumber(long psbId) {

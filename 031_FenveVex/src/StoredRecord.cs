@@ -107,7 +107,7 @@ internal sealed class StoredRecord
 		var row = this.ToRow();
 		// The audit note is written only when the row write reports success.
 		var saved = DBIO.InsertRecord(ref DBIO.MainConnection,StringTable.GetString(-1790392414), row, true);
-		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Added).UpdateNote(StringTable.GetString(-1790358002)+DescribeChanges(true));
+		if (saved) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790358002)+DescribeChanges(true));
 		return saved;
 	}
 
@@ -119,7 +119,7 @@ internal sealed class StoredRecord
 		// The key column is passed as the match column. A count of zero means no row matched, and
 		// then no note is written.
 		var count = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection,StringTable.GetString(-1790392414), this.ToRow(), StringTable.GetString(-1790399220), true);
-		if (count > 0) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Changed).UpdateNote(StringTable.GetString(-1790359133) + changes);
+		if (count > 0) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790359133) + changes);
 		return count;
 	}
 
@@ -128,7 +128,7 @@ internal sealed class StoredRecord
 		// This is captured before the archive flag changes, for the same reason as in Remove.
 		var changes = this.DescribeChanges(false);
 		var done = EntityEditor.DeleteRecordCore(DBIO.MainConnection,StringTable.GetString(-1790392414),Id,false,archive);
-		if(done) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord,DatabaseRecord.RecordCategory.Removed).UpdateNote(StringTable.GetString(-1790359052)+changes);
+		if(done) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord,DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790359052)+changes);
 		return done;
 	}
 

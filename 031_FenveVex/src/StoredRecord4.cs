@@ -268,7 +268,7 @@ public sealed class StoredRecord4
         // when the update succeeded and the caller asked for logging.
         if (saved & writeLog)
         {
-            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Update).UpdateNote(StringTable.GetString(-1790372620) + DescribeChanges(true));
+            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Update).InsertNote(StringTable.GetString(-1790372620) + DescribeChanges(true));
         }
         return saved;
     }
@@ -281,7 +281,7 @@ public sealed class StoredRecord4
         bool deleted = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), Id, false, deleteOption);
         if (deleted)
         {
-            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Delete).UpdateNote(StringTable.GetString(-1790372833) + description);
+            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Delete).InsertNote(StringTable.GetString(-1790372833) + description);
         }
         return deleted;
     }
@@ -302,7 +302,7 @@ public sealed class StoredRecord4
         int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, StringTable.GetString(-1790399220), true);
         if (newId > 0 & writeLog)
         {
-            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Insert).UpdateNote(StringTable.GetString(-1790371966) + description);
+            new DatabaseRecord(RecordKind.StoredRecord, RecordCategory.Insert).InsertNote(StringTable.GetString(-1790371966) + description);
         }
         return newId;
     }

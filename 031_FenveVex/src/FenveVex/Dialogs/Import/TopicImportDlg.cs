@@ -1152,7 +1152,7 @@ namespace FenveVex.Dialogs.Import
                     htUnqsStr.AppendLine(string.Format(StringTable.GetString(-1790163659),
                         DBIO.Hooks.GetNameById(result), m_InsertedRows.GetValues(result).Length));
             }
-            new DatabaseRecord(DatabaseRecord.RecordKind.DataImport, DatabaseRecord.RecordCategory.Information).UpdateNote(htUnqsStr.ToString());
+            new DatabaseRecord(DatabaseRecord.RecordKind.DataImport, DatabaseRecord.RecordCategory.Information).InsertNote(htUnqsStr.ToString());
         }
 
         private bool has_fields_to_update(PropertyBag row, long tableId)
