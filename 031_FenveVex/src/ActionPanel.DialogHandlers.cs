@@ -26,7 +26,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnDeleteRecordClick2(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790379233)))
-            if (new PersistentRecord().LoadById(GetTable().GetSelectedId()).Update(true))
+            if (new PersistentRecord().LoadById(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 

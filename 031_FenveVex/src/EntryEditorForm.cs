@@ -126,7 +126,7 @@ public sealed class EntryEditorForm : PersistentForm
             }
         }
         else
-            sm.Delete();
+            sm.Update();
         DialogResult = DialogResult.OK;
         Close();
     }

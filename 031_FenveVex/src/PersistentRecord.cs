@@ -64,7 +64,7 @@ sealed class PersistentRecord
     return ret;
   }
 
-  public bool Update(bool losStateOnly)
+  public bool Delete(bool losStateOnly)
   {
     // The summary is taken before the change is applied, while the stored row still holds the old
     // values.
@@ -91,7 +91,7 @@ sealed class PersistentRecord
 
   //статические методы
   //регион: статические методы
-  public int Delete()
+  public int Update()
   {
     // The summary is built before saving so the stored name read back is the pre-save one.
     string s = BuildSummary(false);

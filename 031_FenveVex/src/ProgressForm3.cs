@@ -292,7 +292,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790379233)) {
             PersistentRecord dx = new PersistentRecord();
             dx.LoadById(e);
-            f = dx.Update(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790409862)) {
             RecordEntry dx = new RecordEntry();
