@@ -192,16 +192,16 @@ public sealed class AccountEntry
         // be looked up.
         long ledgerId = GetLedgerIdByEntry(entryId);
         long deleted = DBIO.DeleteWhere(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(EntryFilterKey) + entryId.ToString(), true);
-        // When this was the ledger's last entry, the ledger item is cleared and deleted as well.
+        // When this was the ledger's last entry, the ledger item is cleared and updated as well.
         if (DBIO.CountRecords(ref DBIO.MainConnection, StringTable.GetString(TableKey), StringTable.GetString(LedgerFilterKey) + ledgerId.ToString(), true) == 0)
         {
             Item item = new Item();
             item.Load(ledgerId);
-            // Amount, quantity and weight are set to 0 before Item.Delete.
+            // Amount, quantity and weight are set to 0 before Item.Update.
             item.Amount = 0;
             item.Quantity = 0;
             item.Weight = 0;
-            item.Delete();
+            item.Update();
         }
         // The result reports only whether the entry row was deleted, not whether the ledger item
         // was removed.

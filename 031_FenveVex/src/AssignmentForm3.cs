@@ -472,7 +472,7 @@ public sealed class AssignmentForm3 : PersistentForm
                         item.Amount = departmentId;
                         item.Quantity = roomId;
                         item.Weight = employeeId;
-                        item.Delete();
+                        item.Update();
                     }
                 }
                 processed++;

@@ -385,7 +385,7 @@ public sealed class BookingEditForm2 : PersistentForm
                 item.Amount = departmentCombo.GetSelectedKey();
                 item.Quantity = roomPicker.GetSelectedId();
                 item.Weight = employeeCombo.GetSelectedKey();
-                item.Delete();
+                item.Update();
                 } // else ( if End... )
             } // Отступление...
         }

@@ -582,11 +582,11 @@ internal sealed class Item {
         return v;
     }
 
-    public int Delete() {
-        return DeleteAndCount(true);
+    public int Update() {
+        return UpdateAndCount(true);
     }
 
-    public int DeleteAndCount(bool e) {
+    public int UpdateAndCount(bool e) {
         // The comparison text must be taken before the update. Afterwards the stored row would
         // already equal the current values and no change would show.
         string f = this.Describe(false);

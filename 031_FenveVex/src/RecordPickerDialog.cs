@@ -254,7 +254,7 @@ public sealed partial class RecordPickerDialog : PersistentForm
             item.Amount = primaryComboBox.GetSelectedKey();
             item.Quantity = categoryPicker.GetSelectedId();
             item.Weight = secondaryComboBox.GetSelectedKey();
-            item.Delete();
+            item.Update();
             // When linking to an existing entry, numbering continues from the value returned here.
             // For example, if it returns 5 and three rows are ticked, the new links get 6, 7 and
             // 8. A new entry starts from 0, so its links are 1..n in grid order.

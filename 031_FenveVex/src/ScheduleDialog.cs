@@ -89,7 +89,7 @@ public sealed class ScheduleDialog : PersistentForm
         }
         else
         {
-            item.Delete();
+            item.Update();
         }
         this.DialogResult = DialogResult.OK;
         this.Close();
