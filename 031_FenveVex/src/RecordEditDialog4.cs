@@ -701,7 +701,7 @@ public sealed class EntryEditDialog5: PersistentForm
 		} //if
 		else
 		{
-			this.setting.Delete();
+			this.setting.Update();
 		} //else
 		
 		// Each OK click adds one item holding the entry id and kind 5.

@@ -52,7 +52,7 @@ public sealed class Setting
     }
 
     /// <summary>Writes the row over the one with its Id (RecordEditDialog4's edit path).</summary>
-    public int Delete()
+    public int Update()
     {
         return (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, TableName, ToValues(), StringTable.GetString(-1790399220), true);
     }
