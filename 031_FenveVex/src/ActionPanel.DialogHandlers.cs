@@ -660,7 +660,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveArchiveClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790392338)))
-            if (new StoreRecord().Load(GetTable().GetSelectedId()).Archive(true))
+            if (new StoreRecord().Load(GetTable().GetSelectedId()).Delete(true))
                 GetTable().vcl();
     }
 

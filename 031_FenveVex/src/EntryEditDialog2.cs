@@ -120,7 +120,7 @@ public sealed class EntryEditDialog2 : PersistentForm
             else
             {
                 record.Id = entryId;
-                record.Delete();
+                record.Update();
             }
             DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();

@@ -332,7 +332,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790392338)) {
             StoreRecord dx = new StoreRecord();
             dx.Load(e);
-            f = dx.Archive(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790393323)) {
             LedgerEntry2 dx = new LedgerEntry2();

@@ -72,7 +72,7 @@ public sealed class StoreRecord {
 		new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Save).InsertNote("Guardar FenveVexBusiness:" + BuildReport(true));
 		return ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "FenveVexBusiness", listOrder, true);
 	}
-	public int Delete() {
+	public int Update() {
 		// The report is built before the row is written, so it compares against the values stored
 		// before this call.
 		string logMessage = BuildReport(false);
@@ -81,7 +81,7 @@ public sealed class StoreRecord {
 			new DatabaseRecord(DatabaseRecord.RecordKind.Business, DatabaseRecord.RecordCategory.Add).InsertNote("Agrgar FenveVexBusiness:" + logMessage);
 		return num;
 	}
-	public bool Archive(bool log) {
+	public bool Delete(bool log) {
 		// The report is taken before the change is applied, while the stored row can still be
 		// read.
 		System.String text = BuildReport(false);
