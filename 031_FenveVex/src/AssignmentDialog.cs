@@ -158,7 +158,7 @@ public sealed class AssignmentDialog : PersistentForm {
 		stockItem.Quantity = selectionComboBox.GetSelectedKey();
 		stockItem.IsTaxable = taxableCheckBox.Checked;
 		stockItem.IsReserved = reservedCheckBox.Checked;
-		stockItem.Delete();
+		stockItem.Update();
 		// Links are diffed rather than rewritten. For example, with current {1,2} and checked
 		// {2,3}, link 1 is removed and link 3 is saved.
 		long[] currentIds = RecordKey2.GetSecondaryIds(stockItem.Id);

@@ -168,29 +168,28 @@ internal sealed class StockItem
     } //End method
 
     /// <summary>
-    /// Deletes the item and logs it
+    /// Updates the item's row by its id and logs it
     /// </summary>
-    public int Delete()
+    public int Update()
     {
-        return DeleteWithLog(true);
+        return UpdateWithLog(true);
     } //End method
 
     /// <summary>
-    /// Deletes the item, synchronises the dependent records and optionally logs it
+    /// Updates the item's row by its id, synchronises the dependent records and optionally logs it
     /// <param name="addLog"></param>
     /// </summary>
-    public int DeleteWithLog(bool addLog)
+    public int UpdateWithLog(bool addLog)
     {
-        // The summary is built before the delete for the same reason: afterwards the stored row is
-        // gone and the comparison would have nothing to show.
+        // The summary is built before the update: afterwards the stored row already holds the new
+        // values and the comparison would show no change.
         string diff = BuildChangeSummary(false);
         int index = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(TableKey), ToRecord(), StringTable.GetString(IdFieldKey), true);
         // Dependent records are synced and the log entry is added only when at least one row was
-        // deleted; a result of 0 changes nothing beyond the delete call itself.
+        // updated; a result of 0 changes nothing beyond the update call itself.
         if (index > 0)
         {
-            // Invoice.FindItemIds runs after the row is gone, so it finds whatever still refers to
-            // this Id.
+            // Invoice.FindItemIds runs after the update, so it finds whatever refers to this Id.
             DataSyncHelper.SyncRecords(ref DBIO.MainConnection, Invoice.FindItemIds(Id));
             if (addLog) new DatabaseRecord(DatabaseRecord.RecordKind.StockItem, DatabaseRecord.RecordCategory.Deleted).InsertNote(StringTable.GetString(-1790369043) + diff);
         }
