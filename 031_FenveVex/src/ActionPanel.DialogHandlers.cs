@@ -428,7 +428,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveSelectorClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790385636)))
-            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Update(true))
+            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Remove(true))
                 GetTable().vcl();
     }
 
@@ -517,7 +517,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost
     private void OnRemoveSelectorAltClick(object sender, EventArgs e)
     {
         if (!IsAllowedAction(StringTable.GetString(-1790385636)))
-            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Update(true))
+            if (new StockOperation().LoadById(GetTable().GetSelectedId()).Remove(true))
                 GetTable().vcl();
     }
 

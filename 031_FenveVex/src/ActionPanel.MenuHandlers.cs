@@ -87,13 +87,13 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
     // created, so it can include it.
     MovementReports.CreateLedgerEntry(ref DBIO.MainConnection, stockOperation.ToObjectId);
     // Example: a source holding 3 pieces is saved with 2. A source holding 1 drops to 0 and goes
-    // through Store instead of Save.
+    // through Remove instead of Save.
     stockOperation.Pieces -= 1L;
 
-    // An emptied source is passed to Store with both flags false rather than updated in place with
+    // An emptied source is passed to Remove with both flags false rather than updated in place with
     // a zero count.
     if (stockOperation.Pieces == 0L) {
-      stockOperation.Store(ref DBIO.MainConnection, false, false);
+      stockOperation.Remove(ref DBIO.MainConnection, false, false);
     } else {
       stockOperation.Save();
     }
@@ -906,7 +906,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
 
     // This remove handler calls Update(true) on the stock operation. OnRemoveEntryClick does the
     // same with the same guard key.
-    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Update(true)) {
+    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Remove(true)) {
       this.GetTable().vcl();
     }
   }
@@ -943,7 +943,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Update(true)) {
+    if (new StockOperation().LoadById(this.GetTable().GetSelectedId()).Remove(true)) {
       this.GetTable().vcl();
     }
   }

@@ -218,7 +218,7 @@ public sealed class BookingEditForm : PersistentForm
 			MovementReports.RefreshRepairSnapshot(ref ExtControls.DBIO.MainConnection, repairId);
 			DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
 			ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
-			StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, repairId);
+			StockOperation.UpdateRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, repairId);
 			Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
 			// Both the receiving and the giving unit are recalculated, since a transfer changes
 			// the movements of each.

@@ -143,7 +143,7 @@ public sealed partial class ItemEditDialog
         Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, repairId);
         DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
         ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, operation.EmployeeId);
-        StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0, repairId);
+        StockOperation.UpdateRecordsBetween(ref ExtControls.DBIO.MainConnection, 0, repairId);
         MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, equipmentCombo.GetSelectedKey());
         DialogResult = System.Windows.Forms.DialogResult.OK;
         Close();

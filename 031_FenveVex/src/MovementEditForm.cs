@@ -383,9 +383,9 @@ public sealed class MovementEditForm : PersistentForm
                     // only the difference. Example: 5 stored and 3 now gives pieces = -2, moving 2
                     // back to the source.
                     long storedPieces = StockOperation.GetPieces(rowOperationId);
-                    // A count of zero goes through Store instead of Save.
+                    // A count of zero goes through Remove instead of Save.
                     if (pieces == 0L)
-                        operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
+                        operation.Remove(ref ExtControls.DBIO.MainConnection, false, false);
                     else
                         operation.Save();
                     pieces -= storedPieces;
@@ -404,7 +404,7 @@ public sealed class MovementEditForm : PersistentForm
                 }
                 else
                 {
-                    operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
+                    operation.Remove(ref ExtControls.DBIO.MainConnection, false, false);
                     // An existing repair row that is re-saved reverses one piece, so the counter
                     // call below adds 1 back to the source.
                     pieces = -1L;

@@ -1366,7 +1366,7 @@ public static class MovementReports
 		}
 		commands[3] = StringTable.GetString(-1790343947);
 		ExtControls.DBIO.ExecuteScript(ref connection, commands, true);
-		StockOperation.DeleteRecordsBetween(ref connection, id, 0L);
+		StockOperation.UpdateRecordsBetween(ref connection, id, 0L);
 	}
 	
 	public static void DeleteLedgerEntry(ref System.Data.Common.DbConnection connection, long id)

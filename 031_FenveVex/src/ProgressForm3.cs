@@ -232,7 +232,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790385636)) {
             StockOperation dx = new StockOperation();
             dx.LoadById(e);
-            f = dx.Update(false);
+            f = dx.Remove(false);
         }
         if (tableName == StringTable.GetString(-1790379682)) {
             ProfileRecord2 dx = new ProfileRecord2();

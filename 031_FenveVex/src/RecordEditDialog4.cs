@@ -223,7 +223,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		Ledger.ProcessSlot(ref ExtControls.DBIO.MainConnection, this.repairId);
 		DbMaintenance.UpdateUsageStats(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
 		ContractRecalculator.RecalculateByParent(ref ExtControls.DBIO.MainConnection, this.operation.EmployeeId);
-		StockOperation.DeleteRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, this.repairId);
+		StockOperation.UpdateRecordsBetween(ref ExtControls.DBIO.MainConnection, 0L, this.repairId);
 		MovementReports.RecalculateMovements(ref ExtControls.DBIO.MainConnection, this.cmbEquipment.GetSelectedKey());
 		
 		DialogResult = DialogResult.OK;

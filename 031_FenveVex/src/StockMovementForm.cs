@@ -355,7 +355,7 @@ public sealed class StockMovementForm : PersistentForm
                             if (batch == 0L)
                                 SequenceCounter.UpsertCounter(ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790398552)].Value, 0L), ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790379638)].Value, 0L), 1L);
                             StockOperation existing = new StockOperation().LoadById(recordId);
-                            existing.Store(ref ExtControls.DBIO.MainConnection, false, false);
+                            existing.Remove(ref ExtControls.DBIO.MainConnection, false, false);
                         }
                         // These refreshes run for both branches, after the operation has been
                         // written.
@@ -379,7 +379,7 @@ public sealed class StockMovementForm : PersistentForm
                             // moves by the difference.
                             if (ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790303755)].Value, 0L) == 0L)
                             {
-                                operation.Store(ref ExtControls.DBIO.MainConnection, false, false);
+                                operation.Remove(ref ExtControls.DBIO.MainConnection, false, false);
                                 // The counter moves by the loaded count minus the new count. For
                                 // example, 5 loaded and 2 now moves it by 3; 2 loaded and 5 now
                                 // moves it by -3.
@@ -778,7 +778,7 @@ public sealed class StockMovementForm : PersistentForm
         StockOperation source = new StockOperation().LoadById(movementId);
         source.Pieces = source.Pieces - 1L;
         if (source.Pieces == 0L)
-            source.Store(ref ExtControls.DBIO.MainConnection, false, false);
+            source.Remove(ref ExtControls.DBIO.MainConnection, false, false);
         else
             source.Save();
         MovementReports.UpdateDisplayNames(ref ExtControls.DBIO.MainConnection, StockOperation.CountAll());

@@ -504,7 +504,7 @@ internal sealed class StockOperation {
     /// <returns>
     /// Выполнено ли удаление
     /// </returns>
-    public bool Store(ref DbConnection connection, bool viaEditor, bool confirm) {
+    public bool Remove(ref DbConnection connection, bool viaEditor, bool confirm) {
         // The description is taken before the row is removed. In the change form it reloads the
         // stored row by Id, and once the row is gone that reload finds nothing to compare against.
         string description = BuildDescription(false);
@@ -536,8 +536,8 @@ internal sealed class StockOperation {
     /// <returns>
     /// Выполнено ли удаление
     /// </returns>
-    public bool Update(bool confirm) {
-        // As in Store, the description must be built while the stored row can still be loaded. The
+    public bool Remove(bool confirm) {
+        // As in Remove(ref, bool, bool), the description must be built while the stored row can still be loaded. The
         // editor call below may remove or alter it.
         string description = BuildDescription(false);
         bool deleted = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790385636), Id, false, confirm);
@@ -805,7 +805,7 @@ internal sealed class StockOperation {
         return DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790385636), StringTable.GetString(-1790320586), StringTable.GetString(-1790385554) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
     }
 
-    public static void InsertRecord(long id) {
+    public static void UpdateRecord(long id) {
         PropertyBag record = new PropertyBag();
 
         record.Set(StringTable.GetString(-1790383160), id);
@@ -836,7 +836,7 @@ internal sealed class StockOperation {
         DBIO.SwapOrderValues(ref DBIO.MainConnection, StringTable.GetString(-1790385636), id, linkedId, StringTable.GetString(-1790399861), true);
     }
 
-    public static void DeleteRecordsBetween(ref DbConnection connection, long firstId, long secondId) {
+    public static void UpdateRecordsBetween(ref DbConnection connection, long firstId, long secondId) {
         string firstCondition = string.Empty;
         string field = StringTable.GetString(-1790349954);
 
@@ -869,7 +869,7 @@ internal sealed class StockOperation {
         }
     }
 
-    public static long InsertWithAmount(ref DbConnection connection, long id, double amount) {
+    public static long UpdateWithAmount(ref DbConnection connection, long id, double amount) {
         PropertyBag record = new PropertyBag();
 
         record.Set(StringTable.GetString(-1790399220), id);
