@@ -123,7 +123,7 @@ internal sealed class PersonRecord
 
 
     /// <summary>
-    /// Builds the full column set for a write; both Save and RemoveWithLog send this bag.
+    /// Builds the full column set for a write; both Save and UpdateWithLog send this bag.
     /// </summary>
     public PropertyBag ToRow()
     {
@@ -255,19 +255,19 @@ internal sealed class PersonRecord
 
 
     /// <summary>
-    /// Same as RemoveWithLog with the audit note turned on.
+    /// Same as UpdateWithLog with the audit note turned on.
     /// </summary>
-    public int Remove()
+    public int Update()
     {
-        return RemoveWithLog(true);
-    } // Remove
+        return UpdateWithLog(true);
+    } // Update
 
 
     /// <summary>
     /// Order matters: the change report is built first because it reads the stored row, which the
-    /// removal below changes.
+    /// update below changes.
     /// </summary>
-    public int RemoveWithLog(bool log)
+    public int UpdateWithLog(bool log)
     {
         string changes = BuildReport(false);
 
@@ -283,7 +283,7 @@ internal sealed class PersonRecord
         // affected; a count of 0 leaves both untouched.
         if (affected > 0)
         {
-            // Invoice.FindItemIds is called with this Id after the removal, so it looks up items
+            // Invoice.FindItemIds is called with this Id after the update, so it looks up items
             // by the person id, not by the row.
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, Invoice.FindItemIds(Id));
 
@@ -293,14 +293,14 @@ internal sealed class PersonRecord
         }
 
         return affected;
-    } // RemoveWithLog
+    } // UpdateWithLog
 
 
     /// <summary>
-    /// Sets or clears the archived state through EntityEditor; the report is taken before the
-    /// change for the same reason as in RemoveWithLog.
+    /// Deletes the row through EntityEditor; the report is taken before the change for the same
+    /// reason as in UpdateWithLog.
     /// </summary>
-    public bool Archive(bool archived)
+    public bool Delete(bool archived)
     {
         string changes = BuildReport(false);
 
@@ -317,7 +317,7 @@ internal sealed class PersonRecord
                 .InsertNote(StringTable.GetString(-1790278175) + changes);
 
         return done;
-    } // Archive
+    } // Delete
 
 
     public string GetFullName()
@@ -754,9 +754,9 @@ internal sealed class PersonRecord
 
     /// <summary>
     /// Sends only the id and a rebuilt full name; the name is read from the stored columns, so
-    /// three extra queries run before the removal. True only when exactly one row was affected.
+    /// three extra queries run before the update. True only when exactly one row was affected.
     /// </summary>
-    public static bool Purge(long id)
+    public static bool UpdateFullName(long id)
     {
         PropertyBag data = new PropertyBag();
 
@@ -770,5 +770,5 @@ internal sealed class PersonRecord
                 data,
                 "IndexID",
                 true) == 1;
-    } // Purge
+    } // UpdateFullName
 } // PersonRecord

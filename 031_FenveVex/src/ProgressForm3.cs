@@ -267,7 +267,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790407873)) {
             PersonRecord dx = new PersonRecord();
             dx.Load(e);
-            f = dx.Archive(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790402103)) {
             DbRecord dx = new DbRecord();

@@ -294,7 +294,7 @@ public sealed class RecordEditForm : PersistentForm
 			}
 			else
 			{
-				record.Remove();
+				record.Update();
 			}
 			// Each saved id is added to savedRecords with type code 8 so the caller can see what
 			// this dialog stored.
