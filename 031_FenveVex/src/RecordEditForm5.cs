@@ -137,7 +137,7 @@ public sealed class RecordEditForm5 : PersistentForm
         else
         {
             moAlloc.UpdatedAt = new DateTime?(DateTime.Now);
-            moAlloc.Delete(true, true);
+            moAlloc.Update(true, true);
             DataSyncHelper.SyncSourceData(ref DBIO.MainConnection);
         }
         DialogResult = DialogResult.OK;

@@ -119,7 +119,7 @@ public sealed class RecordEntity
     /// Returns the row count reported by the update; the follow-up sync and note run only when it
     /// is above zero.
     /// </summary>
-    public int Delete(bool trace, bool nolog)
+    public int Update(bool trace, bool nolog)
     {
         // The report is built before the write, because after it the stored row already matches
         // this record and no change would show.
@@ -145,7 +145,7 @@ public sealed class RecordEntity
         string msg = this.BuildChangeReport(false);
 
         bool res = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400714), this.RecordId, false, trace);
-        // Unlike Delete, this note is written on success regardless of the trace flag.
+        // Unlike Update, this note is written on success regardless of the trace flag.
         if (res) new DatabaseRecord(DatabaseRecord.RecordKind.Recipieces_WRITE, DatabaseRecord.RecordCategory.Delete).InsertNote(StringTable.GetString(-1790268725) + msg);
         return res;
 

@@ -833,7 +833,7 @@ public sealed class SettingsForm : Form
         }
         foreach (RecordEntity record in reservations)
         {
-            if (mode == RunMode.Import || record.Delete(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
