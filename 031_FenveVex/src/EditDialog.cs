@@ -85,7 +85,7 @@ public sealed class EditDialog : PersistentForm
         }
         else
         {
-            record.Delete(true, true);
+            record.Update(true, true);
         }
         DialogResult = DialogResult.OK;
         Close();

@@ -61,10 +61,10 @@ public sealed class RecordEntry
         return flag;
     }
 
-    public int Delete(bool writeNote, bool showErrors)
+    public int Update(bool writeNote, bool showErrors)
     {
         string text = string.Empty;
-        // The summary is built before the delete, while the stored name can still be read.
+        // The summary is built before the update, while the stored name can still be read.
         if (writeNote)
             text = this.BuildSummary(false);
         int num = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.ToPropertyBag(), StringTable.GetString(-1790399220), showErrors);
@@ -75,7 +75,7 @@ public sealed class RecordEntry
 
     public bool Remove(bool showErrors)
     {
-        // The summary is built before the change, for the same reason as in Delete.
+        // The summary is built before the change, for the same reason as in Update.
         string text = this.BuildSummary(false);
         bool flag = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), this.recordId, false, showErrors);
         if (flag)

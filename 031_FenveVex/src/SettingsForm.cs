@@ -813,7 +813,7 @@ public sealed class SettingsForm : Form
         }
         foreach (RecordEntry record in tariffs)
         {
-            if (mode == RunMode.Import || record.Delete(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
