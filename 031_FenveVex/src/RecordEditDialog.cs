@@ -77,7 +77,7 @@ public sealed class RecordEditDialog : PersistentForm
         }
         else
         {
-            this.entry.Insert(true, true);
+            this.entry.Update(true, true);
             // After renaming, linked details and child records are resynced with the new name.
             DataSyncHelper.SyncDetails(ref ExtControls.DBIO.MainConnection, RecordEntry2.GetLinkedIds(this.recordId));
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, RecordEntry2.GetChildIds(this.recordId));

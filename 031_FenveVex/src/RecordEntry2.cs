@@ -70,7 +70,7 @@ public sealed class RecordEntry2
         return saved;
     }
 
-    public int Insert(bool writeLog, bool useTransaction)
+    public int Update(bool writeLog, bool useTransaction)
     {
         string before = string.Empty;
         if (writeLog)

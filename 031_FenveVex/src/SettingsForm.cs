@@ -857,7 +857,7 @@ public sealed class SettingsForm : Form
         }
         foreach (RecordEntry2 record in memberships)
         {
-            if (mode == RunMode.Import || record.Insert(false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
