@@ -76,7 +76,7 @@ internal sealed class RecordEntry3
 	}
 
 	/// <summary>Writes the row over the one with its Id.</summary>
-	public int Insert(bool writeLog)
+	public int Update(bool writeLog)
 	{
 		return (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409805), ToValueBag(), StringTable.GetString(-1790399220), true);
 	}

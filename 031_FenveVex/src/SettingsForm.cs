@@ -647,7 +647,7 @@ public sealed class SettingsForm : Form
                 entry.IsActive = sourceEntry.btt;
                 entry.IsHidden = sourceEntry.btu;
                 if (isNew) entry.Save(false);
-                else entry.Insert(false);
+                else entry.Update(false);
                 ArrayUtils.RemoveAt<long>(ref staleEntryIds, Array.IndexOf<long>(staleEntryIds, entry.Id));
             }
 
