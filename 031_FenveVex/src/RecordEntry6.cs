@@ -140,7 +140,7 @@ internal sealed class RecordEntry6
 	/// a. Обновить информацию в базе
 	/// b. Занести журнал
 	/// </summary>
-	public int Insert(bool writeLog)
+	public int Update(bool writeLog)
 	{
 		string report = BuildReport(false);
 		int count = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), ToValueBag(), StringTable.GetString(-1790399220), true);

@@ -666,7 +666,7 @@ public sealed class SettingsForm : Form
                 detail.ParentId = sourceDetail.smr;
                 detail.Comment = sourceDetail.sms;
                 if (isNew) detail.Save(false);
-                else detail.Insert(false);
+                else detail.Update(false);
 
                 // The action rows of a detail are deleted and then written again from the source
                 // actions, so the latest source set always replaces the old one.
