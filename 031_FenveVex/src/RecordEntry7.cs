@@ -67,12 +67,12 @@ internal sealed class RecordEntry7
 		return success;
 	}
 
-	public int InsertAndGetId()
+	public int Update()
 	{
-		return InsertWithId(true);
+		return UpdateById(true);
 	}
 
-	public int InsertWithId(bool doAll)
+	public int UpdateById(bool doAll)
 	{
 		int rows = (int)DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790366280), ToConfig(), StringTable.GetString(-1790399220), true);
 
