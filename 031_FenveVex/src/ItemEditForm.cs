@@ -153,7 +153,7 @@ public sealed class ItemEditForm : PersistentForm
                         }
                         else
                         {
-                            this.record.Insert();
+                            this.record.Update();
                         }
                         base.DialogResult = DialogResult.OK;
                         base.Close();

@@ -72,15 +72,15 @@ internal sealed class RecordModel2
     }
 
 
-    public int Insert()
+    public int Update()
     {
-        return InsertInternal(true);
+        return UpdateInternal(true);
     }
 
 
-    public int InsertInternal(bool notify)
+    public int UpdateInternal(bool notify)
     {
-        // InsertInternal returns the key produced by the insert and does not write it back into
+        // UpdateInternal returns the count of rows the update touched and writes nothing back into
         // Id; its notify argument is not used.
         var newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), ToPropertyBag(), StringTable.GetString(-1790399220), true);
         return newId;
