@@ -317,7 +317,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790392414)) {
             StoredRecord dx = new StoredRecord();
             dx.Load(e);
-            f = dx.Archive(false);
+            f = dx.Delete(false);
         }
         if (tableName == StringTable.GetString(-1790392443)) {
             Product2 dx = new Product2();

@@ -111,7 +111,7 @@ internal sealed class StoredRecord
 		return saved;
 	}
 
-	public int Remove()
+	public int Update()
 	{
 		// The changes must be captured before the write. Once the row holds the new values, the
 		// reload in DescribeChanges would compare the record with itself and show no change.
@@ -123,9 +123,9 @@ internal sealed class StoredRecord
 		return count;
 	}
 
-	public bool Archive(bool archive)
+	public bool Delete(bool archive)
 	{
-		// This is captured before the archive flag changes, for the same reason as in Remove.
+		// This is captured before the delete, for the same reason as in Update.
 		var changes = this.DescribeChanges(false);
 		var done = EntityEditor.DeleteRecordCore(DBIO.MainConnection,StringTable.GetString(-1790392414),Id,false,archive);
 		if(done) new DatabaseRecord(DatabaseRecord.RecordKind.StoredRecord,DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790359052)+changes);
