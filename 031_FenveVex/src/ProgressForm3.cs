@@ -422,7 +422,7 @@ public sealed class ProgressForm3 : PersistentForm {
         if (tableName == StringTable.GetString(-1790425351)) {
             StoredRecord2 dx = new StoredRecord2();
             dx.Load(e);
-            f = dx.Exists(false);
+            f = dx.Delete(false);
         }
         return f;
     }

@@ -101,15 +101,15 @@ internal sealed class StoredRecord2
 		return v;
 	}
 
-	public int Delete()
+	public int Update()
 	{
-		return DeleteRow(true);
+		return UpdateRow(true);
 	}
 
 	/// <summary>
-	/// The flag argument is not used; deletion always matches on the key column of the current row.
+	/// The flag argument is not used; the update always matches on the key column of the current row.
 	/// </summary>
-	public int DeleteRow(bool e)
+	public int UpdateRow(bool e)
 	{
 		int f = (int) DBIO.UpdateRecordByKey(ref DBIO.MainConnection, StringTable.GetString(-1790425351), ToRow(), StringTable.GetString(-1790399220), true);
 		return f;
@@ -123,7 +123,7 @@ internal sealed class StoredRecord2
 		return v;
 	}
 
-	public bool Exists(bool e)
+	public bool Delete(bool e)
 	{
 		bool f = EntityEditor.DeleteRecordCore(DBIO.MainConnection, StringTable.GetString(-1790425351), Id, false, e);
 		return f;
