@@ -85,7 +85,7 @@ public sealed class ProfileRecord2 {
     /// Updates the existing row by id and never adds one; the change entry is logged under the
     /// device kind, not the profile kind.
     /// </summary>
-    public int Insert() {
+    public int Update() {
         string report = BuildReport(false);
         int affected = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379682), ToRecord(), StringTable.GetString(-1790399220), true);
         if (affected > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Device, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790271432) + report);

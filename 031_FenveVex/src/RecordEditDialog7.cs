@@ -124,7 +124,7 @@ public sealed class RecordEditDialog7 : PersistentForm
         }
         else
         {
-            record.Insert();
+            record.Update();
         }
 
         this.DialogResult = DialogResult.OK;
