@@ -224,7 +224,7 @@ public sealed class IpRangeEditDialog : PersistentForm
             record.RecordId = DataRecord.GetNewId();
             record.SaveRecord(true, true);
         }
-        else record.InsertRecord(true, true);
+        else record.UpdateRecord(true, true);
 
         // занести в список добавленных
         ArrayUtils.Append(ref assignments, new AssignmentItem()

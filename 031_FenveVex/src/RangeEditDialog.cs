@@ -126,7 +126,7 @@ public sealed class RangeEditDialog : PersistentForm
 		}
 		else
 		{
-			record.InsertRecord(true, true);
+			record.UpdateRecord(true, true);
 		}
 		// The caller reads the saved record's id from rows after DialogResult.OK.
 		ArrayUtils.Append(ref rows, new AssignmentItem() { dnm = record.RecordId, dnn = 148 }, false);

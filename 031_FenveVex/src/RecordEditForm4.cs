@@ -339,7 +339,7 @@ public sealed class DataRecord
     /// The summary is built before the write because it reads the still-unchanged stored row;
     /// building it afterwards would compare the new value with itself.
     /// </summary>
-    public int InsertRecord (bool LogOn, bool Year_iId)
+    public int UpdateRecord (bool LogOn, bool Year_iId)
     {   string ViewStr = string.Empty;
         if (LogOn) ViewStr = BuildSummary(false);
         // The count returned by the call is cast to int; a value above 0 counts as success and
@@ -348,7 +348,7 @@ public sealed class DataRecord
         if (z1 > 0 && LogOn) 
             new DatabaseRecord(DatabaseRecord.RecordKind.KeyValue, DatabaseRecord.RecordCategory.Changed).InsertNote(StringTable.GetString(-1790365886) + ViewStr);
         return z1;
-    }   //InsertRecord
+    }   //UpdateRecord
 
     public bool DeleteRecord (bool Year_iId)
     {   string ViewStr = BuildSummary(false);
