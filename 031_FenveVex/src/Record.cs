@@ -66,16 +66,16 @@ internal sealed class Record
         return saved;
     }
 
-    public int Add()
+    public int Update()
     {
-        return this.InsertRecord(true);
+        return this.UpdateRecord(true);
     }
 
     /// <summary>
-    /// Despite the name, this updates the existing row keyed by Id. The description is taken before
-    /// the update, because reading it afterwards would return the new values.
+    /// Updates the existing row keyed by Id. The description is taken before the update, because
+    /// reading it afterwards would return the new values.
     /// </summary>
-    public int InsertRecord(bool writeLog)
+    public int UpdateRecord(bool writeLog)
     {
         string change = this.DescribeChange(false);
         int result = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790363091), this.BuildParameters(), StringTable.GetString(-1790399220), true);
