@@ -49,7 +49,7 @@ public sealed partial class NameEditorForm : PersistentForm {
       item.Save();
     }
     else
-      item.Insert();
+      item.Update();
     this.DialogResult = DialogResult.OK;
   }
 

@@ -73,10 +73,10 @@ public sealed class Product2
         return _Ok;
     }
 
-    public int Insert()
+    public int Update()
     {
-        // The description is built before the append, while the stored state still reflects the
-        // pre-insert row.
+        // The description is built before the update, while the stored state still reflects the
+        // pre-update row.
         string _Describe = BuildChangeLog(false);
         int _Id = (int) ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), ToDictionary(), StringTable.GetString(-1790399220), true);
         if (_Id > 0) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790268052) + _Describe);
