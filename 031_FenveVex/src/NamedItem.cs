@@ -59,7 +59,7 @@ public sealed class NamedItem
     }
 
     //Обновление группы принтера в базе данных
-    public int Remove(bool writeLog, bool showErrors)
+    public int Update(bool writeLog, bool showErrors)
     {
         string description = string.Empty;
         if (writeLog) description = Describe(false);

@@ -703,7 +703,7 @@ public sealed class SettingsForm : Form
             // empty field after Load.
             isNew = Array.IndexOf<long>(staleNamedIds, namedItem.Id) == -1;
             if (isNew) namedItem.Save(false, true);
-            else namedItem.Remove(false, true);
+            else namedItem.Update(false, true);
             ArrayUtils.RemoveAt<long>(ref staleNamedIds, Array.IndexOf<long>(staleNamedIds, namedItem.Id));
         }
 
