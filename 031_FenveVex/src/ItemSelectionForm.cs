@@ -182,7 +182,7 @@ public sealed class ItemSelectionForm : PersistentForm
             record.Title = record.IsEnabled ? StringTable.GetString(-1790005657) : joinRightNames();
             record.Ranges = buildRanges();
 
-            if (record.Insert(true, false, true) == 0)
+            if (record.Update(true, false, true) == 0)
             {
                 MessageService.ShowError(StringTable.GetString(-1790006809));
                 return;

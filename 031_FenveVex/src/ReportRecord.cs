@@ -146,7 +146,7 @@ public sealed class ReportRecord
 		return retStrb.ToString();
 	}
 	// --------------------------------------------------------------------------------
-	// 登録情報をデータベースに更新する
+	// 登録情報をデータベースにインサート
 	// --------------------------------------------------------------------------------
 	public bool Save(bool uChangeRireki, bool RunModeStrs)
 	{
@@ -176,14 +176,14 @@ public sealed class ReportRecord
 		return wk_Update;
 	}
 	// --------------------------------------------------------------------------------
-	// 登録情報をデータベースにインサート
+	// 登録情報をデータベースに更新する
 	// --------------------------------------------------------------------------------
-	public int Insert(bool uChangeRireki, bool RunModeStrs, bool ist_Mode_establish)
+	public int Update(bool uChangeRireki, bool RunModeStrs, bool ist_Mode_establish)
 	{
 		string wk_strChangeText         = String.Empty;
 		if (uChangeRireki == true)
 		{
-			// The change text is captured before the insert. Once the row is written, the stored
+			// The change text is captured before the update. Once the row is written, the stored
 			// copy would match the current values.
 			wk_strChangeText    =  DescribeChanges(false);
 		}

@@ -845,7 +845,7 @@ public sealed class SettingsForm : Form
         }
         foreach (ReportRecord record in ledgers)
         {
-            if (mode == RunMode.Import || record.Insert(false, false, false) == 0) record.Save(false, false);
+            if (mode == RunMode.Import || record.Update(false, false, false) == 0) record.Save(false, false);
             done++;
             Worker.ReportProgress(done * 1000 / total);
         }
