@@ -283,7 +283,7 @@ public sealed class DeviceEditForm : PersistentForm
         {
             // For an existing device, the related ids must be read before the links are rewritten
             // below, as the original comment says. They drive RecalculateMovements near the end.
-            record.Insert(true);
+            record.Update(true);
             taxIds = Invoice.FindTaxIds(deviceId); // получить до удаления связей
             DataSyncHelper.SyncRecords(ref ExtControls.DBIO.MainConnection, taxIds);
         }
@@ -302,7 +302,7 @@ public sealed class DeviceEditForm : PersistentForm
         // SaveTrayItems rebuilt displayModes from the grid. Writing the record again persists the
         // new "format:tray" pairs.
         record.Notes = displayModes;
-        record.Insert(false);
+        record.Update(false);
         PropertyBag[] newRows = ExtControls.DBIO.ReadRecords(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790426544) + (isCopy ? ValueConverter.ToInt64(fieldValues.TryGet(StringTable.GetString(-1790397433)), 0L) : deviceId).ToString(), false, true);
         Dictionary<long,long> oldStates = new Dictionary<long,long>();
         // Each map goes from consumable id to the format id it is assigned to, where 0 means

@@ -213,7 +213,7 @@ public sealed class MergeDialog : PersistentForm {
 		// Only the last row can have both cells selected; then both values are joined with a
 		// separator, otherwise the single selected side wins.
 		record.Owner = (((this.comparisonGrid.Rows[7].Cells[1].Style.BackColor == Palette.SuccessTint) && (this.comparisonGrid.Rows[7].Cells[2].Style.BackColor == Palette.SuccessTint)) ? StringUtils.JoinWithSeparator(this.leftRecord.ThirdNote, this.rightRecord.ThirdNote, StringTable.GetString(-1790408778)) : ((this.comparisonGrid.Rows[7].Cells[1].Style.BackColor == Palette.SuccessTint) ? this.leftRecord.ThirdNote : this.rightRecord.ThirdNote));
-		record.Insert(true);
+		record.Update(true);
 		RelationRecord.ReattachOwners(this.leftRecord.RecordId, this.rightRecord.RecordId);
 		DbMaintenance.SaveOwnerPairs(ref DBIO.MainConnection, this.leftRecord.RecordId);
 		RelationRecord.RemapItemIds(this.leftRecord.RecordId, this.rightRecord.RecordId);

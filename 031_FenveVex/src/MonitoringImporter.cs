@@ -190,7 +190,7 @@ public static class MonitoringImporter
 			o.Attachment = GetSamplesFromName(image1, name);
 
 			if (id != 0)
-				o.Insert(true);
+				o.Update(true);
 			else
 				o.Save(true, true, true);
 		}

@@ -164,7 +164,7 @@ public sealed class PickerForm2: System.Windows.Forms.Form
         StoredRecord4 storedRecord=new StoredRecord4();
         storedRecord.LoadById( id);
         storedRecord.Reference=TargetName;
-        storedRecord.Insert( true);
+        storedRecord.Update( true);
       }
       if( ResultsGrid.CurrentRow.Cells[StringTable.GetString( -1790397107)].Value.ToString()== StringTable.GetString( -1790101116))
       {

@@ -446,7 +446,7 @@ public sealed class ReportRecord
 				wk_strEX                    = wk_strEX.Trim(';');
 				WK_Object                   = new StoredRecord4().LoadById(wk_code);
 				WK_Object.Notes             = wk_strEX;
-				WK_Object.Insert(true);
+				WK_Object.Update(true);
 			}
 			// The rsa rows are deleted only after every note has been rewritten. The relation rows
 			// are then pointed to rsb, and owner pairs are saved last so that they see the new

@@ -286,19 +286,19 @@ public sealed class StoredRecord4
         return deleted;
     }
 
-    public int Insert(bool writeLog)
+    public int Update(bool writeLog)
     {
-        // The description is built before the insert, while any row sharing this Id is still in
+        // The description is built before the update, while any row sharing this Id is still in
         // its earlier state. If there is no such row, the "stored" side of each change line comes
         // from whatever LoadById produces for an absent row.
         string description = DescribeChanges(false);
         PropertyBag values = ToValues();
-        // UpdatedAt is overwritten with the current time only in the bag sent to InsertRow. The
-        // field itself is left unchanged, so the instance and the inserted row can disagree about
+        // UpdatedAt is overwritten with the current time only in the bag sent to the update. The
+        // field itself is left unchanged, so the instance and the updated row can disagree about
         // it.
         values.Set(StringTable.GetString(-1790395346), System.DateTime.Now);
-        // The inserted id is narrowed to int. Any value of zero or below counts as a failed
-        // insert, and no log entry is written for it.
+        // The updated row count is narrowed to int. Any value of zero or below counts as a failed
+        // update, and no log entry is written for it.
         int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790400947), values, StringTable.GetString(-1790399220), true);
         if (newId > 0 & writeLog)
         {
