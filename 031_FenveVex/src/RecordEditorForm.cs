@@ -401,10 +401,10 @@ public sealed class RecordEditorForm : PersistentForm
       }
 
       // A new or copied template gets a fresh id from GetNextId and goes through Save; an existing
-      // one goes through Insert. Linked rows below are written with record.Id, so this must run
+      // one goes through Update. Linked rows below are written with record.Id, so this must run
       // first.
       if (recordId == 0) { record.Id = TaskRecord.GetNextId(); record.Save(); }
-      else record.Insert();
+      else record.Update();
 
       // Необходимо учитывать, что строки таблиц могут изменяться как добавлением, так и удалением, поэтому проще всего удалить все старые строки, а потом уже добавлять
       if (!ArrayUtils.SameElements<PageRecord>(originalPages, currentPages))

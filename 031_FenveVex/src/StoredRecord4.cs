@@ -593,12 +593,12 @@ internal sealed class TaskRecord
         return saved;
     }
 
-    public int Insert()
+    public int Update()
     {
-        return Insert(true);
+        return Update(true);
     }
 
-    public int Insert(bool writeLog)
+    public int Update(bool writeLog)
     {
         string description = DescribeChanges(false);
         int newId = (int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790427004), ToValues(), StringTable.GetString(-1790399220), true);
