@@ -174,7 +174,7 @@ public sealed class EntryEditorForm2 : PersistentForm
             record.Save();
         }
         else
-            record.SaveAndGetId();
+            record.Update();
 
         DialogResult = DialogResult.OK;
         Close();

@@ -86,10 +86,10 @@ internal sealed class StoredRecord5
         return saved;
     }
 
-    public int SaveAndGetId()
+    public int Update()
     {
-        // The inserted key is narrowed to int without an overflow check. The record's own Id field
-        // is neither sent for assignment nor updated here.
+        // The updated row count is narrowed to int without an overflow check. The record's own Id
+        // field is not changed here.
         int id = unchecked((int)ExtControls.DBIO.UpdateRecordByKey(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), ToRecord(), StringTable.GetString(-1790399220), true));
         return id;
     }
