@@ -295,7 +295,7 @@ public sealed partial class ActionPanel : UserControl, IMenuHost {
       return;
     }
 
-    if (new DataRecord3().Load(this.GetTable().GetSelectedId()).Lock(true)) {
+    if (new DataRecord3().Load(this.GetTable().GetSelectedId()).Delete(true)) {
       this.GetTable().vcl();
     }
   }

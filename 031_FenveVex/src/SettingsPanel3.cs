@@ -489,7 +489,7 @@ if (saved & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, Data
 return saved;
 }
 
-public int Remove(bool writeLog, bool force) {
+public int Update(bool writeLog, bool force) {
 var changes = string.Empty;
 // The change text must be built before the update, because DescribeChanges reloads the stored row
 // to compare against.
@@ -499,7 +499,7 @@ if (count > 0 & writeLog) new DatabaseRecord(DatabaseRecord.RecordKind.Catalog, 
 return count;
 }
 
-public bool Lock(bool value) {
+public bool Delete(bool value) {
 // Captured before the change is applied so the log compares against the row as it was.
 string changes = DescribeChanges(false);
 var done = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379731), Id, false, value);
