@@ -134,7 +134,7 @@ public static class MonitoringImporter
 			// A profile sensor whose name matches no stored sensor gets sensor id 0 and is still
 			// written.
 			Int64 sensor_id = DbRecord2.FindIdByCode(profileSensor.name);
-			Int64 id = ChangeRecord.InsertPair(profile_id, sensor_id);
+			Int64 id = ChangeRecord.FindIdByParent(profile_id, sensor_id);
 
 			if (id != 0)
 			{

@@ -116,7 +116,7 @@ public sealed class ChangeRecord
 
 	#region Обертки
 	/// <summary>Получить id записи по id родительской</summary>
-	public static long InsertPair(long id, long snmpoid)
+	public static long FindIdByParent(long id, long snmpoid)
 	{
 		// Finds the item by parent id together with its SnmpOid value.
 		string e = String.Format("Parent={0} and SnmpOid={1}", id, snmpoid);
