@@ -192,7 +192,7 @@ public sealed class BookingEditForm : PersistentForm
 			operation.ToObjectId = secondaryEquipmentCombo.GetSelectedKey();
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Date = datePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
+			operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
 			operation.Comment = notesBox.Text;
 			operation.Cost = quantityPanel.GetValue();
 			// operationId is zero both for a new booking and for a copy (LoadValues clears it in

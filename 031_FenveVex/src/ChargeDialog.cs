@@ -215,7 +215,7 @@ public sealed class ChargeDialog : PersistentForm
 		operation.ToObjectId = StoreSelector.GetSelectedId();
 		operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 		operation.Date = DatePicker.Value;
-		operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
+		operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
 		operation.Comment = NotesTextBox.Text;
 		operation.Cost = ValueSlider.GetValue();
 		if (operationId == 0L)

@@ -236,7 +236,7 @@ public sealed class EquipmentRepairForm : PersistentForm
 			operation.RepairId = repairId;
 			operation.Comment = notesBox.Text;
 			operation.Date = repairDatePicker.Value;
-			operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
+			operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
 			operation.Quantity = double.Parse(priceBox.Text);
 			operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
 			operation.Cost = durationPanel.GetValue();

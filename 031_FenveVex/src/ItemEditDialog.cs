@@ -121,7 +121,7 @@ public sealed partial class ItemEditDialog
         operation.RepairId = repairId;
         operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
         operation.Date = datePicker.Value;
-        operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
+        operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
         operation.Comment = notesBox.Text;
         operation.Cost = operation.CalculateRemainingPercent();
         if (operationId == 0)

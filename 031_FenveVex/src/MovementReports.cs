@@ -1471,9 +1471,9 @@ public static class MovementReports
 	
 	public static long GetLatestBalanceIdAt(ref System.Data.Common.DbConnection connection, long number, System.DateTime date)
 	{
-		object found = RecordEntry4.SetDateText(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
+		object found = RecordEntry4.GetDateWithFilter(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
 		if (found != null)
-		return RecordEntry4.SetText(ref connection, number, TemplateText.FormatDateOnly(System.Convert.ToDateTime(found), ExtControls.DBIO.GetProviderKind(ref connection)));
+		return RecordEntry4.FindIdWithFilter(ref connection, number, TemplateText.FormatDateOnly(System.Convert.ToDateTime(found), ExtControls.DBIO.GetProviderKind(ref connection)));
 		else
 		return 0L;
 	}
@@ -1491,11 +1491,11 @@ public static class MovementReports
 	public static long GetFirstBalanceIdAt(ref System.Data.Common.DbConnection connection, long number, System.DateTime date)
 	{
 		DatabaseKind kind = ExtControls.DBIO.GetProviderKind(ref connection);
-		System.DateTime? firstDate = RecordEntry4.SetDateText2(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
+		System.DateTime? firstDate = RecordEntry4.GetDateWithFilter2(ref connection, number, TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)));
 		if (!firstDate.HasValue)
 		return 0L;
 		else
-		return RecordEntry4.SetText(ref connection, number, TemplateText.FormatDateOnly(firstDate.Value, kind));
+		return RecordEntry4.FindIdWithFilter(ref connection, number, TemplateText.FormatDateOnly(firstDate.Value, kind));
 	}
 	
 	/// <summary>
@@ -1555,7 +1555,7 @@ public static class MovementReports
 	public static void LoadEquipmentBalance(ref System.Data.Common.DbConnection connection, long equipmentId)
 	{
 		Invoice equipment = new Invoice().Load(equipmentId);
-		long balanceId = RecordEntry4.ClearDate(ref connection, equipmentId);
+		long balanceId = RecordEntry4.FindId(ref connection, equipmentId);
 		if (balanceId == 0L)
 		{
 			equipment.CustomerId = 0L;

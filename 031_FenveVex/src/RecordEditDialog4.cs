@@ -194,7 +194,7 @@ public sealed class RecordEditDialog4: PersistentForm
 		this.operation.RepairId = this.repairId;
 		this.operation.EmployeeId = LedgerEntry2.GetStatus(this.repairId);
 		this.operation.Date = this.dtpDate.Value;
-		this.operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, this.operation.ToObjectId, this.operation.Date);
+		this.operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, this.operation.ToObjectId, this.operation.Date);
 		this.operation.Comment = this.txtNotes.Text;
 		this.operation.Cost = 100d;
 		

@@ -328,29 +328,29 @@ public sealed class RecordEntry4
     /// Builds a lookup condition from id plus the caller's filter text, which is concatenated as
     /// is, so filter must already be valid for the query.
     /// </summary>
-    public static long SetText(ref DbConnection connection, long id, string filter)
+    public static long FindIdWithFilter(ref DbConnection connection, long id, string filter)
     {
         return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369833) + filter, string.Empty);
     }
 
-    public static long ClearDate(ref DbConnection connection, long id)
+    public static long FindId(ref DbConnection connection, long id)
     {
         return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370001));
     }
 
-    public static long SetDate(ref DbConnection connection, long id, System.DateTime date)
+    public static long FindIdOnDate(ref DbConnection connection, long id, System.DateTime date)
     {
         // The date is formatted for the dialect of this connection so the condition reads
         // correctly on whichever database is in use.
         return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790370046) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790370001));
     }
 
-    public static long ClearDate(long id)
+    public static long FindId(long id)
     {
-        return RecordEntry4.ClearDate2(ref ExtControls.DBIO.MainConnection, id);
+        return RecordEntry4.FindId2(ref ExtControls.DBIO.MainConnection, id);
     }
 
-    public static long ClearDate2(ref DbConnection connection, long id)
+    public static long FindId2(ref DbConnection connection, long id)
     {
         return ExtControls.DBIO.GetLongScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + id.ToString(), StringTable.GetString(-1790370019));
     }
@@ -376,12 +376,12 @@ public sealed class RecordEntry4
     }
 
 
-    public static System.DateTime? SetDateText(ref DbConnection connection, long id, string filter)
+    public static System.DateTime? GetDateWithFilter(ref DbConnection connection, long id, string filter)
     {
         return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369935) + filter, StringTable.GetString(-1790370019));
     }
 
-    public static System.DateTime? SetDateText2(ref DbConnection connection, long id, string filter)
+    public static System.DateTime? GetDateWithFilter2(ref DbConnection connection, long id, string filter)
     {
         return ExtControls.DBIO.GetDateScalarFiltered(ref connection, StringTable.GetString(-1790379876), StringTable.GetString(-1790379590), StringTable.GetString(-1790331233) + id.ToString() + StringTable.GetString(-1790369959) + filter, StringTable.GetString(-1790370001));
     }

@@ -332,7 +332,7 @@ public sealed class StockMovementForm : PersistentForm
                         {
                             operation.ToObjectId = equipmentCombo.GetSelectedKey();
                             operation.Date = datePicker.Value;
-                            operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
+                            operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.ToObjectId, operation.Date);
                             operation.Type = OperationType.StoreToEquipment;
                             operation.RepairId = goodOutRowId;
                             operation.EmployeeId = LedgerEntry2.GetStatus(goodOutRowId);
@@ -395,7 +395,7 @@ public sealed class StockMovementForm : PersistentForm
                                 updated.Id = recordId;
                                 updated.ToObjectId = equipmentCombo.GetSelectedKey();
                                 updated.Date = datePicker.Value;
-                                updated.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, updated.ToObjectId, updated.Date);
+                                updated.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, updated.ToObjectId, updated.Date);
                                 updated.EmployeeId = storageId;
                                 updated.Type = OperationType.StoreToEquipment;
                                 updated.RepairId = 0L;

@@ -113,7 +113,7 @@ public sealed class WriteOffForm : PersistentForm {
     operation.RepairId = repairId;
     operation.EmployeeId = LedgerEntry2.GetStatus(repairId);
     operation.Date = DatePicker.Value;
-    operation.Reference = RecordEntry4.SetDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
+    operation.Reference = RecordEntry4.FindIdOnDate(ref ExtControls.DBIO.MainConnection, operation.FromObjectId, operation.Date);
     operation.Comment = NotesBox.Text;
     operation.Cost = DigitPanel.GetValue();
     // For a new operation, Id, Type, Pieces and ExternalId are set only here; an edit keeps the
