@@ -219,21 +219,18 @@ public static class DatabaseHelper
     if (stamp)
     {
       if (record.TryGet(StringTable.GetString(-1790400100)) == null)
-        record.Put(StringTable.GetString(-1790400100), TemplateText.FormatDateTime(DateTime.Now, kind));
+        record.Put(StringTable.GetString(-1790400100), DateTime.Now);
       if (record.TryGet(StringTable.GetString(-1790399170)) == null && Convert.ToInt32(record.TryGet(StringTable.GetString(-1790399220))) < 0)
-        record.Put(StringTable.GetString(-1790399170), TemplateText.FormatDateTime(DateTime.Now, kind));
+        record.Put(StringTable.GetString(-1790399170), DateTime.Now);
     }
     if (record.Items == null)
       return false;
     string columns = string.Empty;
     string values = string.Empty;
-    foreach (KeyValuePair<string, object> pair in record.Items)
-    {
-      columns = columns + (columns == string.Empty ? string.Empty : StringTable.GetString(-1790384057)) + pair.Key;
-      values = values + (values == string.Empty ? string.Empty : StringTable.GetString(-1790384057)) + pair.Value?.ToString();
-    }
-    table = table.TrimStart('[').TrimEnd(']');
     DbCommand command = CreateCommand(ref connection, string.Empty);
+    foreach (KeyValuePair<string, object> pair in record.Items)
+      AddParameterWithClauses(ref command, pair.Key, pair.Value, kind, ref columns, ref values);
+    table = table.TrimStart('[').TrimEnd(']');
     command.CommandText = StringTable.GetString(-1790037551) + table + StringTable.GetString(-1790037723) + columns + StringTable.GetString(-1790037713) + values + StringTable.GetString(-1790397752);
     bool succeeded = ExecuteNonQuery(command) == 1;
     if (succeeded)
@@ -345,7 +342,10 @@ public static class DatabaseHelper
 
   public static bool DeleteWhereSucceeded(ref DbConnection connection, string table, string field, object value)
   {
-    return DeleteWhere(ref connection, table, field + StringTable.GetString(-1790427103) + (value != null ? value.ToString() : null)) == 1L;
+    DbCommand command = CreateCommand(ref connection, string.Empty);
+    string condition = string.Empty;
+    AddRenamedParameter(ref command, field, value, GetProvider(ref connection), ref condition);
+    return DeleteWhereCommand(command, table, condition) == 1L;
   }
 
   public static long DeleteWhere(ref DbConnection connection, string table, string condition)
