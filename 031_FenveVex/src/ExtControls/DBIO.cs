@@ -1641,7 +1641,7 @@ namespace ExtControls
     {
         if (cell.Value == null || cell.Value.ToString() == string.Empty)
             return true;
-        if (CountRowsByQuery(ref MainConnection, StringTable.GetString(-1790019216) + column + StringTable.GetString(-1790019444) + cell.Value?.ToString() + StringTable.GetString(-1790019433) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019346) : string.Empty) + StringTable.GetString(-1790019386) + GetLongScalar(ref MainConnection, StringTable.GetString(-1790019361) + groupId.ToString(), StringTable.GetString(-1790395104)).ToString(), true) == 0L)
+        if (CountRowsByQuery(ref MainConnection, StringTable.GetString(-1790019216) + column + StringTable.GetString(-1790019444) + TemplateText.NormalizeSeparator(cell.Value.ToString()) + StringTable.GetString(-1790019433) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019346) : string.Empty) + StringTable.GetString(-1790019386) + GetLongScalar(ref MainConnection, StringTable.GetString(-1790019361) + groupId.ToString(), StringTable.GetString(-1790395104)).ToString(), true) == 0L)
             return true;
         cell.Selected = false;
         cell.DataGridView.Rows[cell.RowIndex].DefaultCellStyle.BackColor = Palette.ErrorTint;
@@ -1667,7 +1667,7 @@ namespace ExtControls
     {
         if (box.Text.Length == 0 || box.Text == StringTable.GetString(-1790396692))
             return true;
-        if (CountRecords(ref MainConnection, tableName, column + StringTable.GetString(-1790383915) + box.Text + StringTable.GetString(-1790370989) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019560) : string.Empty), true) == 0L)
+        if (CountRecords(ref MainConnection, tableName, column + StringTable.GetString(-1790383915) + TemplateText.NormalizeSeparator(box.Text) + StringTable.GetString(-1790370989) + id.ToString() + (includeFlag ? StringTable.GetString(-1790019560) : string.Empty), true) == 0L)
             return true;
         box.MarkInvalid();
         if (feedback)
