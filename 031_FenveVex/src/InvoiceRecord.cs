@@ -158,7 +158,7 @@ public sealed class InvoiceRecord
 
   public static long GetCategory(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790320586), StringTable.GetString(-1790399220));
 
-  public static double GetRatio(long p_lVenda) => ExtControls.DBIO.GetLongField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
+  public static double GetRatio(long p_lVenda) => ExtControls.DBIO.GetDoubleField(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, p_lVenda, StringTable.GetString(-1790321886), StringTable.GetString(-1790399220));
 
   public static int CountRows() => (int) ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, InvoiceRecord.TableName, StringTable.GetString(-1790399220), string.Empty);
 
