@@ -20,14 +20,49 @@ public partial class RecordsTests
         Assert.Equal("C-7", record.Code);
     }
 
-    /// <summary>An open database whose every query reads one row with one column.</summary>
+    [Fact]
+    public void InvoiceRatioKeepsItsFraction()
+    {
+        ExtControls.DBIO.MainConnection = new OneRowDatabase(StringTable.GetString(-1790321886), 2.5);
+        try
+        {
+            Assert.Equal(2.5, InvoiceRecord.GetRatio(3L));
+        }
+        finally
+        {
+            ExtControls.DBIO.MainConnection = null;
+        }
+    }
+
+    [Fact]
+    public void AttributeTitleAndNotesReadTheirOwnColumns()
+    {
+        ExtControls.DBIO.MainConnection = new OneRowDatabase(StringTable.GetString(-1790399734), "Title", StringTable.GetString(-1790397200), "Notes");
+        try
+        {
+            Type attribute = typeof(DbRecord).Assembly.GetType("AttributeRecord");
+            Assert.Equal("Title", attribute.GetMethod("GetTitle").Invoke(null, new object[] { 3L }));
+            Assert.Equal("Notes", attribute.GetMethod("GetNotes").Invoke(null, new object[] { 3L }));
+        }
+        finally
+        {
+            ExtControls.DBIO.MainConnection = null;
+        }
+    }
+
+    /// <summary>An open database whose every query reads one row with the given columns and values.</summary>
     sealed class OneRowDatabase : DbConnection
     {
         readonly DataTable table = new DataTable();
-        public OneRowDatabase(string column, object value)
+        public OneRowDatabase(params object[] columnsAndValues)
         {
-            table.Columns.Add(column);
-            table.Rows.Add(value);
+            object[] values = new object[columnsAndValues.Length / 2];
+            for (int i = 0; i < values.Length; i++)
+            {
+                table.Columns.Add((string)columnsAndValues[2 * i]);
+                values[i] = columnsAndValues[2 * i + 1];
+            }
+            table.Rows.Add(values);
         }
         public override string ConnectionString { get; set; } = string.Empty;
         public override string Database => string.Empty;

@@ -66,10 +66,10 @@ internal sealed class AttributeRecord {
     }
     public static string GetTitle(long id) {
         // Returns the text form of the stored value; a null result would throw here.
-        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static string GetNotes(long id) {
-        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
+        return ExtControls.DBIO.ExecuteAggregate(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220), ReadMode.Value, true).ToString();
     }
     public static int GetMaxId() {
         return (int)ExtControls.DBIO.GetNextOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790410658), StringTable.GetString(-1790399220), string.Empty);
