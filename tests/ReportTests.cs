@@ -88,4 +88,18 @@ public partial class ReportTests
             Assert.Equal("05.03.2024", ((StiText)report.GetType().GetField("Таблица1_Cell9").GetValue(report)).TextValue);
         }
     }
+
+    /// <summary>The period picked for a report starts at its earlier date and ends at its later one.</summary>
+    [Fact]
+    public void PeriodOfAllDatesStartsAtTheEarliestAndEndsAtTheLatest()
+    {
+        using (DateRangePicker dates = new DateRangePicker())
+        {
+            dates.GetItems = parent => new[] { new ItemCatalog.ItemInfo { Id = 1L } };
+            dates.GetDates = (item, parent) => new[] { new DateTime(2024, 3, 31), new DateTime(2024, 3, 1) };
+            dates.LoadRange(1L, 0L);
+            Assert.Equal(new DateTime(2024, 3, 1), dates.GetStartDate());
+            Assert.Equal(new DateTime(2024, 3, 31), dates.GetEndDate());
+        }
+    }
 }

@@ -134,20 +134,20 @@ public sealed class DateRangePicker : UserControl
         {
             if (!(this.startPicker.Value >= this.endPicker.Value))
             {
-                return this.endPicker.Value;
+                return this.startPicker.Value;
             }
 
-            return this.startPicker.Value;
+            return this.endPicker.Value;
         }
 
         public DateTime GetEndDate()
         {
             if (!(this.startPicker.Value >= this.endPicker.Value))
             {
-                return this.startPicker.Value;
+                return this.endPicker.Value;
             }
 
-            return this.endPicker.Value;
+            return this.startPicker.Value;
         }
 
         public void LoadRange(long parentId, long ownerId)
