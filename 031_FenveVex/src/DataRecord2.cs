@@ -108,9 +108,9 @@ public sealed class DataRecord2
         // inserted as it stands.
         if (Id == Sentinels.GetUnsetValue())
             Id = GetNextId();
-        PropertyBag row = ToRow();
         if (updateDate)
             UpdatedAt = DateTime.Now;
+        PropertyBag row = ToRow();
         bool saved = ExtControls.DBIO.InsertRecord(ref ExtControls.DBIO.MainConnection, "[FenveVex].[s_users]", row, option);
         // The change log entry is written only when the insert succeeded.
         if (saved && logChanges)
