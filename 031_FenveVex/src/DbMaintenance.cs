@@ -2511,15 +2511,15 @@ public static class DbMaintenance
 
         foreach (PropertyBag row in rows)
         {
-            // The field is treated as a ';'-separated list; each element holding the prefix plus
-            // the old id gets the new id.
+            // The field is treated as a ';'-separated list; each element ending with the prefix
+            // plus the old id gets the new id.
             string[] parts = row.Get(StringTable.GetString(-1790394537)).ToString().Split(';');
 
             for (int index = 0; index <= parts.Length - 1; index++)
             {
-                // The match must start after position 0, so an element that begins with the prefix
-                // is left unchanged.
-                if (parts[index].IndexOf(StringTable.GetString(-1790393748) + oldId.ToString()) > 0)
+                // Only an element that ends with the prefix and the old id matches, so a longer id
+                // that starts with the same digits is left unchanged.
+                if (parts[index].EndsWith(StringTable.GetString(-1790393748) + oldId.ToString()))
                 {
                     parts[index] = parts[index].Replace(StringTable.GetString(-1790393748) + oldId.ToString(), StringTable.GetString(-1790393748) + newId.ToString());
                 }
