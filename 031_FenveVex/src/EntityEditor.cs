@@ -51,7 +51,7 @@ public static class EntityEditor
         long costAccountId = 0;
         long batchId = 0;
         // Filter used by every column lookup on this record below.
-        string filter = "подразделение="+recordId.ToString();
+        string filter = "Ид="+recordId.ToString();
         DateTime receiptDate = new DateTime();
         long recipientId = 0;
 
