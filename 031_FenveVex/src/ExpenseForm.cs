@@ -1530,11 +1530,11 @@ public sealed class ExpenseForm : PersistentForm
 
 	/// <summary>
 	/// Inserts one detail record for each checked line that has a category and a nonzero quantity,
-	/// then the header. All records share the id taken from the current maximum minus 2.
+	/// then the header. All records share the header table's next id.
 	/// </summary>
 	private long SaveSelection()
 	{
-		long id = DBIO.GetNextOrderValue(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty) - 2L;
+		long id = DBIO.ComputeMoveStep(ref DBIO.MainConnection, StringTable.GetString(-1790393228), StringTable.GetString(-1790399220), string.Empty);
 		foreach (DataGridViewRow row in mainGrid.Rows)
 		{
 			DataGridViewCellCollection cells = row.Cells;
