@@ -375,7 +375,7 @@ public sealed class BookingEditForm2 : PersistentForm
             { // Отступление...
             // With more than one matching ledger usage the shared entry is only deleted if unused;
             // otherwise the single entry is loaded, updated with the chosen department, room and
-            // employee, and passed to Delete.
+            // employee, and written back by Update.
             if (ledgerUsageCount > 1L)
                 AccountEntry.DeleteIfUnused(equipmentId);
             else
