@@ -104,6 +104,7 @@ public sealed class ReceiptEditDialog : PersistentForm
 		}
 		else
 		{
+			this.operation.LoadById(this.operationId);
 			this.DatePicker.Value = this.operation.Date;
 			this.CounterpartyBox.SetCurrentKey(this.operation.FromObjectId);
 			this.CommentBox.ResetValue(this.operation.Comment);
