@@ -108,7 +108,7 @@ public sealed class Product2
     public bool MoveLater()
     {
         long _NeighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + Quantity.ToString(), StringTable.GetString(-1790383990));
-        bool _Ok = _NeighbourId <= GetMaxPosition() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
+        bool _Ok = _NeighbourId <= GetMaxPosition() && _NeighbourId != 0 && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790392443), _NeighbourId, Id, StringTable.GetString(-1790399861), true);
         if (_Ok) new DatabaseRecord(DatabaseRecord.RecordKind.Products, DatabaseRecord.RecordCategory.Added).InsertNote(StringTable.GetString(-1790268410) + Name + StringTable.GetString(-1790376127));
         return _Ok;
     }
