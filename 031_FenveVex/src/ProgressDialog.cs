@@ -99,7 +99,7 @@ public sealed class ProgressDialog : PersistentForm
         }
 
                   //содержимое таблицы на текущем ключе
-        if (!errorRecord)
+        if (errorRecord)
         {
           // The line is kept in thisStruct, so later pages without errors still add its length to
           // the row count.
