@@ -72,6 +72,7 @@ public sealed class RecordEditDialog6 : PersistentForm {
 			rightMiddleBox.ResetValue(record.Location);
 			rightTopBox.ResetValue(record.Owner);
 			middleBottomBox.ResetValue(record.Description);
+			commentBox.ResetValue(record.Category);
 			positionComboBox.SetCurrentKey(record.Timestamp);
 			contractorComboBox.SetCurrentKey(record.Amount);
 			// The copy is loaded first, then the id is cleared so saving creates a new record.
