@@ -85,18 +85,14 @@ internal sealed class RecordEntry7
 		return success;
 	}
 
-	/// <summary>
-	/// GetCodeById reads the column that ReadFrom stores as Title, and GetTitleById reads the one
-	/// stored as Code.
-	/// </summary>
 	public static string GetCodeById(long pid)
 	{
-		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
 	}
 
 	public static string GetTitleById(long pid)
 	{
-		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790399734), StringTable.GetString(-1790399220));
+		return DBIO.GetStringField(ref DBIO.MainConnection, StringTable.GetString(-1790366280), pid, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
 	}
 
 	public static long GetIdByCode(string name)
