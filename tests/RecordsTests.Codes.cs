@@ -22,4 +22,19 @@ public partial class RecordsTests
             ExtControls.DBIO.MainConnection = null;
         }
     }
+
+    [Fact]
+    public void ContactCodeReadsTheCodeColumn()
+    {
+        ExtControls.DBIO.MainConnection = new OneRowDatabase(StringTable.GetString(-1790366540), "Code", StringTable.GetString(-1790397200), "Comment");
+        try
+        {
+            Type model = typeof(DbRecord).Assembly.GetType("RecordModel2");
+            Assert.Equal("Code", model.GetMethod("GetCodeById").Invoke(null, new object[] { 3L }));
+        }
+        finally
+        {
+            ExtControls.DBIO.MainConnection = null;
+        }
+    }
 }

@@ -96,9 +96,7 @@ internal sealed class RecordModel2
 
     public static string GetCodeById(long id)
     {
-        // GetCodeById reads the same column that FillFrom stores in Comment, not the one stored in
-        // Code.
-        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790397200), StringTable.GetString(-1790399220));
+        return ExtControls.DBIO.GetStringField(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790425366), id, StringTable.GetString(-1790366540), StringTable.GetString(-1790399220));
     }
 
 
