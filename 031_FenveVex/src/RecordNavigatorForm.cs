@@ -98,8 +98,7 @@ public sealed class RecordNavigatorForm : PersistentForm
     {
         RecordDetail head = new RecordDetail().LoadById(this.currentId);
 
-        // CreatedDate.Value throws if the loaded record has no date.
-        this.TextId.ResetValue(head.CreatedDate.Value.ToString(StringTable.GetString(-1790259464)));
+        this.TextId.ResetValue(head.CreatedDate.HasValue ? head.CreatedDate.Value.ToString(StringTable.GetString(-1790259464)) : string.Empty);
         this.TextTitle.ResetValue(head.Suffix);
         this.TextSequence.ResetValue(head.Address);
 
