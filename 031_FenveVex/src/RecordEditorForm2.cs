@@ -77,7 +77,7 @@ public sealed class RecordEditorForm2 : PersistentForm
         // That keeps the shortcut from saving when the button is disabled.
         if (!MovementReports.IsOpen(44L) || !saveButton.Enabled)
             return;
-        if (!equipmentCombo.ValidateSelection())
+        if (!equipmentCombo.ValidateSelection() || !datePicker.EnsureValue())
             return;
         equipmentId = equipmentCombo.GetSelectedKey();
         DateTime? lastDate = Invoice.LoadIssuedOn(equipmentId);
@@ -115,9 +115,8 @@ public sealed class RecordEditorForm2 : PersistentForm
             return;
         }
 
-        // From here on the picker must hold a value, because .Value is read directly to format the
-        // date. The checks above it let a null pick through, since tooEarly stays false when
-        // either date is missing.
+        // From here on the picker holds a value (checked at the start), so .Value is read directly
+        // to format the date.
         lastDate = InvoiceRecord.GetLastChanged(equipmentId, TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ProviderKind));
         if (lastDate.HasValue)
         {
