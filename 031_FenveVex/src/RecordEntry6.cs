@@ -220,13 +220,13 @@ internal sealed class RecordEntry6
 	{
 		long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383790) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383964));
 
-		return neighbourId >= MaxId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId >= MinId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 
 	public bool CanMoveDown()
 	{
 		long neighbourId = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), StringTable.GetString(-1790399220), StringTable.GetString(-1790383944) + ParentId.ToString() + StringTable.GetString(-1790374812) + Size.ToString() + StringTable.GetString(-1790374319) + Status.ToString(), StringTable.GetString(-1790383990));
 
-		return neighbourId <= MinId() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
+		return neighbourId <= MaxId() && neighbourId != 0L && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409788), neighbourId, Id, StringTable.GetString(-1790399861), true);
 	}
 }
