@@ -544,6 +544,8 @@ public sealed class ReportBuilder
     /// </summary>
     public void PrepareReplacements()
     {
+        // Each call starts from the unchanged actions, so no value is translated twice.
+        Aktion = ArrayUtils.CloneArray(Replacement);
         // On PostgreSQL the filter values are translated to its syntax before use.
         if (DBIO.GetProviderKind(ref Connection) == DatabaseKind.PostgreSql)
             for (int i = 0; i < Aktion.Length; i++)
