@@ -424,7 +424,7 @@ public sealed class ReportRecord
 				// string.
 				pos                         = wk_strEX.IndexOf(StringTable.GetString(-1790407409) + rsa.ToString() + StringTable.GetString(-1790393748));
 				if (pos < 0) pos            = 0; else pos++;
-				// When rsb is already listed, rsa's entry is removed up to the next ';' so rsb
+				// When rsb is already listed, rsa's entry is removed with the next ';' so rsb
 				// does not appear twice. Otherwise only rsa's digits are replaced by rsb's digits,
 				// for example 12 to 7 removes 2 characters and inserts 1.
 				if (wk_strEX.Contains(StringTable.GetString(-1790407409) + rsb.ToString() + StringTable.GetString(-1790393748)) || wk_strEX.StartsWith(rsb.ToString() + StringTable.GetString(-1790393748)))
@@ -435,7 +435,7 @@ public sealed class ReportRecord
 					{
 						WK_Char            = wk_strEX[++wk_end];
 					}
-					wk_strEX               = wk_strEX.Remove(pos, wk_end-pos);
+					wk_strEX               = wk_strEX.Remove(pos, wk_end-pos+1);
 				}
 				else
 				{
