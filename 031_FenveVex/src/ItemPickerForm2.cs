@@ -95,7 +95,7 @@ public sealed class ItemPickerForm2: PersistentForm
 	{
 		// The first statement clears the flag and the second sets it; each failure is reported
 		// alone, so the second still runs if the first fails.
-		DbCommand dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 0 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.MainConnection, true);
+		DbCommand dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 0 where parent="+parentId.ToString(),ref ExtControls.DBIO.MainConnection, true);
 	  try
 		{
 			DatabaseHelper.ExecuteNonQuery(dc);
@@ -104,7 +104,7 @@ public sealed class ItemPickerForm2: PersistentForm
 		{
  		 ExtControls.DBIO.HandleError(ex, true, "Ошибка: (msg.001.srq4)");
 		}
-		dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 1 where parent="+znUslugaID.ToString()+" and id="+parentId.ToString(),ref ExtControls.DBIO.MainConnection, true);
+		dc = ExtControls.DBIO.CreateCommand("update pcard set sp = 1 where parent="+parentId.ToString()+" and id="+znUslugaID.ToString(),ref ExtControls.DBIO.MainConnection, true);
 	  try
 		{
 			DatabaseHelper.ExecuteNonQuery(dc);
