@@ -30,6 +30,40 @@ public partial class ScreensTests
 		Assert.Equal(new[] { "update pcard set sp = 0 where parent=7", "update pcard set sp = 1 where parent=7 and id=3" }, database.Written);
 	}
 
+	/// <summary>
+	/// With the date picker's box unticked, the edit button with a row selected marks the empty
+	/// date and opens nothing, instead of throwing.
+	/// </summary>
+	[Fact]
+	public void ItemSelectionEditWithNoDateOpensNothing()
+	{
+		bool marked = false;
+		List<string> seen = RunClosingModals(s =>
+		{
+			AnsweringDatabase database = new AnsweringDatabase();
+			database.Answers[StringTable.GetString(-1790074670)] = Table(
+				StringTable.GetString(-1790399220), 5, StringTable.GetString(-1790399767), 0, StringTable.GetString(-1790073526), 0,
+				StringTable.GetString(-1790399734), "Item", StringTable.GetString(-1790074222), 0);
+			ExtControls.DBIO.MainConnection = database;
+			using (ItemSelectionForm2 form = new ItemSelectionForm2())
+			{
+				form.FormBorderStyle = FormBorderStyle.FixedSingle;
+				form.Show();
+				DataGridView grid = (DataGridView)Field(form, "itemGrid");
+				NullableDatePicker picker = (NullableDatePicker)Field(form, "dateFilter");
+				grid.CurrentCell = grid.Rows[0].Cells[2];
+				// Unticking the box raises ValueChanged on Windows; Mono's picker only clears Checked.
+				picker.Checked = false;
+				typeof(NullableDatePicker).GetMethod("OnValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
+				Assert.Null(picker.GetCurrentValue());
+				((Button)Field(form, "editButton")).PerformClick();
+				marked = picker.NullColor == Palette.ErrorTint;
+			}
+		});
+		Assert.Empty(seen);
+		Assert.True(marked);
+	}
+
 	private static object Field(object owner, string name)
 	{
 		return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

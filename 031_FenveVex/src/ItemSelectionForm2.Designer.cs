@@ -70,6 +70,10 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 		{
 			if (this.itemGrid != null && this.itemGrid.CurrentCell != null && this.itemGrid.CurrentCell.RowIndex >= 0)
 			{
+				if (!this.dateFilter.EnsureValue())
+				{
+					return;
+				}
 				string text = TemplateText.SelectByFormat(ExtControls.DBIO.ProviderKind, StringTable.GetString(-1790074697), StringTable.GetString(-1790074732), StringTable.GetString(-1790074631));
 				AllocationForm allocationForm = new AllocationForm();
 				allocationForm.settings.Set(StringTable.GetString(-1790386162), this.rows[this.itemGrid.CurrentCell.RowIndex].Id);
