@@ -151,8 +151,8 @@ public sealed partial class ItemSelectionForm2 : PersistentForm
 	private void ProcessClick(object e, EventArgs f)
 	{
 		// Checked again here because the keyboard shortcut calls this handler without going
-		// through the button's enabled state.
-		if (!MovementReports.IsOpen(44L) || !this.processButton.Enabled)
+		// through the button's enabled state. An empty date is marked and nothing runs.
+		if (!MovementReports.IsOpen(44L) || !this.processButton.Enabled || !this.dateFilter.EnsureValue())
 		{
 			return;
 		}
