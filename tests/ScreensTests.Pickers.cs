@@ -64,6 +64,31 @@ public partial class ScreensTests
 		Assert.True(marked);
 	}
 
+	/// <summary>
+	/// A note dialog opened on an existing note (confirm disabled) is not confirmed by the
+	/// confirm shortcut.
+	/// </summary>
+	[Fact]
+	public void NoteDialogOnAnExistingNoteIgnoresTheConfirmShortcut()
+	{
+		DialogResult result = DialogResult.None;
+		RunClosingModals(seen =>
+		{
+			AnsweringDatabase database = new AnsweringDatabase();
+			database.Answers[StringTable.GetString(-1790392535)] = Table(StringTable.GetString(-1790393975), new DateTime(2020, 5, 4));
+			database.Answers["vspl_devolucion"] = Table("Nombre_completo", "Name");
+			ExtControls.DBIO.MainConnection = database;
+			using (NoteDialog dialog = new NoteDialog() { NoteText = "Stored note", ReportId = 3L })
+			{
+				dialog.FormBorderStyle = FormBorderStyle.FixedSingle;
+				dialog.Show();
+				dialog.RaiseShortcutPressed();
+				result = dialog.DialogResult;
+			}
+		});
+		Assert.NotEqual(DialogResult.OK, result);
+	}
+
 	private static object Field(object owner, string name)
 	{
 		return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);

@@ -19,8 +19,9 @@ public sealed class NoteDialog: PersistentForm
 
 	private void OnConfirm(object sender, System.EventArgs args)
 	{
-		// An invalid note keeps the dialog open with NoteText unchanged.
-		if(!noteBox.Validate())
+		// An invalid note keeps the dialog open with NoteText unchanged. The shortcut calls this
+		// handler without going through the button, so a disabled button is checked here.
+		if(!ConfirmButton.Enabled || !noteBox.Validate())
 			return;
 
 		// NoteText is set only on confirm, so callers read it only after an OK result.
