@@ -242,8 +242,8 @@ public sealed class ReportRecord
 	{
 		long wk_target      = ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), StringTable.GetString(-1790399220), StringTable.GetString(-1790345423) + SortOrder.ToString(), StringTable.GetString(-1790383990));
 		// Mirror of MoveUp. The swap is skipped when the neighbour's id is above the largest id in
-		// the table.
-		bool rst            = wk_target <= GetMaxSortOrder() && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
+		// the table, or when there is no later neighbour (id 0).
+		bool rst            = wk_target <= GetMaxSortOrder() && wk_target != 0 && ExtControls.DBIO.SwapOrderValues(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), wk_target, Id, StringTable.GetString(-1790399861), true);
 		if (rst)
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Modified).InsertNote(StringTable.GetString(-1790263309) + Name + StringTable.GetString(-1790376127));
 		return rst;
