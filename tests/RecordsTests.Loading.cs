@@ -51,7 +51,7 @@ public partial class RecordsTests
     }
 
     /// <summary>An open database whose every query reads one row with the given columns and values.</summary>
-    sealed class OneRowDatabase : DbConnection
+    internal sealed class OneRowDatabase : DbConnection
     {
         readonly DataTable table = new DataTable();
         public OneRowDatabase(params object[] columnsAndValues)

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.Reflection;
 using Xunit;
 
@@ -17,11 +16,11 @@ public partial class ScreensTests
 		{
 			using (RecordEditDialog6 dialog = new RecordEditDialog6())
 			{
-				ExtControls.DBIO.MainConnection = (DbConnection)Activator.CreateInstance(typeof(RecordsTests).GetNestedType("OneRowDatabase", BindingFlags.NonPublic), new object[] { new object[] {
+				ExtControls.DBIO.MainConnection = new RecordsTests.OneRowDatabase(
 					StringTable.GetString(-1790267501), "N", StringTable.GetString(-1790267421), "L", StringTable.GetString(-1790267406), "T",
 					StringTable.GetString(-1790373572), "S", StringTable.GetString(-1790397200), "Comment", StringTable.GetString(-1790379693), 0L,
 					StringTable.GetString(-1790379712), 0L, StringTable.GetString(-1790360668), "D", StringTable.GetString(-1790267451), "O",
-					StringTable.GetString(-1790267439), "P", StringTable.GetString(-1790267429), "R", StringTable.GetString(-1790271327), "F" } });
+					StringTable.GetString(-1790267439), "P", StringTable.GetString(-1790267429), "R", StringTable.GetString(-1790271327), "F");
 				typeof(RecordEditDialog6).GetField("recordId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, 3L);
 				typeof(RecordEditDialog6).GetMethod("ShowData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, null);
 				shown = ((ValidatedTextBox2)typeof(RecordEditDialog6).GetField("commentBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text;

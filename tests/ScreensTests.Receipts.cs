@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Common;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -17,8 +16,7 @@ public partial class ScreensTests
 		DateTime date = DateTime.MinValue;
 		List<string> seen = RunClosingModals(_ =>
 		{
-			Type oneRow = typeof(RecordsTests).GetNestedType("OneRowDatabase", BindingFlags.NonPublic);
-			ExtControls.DBIO.MainConnection = (DbConnection)Activator.CreateInstance(oneRow, new object[] { new object[] { StringTable.GetString(-1790399220), 7L, StringTable.GetString(-1790399734), "Firm", StringTable.GetString(-1790379590), new DateTime(2020, 3, 4), StringTable.GetString(-1790397200), "Stored", StringTable.GetString(-1790383160), 3L, StringTable.GetString(-1790408242), "Repair" } });
+			ExtControls.DBIO.MainConnection = new RecordsTests.OneRowDatabase(StringTable.GetString(-1790399220), 7L, StringTable.GetString(-1790399734), "Firm", StringTable.GetString(-1790379590), new DateTime(2020, 3, 4), StringTable.GetString(-1790397200), "Stored", StringTable.GetString(-1790383160), 3L, StringTable.GetString(-1790408242), "Repair");
 			using (ReceiptEditDialog dialog = new ReceiptEditDialog())
 			{
 				dialog.Parameters.Set(StringTable.GetString(-1790397433), 7L);
