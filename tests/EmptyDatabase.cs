@@ -9,11 +9,14 @@ using System.Data.SqlClient;
 /// the one a test gives (null by default) and every write changes nothing, so screens that read
 /// the database while they are made can be made without one (no database opens under Mono).
 /// Settings, when given, answer the setting queries whose text names them (by the setting's token)
-/// in the settings' value column.
+/// in the settings' value column. Answers, when given, answer a query whose text contains the key
+/// with that table; Written notes the text of every statement run.
 /// </summary>
 sealed class EmptyDatabase : DbConnection
 {
 	public readonly Dictionary<string, string> Settings = new Dictionary<string, string>();
+	public readonly Dictionary<string, DataTable> Answers = new Dictionary<string, DataTable>();
+	public readonly List<string> Written = new List<string>();
 	public object Scalar;
 	public override string ConnectionString { get; set; } = string.Empty;
 	public override string Database => string.Empty;
@@ -38,12 +41,19 @@ sealed class EmptyDatabase : DbConnection
 		protected override DbParameterCollection DbParameterCollection => parameters.Parameters;
 		protected override DbTransaction DbTransaction { get; set; }
 		public override void Cancel() { }
-		public override int ExecuteNonQuery() => 0;
+		public override int ExecuteNonQuery()
+		{
+			((EmptyDatabase)DbConnection).Written.Add(CommandText);
+			return 0;
+		}
 		public override object ExecuteScalar() => ((EmptyDatabase)DbConnection).Scalar;
 		public override void Prepare() { }
 		protected override DbParameter CreateDbParameter() => new SqlParameter();
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
 		{
+			foreach (KeyValuePair<string, DataTable> answer in ((EmptyDatabase)DbConnection).Answers)
+				if (CommandText.Contains(answer.Key))
+					return new DataTableReader(answer.Value);
 			DataTable table = new DataTable();
 			foreach (KeyValuePair<string, string> setting in ((EmptyDatabase)DbConnection).Settings)
 				if (CommandText.Contains(setting.Key))

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Common;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -16,7 +14,7 @@ public partial class ScreensTests
 	[Fact]
 	public void PriceCardPickerMovesTheDefaultToTheChosenCard()
 	{
-		AnsweringDatabase database = new AnsweringDatabase();
+		EmptyDatabase database = new EmptyDatabase();
 		RunClosingModals(seen =>
 		{
 			ExtControls.DBIO.MainConnection = database;
@@ -40,7 +38,7 @@ public partial class ScreensTests
 		bool marked = false;
 		List<string> seen = RunClosingModals(s =>
 		{
-			AnsweringDatabase database = new AnsweringDatabase();
+			EmptyDatabase database = new EmptyDatabase();
 			database.Answers[StringTable.GetString(-1790074670)] = Table(
 				StringTable.GetString(-1790399220), 5, StringTable.GetString(-1790399767), 0, StringTable.GetString(-1790073526), 0,
 				StringTable.GetString(-1790399734), "Item", StringTable.GetString(-1790074222), 0);
@@ -74,7 +72,7 @@ public partial class ScreensTests
 		DialogResult result = DialogResult.None;
 		RunClosingModals(seen =>
 		{
-			AnsweringDatabase database = new AnsweringDatabase();
+			EmptyDatabase database = new EmptyDatabase();
 			database.Answers[StringTable.GetString(-1790392535)] = Table(StringTable.GetString(-1790393975), new DateTime(2020, 5, 4));
 			database.Answers["vspl_devolucion"] = Table("Nombre_completo", "Name");
 			ExtControls.DBIO.MainConnection = database;
@@ -105,54 +103,5 @@ public partial class ScreensTests
 		}
 		table.Rows.Add(values);
 		return table;
-	}
-
-	/// <summary>
-	/// An open database that answers a query with the table of the first key its text contains (no
-	/// rows otherwise) and notes the text of every statement it is given to run.
-	/// </summary>
-	sealed class AnsweringDatabase : DbConnection
-	{
-		public readonly Dictionary<string, DataTable> Answers = new Dictionary<string, DataTable>();
-		public readonly List<string> Written = new List<string>();
-		public override string ConnectionString { get; set; } = string.Empty;
-		public override string Database => string.Empty;
-		public override string DataSource => string.Empty;
-		public override string ServerVersion => string.Empty;
-		public override ConnectionState State => ConnectionState.Open;
-		public override void ChangeDatabase(string databaseName) { }
-		public override void Close() { }
-		public override void Open() { }
-		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) => throw new NotSupportedException();
-		protected override DbCommand CreateDbCommand() => new AnsweringCommand() { Connection = this };
-
-		sealed class AnsweringCommand : DbCommand
-		{
-			readonly SqlCommand parameters = new SqlCommand();
-			public override string CommandText { get; set; }
-			public override int CommandTimeout { get; set; }
-			public override CommandType CommandType { get; set; }
-			public override bool DesignTimeVisible { get; set; }
-			public override UpdateRowSource UpdatedRowSource { get; set; }
-			protected override DbConnection DbConnection { get; set; }
-			protected override DbParameterCollection DbParameterCollection => parameters.Parameters;
-			protected override DbTransaction DbTransaction { get; set; }
-			public override void Cancel() { }
-			public override int ExecuteNonQuery()
-			{
-				((AnsweringDatabase)DbConnection).Written.Add(CommandText);
-				return 0;
-			}
-			public override object ExecuteScalar() => null;
-			public override void Prepare() { }
-			protected override DbParameter CreateDbParameter() => new SqlParameter();
-			protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
-			{
-				foreach (KeyValuePair<string, DataTable> answer in ((AnsweringDatabase)DbConnection).Answers)
-					if (CommandText.Contains(answer.Key))
-						return new DataTableReader(answer.Value);
-				return new DataTableReader(new DataTable());
-			}
-		}
 	}
 }
