@@ -244,8 +244,6 @@ public static class RecordStore
 
     public static bool ExistsBetween(long first, long second)
     {
-        // Counts strictly greater than one return true, so a single matching row yields false; at
-        // least two rows between the pair are needed.
-        return (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true) > 1L);
+        return (ExtControls.DBIO.CountRecords(ref ExtControls.DBIO.MainConnection, tableName, StringTable.GetString(-1790422913) + first.ToString() + StringTable.GetString(-1790393897) + second.ToString(), true) > 0L);
     }
 }
