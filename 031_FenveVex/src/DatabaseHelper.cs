@@ -49,7 +49,7 @@ public static class DatabaseHelper
         string[] parts = field.Split('_');
         if (parts.Length != 2)
           field += StringTable.GetString(-1790036447);
-        else if (int.TryParse(parts[1], out number) && number > 2)
+        else if (int.TryParse(parts[1], out number) && number > 0)
           field = parts[0] + StringTable.GetString(-1790036121) + (number + 1).ToString();
         else
           field = parts[0] + StringTable.GetString(-1790036447);
@@ -612,7 +612,7 @@ public static class DatabaseHelper
         string[] parts = field.Split('_');
         if (parts.Length != 2)
           field += StringTable.GetString(-1790036447);
-        else if (int.TryParse(parts[1], out number) && number > 2)
+        else if (int.TryParse(parts[1], out number) && number > 0)
           field = parts[0] + StringTable.GetString(-1790036121) + (number + 1).ToString();
         else
           field = parts[0] + StringTable.GetString(-1790036447);
@@ -657,7 +657,7 @@ public static class DatabaseHelper
         string[] parts = parameter.ParameterName.Split('_');
         if (parts.Length != 2)
           parameter.ParameterName += StringTable.GetString(-1790036447);
-        else if (int.TryParse(parts[1], out number) && number > 2)
+        else if (int.TryParse(parts[1], out number) && number > 0)
           parameter.ParameterName = parts[0] + StringTable.GetString(-1790036121) + (number + 1).ToString();
         else
           parameter.ParameterName = parts[0] + StringTable.GetString(-1790036447);
