@@ -214,8 +214,8 @@ public sealed class ReportRecord
 		string wk_strChangeText         = DescribeChanges(false);
 
 		bool rst               = EntityEditor.DeleteRecordCore(ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409909), Id, false, uChangeRireki);
-		// This statement runs whether or not the delete succeeded.
-		ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
+		if (rst)
+			ExtControls.DBIO.ExecuteConnectionParams(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790264166) + Id.ToString(), true, null);
 		if (rst)
 		{
 			new DatabaseRecord(DatabaseRecord.RecordKind.Report, DatabaseRecord.RecordCategory.Removed).InsertNote(StringTable.GetString(-1790263384) + wk_strChangeText);
