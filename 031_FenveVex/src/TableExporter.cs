@@ -85,6 +85,7 @@ public sealed class TableExporter {
          + table_name + StringTable.GetString (-1790408778) + fields
          + StringTable.GetString (-1790049385));
       }
+      reader .Close ();
       return inserts_text .ToString ();
     }
 
