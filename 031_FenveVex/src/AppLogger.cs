@@ -151,7 +151,7 @@ public static class AppLogger
         command.Parameters.Add("?", OleDbType.VarChar).Value = emitterId;               //the logging class or library id
         command.Parameters.Add("?", OleDbType.VarChar).Value = message;             //the information message
         if (withTrace)
-            command.Parameters.Add("?", OleDbType.VarChar).Value = new System.Diagnostics.StackTrace(true).ToString();  //application specific
+            command.Parameters[4].Value = message + Environment.NewLine + new System.Diagnostics.StackTrace(true).ToString();  //the information message with its trace
 
         try { command.ExecuteNonQuery(); }
         catch { }        //log to table
