@@ -228,6 +228,7 @@ public sealed class DateRangePicker : UserControl
 
         public void CollectDates()
         {
+            this.AvailableDates = new DateTime[0];
             ItemInfo[] array2 = this.Items;
             for (int num = 0; num < array2.Length; num++)
             {
