@@ -163,8 +163,8 @@ public sealed class RecordEditorForm2 : PersistentForm
                 return;
             }
         }
-        // On Yes the save goes on without opening the assembly. On No the assembly editor opens,
-        // and cancelling it aborts the save. On Cancel the save is aborted.
+        // On Yes the assembly editor opens, and cancelling it aborts the save. On No the save goes
+        // on without opening the assembly. On Cancel the save is aborted.
         if (!ConfirmAssignment())
             return;
         // The date is read on the UI thread before the progress dialog starts. SaveInBackground
@@ -208,7 +208,7 @@ public sealed class RecordEditorForm2 : PersistentForm
             DialogResult answer = MessageService.AskYesNoCancel("Для оборудования имеется сборка. Перейти в нее?");
             if (answer == DialogResult.Cancel)
                 return false;
-            if (answer == DialogResult.No)
+            if (answer == DialogResult.Yes)
             {
                 AssignmentEditForm form = new AssignmentEditForm();
                 form.RecordSource.Set(StringTable.GetString(-1790386162), equipmentId);
