@@ -9,8 +9,8 @@ using System.Windows.Forms;
 public sealed class WriteOffForm : PersistentForm {
 
   /// <summary>
-  /// Set only at the end of InitializeSettings, so FilterChanged ignores the text and date events
-  /// raised while the form is still being filled.
+  /// Set only after LoadData, so FilterChanged ignores the text and date events raised while the
+  /// form is still being filled.
   /// </summary>
   private bool isLoaded;
   private long operationId;
@@ -50,6 +50,7 @@ public sealed class WriteOffForm : PersistentForm {
     Location = ControlHelpers.GetFormPosition(this, MousePosition);
     InitializeSettings();
     LoadData();
+    isLoaded = true;
     AdjustWidth();
   }
 
@@ -68,7 +69,6 @@ public sealed class WriteOffForm : PersistentForm {
     // Saving is disabled while MovementReports.IsOpen(-5) is false; SaveButton_Click checks it
     // again.
     if (!MovementReports.IsOpen(-5L)) SaveButton.Enabled = false;
-    isLoaded = true;
   }
 
   private void LoadData() {
