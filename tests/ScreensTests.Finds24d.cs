@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+public partial class ScreensTests
+{
+	/// <summary>
+	/// The period of all dates, loaded again for another report, comes from that report's dates
+	/// alone (the first report's dates stayed and set the start).
+	/// </summary>
+	[Fact]
+	public void PeriodOfAllDatesComesFromTheLastLoadedDatesAlone()
+	{
+		using (DateRangePicker dates = new DateRangePicker())
+		{
+			dates.GetItems = parent => new[] { new ItemCatalog.ItemInfo { Id = parent } };
+			dates.GetDates = (item, parent) => new[] { new DateTime(2024, (int)item.Id, 1) };
+			dates.LoadRange(3L, 0L);
+			dates.LoadRange(5L, 0L);
+			Assert.Equal(new DateTime(2024, 5, 1), dates.GetStartDate());
+		}
+	}
+
+	/// <summary>
+	/// An existing entry opened for editing, in an open period, can be saved (Save was always
+	/// disabled).
+	/// </summary>
+	[Fact]
+	public void EntryOpenedForEditingCanBeSaved()
+	{
+		CacheEntry[] rights = AppSettings2.CategoryCache;
+		bool enabled = false;
+		RunClosingModals(s =>
+		{
+			// The right to change these entries (10), open for the signed-in user.
+			AppSettings2.CategoryCache = new[] { new CacheEntry { ItemId = AppSettings2.AppContext.StatusListId, Key = ExtControls.DBIO.Hooks.GetValueById(10L), Category = (long)Category2.Open, Timestamp = DateTime.Now } };
+			using (RecordEditForm5 form = new RecordEditForm5())
+			{
+				form.Values.Set("マッコー払出ID", 3L);
+				typeof(RecordEditForm5).GetMethod("RecordEditForm5_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+				enabled = ((Button)typeof(RecordEditForm5).GetField("SaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled;
+			}
+		});
+		AppSettings2.CategoryCache = rights;
+		Assert.True(enabled);
+	}
+
+	/// <summary>
+	/// Yes to going to the equipment's assembly opens the assembly editor (it opened on No).
+	/// </summary>
+	[Fact]
+	public void YesToGoingToTheAssemblyOpensItsEditor()
+	{
+		List<string> seen = new List<string>();
+		Exception failure = null;
+		Thread ui = new Thread(() =>
+		{
+			// The first window, the question, is answered Yes; any later one is cancelled.
+			System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer() { Interval = 100 };
+			answer.Tick += (s, e) =>
+			{
+				foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					seen.Add(open.GetType().Name);
+					open.DialogResult = seen.Count == 1 ? DialogResult.Yes : DialogResult.Cancel;
+				}
+			};
+			// Every count is 1, so the equipment has an assembly.
+			ExtControls.DBIO.MainConnection = new EmptyDatabase() { Scalar = 1L };
+			ExtControls.DBIO.Hooks = new DbMetadataStore() { SourceName = System.IO.Path.Combine(Application.StartupPath, MainForm.StructureFileName) };
+			ExtControls.DBIO.Hooks.IsConnected();
+			answer.Start();
+			try
+			{
+				using (RecordEditorForm2 form = new RecordEditorForm2())
+					typeof(RecordEditorForm2).GetMethod("ConfirmAssignment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+			}
+			catch (Exception e)
+			{
+				failure = e;
+			}
+			answer.Stop();
+			ExtControls.DBIO.MainConnection = null;
+			ExtControls.DBIO.Hooks = null;
+		});
+		ui.IsBackground = true;
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.Start();
+		Assert.True(ui.Join(120000));
+		Assert.Null(failure);
+		Assert.Equal(2, seen.Count);
+		Assert.Equal("AssignmentEditForm", seen[1]);
+	}
+
+	/// <summary>
+	/// A new write-off opens with the equipment it was given chosen (setting its date reloaded the
+	/// list through the date filter, which found nothing).
+	/// </summary>
+	[Fact]
+	public void NewWriteOffOpensWithItsEquipmentChosen()
+	{
+		long chosen = 0L;
+		RunClosingModals(s =>
+		{
+			DateTime date = new DateTime(2024, 3, 5);
+			EmptyDatabase database = new EmptyDatabase();
+			database.Answers.Add(TemplateText.FormatDateOnly(date, ExtControls.DBIO.ProviderKind), new DataTable());
+			DataTable equipment = new DataTable();
+			equipment.Columns.Add("Name", typeof(long));
+			equipment.Columns.Add("TypeName");
+			equipment.Rows.Add(7L, "Printer");
+			database.Answers.Add("StatusID", equipment);
+			ExtControls.DBIO.MainConnection = database;
+			using (WriteOffForm form = new WriteOffForm())
+			{
+				form.Preferences.Set("OrderDate", date);
+				form.Preferences.Set("EquipmentID", 7L);
+				form.FormBorderStyle = FormBorderStyle.FixedSingle;
+				form.Show();
+				chosen = ((SelectionComboBox)typeof(WriteOffForm).GetField("EquipmentCombo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).GetSelectedKey();
+			}
+		});
+		Assert.Equal(7L, chosen);
+	}
+}
