@@ -78,6 +78,12 @@ public sealed class RecordEditForm5 : PersistentForm
                 lngMixOutgoId = 0;
             }
         }
+        // A live existing record leaves Save disabled, so this dialog only saves new or restored
+        // entries.
+        if (lngMixOutgoId > 0)
+        {
+            SaveButton.Enabled = false;
+        }
     }
 
     void TitleBox_TextChanged(object sender, EventArgs e)
