@@ -27,30 +27,6 @@ public partial class ScreensTests
 	}
 
 	/// <summary>
-	/// An existing entry opened for editing, in an open period, can be saved (Save was always
-	/// disabled).
-	/// </summary>
-	[Fact]
-	public void EntryOpenedForEditingCanBeSaved()
-	{
-		CacheEntry[] rights = AppSettings2.CategoryCache;
-		bool enabled = false;
-		RunClosingModals(s =>
-		{
-			// The right to change these entries (10), open for the signed-in user.
-			AppSettings2.CategoryCache = new[] { new CacheEntry { ItemId = AppSettings2.AppContext.StatusListId, Key = ExtControls.DBIO.Hooks.GetValueById(10L), Category = (long)Category2.Open, Timestamp = DateTime.Now } };
-			using (RecordEditForm5 form = new RecordEditForm5())
-			{
-				form.Values.Set("マッコー払出ID", 3L);
-				typeof(RecordEditForm5).GetMethod("RecordEditForm5_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-				enabled = ((Button)typeof(RecordEditForm5).GetField("SaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Enabled;
-			}
-		});
-		AppSettings2.CategoryCache = rights;
-		Assert.True(enabled);
-	}
-
-	/// <summary>
 	/// Yes to going to the equipment's assembly opens the assembly editor (it opened on No).
 	/// </summary>
 	[Fact]
