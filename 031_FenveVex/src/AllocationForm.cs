@@ -271,13 +271,14 @@ public sealed class AllocationForm : PersistentForm
             {
                 // The filter is built by joining text, using ownerId, the row's code and the date
                 // formatted by TemplateText.
-                if (LedgerEntry.CountWhere("hvtsd_id = " + ownerId.ToString() +
+                string filter = "hvtsd_id = " + ownerId.ToString() +
                     " and hvtsi_id = " + ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399220)].Value, 0L).ToString() +
-                    " and hvtsd_pdt = " + TemplateText.FormatDateTime(date, ExtControls.DBIO.ProviderKind)
-                    ) > 0) entryId = Sentinels.GetUnsetValue();
-                // entryId decides per row between adding a new entry and the other branch, and the
-                // check above can change it for every row after.
-                if (entryId == 0)
+                    " and hvtsd_pdt = " + TemplateText.FormatDateTime(date, ExtControls.DBIO.ProviderKind);
+                // A row already stored for this owner, code and date is updated, not added again;
+                // the choice is made for this row alone, so entryId stays as loaded.
+                long rowEntryId = entryId;
+                if (LedgerEntry.CountWhere(filter) > 0) rowEntryId = Sentinels.GetUnsetValue();
+                if (rowEntryId == 0)
                 {
                     LedgerEntry newEntry = new LedgerEntry();
                     newEntry.Id = LedgerEntry.GetNextId();
@@ -290,8 +291,9 @@ public sealed class AllocationForm : PersistentForm
                 else
                 {
                     LedgerEntry existingEntry = new LedgerEntry();
-                    // items[row.Index] assumes items lines up with the grid rows.
-                    existingEntry.Id = items[row.Index].Record.Id;
+                    // When editing, items lines up with the grid rows; a new entry updates the
+                    // entry the check above found for this row and date, since items may be empty.
+                    existingEntry.Id = entryId != 0 ? items[row.Index].Record.Id : ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379369), StringTable.GetString(-1790399220), filter, string.Empty);
                     existingEntry.Code = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790399220)].Value, 0L);
                     existingEntry.Timestamp = date;
                     existingEntry.Count = ValueConverter.ToInt64(row.Cells[StringTable.GetString(-1790426014)].Value, 0L);
