@@ -155,8 +155,10 @@ public sealed class AssignmentForm : PersistentForm
 			if (flag3)
 			{
 				// This is cleared only after the links are read with the source id. Save then sees
-				// 0 and writes a new record instead of overwriting the one that was copied.
+				// 0 and writes a new record instead of overwriting the one that was copied. The copy
+				// has no stored links yet, so loadedItems is emptied and Save writes the listed items.
 				this.recordId = 0L;
+				ArrayUtils.Clear<SortableRecord>(ref this.loadedItems);
 			}
 		}
 	}
