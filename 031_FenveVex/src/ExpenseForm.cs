@@ -1350,9 +1350,9 @@ public sealed class ExpenseForm : PersistentForm
 	private void BuildCategoryColumns()
 	{
 		categoryColumnsReady = false;
-		// baseColumnCount is taken before the category columns are added, so later code can treat
-		// every column past it as a category column.
-		baseColumnCount = mainGrid.Columns.Count;
+		// baseColumnCount is taken before the category columns are added on the first build, so
+		// later code can treat every column past it as a category column.
+		if (!columnsBuilt) baseColumnCount = mainGrid.Columns.Count;
 		foreach (long key in categories.Keys)
 		{
 			if (key == 0L) continue;
