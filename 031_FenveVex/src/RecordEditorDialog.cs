@@ -429,9 +429,18 @@ public sealed class RecordEditorDialog : PersistentForm
 		}
 		foreach (System.Windows.Forms.DataGridViewRow dataGridViewRow2 in this.SummaryGrid.Rows)
 		{
-			// Rows ticked as kind 1 are skipped so the item is not stored twice. Every other
-			// expected row is stored as kind 5.
-			if (ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051921)].Value, 0L) != 1L)
+			// Rows ticked as kind 1 are skipped so the item is not stored twice, as long as a kind 1
+			// code line for the item is still there (its row may since have been deleted or changed).
+			// Every other expected row is stored as kind 5.
+			bool scanned = false;
+			foreach (System.Windows.Forms.DataGridViewRow codeRow in this.CodeGrid.Rows)
+			{
+				if (ValueConverter.ToInt64(codeRow.Cells[StringTable.GetString(-1790050475)].Value, 0L) == 1L && ValueConverter.ToInt64(codeRow.Cells[StringTable.GetString(-1790051941)].Value, 0L) == ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051866)].Value, 0L))
+				{
+					scanned = true;
+				}
+			}
+			if (ValueConverter.ToInt64(dataGridViewRow2.Cells[StringTable.GetString(-1790051921)].Value, 0L) != 1L || !scanned)
 			{
 				PropertyBag line2 = new PropertyBag();
 				line2.Put(StringTable.GetString(-1790399220), ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790411961), StringTable.GetString(-1790399220), string.Empty));
