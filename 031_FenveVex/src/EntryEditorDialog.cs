@@ -335,7 +335,13 @@ public sealed class EntryEditorDialog : PersistentForm
                 else
                     vt.RepairId = 0L;
 
-                vt.TryCreate();
+                if (!vt.TryCreate())
+                {
+                    // The movement was not stored, so its pieces are not counted and the ledger
+                    // record saved above for it is removed again rather than left pointing to it.
+                    if (vt.RepairId != 0L) new LedgerEntry2().LoadById(vt.RepairId).Delete(false);
+                    continue;
+                }
                 // Runs only after the movement is created, adding this row's pieces to the counter
                 // kept per employee id and location.
                 SequenceCounter.UpsertCounter(vt.EmployeeId, vt.ToObjectId, vt.Pieces);
