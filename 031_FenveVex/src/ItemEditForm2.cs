@@ -60,7 +60,7 @@ public sealed class ItemEditForm2 : PersistentForm {
 			operation.Type = OperationType.StoreToWriteOff;
 			operation.ExternalId = operation.Id;
 			operation.Pieces = 0x1;
-			operation.TryCreate();
+			if (!operation.TryCreate()) return;
 		} else {
 			operation.Save();
 			// On edit, the previously selected store is credited back before the decrement below,
