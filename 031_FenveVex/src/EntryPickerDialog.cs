@@ -85,28 +85,31 @@ public sealed class EntryPickerDialog : PersistentForm
         entryGrid.ClearSelection();
     }
 
-    private void MoveReferences(long targetId)
+    private bool MoveReferences(long targetId)
     {
-        // Both updates reassign references from entryId to targetId; a failure in the first is
-        // reported but does not stop the second.
+        // Both updates reassign references from entryId to targetId; a failure in either is
+        // reported and returns false, and a failure in the first stops the second.
         DbCommand command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790015913) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(command);
         }
-        catch (DbException ex)
+        catch (Exception ex)
         {
             ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
+            return false;
         }
         command = ExtControls.DBIO.CreateCommand(StringTable.GetString(-1790017122) + targetId.ToString() + StringTable.GetString(-1790017148) + entryId.ToString(), ref ExtControls.DBIO.MainConnection, true);
         try
         {
             DatabaseHelper.ExecuteNonQuery(command);
         }
-        catch (DbException ex)
+        catch (Exception ex)
         {
             ExtControls.DBIO.HandleError(ex, true, StringTable.GetString(-1790016305));
+            return false;
         }
+        return true;
     }
 
     private bool CanMerge(long targetId)
@@ -140,7 +143,7 @@ public sealed class EntryPickerDialog : PersistentForm
             }
             else
             {
-                MoveReferences(targetId);
+                if (!MoveReferences(targetId)) return;
                 // The source entry is deleted only after its references are moved, so no records
                 // point at a missing entry.
                 ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790409862), StringTable.GetString(-1790407800) + entryId.ToString(), true);
