@@ -74,7 +74,7 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         ResultsGrid.ClearSelection();
     }
 
-    private void setItemRegister(long slc_Item)
+    private bool setItemRegister(long slc_Item)
     {
         // Both ids are inserted into the statement text, which is sent as an update with no result
         // rows read.
@@ -83,11 +83,13 @@ public sealed partial class RecordPickerDialog2:PersistentForm
         {
             DatabaseHelper.ExecuteNonQuery(sdlc);
         }
-        catch (System.Data.Common.DbException dbe)
+        catch (System.Exception dbe)
         {
-            // Only database errors are caught here; any other exception reaches the caller.
+            // A failed update is reported and returns false, so the caller stops.
             ExtControls.DBIO.HandleError(dbe,true,StringTable.GetString(-1790016305));
+            return false;
         }
+        return true;
     }
 
     // Tombol sesuaikan dengan baris terpilih pada datagridview
@@ -103,7 +105,8 @@ public sealed partial class RecordPickerDialog2:PersistentForm
 
         long kodeStorage=ValueConverter.ToInt64(ResultsGrid.SelectedRows[0].Cells[StringTable.GetString(-1790399220)].Value,0L);
 
-        setItemRegister(kodeStorage);
+        if (!setItemRegister(kodeStorage))
+            return;
         // After assigning, the storage record is touched and the source data is synchronised
         // before the dialog closes.
         ExtControls.DBIO.DeleteWhere(ref ExtControls.DBIO.MainConnection,StringTable.GetString(-1790401425),StringTable.GetString(-1790407800)+prnStorageId.ToString(),true);
