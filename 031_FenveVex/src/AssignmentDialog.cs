@@ -266,7 +266,8 @@ public sealed class AssignmentDialog : PersistentForm {
 		addButton.Click += delegate {
 			EntryEditorForm editorForm = new EntryEditorForm();
 			if (editorForm.ShowDialog() == DialogResult.OK) {
-				long newId = PersistentRecord.CountRecords();
+				// The new entry's id is the lowest in a table counting down and the highest otherwise.
+				long newId = global::ExtControls.DBIO.Hooks.HasName("Users") ? PersistentRecord.CountRecords() : global::ExtControls.DBIO.GetNextOrderValue(ref global::ExtControls.DBIO.MainConnection, "Users", "uid", string.Empty);
 				selectionComboBox.AddItem(PersistentRecord.LookupName(newId), newId);
 				selectionComboBox.SelectKey(newId);
 			}
