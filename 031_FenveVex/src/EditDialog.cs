@@ -73,7 +73,7 @@ public sealed class EditDialog : PersistentForm
             return;
         // Strict mode blocks saving on a duplicate name; the same check in TextChanged uses
         // Highlight mode and only marks the box while typing.
-        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Strict))
+        if (!ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Strict))
             return;
 
         record.recordName = nameBox.Text;
@@ -93,7 +93,7 @@ public sealed class EditDialog : PersistentForm
 
     private void nameBox_TextChanged(object sender, EventArgs e)
     {
-        ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), record.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Highlight);
+        ExtControls.DBIO.ValidateTextInputWithPrompt(nameBox, StringTable.GetString(-1790409862), StringTable.GetString(-1790399734), this.recordId, StringTable.GetString(-1790095474), string.Empty, false, ValidationMode.Highlight);
     }
 
     protected override void Dispose(bool disposing)
