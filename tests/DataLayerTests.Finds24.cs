@@ -35,4 +35,23 @@ public partial class DataLayerTests
         Assert.Equal("p" + StringTable.GetString(-1790036121) + "3", added.ParameterName);
         Assert.Equal(2, parameters.Length);
     }
+
+    /// <summary>
+    /// A repair with no other movement on the day may take a write-off (the empty answer was read
+    /// as a date found, and converting it threw).
+    /// </summary>
+    [Fact]
+    public void WriteOffIsAllowedWhenNoOtherMovementIsOnTheDay()
+    {
+        DbConnection saved = DBIO.MainConnection;
+        DbConnection database = DBIO.MainConnection = new EmptyDatabase();
+        try
+        {
+            Assert.True(MovementReports.CheckSameDayWriteOff(ref database, 3L, new System.DateTime(2024, 3, 5), 0L));
+        }
+        finally
+        {
+            DBIO.MainConnection = saved;
+        }
+    }
 }

@@ -1735,7 +1735,7 @@ public static class MovementReports
 	/// </summary>
 	public static bool CheckSameDayWriteOff(ref System.Data.Common.DbConnection connection, long repairId, System.DateTime date, long excludedId)
 	{
-		object found = ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790341376));
+		object found = ExtControls.DBIO.GetScalarValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790341235) + excludedId.ToString() + StringTable.GetString(-1790341163) + repairId.ToString() + StringTable.GetString(-1790341336) + TemplateText.FormatDateOnly(date, ExtControls.DBIO.GetProviderKind(ref connection)), StringTable.GetString(-1790341376), ReadMode.Date, true);
 		if (found == null)
 		return true;
 		else
@@ -1929,7 +1929,7 @@ public static class MovementReports
 	
 	public static object GetSnapshotValue(long id)
 	{
-		return ExtControls.DBIO.GetStringScalar(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729));
+		return ExtControls.DBIO.GetScalarValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790339806) + id.ToString(), StringTable.GetString(-1790339729), ReadMode.Date, true);
 	}
 	
 	public static void SetMovementSource(long movementId, long batchId)
