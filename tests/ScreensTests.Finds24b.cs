@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,51 +9,22 @@ public partial class ScreensTests
 	/// <summary>
 	/// After an entry is added through the assignment dialog's add button, the entry with the
 	/// highest id (the new one, in a table counting up) is selected, not the one with the lowest.
-	/// Runs on its own thread, as RunClosingModals would cancel the entry editor.
 	/// </summary>
 	[Fact]
 	public void AssignmentDialogAddSelectsTheNewEntry()
 	{
 		long selected = 0L;
-		Exception failure = null;
-		Thread ui = new Thread(() =>
+		RunClosingModals(seen =>
 		{
 			EmptyDatabase database = new EmptyDatabase();
 			database.Answers["Users"] = Table("name", "New", StringTable.GetString(-1790020920), 9L, StringTable.GetString(-1790367732), 1L);
 			ExtControls.DBIO.MainConnection = database;
-			ExtControls.DBIO.Hooks = new DbMetadataStore() { SourceName = System.IO.Path.Combine(Application.StartupPath, MainForm.StructureFileName) };
-			ExtControls.DBIO.Hooks.IsConnected();
-			// The entry editor is confirmed as soon as it shows.
-			System.Windows.Forms.Timer confirm = new System.Windows.Forms.Timer() { Interval = 50 };
-			confirm.Tick += (s, e) =>
+			using (AssignmentDialog dialog = new AssignmentDialog())
 			{
-				foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f is EntryEditorForm).ToArray())
-				{
-					open.FormBorderStyle = FormBorderStyle.FixedSingle;
-					open.DialogResult = DialogResult.OK;
-				}
-			};
-			confirm.Start();
-			try
-			{
-				using (AssignmentDialog dialog = new AssignmentDialog())
-				{
-					typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(dialog, "addButton"), new object[] { EventArgs.Empty });
-					selected = ((SelectionComboBox)Field(dialog, "selectionComboBox")).GetSelectedKey();
-				}
+				typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field(dialog, "addButton"), new object[] { EventArgs.Empty });
+				selected = ((SelectionComboBox)Field(dialog, "selectionComboBox")).GetSelectedKey();
 			}
-			catch (Exception e)
-			{
-				failure = e;
-			}
-			confirm.Stop();
-			ExtControls.DBIO.MainConnection = null;
-			ExtControls.DBIO.Hooks = null;
-		});
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		Assert.True(ui.Join(120000));
-		Assert.Null(failure);
+		}, open => DialogResult.OK); // the entry editor is confirmed
 		Assert.Equal(9L, selected);
 	}
 

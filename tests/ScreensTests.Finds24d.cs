@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,43 +30,13 @@ public partial class ScreensTests
 	[Fact]
 	public void YesToGoingToTheAssemblyOpensItsEditor()
 	{
-		List<string> seen = new List<string>();
-		Exception failure = null;
-		Thread ui = new Thread(() =>
+		List<string> seen = RunClosingModals(s =>
 		{
-			// The first window, the question, is answered Yes; any later one is cancelled.
-			System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer() { Interval = 100 };
-			answer.Tick += (s, e) =>
-			{
-				foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-				{
-					seen.Add(open.GetType().Name);
-					open.DialogResult = seen.Count == 1 ? DialogResult.Yes : DialogResult.Cancel;
-				}
-			};
 			// Every count is 1, so the equipment has an assembly.
 			ExtControls.DBIO.MainConnection = new EmptyDatabase() { Scalar = 1L };
-			ExtControls.DBIO.Hooks = new DbMetadataStore() { SourceName = System.IO.Path.Combine(Application.StartupPath, MainForm.StructureFileName) };
-			ExtControls.DBIO.Hooks.IsConnected();
-			answer.Start();
-			try
-			{
-				using (RecordEditorForm2 form = new RecordEditorForm2())
-					typeof(RecordEditorForm2).GetMethod("ConfirmAssignment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-			}
-			catch (Exception e)
-			{
-				failure = e;
-			}
-			answer.Stop();
-			ExtControls.DBIO.MainConnection = null;
-			ExtControls.DBIO.Hooks = null;
-		});
-		ui.IsBackground = true;
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		Assert.True(ui.Join(120000));
-		Assert.Null(failure);
+			using (RecordEditorForm2 form = new RecordEditorForm2())
+				typeof(RecordEditorForm2).GetMethod("ConfirmAssignment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+		}, open => open is PersistentForm ? DialogResult.Cancel : DialogResult.Yes); // the question is answered Yes
 		Assert.Equal(2, seen.Count);
 		Assert.Equal("AssignmentEditForm", seen[1]);
 	}

@@ -9,9 +9,10 @@ public partial class ScreensTests
 {
 	/// <summary>
 	/// Runs the action on a STA thread with the empty database open, while a timer names and
-	/// cancels every modal window (a plain host dialog by its first child that is no button).
+	/// cancels every modal window (a plain host dialog by its first child that is no button), or
+	/// gives it the answer chosen for it.
 	/// </summary>
-	private static List<string> RunClosingModals(Action<List<string>> action)
+	private static List<string> RunClosingModals(Action<List<string>> action, Func<Form, DialogResult> answer = null)
 	{
 		List<string> seen = new List<string>();
 		Exception failure = null;
@@ -31,7 +32,7 @@ public partial class ScreensTests
 					// database can't take.
 					if (open is PersistentForm)
 						open.FormBorderStyle = FormBorderStyle.FixedSingle;
-					open.DialogResult = DialogResult.Cancel;
+					open.DialogResult = answer == null ? DialogResult.Cancel : answer(open);
 				}
 			};
 			// As MainForm.StartConnected: the database, then the structure file shipped beside the program.
