@@ -263,7 +263,7 @@ public static class EntityEditor
         }
         if(tableName==Invoice.TableName)DbMaintenance.ArchiveChildItems(ref connection,costAccountId);
         if(tableName==Invoice.TableName)DBIO.ExecuteConnectionParams(ref connection,@"ид_хранения="+recordId.ToString(),true,null);
-        if(tableName=="склад")DBIO.DeleteWhere(ref connection,"счета_затрат_группы","общие_настройки"+recordId.ToString(),true);
+        if(tableName=="склад")DBIO.DeleteWhere(ref connection,"счета_затрат_группы","общие_настройки="+recordId.ToString(),true);
         if(tableName==StringTable.GetString(-1790392535))
         {
             DBIO.DeleteWhere(ref connection,"роли_доступа_к_панелям","ид_роли="+recordId.ToString(),true);
