@@ -119,7 +119,7 @@ internal sealed class StoredRecord5
 
     public static int GenerateNextId()
     {
-        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), StringTable.GetString(-1790399220), string.Empty);
     }
 
     public static int GetNextIdDefault()
@@ -136,6 +136,6 @@ internal sealed class StoredRecord5
     {
         // The result is narrowed to int before being widened back to long, so values outside the
         // int range wrap.
-        return (int)ExtControls.DBIO.GetPreviousOrderValue(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), code, string.Empty);
+        return (int)ExtControls.DBIO.ComputeMoveStep(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790369162), code, string.Empty);
     }
 }
