@@ -23,7 +23,7 @@ public static class PageFetcher
         long outvalue = 0;
         for (int i = 0; i < Inbyte.Length; ++i)
         {
-            outvalue |= Inbyte[i] << (i * 8);
+            outvalue |= (long)Inbyte[i] << (i * 8);
         }
         return outvalue;
     }
@@ -292,7 +292,9 @@ public static class PageFetcher
         Vb vb = initialvb;
         Dictionary<Oid, AsnType> outputerror = new Dictionary<Oid, AsnType>();
         int retries = 0;
-        while (vb != null)
+        // The walk ends at the first answer outside the subtree (the answer is not stored).
+        string root = initialvb.Oid.ToString() + ".";
+        while (vb != null && (vb.Oid.ToString() + ".").StartsWith(root, StringComparison.Ordinal))
         {
             Vb resultget = null;
             try
@@ -318,8 +320,8 @@ public static class PageFetcher
                 ++retries;
             }
 
-            // A success resets the count. The loop ends only after three consecutive failed
-            // requests.
+            // A success resets the count. Besides leaving the subtree, the loop ends after three
+            // consecutive failed requests.
             if (retries >= 3)
             {
                 break;
@@ -538,7 +540,10 @@ public static class PageFetcher
                 {
                     return null;
                 }
-                string txt = Encoding.Default.GetString(b);
+                // Latin-1 turns each byte into one character, so offsets in txt are offsets in b;
+                // the marker is matched by its bytes in the default code page.
+                string txt = Encoding.GetEncoding(28591).GetString(b);
+                strenter = Encoding.GetEncoding(28591).GetString(Encoding.Default.GetBytes(strenter));
                 int index1 = txt.IndexOf(strenter);
                 if (index1 < 0)
                 {
@@ -548,8 +553,7 @@ public static class PageFetcher
                 if (index2 < 0)
                     index2 = txt.Length;
 
-                // Offsets found in the decoded text are used as byte offsets into b. This relies
-                // on Encoding.Default turning each byte into exactly one character.
+                // Offsets found in the decoded text are used as byte offsets into b.
                 byte[] output = new byte[index2 - index1 - strenter.Length];
                 Array.Copy(b, index1 + strenter.Length, output, 0, index2 - index1 - strenter.Length);
                 return output;
