@@ -3,6 +3,8 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
 using SnmpAgent;
 using SnmpSharpNet;
 using Xunit;
@@ -40,5 +42,33 @@ public partial class SnmpTests
 		{
 			File.Delete(path);
 		}
+	}
+
+	/// <summary>
+	/// The scan's first key is no OID, so its first step throws: the log says so.
+	/// </summary>
+	[Fact]
+	public void ProgressDialogLogsAScanThatThrows()
+	{
+		string log = Path.GetTempFileName();
+		Thread ui = new Thread(() =>
+		{
+			ExtControls.DBIO.MainConnection = new EmptyDatabase();
+			using (ProgressDialog dialog = new ProgressDialog())
+			{
+				// A sizable window stores its size on closing, which the empty database can't take.
+				dialog.FormBorderStyle = FormBorderStyle.FixedSingle;
+				dialog.Parameters.Set("табл_приемник", log);
+				dialog.ShowDialog();
+			}
+			ExtControls.DBIO.MainConnection = null;
+		});
+		ui.IsBackground = true;
+		ui.SetApartmentState(ApartmentState.STA);
+		ui.Start();
+		Assert.True(ui.Join(60000));
+		string text = File.ReadAllText(log);
+		File.Delete(log);
+		Assert.Contains("Операция прервана", text);
 	}
 }

@@ -211,6 +211,8 @@ public sealed class ProgressDialog : PersistentForm
     this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(backgroundWorker1_ProgressChanged);
     this.backgroundWorker1.RunWorkerCompleted += delegate(object a, RunWorkerCompletedEventArgs b)
     {
+      if (b.Error != null)
+        lo.AppendLine("Операция прервана, описание ошибки: " + b.Error.Message);
       PageFetcher.SaveToFile(targetPath, lo);
       this.Close();
     };
