@@ -820,9 +820,9 @@ public sealed class ExpenseForm : PersistentForm
 				{
 					TimeSpan span = DateTime.Today.Subtract(since.Value);
 					int days = span.Days;
-					// amount and days are integers, so this is integer division; e.g. 10 over 4
-					// days gives 2, not 2.5.
-					double dailyAmount = days == 0 ? 0L : amount / days;
+					// amount and days are integers, so amount is divided as a double; e.g. 10 over
+					// 4 days gives 2.5, not 2.
+					double dailyAmount = days == 0 ? 0L : (double)amount / days;
 					if (item.Rate == 0.0) item.Rate = dailyAmount / divisor; else item.Rate = (item.Rate + dailyAmount / divisor) / 2.0;
 					item.BaseCoverage = 0.0;
 				}
