@@ -229,8 +229,9 @@ public sealed class BookingEditForm2 : PersistentForm
             } // Отступление...
 
         // Any other record for this equipment on the same date means the device is busy. The
-        // record's own id and 0 do not count, so editing a record does not conflict with itself.
-        if (ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) is long busyId && busyId != recordId && busyId != 0L)
+        // record's own id and 0 do not count, so editing a record does not conflict with itself;
+        // a copy's source counts, as the copy is saved beside it.
+        if (ExtControls.DBIO.GetLongScalarFiltered(ref ExtControls.DBIO.MainConnection, StringTable.GetString(-1790379876), StringTable.GetString(-1790399220), StringTable.GetString(-1790331233) + equipmentCombo.GetSelectedKey().ToString() + StringTable.GetString(-1790385538) + TemplateText.FormatDateOnly(datePicker.GetCurrentValue().Value, ExtControls.DBIO.ProviderKind), string.Empty) is long busyId && (busyId != recordId || isCopy) && busyId != 0L)
             { // Отступление...
             // Это устройство занято
             MessageService.ShowInformation(StringTable.GetString(-1790072303));
