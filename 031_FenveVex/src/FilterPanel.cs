@@ -26,8 +26,8 @@ public sealed class FilterPanel : UserControl
     public Button resetButton;
     public bool canSave = true;
     /// <summary>
-    /// Values remembered across SetContext calls. Each entry carries only a control kind (btg) and
-    /// a value (bto), so at most one value is kept per kind.
+    /// Values remembered across SetContext calls. Each entry carries a filter id (bte), a control
+    /// kind (btg) and a value (bto): one value is kept per filter, and one for all month lists.
     /// </summary>
     private CjItem[] savedValues = new CjItem[0];
     /// <summary>
@@ -195,8 +195,9 @@ public sealed class FilterPanel : UserControl
 
     /// <summary>
     /// Collects the ids referenced as "@@@&lt;digits&gt;" in text, in order of appearance. Each
-    /// reference found is replaced by the current value of that control, so the next IndexOf finds
-    /// the following reference rather than the same one again. Null or empty text gives an empty
+    /// reference found (that one alone, so a longer reference sharing its first digits stays whole)
+    /// is replaced by the current value of that control, so the next IndexOf finds the following
+    /// reference rather than the same one again. Null or empty text gives an empty
     /// array.
     /// </summary>
     public long[] ParseReferencedIds(string text)
@@ -237,7 +238,7 @@ public sealed class FilterPanel : UserControl
             // receive an empty string and throw.
             int referencedId = Convert.ToInt32(digits);
             ArrayUtils.Append<long>(ref ids, (long)referencedId, false);
-            text = text.Replace("@@@" + digits, ValueConverter.ToStringOrEmpty(this.FindControlValue((long)referencedId)));
+            text = text.Substring(0, position - 3) + ValueConverter.ToStringOrEmpty(this.FindControlValue((long)referencedId)) + text.Substring(index);
         }
 
         return ids;
@@ -363,7 +364,7 @@ public sealed class FilterPanel : UserControl
 
     /// <summary>
     /// Switching context always reloads the definitions and rebuilds every control. Values
-    /// remembered per kind in savedValues are carried over.
+    /// remembered per filter (per kind for month lists) in savedValues are carried over.
     /// </summary>
     public void SetContext(long id, object value)
     {
@@ -375,7 +376,8 @@ public sealed class FilterPanel : UserControl
 
     /// <summary>
     /// Fills bto on each item with its starting value. Priority order: a value remembered for the
-    /// same kind, then the stored value from getValue, then a per-kind default.
+    /// same filter (for a month list, any month list), then the stored value from getValue, then a
+    /// per-kind default.
     /// </summary>
     private void LoadItems()
     {
@@ -396,8 +398,8 @@ public sealed class FilterPanel : UserControl
                 for (int savedIndex = 0; savedIndex < this.savedValues.Length; savedIndex++)
                 {
                     // There is no break, so if several saved entries matched, the last one would
-                    // win. RememberValue keeps only one entry per kind.
-                    if (this.items[itemIndex].btg == this.savedValues[savedIndex].btg)
+                    // win. RememberValue keeps only one entry per filter and one for month lists.
+                    if (this.items[itemIndex].bte == this.savedValues[savedIndex].bte || (this.items[itemIndex].btg == (long)ControlKind.exo && this.savedValues[savedIndex].btg == (long)ControlKind.exo))
                     {
                         this.items[itemIndex].bto = this.savedValues[savedIndex].bto;
                         found = true;
@@ -409,7 +411,7 @@ public sealed class FilterPanel : UserControl
                     object storedValue = this.getValue(this.items[itemIndex].bte);
                     this.items[itemIndex].bto = storedValue == null ? string.Empty : storedValue.ToString();
                     // A value read from storage is also remembered, so the next context with the
-                    // same kind starts from it.
+                    // same filter (or, for a month list, any month list) starts from it.
                     this.RememberValue(this.items[itemIndex].bte, this.items[itemIndex].bto);
                 }
 
@@ -480,9 +482,9 @@ public sealed class FilterPanel : UserControl
                 btu = ValueConverter.ToBool(reader["rfilterreportmodel"])
             }, true);
 
-            // Kind 2 items with no default get "0", so the later Convert.ToInt32 on btr does not
-            // receive an empty string.
-            if (result[result.Length - 1].btg == 2L && result[result.Length - 1].btr == string.Empty)
+            // Lookup and month items (kinds 2, 5 and 6) with no default get "0", so the later
+            // Convert.ToInt32 on btr does not receive an empty string.
+            if ((result[result.Length - 1].btg == 2L || result[result.Length - 1].btg == 5L || result[result.Length - 1].btg == 6L) && result[result.Length - 1].btr == string.Empty)
                 result[result.Length - 1].btr = "0";
 
             // The key column for lookups defaults to "id" when the definition names none.
@@ -721,9 +723,9 @@ public sealed class FilterPanel : UserControl
                     firstMonth = firstMonth.AddDays((double)(1 - firstMonth.Day));
                     nextMonth = System.DateTime.Today;
                     nextMonth = nextMonth.AddMonths(1);
-                    // The end is today plus one month, minus the day-of-month of the fixed end
-                    // date. The loop stops before that end.
-                    lastMonth = nextMonth.AddDays((double)(-lastMonth.Day));
+                    // As for the since-month list, the end is today plus one month, minus today's
+                    // day number, so the list runs up to and including the current month.
+                    lastMonth = nextMonth.AddDays((double)(-System.DateTime.Today.Day));
 
                     for (; firstMonth < lastMonth; firstMonth = firstMonth.AddMonths(1))
                     {
@@ -996,8 +998,8 @@ public sealed class FilterPanel : UserControl
                                 System.DateTime lastDay = monthEnd.AddDays(-1.0);
 
                                 // The condition covers the whole chosen month, running from its
-                                // first to its last day.
-                                condition = StringUtils.JoinWithSeparator(condition, fields[monthField] + " BETWEEN " + TemplateText.FormatDateOnly(monthStart, DBIO.ProviderKind) + " AND " + TemplateText.FormatDateOnly(lastDay, DBIO.ProviderKind) + " + interval '+1 day'", " OR ");
+                                // first day up to the end of its last day.
+                                condition = StringUtils.JoinWithSeparator(condition, "( " + fields[monthField] + " >= " + TemplateText.FormatDateOnly(monthStart, DBIO.ProviderKind) + " AND " + fields[monthField] + " < " + TemplateText.FormatDateTime(lastDay.AddDays(1.0), DBIO.ProviderKind) + " )", " OR ");
                             }
                         }
 
@@ -1112,10 +1114,13 @@ public sealed class FilterPanel : UserControl
         {
             for (int dateIndex = 0; dateIndex < this.kindCounts[(int)ControlKind.exr]; dateIndex++)
             {
-                // Date criteria are not filtered on tdp or tdl, so every criterion with a field
-                // list gets each picker's condition.
+                // As for the other kinds, only an enabled criterion bound to this picker's filter
+                // gets its condition.
                 for (int dateCriterion = 0; dateCriterion < criteria.Length; dateCriterion++)
                 {
+                    if (!criteria[dateCriterion].tdp || this.items[(int)this.datePickers[dateIndex].Tag].bte != criteria[dateCriterion].tdl)
+                        continue;
+
                     string dateCondition = string.Empty;
                     string dateConditions = string.Empty;
                     long dateMode = this.items[(int)this.datePickers[dateIndex].Tag].bth;
@@ -1166,7 +1171,7 @@ public sealed class FilterPanel : UserControl
 
     /// <summary>
     /// Does nothing if no item has this id. Otherwise it overwrites the first saved entry of the
-    /// same kind, or appends a new one.
+    /// same filter (for a month list, of any month list), or appends a new one.
     /// </summary>
     private void RememberValue(long id, string value)
     {
@@ -1194,7 +1199,7 @@ public sealed class FilterPanel : UserControl
 
         for (int savedIndex = 0; savedIndex < this.savedValues.Length && !stored; savedIndex++)
         {
-            if (!(this.items[found].btg == (long)ControlKind.exo && this.savedValues[savedIndex].btg == (long)ControlKind.exo) && this.savedValues[savedIndex].btg != this.items[found].btg)
+            if (!(this.items[found].btg == (long)ControlKind.exo && this.savedValues[savedIndex].btg == (long)ControlKind.exo) && this.savedValues[savedIndex].bte != id)
             {
                 continue;
             }
@@ -1207,6 +1212,7 @@ public sealed class FilterPanel : UserControl
         if (!stored)
             ArrayUtils.Append<CjItem>(ref this.savedValues, new CjItem
             {
+                bte = id,
                 bto = value,
                 btg = this.items[found].btg
             }, true);
@@ -1342,7 +1348,7 @@ public sealed class FilterPanel : UserControl
         if (this.checkBoxes != null)
         {
             foreach (CheckBox checkBox in this.checkBoxes)
-                this.StoreValue(this.items[(int)checkBox.Tag].bte, checkBox.CheckState.ToString());
+                this.StoreValue(this.items[(int)checkBox.Tag].bte, checkBox.CheckState == CheckState.Checked ? "[true]" : checkBox.CheckState == CheckState.Unchecked ? "[false]" : checkBox.CheckState.ToString());
         }
 
         if (this.datePickers != null)
@@ -1356,7 +1362,7 @@ public sealed class FilterPanel : UserControl
             foreach (CheckedListControl checkedList in this.checkedLists)
             {
                 long[] checkedIds = checkedList.GetCheckedIds();
-                this.StoreValue(this.items[(int)checkedList.Tag].bte, ArrayUtils.JoinWrapped<long>(ref checkedIds, " OR ", string.Empty));
+                this.StoreValue(this.items[(int)checkedList.Tag].bte, ArrayUtils.JoinWrapped<long>(ref checkedIds, ",", string.Empty));
             }
         }
     }
