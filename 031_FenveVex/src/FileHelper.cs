@@ -6,10 +6,10 @@ using System.Text;
 public static class FileHelper
 {
 
-	public static void WriteText(string eggsPath, string eggsStr)
+	public static bool WriteText(string eggsPath, string eggsStr)
 	{
 		// Code page 1251 is the default text encoding for these files.
-		WriteTextWithEncoding(eggsPath, eggsStr, Encoding.GetEncoding(1251));
+		return WriteTextWithEncoding(eggsPath, eggsStr, Encoding.GetEncoding(1251));
 	}
 
 	public static bool WriteTextWithEncoding(string eggsPath, string eggsStr, Encoding eggsCoding)
