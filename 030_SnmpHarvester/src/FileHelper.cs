@@ -4,10 +4,10 @@ using System.Text;
 
 public static class FileHelper
 {
-    public static void WriteTextFile(string file, string text)
+    public static bool WriteTextFile(string file, string text)
     {
         // Writes using Windows code page 1251.
-        WriteTextFileWithEncoding(file, text, Encoding.GetEncoding(1251));
+        return WriteTextFileWithEncoding(file, text, Encoding.GetEncoding(1251));
     }
 
     public static bool WriteTextFileWithEncoding(string file, string text, Encoding enc)
