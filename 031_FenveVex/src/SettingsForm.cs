@@ -39,6 +39,7 @@ public sealed class SettingsForm : Form
 
         ResetStates();
 
+        cancelButton.Enabled = false;
         BgwThreader.RunWorkerAsync();
     }
 
