@@ -472,9 +472,9 @@ public sealed class TableWorkspace : UserControl {
 		return index;
 	}
 	/// <summary>
-	/// Returns the cached control for the id, reapplying the current colour and font because they
-	/// may have changed while it was hidden. Otherwise it builds a new control, wires it to this
-	/// workspace's handlers, and caches it.
+	/// Returns the cached control for the id, reapplying the current colour, font and read-only
+	/// state because they may have changed while it was hidden. Otherwise it builds a new control,
+	/// wires it to this workspace's handlers, and caches it.
 	/// </summary>
 	private TableControl GetWorkTableById(long TableId)
 	{
@@ -484,6 +484,7 @@ public sealed class TableWorkspace : UserControl {
 		{
 			_Bindings[i].Table.SetBackColor(_BackColor);
 			_Bindings[i].Table.SetFont(_MainFont);
+			_Bindings[i].Table.ReadOnly=_ReadOnly;
 			return _Bindings[i].Table;
 		}
 		TableControl L=new TableControl()
