@@ -41,7 +41,7 @@ public partial class ScreensTests
 
 	/// <summary>
 	/// A table viewed before read-only was switched on, and hidden then, is read-only when it is
-	/// shown again from the cache.
+	/// shown again from the cache, on the default background (no colour was set).
 	/// </summary>
 	[Fact]
 	public void CachedTableShownAgainTakesTheReadOnlyState()
@@ -50,7 +50,6 @@ public partial class ScreensTests
 		using (TableWorkspace workspace = new TableWorkspace())
 		{
 			typeof(TableWorkspace).GetField("_Bindings", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(workspace, new[] { new TableBinding() { Id = 5L, Table = table } });
-			workspace.SetTableBackColor(System.Drawing.Color.White);
 			workspace.SetReadOnly(true);
 			typeof(TableWorkspace).GetMethod("GetWorkTableById", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(workspace, new object[] { 5L });
 		}

@@ -18,7 +18,7 @@ public sealed class TableWorkspace : UserControl {
 	private IMenuHost _MenuHost;
 	public DbConnection Connection;
 	private ParameterSet2 _QueryContext;
-	private Color _BackColor;
+	private Color _BackColor=Color.White;
 	private Font _MainFont;
 	private Font _SmallFont;
 	private PropertyBag _DocOpenLogs;
