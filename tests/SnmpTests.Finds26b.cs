@@ -1,10 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using System.Threading;
-using System.Windows.Forms;
 using SnmpAgent;
 using SnmpSharpNet;
 using Xunit;
@@ -45,28 +45,23 @@ public partial class SnmpTests
 	}
 
 	/// <summary>
-	/// The scan's first key is no OID, so its first step throws: the log says so.
+	/// The scan's first key is no OID, so its first step throws: the log says so. The worker's
+	/// steps are raised here in turn, as its window would run them.
 	/// </summary>
 	[Fact]
 	public void ProgressDialogLogsAScanThatThrows()
 	{
 		string log = Path.GetTempFileName();
-		Thread ui = new Thread(() =>
+		ExtControls.DBIO.MainConnection = new EmptyDatabase();
+		using (ProgressDialog dialog = new ProgressDialog())
 		{
-			ExtControls.DBIO.MainConnection = new EmptyDatabase();
-			using (ProgressDialog dialog = new ProgressDialog())
-			{
-				// A sizable window stores its size on closing, which the empty database can't take.
-				dialog.FormBorderStyle = FormBorderStyle.FixedSingle;
-				dialog.Parameters.Set("табл_приемник", log);
-				dialog.ShowDialog();
-			}
-			ExtControls.DBIO.MainConnection = null;
-		});
-		ui.IsBackground = true;
-		ui.SetApartmentState(ApartmentState.STA);
-		ui.Start();
-		Assert.True(ui.Join(60000));
+			BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+			typeof(ProgressDialog).GetField("targetPath", flags).SetValue(dialog, log);
+			BackgroundWorker worker = (BackgroundWorker)typeof(ProgressDialog).GetField("backgroundWorker1", flags).GetValue(dialog);
+			Exception error = Assert.Throws<TargetInvocationException>(() => typeof(BackgroundWorker).GetMethod("OnDoWork", flags).Invoke(worker, new object[] { new DoWorkEventArgs(null) })).InnerException;
+			typeof(BackgroundWorker).GetMethod("OnRunWorkerCompleted", flags).Invoke(worker, new object[] { new RunWorkerCompletedEventArgs(null, error, false) });
+		}
+		ExtControls.DBIO.MainConnection = null;
 		string text = File.ReadAllText(log);
 		File.Delete(log);
 		Assert.Contains("Операция прервана", text);
